@@ -1,0 +1,88 @@
+using System.Collections.Generic;
+using System.Windows.Forms;
+using Galnelin.Core;
+using Galnelin.Core.MenuBuilder;
+using Infragistics.Win.UltraWinToolbars;
+using Devart.Data.PostgreSql;
+
+namespace Galnelin.Bodega.MenuBuilder
+{
+    public class MaestrosMenuBuilder : AMenuBuilder
+    {
+        private Form mdiParent;
+
+        public MaestrosMenuBuilder(PgSqlConnection cn, string cnString, string user, Form mdiParent)
+            : base()
+        {
+            this.pscConnection = cn;
+            this.mdiParent = mdiParent;
+            this.sConnectionString = cnString;
+            this.sUser = user;
+        }
+
+        public override void Build(UltraToolbarsManager manager, UltraToolbar toolbar)
+        {
+            var itemCodigo = BuildItem("Código", "mMaestros_Codigo");
+            var itemCambioC = BuildItem("Cambio de Cantidad", "mMaestros_CambioCantidad");
+            var itemUbicacion = BuildItem("Modificar Ubicación de Productos", "mMaestros_ModificarUbicacion");
+            var itemFamilia = BuildItem("Familia", "mmMaestros_Familia");
+            var itemInventario = BuildItem("Inventario", "mMaestros_Inventario");
+            var itemproductos = BuildItem("Producto", "mMaestros_Producto");
+
+            var itemProductos = BuildSubMenu("mProductos", "Productos");
+            // Registers the product items with the manager before they are placed in the submenu;
+            // a tool must be in the manager's collection before it can be added to a menu.
+            manager.Tools.AddRange(new ToolBase[] { itemCodigo, itemCambioC, itemUbicacion, itemFamilia, itemInventario, itemproductos });
+
+
+            var itemCliente = BuildItem("Mantenimiento de Clientes", "mmMaestros_Clientes");
+            var itemMonedas = BuildItem("Monedas", "mmMaestros_Monedas");
+            var itemAlertas = BuildItem("Mantenimiento de Inventario", "mmMaestros_Inventario");
+            var itemConsulta = BuildItem("Clave de Costo", "mmMaestros_ClaveCostos");
+
+            var itemMaestros = BuildSubMenu("mmMaestros", "Maestros Generados");
+
+            // The parent menu is registered before its children so it exists when the child items
+            // are attached.
+            manager.Tools.AddRange(new[] { itemMaestros });
+
+            manager.Tools.AddRange(new ToolBase[] { itemCliente, itemMonedas, itemAlertas, itemConsulta, itemProductos });
+            itemProductos.Tools.AddRange(new ToolBase[] { itemCodigo, itemCambioC, itemUbicacion, itemFamilia, itemInventario, itemproductos });
+            itemMaestros.Tools.AddRange(new ToolBase[] { itemCliente, itemMonedas, itemAlertas, itemConsulta, itemProductos });
+
+            toolbar.Tools.AddRange(new[] { itemMaestros });
+            // The handler is attached to the shared manager, so it runs for clicks on every tool,
+            // not just this menu's.
+            manager.ToolClick += toolbarManager_ToolClick;
+        }
+
+        private void toolbarManager_ToolClick(object sender, ToolClickEventArgs e)
+        {
+            Form formulario = null;
+
+            // Only the currency entry opens a form; any other key leaves formulario null when it
+            // reaches LoadForm.
+            switch (e.Tool.Key)
+            {
+                case "mmMaestros_Monedas":
+
+                    // The permission check runs before the connection state is examined.
+                    ValidacionFormulario.ValidarUsuario(pscConnection, "frmMantenimientoMonedas", sUser);
+
+                    // When the shared connection is not open, the form is built from the
+                    // connection string instead.
+                    if (pscConnection.State.ToString() == "Open")
+                    {
+                        formulario = new frmMantenimientoMonedas(pscConnection);
+                    }
+                    else
+                    {
+                        formulario = new frmMantenimientoMonedas(sConnectionString);
+                    }
+                    break;
+            }
+
+            LoadForm(mdiParent, formulario);
+        }
+    }
+}
