@@ -3,7 +3,7 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Galnelin.Core;
-using Galnelin.Core.Tools;
+using static Galnelin.Core.Tools;
 using Infragistics.Win;
 using Galnelin.Bodega.V2.Busqueda;
 using Devart.Data.PostgreSql;

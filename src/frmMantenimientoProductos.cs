@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinEditors;
 using Galnelin.Core;
-using Galnelin.Core.Tools;
+using static Galnelin.Core.Tools;
 using Galnelin.Core.Users_Login;
 using Galnelin.Core.Proveedores;
 using Galnelin.Bodega.V2.Busqueda;

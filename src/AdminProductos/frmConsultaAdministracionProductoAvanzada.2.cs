@@ -4,7 +4,7 @@ using System.Collections;
 using System.Windows.Forms;
 using System.Drawing;
 using Galnelin.Core;
-using Galnelin.Core.Tools;
+using static Galnelin.Core.Tools;
 using Galnelin.Core.Bodega.Base;  
 using Galnelin.Core.Configuracion;
 using Devart.Data.PostgreSql;

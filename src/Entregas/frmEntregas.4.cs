@@ -41,13 +41,6 @@ namespace Galnelin.Bodega.Entregas
 	{
         #region "Enumeraciones"
 
-        public enum TiposDocumento
-        {
-            Devolucion,
-            CambioDevolucion,
-            Factura,
-            Refactura
-        }
 
 		public enum OpcionLectura
 		{

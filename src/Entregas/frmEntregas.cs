@@ -33,7 +33,7 @@ namespace Galnelin.Bodega.Entregas
         public enum TipoAlertaEntregas
         {
             Ninguna,
-            Lavados_y_Premiacion_Sin_Entregar,
+            Lavados_y_Premiacion_Sin_Entregar, Correcto, Incorrecto
         };
 
         public enum TiposDocumento

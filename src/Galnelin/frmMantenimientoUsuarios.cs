@@ -822,7 +822,7 @@ namespace Galnelin
             sb.Append(EscaparIdentificador(txtUser.Text));
             sb.Append("\"");
             //termina el crear un usuario
-            sb.Append("ENCRYPTED PASSWORD :password NOCREATEDB NOCREATEUSER;");
+            sb.Append("ENCRYPTED PASSWORD :password NOCREATEDB NOCREATEROLE;");
 
             //agrega y quita al usuario de grupos
             sb.Append(this.UserGroups());
@@ -905,7 +905,7 @@ namespace Galnelin
                 sb.Append(" ENCRYPTED PASSWORD :password ");
             }
 
-            sb.Append(" NOCREATEDB NOCREATEUSER;");
+            sb.Append(" NOCREATEDB NOCREATEROLE;");
 
             //agrega y quita usuarios de grupos
             sb.Append(this.UserGroups());

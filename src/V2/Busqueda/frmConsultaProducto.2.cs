@@ -23,7 +23,7 @@ using Galnelin.Bodega.V2.Catalogo.Formas;
 using Reportes;
 using Excepciones;
 using DevExpress.XtraPrinting.Native.Properties;
-using Galnelin.Core.Tools;
+using static Galnelin.Core.Tools;
 namespace Galnelin.Bodega.V2.Busqueda
 {
     public partial class frmConsultaProducto : Form

@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Core.BarcodeReader;
 using Galnelin.Bodega.V2.Catalogo.Formas;
-using Galnelin.Core.Tools;
+using static Galnelin.Core.Tools;
 
 namespace Galnelin.Bodega.V2.Busqueda {
     public partial class frmConsultaProducto : Form {

@@ -16,7 +16,7 @@ using System.Data.Common;
 using Galnelin.Bodega.V2.Busqueda.Componentes;
 using Galnelin.Core.CatalogoSearchService;
 using Galnelin.Core;
-using Galnelin.Core.Tools;
+using static Galnelin.Core.Tools;
 using Galnelin.Core.FormasPago.Tarjeta;
 
 namespace Galnelin.Bodega.V2.Busqueda

@@ -4,8 +4,7 @@ using Galnelin.Core.Headers;
 using System.Data;
 using Infragistics.Win.UltraWinGrid;
 using System;
-using Galnelin.Core.Tools.Tag;
-using Galnelin.Core.Tools;
+using static Galnelin.Core.Tools;
 
 namespace Galnelin.Bodega.V2.Busqueda
 {

@@ -8,7 +8,7 @@ using Galnelin.Bodega.V2.Busqueda.DataSets;
 using Galnelin.Bodega.V2.ExcelTable.DataSets;
 using Galnelin.Bodega.V2.Busqueda.OtrasOpcionesVenta;
 using Galnelin.Core;
-using Galnelin.Core.Tools;
+using static Galnelin.Core.Tools;
 using Galnelin.Core.Users_Login;
 
 namespace Galnelin.Bodega.V2.Busqueda {

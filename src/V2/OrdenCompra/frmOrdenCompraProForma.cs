@@ -6,7 +6,7 @@ using Devart.Data.PostgreSql;
 using System.Collections;
 using Galnelin.Bodega.V2.Compra;
 using Galnelin.Core;
-using Galnelin.Core.Tools;
+using static Galnelin.Core.Tools;
 using Galnelin.Core.Users_Login;
 using System.Drawing;
 using Galnelin.Correo.Dll.Entidades;

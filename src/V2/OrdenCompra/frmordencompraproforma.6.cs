@@ -28,17 +28,6 @@ namespace Galnelin.Bodega.V2.OrdenCompra
     {
         #region Mehtodos De Servicios
 
-        public string Pro_NumeroOrdenCompra { get; set; }
-		/// <summary>
-		/// variable de control para el timer de alerta de enviar solicitud
-		/// </summary>
-        public bool proAlertaEnviarSolicitud { get; set; }
-        /// <summary>
-        /// validar si es posible enviar solicitud
-        /// </summary>
-        public bool proEnviarSolicitud { get; set; }
-
-        public bool proListaParaEnviarAutorizacion { get; set; }
 
         private void LlenarGridCorreosCC(int pIdOrdenCompra)
         {

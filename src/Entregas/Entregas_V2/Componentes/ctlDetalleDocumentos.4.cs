@@ -525,11 +525,11 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
             Pro_sucursal_origen_disponibilidad_Estado = v_TarjetaScursalOrigen;
             if (v_idSolicitudTarjetaLealtad == 1) //exclusivo
             {
-                RegistrarBitacoraLecturas(v_CodigoProductoTajetaLealtadExclusivo, 1, v_idDetalleFacturaTarjeta);
+                RegistrarBitacoraLecturas(v_CodigoProductoTajetaLealtadExclusivo, 1, v_idDetalleFacturaTarjeta, true);
             }
             else if (v_idSolicitudTarjetaLealtad == 2)//experto
             {
-                RegistrarBitacoraLecturas(v_CodigoProductoTajetaLealtadExperto, 1, v_idDetalleFacturaTarjeta);
+                RegistrarBitacoraLecturas(v_CodigoProductoTajetaLealtadExperto, 1, v_idDetalleFacturaTarjeta, true);
             }
             Pro_idEstadoDisponibilidadEntrega = v_DispoIdAnterior;
             Pro_sucursal_origen_disponibilidad_Estado = v_SucursalDispoAnterior;
@@ -679,8 +679,8 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
             int tipo = 0;
             switch (tiposDocumentos)
             {
-                case TiposDocumentos.FACTURA:
-                case TiposDocumentos.FACTURA_CREDITO:
+                case TiposDocumentos.FacturaContado:
+                case TiposDocumentos.FacturaCredito:
                     tipo = 1;
                     break;
                 case TiposDocumentos.CambioDevolucion:

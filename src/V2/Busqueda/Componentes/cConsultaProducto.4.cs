@@ -451,7 +451,5 @@ namespace Galnelin.Bodega.V2.Busqueda.Componentes
             }
         }
 
-        public delegate void ProductoSeleccionadoHandler(int iTipo);
-        public delegate void RowChangedHandler();
     }
 }

@@ -3,7 +3,7 @@ namespace Galnelin.Bodega.V2.Busqueda.Componentes
     using Galnelin.Bodega;
     using Galnelin.Bodega.V2.Busqueda.DataSets;
     using Galnelin.Core;
-    using Galnelin.Core.Tools;
+    using static Galnelin.Core.Tools;
     using Devart.Data.PostgreSql;
     using Infragistics.Win;
     using Infragistics.Win.Misc;

@@ -12,7 +12,7 @@ using Devart.Data.PostgreSql;
 using Galnelin.Bodega.V2.Compra.DataSets;
 using Galnelin.Core;
 using Galnelin.Core.Cache;
-using Galnelin.Core.Tools;
+using static Galnelin.Core.Tools;
 using Galnelin.Core.Users_Login;
 using Core.Clases;
 using Core.Clases.CajaDialogo;

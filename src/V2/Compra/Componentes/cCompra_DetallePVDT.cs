@@ -12,7 +12,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Galnelin.Core;
 using Galnelin.Core.Users_Login;
-using Galnelin.Core.Tools;
+using static Galnelin.Core.Tools;
 using Galnelin.Bodega.V2.Compra.DataSets;
 using Galnelin.Bodega.V2.ExcelTable;
 using Galnelin.Reportes;

@@ -4,7 +4,7 @@ using Galnelin.Bodega.V2.ExcelTable;
 using Galnelin.Bodega.V2.Pedidos.Reportes;
 using Galnelin.Core;
 using Galnelin.Core.Cache;
-using Galnelin.Core.Tools;
+using static Galnelin.Core.Tools;
 using Galnelin.Core.UtilidadAdicional;
 using Devart.Data.PostgreSql;
 using GrapeCity.ActiveReports.Export.Excel.Section;

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using Galnelin.Bodega.V2.Busqueda;
 using Galnelin.Bodega.V2.Pedidos.DataSet;
 using Galnelin.Core;
-using Galnelin.Core.Tools;
+using static Galnelin.Core.Tools;
 using Devart.Data.PostgreSql;
 using Infragistics.Win.UltraWinGrid;
 using DevExpress.XtraEditors;

@@ -1,0 +1,23 @@
+-- First-run rows of Galnelin.Bodega: branch 01, its login user/employee "admin" (password "admin") and the catalogue rows screens read by key.
+-- users.password holds SHA-256 of the UTF-8 password (Galnelin.Core.ValidacionFormulario.Password); planilla.empleados.clave holds it as plain text.
+
+insert into public.monedas (codigomoneda, descripcion, cultureinfo) values (1, 'Lempira', 'es-HN');
+insert into public.monedasconfig (monedaref) values (1);
+insert into contabilidad.monedas (codigomoneda, descripcion) values (1, 'Lempira');
+
+insert into public.localidades (sucursal, descripcion, nombrecorto, activa, tipo, pais, moneda, impuesto)
+values ('01', 'Sucursal 01', '01', true, 'T', 'Honduras', 1, 15);
+insert into planilla.configuracionciudades (sucursal, directoriofoto) values ('01', '/tmp/bodega_fotos/');
+
+insert into public.requisicion (sucursal, numerorequisicion, pedido) values ('01', 1, '1');
+insert into funciones.tabla_ids (nombretabla, idsiguiente) values ('productos_fotos', 1);
+insert into public.pedidos_tipos (tipo, descripcion, descripcion_corta, orden) values
+    ('c', 'Confirmado', 'Conf.', 1),
+    ('i', 'Ingresado', 'Ingr.', 2);
+
+insert into planilla.empleados (codigoempleado, codigopublico, clave, primernombre, primerapellido, sucursal, nivelautorizacion, inhabilitado)
+values ('admin', 'admin', 'admin', 'Administrador', 'Sistema', '01', 1, false);
+insert into public.users (login, password, numeropermiso, tipo)
+values ('admin', sha256(convert_to('admin', 'UTF8')), '11111111', 1);
+insert into public.autorizaciones_sistema (username, sucursal, nivelautorizacion, fechainicioautorizacion, fechacaducidadautorizacion)
+select 'admin', '01', nivel, date '2000-01-01', null from generate_series(1, 30) as nivel;

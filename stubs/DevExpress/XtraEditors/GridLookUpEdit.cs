@@ -1,0 +1,103 @@
+// Stand-in for DevExpress GridLookUpEdit (commercial, not available here): EditValue is the ValueMember of the row picked in a drop-down grid, Text its DisplayMember.
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+
+namespace DevExpress.XtraEditors
+{
+    public class GridLookUpEdit : BaseEdit
+    {
+        private readonly TextBox box;
+        private readonly Button dropButton;
+        private ToolStripDropDown dropDown;
+        private GridControl popupGrid;
+
+        public GridLookUpEdit() : base(new RepositoryItemGridLookUpEdit())
+        {
+            box = new TextBox { Dock = DockStyle.Fill, ReadOnly = true, BackColor = SystemColors.Window };
+            dropButton = new Button { Dock = DockStyle.Right, Width = 18, TabStop = false };
+            dropButton.Paint += (s, e) => ControlPaint.DrawComboButton(e.Graphics, dropButton.ClientRectangle, ButtonState.Flat);
+            dropButton.Click += (s, e) => ShowPopup();
+            box.Click += (s, e) => ShowPopup();
+            box.KeyDown += (s, e) => { if (e.KeyCode == Keys.Down && e.Alt || e.KeyCode == Keys.F4) ShowPopup(); };
+            Forward(box);
+            Controls.Add(box);
+            Controls.Add(dropButton);
+            Size = new Size(150, 20);
+        }
+
+        public RepositoryItemGridLookUpEdit Properties { get { return (RepositoryItemGridLookUpEdit)Item; } }
+
+        public override string Text
+        {
+            get { return box == null ? string.Empty : box.Text; }
+            set { if (string.IsNullOrEmpty(value)) EditValue = null; }
+        }
+
+        protected override void OnEditValueChanged()
+        {
+            ShowText();
+            base.OnEditValueChanged();
+        }
+
+        protected override void OnPropertiesChanged()
+        {
+            if (box == null) return;
+            box.Font = Properties.Appearance.GetFont(Font);
+            box.BorderStyle = Properties.BorderStyle == XtraEditors.Controls.BorderStyles.NoBorder ? BorderStyle.None : BorderStyle.FixedSingle;
+            ShowText();
+        }
+
+        private void ShowText()
+        {
+            if (box == null) return;
+            string text = Properties.GetDisplayText(EditValue);
+            if (box.Text != text)
+            {
+                box.Text = text;
+                OnTextChanged(EventArgs.Empty);
+            }
+        }
+
+        private void ShowPopup()
+        {
+            if (Properties.ReadOnly || Properties.DataSource == null) return;
+            if (dropDown == null)
+            {
+                GridView view = Properties.PopupView ?? new GridView();
+                view.ReadOnlyView = true;
+                popupGrid = new GridControl { MainView = view, Size = new Size(Math.Max(Width, 320), 240), BindingContext = new BindingContext() };
+                view.RowClick += (s, e) => Pick(e.RowHandle);
+                view.Grid.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) { Pick(view.FocusedRowHandle); e.Handled = true; } };
+                ToolStripControlHost host = new ToolStripControlHost(popupGrid) { Margin = Padding.Empty, Padding = Padding.Empty, AutoSize = false, Size = popupGrid.Size };
+                dropDown = new ToolStripDropDown { Padding = Padding.Empty };
+                dropDown.Items.Add(host);
+            }
+            popupGrid.DataSource = Properties.DataSource;
+            GridView pv = (GridView)popupGrid.MainView;
+            object current = Properties.FindItem(EditValue);
+            for (int i = 0; current != null && i < pv.DataRowCount; i++)
+                if (Equals(pv.Item(i), current)) pv.FocusedRowHandle = i;
+            dropDown.Show(this, new Point(0, Height));
+            pv.Focus();
+        }
+
+        private void Pick(int rowHandle)
+        {
+            GridView pv = (GridView)popupGrid.MainView;
+            object item = pv.Item(rowHandle);
+            dropDown.Close();
+            if (item != null) ChangeByUser(Properties.GetValue(item));
+            box.Focus();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && dropDown != null) dropDown.Dispose();
+            base.Dispose(disposing);
+        }
+    }
+}

@@ -1,0 +1,1276 @@
+// Stand-in for Infragistics UltraGrid (commercial, not available here): the bound grid control, shown and edited through an inner DataGridView in virtual mode; events, PerformAction navigation, event manager.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace Infragistics.Win.UltraWinGrid
+{
+	public class UltraGrid : UltraGridBase
+	{
+		private readonly GridView view;
+		private readonly Label caption;
+		private readonly SummaryFooter footer;
+		private List<UltraGridRow> displayRows = new List<UltraGridRow>();
+		private List<UltraGridColumn> displayCols = new List<UltraGridColumn>();
+		private List<string> colKinds = new List<string>();
+		private string colSignature;
+		private readonly List<Point> customCells = new List<Point>();
+		private readonly Dictionary<string, Font> fonts = new Dictionary<string, Font>();
+		private bool viewDirty = true, flushPosted, syncing, wantEdit, leaving, pushing;
+		private int eventDepth;
+		private RowScrollRegion scrollRegion;
+
+		public UltraGrid()
+		{
+			view = new GridView(this);
+			caption = new Label { Dock = DockStyle.Top, Height = 20, TextAlign = ContentAlignment.MiddleCenter, Visible = false, BackColor = SystemColors.ActiveCaption, ForeColor = SystemColors.ActiveCaptionText };
+			footer = new SummaryFooter(this) { Dock = DockStyle.Bottom, Height = 20, Visible = false };
+			Controls.Add(view);
+			Controls.Add(footer);
+			Controls.Add(caption);
+			Size = new Size(300, 200);
+			EventManager = new GridEventManager();
+		}
+
+		public GridEventManager EventManager { get; }
+		public bool FlatMode { get; set; }
+		public UpdateMode UpdateMode { get; set; }
+		public DefaultableBoolean UseOsThemes { get; set; }
+		public RowScrollRegion ActiveRowScrollRegion { get { return scrollRegion ?? (scrollRegion = new RowScrollRegion(this)); } }
+
+		public event CellEventHandler AfterCellUpdate, ClickCellButton, CellChange;
+		public event EventHandler AfterRowActivate, AfterCellActivate, AfterRowsDeleted, AfterExitEditMode;
+		public event RowEventHandler AfterRowInsert, AfterRowUpdate, BeforeRowActivate, AfterRowCancelUpdate;
+		public event BeforeCellUpdateEventHandler BeforeCellUpdate;
+		public event BeforeRowsDeletedEventHandler BeforeRowsDeleted;
+		public event CancelEventHandler BeforeCellDeactivate, BeforeRowDeactivate, BeforeEnterEditMode, SelectionDrag;
+		public event CancelableRowEventHandler BeforeRowUpdate, BeforeRowCancelUpdate, BeforeRowExpanded;
+		public event CancelableCellEventHandler BeforeCellActivate;
+		public event DoubleClickCellEventHandler DoubleClickCell;
+		public event ClickCellEventHandler ClickCell;
+		public event BeforeExitEditModeEventHandler BeforeExitEditMode;
+		public event BeforeRowInsertEventHandler BeforeRowInsert;
+		public event CellDataErrorEventHandler CellDataError;
+		public event UIElementEventHandler MouseEnterElement, MouseLeaveElement;
+		public event AfterUltraGridPerformActionEventHandler AfterPerformAction;
+		public event BeforeColPosChangedEventHandler BeforeColPosChanged;
+		public event DoubleClickRowEventHandler DoubleClickRow;
+		public event InitializeGroupByRowEventHandler InitializeGroupByRow;
+		public event InitializeTemplateAddRowEventHandler InitializeTemplateAddRow;
+		public event SummaryValueChangedEventHandler SummaryValueChanged;
+
+		private bool On(GridEventIds id) { return EventManager.IsEnabled(id); }
+		private bool On() { return EventManager.AllEventsEnabled; }
+
+		// ---------- public methods ----------
+
+		public void PerformAction(UltraGridAction action) { PerformAction(action, false, false); }
+
+		public void PerformAction(UltraGridAction action, bool shift, bool control)
+		{
+			Flush();
+			bool editing = view.IsCurrentCellInEditMode;
+			switch (action)
+			{
+				case UltraGridAction.EnterEditMode: EnterEditMode(false); break;
+				case UltraGridAction.EnterEditModeAndDropdown:
+				case UltraGridAction.DropDown: EnterEditMode(true); break;
+				case UltraGridAction.ToggleDropdown:
+					if (view.EditingControl is ComboBox cb) cb.DroppedDown = !cb.DroppedDown; else EnterEditMode(true);
+					break;
+				case UltraGridAction.ExitEditMode: ExitEditMode(false); break;
+				case UltraGridAction.ToggleEditMode: if (editing) ExitEditMode(false); else EnterEditMode(false); break;
+				case UltraGridAction.ToggleCheck:
+					if (ActiveCell != null && KindOf(ActiveCell) == "chk" && CanEdit(ActiveCell))
+						SetCellValue(ActiveCell, !ToBool(ActiveCell.Value), true);
+					break;
+				case UltraGridAction.NextCellByTab:
+				case UltraGridAction.NextCellByTabAcrossBands: MoveCell(1, true, editing); break;
+				case UltraGridAction.NextCell: MoveCell(1, false, editing); break;
+				case UltraGridAction.PrevCellByTab: MoveCell(-1, true, editing); break;
+				case UltraGridAction.PrevCell: MoveCell(-1, false, editing); break;
+				case UltraGridAction.BelowCell:
+				case UltraGridAction.NextRow:
+				case UltraGridAction.NextRowInGrid:
+				case UltraGridAction.NextRowWithinBand:
+				case UltraGridAction.NextRowByTab: MoveRow(1, editing && action == UltraGridAction.BelowCell); break;
+				case UltraGridAction.AboveCell:
+				case UltraGridAction.PrevRow:
+				case UltraGridAction.PrevRowInGrid: MoveRow(-1, editing && action == UltraGridAction.AboveCell); break;
+				case UltraGridAction.FirstRowInGrid: GoToRow(FirstVisible(), false); break;
+				case UltraGridAction.LastRowInGrid: GoToRow(LastVisible(), false); break;
+				case UltraGridAction.FirstRowFirstCell:
+				case UltraGridAction.FirstCellInGrid: GoToRow(FirstVisible(), true); break;
+				case UltraGridAction.LastRowFirstCell: GoToRow(LastVisible(), true); break;
+				case UltraGridAction.LastCellInRow:
+					if (ActiveRow != null) { UltraGridColumn c = displayCols.LastOrDefault(x => CanActivate(ActiveRow, x)); if (c != null) SetActive(ActiveRow, ActiveRow.Cells[c], true); }
+					break;
+				case UltraGridAction.CommitRow: if (ExitEditMode(false)) CommitRow(ActiveRow); break;
+				case UltraGridAction.AddNewRow: AddNewRow(ActiveRow != null ? ActiveRow.Band : DisplayLayout.Bands[0], null); break;
+			}
+			if (AfterPerformAction != null && On()) AfterPerformAction(this, new AfterUltraGridPerformActionEventArgs(action));
+		}
+
+		public void UpdateData()
+		{
+			if (!ExitEditMode(false)) return;
+			foreach (UltraGridRow r in DataRowsOf(Rows).Where(r => r.DataChanged || r.IsPendingNew).ToList()) CommitRow(r);
+		}
+
+		public void DeleteSelectedRows(bool displayPrompt)
+		{
+			DeleteRows(Selected.Rows.Cast<UltraGridRow>().ToList(), displayPrompt);
+		}
+
+		// ---------- navigation ----------
+
+		private UltraGridRow FirstVisible() { return displayRows.FirstOrDefault(r => !r.IsGroupByRow); }
+		private UltraGridRow LastVisible() { return displayRows.LastOrDefault(r => !r.IsGroupByRow && !r.IsTemplate) ?? displayRows.LastOrDefault(); }
+
+		private bool CanActivate(UltraGridRow row, UltraGridColumn c)
+		{
+			return !row.IsGroupByRow && EffectiveActivation(row.Cells[c]) != Activation.Disabled;
+		}
+
+		private void GoToRow(UltraGridRow row, bool firstCell)
+		{
+			if (row == null) return;
+			UltraGridColumn col = firstCell || ActiveCell == null ? displayCols.FirstOrDefault(c => CanActivate(row, c)) : ActiveCell.Column;
+			SetActive(row, CellInColumn(row, col), true);
+		}
+
+		private void MoveCell(int dir, bool byTab, bool keepEditing)
+		{
+			if (displayRows.Count == 0 || displayCols.Count == 0) return;
+			int r = ActiveRow == null ? (dir > 0 ? -1 : displayRows.Count) : displayRows.IndexOf(ActiveRow);
+			int c = ActiveCell == null ? (dir > 0 ? -1 : displayCols.Count) : displayCols.IndexOf(ActiveCell.Column);
+			if (r < 0 && ActiveRow != null) return;
+			while (true)
+			{
+				c += dir;
+				if (c >= displayCols.Count || c < 0)
+				{
+					r += dir;
+					if (r < 0 || r >= displayRows.Count) return;
+					c = dir > 0 ? 0 : displayCols.Count - 1;
+				}
+				if (r < 0) { r = 0; }
+				UltraGridRow row = displayRows[r];
+				if (row.IsGroupByRow) { if (ActiveRow == null || row != ActiveRow) { SetActive(row, null, true); return; } continue; }
+				UltraGridColumn col = displayCols[c];
+				if (byTab && !col.TabStop) continue;
+				UltraGridCell cell = row.Cells[col];
+				if (EffectiveActivation(cell) == Activation.Disabled) continue;
+				if (SetActive(row, cell, true) && keepEditing) EnterEditMode(false);
+				return;
+			}
+		}
+
+		private void MoveRow(int dir, bool keepEditing)
+		{
+			if (displayRows.Count == 0) return;
+			int r = ActiveRow == null ? -1 : displayRows.IndexOf(ActiveRow);
+			int n = r + dir;
+			if (ActiveRow == null) n = 0;
+			if (n < 0 || n >= displayRows.Count) return;
+			UltraGridRow row = displayRows[n];
+			if (SetActive(row, CellInColumn(row, ActiveCell == null ? null : ActiveCell.Column), true) && keepEditing) EnterEditMode(false);
+		}
+
+		// ---------- edit mode ----------
+
+		internal Activation EffectiveActivation(UltraGridCell cell)
+		{
+			Activation a = cell.Column.CellActivation;
+			if (cell.Row.Activation > a) a = cell.Row.Activation;
+			if (cell.ActivationSet) a = (Activation)Math.Max((int)a, (int)cell.Activation);
+			return a;
+		}
+
+		private bool CanEdit(UltraGridCell cell)
+		{
+			if (cell == null || cell.Row.IsGroupByRow) return false;
+			if (EffectiveActivation(cell) != Activation.AllowEdit) return false;
+			if (cell.Row.IsTemplate) return true;
+			return EffectiveAllow(cell.Row.Band, true);
+		}
+
+		private void EnterEditMode(bool dropDown)
+		{
+			UltraGridCell cell = ActiveCell;
+			if (cell == null || !CanEdit(cell)) return;
+			wantEdit = true;
+			wantDropDown = dropDown;
+			Flush();
+		}
+		private bool wantDropDown;
+
+		private void BeginEditNow()
+		{
+			bool drop = wantDropDown;
+			wantEdit = false; wantDropDown = false;
+			if (view.CurrentCell == null || view.IsCurrentCellInEditMode) { if (drop && view.EditingControl is ComboBox c0) c0.DroppedDown = true; return; }
+			string kind = colKinds.Count > view.CurrentCell.ColumnIndex ? colKinds[view.CurrentCell.ColumnIndex] : "txt";
+			if (kind == "btn" || kind == "img") return;
+			bool selectAll = DisplayLayout.Override.CellClickAction != CellClickAction.Edit;
+			try { view.BeginEdit(selectAll); } catch (InvalidOperationException) { }
+			if (drop && view.EditingControl is ComboBox cb) cb.DroppedDown = true;
+		}
+
+		internal override bool IsEditing(UltraGridCell cell)
+		{
+			return view.IsCurrentCellInEditMode && (cell == null || cell == ActiveCell);
+		}
+
+		internal override bool EditDirty() { return view.IsCurrentCellDirty; }
+
+		internal override string EditText()
+		{
+			if (view.EditingControl != null) return view.EditingControl.Text;
+			if (view.CurrentCell != null)
+			{
+				object v = view.CurrentCell.EditedFormattedValue;
+				return v is CheckState cs ? (cs == CheckState.Checked).ToString() : Convert.ToString(v);
+			}
+			return base.EditText();
+		}
+
+		internal override bool ExitEditMode(bool cancel)
+		{
+			if (!view.IsCurrentCellInEditMode || pushing) return true;
+			try
+			{
+				if (cancel) { view.CancelEdit(); view.EndEdit(); return true; }
+				return view.EndEdit() && !view.IsCurrentCellInEditMode;
+			}
+			catch (InvalidOperationException) { return false; }
+		}
+
+		internal override void CancelEditSilently()
+		{
+			if (view == null || !view.IsCurrentCellInEditMode) return;
+			syncing = true;
+			try { view.CancelEdit(); view.EndEdit(); } catch (InvalidOperationException) { }
+			finally { syncing = false; }
+		}
+
+		internal override void ValueSetByCode(UltraGridCell cell)
+		{
+			if (!IsEditing(cell)) return;
+			syncing = true;
+			try { view.RefreshEdit(); } catch (InvalidOperationException) { }
+			finally { syncing = false; }
+		}
+
+		internal override void CancelCellEdit(UltraGridCell cell)
+		{
+			if (IsEditing(cell)) ExitEditMode(true);
+		}
+
+		// ---------- view synchronisation ----------
+
+		internal override void LayoutChanged() { MarkDirty(); }
+		internal override void OnRowsChanged() { MarkDirty(); }
+		internal override void RowsVisibilityChanged() { MarkDirty(); }
+		internal override void DesignerBandAdded(UltraGridBand band) { MarkDirty(); }
+		internal override void RefreshView()
+		{
+			if (view == null) return;
+			view.Invalidate();
+			footer.Invalidate();
+		}
+		internal override void ShowActive() { activeDirty = true; Flush(); }
+		private bool activeDirty;
+
+		internal override void OnBound()
+		{
+			UltraGridRow first = Rows.List.FirstOrDefault(r => r.IsVisible);
+			if (first != null && ActiveRow == null)
+				SetActiveSilently(first, null);
+			SummariesChanged(DisplayLayout.Bands[0]);
+			MarkDirty();
+			activeDirty = true;
+		}
+
+		private void MarkDirty()
+		{
+			viewDirty = true;
+			PostFlush();
+		}
+
+		private void PostFlush()
+		{
+			if (!flushPosted && IsHandleCreated && !IsDisposed)
+			{
+				flushPosted = true;
+				BeginInvoke(new Action(() => { flushPosted = false; Flush(); }));
+			}
+		}
+
+		protected override void OnGotFocus(EventArgs e)
+		{
+			base.OnGotFocus(e);
+			view.Focus();
+		}
+
+		protected override void OnHandleCreated(EventArgs e)
+		{
+			base.OnHandleCreated(e);
+			Flush();
+		}
+
+		// Brings the DataGridView in line with the model (deferred while the view is inside one of its own events).
+		internal void Flush()
+		{
+			if (view == null || syncing) return;
+			if (eventDepth > 0) { PostFlush(); return; }
+			if (viewDirty) SyncView();
+			if (activeDirty) { activeDirty = false; ApplyActiveToView(); }
+			if (wantEdit && IsHandleCreated) BeginEditNow();
+		}
+
+		private void ApplyActiveToView()
+		{
+			syncing = true;
+			try
+			{
+				int r = ActiveRow == null ? -1 : displayRows.IndexOf(ActiveRow);
+				int c = ActiveCell == null ? -1 : displayCols.IndexOf(ActiveCell.Column);
+				if (r < 0) { if (view.CurrentCell != null && ActiveRow == null) view.CurrentCell = null; return; }
+				if (c < 0) c = view.CurrentCell != null && view.CurrentCell.ColumnIndex < view.ColumnCount ? view.CurrentCell.ColumnIndex : 0;
+				if (view.ColumnCount == 0 || r >= view.RowCount) return;
+				if (!view.Columns[c].Visible) return;
+				if (view.CurrentCell == null || view.CurrentCell.RowIndex != r || view.CurrentCell.ColumnIndex != c)
+					view.CurrentCell = view[c, r];
+			}
+			catch (InvalidOperationException) { }
+			finally { syncing = false; }
+		}
+
+		private string KindOf(UltraGridColumn c) { return KindOf(c, c.Style, c.ValueList ?? c.EditorComponent as IValueList); }
+		private string KindOf(UltraGridCell cell) { return KindOf(cell.Column, cell.Style, cell.ValueList ?? cell.Column.EditorComponent as IValueList); }
+		private static string KindOf(UltraGridColumn c, ColumnStyle style, IValueList list)
+		{
+			switch (style)
+			{
+				case ColumnStyle.CheckBox: return "chk";
+				case ColumnStyle.Button:
+				case ColumnStyle.TextBoxWithButtons: return "btn";
+				case ColumnStyle.Image: return "img";
+				case ColumnStyle.DropDownList: return list != null ? "lst" : "txt";
+				case ColumnStyle.DropDown: return list != null ? "cmb" : "txt";
+			}
+			if (list != null && style != ColumnStyle.Edit) return "cmb";
+			Type t = Nullable.GetUnderlyingType(c.DataType) ?? c.DataType;
+			if (t == typeof(bool) && style == ColumnStyle.Default) return "chk";
+			if (typeof(Image).IsAssignableFrom(t)) return "img";
+			return "txt";
+		}
+
+		private static DataGridViewCell CellFor(string kind)
+		{
+			switch (kind)
+			{
+				case "chk": return new DataGridViewCheckBoxCell();
+				case "btn": return new DataGridViewButtonCell();
+				case "img": return new DataGridViewImageCell { ValueIsIcon = false };
+				case "lst":
+				case "cmb": return new ValueListCell();
+				default: return new DataGridViewTextBoxCell();
+			}
+		}
+
+		private void SyncView()
+		{
+			if (syncing) return;
+			syncing = true;
+			try
+			{
+				viewDirty = false;
+				UltraGridLayout layout = DisplayLayout;
+				UltraGridBand band = layout.Bands[0];
+				List<UltraGridColumn> all = band.Columns.List;
+				List<UltraGridColumn> cols = all.Where(c => !c.IsHiddenNow).ToList();
+				bool useOrigins = band.UseRowLayout && cols.Any(c => c.RowLayoutColumnInfo.OriginSet && c.RowLayoutColumnInfo.OriginX >= 0);
+				cols = cols.Select((c, i) => new { c, i }).OrderBy(x => useOrigins ? (x.c.RowLayoutColumnInfo.OriginY < 0 ? int.MaxValue : x.c.RowLayoutColumnInfo.OriginY) : 0)
+					.ThenBy(x => useOrigins ? (x.c.RowLayoutColumnInfo.OriginX < 0 ? int.MaxValue : x.c.RowLayoutColumnInfo.OriginX) : (x.c.Header.DeclaredPosition < 0 ? int.MaxValue : x.c.Header.DeclaredPosition))
+					.ThenBy(x => x.i).Select(x => x.c).ToList();
+				List<string> kinds = cols.Select(c => KindOf(c)).ToList();
+				string sig = string.Join("|", cols.Select((c, i) => c.Key + ":" + kinds[i]));
+				if (sig != colSignature)
+				{
+					view.RowCount = 0;
+					view.Columns.Clear();
+					customCells.Clear();
+					for (int i = 0; i < cols.Count; i++)
+					{
+						DataGridViewColumn dc = new DataGridViewColumn(CellFor(kinds[i])) { Name = cols[i].Key, SortMode = DataGridViewColumnSortMode.Programmatic };
+						view.Columns.Add(dc);
+					}
+					colSignature = sig;
+				}
+				displayCols = cols;
+				colKinds = kinds;
+				view.AutoSizeColumnsMode = layout.AutoFitColumns ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
+				for (int i = 0; i < cols.Count; i++)
+				{
+					UltraGridColumn c = cols[i];
+					DataGridViewColumn dc = view.Columns[i];
+					dc.HeaderText = c.Header.Caption;
+					dc.ToolTipText = c.Header.ToolTipText ?? "";
+					int w = c.Width > 0 ? c.Width : (c.RowLayoutColumnInfo.PreferredCellSize.Width > 0 ? c.RowLayoutColumnInfo.PreferredCellSize.Width : 0);
+					if (layout.AutoFitColumns) dc.FillWeight = Math.Max(1, w > 0 ? w : 100);
+					else if (w > 0) dc.Width = w;
+					dc.HeaderCell.SortGlyphDirection = c.SortIndicator == SortIndicator.Ascending ? SortOrder.Ascending : c.SortIndicator == SortIndicator.Descending ? SortOrder.Descending : SortOrder.None;
+					if (dc.CellTemplate is DataGridViewTextBoxCell t && c.MaxLength > 0) t.MaxInputLength = c.MaxLength;
+				}
+				view.ColumnHeadersVisible = band.ColHeadersVisible;
+				view.RowHeadersVisible = layout.Override.RowSelectors != DefaultableBoolean.False && (band.OverrideOrNull == null || band.OverrideOrNull.RowSelectors != DefaultableBoolean.False);
+				CellClickAction cca = layout.Override.CellClickAction;
+				view.SelectionMode = cca == CellClickAction.RowSelect ? DataGridViewSelectionMode.FullRowSelect : DataGridViewSelectionMode.RowHeaderSelect;
+				view.MultiSelect = layout.Override.SelectTypeRow != SelectType.Single && layout.Override.SelectTypeRow != SelectType.None;
+
+				List<UltraGridRow> rows = new List<UltraGridRow>();
+				UltraGridRow template = TemplateIfShown(Rows);
+				AllowAddNew aan = EffectiveAllowAddNew(band);
+				bool top = aan == AllowAddNew.TemplateOnTop || aan == AllowAddNew.FixedAddRowOnTop;
+				if (template != null && top) rows.Add(template);
+				Flatten(Rows, rows);
+				if (template != null && !top) rows.Add(template);
+				displayRows = rows;
+				int count = view.ColumnCount == 0 ? 0 : rows.Count;
+				if (view.RowCount != count) view.RowCount = count;
+
+				foreach (Point p in customCells)
+					if (p.Y < view.RowCount && p.X < view.ColumnCount) view.Rows[p.Y].Cells[p.X] = CellFor(colKinds[p.X]);
+				customCells.Clear();
+				for (int r = 0; r < count; r++)
+				{
+					CellsCollection cc = rows[r].CellsOrNull;
+					if (cc == null) continue;
+					for (int i = 0; i < cols.Count; i++)
+					{
+						UltraGridCell cell = cc.Existing(cols[i]);
+						if (cell == null || (!cell.StyleSet && cell.OwnValueList == null)) continue;
+						string k = KindOf(cell);
+						if (k == colKinds[i]) continue;
+						view.Rows[r].Cells[i] = CellFor(k);
+						customCells.Add(new Point(i, r));
+					}
+				}
+
+				caption.Text = Text;
+				caption.Visible = !string.IsNullOrEmpty(Text) && layout.CaptionVisible != DefaultableBoolean.False;
+				footer.Visible = band.Summaries.List.Count > 0;
+				view.Invalidate();
+				footer.Invalidate();
+				activeDirty = true;
+			}
+			finally { syncing = false; }
+		}
+
+		private void Flatten(RowsCollection rc, List<UltraGridRow> into)
+		{
+			foreach (UltraGridRow r in rc.List)
+			{
+				if (!r.IsVisible) continue;
+				into.Add(r);
+				UltraGridGroupByRow g = r as UltraGridGroupByRow;
+				if (g != null && r.Expanded) Flatten(g.GroupRows, into);
+			}
+		}
+
+		protected override void OnTextChanged(EventArgs e)
+		{
+			base.OnTextChanged(e);
+			MarkDirty();
+		}
+
+		// ---------- view events ----------
+
+		private UltraGridRow RowAt(int r)
+		{
+			UltraGridRow row = r >= 0 && r < displayRows.Count ? displayRows[r] : null;
+			return row != null && row.ConvertedTo != null ? row.ConvertedTo : row;
+		}
+		private UltraGridColumn ColAt(int c) { return c >= 0 && c < displayCols.Count ? displayCols[c] : null; }
+		private UltraGridCell CellAt(int r, int c)
+		{
+			UltraGridRow row = RowAt(r); UltraGridColumn col = ColAt(c);
+			return row == null || col == null || row.IsGroupByRow ? null : row.Cells[col];
+		}
+
+		internal IValueList ListAt(int r, int c)
+		{
+			UltraGridCell cell = CellAt(r, c);
+			return cell == null ? null : cell.ValueList ?? cell.Column.EditorComponent as IValueList;
+		}
+
+		internal bool ListOnlyAt(int r, int c)
+		{
+			UltraGridCell cell = CellAt(r, c);
+			return cell != null && cell.Style == ColumnStyle.DropDownList;
+		}
+
+		internal object CurrentValueAt(int r, int c)
+		{
+			UltraGridCell cell = CellAt(r, c);
+			return cell == null ? null : cell.Value;
+		}
+
+		private static bool ToBool(object v)
+		{
+			if (v == null || v is DBNull) return false;
+			if (v is bool b) return b;
+			if (v is CheckState cs) return cs == CheckState.Checked;
+			try { return Convert.ToBoolean(v); } catch { return false; }
+		}
+
+		private void OnCellValueNeeded(object sender, DataGridViewCellValueEventArgs e)
+		{
+			UltraGridRow row = RowAt(e.RowIndex); UltraGridColumn col = ColAt(e.ColumnIndex);
+			if (row == null || col == null) return;
+			if (row is UltraGridGroupByRow g) { e.Value = e.ColumnIndex == 0 ? g.Description : null; return; }
+			UltraGridCell cell = row.Cells[col];
+			string kind = view[e.ColumnIndex, e.RowIndex] is DataGridViewCheckBoxCell ? "chk" : KindOf(cell);
+			object v = cell.Value;
+			switch (kind)
+			{
+				case "chk": e.Value = ToBool(v); break;
+				case "img":
+					if (v is Image) e.Value = v;
+					else if (v is byte[] bytes && bytes.Length > 0) { try { e.Value = Image.FromStream(new MemoryStream(bytes)); } catch (ArgumentException) { e.Value = null; } }
+					else e.Value = null;
+					break;
+				default: e.Value = UltraGridCell.FormatValue(col, v, cell.OwnValueList); break;
+			}
+		}
+
+		private void OnCellValuePushed(object sender, DataGridViewCellValueEventArgs e)
+		{
+			if (syncing) return;
+			UltraGridCell cell = CellAt(e.RowIndex, e.ColumnIndex);
+			if (cell == null) return;
+			object v = e.Value;
+			DataGridViewCell vc = view[e.ColumnIndex, e.RowIndex];
+			if (vc is DataGridViewCheckBoxCell) v = ToBool(v);
+			else if (vc is ValueListCell)
+			{
+				IValueList list = ListAt(e.RowIndex, e.ColumnIndex);
+				ValueListEditor ed = view.EditingControl as ValueListEditor;
+				object data;
+				if (ed != null && ed.SelectedIndex >= 0 && ed.Text == Convert.ToString(e.Value)) v = ed.SelectedDataValue;
+				else if (list != null && list.TryGetValue(Convert.ToString(e.Value), out data)) v = data;
+				else if (ListOnlyAt(e.RowIndex, e.ColumnIndex) && !string.IsNullOrEmpty(Convert.ToString(e.Value))) return;
+			}
+			eventDepth++;
+			pushing = true;
+			try { SetCellValue(cell, v, true); }
+			finally { eventDepth--; pushing = false; }
+		}
+
+		private void OnCellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+		{
+			UltraGridRow row = RowAt(e.RowIndex); UltraGridColumn col = ColAt(e.ColumnIndex);
+			if (row == null || col == null) return;
+			DataGridViewCellStyle st = e.CellStyle;
+			UltraGridOverride o = DisplayLayout.Override;
+			UltraGridOverride bo = row.Band.OverrideOrNull;
+			if (row.IsGroupByRow)
+			{
+				Apply(st, o.GroupByRowAppearanceOrNull);
+				if (bo != null) Apply(st, bo.GroupByRowAppearanceOrNull);
+				if (st.Font == null || !st.Font.Bold) st.Font = CachedFont(new Font(st.Font ?? view.Font, FontStyle.Bold));
+				return;
+			}
+			Apply(st, o.RowAppearanceOrNull);
+			Apply(st, o.CellAppearanceOrNull);
+			if (bo != null) { Apply(st, bo.RowAppearanceOrNull); Apply(st, bo.CellAppearanceOrNull); }
+			Apply(st, col.CellAppearanceOrNull);
+			if (row.IsTemplate) { Apply(st, o.TemplateAddRowAppearanceOrNull); if (bo != null) Apply(st, bo.TemplateAddRowAppearanceOrNull); }
+			Apply(st, row.AppearanceOrNull);
+			Apply(st, row.CellAppearanceOrNull);
+			UltraGridCell cell = row.CellsOrNull == null ? null : row.CellsOrNull.Existing(col);
+			if (cell != null)
+			{
+				Apply(st, cell.AppearanceOrNull);
+				if (!string.IsNullOrEmpty(cell.ToolTipText)) view[e.ColumnIndex, e.RowIndex].ToolTipText = cell.ToolTipText;
+			}
+			if (cell != null && EffectiveActivation(cell) == Activation.Disabled) st.ForeColor = SystemColors.GrayText;
+			else if (EffectiveActivation(row.Cells[col]) == Activation.Disabled) st.ForeColor = SystemColors.GrayText;
+		}
+
+		private void Apply(DataGridViewCellStyle st, Appearance a)
+		{
+			if (a == null) return;
+			if (!a.BackColor.IsEmpty) { st.BackColor = a.BackColor; }
+			if (!a.ForeColor.IsEmpty) st.ForeColor = a.ForeColor;
+			if (a.TextHAlignSet.HasValue)
+				st.Alignment = a.TextHAlignSet == HAlign.Right ? DataGridViewContentAlignment.MiddleRight : a.TextHAlignSet == HAlign.Center ? DataGridViewContentAlignment.MiddleCenter : DataGridViewContentAlignment.MiddleLeft;
+			if (a.HasFontData)
+			{
+				Font f = a.ResolveFont(st.Font ?? view.Font);
+				if (f != null) st.Font = CachedFont(f);
+			}
+		}
+
+		private Font CachedFont(Font f)
+		{
+			string k = f.Name + "|" + f.SizeInPoints + "|" + f.Style;
+			Font cached;
+			if (fonts.TryGetValue(k, out cached)) { f.Dispose(); return cached; }
+			fonts[k] = f;
+			return f;
+		}
+
+		private void OnCellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
+		{
+			if (syncing) return;
+			UltraGridCell cell = CellAt(e.RowIndex, e.ColumnIndex);
+			if (cell == null || !CanEdit(cell)) { e.Cancel = true; return; }
+			if (BeforeEnterEditMode != null && On())
+			{
+				CancelEventArgs ce = new CancelEventArgs();
+				eventDepth++;
+				try { BeforeEnterEditMode(this, ce); } finally { eventDepth--; }
+				if (ce.Cancel) e.Cancel = true;
+			}
+		}
+
+		private void OnCellValidating(object sender, DataGridViewCellValidatingEventArgs e)
+		{
+			if (syncing) return;
+			UltraGridCell cell = CellAt(e.RowIndex, e.ColumnIndex);
+			if (cell == null) return;
+			eventDepth++;
+			try
+			{
+				if (view.IsCurrentCellInEditMode)
+				{
+					if (BeforeExitEditMode != null && On(GridEventIds.AboutToExitEditMode))
+					{
+						BeforeExitEditModeEventArgs be = new BeforeExitEditModeEventArgs(false);
+						BeforeExitEditMode(this, be);
+						if (be.Cancel) { e.Cancel = true; return; }
+					}
+					if (view.IsCurrentCellDirty && !(view.CurrentCell is DataGridViewCheckBoxCell) && !(view.CurrentCell is ValueListCell))
+					{
+						try { ConvertForColumn(cell.Column, e.FormattedValue); }
+						catch (Exception ex) when (ex is FormatException || ex is InvalidCastException || ex is OverflowException)
+						{
+							RaiseCellDataError(ex.Message);
+							e.Cancel = true;
+							return;
+						}
+					}
+				}
+				if (!leaving && BeforeCellDeactivate != null && On())
+				{
+					CancelEventArgs ce = new CancelEventArgs();
+					BeforeCellDeactivate(this, ce);
+					if (ce.Cancel) e.Cancel = true;
+				}
+			}
+			finally { eventDepth--; }
+		}
+
+		private void OnCellEndEdit(object sender, DataGridViewCellEventArgs e)
+		{
+			if (syncing) return;
+			if (AfterExitEditMode != null && On()) { eventDepth++; try { AfterExitEditMode(this, EventArgs.Empty); } finally { eventDepth--; } }
+		}
+
+		private void OnRowValidating(object sender, DataGridViewCellCancelEventArgs e)
+		{
+			if (syncing) return;
+			UltraGridRow row = RowAt(e.RowIndex);
+			if (row == null || row != ActiveRow) return;
+			eventDepth++;
+			try
+			{
+				if (!leaving && !RaiseBeforeRowDeactivate()) { e.Cancel = true; return; }
+				if (!CommitRow(row)) e.Cancel = true;
+			}
+			finally { eventDepth--; }
+		}
+
+		private void OnCurrentCellChanged(object sender, EventArgs e)
+		{
+			if (syncing || view.CurrentCell == null) return;
+			UltraGridRow row = RowAt(view.CurrentCell.RowIndex);
+			UltraGridCell cell = CellAt(view.CurrentCell.RowIndex, view.CurrentCell.ColumnIndex);
+			if (row == ActiveRow && cell == ActiveCell) return;
+			eventDepth++;
+			try
+			{
+				if (row != ActiveRow)
+				{
+					if (row != null) RaiseBeforeRowActivate(row);
+					SetActiveSilently(row, null);
+					RaiseAfterRowActivate();
+				}
+				if (cell != null && cell != ActiveCell)
+				{
+					RaiseBeforeCellActivate(cell);
+					SetActiveSilently(row, cell);
+					RaiseAfterCellActivate();
+				}
+			}
+			finally { eventDepth--; }
+		}
+
+		private void OnCellClick(object sender, DataGridViewCellEventArgs e)
+		{
+			UltraGridCell cell = CellAt(e.RowIndex, e.ColumnIndex);
+			if (cell == null) return;
+			eventDepth++;
+			try { if (ClickCell != null && On()) ClickCell(this, new ClickCellEventArgs(cell)); }
+			finally { eventDepth--; }
+			CellClickAction a = DisplayLayout.Override.CellClickAction;
+			if (a == CellClickAction.Edit || a == CellClickAction.EditAndSelectText || a == CellClickAction.Default)
+				if (cell == ActiveCell && CanEdit(cell) && colKinds[e.ColumnIndex] != "btn" && colKinds[e.ColumnIndex] != "chk") { wantEdit = true; PostFlush(); }
+		}
+
+		private void OnCellContentClick(object sender, DataGridViewCellEventArgs e)
+		{
+			UltraGridCell cell = CellAt(e.RowIndex, e.ColumnIndex);
+			if (cell == null) return;
+			if (view[e.ColumnIndex, e.RowIndex] is DataGridViewButtonCell)
+			{
+				if (EffectiveActivation(cell) == Activation.Disabled) return;
+				eventDepth++;
+				try { if (ClickCellButton != null && On()) ClickCellButton(this, new CellEventArgs(cell)); }
+				finally { eventDepth--; }
+			}
+			else if (view[e.ColumnIndex, e.RowIndex] is DataGridViewCheckBoxCell && !CanEdit(cell))
+			{
+				view.CancelEdit();
+			}
+		}
+
+		private void OnDirtyStateChanged(object sender, EventArgs e)
+		{
+			if (syncing || !view.IsCurrentCellDirty) return;
+			if (view.CurrentCell is DataGridViewCheckBoxCell) RaiseCellChange();
+		}
+
+		internal void RaiseCellChange()
+		{
+			UltraGridCell cell = ActiveCell;
+			if (cell == null || syncing) return;
+			if (CellChange != null && On(GridEventIds.CellChange))
+			{
+				eventDepth++;
+				try { CellChange(this, new CellEventArgs(cell)); } finally { eventDepth--; }
+			}
+		}
+
+		private void OnCellDoubleClick(object sender, DataGridViewCellEventArgs e)
+		{
+			UltraGridRow row = RowAt(e.RowIndex);
+			if (row == null) return;
+			eventDepth++;
+			try
+			{
+				UltraGridCell cell = CellAt(e.RowIndex, e.ColumnIndex);
+				if (cell != null && DoubleClickCell != null && On()) DoubleClickCell(this, new DoubleClickCellEventArgs(cell));
+				if (DoubleClickRow != null && On()) DoubleClickRow(this, new DoubleClickRowEventArgs(row));
+				if (row.IsGroupByRow) row.Expanded = !row.Expanded;
+			}
+			finally { eventDepth--; }
+		}
+
+		private void OnColumnHeaderClick(object sender, DataGridViewCellMouseEventArgs e)
+		{
+			UltraGridColumn col = ColAt(e.ColumnIndex);
+			HeaderClickAction a = DisplayLayout.Override.HeaderClickAction;
+			if (col == null || e.Button != MouseButtons.Left || a == HeaderClickAction.Select) return;
+			if (!ExitEditMode(false)) return;
+			SortIndicator next = col.SortIndicator == SortIndicator.Ascending ? SortIndicator.Descending : SortIndicator.Ascending;
+			bool multi = a == HeaderClickAction.SortMulti && (ModifierKeys & Keys.Control) != 0;
+			if (!multi)
+				foreach (UltraGridColumn c in col.Band.Columns) if (!col.Band.SortedColumns.IsGroupBy(c)) c.SortIndicator = SortIndicator.None;
+			col.SortIndicator = next;
+			if (!multi) col.Band.SortedColumns.Sorts.Clear();
+			col.Band.SortedColumns.MakeLastSort(col);
+			if (a != HeaderClickAction.ExternalSortSingle) RebuildRows();
+			MarkDirty();
+		}
+
+		private void OnEditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
+		{
+			Control ctl = e.Control;
+			if (ctl.Tag as string != "ugrid")
+			{
+				ctl.Tag = "ugrid";
+				ctl.TextChanged += (s, a) => { if (view.IsCurrentCellInEditMode && !(ctl is ValueListEditor)) RaiseCellChange(); };
+				ctl.KeyPress += (s, a) => OnKeyPress(a);
+				ctl.KeyUp += (s, a) => OnKeyUp(a);
+			}
+			UltraGridCell cell = ActiveCell;
+			TextBox tb = ctl as TextBox;
+			if (tb != null && cell != null)
+			{
+				tb.CharacterCasing = cell.Column.CharacterCasing;
+				tb.UseSystemPasswordChar = cell.Style == ColumnStyle.Password;
+				tb.MaxLength = cell.Column.MaxLength > 0 ? cell.Column.MaxLength : 32767;
+			}
+		}
+
+		private void OnSelectionChanged(object sender, EventArgs e)
+		{
+			if (syncing) return;
+			Selected.Rows.List.Clear();
+			foreach (DataGridViewRow r in view.SelectedRows)
+			{
+				UltraGridRow row = RowAt(r.Index);
+				if (row != null && !row.IsTemplate) Selected.Rows.List.Add(row);
+			}
+			Selected.Rows.List.Sort((a, b) => displayRows.IndexOf(a).CompareTo(displayRows.IndexOf(b)));
+			Selected.Cells.List.Clear();
+			if (view.SelectionMode != DataGridViewSelectionMode.FullRowSelect)
+				foreach (DataGridViewCell c in view.SelectedCells)
+				{
+					UltraGridCell cell = CellAt(c.RowIndex, c.ColumnIndex);
+					if (cell != null) Selected.Cells.List.Add(cell);
+				}
+		}
+
+		internal override void SelectionChangedByCode()
+		{
+			Flush();
+			syncing = true;
+			try
+			{
+				view.ClearSelection();
+				foreach (UltraGridRow r in Selected.Rows)
+				{
+					int i = displayRows.IndexOf(r);
+					if (i >= 0 && i < view.RowCount) view.Rows[i].Selected = true;
+				}
+				foreach (UltraGridCell c in Selected.Cells)
+				{
+					int i = displayRows.IndexOf(c.Row), j = displayCols.IndexOf(c.Column);
+					if (i >= 0 && j >= 0 && i < view.RowCount) view[j, i].Selected = true;
+				}
+			}
+			finally { syncing = false; }
+		}
+
+		private void OnCellMouseEnter(object sender, DataGridViewCellEventArgs e)
+		{
+			if (MouseEnterElement == null || !On()) return;
+			UIElement el = ElementForCell(e.RowIndex, e.ColumnIndex);
+			if (el != null) MouseEnterElement(this, new UIElementEventArgs(el));
+		}
+
+		private void OnCellMouseLeave(object sender, DataGridViewCellEventArgs e)
+		{
+			if (MouseLeaveElement == null || !On()) return;
+			UIElement el = ElementForCell(e.RowIndex, e.ColumnIndex);
+			if (el != null) MouseLeaveElement(this, new UIElementEventArgs(el));
+		}
+
+		private UIElement ElementForCell(int r, int c)
+		{
+			GridElement root = new GridElement(this);
+			UIElement found = null;
+			root.Build();
+			foreach (UIElement region in root.Children())
+				foreach (UIElement rowEl in region.ChildElements)
+				{
+					if (!(rowEl.GetContext(typeof(UltraGridRow), false) is UltraGridRow row) || displayRows.IndexOf(row) != r) continue;
+					found = rowEl;
+					foreach (UIElement cellEl in rowEl.ChildElements)
+						if (cellEl.GetContext(typeof(UltraGridCell), false) is UltraGridCell cell && displayCols.IndexOf(cell.Column) == c) return cellEl;
+				}
+			return found ?? root;
+		}
+
+		internal override UIElement CreateLayoutElement()
+		{
+			GridElement root = new GridElement(this);
+			return root;
+		}
+
+		private void OnDataError(object sender, DataGridViewDataErrorEventArgs e) { e.ThrowException = false; }
+
+		// Keys reach the grid's KeyDown first (as with the real control); when the handler moved the
+		// active cell or added rows, the key is treated as handled.
+		protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+		{
+			const int WM_KEYDOWN = 0x100, WM_SYSKEYDOWN = 0x104;
+			if ((msg.Msg == WM_KEYDOWN || msg.Msg == WM_SYSKEYDOWN) && view.ContainsFocus)
+			{
+				UltraGridCell cellBefore = ActiveCell;
+				UltraGridRow rowBefore = ActiveRow;
+				int countBefore = Rows.Count;
+				KeyEventArgs ke = new KeyEventArgs(keyData);
+				OnKeyDown(ke);
+				if (ke.Handled || ke.SuppressKeyPress || IsDisposed) return true;
+				if (ActiveCell != cellBefore || ActiveRow != rowBefore || Rows.Count != countBefore) return true;
+				if (DefaultKeyAction(keyData)) return true;
+			}
+			return base.ProcessCmdKey(ref msg, keyData);
+		}
+
+		private bool DefaultKeyAction(Keys keyData)
+		{
+			Keys key = keyData & Keys.KeyCode;
+			bool editing = view.IsCurrentCellInEditMode;
+			switch (key)
+			{
+				case Keys.Tab:
+					if ((keyData & Keys.Control) != 0 || DisplayLayout.TabNavigationSet == TabNavigation.NextControl) return false;
+					if (displayRows.Count == 0) return false;
+					UltraGridCell before = ActiveCell;
+					PerformAction((keyData & Keys.Shift) != 0 ? UltraGridAction.PrevCellByTab : UltraGridAction.NextCellByTab, false, false);
+					if (ActiveCell == before) return false;
+					return true;
+				case Keys.Enter:
+					if (editing) ExitEditMode(false);
+					return true;
+				case Keys.Delete:
+					if (editing || Selected.Rows.Count == 0 || !EffectiveAllow(DisplayLayout.Bands[0], false)) return false;
+					DeleteSelectedRows(true);
+					return true;
+				case Keys.F4:
+					if (ActiveCell != null && (colKinds.Count > 0)) { PerformAction(UltraGridAction.ToggleDropdown, false, false); return true; }
+					return false;
+			}
+			return false;
+		}
+
+		internal override int GetRowHeight(UltraGridRow row)
+		{
+			int i = displayRows.IndexOf(row);
+			return i >= 0 && i < view.RowCount ? view.Rows.SharedRow(i).Height : view.RowTemplate.Height;
+		}
+
+		// ---------- event raising ----------
+
+		internal override bool RaiseBeforeCellUpdate(BeforeCellUpdateEventArgs e)
+		{
+			if (BeforeCellUpdate == null || !On(GridEventIds.BeforeCellUpdate)) return true;
+			BeforeCellUpdate(this, e);
+			return !e.Cancel;
+		}
+		internal override void RaiseAfterCellUpdate(UltraGridCell cell)
+		{
+			if (AfterCellUpdate != null && On(GridEventIds.AfterCellUpdate)) AfterCellUpdate(this, new CellEventArgs(cell));
+		}
+		internal override void RaiseCellDataError(string message)
+		{
+			CellDataErrorEventArgs e = new CellDataErrorEventArgs();
+			if (CellDataError != null && On()) CellDataError(this, e);
+			if (e.RaiseErrorEvent) MessageBox.Show(this, "Unable to update the data value: " + message, "Data Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+		}
+		internal override bool RaiseBeforeRowInsert(BeforeRowInsertEventArgs e)
+		{
+			if (BeforeRowInsert == null || !On(GridEventIds.BeforeRowInsert)) return true;
+			BeforeRowInsert(this, e);
+			return !e.Cancel;
+		}
+		internal override void RaiseAfterRowInsert(UltraGridRow row)
+		{
+			if (AfterRowInsert != null && On(GridEventIds.AfterRowInsert)) AfterRowInsert(this, new RowEventArgs(row));
+		}
+		internal override bool RaiseBeforeRowUpdate(UltraGridRow row)
+		{
+			if (BeforeRowUpdate == null || !On(GridEventIds.BeforeRowUpdate)) return true;
+			CancelableRowEventArgs e = new CancelableRowEventArgs(row);
+			BeforeRowUpdate(this, e);
+			return !e.Cancel;
+		}
+		internal override void RaiseAfterRowUpdate(UltraGridRow row)
+		{
+			if (AfterRowUpdate != null && On()) AfterRowUpdate(this, new RowEventArgs(row));
+		}
+		internal override bool RaiseBeforeRowCancelUpdate(UltraGridRow row)
+		{
+			if (BeforeRowCancelUpdate == null || !On()) return true;
+			CancelableRowEventArgs e = new CancelableRowEventArgs(row);
+			BeforeRowCancelUpdate(this, e);
+			return !e.Cancel;
+		}
+		internal override void RaiseAfterRowCancelUpdate(UltraGridRow row)
+		{
+			if (AfterRowCancelUpdate != null && On()) AfterRowCancelUpdate(this, new RowEventArgs(row));
+		}
+		internal override bool RaiseBeforeRowsDeleted(BeforeRowsDeletedEventArgs e)
+		{
+			if (BeforeRowsDeleted == null || !On()) return true;
+			BeforeRowsDeleted(this, e);
+			return !e.Cancel;
+		}
+		internal override void RaiseAfterRowsDeleted()
+		{
+			if (AfterRowsDeleted != null && On()) AfterRowsDeleted(this, EventArgs.Empty);
+		}
+		internal override bool RaiseBeforeCellDeactivate()
+		{
+			if (BeforeCellDeactivate == null || !On()) return true;
+			CancelEventArgs e = new CancelEventArgs();
+			BeforeCellDeactivate(this, e);
+			return !e.Cancel;
+		}
+		internal override bool RaiseBeforeRowDeactivate()
+		{
+			if (BeforeRowDeactivate == null || !On()) return true;
+			CancelEventArgs e = new CancelEventArgs();
+			BeforeRowDeactivate(this, e);
+			return !e.Cancel;
+		}
+		internal override void RaiseBeforeRowActivate(UltraGridRow row)
+		{
+			if (BeforeRowActivate != null && On()) BeforeRowActivate(this, new RowEventArgs(row));
+		}
+		internal override void RaiseAfterRowActivate()
+		{
+			if (AfterRowActivate != null && On(GridEventIds.AfterRowActivate)) AfterRowActivate(this, EventArgs.Empty);
+		}
+		internal override bool RaiseBeforeCellActivate(UltraGridCell cell)
+		{
+			if (BeforeCellActivate == null || !On(GridEventIds.BeforeCellActivate)) return true;
+			CancelableCellEventArgs e = new CancelableCellEventArgs(cell);
+			BeforeCellActivate(this, e);
+			return !e.Cancel;
+		}
+		internal override void RaiseAfterCellActivate()
+		{
+			if (AfterCellActivate != null && On(GridEventIds.AfterCellActivate)) AfterCellActivate(this, EventArgs.Empty);
+		}
+		internal override bool RaiseBeforeRowExpanded(UltraGridRow row)
+		{
+			if (BeforeRowExpanded == null || !On()) return true;
+			CancelableRowEventArgs e = new CancelableRowEventArgs(row);
+			BeforeRowExpanded(this, e);
+			return !e.Cancel;
+		}
+		internal override void RaiseInitializeGroupByRow(UltraGridGroupByRow row)
+		{
+			if (InitializeGroupByRow != null && On()) InitializeGroupByRow(this, new InitializeGroupByRowEventArgs(row));
+		}
+		internal override void RaiseInitializeTemplateAddRow(UltraGridRow row)
+		{
+			if (InitializeTemplateAddRow != null && On()) InitializeTemplateAddRow(this, new InitializeTemplateAddRowEventArgs(row));
+		}
+		internal override void RaiseSummaryValueChanged(SummarySettings s)
+		{
+			footer.Invalidate();
+			if (SummaryValueChanged != null && On()) SummaryValueChanged(this, new SummaryValueChangedEventArgs(s));
+		}
+
+		// ---------- inner parts ----------
+
+		internal List<UltraGridRow> DisplayRows { get { return displayRows; } }
+		internal List<UltraGridColumn> DisplayCols { get { return displayCols; } }
+		internal DataGridView View { get { return view; } }
+
+		private sealed class GridView : DataGridView
+		{
+			private readonly UltraGrid owner;
+			internal GridView(UltraGrid owner)
+			{
+				this.owner = owner;
+				Dock = DockStyle.Fill;
+				VirtualMode = true;
+				AllowUserToAddRows = false;
+				AllowUserToDeleteRows = false;
+				AllowUserToResizeRows = false;
+				AllowUserToOrderColumns = false;
+				RowHeadersWidth = 24;
+				EditMode = DataGridViewEditMode.EditOnKeystrokeOrF2;
+				BackgroundColor = SystemColors.Window;
+				BorderStyle = BorderStyle.None;
+				StandardTab = false;
+				CellValueNeeded += owner.OnCellValueNeeded;
+				CellValuePushed += owner.OnCellValuePushed;
+				CellFormatting += owner.OnCellFormatting;
+				CellBeginEdit += owner.OnCellBeginEdit;
+				CellValidating += owner.OnCellValidating;
+				CellEndEdit += owner.OnCellEndEdit;
+				RowValidating += owner.OnRowValidating;
+				CurrentCellChanged += owner.OnCurrentCellChanged;
+				CellClick += owner.OnCellClick;
+				CellContentClick += owner.OnCellContentClick;
+				CellDoubleClick += owner.OnCellDoubleClick;
+				ColumnHeaderMouseClick += owner.OnColumnHeaderClick;
+				EditingControlShowing += owner.OnEditingControlShowing;
+				CurrentCellDirtyStateChanged += owner.OnDirtyStateChanged;
+				SelectionChanged += owner.OnSelectionChanged;
+				DataError += owner.OnDataError;
+				CellMouseEnter += owner.OnCellMouseEnter;
+				CellMouseLeave += owner.OnCellMouseLeave;
+				KeyPress += (s, e) => owner.OnKeyPress(e);
+				KeyUp += (s, e) => owner.OnKeyUp(e);
+				MouseDown += (s, e) => owner.OnMouseDown(Translate(e));
+				MouseUp += (s, e) => owner.OnMouseUp(Translate(e));
+				MouseMove += (s, e) => owner.OnMouseMove(Translate(e));
+				Click += (s, e) => owner.OnClick(e);
+				DoubleClick += (s, e) => owner.OnDoubleClick(e);
+			}
+
+			internal UltraGrid Owner { get { return owner; } }
+
+			private MouseEventArgs Translate(MouseEventArgs e)
+			{
+				Point p = owner.PointToClient(PointToScreen(e.Location));
+				return new MouseEventArgs(e.Button, e.Clicks, p.X, p.Y, e.Delta);
+			}
+
+			protected override void OnLeave(EventArgs e)
+			{
+				owner.leaving = true;
+				try { base.OnLeave(e); } finally { owner.leaving = false; }
+			}
+
+			protected override void OnPaint(PaintEventArgs e)
+			{
+				if (owner.viewDirty || owner.activeDirty) owner.Flush();
+				base.OnPaint(e);
+			}
+		}
+
+		private sealed class SummaryFooter : Control
+		{
+			private readonly UltraGrid owner;
+			internal SummaryFooter(UltraGrid owner)
+			{
+				this.owner = owner;
+				SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.UserPaint, true);
+			}
+
+			protected override void OnPaint(PaintEventArgs e)
+			{
+				e.Graphics.Clear(SystemColors.Control);
+				UltraGridBand band = owner.DisplayLayout.Bands[0];
+				DataGridView v = owner.view;
+				foreach (SummarySettings s in band.Summaries.List)
+				{
+					int i = owner.displayCols.IndexOf(s.SourceColumn);
+					object value = s.LastValue ?? s.Compute(owner.DataRowsOf(owner.Rows).Where(r => !r.FilteredOut));
+					string text = s.FormatValue(value);
+					Rectangle r = i >= 0 && i < v.ColumnCount ? v.GetColumnDisplayRectangle(i, false) : Rectangle.Empty;
+					if (r.Width == 0) continue;
+					r = new Rectangle(r.X, 0, r.Width, Height);
+					TextRenderer.DrawText(e.Graphics, text, Font, r, SystemColors.ControlText, TextFormatFlags.Right | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
+				}
+			}
+		}
+
+		// UI element tree over the visible cells: region -> rows -> cells (client coordinates of the grid).
+		private sealed class GridElement : UIElement
+		{
+			private readonly UltraGrid grid;
+			private bool built;
+			internal GridElement(UltraGrid grid) : base(null, grid, grid.ClientRectangle, null) { this.grid = grid; }
+
+			protected override void PositionChildElements() { Build(); }
+
+			internal void Build()
+			{
+				if (built) return;
+				built = true;
+				grid.Flush();
+				DataGridView v = grid.view;
+				Rectangle area = grid.RectangleToClient(v.RectangleToScreen(v.DisplayRectangle));
+				RowColRegionIntersectionUIElement region = new RowColRegionIntersectionUIElement(this, area);
+				int first = v.FirstDisplayedScrollingRowIndex;
+				if (first < 0) return;
+				for (int r = first; r < v.RowCount && r < first + v.DisplayedRowCount(true) + 1; r++)
+				{
+					Rectangle rr = v.GetRowDisplayRectangle(r, true);
+					if (rr.IsEmpty) continue;
+					UltraGridRow row = grid.RowAt(r);
+					UIElement rowEl = new UIElement(region, grid, grid.RectangleToClient(v.RectangleToScreen(rr)), row);
+					for (int c = 0; c < v.ColumnCount; c++)
+					{
+						Rectangle cr = v.GetCellDisplayRectangle(c, r, true);
+						UltraGridCell cell = grid.CellAt(r, c);
+						if (cr.IsEmpty || cell == null) continue;
+						new UIElement(rowEl, grid, grid.RectangleToClient(v.RectangleToScreen(cr)), cell);
+					}
+				}
+			}
+
+			internal IEnumerable<UIElement> Children() { return ChildElements; }
+		}
+	}
+
+	public class RowColRegionIntersectionUIElement : UIElement
+	{
+		internal RowColRegionIntersectionUIElement(UIElement parent, Rectangle rect) : base(parent, null, rect, null) { }
+	}
+
+	public class GridEventManager
+	{
+		private readonly HashSet<GridEventIds> disabled = new HashSet<GridEventIds>();
+		private bool allEnabled = true;
+
+		public bool AllEventsEnabled
+		{
+			get { return allEnabled; }
+			set { allEnabled = value; if (value) disabled.Clear(); }
+		}
+
+		public void SetEnabled(GridEventIds id, bool enabled)
+		{
+			if (enabled) disabled.Remove(id); else disabled.Add(id);
+		}
+
+		public void SetEnabled(EventGroups group, bool enabled)
+		{
+			AllEventsEnabled = enabled;
+		}
+
+		internal bool IsEnabled(GridEventIds id) { return allEnabled && !disabled.Contains(id); }
+	}
+
+	public class RowScrollRegion
+	{
+		private readonly UltraGrid grid;
+		public RowScrollRegion(int height) { }
+		internal RowScrollRegion(UltraGrid grid) { this.grid = grid; }
+
+		public int ScrollPosition
+		{
+			get { return grid == null ? 0 : Math.Max(0, grid.View.FirstDisplayedScrollingRowIndex); }
+			set { if (grid != null && value >= 0 && value < grid.View.RowCount) grid.View.FirstDisplayedScrollingRowIndex = value; }
+		}
+
+		public UltraGridRow FirstRow
+		{
+			get { return grid == null ? null : grid.DisplayRows.ElementAtOrDefault(grid.View.FirstDisplayedScrollingRowIndex); }
+			set
+			{
+				if (grid == null) return;
+				grid.Flush();
+				int i = value == null ? 0 : grid.DisplayRows.IndexOf(value);
+				if (i >= 0 && i < grid.View.RowCount) grid.View.FirstDisplayedScrollingRowIndex = i;
+			}
+		}
+
+		public void Scroll(RowScrollAction action)
+		{
+			if (grid == null) return;
+			grid.Flush();
+			int i = grid.View.FirstDisplayedScrollingRowIndex + (action == RowScrollAction.LineDown ? 1 : -1);
+			if (i >= 0 && i < grid.View.RowCount) grid.View.FirstDisplayedScrollingRowIndex = i;
+		}
+
+		public void ScrollRowIntoView(UltraGridRow row)
+		{
+			if (grid == null || row == null) return;
+			grid.Flush();
+			int i = grid.DisplayRows.IndexOf(row);
+			if (i < 0 || i >= grid.View.RowCount) return;
+			int first = grid.View.FirstDisplayedScrollingRowIndex, shown = grid.View.DisplayedRowCount(false);
+			if (i < first || i >= first + shown) grid.View.FirstDisplayedScrollingRowIndex = Math.Max(0, i - Math.Max(0, shown - 1));
+		}
+	}
+}

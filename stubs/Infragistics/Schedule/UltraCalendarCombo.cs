@@ -1,0 +1,90 @@
+// Stand-in for Infragistics.Win.UltraWinSchedule.UltraCalendarCombo and its DateButton / DateButtonsCollection (commercial, not available here): a date combo whose Value is a DateTime or DBNull when cleared.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinSchedule.CalendarCombo;
+
+namespace Infragistics.Win.UltraWinSchedule
+{
+    public class UltraCalendarCombo : UltraEditorBase
+    {
+        private readonly DateBox box = new DateBox(DBNull.Value);
+        private readonly DateButtonsCollection dateButtons;
+
+        public UltraCalendarCombo()
+        {
+            dateButtons = new DateButtonsCollection(box.ButtonCaptions);
+            box.ValueChanged += (s, e) => ValueChanged?.Invoke(this, EventArgs.Empty);
+            box.TextChanged += (s, e) => OnTextChanged(e);
+            Host(box, true);
+        }
+
+        public event EventHandler ValueChanged;
+
+        public object Value { get { return box.Value; } set { box.Value = value; } }
+
+        public override string Text { get { return box.Text; } set { box.Text = value; } }
+
+        public DateButtonsCollection DateButtons { get { return dateButtons; } }
+        public int NonAutoSizeHeight { get { return Height; } set { Height = value; } }
+        public string NullDateLabel { get; set; }
+
+        public bool ReadOnly
+        {
+            get { return box.ReadOnly; }
+            set { box.ReadOnly = value; ApplyAppearance(); }
+        }
+
+        internal override void OnButtonClick()
+        {
+            box.Focus();
+            box.ShowDropDown(this);
+        }
+    }
+}
+
+namespace Infragistics.Win.UltraWinSchedule.CalendarCombo
+{
+    public class DateButton
+    {
+        private string caption = "Today";
+
+        public string Caption
+        {
+            get { return caption; }
+            set { caption = value; Changed?.Invoke(); }
+        }
+
+        internal Action Changed;
+    }
+
+    public class DateButtonsCollection : IEnumerable<DateButton>
+    {
+        private readonly List<DateButton> buttons = new List<DateButton>();
+        private readonly List<string> captions;
+
+        internal DateButtonsCollection(List<string> captions)
+        {
+            this.captions = captions;
+        }
+
+        public DateButton Add(DateButton button)
+        {
+            buttons.Add(button);
+            button.Changed = Sync;
+            Sync();
+            return button;
+        }
+
+        private void Sync()
+        {
+            captions.Clear();
+            foreach (var b in buttons)
+                captions.Add(b.Caption);
+        }
+
+        public IEnumerator<DateButton> GetEnumerator() { return buttons.GetEnumerator(); }
+        IEnumerator IEnumerable.GetEnumerator() { return buttons.GetEnumerator(); }
+    }
+}

@@ -1,0 +1,54 @@
+// Maestros > Maestros Generados > Monedas: a currency added, then its exchange rate added and edited.
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinGrid;
+using Xunit;
+
+namespace Galnelin.Bodega.Tests.Maestros
+{
+	public class MonedasTests
+	{
+		[Fact]
+		public void AddsACurrencyAndEditsItsRate()
+		{
+			string nombre = "Dolar " + Guid.NewGuid().ToString("N").Substring(0, 6);
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			{
+				main.Show();
+				Ui.Menu(main, "mmMaestros_Monedas");
+				var form = main.MdiChildren.OfType<frmMantenimientoMonedas>().Single();
+
+				using (var dialogs = new Dialogs(DialogResult.Yes))
+				{
+					Ui.Type(form, "cbxCodigo", nombre);
+					Ui.Leave(form, "cbxCodigo");
+					Assert.Contains("Se han salvado los cambios en moneda.", dialogs.Said);
+				}
+				int codigo = Convert.ToInt32(Db.Scalar(cn, "select codigomoneda from monedas where descripcion = :p0", nombre));
+
+				using (var dialogs = new Dialogs())
+				{
+					var combo = Ui.Get<UltraCombo>(form, "cbxCodigo");
+					combo.Value = codigo;
+					Ui.Leave(form, "cbxCodigo");
+					var grid = Ui.Get<UltraGrid>(form, "grdDetalle");
+					grid.DisplayLayout.Bands[0].AddNew();
+					grid.Rows[0].Cells["codigomonedacambio"].Value = 1;
+					grid.Rows[0].Cells["tasacambio"].Value = 24.5m;
+					Ui.Click(form, "cmdGuardar");
+					Assert.Equal(24.5m, Convert.ToDecimal(Db.Scalar(cn, "select tasacambio from monedascambio where codigomonedaoriginal = :p0 and codigomonedacambio = 1", codigo)));
+
+					combo.Value = codigo;
+					Ui.Leave(form, "cbxCodigo");
+					grid.Rows[0].Cells["tasacambio"].Value = 25.75m;
+					Ui.Click(form, "cmdGuardar");
+					Assert.Equal(25.75m, Convert.ToDecimal(Db.Scalar(cn, "select tasacambio from monedascambio where codigomonedaoriginal = :p0 and codigomonedacambio = 1", codigo)));
+					Assert.Equal(2, dialogs.Said.Count(t => t == "Se han salvado los cambios en moneda."));
+				}
+			}
+		}
+	}
+}

@@ -1,0 +1,102 @@
+// Test helpers: the test database connection, answers for the program's message boxes, and access
+// to a screen's controls and handlers as a user would reach them.
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Windows.Forms;
+using Devart.Data.PostgreSql;
+using Galnelin.Core;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Galnelin.Bodega.Tests
+{
+	public static class Db
+	{
+		public static PgSqlConnection Open()
+		{
+			PgSqlConnection cn = Program.Conectar();
+			cn.Open();
+			return cn;
+		}
+
+		public static object Scalar(PgSqlConnection cn, string sql, params object[] values)
+		{
+			PgSqlCommand command = new PgSqlCommand(sql, cn);
+			for (int i = 0; i < values.Length; i++)
+				command.Parameters.Add("p" + i, values[i] is int ? PgSqlType.Int : PgSqlType.VarChar).Value = values[i];
+			return command.ExecuteScalar();
+		}
+	}
+
+	// Replaces the program's message boxes for one test: records each text and answers in turn.
+	public sealed class Dialogs : IDisposable
+	{
+		private readonly Func<string, string, MessageBoxButtons, MessageBoxIcon, DialogResult> previous = Dialogos.Mostrar;
+		public readonly List<string> Said = new List<string>();
+		private readonly Queue<DialogResult> answers;
+
+		public Dialogs(params DialogResult[] answers)
+		{
+			this.answers = new Queue<DialogResult>(answers);
+			Dialogos.Mostrar = (text, title, buttons, icon) =>
+			{
+				Said.Add(text);
+				return this.answers.Count > 0 ? this.answers.Dequeue() : DialogResult.OK;
+			};
+		}
+
+		public void Dispose()
+		{
+			Dialogos.Mostrar = previous;
+		}
+	}
+
+	public static class Ui
+	{
+		private const BindingFlags Flags = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+
+		public static T Get<T>(object owner, string field)
+		{
+			return (T)owner.GetType().GetField(field, Flags).GetValue(owner);
+		}
+
+		public static void Type(object owner, string field, string text)
+		{
+			Get<Control>(owner, field).Text = text;
+		}
+
+		public static void Click(object owner, string field)
+		{
+			Get<IButtonControl>(owner, field).PerformClick();
+		}
+
+		// Clicks the main window's menu item of a tool key, as the user does.
+		public static void Menu(Form main, string key)
+		{
+			ToolStripMenuItem item = Find(main.MainMenuStrip.Items, key);
+			Assert.NotNull(item);
+			item.PerformClick();
+		}
+
+		private static ToolStripMenuItem Find(ToolStripItemCollection items, string key)
+		{
+			foreach (ToolStripItem item in items)
+			{
+				ToolStripMenuItem menu = item as ToolStripMenuItem;
+				if (menu == null) continue;
+				if (menu.Name == key) return menu;
+				ToolStripMenuItem found = Find(menu.DropDownItems, key);
+				if (found != null) return found;
+			}
+			return null;
+		}
+
+		// What leaving a control raises.
+		public static void Leave(object owner, string field)
+		{
+			typeof(Control).GetMethod("OnValidated", Flags).Invoke(Get<Control>(owner, field), new object[] { EventArgs.Empty });
+		}
+	}
+}
