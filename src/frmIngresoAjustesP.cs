@@ -1019,7 +1019,7 @@ namespace Galnelin.Bodega {
             e.Layout.Bands[0].Columns["tipoajuste"].Header.Caption = "Tipo Ajuste";
             e.Layout.Bands[0].Columns["tipoajuste"].Header.VisiblePosition = 5;
             // DropDownList limits tipoajuste to the two "milista" entries.
-            e.Layout.Bands[0].Columns["tipoajuste"].Style = ColumnStyle.DropDownList;
+            e.Layout.Bands[0].Columns["tipoajuste"].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.DropDownList;
             grdDetalle.DisplayLayout.Bands[0].Columns["tipoajuste"].ValueList = grdDetalle.DisplayLayout.ValueLists["milista"];
             e.Layout.Bands[0].Columns["inventario"].Header.Caption = "Inv. A.";
             e.Layout.Bands[0].Columns["inventario"].Header.VisiblePosition = 9;
@@ -1030,7 +1030,7 @@ namespace Galnelin.Bodega {
             e.Layout.Bands[0].Columns["observacion"].Header.Caption = "Observaciones";
             e.Layout.Bands[0].Columns["observacion"].Header.VisiblePosition = 8;
             // Observations can only be chosen from the list loaded by CargarObservaciones.
-            e.Layout.Bands[0].Columns["observacion"].Style = ColumnStyle.DropDownList;
+            e.Layout.Bands[0].Columns["observacion"].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.DropDownList;
             grdDetalle.DisplayLayout.Bands[0].Columns["observacion"].ValueList = grdDetalle.DisplayLayout.ValueLists["observaciones"];
             e.Layout.AutoFitColumns = true;
             

@@ -65,7 +65,7 @@ namespace Galnelin.Bodega
             // this grid. ActualizarProductoAResurtir reads the flag back on save.
             e.Layout.Bands[0].Columns["producto_se_resurte"].Header.Caption = "Producto se Resurte";
             e.Layout.Bands[0].Columns["producto_se_resurte"].Header.VisiblePosition = 7;
-            e.Layout.Bands[0].Columns["producto_se_resurte"].Style = ColumnStyle.CheckBox;
+            e.Layout.Bands[0].Columns["producto_se_resurte"].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.CheckBox;
             e.Layout.Bands[0].Columns["producto_se_resurte"].CellActivation = Activation.AllowEdit;
 
             e.Layout.Bands[0].Columns["nivelconfiguracionprecio"].Header.Caption = "Nivel Conf. Precio";

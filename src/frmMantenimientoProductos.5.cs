@@ -578,7 +578,7 @@ namespace Galnelin.Bodega
         {
             // On checkbox cells, activation flips the value. Every other cell opens its editor, so
             // arrow keys and Enter move from one edit to the next without extra keystrokes.
-            if (this.grdEquivalencias.ActiveCell.Style == ColumnStyle.CheckBox)
+            if (this.grdEquivalencias.ActiveCell.Style == Infragistics.Win.UltraWinGrid.ColumnStyle.CheckBox)
             {
                 this.grdEquivalencias.PerformAction(UltraGridAction.ToggleCheck);
             }

@@ -39,7 +39,7 @@ namespace Galnelin.Bodega.AdminProductos
             }
             else
             {
-                Core.Clases.CajaDialogo.CajaDialogo.Exclamation("Necesita tener ambas autorizaciones para continuar!");
+                global::Core.Clases.CajaDialogo.CajaDialogo.Exclamation("Necesita tener ambas autorizaciones para continuar!");
             }
 		}
 

@@ -45,7 +45,7 @@ namespace Galnelin.Bodega.AdminProductos
             // detail rows through its relation.
             if (cListadoProductosSolicitados1.dsConsultaProductoCAAP1.tablaOrigenDestinoDetalleProductos.Rows.Count > 0)
             {
-                Bodega.Produccion.frmAutorizarRequisicion f = new Galnelin.Bodega.Produccion.frmAutorizarRequisicion(psConnection, sSucursal);
+                Bodega.AdminProductos.frmAutorizarRequisicion f = new Galnelin.Bodega.AdminProductos.frmAutorizarRequisicion(psConnection, sSucursal);
                 if (f.ShowDialog() == DialogResult.OK)
                 {
                     PgSqlTransaction ptrans = psConnection.BeginTransaction();

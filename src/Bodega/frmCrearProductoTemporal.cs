@@ -1263,7 +1263,7 @@ namespace Bodega
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void grdEquivalencias_BeforeExitEditMode(object sender, BeforeExitEditModeEventArgs e)
+        private void grdEquivalencias_BeforeExitEditMode(object sender, Infragistics.Win.UltraWinGrid.BeforeExitEditModeEventArgs e)
         {
             switch (grdEquivalencias.ActiveCell.Column.Key)
             {

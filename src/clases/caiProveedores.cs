@@ -53,7 +53,7 @@ namespace Galnelin.Bodega.clases
             catch (Exception ex)
             {
 
-                Core.Clases.CajaDialogo.CajaDialogo.Error("Error al recuperar" + ex.Message);
+                global::Core.Clases.CajaDialogo.CajaDialogo.Error("Error al recuperar" + ex.Message);
             }
         }
 
@@ -84,7 +84,7 @@ namespace Galnelin.Bodega.clases
         catch (Exception ex)
         {
 
-          Core.Clases.CajaDialogo.CajaDialogo.Error("Error al registrar cai " + ex.Message);
+          global::Core.Clases.CajaDialogo.CajaDialogo.Error("Error al registrar cai " + ex.Message);
 
         }
 
@@ -122,7 +122,7 @@ namespace Galnelin.Bodega.clases
         catch (Exception ex)
         {
 
-          Core.Clases.CajaDialogo.CajaDialogo.Error("Error al actualizar cai " + ex.Message);
+          global::Core.Clases.CajaDialogo.CajaDialogo.Error("Error al actualizar cai " + ex.Message);
 
         }
       }
@@ -149,7 +149,7 @@ namespace Galnelin.Bodega.clases
       catch (Exception ex)
       {
 
-        Core.Clases.CajaDialogo.CajaDialogo.Error("Error al recuperar cai de proveedor " + ex.Message);
+        global::Core.Clases.CajaDialogo.CajaDialogo.Error("Error al recuperar cai de proveedor " + ex.Message);
         return null;
       }
     }
@@ -173,7 +173,7 @@ namespace Galnelin.Bodega.clases
       catch (Exception ex)
       {
 
-        Core.Clases.CajaDialogo.CajaDialogo.Error("Error al recuperar cai de proveedor " + ex.Message);
+        global::Core.Clases.CajaDialogo.CajaDialogo.Error("Error al recuperar cai de proveedor " + ex.Message);
         return null;
       }
     }

@@ -1,5 +1,9 @@
 // Namespaces of the core library that src/ imports with `using` but takes no type from (own-classes.md); declared so the imports resolve.
-// Galnelin.Core.Clases.* is left out on purpose: it would capture `Core.Clases.CajaDialogo` written inside namespace Galnelin.*.
+// Galnelin.Core.Clases captures `Core.Clases.X` written inside namespace Galnelin.*: those uses are written global::Core.Clases.
+namespace Galnelin.Core.Clases { }
+namespace Galnelin.Core.Clases.Funciones { }
+namespace Galnelin.Core.Clases.Georeferencia { }
+namespace Galnelin.Core.Clases.Validacion { }
 namespace Galnelin.Core.AplicacionGalnelin.Bodega.Base { }
 namespace Galnelin.Core.AplicacionGalnelin.Bodega.Base.Productos { }
 namespace Galnelin.Core.AplicacionGalnelin.Controles { }

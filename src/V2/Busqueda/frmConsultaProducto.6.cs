@@ -334,7 +334,7 @@ namespace Galnelin.Bodega.V2.Busqueda
                     MessageBox.Show("Es necesario reabrir la ventana\n intente nuevamente (UserLogin esta nulo.)");
                     return;
                 }
-                Catalogo.Formas.frmAportacionManual frmAportacion = new Galnelin.Bodega.V2.Catalogo.Formas.frmAportacionManual(pscConnAportacion, sSucursal, ulUserLogin,2);
+                V2.Catalogo.Formas.frmAportacionManual frmAportacion = new Galnelin.Bodega.V2.Catalogo.Formas.frmAportacionManual(pscConnAportacion, sSucursal, ulUserLogin,2);
                 frmAportacion.Show();
                 pscConnAportacion.Close();
             }

@@ -33,7 +33,7 @@ namespace Galnelin.Bodega.V2.Busqueda {
         private MonedaCambio mcCambio;
         private Sucursal soSucursal;
         private ConnectionPool cpPool;
-        private Catalogo.Formas.frmBusquedaPorCatalogo frmC;
+        private V2.Catalogo.Formas.frmBusquedaPorCatalogo frmC;
         private frmPropiedadesProducto frmPropiedadesFisicasProducto;
         private frmOemsec frmO;
         private frmImagen frmImagenesProductos;
@@ -192,7 +192,7 @@ namespace Galnelin.Bodega.V2.Busqueda {
                 {
                     if (frmC == null)
                     {
-                        frmC = new Catalogo.Formas.frmBusquedaPorCatalogo(pscConnection);
+                        frmC = new V2.Catalogo.Formas.frmBusquedaPorCatalogo(pscConnection);
                     }
 
                     frmC.ConfigurarVehiculo(iVehiculoID);
@@ -226,7 +226,7 @@ namespace Galnelin.Bodega.V2.Busqueda {
             tFacturacion = pFacturacion;
             sUser = pUser;
             CodigoTipoPrecio = 0;
-            frmC = new Catalogo.Formas.frmBusquedaPorCatalogo(pscConnection);
+            frmC = new V2.Catalogo.Formas.frmBusquedaPorCatalogo(pscConnection);
             TipoFactura(pFacturacion);
             GlueComponents();
             // Runs after GlueComponents and replaces the User taken from pUser, so the component
@@ -258,7 +258,7 @@ namespace Galnelin.Bodega.V2.Busqueda {
             tFacturacion = pFacturacion;
             sUser = pscConnection.UserId;
             CodigoTipoPrecio = 0;
-            frmC = new Catalogo.Formas.frmBusquedaPorCatalogo(pscConnection);
+            frmC = new V2.Catalogo.Formas.frmBusquedaPorCatalogo(pscConnection);
             TipoFactura(pFacturacion);
             GlueComponents();
             cConsultaProducto1.User = pscConnection.UserId;
@@ -343,7 +343,7 @@ namespace Galnelin.Bodega.V2.Busqueda {
             tFacturacion = pFacturacion;
             sUser = pscConnection.UserId;
             CodigoTipoPrecio = 0;
-            frmC = new Catalogo.Formas.frmBusquedaPorCatalogo(pscConnection);
+            frmC = new V2.Catalogo.Formas.frmBusquedaPorCatalogo(pscConnection);
             TipoFactura(pFacturacion);
             GlueComponents();
             cConsultaProducto1.User = pscConnection.UserId;
@@ -371,7 +371,7 @@ namespace Galnelin.Bodega.V2.Busqueda {
             CodigoTipoPrecio = pCodigoTipoPrecio;
             tFacturacion = pFacturacion;
             this.sUser = sUser;
-            frmC = new Catalogo.Formas.frmBusquedaPorCatalogo(pscConnection);
+            frmC = new V2.Catalogo.Formas.frmBusquedaPorCatalogo(pscConnection);
             TipoFactura(pFacturacion);
             GlueComponents();
             cConsultaProducto1.User = pscConnection.UserId;
@@ -400,7 +400,7 @@ namespace Galnelin.Bodega.V2.Busqueda {
             mcCambio = new MonedaCambio(pscConnection,soSucursal);
             CodigoTipoPrecio = pCodigoTipoPrecio;
             this.sUser = sUser;
-            frmC = new Catalogo.Formas.frmBusquedaPorCatalogo(pscConnection);
+            frmC = new V2.Catalogo.Formas.frmBusquedaPorCatalogo(pscConnection);
             lblTitulo.Text = "CONSULTA DE PRECIOS( DETALLE, FLOTA, MAYORISTA )";
             lblTitulo.BackColor = Color.DeepSkyBlue;
             lblTitulo.ForeColor = Color.Black;

@@ -424,7 +424,7 @@ namespace Galnelin.Bodega.V2.Pedidos_comparador_cotizaciones
 
                 if (celda.Value.ToString() == "N/D") //si no se encontro seleccion.. se ponen botones para busqueda
                 {
-                    celda.Style = ColumnStyle.Button;
+                    celda.Style = Infragistics.Win.UltraWinGrid.ColumnStyle.Button;
                     celda.Appearance.BackColor = Color.Red;
                     celda.Appearance.ForeColor = Color.White;
 
@@ -433,7 +433,7 @@ namespace Galnelin.Bodega.V2.Pedidos_comparador_cotizaciones
 
                 if (celda.Value.ToString() == "(VACIO)" ) //si se designa sera OTRO
                 {
-                    celda.Style = ColumnStyle.Default;
+                    celda.Style = Infragistics.Win.UltraWinGrid.ColumnStyle.Default;
                     celda.Appearance.BackColor = Color.Green;
                     celda.Appearance.ForeColor = Color.White;
                     celda.Activation = Activation.NoEdit;
@@ -456,13 +456,13 @@ namespace Galnelin.Bodega.V2.Pedidos_comparador_cotizaciones
                 // "(VACIO)" cells keep the plain style and never get the dropdown or the button.
                 if (e.Cell.Value.ToString() == "(VACIO)")
                 {
-                    e.Cell.Style = ColumnStyle.Default;
+                    e.Cell.Style = Infragistics.Win.UltraWinGrid.ColumnStyle.Default;
                     return;
                 }
 
                 if (e.Cell.Value != (object)DBNull.Value && e.Cell.Value != null && e.Cell.Value.ToString() != "N/D")
                 {
-                    e.Cell.Style = ColumnStyle.DropDown; //si esta seleccionado un codigo de producto.. se ponen positivos
+                    e.Cell.Style = Infragistics.Win.UltraWinGrid.ColumnStyle.DropDown; //si esta seleccionado un codigo de producto.. se ponen positivos
                     string sCodigoProducto = e.Cell.Value.ToString();
 
                     CargarComboEquivalentes(sCodigoProducto);
@@ -470,7 +470,7 @@ namespace Galnelin.Bodega.V2.Pedidos_comparador_cotizaciones
                     e.Cell.EditorComponent = cmbCodigosProductoEquivalentes;
                 }
                 else
-                    e.Cell.Style = ColumnStyle.Button; //si no seleccionado un codigo de producto.. se ponen botones
+                    e.Cell.Style = Infragistics.Win.UltraWinGrid.ColumnStyle.Button; //si no seleccionado un codigo de producto.. se ponen botones
 
             }
         }
@@ -500,7 +500,7 @@ namespace Galnelin.Bodega.V2.Pedidos_comparador_cotizaciones
 
                 e.Cell.Appearance.BackColor = Color.Green;
                 e.Cell.Appearance.ForeColor = Color.White;
-                e.Cell.Style = ColumnStyle.Default;
+                e.Cell.Style = Infragistics.Win.UltraWinGrid.ColumnStyle.Default;
                 e.Cell.Value = "(VACIO)";
                 e.Cell.Activation = Activation.NoEdit;
             }
@@ -517,7 +517,7 @@ namespace Galnelin.Bodega.V2.Pedidos_comparador_cotizaciones
                 {
                     e.Cell.Row.Cells["codigoproducto"].Appearance.BackColor = Color.White;
                     e.Cell.Row.Cells["codigoproducto"].Appearance.ForeColor = Color.Black;
-                    e.Cell.Row.Cells["codigoproducto"].Style = ColumnStyle.DropDown;
+                    e.Cell.Row.Cells["codigoproducto"].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.DropDown;
                     e.Cell.Row.Cells["codigoproducto"].Activation = Activation.AllowEdit;
 
                     e.Cell.Row.Cells["codigoproducto"].Value = oBusquedaProducto.txtCodigoProductoSeleccionado.Text.Trim();
@@ -526,7 +526,7 @@ namespace Galnelin.Bodega.V2.Pedidos_comparador_cotizaciones
                 {
                     e.Cell.Row.Cells["codigoproducto"].Appearance.BackColor = Color.Green;
                     e.Cell.Row.Cells["codigoproducto"].Appearance.ForeColor = Color.White;
-                    e.Cell.Row.Cells["codigoproducto"].Style = ColumnStyle.Default;
+                    e.Cell.Row.Cells["codigoproducto"].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.Default;
                     e.Cell.Row.Cells["codigoproducto"].Value = "(VACIO)";
                     e.Cell.Row.Cells["codigoproducto"].Activation = Activation.NoEdit;
 
@@ -557,7 +557,7 @@ namespace Galnelin.Bodega.V2.Pedidos_comparador_cotizaciones
                     {
                         e.Cell.Appearance.BackColor = Color.White;
                         e.Cell.Appearance.ForeColor = Color.Black;
-                        e.Cell.Style = ColumnStyle.Default;
+                        e.Cell.Style = Infragistics.Win.UltraWinGrid.ColumnStyle.Default;
 
                     }
                 }

@@ -26,6 +26,7 @@ namespace Infragistics.Win.UltraWinEditors
 
         public override string Text { get { return box.Text; } set { box.Value = value; } }
 
+        // Unset means integer (the vendor's default, which src never names).
         public NumericType NumericType
         {
             get { return numericType ?? NumericType.Double; }

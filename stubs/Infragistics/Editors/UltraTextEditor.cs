@@ -15,7 +15,7 @@ namespace Infragistics.Win.UltraWinEditors
         private bool settingText;
         private string nullText;
         private Appearance nullTextAppearance;
-        private bool nullTextShown;
+        private bool nullTextShown, togglingNullText;
         private UIElementBorderStyle? borderStyle;
 
         protected TextEditorControlBase()
@@ -142,7 +142,7 @@ namespace Infragistics.Win.UltraWinEditors
 
         private void TextBoxTextChanged(object sender, EventArgs e)
         {
-            if (nullTextShown)
+            if (nullTextShown || togglingNullText)
                 return;
             if (!settingText)
             {
@@ -176,10 +176,9 @@ namespace Infragistics.Win.UltraWinEditors
             if (nullTextShown || string.IsNullOrEmpty(nullText) || textBox.Focused || textBox.Text.Length > 0)
                 return;
             nullTextShown = true;
-            bool was = settingText;
-            settingText = true;
+            togglingNullText = true;
             textBox.Text = nullText;
-            settingText = was;
+            togglingNullText = false;
             textBox.ForeColor = NullTextColor;
         }
 
@@ -188,10 +187,9 @@ namespace Infragistics.Win.UltraWinEditors
             if (!nullTextShown)
                 return;
             nullTextShown = false;
-            bool was = settingText;
-            settingText = true;
+            togglingNullText = true;
             textBox.Text = string.Empty;
-            settingText = was;
+            togglingNullText = false;
             ApplyAppearance();
         }
     }

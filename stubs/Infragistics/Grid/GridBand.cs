@@ -133,6 +133,7 @@ namespace Infragistics.Win.UltraWinGrid
 			if (existing != null && existing != column)
 			{
 				existing.CopySettings(column);
+				existing.FromBinding = false;
 				return;
 			}
 			if (existing == null)
@@ -151,6 +152,7 @@ namespace Infragistics.Win.UltraWinGrid
 	{
 		private Appearance cellAppearance, cellButtonAppearance;
 		internal PropertyDescriptor Property;   // null for an unbound column
+		internal bool FromBinding;              // created for a bound field (dropped when a rebinding lacks it)
 		internal SortIndicator SortIndicator;
 
 		public UltraGridColumn(string key) : base(key)
@@ -174,6 +176,13 @@ namespace Infragistics.Win.UltraWinGrid
 		public UltraGridBand Band { get; internal set; }
 		public ColumnHeader Header { get; }
 		public RowLayoutColumnInfo RowLayoutColumnInfo { get; }
+
+		internal void RemoveFromBand()
+		{
+			if (Band == null) return;
+			Band.Columns.List.Remove(this);
+			ParentCollection = null;
+		}
 
 		private bool hidden, tabStop = true;
 		private int width;
@@ -549,6 +558,7 @@ namespace Infragistics.Win.UltraWinGrid
 	{
 		internal readonly FilterComparisionOperator Operator;
 		internal readonly object Operand;
+		private System.Text.RegularExpressions.Regex like;
 		internal FilterCondition(FilterComparisionOperator op, object operand) { Operator = op; Operand = operand; }
 
 		internal bool Matches(object value)
@@ -563,10 +573,14 @@ namespace Infragistics.Win.UltraWinGrid
 			}
 			// Like: '*' any run, '?' one character, case-insensitive; no wildcard means "contains".
 			string text = value == null || value is DBNull ? "" : Convert.ToString(value);
-			string pattern = Convert.ToString(Operand) ?? "";
-			if (pattern.IndexOf('*') < 0 && pattern.IndexOf('?') < 0) pattern = "*" + pattern + "*";
-			string regex = "^" + System.Text.RegularExpressions.Regex.Escape(pattern).Replace("\\*", ".*").Replace("\\?", ".") + "$";
-			return System.Text.RegularExpressions.Regex.IsMatch(text, regex, System.Text.RegularExpressions.RegexOptions.IgnoreCase | System.Text.RegularExpressions.RegexOptions.Singleline);
+			if (like == null)
+			{
+				string pattern = Convert.ToString(Operand) ?? "";
+				if (pattern.IndexOf('*') < 0 && pattern.IndexOf('?') < 0) pattern = "*" + pattern + "*";
+				string regex = "^" + System.Text.RegularExpressions.Regex.Escape(pattern).Replace("\\*", ".*").Replace("\\?", ".") + "$";
+				like = new System.Text.RegularExpressions.Regex(regex, System.Text.RegularExpressions.RegexOptions.IgnoreCase | System.Text.RegularExpressions.RegexOptions.Singleline);
+			}
+			return like.IsMatch(text);
 		}
 	}
 

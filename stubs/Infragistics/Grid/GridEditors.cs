@@ -6,6 +6,43 @@ using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinGrid
 {
+	// Value lists of the editors a column can use: a ValueList, an UltraCombo/UltraDropDown, or an UltraComboEditor's items.
+	internal static class EditorLists
+	{
+		internal static IValueList For(object editor)
+		{
+			IValueList l = editor as IValueList;
+			if (l != null) return l;
+			Infragistics.Win.UltraWinEditors.UltraComboEditor ce = editor as Infragistics.Win.UltraWinEditors.UltraComboEditor;
+			return ce == null ? null : new ItemsList(ce.Items);
+		}
+
+		private sealed class ItemsList : IValueList
+		{
+			private readonly ValueListItemsCollection items;
+			internal ItemsList(ValueListItemsCollection items) { this.items = items; }
+
+			public string GetText(object dataValue)
+			{
+				foreach (ValueListItem i in items) if (ValueCompare.AreEqual(i.DataValue, dataValue)) return i.DisplayText;
+				return null;
+			}
+
+			public bool TryGetValue(string displayText, out object dataValue)
+			{
+				foreach (ValueListItem i in items)
+					if (string.Equals(i.DisplayText, displayText, StringComparison.CurrentCultureIgnoreCase)) { dataValue = i.DataValue; return true; }
+				dataValue = null;
+				return false;
+			}
+
+			public IEnumerable<KeyValuePair<object, string>> GetItems()
+			{
+				foreach (ValueListItem i in items) yield return new KeyValuePair<object, string>(i.DataValue, i.DisplayText);
+			}
+		}
+	}
+
 	// Derives from DataGridViewCell (not the text-box cell) so the grid really uses ValueListEditor as editing control.
 	internal sealed class ValueListCell : DataGridViewCell
 	{

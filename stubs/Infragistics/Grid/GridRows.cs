@@ -162,6 +162,12 @@ namespace Infragistics.Win.UltraWinGrid
 		}
 	}
 
+	// A display-only row introducing the rows of a child band (shows its column captions).
+	internal sealed class BandHeaderRow : UltraGridRow
+	{
+		internal BandHeaderRow(UltraGridBase grid, UltraGridBand band) : base(grid, band, null, null) { }
+	}
+
 	public class UltraGridCell : SubObjectBase
 	{
 		private Appearance appearance;
@@ -217,7 +223,7 @@ namespace Infragistics.Win.UltraWinGrid
 		internal static string FormatValue(UltraGridColumn column, object value, IValueList cellList = null)
 		{
 			if (value == null || value is DBNull) return column.NullText ?? "";
-			IValueList list = cellList ?? column.ValueList ?? column.EditorComponent as IValueList;
+			IValueList list = cellList ?? column.ValueList ?? EditorLists.For(column.EditorComponent);
 			if (list != null)
 			{
 				string t = list.GetText(value);

@@ -11,7 +11,7 @@ namespace Infragistics.Win.UltraWinGrid
 	{
 		private readonly TextBox box;
 		private readonly Button button;
-		private ToolStripDropDown popup;
+		private Form popup;
 		private DataGridView list;
 		private object explicitValue;
 		private object lastValue;
@@ -281,9 +281,10 @@ namespace Infragistics.Win.UltraWinGrid
 					if (e.KeyCode == Keys.Enter) { PickRow(ListRowAtCurrent(), true); e.Handled = true; }
 					else if (e.KeyCode == Keys.Escape) { CloseUp(); e.Handled = true; }
 				};
-				ToolStripControlHost host = new ToolStripControlHost(list) { Margin = Padding.Empty, Padding = Padding.Empty, AutoSize = false };
-				popup = new ToolStripDropDown { Padding = Padding.Empty, AutoClose = true };
-				popup.Items.Add(host);
+				list.Dock = DockStyle.Fill;
+				popup = new Form { FormBorderStyle = FormBorderStyle.None, ShowInTaskbar = false, StartPosition = FormStartPosition.Manual, KeyPreview = true };
+				popup.Controls.Add(list);
+				popup.Deactivate += (s, e) => CloseUp();
 			}
 			colsShown = DisplayLayout.Bands[0].Columns.List.Where(c => !c.Hidden).OrderBy(c => c.Header.DeclaredPosition < 0 ? int.MaxValue : c.Header.DeclaredPosition).ToList();
 			rowsShown = ListRows.ToList();
@@ -302,9 +303,11 @@ namespace Infragistics.Win.UltraWinGrid
 			int w = size.Width > 0 ? size.Width : Math.Max(Width, colsShown.Sum(c => c.Width > 0 ? c.Width : 100) + 20);
 			int h = size.Height > 0 ? size.Height : Math.Min(300, 24 + 22 * Math.Max(1, rowsShown.Count));
 			list.Size = new Size(w, h);
-			popup.Items[0].Size = list.Size;
+			popup.Size = list.Size;
+			popup.Location = PointToScreen(new Point(0, Height));
 			SyncList();
-			popup.Show(this, new Point(0, Height));
+			Form owner = FindForm();
+			if (owner != null && !popup.Visible) popup.Show(owner); else popup.Show();
 			list.Focus();
 		}
 
@@ -326,7 +329,9 @@ namespace Infragistics.Win.UltraWinGrid
 
 		private void CloseUp()
 		{
-			if (popup != null && popup.Visible) popup.Close();
+			if (popup == null || !popup.Visible) return;
+			popup.Hide();
+			if (box.CanFocus) box.Focus();
 		}
 
 		protected override void Dispose(bool disposing)

@@ -16,6 +16,7 @@ namespace Infragistics.Win.UltraWinGrid
 		private readonly SummaryFooter footer;
 		private List<UltraGridRow> displayRows = new List<UltraGridRow>();
 		private List<UltraGridColumn> displayCols = new List<UltraGridColumn>();
+		private Dictionary<UltraGridBand, List<UltraGridColumn>> bandCols = new Dictionary<UltraGridBand, List<UltraGridColumn>>();
 		private List<string> colKinds = new List<string>();
 		private string colSignature;
 		private readonly List<Point> customCells = new List<Point>();
@@ -107,7 +108,7 @@ namespace Infragistics.Win.UltraWinGrid
 				case UltraGridAction.FirstCellInGrid: GoToRow(FirstVisible(), true); break;
 				case UltraGridAction.LastRowFirstCell: GoToRow(LastVisible(), true); break;
 				case UltraGridAction.LastCellInRow:
-					if (ActiveRow != null) { UltraGridColumn c = displayCols.LastOrDefault(x => CanActivate(ActiveRow, x)); if (c != null) SetActive(ActiveRow, ActiveRow.Cells[c], true); }
+					if (ActiveRow != null) { UltraGridColumn c = ColsOf(ActiveRow).LastOrDefault(x => CanActivate(ActiveRow, x)); if (c != null) SetActive(ActiveRow, ActiveRow.Cells[c], true); }
 					break;
 				case UltraGridAction.CommitRow: if (ExitEditMode(false)) CommitRow(ActiveRow); break;
 				case UltraGridAction.AddNewRow: AddNewRow(ActiveRow != null ? ActiveRow.Band : DisplayLayout.Bands[0], null); break;
@@ -128,8 +129,16 @@ namespace Infragistics.Win.UltraWinGrid
 
 		// ---------- navigation ----------
 
-		private UltraGridRow FirstVisible() { return displayRows.FirstOrDefault(r => !r.IsGroupByRow); }
-		private UltraGridRow LastVisible() { return displayRows.LastOrDefault(r => !r.IsGroupByRow && !r.IsTemplate) ?? displayRows.LastOrDefault(); }
+		private UltraGridRow FirstVisible() { return displayRows.FirstOrDefault(r => !r.IsGroupByRow && !(r is BandHeaderRow)); }
+		private UltraGridRow LastVisible() { return displayRows.LastOrDefault(r => !r.IsGroupByRow && !r.IsTemplate && !(r is BandHeaderRow)); }
+
+		// Visible columns of a row's band in display order (band 0: the grid columns).
+		private List<UltraGridColumn> ColsOf(UltraGridRow row)
+		{
+			List<UltraGridColumn> cols;
+			if (row != null && row.Band != DisplayLayout.Bands[0] && bandCols.TryGetValue(row.Band, out cols)) return cols;
+			return displayCols;
+		}
 
 		private bool CanActivate(UltraGridRow row, UltraGridColumn c)
 		{
@@ -139,7 +148,7 @@ namespace Infragistics.Win.UltraWinGrid
 		private void GoToRow(UltraGridRow row, bool firstCell)
 		{
 			if (row == null) return;
-			UltraGridColumn col = firstCell || ActiveCell == null ? displayCols.FirstOrDefault(c => CanActivate(row, c)) : ActiveCell.Column;
+			UltraGridColumn col = firstCell || ActiveCell == null ? ColsOf(row).FirstOrDefault(c => CanActivate(row, c)) : ActiveCell.Column;
 			SetActive(row, CellInColumn(row, col), true);
 		}
 
@@ -147,21 +156,25 @@ namespace Infragistics.Win.UltraWinGrid
 		{
 			if (displayRows.Count == 0 || displayCols.Count == 0) return;
 			int r = ActiveRow == null ? (dir > 0 ? -1 : displayRows.Count) : displayRows.IndexOf(ActiveRow);
-			int c = ActiveCell == null ? (dir > 0 ? -1 : displayCols.Count) : displayCols.IndexOf(ActiveCell.Column);
+			List<UltraGridColumn> cols = ColsOf(ActiveRow);
+			int c = ActiveCell == null ? (dir > 0 ? -1 : cols.Count) : cols.IndexOf(ActiveCell.Column);
 			if (r < 0 && ActiveRow != null) return;
 			while (true)
 			{
 				c += dir;
-				if (c >= displayCols.Count || c < 0)
+				if (c >= cols.Count || c < 0)
 				{
 					r += dir;
 					if (r < 0 || r >= displayRows.Count) return;
-					c = dir > 0 ? 0 : displayCols.Count - 1;
+					cols = ColsOf(displayRows[r]);
+					c = dir > 0 ? 0 : cols.Count - 1;
+					if (c < 0) continue;
 				}
 				if (r < 0) { r = 0; }
 				UltraGridRow row = displayRows[r];
+				if (row is BandHeaderRow) { c = dir > 0 ? cols.Count : -1; continue; }
 				if (row.IsGroupByRow) { if (ActiveRow == null || row != ActiveRow) { SetActive(row, null, true); return; } continue; }
-				UltraGridColumn col = displayCols[c];
+				UltraGridColumn col = cols[c];
 				if (byTab && !col.TabStop) continue;
 				UltraGridCell cell = row.Cells[col];
 				if (EffectiveActivation(cell) == Activation.Disabled) continue;
@@ -176,6 +189,7 @@ namespace Infragistics.Win.UltraWinGrid
 			int r = ActiveRow == null ? -1 : displayRows.IndexOf(ActiveRow);
 			int n = r + dir;
 			if (ActiveRow == null) n = 0;
+			while (n >= 0 && n < displayRows.Count && displayRows[n] is BandHeaderRow) n += dir;
 			if (n < 0 || n >= displayRows.Count) return;
 			UltraGridRow row = displayRows[n];
 			if (SetActive(row, CellInColumn(row, ActiveCell == null ? null : ActiveCell.Column), true) && keepEditing) EnterEditMode(false);
@@ -339,7 +353,7 @@ namespace Infragistics.Win.UltraWinGrid
 			try
 			{
 				int r = ActiveRow == null ? -1 : displayRows.IndexOf(ActiveRow);
-				int c = ActiveCell == null ? -1 : displayCols.IndexOf(ActiveCell.Column);
+				int c = ActiveCell == null ? -1 : ColsOf(ActiveRow).IndexOf(ActiveCell.Column);
 				if (r < 0) { if (view.CurrentCell != null && ActiveRow == null) view.CurrentCell = null; return; }
 				if (c < 0) c = view.CurrentCell != null && view.CurrentCell.ColumnIndex < view.ColumnCount ? view.CurrentCell.ColumnIndex : 0;
 				if (view.ColumnCount == 0 || r >= view.RowCount) return;
@@ -351,8 +365,8 @@ namespace Infragistics.Win.UltraWinGrid
 			finally { syncing = false; }
 		}
 
-		private string KindOf(UltraGridColumn c) { return KindOf(c, c.Style, c.ValueList ?? c.EditorComponent as IValueList); }
-		private string KindOf(UltraGridCell cell) { return KindOf(cell.Column, cell.Style, cell.ValueList ?? cell.Column.EditorComponent as IValueList); }
+		private string KindOf(UltraGridColumn c) { return KindOf(c, c.Style, c.ValueList ?? EditorLists.For(c.EditorComponent)); }
+		private string KindOf(UltraGridCell cell) { return KindOf(cell.Column, cell.Style, cell.ValueList ?? EditorLists.For(cell.Column.EditorComponent)); }
 		private static string KindOf(UltraGridColumn c, ColumnStyle style, IValueList list)
 		{
 			switch (style)
@@ -365,6 +379,7 @@ namespace Infragistics.Win.UltraWinGrid
 				case ColumnStyle.DropDown: return list != null ? "cmb" : "txt";
 			}
 			if (list != null && style != ColumnStyle.Edit) return "cmb";
+			if (c.EditorComponent is Infragistics.Win.UltraWinEditors.UltraCheckEditor) return "chk";
 			Type t = Nullable.GetUnderlyingType(c.DataType) ?? c.DataType;
 			if (t == typeof(bool) && style == ColumnStyle.Default) return "chk";
 			if (typeof(Image).IsAssignableFrom(t)) return "img";
@@ -393,12 +408,7 @@ namespace Infragistics.Win.UltraWinGrid
 				viewDirty = false;
 				UltraGridLayout layout = DisplayLayout;
 				UltraGridBand band = layout.Bands[0];
-				List<UltraGridColumn> all = band.Columns.List;
-				List<UltraGridColumn> cols = all.Where(c => !c.IsHiddenNow).ToList();
-				bool useOrigins = band.UseRowLayout && cols.Any(c => c.RowLayoutColumnInfo.OriginSet && c.RowLayoutColumnInfo.OriginX >= 0);
-				cols = cols.Select((c, i) => new { c, i }).OrderBy(x => useOrigins ? (x.c.RowLayoutColumnInfo.OriginY < 0 ? int.MaxValue : x.c.RowLayoutColumnInfo.OriginY) : 0)
-					.ThenBy(x => useOrigins ? (x.c.RowLayoutColumnInfo.OriginX < 0 ? int.MaxValue : x.c.RowLayoutColumnInfo.OriginX) : (x.c.Header.DeclaredPosition < 0 ? int.MaxValue : x.c.Header.DeclaredPosition))
-					.ThenBy(x => x.i).Select(x => x.c).ToList();
+				List<UltraGridColumn> cols = Ordered(band);
 				List<string> kinds = cols.Select(c => KindOf(c)).ToList();
 				string sig = string.Join("|", cols.Select((c, i) => c.Key + ":" + kinds[i]));
 				if (sig != colSignature)
@@ -415,6 +425,8 @@ namespace Infragistics.Win.UltraWinGrid
 				}
 				displayCols = cols;
 				colKinds = kinds;
+				bandCols = new Dictionary<UltraGridBand, List<UltraGridColumn>>();
+				foreach (UltraGridBand b in layout.Bands) if (b != band) bandCols[b] = Ordered(b);
 				view.AutoSizeColumnsMode = layout.AutoFitColumns ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
 				for (int i = 0; i < cols.Count; i++)
 				{
@@ -443,14 +455,32 @@ namespace Infragistics.Win.UltraWinGrid
 				if (template != null && !top) rows.Add(template);
 				displayRows = rows;
 				int count = view.ColumnCount == 0 ? 0 : rows.Count;
-				if (view.RowCount != count) view.RowCount = count;
+				if (view.RowCount != count)
+				{
+					if (count < view.RowCount - 50) view.Rows.Clear();   // removing rows one by one is slow
+					view.RowCount = count;
+				}
 
 				foreach (Point p in customCells)
 					if (p.Y < view.RowCount && p.X < view.ColumnCount) view.Rows[p.Y].Cells[p.X] = CellFor(colKinds[p.X]);
 				customCells.Clear();
 				for (int r = 0; r < count; r++)
 				{
-					CellsCollection cc = rows[r].CellsOrNull;
+					UltraGridRow row = rows[r];
+					if (row.Band != band || row is BandHeaderRow)
+					{
+						// Rows of child bands use the cell kinds of their own columns.
+						List<UltraGridColumn> own = ColsOf(row);
+						for (int i = 0; i < cols.Count; i++)
+						{
+							string k = row is BandHeaderRow || i >= own.Count ? "txt" : KindOf(row.Cells[own[i]]);
+							if (k == colKinds[i]) continue;
+							view.Rows[r].Cells[i] = CellFor(k);
+							customCells.Add(new Point(i, r));
+						}
+						continue;
+					}
+					CellsCollection cc = row.CellsOrNull;
 					if (cc == null) continue;
 					for (int i = 0; i < cols.Count; i++)
 					{
@@ -473,15 +503,58 @@ namespace Infragistics.Win.UltraWinGrid
 			finally { syncing = false; }
 		}
 
+		private static List<UltraGridColumn> Ordered(UltraGridBand band)
+		{
+			List<UltraGridColumn> cols = band.Columns.List.Where(c => !c.IsHiddenNow).ToList();
+			bool useOrigins = band.UseRowLayout && cols.Any(c => c.RowLayoutColumnInfo.OriginSet && c.RowLayoutColumnInfo.OriginX >= 0);
+			return cols.Select((c, i) => new { c, i }).OrderBy(x => useOrigins ? (x.c.RowLayoutColumnInfo.OriginY < 0 ? int.MaxValue : x.c.RowLayoutColumnInfo.OriginY) : 0)
+				.ThenBy(x => useOrigins ? (x.c.RowLayoutColumnInfo.OriginX < 0 ? int.MaxValue : x.c.RowLayoutColumnInfo.OriginX) : (x.c.Header.DeclaredPosition < 0 ? int.MaxValue : x.c.Header.DeclaredPosition))
+				.ThenBy(x => x.i).Select(x => x.c).ToList();
+		}
+
+		private bool HasChildBands(UltraGridBand band)
+		{
+			foreach (UltraGridBand b in DisplayLayout.Bands) if (b.ParentBand == band && b.ChildProperty != null) return true;
+			return false;
+		}
+
+		// Rows in display order: group-by rows with their rows when expanded, and expanded rows followed by
+		// their child rows (each child band introduced by a row showing its column captions).
 		private void Flatten(RowsCollection rc, List<UltraGridRow> into)
 		{
 			foreach (UltraGridRow r in rc.List)
 			{
 				if (!r.IsVisible) continue;
 				into.Add(r);
+				if (!r.Expanded) continue;
 				UltraGridGroupByRow g = r as UltraGridGroupByRow;
-				if (g != null && r.Expanded) Flatten(g.GroupRows, into);
+				if (g != null) { Flatten(g.GroupRows, into); continue; }
+				if (!HasChildBands(r.Band)) continue;
+				foreach (UltraGridChildBand cb in r.ChildBands.List)
+				{
+					if (cb.Rows.List.Count == 0) continue;
+					into.Add(new BandHeaderRow(this, cb.Rows.Band));
+					Flatten(cb.Rows, into);
+				}
 			}
+		}
+
+		private void OnRowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
+		{
+			UltraGridRow row = RowAt(e.RowIndex);
+			if (row == null || !view.RowHeadersVisible || !(row.IsGroupByRow || (!(row is BandHeaderRow) && row.ListObject != null && HasChildBands(row.Band)))) return;
+			Rectangle box = new Rectangle(e.RowBounds.X + 4, e.RowBounds.Y + (e.RowBounds.Height - 9) / 2, 8, 8);
+			e.Graphics.FillRectangle(SystemBrushes.Window, box);
+			e.Graphics.DrawRectangle(SystemPens.ControlDark, box);
+			e.Graphics.DrawLine(SystemPens.ControlText, box.X + 2, box.Y + 4, box.X + 6, box.Y + 4);
+			if (!row.Expanded) e.Graphics.DrawLine(SystemPens.ControlText, box.X + 4, box.Y + 2, box.X + 4, box.Y + 6);
+		}
+
+		private void OnRowHeaderClick(object sender, DataGridViewCellMouseEventArgs e)
+		{
+			UltraGridRow row = RowAt(e.RowIndex);
+			if (row == null || e.X > 16 || row is BandHeaderRow) return;
+			if (row.IsGroupByRow || (row.ListObject != null && HasChildBands(row.Band))) row.Expanded = !row.Expanded;
 		}
 
 		protected override void OnTextChanged(EventArgs e)
@@ -498,16 +571,23 @@ namespace Infragistics.Win.UltraWinGrid
 			return row != null && row.ConvertedTo != null ? row.ConvertedTo : row;
 		}
 		private UltraGridColumn ColAt(int c) { return c >= 0 && c < displayCols.Count ? displayCols[c] : null; }
+		private UltraGridColumn ColAt(UltraGridRow row, int c)
+		{
+			List<UltraGridColumn> cols = ColsOf(row);
+			return c >= 0 && c < cols.Count ? cols[c] : null;
+		}
 		private UltraGridCell CellAt(int r, int c)
 		{
-			UltraGridRow row = RowAt(r); UltraGridColumn col = ColAt(c);
-			return row == null || col == null || row.IsGroupByRow ? null : row.Cells[col];
+			UltraGridRow row = RowAt(r);
+			if (row == null || row.IsGroupByRow || row is BandHeaderRow) return null;
+			UltraGridColumn col = ColAt(row, c);
+			return col == null ? null : row.Cells[col];
 		}
 
 		internal IValueList ListAt(int r, int c)
 		{
 			UltraGridCell cell = CellAt(r, c);
-			return cell == null ? null : cell.ValueList ?? cell.Column.EditorComponent as IValueList;
+			return cell == null ? null : cell.ValueList ?? EditorLists.For(cell.Column.EditorComponent);
 		}
 
 		internal bool ListOnlyAt(int r, int c)
@@ -532,9 +612,10 @@ namespace Infragistics.Win.UltraWinGrid
 
 		private void OnCellValueNeeded(object sender, DataGridViewCellValueEventArgs e)
 		{
-			UltraGridRow row = RowAt(e.RowIndex); UltraGridColumn col = ColAt(e.ColumnIndex);
-			if (row == null || col == null) return;
+			UltraGridRow row = RowAt(e.RowIndex); UltraGridColumn col = ColAt(row, e.ColumnIndex);
 			if (row is UltraGridGroupByRow g) { e.Value = e.ColumnIndex == 0 ? g.Description : null; return; }
+			if (row is BandHeaderRow) { e.Value = col == null ? null : col.Header.Caption; return; }
+			if (row == null || col == null) { e.Value = null; return; }
 			UltraGridCell cell = row.Cells[col];
 			string kind = view[e.ColumnIndex, e.RowIndex] is DataGridViewCheckBoxCell ? "chk" : KindOf(cell);
 			object v = cell.Value;
@@ -575,9 +656,15 @@ namespace Infragistics.Win.UltraWinGrid
 
 		private void OnCellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
 		{
-			UltraGridRow row = RowAt(e.RowIndex); UltraGridColumn col = ColAt(e.ColumnIndex);
-			if (row == null || col == null) return;
+			UltraGridRow row = RowAt(e.RowIndex); UltraGridColumn col = ColAt(row, e.ColumnIndex);
 			DataGridViewCellStyle st = e.CellStyle;
+			if (row is BandHeaderRow)
+			{
+				st.BackColor = SystemColors.Control;
+				st.Font = CachedFont(new Font(st.Font ?? view.Font, FontStyle.Bold));
+				return;
+			}
+			if (row == null || col == null) return;
 			UltraGridOverride o = DisplayLayout.Override;
 			UltraGridOverride bo = row.Band.OverrideOrNull;
 			if (row.IsGroupByRow)
@@ -594,6 +681,12 @@ namespace Infragistics.Win.UltraWinGrid
 			if (row.IsTemplate) { Apply(st, o.TemplateAddRowAppearanceOrNull); if (bo != null) Apply(st, bo.TemplateAddRowAppearanceOrNull); }
 			Apply(st, row.AppearanceOrNull);
 			Apply(st, row.CellAppearanceOrNull);
+			if (row == ActiveRow)
+			{
+				Appearance ar = bo != null && bo.ActiveRowAppearanceOrNull != null ? bo.ActiveRowAppearanceOrNull : o.ActiveRowAppearanceOrNull;
+				if (ar != null && !ar.BackColor.IsEmpty) st.SelectionBackColor = ar.BackColor;
+				if (ar != null && !ar.ForeColor.IsEmpty) st.SelectionForeColor = ar.ForeColor;
+			}
 			UltraGridCell cell = row.CellsOrNull == null ? null : row.CellsOrNull.Existing(col);
 			if (cell != null)
 			{
@@ -702,6 +795,7 @@ namespace Infragistics.Win.UltraWinGrid
 		{
 			if (syncing || view.CurrentCell == null) return;
 			UltraGridRow row = RowAt(view.CurrentCell.RowIndex);
+			if (row is BandHeaderRow) return;
 			UltraGridCell cell = CellAt(view.CurrentCell.RowIndex, view.CurrentCell.ColumnIndex);
 			if (row == ActiveRow && cell == ActiveCell) return;
 			eventDepth++;
@@ -746,16 +840,11 @@ namespace Infragistics.Win.UltraWinGrid
 				try { if (ClickCellButton != null && On()) ClickCellButton(this, new CellEventArgs(cell)); }
 				finally { eventDepth--; }
 			}
-			else if (view[e.ColumnIndex, e.RowIndex] is DataGridViewCheckBoxCell && !CanEdit(cell))
+			else if (view[e.ColumnIndex, e.RowIndex] is DataGridViewCheckBoxCell)
 			{
-				view.CancelEdit();
+				if (!CanEdit(cell)) view.CancelEdit();
+				else RaiseCellChange();
 			}
-		}
-
-		private void OnDirtyStateChanged(object sender, EventArgs e)
-		{
-			if (syncing || !view.IsCurrentCellDirty) return;
-			if (view.CurrentCell is DataGridViewCheckBoxCell) RaiseCellChange();
 		}
 
 		internal void RaiseCellChange()
@@ -828,7 +917,7 @@ namespace Infragistics.Win.UltraWinGrid
 			foreach (DataGridViewRow r in view.SelectedRows)
 			{
 				UltraGridRow row = RowAt(r.Index);
-				if (row != null && !row.IsTemplate) Selected.Rows.List.Add(row);
+				if (row != null && !row.IsTemplate && !(row is BandHeaderRow)) Selected.Rows.List.Add(row);
 			}
 			Selected.Rows.List.Sort((a, b) => displayRows.IndexOf(a).CompareTo(displayRows.IndexOf(b)));
 			Selected.Cells.List.Clear();
@@ -854,7 +943,7 @@ namespace Infragistics.Win.UltraWinGrid
 				}
 				foreach (UltraGridCell c in Selected.Cells)
 				{
-					int i = displayRows.IndexOf(c.Row), j = displayCols.IndexOf(c.Column);
+					int i = displayRows.IndexOf(c.Row), j = ColsOf(c.Row).IndexOf(c.Column);
 					if (i >= 0 && j >= 0 && i < view.RowCount) view[j, i].Selected = true;
 				}
 			}
@@ -883,10 +972,10 @@ namespace Infragistics.Win.UltraWinGrid
 			foreach (UIElement region in root.Children())
 				foreach (UIElement rowEl in region.ChildElements)
 				{
-					if (!(rowEl.GetContext(typeof(UltraGridRow), false) is UltraGridRow row) || displayRows.IndexOf(row) != r) continue;
+					if (!(rowEl.GetContext(typeof(UltraGridRow), false) is UltraGridRow row) || row != RowAt(r)) continue;
 					found = rowEl;
 					foreach (UIElement cellEl in rowEl.ChildElements)
-						if (cellEl.GetContext(typeof(UltraGridCell), false) is UltraGridCell cell && displayCols.IndexOf(cell.Column) == c) return cellEl;
+						if (cellEl.GetContext(typeof(UltraGridCell), false) is UltraGridCell cell && cell == CellAt(r, c)) return cellEl;
 				}
 			return found ?? root;
 		}
@@ -937,6 +1026,17 @@ namespace Infragistics.Win.UltraWinGrid
 				case Keys.Delete:
 					if (editing || Selected.Rows.Count == 0 || !EffectiveAllow(DisplayLayout.Bands[0], false)) return false;
 					DeleteSelectedRows(true);
+					return true;
+				case Keys.Space:
+					// Space toggles a check box cell (edit value only, committed when the cell is left).
+					DataGridViewCheckBoxCell chk = view.CurrentCell as DataGridViewCheckBoxCell;
+					UltraGridCell ac = ActiveCell;
+					if (chk == null || ac == null || (keyData & (Keys.Control | Keys.Alt)) != 0 || !CanEdit(ac)) return false;
+					if (!view.IsCurrentCellInEditMode && !view.BeginEdit(false)) return true;
+					chk.EditingCellFormattedValue = !ToBool(chk.EditingCellFormattedValue);
+					view.NotifyCurrentCellDirty(true);
+					view.InvalidateCell(chk);
+					RaiseCellChange();
 					return true;
 				case Keys.F4:
 					if (ActiveCell != null && (colKinds.Count > 0)) { PerformAction(UltraGridAction.ToggleDropdown, false, false); return true; }
@@ -1100,8 +1200,9 @@ namespace Infragistics.Win.UltraWinGrid
 				CellContentClick += owner.OnCellContentClick;
 				CellDoubleClick += owner.OnCellDoubleClick;
 				ColumnHeaderMouseClick += owner.OnColumnHeaderClick;
+				RowPostPaint += owner.OnRowPostPaint;
+				RowHeaderMouseClick += owner.OnRowHeaderClick;
 				EditingControlShowing += owner.OnEditingControlShowing;
-				CurrentCellDirtyStateChanged += owner.OnDirtyStateChanged;
 				SelectionChanged += owner.OnSelectionChanged;
 				DataError += owner.OnDataError;
 				CellMouseEnter += owner.OnCellMouseEnter;

@@ -31,8 +31,13 @@ namespace Infragistics.Win.UltraWinGrid
 
 		public RowsCollection Rows
 		{
-			get { return rows ?? (rows = new RowsCollection(this, DisplayLayout.Bands[0], null)); }
+			get
+			{
+				if (rowsDirty && !inSync) SyncRows();
+				return rows ?? (rows = new RowsCollection(this, DisplayLayout.Bands[0], null));
+			}
 		}
+		private bool rowsDirty, inSync;
 
 		public object DataSource
 		{
@@ -48,7 +53,11 @@ namespace Infragistics.Win.UltraWinGrid
 
 		public virtual UltraGridRow ActiveRow
 		{
-			get { return activeRow; }
+			get
+			{
+				if (rowsDirty && !inSync) SyncRows();
+				return activeRow;
+			}
 			set { SetActive(value, value == null ? null : CellInColumn(value, activeCell == null ? null : activeCell.Column), true); }
 		}
 
@@ -146,14 +155,18 @@ namespace Infragistics.Win.UltraWinGrid
 				UltraGridColumn c = band.Columns.Find(p.Name);
 				if (c == null)
 				{
-					c = new UltraGridColumn(p.Name);
+					c = new UltraGridColumn(p.Name) { FromBinding = true };
 					band.Columns.Adopt(c);
 				}
 				c.Property = p;
 				bound.Add(c);
 			}
-			foreach (UltraGridColumn c in band.Columns)
-				if (!bound.Contains(c)) c.Property = null;
+			foreach (UltraGridColumn c in band.Columns.List.ToList())
+			{
+				if (bound.Contains(c)) continue;
+				c.Property = null;
+				if (c.FromBinding) c.RemoveFromBand();
+			}
 			if (path.Length > 8) return;
 			foreach (PropertyDescriptor cp in children)
 			{
@@ -179,7 +192,9 @@ namespace Infragistics.Win.UltraWinGrid
 				return;
 			}
 			if (e.ListChangedType == ListChangedType.ItemChanged) { RefreshView(); return; }
-			SyncRows();
+			// Coalesced: a loop adding rows to a bound table rebuilds the rows once, on next use.
+			rowsDirty = true;
+			OnRowsChanged();
 		}
 
 		private void BeginInvokeSafe(Action a)
@@ -192,6 +207,14 @@ namespace Infragistics.Win.UltraWinGrid
 
 		internal void SyncRows()
 		{
+			inSync = true;
+			try { SyncRowsCore(); }
+			finally { inSync = false; }
+		}
+
+		private void SyncRowsCore()
+		{
+			rowsDirty = false;
 			RowsCollection rc = Rows;
 			Dictionary<object, UltraGridRow> existing = new Dictionary<object, UltraGridRow>();
 			foreach (UltraGridRow r in AllDataRows(rc))

@@ -1,6 +1,5 @@
 // Stand-in for Infragistics.Win.UltraWinSchedule.UltraCalendarCombo and its DateButton / DateButtonsCollection (commercial, not available here): a date combo whose Value is a DateTime or DBNull when cleared.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinSchedule.CalendarCombo;
@@ -15,12 +14,9 @@ namespace Infragistics.Win.UltraWinSchedule
         public UltraCalendarCombo()
         {
             dateButtons = new DateButtonsCollection(box.ButtonCaptions);
-            box.ValueChanged += (s, e) => ValueChanged?.Invoke(this, EventArgs.Empty);
             box.TextChanged += (s, e) => OnTextChanged(e);
             Host(box, true);
         }
-
-        public event EventHandler ValueChanged;
 
         public object Value { get { return box.Value; } set { box.Value = value; } }
 
@@ -59,7 +55,7 @@ namespace Infragistics.Win.UltraWinSchedule.CalendarCombo
         internal Action Changed;
     }
 
-    public class DateButtonsCollection : IEnumerable<DateButton>
+    public class DateButtonsCollection
     {
         private readonly List<DateButton> buttons = new List<DateButton>();
         private readonly List<string> captions;
@@ -83,8 +79,5 @@ namespace Infragistics.Win.UltraWinSchedule.CalendarCombo
             foreach (var b in buttons)
                 captions.Add(b.Caption);
         }
-
-        public IEnumerator<DateButton> GetEnumerator() { return buttons.GetEnumerator(); }
-        IEnumerator IEnumerable.GetEnumerator() { return buttons.GetEnumerator(); }
     }
 }

@@ -10,7 +10,6 @@ using DevExpress.XtraGrid.Views.Base;
 using Galnelin.Bodega.Entregas.Entregas_V2.DataSet;
 using Galnelin.Bodega.Entregas.Entregas_V2.Functions;
 using Galnelin.Bodega.Properties;
-using Galnelin.Bodega.Reportes;
 using Devart.Data.PostgreSql;
 using GrapeCity.ActiveReports;
 

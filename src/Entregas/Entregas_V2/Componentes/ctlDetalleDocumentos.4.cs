@@ -22,6 +22,7 @@ using static Galnelin.Bodega.Entregas.Entregas_V2.Componentes.ctlEncabezadoFusib
 using static Galnelin.Bodega.Entregas.Entregas_V2.Componentes.ctlLecturas_Notificaciones;
 using Galnelin.Core.Lealtad.Solicitudes;
 using Core.Clases;
+using CajaDialogo = Core.Clases.CajaDialogo;
 using Core.Formas.LectorTarjetaCliente;
 using Core.Lealtad.Clases;
 using static Galnelin.Core.ReporteFacturaDev.frmRecibosMasiva;

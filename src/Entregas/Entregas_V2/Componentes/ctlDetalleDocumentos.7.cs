@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinEditors;
-using Galnelin.Bodega.Entregas.Entregas_V2.Core;
 
 namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
 {

@@ -8,7 +8,6 @@ using Core.Clases.CajaDialogo;
 using Core.BarcodeReader;
 using Devart.Data.PostgreSql;
 using Galnelin.Core.Users_Login;
-using Galnelin.Tools.Clases;
 
 namespace Galnelin.WorkShop.EntregasCarretilla
 {

@@ -738,7 +738,7 @@ namespace Galnelin.Bodega.V2.Busqueda.Componentes
                         {
                             // A non-sellable product's code is shown masked with the password
                             // style.
-                            ugr.Cells["codigoproducto"].Style = ColumnStyle.Password;
+                            ugr.Cells["codigoproducto"].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.Password;
                         }
                     }
                 }

@@ -4,6 +4,7 @@ using GrapeCity.ActiveReports;
 using Infragistics.Win;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.UltraWinEditors;
 using System.ComponentModel;
 using System.Data;
 using System;

@@ -1455,14 +1455,14 @@ namespace Galnelin.Bodega.V2.Pedidos.Componentes
                     cdDetalle.Oem = (string)e.Cell.Value;
                     if (dsCompraP_Producto1.producto.Rows.Count == 1)
                     {
-                        e.Cell.Row.Cells["codigoproducto"].Style = ColumnStyle.Edit;
+                        e.Cell.Row.Cells["codigoproducto"].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.Edit;
                         // Assigning a cell value in code raises AfterCellUpdate again, here for
                         // codigoproducto. AfterRowInsert turns the event off for that reason.
                         e.Cell.Row.Cells["codigoproducto"].Value = ((dsCompraP_Producto.productoRow)dsCompraP_Producto1.producto.Rows[0]).codigoproducto;
                     }
                     else
                     {
-                        e.Cell.Row.Cells["codigoproducto"].Style = ColumnStyle.DropDown;
+                        e.Cell.Row.Cells["codigoproducto"].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.DropDown;
                         e.Cell.Row.Cells["codigoproducto"].ValueList = ddProducto;
                     }
                     break;
@@ -1482,7 +1482,7 @@ namespace Galnelin.Bodega.V2.Pedidos.Componentes
                     // branch.
                     if (ProductoCantidadOem(e.Cell.Value) > 1)
                     {
-                        e.Cell.Row.Cells["oem"].Style = ColumnStyle.DropDown;
+                        e.Cell.Row.Cells["oem"].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.DropDown;
                         e.Cell.Row.Cells["oem"].ValueList = ddOem;
                     }
                     else if (dsCompraP_Oem1.oemsecundario.Count > 0)

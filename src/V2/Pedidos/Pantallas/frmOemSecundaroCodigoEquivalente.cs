@@ -387,7 +387,7 @@ namespace Galnelin.Bodega.V2.Pedidos.Pantallas
 
                 // The stored values are read before the update runs, so a failed update can put
                 // the cell values back.
-                Galnelin.Bodega.V2.Pedidos.Pantallas.frmMantenimientoProductos.Oemsecundario oemOld = new frmMantenimientoProductos.Oemsecundario(this.pscConnection);
+                Galnelin.Bodega.frmMantenimientoProductos.Oemsecundario oemOld = new frmMantenimientoProductos.Oemsecundario(this.pscConnection);
 
                 oemOld.RecuperarRegistro(Convert.ToInt32(e.Row.Cells["oemsecundarioid"].Value));
 
@@ -1000,7 +1000,7 @@ namespace Galnelin.Bodega.V2.Pedidos.Pantallas
         {
             // Drop-down cells open their list right away, and other cells go straight into edit
             // mode.
-            if (grdEquivalencias.ActiveCell.Style == ColumnStyle.DropDownList)
+            if (grdEquivalencias.ActiveCell.Style == Infragistics.Win.UltraWinGrid.ColumnStyle.DropDownList)
             {
                 grdEquivalencias.PerformAction(UltraGridAction.EnterEditModeAndDropdown);
             }

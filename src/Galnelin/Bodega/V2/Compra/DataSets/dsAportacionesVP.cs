@@ -1,0 +1,46 @@
+// Typed DataSet dsAportacionesVP (designer code was missing from src/): tables, columns and members that cConsultaEstadisticasAportacionesVentaPerdida use.
+namespace Galnelin.Bodega.V2.Compra.DataSets {
+
+    public partial class dsAportacionesVP : global::System.Data.DataSet {
+
+        public dsAportacionesVP() {
+            this.DataSetName = "dsAportacionesVP";
+            this.Tables.Add(new EstadisticaPorSucursalDataTable());
+        }
+
+        public EstadisticaPorSucursalDataTable EstadisticaPorSucursal {
+            get { return ((EstadisticaPorSucursalDataTable)(this.Tables["EstadisticaPorSucursal"])); }
+        }
+
+        public partial class EstadisticaPorSucursalDataTable : global::System.Data.DataTable {
+
+            public EstadisticaPorSucursalDataTable() {
+                this.TableName = "EstadisticaPorSucursal";
+                this.Columns.Add("sucursal", typeof(string));
+                this.Columns.Add("aportaciones_3_meses", typeof(string));
+                this.Columns.Add("aportaciones_1_anio", typeof(string));
+                this.Columns.Add("ventas_perdidas_3_meses", typeof(string));
+                this.Columns.Add("ventas_perdidas_1_anio", typeof(string));
+                this.Columns.Add("aportaciones_total", typeof(decimal));
+                this.Columns.Add("ventas_perdidas_total", typeof(decimal));
+            }
+
+            protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
+                return new EstadisticaPorSucursalRow(builder);
+            }
+
+            protected override global::System.Type GetRowType() {
+                return typeof(EstadisticaPorSucursalRow);
+            }
+        }
+
+        public partial class EstadisticaPorSucursalRow : global::System.Data.DataRow {
+
+            private EstadisticaPorSucursalDataTable tableEstadisticaPorSucursal;
+
+            internal EstadisticaPorSucursalRow(global::System.Data.DataRowBuilder rb) : base(rb) {
+                this.tableEstadisticaPorSucursal = ((EstadisticaPorSucursalDataTable)(this.Table));
+            }
+        }
+    }
+}

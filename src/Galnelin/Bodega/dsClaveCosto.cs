@@ -1,0 +1,97 @@
+// Typed DataSet dsClaveCosto (designer class missing from src): the letter key for cost digits (public.clavecosto), edited in frmClaveCosto.
+namespace Galnelin.Bodega {
+    
+    
+    [global::System.Serializable()]
+    [global::System.ComponentModel.DesignerCategoryAttribute("code")]
+    [global::System.ComponentModel.ToolboxItem(true)]
+    public partial class dsClaveCosto : global::System.Data.DataSet {
+        
+        private clavecostoDataTable tableclavecosto;
+        
+        public dsClaveCosto() {
+            this.BeginInit();
+            this.InitClass();
+            this.EndInit();
+        }
+        
+        [global::System.ComponentModel.Browsable(false)]
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
+        public clavecostoDataTable clavecosto {
+            get {
+                return this.tableclavecosto;
+            }
+        }
+        
+        public override global::System.Data.DataSet Clone() {
+            dsClaveCosto cln = ((dsClaveCosto)(base.Clone()));
+            cln.InitVars();
+            cln.SchemaSerializationMode = this.SchemaSerializationMode;
+            return cln;
+        }
+        
+        internal void InitVars() {
+            this.tableclavecosto = ((clavecostoDataTable)(base.Tables["clavecosto"]));
+            if ((this.tableclavecosto != null)) {
+                this.tableclavecosto.InitVars();
+            }
+        }
+        
+        private void InitClass() {
+            this.DataSetName = "dsClaveCosto";
+            this.Prefix = "";
+            this.EnforceConstraints = true;
+            this.SchemaSerializationMode = global::System.Data.SchemaSerializationMode.IncludeSchema;
+            this.tableclavecosto = new clavecostoDataTable();
+            base.Tables.Add(this.tableclavecosto);
+        }
+        
+        public partial class clavecostoDataTable : global::System.Data.DataTable {
+            
+            private global::System.Data.DataColumn columnletra;
+            
+            private global::System.Data.DataColumn columnnumero;
+            
+            public clavecostoDataTable() {
+                this.TableName = "clavecosto";
+                this.BeginInit();
+                this.InitClass();
+                this.EndInit();
+            }
+            
+            public global::System.Data.DataColumn letraColumn {
+                get {
+                    return this.columnletra;
+                }
+            }
+            
+            public global::System.Data.DataColumn numeroColumn {
+                get {
+                    return this.columnnumero;
+                }
+            }
+            
+            public override global::System.Data.DataTable Clone() {
+                clavecostoDataTable cln = ((clavecostoDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+            
+            protected override global::System.Data.DataTable CreateInstance() {
+                return new clavecostoDataTable();
+            }
+            
+            internal void InitVars() {
+                this.columnletra = base.Columns["letra"];
+                this.columnnumero = base.Columns["numero"];
+            }
+            
+            private void InitClass() {
+                this.columnletra = new global::System.Data.DataColumn("letra", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnletra);
+                this.columnnumero = new global::System.Data.DataColumn("numero", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnnumero);
+            }
+        }
+    }
+}
