@@ -290,6 +290,8 @@ namespace Galnelin.Bodega.V2.Busqueda
    this.txtPorcentaje.Name = "txtPorcentaje";
    this.txtPorcentaje.NumericType = Infragistics.Win.UltraWinEditors.NumericType.Decimal;
    this.txtPorcentaje.TabIndex = 58;
+   this.txtPorcentaje.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtPorcentaje_KeyDown);
+   this.txtPorcentaje.Enter += new System.EventHandler(this.txtPorcentaje_Enter);
    this.txtPorcentaje.Visible = false;
    // 
    // ultraLabel9
@@ -312,6 +314,8 @@ namespace Galnelin.Bodega.V2.Busqueda
    this.txtDescuento.NumericType = Infragistics.Win.UltraWinEditors.NumericType.Decimal;
    this.txtDescuento.Size = new System.Drawing.Size(128, 20);
    this.txtDescuento.TabIndex = 57;
+   this.txtDescuento.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtDescuento_KeyDown);
+   this.txtDescuento.Enter += new System.EventHandler(this.txtDescuento_Enter);
    this.txtDescuento.Visible = false;
    // 
    // ultraLabel5

@@ -329,6 +329,7 @@ namespace Galnelin.Bodega.V2.Forms {
             this.PageSettings.Margins.Right = 0F;
             this.PageSettings.Margins.Top = 0F;
             this.PageSettings.Orientation = GrapeCity.ActiveReports.Document.Section.PageOrientation.Landscape;
+            this.ReportStart += new System.EventHandler(this.rptEmpaqueEtiquetasParaCajas_ReportStart);
             this.PageSettings.PaperHeight = 11F;
             this.PageSettings.PaperWidth = 8.5F;
             this.PrintWidth = 5.947917F;
