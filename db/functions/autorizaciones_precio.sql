@@ -1,5 +1,6 @@
 -- Functions of schema autorizaciones_precio: product searches priced by price level/credit account, price build-up, combos and sale alternatives.
--- Prices: cost in base currency (inventario.costo of the branch, else producto.costo) x exchange rate x (1 + margin/100); the margin of each
+-- Prices: cost in base currency (inventario.costo of the branch, else producto.costo) plus tariff (origin) and freight (last pro-forma
+-- purchase) percentages x exchange rate x (1 + margin/100); the margin of each
 -- level (detalle, flota, mayorista) comes from the first level that sets it: product at branch, product, subclass/class/family at branch,
 -- subclass, class, family. A current offer (inventario.oferta, percent) lowers the retail price; a credit customer's special list overrides.
 
@@ -10,18 +11,22 @@ create table if not exists autorizaciones_precio.listas_precio_especial_detalle 
     precio numeric not null,
     primary key (codigolistaprecio, codigoproducto)
 );
--- catalogue group/subgroup of a catalogue row (taller.catalogo), used by the catalogue searches
-alter table taller.catalogo add column if not exists grupoid integer;
+-- catalogue subgroup of a catalogue row (groups: taller.catalogo_subgrupos.grupoid), used by the catalogue searches
 alter table taller.catalogo add column if not exists subgrupoid integer;
+create table if not exists taller.catalogo_subgrupos (
+    subgrupoid integer primary key,
+    grupoid integer,
+    descripcion varchar
+);
 
 -- main search: code/description/OEM filters (each switched by a flag), optionally restricted to a list of codes written as {'A1','B2'}
 create or replace function autorizaciones_precio.consulta_producto_sp_producto_v3_array(
     p_bcodigo boolean, p_bdescripcion boolean, p_boem boolean, p_sucursal varchar, p_codigo varchar, p_descripcion varchar, p_oem varchar,
     p_cambio numeric, p_tipofacturacion integer, p_codigotipoprecio integer, p_moneda integer, p_cuentacredito varchar, p_arraycodigos text[])
 returns table (codigoproducto varchar, descripcion varchar, oem varchar, marca varchar, subclase varchar, descripcion_adicional_producto varchar,
-               costo numeric, precio numeric, preciodetalle numeric, precioflota numeric, preciomayorista numeric, cantidad integer, estante varchar,
+               costo numeric, costolempiras numeric, clavecosto varchar, precio numeric, preciodetalle numeric, precioflota numeric, preciomayorista numeric, cantidad integer, estante varchar,
                tipoprecio integer, tipo_descuento integer, facturable boolean, descuento boolean, lista_precio_negociada boolean, b_oemsec boolean,
-               combo boolean, alto_bajo varchar, origen varchar, icono_clasificacion_item_catalogo varchar)
+               combo boolean, alto_bajo varchar, origen varchar, icono_clasificacion_item_catalogo varchar, value1 varchar)
 language plpgsql stable as $$
 #variable_conflict use_column
 declare
@@ -41,7 +46,10 @@ begin
     return query
     with base as (
         select p.*, i.cantidad as inv_cantidad, i.estante as inv_estante, i.minimo as inv_minimo, i.maximo as inv_maximo,
-               coalesce(nullif(i.costo, 0), p.costo, 0) as costo_base,
+               coalesce(nullif(i.costo, 0), p.costo, 0)
+                 * (1 + (coalesce(po.impuesto_arancelario, 0)
+                         + coalesce((select d.fletesymanejo from public.comprasdetalle_p d where d.codigoproducto = p.codigoproducto and d.fletesymanejo is not null
+                                     order by d.fecha_contable desc nulls last limit 1), 0)) / 100) as costo_base,
                case when coalesce(i.oferta, 0) > 0 and current_date between coalesce(i.f_inicio_oferta, current_date) and coalesce(i.finpreciooferta, current_date)
                     then i.oferta else 0 end as oferta_vigente,
                (current_date between coalesce(i.f_inicio_descuento, '-infinity') and coalesce(i.f_final_descuento, '-infinity')
@@ -55,6 +63,7 @@ begin
                (p_boem and p_oem <> '' and coalesce(p.oem, '') not ilike '%' || btrim(p_oem) || '%') as por_oemsec
         from public.producto p
         left join public.inventario i on i.codigoproducto = p.codigoproducto and i.sucursal = btrim(p_sucursal)
+        left join public.productosorigenes po on po.origenproductoid = p.origenproductoid
         left join public.subclasesucursal ss on ss.sucursal = btrim(p_sucursal) and ss.familia = p.codigofamilia and ss.categoria = p.codigocategoria
              and ss.clase = p.codigoclase and ss.subclase = p.codigosubclase
         left join public.clasesucursal cs on cs.sucursal = btrim(p_sucursal) and cs.familia = p.codigofamilia and cs.categoria = p.codigocategoria and cs.clase = p.codigoclase
@@ -84,7 +93,10 @@ begin
            (select s.descripcion from public.subclase s where s.codigofamilia = x.codigofamilia and s.codigocategoria = x.codigocategoria
               and s.codigoclase = x.codigoclase and s.codigosubclase = x.codigosubclase),
            null::varchar,
+           round(x.costo_base, 2),
            round(x.costo_base * v_cambio, 2),
+           (select string_agg(coalesce((select k.letra from public.clavecosto k where k.numero = d.c::integer limit 1), d.c), '' order by d.n)
+            from regexp_split_to_table(round(x.costo_base * v_cambio)::bigint::text, '') with ordinality d(c, n))::varchar,
            coalesce(x.p_negociado, case v_nivel when 2 then x.p_flota when 3 then x.p_mayorista else x.p_detalle end),
            x.p_detalle, x.p_flota, x.p_mayorista,
            coalesce(x.inv_cantidad, 0), x.inv_estante,
@@ -95,14 +107,17 @@ begin
            x.p_negociado is not null,
            coalesce(x.por_oemsec, false),
            exists (select 1 from public.t_producto_producto t where t.codigoproducto_b = x.codigoproducto and upper(t.tipo) = 'C'),
-           (case when coalesce(x.inv_maximo, 0) > 0 and coalesce(x.inv_cantidad, 0) > x.inv_maximo then 'V' else '' end
-            || case when coalesce(x.inv_minimo, 0) > 0 and coalesce(x.inv_cantidad, 0) < x.inv_minimo then 'R' else '' end
-            || case when x.costo_base > 0 and coalesce(x.p_negociado, case v_nivel when 2 then x.p_flota when 3 then x.p_mayorista else x.p_detalle end)
-                          < round(x.costo_base * v_cambio, 2) then 'L' else '' end)::varchar,
+           x.marcas,
            (select pa.nombrecorto from public.productosorigenes po join public.productopaisorigen pa on pa.origenid = po.origenid
             where po.origenproductoid = x.origenproductoid),
-           null::varchar
-    from precios x
+           null::varchar,
+           x.marcas
+    from (select y.*,
+                 (case when coalesce(y.inv_maximo, 0) > 0 and coalesce(y.inv_cantidad, 0) > y.inv_maximo then 'V' else '' end
+                  || case when coalesce(y.inv_minimo, 0) > 0 and coalesce(y.inv_cantidad, 0) < y.inv_minimo then 'R' else '' end
+                  || case when y.costo_base > 0 and coalesce(y.p_negociado, case v_nivel when 2 then y.p_flota when 3 then y.p_mayorista else y.p_detalle end)
+                                < round(y.costo_base * v_cambio, 2) then 'L' else '' end)::varchar as marcas
+          from precios y) x
     order by x.codigoproducto;
 end $$;
 
@@ -110,9 +125,9 @@ create or replace function autorizaciones_precio.consulta_producto_sp_producto_v
     p_bcodigo boolean, p_bdescripcion boolean, p_boem boolean, p_sucursal varchar, p_codigo varchar, p_descripcion varchar, p_oem varchar,
     p_cambio numeric, p_tipofacturacion integer, p_codigotipoprecio integer, p_moneda integer, p_cuentacredito varchar)
 returns table (codigoproducto varchar, descripcion varchar, oem varchar, marca varchar, subclase varchar, descripcion_adicional_producto varchar,
-               costo numeric, precio numeric, preciodetalle numeric, precioflota numeric, preciomayorista numeric, cantidad integer, estante varchar,
+               costo numeric, costolempiras numeric, clavecosto varchar, precio numeric, preciodetalle numeric, precioflota numeric, preciomayorista numeric, cantidad integer, estante varchar,
                tipoprecio integer, tipo_descuento integer, facturable boolean, descuento boolean, lista_precio_negociada boolean, b_oemsec boolean,
-               combo boolean, alto_bajo varchar, origen varchar, icono_clasificacion_item_catalogo varchar)
+               combo boolean, alto_bajo varchar, origen varchar, icono_clasificacion_item_catalogo varchar, value1 varchar)
 language plpgsql stable as $$
 begin
     return query select * from autorizaciones_precio.consulta_producto_sp_producto_v3_array(p_bcodigo, p_bdescripcion, p_boem, p_sucursal, p_codigo,
@@ -124,9 +139,9 @@ create or replace function autorizaciones_precio.consulta_producto_sp_producto_t
     p_bcodigo boolean, p_bdescripcion boolean, p_boem boolean, p_sucursal varchar, p_codigo varchar, p_descripcion varchar, p_oem varchar,
     p_cambio numeric, p_tipofacturacion integer, p_codigotipoprecio integer, p_moneda integer)
 returns table (codigoproducto varchar, descripcion varchar, oem varchar, marca varchar, subclase varchar, descripcion_adicional_producto varchar,
-               costo numeric, precio numeric, preciodetalle numeric, precioflota numeric, preciomayorista numeric, cantidad integer, estante varchar,
+               costo numeric, costolempiras numeric, clavecosto varchar, precio numeric, preciodetalle numeric, precioflota numeric, preciomayorista numeric, cantidad integer, estante varchar,
                tipoprecio integer, tipo_descuento integer, facturable boolean, descuento boolean, lista_precio_negociada boolean, b_oemsec boolean,
-               combo boolean, alto_bajo varchar, origen varchar, icono_clasificacion_item_catalogo varchar)
+               combo boolean, alto_bajo varchar, origen varchar, icono_clasificacion_item_catalogo varchar, value1 varchar)
 language plpgsql stable as $$
 begin
     return query select * from autorizaciones_precio.consulta_producto_sp_producto_v3_array(p_bcodigo, p_bdescripcion, p_boem, p_sucursal, p_codigo,
@@ -137,9 +152,9 @@ end $$;
 create or replace function autorizaciones_precio.consulta_producto_sp_producto_lista_precios_cuentacredito(
     p_sucursal varchar, p_tipocambio numeric, p_lista_precio integer, p_moneda integer, p_tipofacturacion integer, p_cuentacredito varchar)
 returns table (codigoproducto varchar, descripcion varchar, oem varchar, marca varchar, subclase varchar, descripcion_adicional_producto varchar,
-               costo numeric, precio numeric, preciodetalle numeric, precioflota numeric, preciomayorista numeric, cantidad integer, estante varchar,
+               costo numeric, costolempiras numeric, clavecosto varchar, precio numeric, preciodetalle numeric, precioflota numeric, preciomayorista numeric, cantidad integer, estante varchar,
                tipoprecio integer, tipo_descuento integer, facturable boolean, descuento boolean, lista_precio_negociada boolean, b_oemsec boolean,
-               combo boolean, alto_bajo varchar, origen varchar, icono_clasificacion_item_catalogo varchar)
+               combo boolean, alto_bajo varchar, origen varchar, icono_clasificacion_item_catalogo varchar, value1 varchar)
 language plpgsql stable as $$
 declare
     v_lista integer := p_lista_precio;
@@ -157,16 +172,16 @@ create or replace function autorizaciones_precio.consulta_producto_por_catalogo(
     p_subgrupo integer, p_especificacion integer, p_sucursal varchar, p_tipofacturacion integer, p_cambio numeric, p_codigolistaprecio integer,
     p_monedabase integer, p_tipo_suspencion_id integer)
 returns table (codigoproducto varchar, descripcion varchar, oem varchar, marca varchar, subclase varchar, descripcion_adicional_producto varchar,
-               costo numeric, precio numeric, preciodetalle numeric, precioflota numeric, preciomayorista numeric, cantidad integer, estante varchar,
+               costo numeric, costolempiras numeric, clavecosto varchar, precio numeric, preciodetalle numeric, precioflota numeric, preciomayorista numeric, cantidad integer, estante varchar,
                tipoprecio integer, tipo_descuento integer, facturable boolean, descuento boolean, lista_precio_negociada boolean, b_oemsec boolean,
-               combo boolean, alto_bajo varchar, origen varchar, icono_clasificacion_item_catalogo varchar)
+               combo boolean, alto_bajo varchar, origen varchar, icono_clasificacion_item_catalogo varchar, value1 varchar)
 language plpgsql stable as $$
 #variable_conflict use_column
 begin
     return query
-    select r.codigoproducto, r.descripcion, r.oem, r.marca, r.subclase, c.descripcion_adicional_producto::varchar, r.costo, r.precio,
+    select r.codigoproducto, r.descripcion, r.oem, r.marca, r.subclase, c.descripcion_adicional_producto::varchar, r.costo, r.costolempiras, r.clavecosto, r.precio,
            r.preciodetalle, r.precioflota, r.preciomayorista, r.cantidad, r.estante, r.tipoprecio, r.tipo_descuento, r.facturable, r.descuento,
-           r.lista_precio_negociada, r.b_oemsec, r.combo, r.alto_bajo, r.origen, c.clasificacion_item_catalogo::varchar
+           r.lista_precio_negociada, r.b_oemsec, r.combo, r.alto_bajo, r.origen, c.clasificacion_item_catalogo::varchar, r.value1
     from autorizaciones_precio.consulta_producto_sp_producto_v3_array(false, false, false, p_sucursal, '', '', '', p_cambio, p_tipofacturacion,
             p_codigolistaprecio, p_monedabase, null,
             coalesce((select array_agg(distinct k.codigoproducto::text) from taller.catalogo k
@@ -182,23 +197,24 @@ create or replace function autorizaciones_precio.consulta_producto_por_catalogo_
     p_grupo integer, p_especificacion integer, p_sucursal varchar, p_tipofacturacion integer, p_cambio numeric, p_codigolistaprecio integer,
     p_monedabase integer, p_tipo_suspencion_id integer)
 returns table (codigoproducto varchar, descripcion varchar, oem varchar, marca varchar, subclase varchar, descripcion_adicional_producto varchar,
-               costo numeric, precio numeric, preciodetalle numeric, precioflota numeric, preciomayorista numeric, cantidad integer, estante varchar,
+               costo numeric, costolempiras numeric, clavecosto varchar, precio numeric, preciodetalle numeric, precioflota numeric, preciomayorista numeric, cantidad integer, estante varchar,
                tipoprecio integer, tipo_descuento integer, facturable boolean, descuento boolean, lista_precio_negociada boolean, b_oemsec boolean,
-               combo boolean, alto_bajo varchar, origen varchar, icono_clasificacion_item_catalogo varchar)
+               combo boolean, alto_bajo varchar, origen varchar, icono_clasificacion_item_catalogo varchar, value1 varchar)
 language plpgsql stable as $$
 #variable_conflict use_column
 begin
     return query
-    select r.codigoproducto, r.descripcion, r.oem, r.marca, r.subclase, c.descripcion_adicional_producto::varchar, r.costo, r.precio,
+    select r.codigoproducto, r.descripcion, r.oem, r.marca, r.subclase, c.descripcion_adicional_producto::varchar, r.costo, r.costolempiras, r.clavecosto, r.precio,
            r.preciodetalle, r.precioflota, r.preciomayorista, r.cantidad, r.estante, r.tipoprecio, r.tipo_descuento, r.facturable, r.descuento,
-           r.lista_precio_negociada, r.b_oemsec, r.combo, r.alto_bajo, r.origen, c.clasificacion_item_catalogo::varchar
+           r.lista_precio_negociada, r.b_oemsec, r.combo, r.alto_bajo, r.origen, c.clasificacion_item_catalogo::varchar, r.value1
     from autorizaciones_precio.consulta_producto_sp_producto_v3_array(false, false, false, p_sucursal, '', '', '', p_cambio, p_tipofacturacion,
             p_codigolistaprecio, p_monedabase, null,
             coalesce((select array_agg(distinct k.codigoproducto::text) from taller.catalogo k
-                      where k.grupoid = p_grupo and k.especificacionid = p_especificacion
+                      where k.subgrupoid in (select s.subgrupoid from taller.catalogo_subgrupos s where s.grupoid = p_grupo) and k.especificacionid = p_especificacion
                         and (coalesce(p_tipo_suspencion_id, 0) = 0 or k.tipo_suspencion_id is null or k.tipo_suspencion_id = p_tipo_suspencion_id)), '{}')) r
     left join lateral (select k.descripcion_adicional_producto, k.clasificacion_item_catalogo from taller.catalogo k
-                       where btrim(k.codigoproducto) = r.codigoproducto and k.grupoid = p_grupo and k.especificacionid = p_especificacion
+                       where btrim(k.codigoproducto) = r.codigoproducto and k.subgrupoid in (select s.subgrupoid from taller.catalogo_subgrupos s where s.grupoid = p_grupo)
+                         and k.especificacionid = p_especificacion
                        order by k.catalogoid limit 1) c on true
     order by r.codigoproducto;
 end $$;
@@ -207,16 +223,17 @@ end $$;
 create or replace function autorizaciones_precio.consulta_producto_sp_producto_equivalente_v2(
     p_codigoproducto varchar, p_sucursal varchar, p_cambio numeric, p_tipo integer, p_cuentacredito varchar)
 returns table (codigoproducto varchar, descripcion varchar, oem varchar, marca varchar, subclase varchar, descripcion_adicional_producto varchar,
-               costo numeric, precio numeric, preciodetalle numeric, precioflota numeric, preciomayorista numeric, cantidad integer, estante varchar,
+               costo numeric, costolempiras numeric, clavecosto varchar, precio numeric, preciodetalle numeric, precioflota numeric, preciomayorista numeric, cantidad integer, estante varchar,
                tipo_descuento integer, descuento boolean, lista_precio_negociada boolean, b_oemsec boolean, alto_bajo varchar,
-               icono_clasificacion_item_catalogo varchar, codigoproducto_b varchar)
+               icono_clasificacion_item_catalogo varchar, value1 varchar, codigoproducto_b varchar)
 language plpgsql stable as $$
 #variable_conflict use_column
 begin
     return query
-    select r.codigoproducto, r.descripcion, r.oem, r.marca, r.subclase, r.descripcion_adicional_producto, r.costo, r.precio, r.preciodetalle,
+    select r.codigoproducto, r.descripcion, r.oem, r.marca, r.subclase, r.descripcion_adicional_producto, r.costo, r.costolempiras, r.clavecosto,
+           r.precio, r.preciodetalle,
            r.precioflota, r.preciomayorista, r.cantidad, r.estante, r.tipo_descuento, r.descuento, r.lista_precio_negociada, r.b_oemsec,
-           r.alto_bajo, r.icono_clasificacion_item_catalogo, btrim(p_codigoproducto)::varchar
+           r.alto_bajo, r.icono_clasificacion_item_catalogo, r.value1, btrim(p_codigoproducto)::varchar
     from autorizaciones_precio.consulta_producto_sp_producto_v3_array(false, false, false, p_sucursal, '', '', '', p_cambio, p_tipo, 0, null,
             p_cuentacredito,
             coalesce((select array_agg(x.c) from (
@@ -302,13 +319,13 @@ begin
     from c;
 end $$;
 
--- purchase-analysis card of one product at a branch
+-- purchase-analysis card of one product at a branch; gap = stock + open orders - reorder point (negative: below it)
 create or replace function autorizaciones_precio.ft_view_muestra_consulta_compra(p_codigoproducto varchar, p_sucursal varchar)
 returns table (codigoproducto varchar, descripcion varchar, oem varchar, marca varchar, costo numeric, costolempiras numeric, precio numeric,
                utilidad numeric, impuestoarancelario numeric, impuestoflete numeric, moneda integer, paisorigen varchar, uv integer, cantidadpro integer,
                minimo integer, maximo integer, ultimacompra varchar, ultimoproveedor varchar, clasificacion_marca varchar, clasificacion_producto varchar,
                promedio_diario numeric, lead_time_diario varchar, stock_seguridad_diario varchar, punto_reorden_diario varchar,
-               inventario_maximo_diario integer, cantidad_a_pedir_diario integer, variabilidad varchar, moq integer, gap varchar,
+               inventario_maximo_diario integer, cantidad_a_pedir_diario integer, variabilidad varchar, moq integer, gap integer,
                productolistaprecios numeric, productooemsecundario varchar, productoventasperdidas varchar)
 language plpgsql stable as $$
 #variable_conflict use_column
@@ -347,8 +364,9 @@ begin
            greatest(ceil(v_ventas * v_lead * 2 + v_desv)::integer - v_stock, 0),
            (case when v_ventas = 0 then '0' else round(v_desv / nullif(v_ventas * 30, 0), 2)::varchar end)::varchar,
            coalesce(p.cantidad_orden_minima, 1),
-           (case when exists (select 1 from public.pedidosdetalle d join public.pedidos pe on pe.numeropedido = d.numeropedido and pe.codigoproveedor = d.codigoproveedor
-                              where d.codigoproducto = v_codigo and coalesce(pe.estado, '') not in ('c', 'x')) then 'S' end)::varchar,
+           (v_stock + coalesce((select sum(d.cantidad) from public.pedidosdetalle d join public.pedidos pe on pe.numeropedido = d.numeropedido
+                                     and pe.codigoproveedor = d.codigoproveedor where btrim(d.codigoproducto) = v_codigo and coalesce(pe.estado, '') <> 'i'), 0)
+            - ceil(v_ventas * v_lead + v_desv * sqrt(v_lead / 30.0)))::integer,
            (select min(l.precio) from public.listapreciosproveedor l where l.codigoproducto = v_codigo),
            (case when exists (select 1 from public.oemsecundario o where o.codigoproducto = v_codigo) then 'S' end)::varchar,
            (case when exists (select 1 from public.ventasperdidas v where v.codigoproducto = v_codigo) then 'S' end)::varchar
@@ -362,11 +380,12 @@ begin
     where p.codigoproducto = v_codigo;
 end $$;
 
--- other products that can be sold instead of one (its equivalents and products of the same OEM), of the chosen quality class ('' or null: any)
+-- other products that can be sold instead of one (its equivalents and products of the same OEM) whose brand has the chosen quality class
+-- (A premium, B standard, C economy, D unknown = brand without class; '' = any)
 create or replace function autorizaciones_precio.sp_detalle_otras_opciones_venta(p_codigoproducto varchar, p_calidad varchar, p_sucursal varchar,
     p_tipofacturacion integer, p_cuentacredito varchar)
-returns table (codigoproducto varchar, descripcion varchar, marca varchar, imagen_marca bytea, descripcion_calidad varchar, color varchar,
-               precio numeric, cantidad integer)
+returns table (codigoproducto varchar, descripcion varchar, marca varchar, imagen_marca bytea, clasificacion_calidad varchar, descripcion_calidad varchar,
+               color varchar, precio numeric, cantidad integer)
 language plpgsql stable as $$
 #variable_conflict use_column
 declare
@@ -379,7 +398,7 @@ begin
         v_cambio := 1;
     end;
     return query
-    select r.codigoproducto, r.descripcion, r.marca, m.imagen_marca, q.descripcion, q.color, r.precio, r.cantidad
+    select r.codigoproducto, r.descripcion, r.marca, m.imagen_marca, m.clasificacion_calidad, q.descripcion, q.color, r.precio, r.cantidad
     from autorizaciones_precio.consulta_producto_sp_producto_v3_array(false, false, false, p_sucursal, '', '', '', v_cambio, p_tipofacturacion, 0, null,
             p_cuentacredito,
             coalesce((select array_agg(x.c) from (
@@ -390,6 +409,6 @@ begin
                       where x.c <> v_codigo), '{}')) r
     left join public.producto_marcas m on m.marca = r.marca
     left join public.producto_clasificacion_calidad q on q.clasificacion_calidad = m.clasificacion_calidad
-    where r.facturable and (coalesce(btrim(p_calidad), '') = '' or m.clasificacion_calidad = btrim(p_calidad))
+    where r.facturable and (coalesce(btrim(p_calidad), '') = '' or coalesce(m.clasificacion_calidad, 'D') = btrim(p_calidad))
     order by r.precio;
 end $$;

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Linq;
+using Border = GrapeCity.ActiveReports.SectionReportModel.Border;
 
 namespace GrapeCity.ActiveReports.Document.Section
 {

@@ -2,9 +2,6 @@
 namespace Galnelin.Bodega {
     
     
-    [global::System.Serializable()]
-    [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.ComponentModel.ToolboxItem(true)]
     public partial class dsClaveCosto : global::System.Data.DataSet {
         
         private clavecostoDataTable tableclavecosto;
@@ -15,8 +12,6 @@ namespace Galnelin.Bodega {
             this.EndInit();
         }
         
-        [global::System.ComponentModel.Browsable(false)]
-        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
         public clavecostoDataTable clavecosto {
             get {
                 return this.tableclavecosto;

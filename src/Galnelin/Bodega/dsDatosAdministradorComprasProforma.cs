@@ -2,9 +2,6 @@
 namespace Galnelin.Bodega {
     
     
-    [global::System.Serializable()]
-    [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.ComponentModel.ToolboxItem(true)]
     public partial class dsDatosAdministradorComprasProforma : global::System.Data.DataSet {
         
         private productosDataTable tableproductos;
@@ -17,16 +14,12 @@ namespace Galnelin.Bodega {
             this.EndInit();
         }
         
-        [global::System.ComponentModel.Browsable(false)]
-        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
         public productosDataTable productos {
             get {
                 return this.tableproductos;
             }
         }
         
-        [global::System.ComponentModel.Browsable(false)]
-        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
         public equivalentesDataTable equivalentes {
             get {
                 return this.tableequivalentes;

@@ -2,9 +2,6 @@
 namespace Galnelin.Bodega {
     
     
-    [global::System.Serializable()]
-    [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.ComponentModel.ToolboxItem(true)]
     public partial class dsProductoVehiculoAplicaciones : global::System.Data.DataSet {
         
         private especificacionesDataTable tableespecificaciones;
@@ -25,48 +22,36 @@ namespace Galnelin.Bodega {
             this.EndInit();
         }
         
-        [global::System.ComponentModel.Browsable(false)]
-        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
         public especificacionesDataTable especificaciones {
             get {
                 return this.tableespecificaciones;
             }
         }
         
-        [global::System.ComponentModel.Browsable(false)]
-        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
         public modeloDataTable modelo {
             get {
                 return this.tablemodelo;
             }
         }
         
-        [global::System.ComponentModel.Browsable(false)]
-        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
         public aniosDataTable anios {
             get {
                 return this.tableanios;
             }
         }
         
-        [global::System.ComponentModel.Browsable(false)]
-        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
         public marcasDataTable marcas {
             get {
                 return this.tablemarcas;
             }
         }
         
-        [global::System.ComponentModel.Browsable(false)]
-        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
         public versionDataTable version {
             get {
                 return this.tableversion;
             }
         }
         
-        [global::System.ComponentModel.Browsable(false)]
-        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
         public AplicacionesDataTable Aplicaciones {
             get {
                 return this.tableAplicaciones;

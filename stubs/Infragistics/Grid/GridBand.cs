@@ -16,7 +16,6 @@ namespace Infragistics.Win.UltraWinGrid
 		internal PropertyDescriptor ChildProperty;      // relation property of the parent band's items (null for band 0)
 		internal UltraGridBand ParentBand;
 		internal bool AutoCreated;
-		internal readonly List<UltraGridRow> PendingGroupBy = new List<UltraGridRow>();
 
 		public UltraGridBand(string key, int parentBandIndex) : base(key)
 		{
@@ -52,8 +51,6 @@ namespace Infragistics.Win.UltraWinGrid
 		public int GroupHeaderLines { get; set; }
 		public RowLayoutLabelStyle RowLayoutLabelStyle { get; set; }
 
-		internal int BandIndex { get { return Layout == null ? 0 : Layout.Bands.List.IndexOf(this); } }
-
 		public UltraGridRow AddNew()
 		{
 			UltraGridBase grid = Layout == null ? null : Layout.Grid;
@@ -64,22 +61,6 @@ namespace Infragistics.Win.UltraWinGrid
 		public void ClearGroupByColumns()
 		{
 			SortedColumns.ClearGroupBy();
-		}
-
-		// Designer settings of a declared band are copied onto the bound band (same key).
-		internal void MergeDeclared(UltraGridBand declared)
-		{
-			if (declared.ovr != null) ovr = declared.ovr;
-			rowLayoutStyle = declared.rowLayoutStyle;
-			useRowLayout = declared.useRowLayout;
-			colHeadersVisible = declared.colHeadersVisible;
-			SummaryFooterCaption = declared.SummaryFooterCaption;
-			CardView = declared.CardView;
-			HeaderVisible = declared.HeaderVisible;
-			foreach (UltraGridColumn c in declared.Columns) Columns.Adopt(c);
-			foreach (UltraGridGroup g in declared.Groups) Groups.Add(g);
-			foreach (SummarySettings s in declared.Summaries.List) Summaries.Adopt(s);
-			foreach (RowLayout r in declared.RowLayouts.List) RowLayouts.Adopt(r);
 		}
 
 		internal void Changed()
@@ -204,7 +185,18 @@ namespace Infragistics.Win.UltraWinGrid
 		public bool TabStop { get { return tabStop; } set { tabStop = value; } }
 		public string MaskInput { get { return maskInput; } set { maskInput = value; } }
 		public string NullText { get { return nullText; } set { nullText = value; Changed(); } }
-		public IValueList ValueList { get { return valueList; } set { valueList = value; Changed(); } }
+		public IValueList ValueList
+		{
+			get { return valueList; }
+			set
+			{
+				if (value == valueList) return;
+				valueList = value;
+				ValueList vl = value as ValueList;
+				if (vl != null) vl.ValueListItems.Changed += (s, e) => { if (Band != null && Band.Layout != null && Band.Layout.Grid != null) Band.Layout.Grid.RefreshView(); };
+				Changed();
+			}
+		}
 		public Component EditorComponent { get { return editorComponent; } set { editorComponent = value; Changed(); } }
 		public Control EditorControl { get { return editorComponent as Control; } set { EditorComponent = value; } }
 		public CharacterCasing CharacterCasing { get { return characterCasing; } set { characterCasing = value; } }
@@ -227,7 +219,13 @@ namespace Infragistics.Win.UltraWinGrid
 			set { dataType = value; Changed(); }
 		}
 
-		public Appearance CellAppearance { get { return cellAppearance ?? (cellAppearance = new Appearance()); } set { cellAppearance = value; Changed(); } }
+		public Appearance CellAppearance { get { return cellAppearance ?? (cellAppearance = Watch(new Appearance())); } set { cellAppearance = Watch(value); Changed(); } }
+
+		private Appearance Watch(Appearance a)
+		{
+			if (a != null) a.SubObjectPropChanged += (s, e) => { if (Band != null && Band.Layout != null && Band.Layout.Grid != null) Band.Layout.Grid.RefreshView(); };
+			return a;
+		}
 		public Appearance CellButtonAppearance { get { return cellButtonAppearance ?? (cellButtonAppearance = new Appearance()); } set { cellButtonAppearance = value; } }
 		internal Appearance CellAppearanceOrNull { get { return cellAppearance; } }
 

@@ -161,7 +161,6 @@ namespace Infragistics.Win.UltraWinGrid
 		private AllowAddNew allowAddNew;
 		private CellClickAction cellClickAction;
 		private DefaultableBoolean rowSelectors, allowRowFiltering;
-		private RowFilterAction? rowFilterAction;
 
 		public DefaultableBoolean AllowDelete { get { return allowDelete; } set { allowDelete = value; Changed(); } }
 		public DefaultableBoolean AllowUpdate { get { return allowUpdate; } set { allowUpdate = value; Changed(); } }
@@ -170,16 +169,16 @@ namespace Infragistics.Win.UltraWinGrid
 		public CellClickAction CellClickAction { get { return cellClickAction; } set { cellClickAction = value; Changed(); } }
 		public DefaultableBoolean RowSelectors { get { return rowSelectors; } set { rowSelectors = value; Changed(); } }
 		public DefaultableBoolean AllowRowFiltering { get { return allowRowFiltering; } set { allowRowFiltering = value; Changed(); } }
-		public RowFilterAction RowFilterAction { get { return rowFilterAction ?? RowFilterAction.HideFilteredOutRows; } set { rowFilterAction = value; } }
+		public RowFilterAction RowFilterAction { get; set; }
 
-		public Appearance ActiveRowAppearance { get { return activeRow ?? (activeRow = new Appearance()); } set { activeRow = value; Changed(); } }
+		public Appearance ActiveRowAppearance { get { return activeRow ?? (activeRow = Watch(new Appearance())); } set { activeRow = Watch(value); Changed(); } }
 		public Appearance ActiveCellAppearance { get { return activeCell ?? (activeCell = new Appearance()); } set { activeCell = value; Changed(); } }
-		public Appearance GroupByRowAppearance { get { return groupByRow ?? (groupByRow = new Appearance()); } set { groupByRow = value; Changed(); } }
-		public Appearance RowAppearance { get { return row ?? (row = new Appearance()); } set { row = value; Changed(); } }
-		public Appearance CellAppearance { get { return cell ?? (cell = new Appearance()); } set { cell = value; Changed(); } }
+		public Appearance GroupByRowAppearance { get { return groupByRow ?? (groupByRow = Watch(new Appearance())); } set { groupByRow = Watch(value); Changed(); } }
+		public Appearance RowAppearance { get { return row ?? (row = Watch(new Appearance())); } set { row = Watch(value); Changed(); } }
+		public Appearance CellAppearance { get { return cell ?? (cell = Watch(new Appearance())); } set { cell = Watch(value); Changed(); } }
 		public Appearance HeaderAppearance { get { return header ?? (header = new Appearance()); } set { header = value; Changed(); } }
 		public Appearance CardAreaAppearance { get { return cardArea ?? (cardArea = new Appearance()); } set { cardArea = value; } }
-		public Appearance TemplateAddRowAppearance { get { return templateAddRow ?? (templateAddRow = new Appearance()); } set { templateAddRow = value; Changed(); } }
+		public Appearance TemplateAddRowAppearance { get { return templateAddRow ?? (templateAddRow = Watch(new Appearance())); } set { templateAddRow = Watch(value); Changed(); } }
 		public Appearance SummaryValueAppearance { get { return summaryValue ?? (summaryValue = new Appearance()); } set { summaryValue = value; } }
 		public Appearance SummaryFooterAppearance { get { return summaryFooter ?? (summaryFooter = new Appearance()); } set { summaryFooter = value; } }
 		public Appearance SelectedRowAppearance { get { return selectedRow ?? (selectedRow = new Appearance()); } set { selectedRow = value; Changed(); } }
@@ -188,7 +187,6 @@ namespace Infragistics.Win.UltraWinGrid
 		internal Appearance ActiveRowAppearanceOrNull { get { return activeRow; } }
 		internal Appearance TemplateAddRowAppearanceOrNull { get { return templateAddRow; } }
 		internal Appearance GroupByRowAppearanceOrNull { get { return groupByRow; } }
-		internal bool RowFilterActionSet { get { return rowFilterAction.HasValue; } }
 
 		public UIElementBorderStyle BorderStyleCell { get; set; }
 		public UIElementBorderStyle BorderStyleRow { get; set; }
@@ -232,6 +230,13 @@ namespace Infragistics.Win.UltraWinGrid
 		private void Changed()
 		{
 			if (layout != null) layout.Changed();
+		}
+
+		// Later changes of an appearance's properties repaint the grid.
+		private Appearance Watch(Appearance a)
+		{
+			if (a != null) a.SubObjectPropChanged += (s, e) => { if (layout != null && layout.Grid != null) layout.Grid.RefreshView(); };
+			return a;
 		}
 	}
 

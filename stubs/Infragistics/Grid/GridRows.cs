@@ -76,7 +76,10 @@ namespace Infragistics.Win.UltraWinGrid
 		internal void SetExpandedDeep(bool value)
 		{
 			expanded = value;
-			if (childBands != null || Band.Layout != null)
+			UltraGridGroupByRow g = this as UltraGridGroupByRow;
+			if (g != null)
+				foreach (UltraGridRow r in g.GroupRows.List) r.SetExpandedDeep(value);
+			else
 				foreach (UltraGridChildBand cb in ChildBands.List)
 					foreach (UltraGridRow r in cb.Rows.List) r.SetExpandedDeep(value);
 			Grid.RowsVisibilityChanged();

@@ -113,13 +113,16 @@ namespace Infragistics.Win.UltraWinGrid
 			OnBound();
 		}
 
-		internal override void SelectRow(UltraGridRow row, bool raise)
+		internal override void SelectRow(UltraGridRow row, bool raise) { SelectRow(row, raise, true); }
+
+		// setText = false while the user types, so the typed text (and caret) stay as they are.
+		private void SelectRow(UltraGridRow row, bool raise, bool setText)
 		{
 			UltraGridRow old = SelectedRow;
 			base.SelectRow(row, raise);
 			if (raise && row != old)
 			{
-				if (row != null) { explicitValue = null; SetBoxText(TextOf(row)); }
+				if (row != null) { explicitValue = null; if (setText) SetBoxText(TextOf(row)); }
 				if (RowSelected != null) RowSelected(this, new RowSelectedEventArgs(row));
 				RaiseValueChangedIfNeeded();
 			}
@@ -166,7 +169,7 @@ namespace Infragistics.Win.UltraWinGrid
 				}
 			}
 			explicitValue = null;
-			SelectRow(exact, true);
+			SelectRow(exact, true, false);
 			if (exact == null) RaiseValueChangedIfNeeded();
 			if (IsDroppedDown) SyncList();
 		}

@@ -230,9 +230,15 @@ namespace Infragistics.Win.UltraWinGrid
 			if (view.CurrentCell == null || view.IsCurrentCellInEditMode) { if (drop && view.EditingControl is ComboBox c0) c0.DroppedDown = true; return; }
 			string kind = colKinds.Count > view.CurrentCell.ColumnIndex ? colKinds[view.CurrentCell.ColumnIndex] : "txt";
 			if (kind == "btn" || kind == "img") return;
-			bool selectAll = DisplayLayout.Override.CellClickAction != CellClickAction.Edit;
+			bool selectAll = ClickAction() != CellClickAction.Edit;
 			try { view.BeginEdit(selectAll); } catch (InvalidOperationException) { }
 			if (drop && view.EditingControl is ComboBox cb) cb.DroppedDown = true;
+		}
+
+		private CellClickAction ClickAction()
+		{
+			UltraGridOverride bo = DisplayLayout.Bands[0].OverrideOrNull;
+			return bo != null && bo.CellClickAction != CellClickAction.Default ? bo.CellClickAction : DisplayLayout.Override.CellClickAction;
 		}
 
 		internal override bool IsEditing(UltraGridCell cell)
@@ -321,7 +327,7 @@ namespace Infragistics.Win.UltraWinGrid
 			if (!flushPosted && IsHandleCreated && !IsDisposed)
 			{
 				flushPosted = true;
-				BeginInvoke(new Action(() => { flushPosted = false; Flush(); }));
+				BeginInvoke(new Action(() => { flushPosted = false; if (!IsDisposed) Flush(); }));
 			}
 		}
 
@@ -413,6 +419,7 @@ namespace Infragistics.Win.UltraWinGrid
 				string sig = string.Join("|", cols.Select((c, i) => c.Key + ":" + kinds[i]));
 				if (sig != colSignature)
 				{
+					if (view.IsCurrentCellInEditMode) { view.CancelEdit(); view.EndEdit(); }
 					view.RowCount = 0;
 					view.Columns.Clear();
 					customCells.Clear();
@@ -427,12 +434,14 @@ namespace Infragistics.Win.UltraWinGrid
 				colKinds = kinds;
 				bandCols = new Dictionary<UltraGridBand, List<UltraGridColumn>>();
 				foreach (UltraGridBand b in layout.Bands) if (b != band) bandCols[b] = Ordered(b);
-				view.AutoSizeColumnsMode = layout.AutoFitColumns ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
+				DataGridViewAutoSizeColumnsMode sizeMode = layout.AutoFitColumns ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
+				if (view.AutoSizeColumnsMode != sizeMode) view.AutoSizeColumnsMode = sizeMode;
 				for (int i = 0; i < cols.Count; i++)
 				{
 					UltraGridColumn c = cols[i];
 					DataGridViewColumn dc = view.Columns[i];
-					dc.HeaderText = c.Header.Caption;
+					ColumnFilter cf;
+					dc.HeaderText = band.ColumnFilters.Map.TryGetValue(c.Key, out cf) && cf.FilterConditions.List.Count > 0 ? c.Header.Caption + " *" : c.Header.Caption;
 					dc.ToolTipText = c.Header.ToolTipText ?? "";
 					int w = c.Width > 0 ? c.Width : (c.RowLayoutColumnInfo.PreferredCellSize.Width > 0 ? c.RowLayoutColumnInfo.PreferredCellSize.Width : 0);
 					if (layout.AutoFitColumns) dc.FillWeight = Math.Max(1, w > 0 ? w : 100);
@@ -442,9 +451,11 @@ namespace Infragistics.Win.UltraWinGrid
 				}
 				view.ColumnHeadersVisible = band.ColHeadersVisible;
 				view.RowHeadersVisible = layout.Override.RowSelectors != DefaultableBoolean.False && (band.OverrideOrNull == null || band.OverrideOrNull.RowSelectors != DefaultableBoolean.False);
-				CellClickAction cca = layout.Override.CellClickAction;
-				view.SelectionMode = cca == CellClickAction.RowSelect ? DataGridViewSelectionMode.FullRowSelect : DataGridViewSelectionMode.RowHeaderSelect;
-				view.MultiSelect = layout.Override.SelectTypeRow != SelectType.Single && layout.Override.SelectTypeRow != SelectType.None;
+				CellClickAction cca = ClickAction();
+				DataGridViewSelectionMode selMode = cca == CellClickAction.RowSelect ? DataGridViewSelectionMode.FullRowSelect : DataGridViewSelectionMode.RowHeaderSelect;
+				if (view.SelectionMode != selMode) view.SelectionMode = selMode;
+				bool multi = layout.Override.SelectTypeRow != SelectType.Single && layout.Override.SelectTypeRow != SelectType.None;
+				if (view.MultiSelect != multi) view.MultiSelect = multi;
 
 				List<UltraGridRow> rows = new List<UltraGridRow>();
 				UltraGridRow template = TemplateIfShown(Rows);
@@ -457,6 +468,7 @@ namespace Infragistics.Win.UltraWinGrid
 				int count = view.ColumnCount == 0 ? 0 : rows.Count;
 				if (view.RowCount != count)
 				{
+					if (view.IsCurrentCellInEditMode && view.CurrentCell.RowIndex >= count) { view.CancelEdit(); view.EndEdit(); }
 					if (count < view.RowCount - 50) view.Rows.Clear();   // removing rows one by one is slow
 					view.RowCount = count;
 				}
@@ -467,13 +479,13 @@ namespace Infragistics.Win.UltraWinGrid
 				for (int r = 0; r < count; r++)
 				{
 					UltraGridRow row = rows[r];
-					if (row.Band != band || row is BandHeaderRow)
+					if (row.Band != band || row is BandHeaderRow || row.IsGroupByRow)
 					{
-						// Rows of child bands use the cell kinds of their own columns.
+						// Rows of child bands use the cell kinds of their own columns; caption rows show text.
 						List<UltraGridColumn> own = ColsOf(row);
 						for (int i = 0; i < cols.Count; i++)
 						{
-							string k = row is BandHeaderRow || i >= own.Count ? "txt" : KindOf(row.Cells[own[i]]);
+							string k = row is BandHeaderRow || row.IsGroupByRow || i >= own.Count ? "txt" : KindOf(row.Cells[own[i]]);
 							if (k == colKinds[i]) continue;
 							view.Rows[r].Cells[i] = CellFor(k);
 							customCells.Add(new Point(i, r));
@@ -555,6 +567,16 @@ namespace Infragistics.Win.UltraWinGrid
 			UltraGridRow row = RowAt(e.RowIndex);
 			if (row == null || e.X > 16 || row is BandHeaderRow) return;
 			if (row.IsGroupByRow || (row.ListObject != null && HasChildBands(row.Band))) row.Expanded = !row.Expanded;
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing)
+			{
+				foreach (Font f in fonts.Values) f.Dispose();
+				fonts.Clear();
+			}
+			base.Dispose(disposing);
 		}
 
 		protected override void OnTextChanged(EventArgs e)
@@ -725,6 +747,8 @@ namespace Infragistics.Win.UltraWinGrid
 			if (syncing) return;
 			UltraGridCell cell = CellAt(e.RowIndex, e.ColumnIndex);
 			if (cell == null || !CanEdit(cell)) { e.Cancel = true; return; }
+			// The view's current cell can be shown before the grid has an active cell (after binding).
+			if (cell != ActiveCell) SetActiveSilently(cell.Row, cell);
 			if (BeforeEnterEditMode != null && On())
 			{
 				CancelEventArgs ce = new CancelEventArgs();
@@ -822,9 +846,18 @@ namespace Infragistics.Win.UltraWinGrid
 			UltraGridCell cell = CellAt(e.RowIndex, e.ColumnIndex);
 			if (cell == null) return;
 			eventDepth++;
-			try { if (ClickCell != null && On()) ClickCell(this, new ClickCellEventArgs(cell)); }
+			try
+			{
+				if (cell != ActiveCell && cell.Row == ActiveRow)
+				{
+					RaiseBeforeCellActivate(cell);
+					SetActiveSilently(cell.Row, cell);
+					RaiseAfterCellActivate();
+				}
+				if (ClickCell != null && On()) ClickCell(this, new ClickCellEventArgs(cell));
+			}
 			finally { eventDepth--; }
-			CellClickAction a = DisplayLayout.Override.CellClickAction;
+			CellClickAction a = ClickAction();
 			if (a == CellClickAction.Edit || a == CellClickAction.EditAndSelectText || a == CellClickAction.Default)
 				if (cell == ActiveCell && CanEdit(cell) && colKinds[e.ColumnIndex] != "btn" && colKinds[e.ColumnIndex] != "chk") { wantEdit = true; PostFlush(); }
 		}
@@ -876,6 +909,7 @@ namespace Infragistics.Win.UltraWinGrid
 		private void OnColumnHeaderClick(object sender, DataGridViewCellMouseEventArgs e)
 		{
 			UltraGridColumn col = ColAt(e.ColumnIndex);
+			if (col != null && e.Button == MouseButtons.Right && FilteringAllowed(col)) { ShowFilterMenu(col, e.ColumnIndex); return; }
 			HeaderClickAction a = DisplayLayout.Override.HeaderClickAction;
 			if (col == null || e.Button != MouseButtons.Left || a == HeaderClickAction.Select) return;
 			if (!ExitEditMode(false)) return;
@@ -888,6 +922,33 @@ namespace Infragistics.Win.UltraWinGrid
 			col.Band.SortedColumns.MakeLastSort(col);
 			if (a != HeaderClickAction.ExternalSortSingle) RebuildRows();
 			MarkDirty();
+		}
+
+		private bool FilteringAllowed(UltraGridColumn col)
+		{
+			if (col.AllowRowFiltering != DefaultableBoolean.Default) return col.AllowRowFiltering == DefaultableBoolean.True;
+			UltraGridOverride bo = col.Band.OverrideOrNull;
+			if (bo != null && bo.AllowRowFiltering != DefaultableBoolean.Default) return bo.AllowRowFiltering == DefaultableBoolean.True;
+			return DisplayLayout.Override.AllowRowFiltering == DefaultableBoolean.True;
+		}
+
+		// Row filtering from the header (right click): "(All)" or one of the column's values.
+		private void ShowFilterMenu(UltraGridColumn col, int viewColumn)
+		{
+			if (!ExitEditMode(false)) return;
+			ContextMenuStrip menu = new ContextMenuStrip();
+			ColumnFilter filter = col.Band.ColumnFilters[col.Key];
+			menu.Items.Add("(All)", null, (s, a) => filter.FilterConditions.Clear());
+			var values = DataRowsOf(Rows).Select(r => r.GetCellValue(col)).Where(v => v != null && !(v is DBNull))
+				.GroupBy(v => UltraGridCell.FormatValue(col, v)).OrderBy(x => x.Key, StringComparer.CurrentCultureIgnoreCase).Take(500);
+			foreach (var v in values)
+			{
+				object value = v.First();
+				menu.Items.Add(v.Key, null, (s, a) => { filter.FilterConditions.List.Clear(); filter.FilterConditions.Add(FilterComparisionOperator.Equals, value); });
+			}
+			menu.Closed += (s, a) => BeginInvoke(new Action(menu.Dispose));
+			Rectangle r = view.GetCellDisplayRectangle(viewColumn, -1, false);
+			menu.Show(view, new Point(r.X, r.Bottom));
 		}
 
 		private void OnEditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
@@ -995,6 +1056,11 @@ namespace Infragistics.Win.UltraWinGrid
 			const int WM_KEYDOWN = 0x100, WM_SYSKEYDOWN = 0x104;
 			if ((msg.Msg == WM_KEYDOWN || msg.Msg == WM_SYSKEYDOWN) && view.ContainsFocus)
 			{
+				if (ActiveCell == null && view.CurrentCell != null)
+				{
+					UltraGridCell shown = CellAt(view.CurrentCell.RowIndex, view.CurrentCell.ColumnIndex);
+					if (shown != null && shown.Row == ActiveRow) SetActiveSilently(shown.Row, shown);
+				}
 				UltraGridCell cellBefore = ActiveCell;
 				UltraGridRow rowBefore = ActiveRow;
 				int countBefore = Rows.Count;
@@ -1168,7 +1234,6 @@ namespace Infragistics.Win.UltraWinGrid
 		// ---------- inner parts ----------
 
 		internal List<UltraGridRow> DisplayRows { get { return displayRows; } }
-		internal List<UltraGridColumn> DisplayCols { get { return displayCols; } }
 		internal DataGridView View { get { return view; } }
 
 		private sealed class GridView : DataGridView
@@ -1202,6 +1267,7 @@ namespace Infragistics.Win.UltraWinGrid
 				ColumnHeaderMouseClick += owner.OnColumnHeaderClick;
 				RowPostPaint += owner.OnRowPostPaint;
 				RowHeaderMouseClick += owner.OnRowHeaderClick;
+				RowHeaderMouseDoubleClick += (s, e) => owner.OnCellDoubleClick(s, new DataGridViewCellEventArgs(-1, e.RowIndex));
 				EditingControlShowing += owner.OnEditingControlShowing;
 				SelectionChanged += owner.OnSelectionChanged;
 				DataError += owner.OnDataError;

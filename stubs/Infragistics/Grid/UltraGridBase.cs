@@ -102,11 +102,7 @@ namespace Infragistics.Win.UltraWinGrid
 			RootList = list;
 
 			UltraGridLayout l = DisplayLayout;
-			List<UltraGridBand> old = new List<UltraGridBand>(l.Bands.List);
-			l.Bands.List.Clear();
-			PropertyDescriptorCollection props = list == null ? null : ListBindingHelper.GetListItemProperties(list);
-			string name = list == null ? "" : ListBindingHelper.GetListName(list, null);
-			BuildBand(null, null, name, props, old, new PropertyDescriptor[0]);
+			BuildBands();
 
 			rows = new RowsCollection(this, l.Bands[0], null) { SourceList = list };
 			notifier = list as IBindingList;
@@ -118,6 +114,17 @@ namespace Infragistics.Win.UltraWinGrid
 			}
 			SyncRows();
 			OnBound();
+		}
+
+		// Bands and columns for the bound list, keeping the existing (and designer-declared) ones by key.
+		private void BuildBands()
+		{
+			UltraGridLayout l = DisplayLayout;
+			List<UltraGridBand> old = new List<UltraGridBand>(l.Bands.List);
+			l.Bands.List.Clear();
+			PropertyDescriptorCollection props = RootList == null ? null : ListBindingHelper.GetListItemProperties(RootList);
+			string name = RootList == null ? "" : ListBindingHelper.GetListName(RootList, null);
+			BuildBand(null, null, name, props, old, new PropertyDescriptor[0]);
 		}
 
 		private void BuildBand(UltraGridBand parent, PropertyDescriptor childProp, string key, PropertyDescriptorCollection props, List<UltraGridBand> old, PropertyDescriptor[] path)
@@ -188,18 +195,17 @@ namespace Infragistics.Win.UltraWinGrid
 			if (e.ListChangedType == ListChangedType.PropertyDescriptorAdded || e.ListChangedType == ListChangedType.PropertyDescriptorDeleted
 				|| e.ListChangedType == ListChangedType.PropertyDescriptorChanged)
 			{
-				BeginInvokeSafe(Bind);
+				// A column added to (or removed from) the bound table shows up at once, keeping the layout.
+				BuildBands();
+				if (rows != null) rows.Band = DisplayLayout.Bands[0];
+				SyncRows();
+				LayoutChanged();
 				return;
 			}
 			if (e.ListChangedType == ListChangedType.ItemChanged) { RefreshView(); return; }
 			// Coalesced: a loop adding rows to a bound table rebuilds the rows once, on next use.
 			rowsDirty = true;
 			OnRowsChanged();
-		}
-
-		private void BeginInvokeSafe(Action a)
-		{
-			if (IsHandleCreated) BeginInvoke(a); else a();
 		}
 
 		// Reconciles the band-0 rows with the bound list (keeping row objects), applies sorting, filters and group-by.
@@ -232,12 +238,13 @@ namespace Infragistics.Win.UltraWinGrid
 				}
 			}
 			ArrangeRows(rc, data);
-			if (activeRow != null && !activeRow.IsGroupByRow && !activeRow.IsTemplate && activeRow.ParentRow == null && !data.Contains(activeRow))
+			HashSet<UltraGridRow> present = new HashSet<UltraGridRow>(data);
+			if (activeRow != null && !activeRow.IsGroupByRow && !activeRow.IsTemplate && activeRow.ParentRow == null && !present.Contains(activeRow))
 			{
 				activeRow = null; activeCell = null;
 			}
-			Selected.Rows.List.RemoveAll(r => r.ParentRow == null && !r.IsGroupByRow && !data.Contains(r));
-			Selected.Cells.List.RemoveAll(c => c.Row.ParentRow == null && !data.Contains(c.Row));
+			Selected.Rows.List.RemoveAll(r => r.ParentRow == null && !r.IsGroupByRow && !present.Contains(r));
+			Selected.Cells.List.RemoveAll(c => c.Row.ParentRow == null && !present.Contains(c.Row));
 			OnRowsChanged();
 		}
 
@@ -282,10 +289,10 @@ namespace Infragistics.Win.UltraWinGrid
 				foreach (UltraGridRow r in data) { r.ParentCollection = rc; rc.List.Add(r); }
 				return;
 			}
-			Group(rc, data, band, 0);
+			Group(rc, data, band, 0, "");
 		}
 
-		private void Group(RowsCollection target, List<UltraGridRow> data, UltraGridBand band, int level)
+		private void Group(RowsCollection target, List<UltraGridRow> data, UltraGridBand band, int level, string path)
 		{
 			UltraGridColumn col = band.SortedColumns.GroupBy[level].Key;
 			UltraGridGroupByRow current = null;
@@ -294,7 +301,7 @@ namespace Infragistics.Win.UltraWinGrid
 				object v = r.GetCellValue(col);
 				if (current == null || CompareValues(current.GroupValue, v) != 0)
 				{
-					current = FindOldGroup(col, v) ?? new UltraGridGroupByRow(this, band, col, v);
+					current = FindOldGroup(col, v, path);
 					current.GroupRows.List.Clear();
 					current.ParentCollection = target;
 					target.List.Add(current);
@@ -305,16 +312,17 @@ namespace Infragistics.Win.UltraWinGrid
 			{
 				List<UltraGridRow> members = new List<UltraGridRow>(g.GroupRows.List);
 				g.GroupRows.List.Clear();
-				if (level + 1 < band.SortedColumns.GroupBy.Count) Group(g.GroupRows, members, band, level + 1);
+				if (level + 1 < band.SortedColumns.GroupBy.Count)
+					Group(g.GroupRows, members, band, level + 1, path + "\u0002" + Convert.ToString(g.GroupValue, CultureInfo.InvariantCulture));
 				else foreach (UltraGridRow r in members) { r.ParentCollection = g.GroupRows; g.GroupRows.List.Add(r); }
 				RaiseInitializeGroupByRow(g);
 			}
 		}
 
 		private readonly Dictionary<string, UltraGridGroupByRow> oldGroups = new Dictionary<string, UltraGridGroupByRow>();
-		private UltraGridGroupByRow FindOldGroup(UltraGridColumn col, object v)
+		private UltraGridGroupByRow FindOldGroup(UltraGridColumn col, object v, string path)
 		{
-			string k = col.Key + "\u0001" + Convert.ToString(v, CultureInfo.InvariantCulture);
+			string k = path + "\u0001" + col.Key + "\u0001" + Convert.ToString(v, CultureInfo.InvariantCulture);
 			UltraGridGroupByRow g;
 			if (oldGroups.TryGetValue(k, out g) && g.GroupColumn == col) return g;
 			g = new UltraGridGroupByRow(this, col.Band, col, v);

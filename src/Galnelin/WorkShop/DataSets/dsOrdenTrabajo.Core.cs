@@ -2,9 +2,6 @@
 namespace Galnelin.WorkShop.DataSets {
     
     
-    [global::System.Serializable()]
-    [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.ComponentModel.ToolboxItem(true)]
     public partial class dsOrdenTrabajo : global::System.Data.DataSet {
         
         private ordentrabajoDataTable tableordentrabajo;
@@ -39,104 +36,78 @@ namespace Galnelin.WorkShop.DataSets {
             this.EndInit();
         }
         
-        [global::System.ComponentModel.Browsable(false)]
-        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
         public ordentrabajoDataTable ordentrabajo {
             get {
                 return this.tableordentrabajo;
             }
         }
         
-        [global::System.ComponentModel.Browsable(false)]
-        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
         public trabajosugeridoDataTable trabajosugerido {
             get {
                 return this.tabletrabajosugerido;
             }
         }
         
-        [global::System.ComponentModel.Browsable(false)]
-        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
         public ordentrabajodetalleDataTable ordentrabajodetalle {
             get {
                 return this.tableordentrabajodetalle;
             }
         }
         
-        [global::System.ComponentModel.Browsable(false)]
-        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
         public entregasDataTable entregas {
             get {
                 return this.tableentregas;
             }
         }
         
-        [global::System.ComponentModel.Browsable(false)]
-        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
         public hojainspeccionDataTable hojainspeccion {
             get {
                 return this.tablehojainspeccion;
             }
         }
         
-        [global::System.ComponentModel.Browsable(false)]
-        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
         public t_hojainspeccion_inspeccionDataTable t_hojainspeccion_inspeccion {
             get {
                 return this.tablet_hojainspeccion_inspeccion;
             }
         }
         
-        [global::System.ComponentModel.Browsable(false)]
-        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
         public t_hojainspeccion_servicioDataTable t_hojainspeccion_servicio {
             get {
                 return this.tablet_hojainspeccion_servicio;
             }
         }
         
-        [global::System.ComponentModel.Browsable(false)]
-        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
         public t_hojainspeccion_sintomaDataTable t_hojainspeccion_sintoma {
             get {
                 return this.tablet_hojainspeccion_sintoma;
             }
         }
         
-        [global::System.ComponentModel.Browsable(false)]
-        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
         public t_ordentrabajo_estadoDataTable t_ordentrabajo_estado {
             get {
                 return this.tablet_ordentrabajo_estado;
             }
         }
         
-        [global::System.ComponentModel.Browsable(false)]
-        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
         public t_ordentrabajo_cotizacionDataTable t_ordentrabajo_cotizacion {
             get {
                 return this.tablet_ordentrabajo_cotizacion;
             }
         }
         
-        [global::System.ComponentModel.Browsable(false)]
-        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
         public t_ordentrabajo_plantillaDataTable t_ordentrabajo_plantilla {
             get {
                 return this.tablet_ordentrabajo_plantilla;
             }
         }
         
-        [global::System.ComponentModel.Browsable(false)]
-        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
         public entrega_tipoDataTable entrega_tipo {
             get {
                 return this.tableentrega_tipo;
             }
         }
         
-        [global::System.ComponentModel.Browsable(false)]
-        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Content)]
         public cotizacionesDataTable cotizaciones {
             get {
                 return this.tablecotizaciones;
@@ -512,7 +483,6 @@ namespace Galnelin.WorkShop.DataSets {
                 }
             }
             
-            [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
                     return this.Rows.Count;
@@ -808,7 +778,6 @@ namespace Galnelin.WorkShop.DataSets {
                 }
             }
             
-            [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
                     return this.Rows.Count;
@@ -1111,7 +1080,6 @@ namespace Galnelin.WorkShop.DataSets {
                 }
             }
             
-            [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
                     return this.Rows.Count;
@@ -1385,7 +1353,6 @@ namespace Galnelin.WorkShop.DataSets {
                 }
             }
             
-            [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
                     return this.Rows.Count;
@@ -1484,7 +1451,6 @@ namespace Galnelin.WorkShop.DataSets {
                 }
             }
             
-            [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
                     return this.Rows.Count;
@@ -1571,7 +1537,6 @@ namespace Galnelin.WorkShop.DataSets {
                 }
             }
             
-            [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
                     return this.Rows.Count;
@@ -1666,7 +1631,6 @@ namespace Galnelin.WorkShop.DataSets {
                 }
             }
             
-            [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
                     return this.Rows.Count;
@@ -1780,7 +1744,6 @@ namespace Galnelin.WorkShop.DataSets {
                 }
             }
             
-            [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
                     return this.Rows.Count;
@@ -1884,7 +1847,6 @@ namespace Galnelin.WorkShop.DataSets {
                 }
             }
             
-            [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
                     return this.Rows.Count;
@@ -1990,7 +1952,6 @@ namespace Galnelin.WorkShop.DataSets {
                 }
             }
             
-            [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
                     return this.Rows.Count;
@@ -2083,7 +2044,6 @@ namespace Galnelin.WorkShop.DataSets {
                 }
             }
             
-            [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
                     return this.Rows.Count;
@@ -2346,7 +2306,6 @@ namespace Galnelin.WorkShop.DataSets {
                 }
             }
             
-            [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
                     return this.Rows.Count;

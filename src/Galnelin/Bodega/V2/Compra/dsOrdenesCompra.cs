@@ -1,4 +1,4 @@
-// Typed DataSet dsOrdenesCompra (designer code was missing from src/): tables, columns and members that frmOrdenCompraProForma use.
+// Typed DataSet dsOrdenesCompra (its designer code is not in src/): the tables, columns and members used by frmOrdenCompraProForma.
 namespace Galnelin.Bodega.V2.Compra {
 
     public partial class dsOrdenesCompra : global::System.Data.DataSet {

@@ -1,4 +1,4 @@
-// Typed DataSet dsEtiquetasCaja (designer code was missing from src/): tables, columns and members that frmImprimirEtiquetaEmpaqueTransferencia use.
+// Typed DataSet dsEtiquetasCaja (its designer code is not in src/): the tables, columns and members used by frmImprimirEtiquetaEmpaqueTransferencia.
 namespace Galnelin.Bodega.V2.Forms {
 
     public partial class dsEtiquetasCaja : global::System.Data.DataSet {

@@ -1,4 +1,4 @@
-// Typed DataSet dsComparador (designer code was missing from src/): tables, columns and members that frmPedidos_Comparador_Cotizaciones use.
+// Typed DataSet dsComparador (its designer code is not in src/): the tables, columns and members used by frmPedidos_Comparador_Cotizaciones.
 namespace Galnelin.Bodega.V2.Pedidos_comparador_cotizaciones {
 
     public partial class dsComparador : global::System.Data.DataSet {

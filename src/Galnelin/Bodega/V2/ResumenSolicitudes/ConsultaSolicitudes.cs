@@ -1,4 +1,4 @@
-// Typed DataSet ConsultaSolicitudes (designer code was missing from src/): tables, columns and members that frmConsultaGridSolicitudes use.
+// Typed DataSet ConsultaSolicitudes (its designer code is not in src/): the tables, columns and members used by frmConsultaGridSolicitudes.
 namespace Galnelin.Bodega.V2.ResumenSolicitudes {
 
     public partial class ConsultaSolicitudes : global::System.Data.DataSet {

@@ -1,4 +1,4 @@
-// Typed DataSet dsComprasPVDT (designer code was missing from src/): tables, columns and members that frmCompraProFormaPVDT and cCompra_DetallePVDT use.
+// Typed DataSet dsComprasPVDT (its designer code is not in src/): the tables, columns and members used by frmCompraProFormaPVDT and cCompra_DetallePVDT.
 namespace Galnelin.Bodega.V2.compras_pvdt {
 
     public partial class dsComprasPVDT : global::System.Data.DataSet {
@@ -306,10 +306,6 @@ namespace Galnelin.Bodega.V2.compras_pvdt {
 
             public bool IsnumeropedidoNull() {
                 return this.IsNull(this.tablecompras_p.numeropedidoColumn);
-            }
-
-            public void SetnumeropedidoNull() {
-                this[this.tablecompras_p.numeropedidoColumn] = global::System.Convert.DBNull;
             }
         }
 
@@ -681,10 +677,6 @@ namespace Galnelin.Bodega.V2.compras_pvdt {
 
             public bool IscantidadpedidoNull() {
                 return this.IsNull(this.tablecomprasdetalle_p.cantidadpedidoColumn);
-            }
-
-            public void SetcantidadpedidoNull() {
-                this[this.tablecomprasdetalle_p.cantidadpedidoColumn] = global::System.Convert.DBNull;
             }
         }
 

@@ -1,4 +1,4 @@
-// Typed DataSet dsAportacionManual (designer code was missing from src/): tables, columns and members that frmAportacionManual use.
+// Typed DataSet dsAportacionManual (its designer code is not in src/): the tables, columns and members used by frmAportacionManual.
 namespace Galnelin.Bodega.V2.Busqueda.Aportaciones_Manuales {
 
     public partial class dsAportacionManual : global::System.Data.DataSet {

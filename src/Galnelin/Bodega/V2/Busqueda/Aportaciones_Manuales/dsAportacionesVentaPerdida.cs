@@ -1,4 +1,4 @@
-// Typed DataSet dsAportacionesVentaPerdida (designer code was missing from src/): tables, columns and members that frmAportacionPorVentaPerdida use.
+// Typed DataSet dsAportacionesVentaPerdida (its designer code is not in src/): the tables, columns and members used by frmAportacionPorVentaPerdida.
 namespace Galnelin.Bodega.V2.Busqueda.Aportaciones_Manuales {
 
     public partial class dsAportacionesVentaPerdida : global::System.Data.DataSet {

@@ -1,4 +1,4 @@
-// Typed DataSet dsTrabajoAportaciones (designer code was missing from src/): tables, columns and members that frmTrabajarAportaciones use.
+// Typed DataSet dsTrabajoAportaciones (its designer code is not in src/): the tables, columns and members used by frmTrabajarAportaciones.
 namespace Galnelin.Bodega.V2.Busqueda.Aportaciones_Manuales {
 
     public partial class dsTrabajoAportaciones : global::System.Data.DataSet {

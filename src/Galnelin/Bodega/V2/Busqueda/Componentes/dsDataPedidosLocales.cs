@@ -1,4 +1,4 @@
-// Typed DataSet dsDataPedidosLocales (designer code was missing from src/): tables, columns and members that cCarritoParaPedidosLocales and cConsultaProducto use.
+// Typed DataSet dsDataPedidosLocales (its designer code is not in src/): the tables, columns and members used by cCarritoParaPedidosLocales and cConsultaProducto.
 namespace Galnelin.Bodega.V2.Busqueda.Componentes {
 
     public partial class dsDataPedidosLocales : global::System.Data.DataSet {

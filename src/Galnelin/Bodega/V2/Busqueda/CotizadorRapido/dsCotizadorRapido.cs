@@ -1,4 +1,4 @@
-// Typed DataSet dsCotizadorRapido (designer code was missing from src/): tables, columns and members that frmMenuPrioridadCalidad use.
+// Typed DataSet dsCotizadorRapido (its designer code is not in src/): the tables, columns and members used by frmMenuPrioridadCalidad.
 namespace Galnelin.Bodega.V2.Busqueda.CotizadorRapido {
 
     public partial class dsCotizadorRapido : global::System.Data.DataSet {

@@ -1,4 +1,4 @@
-// Typed DataSet dsConsultaProducto (designer code was missing from src/): tables, columns and members that frmConsultaProducto, cConsultaProducto and cConsultaProducto_Inventario use.
+// Typed DataSet dsConsultaProducto (its designer code is not in src/): the tables, columns and members used by frmConsultaProducto, cConsultaProducto and cConsultaProducto_Inventario.
 namespace Galnelin.Bodega.V2.Busqueda.DataSets {
 
     public partial class dsConsultaProducto : global::System.Data.DataSet {
@@ -35,7 +35,12 @@ namespace Galnelin.Bodega.V2.Busqueda.DataSets {
                 this.Columns.Add("descripcion_adicional_producto", typeof(string));
                 this.Columns.Add("costo", typeof(decimal));
                 this.Columns.Add("precio", typeof(decimal));
+                this.Columns.Add("preciodetalle", typeof(decimal));
+                this.Columns.Add("precioflota", typeof(decimal));
+                this.Columns.Add("preciomayorista", typeof(decimal));
                 this.Columns.Add("cantidad", typeof(int));
+                this.Columns.Add("estante", typeof(string));
+                this.Columns.Add("value1", typeof(string));
                 this.Columns.Add("tipoprecio", typeof(int));
                 this.Columns.Add("tipo_descuento", typeof(int));
                 this.Columns.Add("facturable", typeof(bool));
@@ -80,7 +85,12 @@ namespace Galnelin.Bodega.V2.Busqueda.DataSets {
                 this.Columns.Add("descripcion_adicional_producto", typeof(string));
                 this.Columns.Add("costo", typeof(decimal));
                 this.Columns.Add("precio", typeof(decimal));
+                this.Columns.Add("preciodetalle", typeof(decimal));
+                this.Columns.Add("precioflota", typeof(decimal));
+                this.Columns.Add("preciomayorista", typeof(decimal));
                 this.Columns.Add("cantidad", typeof(int));
+                this.Columns.Add("estante", typeof(string));
+                this.Columns.Add("value1", typeof(string));
                 this.Columns.Add("tipoprecio", typeof(int));
                 this.Columns.Add("tipo_descuento", typeof(int));
                 this.Columns.Add("facturable", typeof(bool));

@@ -1,4 +1,4 @@
-// Typed DataSet dsDatosAportaciones (designer code was missing from src/): tables, columns and members that frmAportacionManual, frmAportacionLaserCat and frmTrabajarAportaciones use.
+// Typed DataSet dsDatosAportaciones (its designer code is not in src/): the tables, columns and members used by frmAportacionManual, frmAportacionLaserCat and frmTrabajarAportaciones.
 namespace Galnelin.Bodega.V2.Busqueda.DataSets {
 
     public partial class dsDatosAportaciones : global::System.Data.DataSet {

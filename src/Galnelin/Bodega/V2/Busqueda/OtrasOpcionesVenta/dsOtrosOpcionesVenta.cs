@@ -1,4 +1,4 @@
-// Typed DataSet dsOtrosOpcionesVenta (designer code was missing from src/): tables, columns and members that cOtrosProductosEquivalentesParaVenta use.
+// Typed DataSet dsOtrosOpcionesVenta (its designer code is not in src/): the tables, columns and members used by cOtrosProductosEquivalentesParaVenta.
 namespace Galnelin.Bodega.V2.Busqueda.OtrasOpcionesVenta {
 
     public partial class dsOtrosOpcionesVenta : global::System.Data.DataSet {

@@ -1,4 +1,4 @@
-// Typed DataSet dsAportacionesVP (designer code was missing from src/): tables, columns and members that cConsultaEstadisticasAportacionesVentaPerdida use.
+// Typed DataSet dsAportacionesVP (its designer code is not in src/): the tables, columns and members used by cConsultaEstadisticasAportacionesVentaPerdida.
 namespace Galnelin.Bodega.V2.Compra.DataSets {
 
     public partial class dsAportacionesVP : global::System.Data.DataSet {

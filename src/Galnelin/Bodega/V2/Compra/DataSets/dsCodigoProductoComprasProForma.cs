@@ -1,4 +1,4 @@
-// Typed DataSet dsCodigoProductoComprasProForma (designer code was missing from src/): tables, columns and members that cInventariosConsulta use.
+// Typed DataSet dsCodigoProductoComprasProForma (its designer code is not in src/): the tables, columns and members used by cInventariosConsulta.
 namespace Galnelin.Bodega.V2.Compra.DataSets {
 
     public partial class dsCodigoProductoComprasProForma : global::System.Data.DataSet {

@@ -1,4 +1,4 @@
-// Typed DataSet dsCompraP_Oem (designer code was missing from src/): tables, columns and members that cCompra_Detalle, cCompra_DetallePVDT, cPedido_Detalle, frmCompraP and the purchase screens use.
+// Typed DataSet dsCompraP_Oem (its designer code is not in src/): the tables, columns and members used by cCompra_Detalle, cCompra_DetallePVDT, cPedido_Detalle, frmCompraP and the purchase screens.
 namespace Galnelin.Bodega.V2.Compra.DataSets {
 
     public partial class dsCompraP_Oem : global::System.Data.DataSet {

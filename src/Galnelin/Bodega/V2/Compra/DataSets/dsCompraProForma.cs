@@ -1,4 +1,4 @@
-// Typed DataSet dsCompraProForma (designer code was missing from src/): tables, columns and members that frmCompraProForma, frmCompraP, cCompra_Detalle, cConsulta_Pedido, cPedido_Header, cPedido_Detalle and frmMantenimientoPedido use.
+// Typed DataSet dsCompraProForma (its designer code is not in src/): the tables, columns and members used by frmCompraProForma, frmCompraP, cCompra_Detalle, cConsulta_Pedido, cPedido_Header, cPedido_Detalle and frmMantenimientoPedido.
 namespace Galnelin.Bodega.V2.Compra.DataSets {
 
     public partial class dsCompraProForma : global::System.Data.DataSet {
@@ -322,10 +322,6 @@ namespace Galnelin.Bodega.V2.Compra.DataSets {
 
             public bool IsnumeropedidoNull() {
                 return this.IsNull(this.tablecompras_p.numeropedidoColumn);
-            }
-
-            public void SetnumeropedidoNull() {
-                this[this.tablecompras_p.numeropedidoColumn] = global::System.Convert.DBNull;
             }
         }
 
@@ -771,10 +767,6 @@ namespace Galnelin.Bodega.V2.Compra.DataSets {
             public bool IscantidadpedidoNull() {
                 return this.IsNull(this.tablecomprasdetalle_p.cantidadpedidoColumn);
             }
-
-            public void SetcantidadpedidoNull() {
-                this[this.tablecomprasdetalle_p.cantidadpedidoColumn] = global::System.Convert.DBNull;
-            }
         }
 
         public partial class dtProductosOrigenesDataTable : global::System.Data.DataTable {
@@ -1097,10 +1089,6 @@ namespace Galnelin.Bodega.V2.Compra.DataSets {
             public bool IsprefacturaNull() {
                 return this.IsNull(this.tablepedidos.prefacturaColumn);
             }
-
-            public void SetprefacturaNull() {
-                this[this.tablepedidos.prefacturaColumn] = global::System.Convert.DBNull;
-            }
         }
 
         public partial class pedidos_tiposDataTable : global::System.Data.DataTable {
@@ -1388,10 +1376,6 @@ namespace Galnelin.Bodega.V2.Compra.DataSets {
 
             public bool IscodigoproductoNull() {
                 return this.IsNull(this.tablepedidosdetalle.codigoproductoColumn);
-            }
-
-            public void SetcodigoproductoNull() {
-                this[this.tablepedidosdetalle.codigoproductoColumn] = global::System.Convert.DBNull;
             }
         }
 

@@ -1,4 +1,4 @@
-// Typed DataSet dsConsultaCompra (designer code was missing from src/): tables, columns and members that frmConsultaCompra, frmConsultaCompraCompacta, frmVerificadorPedidosCompras and the cConsulta_* controls use.
+// Typed DataSet dsConsultaCompra (its designer code is not in src/): the tables, columns and members used by frmConsultaCompra, frmConsultaCompraCompacta, frmVerificadorPedidosCompras and the cConsulta_* controls.
 namespace Galnelin.Bodega.V2.Compra.DataSets {
 
     public partial class dsConsultaCompra : global::System.Data.DataSet {
@@ -101,6 +101,10 @@ namespace Galnelin.Bodega.V2.Compra.DataSets {
 
             public int Count {
                 get { return this.Rows.Count; }
+            }
+
+            public productoRow this[int index] {
+                get { return ((productoRow)(this.Rows[index])); }
             }
 
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {

@@ -1,4 +1,4 @@
-// Typed DataSet dsConsultaCompra_Productos (designer code was missing from src/): tables, columns and members that frmConsultaCompra and frmConsultaCompraCompacta use.
+// Typed DataSet dsConsultaCompra_Productos (its designer code is not in src/): the tables, columns and members used by frmConsultaCompra and frmConsultaCompraCompacta.
 namespace Galnelin.Bodega.V2.Compra.DataSets {
 
     public partial class dsConsultaCompra_Productos : global::System.Data.DataSet {

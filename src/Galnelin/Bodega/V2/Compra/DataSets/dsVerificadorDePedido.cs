@@ -1,4 +1,4 @@
-// Typed DataSet dsVerificadorDePedido (designer code was missing from src/): tables, columns and members that frmVerificadorPedidosCompras use.
+// Typed DataSet dsVerificadorDePedido (its designer code is not in src/): the tables, columns and members used by frmVerificadorPedidosCompras.
 namespace Galnelin.Bodega.V2.Compra.DataSets {
 
     public partial class dsVerificadorDePedido : global::System.Data.DataSet {

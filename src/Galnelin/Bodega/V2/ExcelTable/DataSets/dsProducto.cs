@@ -1,4 +1,4 @@
-// Typed DataSet dsProducto (designer code was missing from src/): tables, columns and members that frmMantenimientoProductos, frmConsultaProducto, frmMantenimientoEquivalentes, frmOemSecundaroCodigoEquivalente, frmCodigoOEMReferenciasCruzadascs and frmCrearProductoTemporal use.
+// Typed DataSet dsProducto (its designer code is not in src/): the tables, columns and members used by frmMantenimientoProductos, frmConsultaProducto, frmMantenimientoEquivalentes, frmOemSecundaroCodigoEquivalente, frmCodigoOEMReferenciasCruzadascs and frmCrearProductoTemporal.
 namespace Galnelin.Bodega.V2.ExcelTable.DataSets {
 
     public partial class dsProducto : global::System.Data.DataSet {
@@ -451,6 +451,10 @@ namespace Galnelin.Bodega.V2.ExcelTable.DataSets {
                 get { return this.Columns["oem"]; }
             }
 
+            public productoRow this[int index] {
+                get { return ((productoRow)(this.Rows[index])); }
+            }
+
             public productoRow NewproductoRow() {
                 return ((productoRow)(this.NewRow()));
             }
@@ -852,3 +856,6 @@ namespace Galnelin.Bodega.V2.ExcelTable.DataSets {
         }
     }
 }
+
+// Imported with `using` by frmMantenimientoProductos.cs next to this DataSet; no type is taken from it.
+namespace Galnelin.Bodega.V2.ExcelTable.DataTables { }

@@ -1,4 +1,4 @@
-// Typed DataSet dsListaCorreos (designer code was missing from src/): tables, columns and members that frmOrdenCompraProForma use.
+// Typed DataSet dsListaCorreos (its designer code is not in src/): the tables, columns and members used by frmOrdenCompraProForma.
 namespace Galnelin.Bodega.V2.OrdenCompra.DataSet {
 
     public partial class dsListaCorreos : global::System.Data.DataSet {
@@ -88,10 +88,6 @@ namespace Galnelin.Bodega.V2.OrdenCompra.DataSet {
             public bool IsagregarNull() {
                 return this.IsNull(this.tabledtCorreosPara.agregarColumn);
             }
-
-            public void SetagregarNull() {
-                this[this.tabledtCorreosPara.agregarColumn] = global::System.Convert.DBNull;
-            }
         }
 
         public partial class dtCorreosCCDataTable : global::System.Data.DataTable {
@@ -165,13 +161,9 @@ namespace Galnelin.Bodega.V2.OrdenCompra.DataSet {
             public bool IsagregarNull() {
                 return this.IsNull(this.tabledtCorreosCC.agregarColumn);
             }
-
-            public void SetagregarNull() {
-                this[this.tabledtCorreosCC.agregarColumn] = global::System.Convert.DBNull;
-            }
         }
     }
 }
 
-// Imported by src/ with `using`; no TableAdapter is used.
+// Imported by src/ with `using` (frmordencompraproforma.6.cs); no TableAdapter is used.
 namespace Galnelin.Bodega.V2.OrdenCompra.DataSet.dsPreciosProveedorTableAdapters { }

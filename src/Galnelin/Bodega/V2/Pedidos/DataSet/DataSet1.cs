@@ -1,4 +1,4 @@
-// Typed DataSet DataSet1 (designer code was missing from src/): tables, columns and members that frmMantenimientoPedidoAportaciones use.
+// Typed DataSet DataSet1 (its designer code is not in src/): the tables, columns and members used by frmMantenimientoPedidoAportaciones.
 namespace Galnelin.Bodega.V2.Pedidos.DataSet {
 
     public partial class DataSet1 : global::System.Data.DataSet {

@@ -1,4 +1,4 @@
-// Typed DataSet dsMantenimientoProductoAportaciones (designer code was missing from src/): tables, columns and members that frmMantenimientoPedidoAportaciones use.
+// Typed DataSet dsMantenimientoProductoAportaciones (its designer code is not in src/): the tables, columns and members used by frmMantenimientoPedidoAportaciones.
 namespace Galnelin.Bodega.V2.Pedidos.DataSet {
 
     public partial class dsMantenimientoProductoAportaciones : global::System.Data.DataSet {

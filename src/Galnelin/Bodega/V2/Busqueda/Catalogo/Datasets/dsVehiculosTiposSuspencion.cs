@@ -1,4 +1,4 @@
-// Typed DataSet dsVehiculosTiposSuspencion (designer code was missing from src/): tables, columns and members that frmAportacionManual and frmBusquedaPorCatalogo use.
+// Typed DataSet dsVehiculosTiposSuspencion (its designer code is not in src/): the tables, columns and members used by frmAportacionManual and frmBusquedaPorCatalogo.
 namespace Galnelin.Bodega.V2.Busqueda.Catalogo.Datasets {
 
     public partial class dsVehiculosTiposSuspencion : global::System.Data.DataSet {

@@ -1,0 +1,103 @@
+// Typed DataSet dsOrigenesProducto (designer class missing from src): countries of origin of products and their tariff (public.productosorigenes), edited in frmMantenimientoOrigenesProducto.
+namespace Galnelin.Bodega.DataSets {
+    
+    
+    public partial class dsOrigenesProducto : global::System.Data.DataSet {
+        
+        private origenesproductoDataTable tableorigenesproducto;
+        
+        public dsOrigenesProducto() {
+            this.BeginInit();
+            this.InitClass();
+            this.EndInit();
+        }
+        
+        public origenesproductoDataTable origenesproducto {
+            get {
+                return this.tableorigenesproducto;
+            }
+        }
+        
+        public override global::System.Data.DataSet Clone() {
+            dsOrigenesProducto cln = ((dsOrigenesProducto)(base.Clone()));
+            cln.InitVars();
+            cln.SchemaSerializationMode = this.SchemaSerializationMode;
+            return cln;
+        }
+        
+        internal void InitVars() {
+            this.tableorigenesproducto = ((origenesproductoDataTable)(base.Tables["origenesproducto"]));
+            if ((this.tableorigenesproducto != null)) {
+                this.tableorigenesproducto.InitVars();
+            }
+        }
+        
+        private void InitClass() {
+            this.DataSetName = "dsOrigenesProducto";
+            this.Prefix = "";
+            this.EnforceConstraints = true;
+            this.SchemaSerializationMode = global::System.Data.SchemaSerializationMode.IncludeSchema;
+            this.tableorigenesproducto = new origenesproductoDataTable();
+            base.Tables.Add(this.tableorigenesproducto);
+        }
+        
+        public partial class origenesproductoDataTable : global::System.Data.DataTable {
+            
+            private global::System.Data.DataColumn columnorigenproductoid;
+            
+            private global::System.Data.DataColumn columnorigenid;
+            
+            private global::System.Data.DataColumn columnimpuesto_arancelario;
+            
+            public origenesproductoDataTable() {
+                this.TableName = "origenesproducto";
+                this.BeginInit();
+                this.InitClass();
+                this.EndInit();
+            }
+            
+            public global::System.Data.DataColumn origenproductoidColumn {
+                get {
+                    return this.columnorigenproductoid;
+                }
+            }
+            
+            public global::System.Data.DataColumn origenidColumn {
+                get {
+                    return this.columnorigenid;
+                }
+            }
+            
+            public global::System.Data.DataColumn impuesto_arancelarioColumn {
+                get {
+                    return this.columnimpuesto_arancelario;
+                }
+            }
+            
+            public override global::System.Data.DataTable Clone() {
+                origenesproductoDataTable cln = ((origenesproductoDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+            
+            protected override global::System.Data.DataTable CreateInstance() {
+                return new origenesproductoDataTable();
+            }
+            
+            internal void InitVars() {
+                this.columnorigenproductoid = base.Columns["origenproductoid"];
+                this.columnorigenid = base.Columns["origenid"];
+                this.columnimpuesto_arancelario = base.Columns["impuesto_arancelario"];
+            }
+            
+            private void InitClass() {
+                this.columnorigenproductoid = new global::System.Data.DataColumn("origenproductoid", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnorigenproductoid);
+                this.columnorigenid = new global::System.Data.DataColumn("origenid", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnorigenid);
+                this.columnimpuesto_arancelario = new global::System.Data.DataColumn("impuesto_arancelario", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnimpuesto_arancelario);
+            }
+        }
+    }
+}

@@ -1,0 +1,768 @@
+// Typed DataSet dsProveedores (designer class missing from src): supplier lookups (cities, classifications, contact types), the supplier's CAI numbers and its contacts (frmMantenimientoProveedor).
+namespace Galnelin.Bodega.DataSets {
+    
+    
+    public partial class dsProveedores : global::System.Data.DataSet {
+        
+        private cai_proveedoresDataTable tablecai_proveedores;
+        
+        private ciudadDataTable tableciudad;
+        
+        private clasificacionDataTable tableclasificacion;
+        
+        private contactos_proveedoresDataTable tablecontactos_proveedores;
+        
+        private dtCargosDataTable tabledtCargos;
+        
+        private dtCiudadesDataTable tabledtCiudades;
+        
+        public dsProveedores() {
+            this.BeginInit();
+            this.InitClass();
+            this.EndInit();
+        }
+        
+        public cai_proveedoresDataTable cai_proveedores {
+            get {
+                return this.tablecai_proveedores;
+            }
+        }
+        
+        public ciudadDataTable ciudad {
+            get {
+                return this.tableciudad;
+            }
+        }
+        
+        public clasificacionDataTable clasificacion {
+            get {
+                return this.tableclasificacion;
+            }
+        }
+        
+        public contactos_proveedoresDataTable contactos_proveedores {
+            get {
+                return this.tablecontactos_proveedores;
+            }
+        }
+        
+        public dtCargosDataTable dtCargos {
+            get {
+                return this.tabledtCargos;
+            }
+        }
+        
+        public dtCiudadesDataTable dtCiudades {
+            get {
+                return this.tabledtCiudades;
+            }
+        }
+        
+        public override global::System.Data.DataSet Clone() {
+            dsProveedores cln = ((dsProveedores)(base.Clone()));
+            cln.InitVars();
+            cln.SchemaSerializationMode = this.SchemaSerializationMode;
+            return cln;
+        }
+        
+        internal void InitVars() {
+            this.tablecai_proveedores = ((cai_proveedoresDataTable)(base.Tables["cai_proveedores"]));
+            if ((this.tablecai_proveedores != null)) {
+                this.tablecai_proveedores.InitVars();
+            }
+            this.tableciudad = ((ciudadDataTable)(base.Tables["ciudad"]));
+            if ((this.tableciudad != null)) {
+                this.tableciudad.InitVars();
+            }
+            this.tableclasificacion = ((clasificacionDataTable)(base.Tables["clasificacion"]));
+            if ((this.tableclasificacion != null)) {
+                this.tableclasificacion.InitVars();
+            }
+            this.tablecontactos_proveedores = ((contactos_proveedoresDataTable)(base.Tables["contactos_proveedores"]));
+            if ((this.tablecontactos_proveedores != null)) {
+                this.tablecontactos_proveedores.InitVars();
+            }
+            this.tabledtCargos = ((dtCargosDataTable)(base.Tables["dtCargos"]));
+            if ((this.tabledtCargos != null)) {
+                this.tabledtCargos.InitVars();
+            }
+            this.tabledtCiudades = ((dtCiudadesDataTable)(base.Tables["dtCiudades"]));
+            if ((this.tabledtCiudades != null)) {
+                this.tabledtCiudades.InitVars();
+            }
+        }
+        
+        private void InitClass() {
+            this.DataSetName = "dsProveedores";
+            this.Prefix = "";
+            this.EnforceConstraints = true;
+            this.SchemaSerializationMode = global::System.Data.SchemaSerializationMode.IncludeSchema;
+            this.tablecai_proveedores = new cai_proveedoresDataTable();
+            base.Tables.Add(this.tablecai_proveedores);
+            this.tableciudad = new ciudadDataTable();
+            base.Tables.Add(this.tableciudad);
+            this.tableclasificacion = new clasificacionDataTable();
+            base.Tables.Add(this.tableclasificacion);
+            this.tablecontactos_proveedores = new contactos_proveedoresDataTable();
+            base.Tables.Add(this.tablecontactos_proveedores);
+            this.tabledtCargos = new dtCargosDataTable();
+            base.Tables.Add(this.tabledtCargos);
+            this.tabledtCiudades = new dtCiudadesDataTable();
+            base.Tables.Add(this.tabledtCiudades);
+        }
+        
+        public partial class cai_proveedoresDataTable : global::System.Data.DataTable {
+            
+            private global::System.Data.DataColumn columncodigoproveedor;
+            
+            private global::System.Data.DataColumn columncai;
+            
+            private global::System.Data.DataColumn columnfechainicio;
+            
+            private global::System.Data.DataColumn columnfechafin;
+            
+            public cai_proveedoresDataTable() {
+                this.TableName = "cai_proveedores";
+                this.BeginInit();
+                this.InitClass();
+                this.EndInit();
+            }
+            
+            public global::System.Data.DataColumn codigoproveedorColumn {
+                get {
+                    return this.columncodigoproveedor;
+                }
+            }
+            
+            public global::System.Data.DataColumn caiColumn {
+                get {
+                    return this.columncai;
+                }
+            }
+            
+            public global::System.Data.DataColumn fechainicioColumn {
+                get {
+                    return this.columnfechainicio;
+                }
+            }
+            
+            public global::System.Data.DataColumn fechafinColumn {
+                get {
+                    return this.columnfechafin;
+                }
+            }
+            
+            public override global::System.Data.DataTable Clone() {
+                cai_proveedoresDataTable cln = ((cai_proveedoresDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+            
+            protected override global::System.Data.DataTable CreateInstance() {
+                return new cai_proveedoresDataTable();
+            }
+            
+            internal void InitVars() {
+                this.columncodigoproveedor = base.Columns["codigoproveedor"];
+                this.columncai = base.Columns["cai"];
+                this.columnfechainicio = base.Columns["fechainicio"];
+                this.columnfechafin = base.Columns["fechafin"];
+            }
+            
+            private void InitClass() {
+                this.columncodigoproveedor = new global::System.Data.DataColumn("codigoproveedor", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncodigoproveedor);
+                this.columncai = new global::System.Data.DataColumn("cai", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncai);
+                this.columnfechainicio = new global::System.Data.DataColumn("fechainicio", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnfechainicio);
+                this.columnfechafin = new global::System.Data.DataColumn("fechafin", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnfechafin);
+            }
+        }
+        
+        public partial class ciudadDataTable : global::System.Data.DataTable {
+            
+            private global::System.Data.DataColumn columnidciudad;
+            
+            private global::System.Data.DataColumn columnnombre;
+            
+            public ciudadDataTable() {
+                this.TableName = "ciudad";
+                this.BeginInit();
+                this.InitClass();
+                this.EndInit();
+            }
+            
+            public global::System.Data.DataColumn idciudadColumn {
+                get {
+                    return this.columnidciudad;
+                }
+            }
+            
+            public global::System.Data.DataColumn nombreColumn {
+                get {
+                    return this.columnnombre;
+                }
+            }
+            
+            public override global::System.Data.DataTable Clone() {
+                ciudadDataTable cln = ((ciudadDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+            
+            protected override global::System.Data.DataTable CreateInstance() {
+                return new ciudadDataTable();
+            }
+            
+            internal void InitVars() {
+                this.columnidciudad = base.Columns["idciudad"];
+                this.columnnombre = base.Columns["nombre"];
+            }
+            
+            private void InitClass() {
+                this.columnidciudad = new global::System.Data.DataColumn("idciudad", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnidciudad);
+                this.columnnombre = new global::System.Data.DataColumn("nombre", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnnombre);
+            }
+        }
+        
+        public partial class clasificacionDataTable : global::System.Data.DataTable {
+            
+            private global::System.Data.DataColumn columnclasificacion_proveedor;
+            
+            private global::System.Data.DataColumn columndescripcion;
+            
+            public clasificacionDataTable() {
+                this.TableName = "clasificacion";
+                this.BeginInit();
+                this.InitClass();
+                this.EndInit();
+            }
+            
+            public global::System.Data.DataColumn clasificacion_proveedorColumn {
+                get {
+                    return this.columnclasificacion_proveedor;
+                }
+            }
+            
+            public global::System.Data.DataColumn descripcionColumn {
+                get {
+                    return this.columndescripcion;
+                }
+            }
+            
+            public override global::System.Data.DataTable Clone() {
+                clasificacionDataTable cln = ((clasificacionDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+            
+            protected override global::System.Data.DataTable CreateInstance() {
+                return new clasificacionDataTable();
+            }
+            
+            internal void InitVars() {
+                this.columnclasificacion_proveedor = base.Columns["clasificacion_proveedor"];
+                this.columndescripcion = base.Columns["descripcion"];
+            }
+            
+            private void InitClass() {
+                this.columnclasificacion_proveedor = new global::System.Data.DataColumn("clasificacion_proveedor", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnclasificacion_proveedor);
+                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndescripcion);
+            }
+        }
+        
+        public partial class contactos_proveedoresDataTable : global::System.Data.DataTable, global::System.Collections.Generic.IEnumerable<contactos_proveedoresRow> {
+            
+            private global::System.Data.DataColumn columncontacto_id;
+            
+            private global::System.Data.DataColumn columnnombrecontacto;
+            
+            private global::System.Data.DataColumn columnapellidocontacto;
+            
+            private global::System.Data.DataColumn columntelefono;
+            
+            private global::System.Data.DataColumn columnextension;
+            
+            private global::System.Data.DataColumn columncelular;
+            
+            private global::System.Data.DataColumn columnemail;
+            
+            private global::System.Data.DataColumn columntipocontacto;
+            
+            private global::System.Data.DataColumn columncargo;
+            
+            private global::System.Data.DataColumn columntiene_email;
+            
+            private global::System.Data.DataColumn columncodigo_ciudad;
+            
+            public contactos_proveedoresDataTable() {
+                this.TableName = "contactos_proveedores";
+                this.BeginInit();
+                this.InitClass();
+                this.EndInit();
+            }
+            
+            public global::System.Data.DataColumn contacto_idColumn {
+                get {
+                    return this.columncontacto_id;
+                }
+            }
+            
+            public global::System.Data.DataColumn nombrecontactoColumn {
+                get {
+                    return this.columnnombrecontacto;
+                }
+            }
+            
+            public global::System.Data.DataColumn apellidocontactoColumn {
+                get {
+                    return this.columnapellidocontacto;
+                }
+            }
+            
+            public global::System.Data.DataColumn telefonoColumn {
+                get {
+                    return this.columntelefono;
+                }
+            }
+            
+            public global::System.Data.DataColumn extensionColumn {
+                get {
+                    return this.columnextension;
+                }
+            }
+            
+            public global::System.Data.DataColumn celularColumn {
+                get {
+                    return this.columncelular;
+                }
+            }
+            
+            public global::System.Data.DataColumn emailColumn {
+                get {
+                    return this.columnemail;
+                }
+            }
+            
+            public global::System.Data.DataColumn tipocontactoColumn {
+                get {
+                    return this.columntipocontacto;
+                }
+            }
+            
+            public global::System.Data.DataColumn cargoColumn {
+                get {
+                    return this.columncargo;
+                }
+            }
+            
+            public global::System.Data.DataColumn tiene_emailColumn {
+                get {
+                    return this.columntiene_email;
+                }
+            }
+            
+            public global::System.Data.DataColumn codigo_ciudadColumn {
+                get {
+                    return this.columncodigo_ciudad;
+                }
+            }
+            
+            public int Count {
+                get {
+                    return this.Rows.Count;
+                }
+            }
+            
+            public contactos_proveedoresRow this[int index] {
+                get {
+                    return ((contactos_proveedoresRow)(this.Rows[index]));
+                }
+            }
+            
+            public void Addcontactos_proveedoresRow(contactos_proveedoresRow row) {
+                this.Rows.Add(row);
+            }
+            
+            public global::System.Collections.Generic.IEnumerator<contactos_proveedoresRow> GetEnumerator() {
+                foreach (global::System.Data.DataRow row in this.Rows) {
+                    yield return ((contactos_proveedoresRow)(row));
+                }
+            }
+            
+            global::System.Collections.IEnumerator global::System.Collections.IEnumerable.GetEnumerator() {
+                return this.GetEnumerator();
+            }
+            
+            public override global::System.Data.DataTable Clone() {
+                contactos_proveedoresDataTable cln = ((contactos_proveedoresDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+            
+            protected override global::System.Data.DataTable CreateInstance() {
+                return new contactos_proveedoresDataTable();
+            }
+            
+            internal void InitVars() {
+                this.columncontacto_id = base.Columns["contacto_id"];
+                this.columnnombrecontacto = base.Columns["nombrecontacto"];
+                this.columnapellidocontacto = base.Columns["apellidocontacto"];
+                this.columntelefono = base.Columns["telefono"];
+                this.columnextension = base.Columns["extension"];
+                this.columncelular = base.Columns["celular"];
+                this.columnemail = base.Columns["email"];
+                this.columntipocontacto = base.Columns["tipocontacto"];
+                this.columncargo = base.Columns["cargo"];
+                this.columntiene_email = base.Columns["tiene_email"];
+                this.columncodigo_ciudad = base.Columns["codigo_ciudad"];
+            }
+            
+            private void InitClass() {
+                this.columncontacto_id = new global::System.Data.DataColumn("contacto_id", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncontacto_id);
+                this.columnnombrecontacto = new global::System.Data.DataColumn("nombrecontacto", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnnombrecontacto);
+                this.columnapellidocontacto = new global::System.Data.DataColumn("apellidocontacto", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnapellidocontacto);
+                this.columntelefono = new global::System.Data.DataColumn("telefono", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columntelefono);
+                this.columnextension = new global::System.Data.DataColumn("extension", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnextension);
+                this.columncelular = new global::System.Data.DataColumn("celular", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncelular);
+                this.columnemail = new global::System.Data.DataColumn("email", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnemail);
+                this.columntipocontacto = new global::System.Data.DataColumn("tipocontacto", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columntipocontacto);
+                this.columncargo = new global::System.Data.DataColumn("cargo", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncargo);
+                this.columntiene_email = new global::System.Data.DataColumn("tiene_email", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columntiene_email);
+                this.columncodigo_ciudad = new global::System.Data.DataColumn("codigo_ciudad", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncodigo_ciudad);
+            }
+            
+            public contactos_proveedoresRow Newcontactos_proveedoresRow() {
+                return ((contactos_proveedoresRow)(this.NewRow()));
+            }
+            
+            protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
+                return new contactos_proveedoresRow(builder);
+            }
+            
+            protected override global::System.Type GetRowType() {
+                return typeof(contactos_proveedoresRow);
+            }
+        }
+        
+        public partial class dtCargosDataTable : global::System.Data.DataTable {
+            
+            private global::System.Data.DataColumn columntipocontacto;
+            
+            private global::System.Data.DataColumn columndescripcion;
+            
+            public dtCargosDataTable() {
+                this.TableName = "dtCargos";
+                this.BeginInit();
+                this.InitClass();
+                this.EndInit();
+            }
+            
+            public global::System.Data.DataColumn tipocontactoColumn {
+                get {
+                    return this.columntipocontacto;
+                }
+            }
+            
+            public global::System.Data.DataColumn descripcionColumn {
+                get {
+                    return this.columndescripcion;
+                }
+            }
+            
+            public override global::System.Data.DataTable Clone() {
+                dtCargosDataTable cln = ((dtCargosDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+            
+            protected override global::System.Data.DataTable CreateInstance() {
+                return new dtCargosDataTable();
+            }
+            
+            internal void InitVars() {
+                this.columntipocontacto = base.Columns["tipocontacto"];
+                this.columndescripcion = base.Columns["descripcion"];
+            }
+            
+            private void InitClass() {
+                this.columntipocontacto = new global::System.Data.DataColumn("tipocontacto", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columntipocontacto);
+                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndescripcion);
+            }
+        }
+        
+        public partial class dtCiudadesDataTable : global::System.Data.DataTable {
+            
+            private global::System.Data.DataColumn columncodigo_ciudad;
+            
+            private global::System.Data.DataColumn columndescripcion;
+            
+            public dtCiudadesDataTable() {
+                this.TableName = "dtCiudades";
+                this.BeginInit();
+                this.InitClass();
+                this.EndInit();
+            }
+            
+            public global::System.Data.DataColumn codigo_ciudadColumn {
+                get {
+                    return this.columncodigo_ciudad;
+                }
+            }
+            
+            public global::System.Data.DataColumn descripcionColumn {
+                get {
+                    return this.columndescripcion;
+                }
+            }
+            
+            public override global::System.Data.DataTable Clone() {
+                dtCiudadesDataTable cln = ((dtCiudadesDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+            
+            protected override global::System.Data.DataTable CreateInstance() {
+                return new dtCiudadesDataTable();
+            }
+            
+            internal void InitVars() {
+                this.columncodigo_ciudad = base.Columns["codigo_ciudad"];
+                this.columndescripcion = base.Columns["descripcion"];
+            }
+            
+            private void InitClass() {
+                this.columncodigo_ciudad = new global::System.Data.DataColumn("codigo_ciudad", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columncodigo_ciudad);
+                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columndescripcion);
+            }
+        }
+        
+        public class contactos_proveedoresRow : global::System.Data.DataRow {
+            
+            private contactos_proveedoresDataTable tablecontactos_proveedores;
+            
+            internal contactos_proveedoresRow(global::System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tablecontactos_proveedores = ((contactos_proveedoresDataTable)(this.Table));
+            }
+            
+            public string apellidocontacto {
+                get {
+                    try {
+                        return ((string)(this[this.tablecontactos_proveedores.apellidocontactoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("El valor de la columna \'apellidocontacto\' de la tabla \'contactos_proveedores\' es DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tablecontactos_proveedores.apellidocontactoColumn] = value;
+                }
+            }
+            
+            public string cargo {
+                get {
+                    try {
+                        return ((string)(this[this.tablecontactos_proveedores.cargoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("El valor de la columna \'cargo\' de la tabla \'contactos_proveedores\' es DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tablecontactos_proveedores.cargoColumn] = value;
+                }
+            }
+            
+            public string celular {
+                get {
+                    try {
+                        return ((string)(this[this.tablecontactos_proveedores.celularColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("El valor de la columna \'celular\' de la tabla \'contactos_proveedores\' es DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tablecontactos_proveedores.celularColumn] = value;
+                }
+            }
+            
+            public int codigo_ciudad {
+                get {
+                    try {
+                        return ((int)(this[this.tablecontactos_proveedores.codigo_ciudadColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("El valor de la columna \'codigo_ciudad\' de la tabla \'contactos_proveedores\' es DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tablecontactos_proveedores.codigo_ciudadColumn] = value;
+                }
+            }
+            
+            public int contacto_id {
+                get {
+                    try {
+                        return ((int)(this[this.tablecontactos_proveedores.contacto_idColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("El valor de la columna \'contacto_id\' de la tabla \'contactos_proveedores\' es DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tablecontactos_proveedores.contacto_idColumn] = value;
+                }
+            }
+            
+            public string email {
+                get {
+                    try {
+                        return ((string)(this[this.tablecontactos_proveedores.emailColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("El valor de la columna \'email\' de la tabla \'contactos_proveedores\' es DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tablecontactos_proveedores.emailColumn] = value;
+                }
+            }
+            
+            public string extension {
+                get {
+                    try {
+                        return ((string)(this[this.tablecontactos_proveedores.extensionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("El valor de la columna \'extension\' de la tabla \'contactos_proveedores\' es DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tablecontactos_proveedores.extensionColumn] = value;
+                }
+            }
+            
+            public string nombrecontacto {
+                get {
+                    try {
+                        return ((string)(this[this.tablecontactos_proveedores.nombrecontactoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("El valor de la columna \'nombrecontacto\' de la tabla \'contactos_proveedores\' es DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tablecontactos_proveedores.nombrecontactoColumn] = value;
+                }
+            }
+            
+            public string telefono {
+                get {
+                    try {
+                        return ((string)(this[this.tablecontactos_proveedores.telefonoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("El valor de la columna \'telefono\' de la tabla \'contactos_proveedores\' es DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tablecontactos_proveedores.telefonoColumn] = value;
+                }
+            }
+            
+            public bool tiene_email {
+                get {
+                    try {
+                        return ((bool)(this[this.tablecontactos_proveedores.tiene_emailColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("El valor de la columna \'tiene_email\' de la tabla \'contactos_proveedores\' es DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tablecontactos_proveedores.tiene_emailColumn] = value;
+                }
+            }
+            
+            public int tipocontacto {
+                get {
+                    try {
+                        return ((int)(this[this.tablecontactos_proveedores.tipocontactoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("El valor de la columna \'tipocontacto\' de la tabla \'contactos_proveedores\' es DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tablecontactos_proveedores.tipocontactoColumn] = value;
+                }
+            }
+            
+            public bool IsapellidocontactoNull() {
+                return this.IsNull(this.tablecontactos_proveedores.apellidocontactoColumn);
+            }
+            
+            public void SetapellidocontactoNull() {
+                this[this.tablecontactos_proveedores.apellidocontactoColumn] = global::System.Convert.DBNull;
+            }
+            
+            public bool IscargoNull() {
+                return this.IsNull(this.tablecontactos_proveedores.cargoColumn);
+            }
+            
+            public void SetcargoNull() {
+                this[this.tablecontactos_proveedores.cargoColumn] = global::System.Convert.DBNull;
+            }
+            
+            public bool Iscodigo_ciudadNull() {
+                return this.IsNull(this.tablecontactos_proveedores.codigo_ciudadColumn);
+            }
+            
+            public void Setcodigo_ciudadNull() {
+                this[this.tablecontactos_proveedores.codigo_ciudadColumn] = global::System.Convert.DBNull;
+            }
+            
+            public bool Iscontacto_idNull() {
+                return this.IsNull(this.tablecontactos_proveedores.contacto_idColumn);
+            }
+            
+            public void Setcontacto_idNull() {
+                this[this.tablecontactos_proveedores.contacto_idColumn] = global::System.Convert.DBNull;
+            }
+            
+            public bool IsnombrecontactoNull() {
+                return this.IsNull(this.tablecontactos_proveedores.nombrecontactoColumn);
+            }
+            
+            public void SetnombrecontactoNull() {
+                this[this.tablecontactos_proveedores.nombrecontactoColumn] = global::System.Convert.DBNull;
+            }
+        }
+    }
+}
+
+namespace Galnelin.Bodega.DataSets.dsProveedoresTableAdapters {
+}

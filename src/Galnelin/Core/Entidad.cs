@@ -1,0 +1,106 @@
+// Galnelin.Core.Entidad: base of the business objects saved inside a caller's transaction (Message, Commit, Rollback).
+using System;
+using Devart.Data.PostgreSql;
+
+namespace Galnelin.Core
+{
+    public abstract class Entidad : Base
+    {
+        protected string sMessage = "";
+        private EstadoRegistro estadoAntesDeSalvar;
+        private bool salvadoSinConfirmar;
+
+        protected Entidad()
+        {
+        }
+
+        protected Entidad(PgSqlConnection pConnection)
+            : base(pConnection)
+        {
+        }
+
+        public string Message
+        {
+            get { return sMessage; }
+        }
+
+        // Runs the writes; on success the record counts as stored until Rollback undoes that (the caller's transaction
+        // was rolled back). On a database or business error the message is kept and false is returned.
+        protected bool Salvar(Action escribir)
+        {
+            EstadoRegistro antes = estado;
+            try
+            {
+                escribir();
+            }
+            catch (PgSqlException e)
+            {
+                sMessage = e.Message;
+                return false;
+            }
+            catch (GalnelinException e)
+            {
+                sMessage = e.Message;
+                return false;
+            }
+            if (!salvadoSinConfirmar)
+            {
+                estadoAntesDeSalvar = antes;
+                salvadoSinConfirmar = true;
+            }
+            if (estado == EstadoRegistro.Borrado)
+                estado = EstadoRegistro.Ninguno;
+            else if (estado != EstadoRegistro.Ninguno)
+                estado = EstadoRegistro.Recuperado;
+            sMessage = "";
+            return true;
+        }
+
+        // Stages the write the next SalvarBaseDatos does (Insert, Update or Delete; Ninguna writes nothing).
+        public Tools.OperacionSql OperacionSql
+        {
+            get
+            {
+                switch (estado)
+                {
+                    case EstadoRegistro.Nuevo: return Tools.OperacionSql.Insert;
+                    case EstadoRegistro.Modificado: return Tools.OperacionSql.Update;
+                    case EstadoRegistro.Borrado: return Tools.OperacionSql.Delete;
+                    default: return Tools.OperacionSql.Ninguna;
+                }
+            }
+            set
+            {
+                switch (value)
+                {
+                    case Tools.OperacionSql.Insert: estado = EstadoRegistro.Nuevo; break;
+                    case Tools.OperacionSql.Update: estado = EstadoRegistro.Modificado; break;
+                    case Tools.OperacionSql.Delete: estado = EstadoRegistro.Borrado; break;
+                    default: estado = EstadoRegistro.Ninguno; break;
+                }
+            }
+        }
+
+        internal bool Pendiente
+        {
+            get { return estado == EstadoRegistro.Nuevo || estado == EstadoRegistro.Modificado || estado == EstadoRegistro.Borrado; }
+        }
+
+        internal EstadoRegistro Estado
+        {
+            get { return estado; }
+        }
+
+        public virtual void Commit()
+        {
+            salvadoSinConfirmar = false;
+        }
+
+        public virtual void Rollback()
+        {
+            if (salvadoSinConfirmar)
+                estado = estadoAntesDeSalvar;
+            salvadoSinConfirmar = false;
+        }
+    }
+}

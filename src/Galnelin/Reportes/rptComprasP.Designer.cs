@@ -1,0 +1,624 @@
+namespace Galnelin.Reportes
+{
+    partial class rptComprasP
+    {
+        protected override void Dispose(bool disposing)
+        {
+            base.Dispose(disposing);
+        }
+
+        #region ActiveReport Designer generated code
+        private void InitializeComponent()
+        {
+            this.pageHeader = new GrapeCity.ActiveReports.SectionReportModel.PageHeader();
+            this.detail = new GrapeCity.ActiveReports.SectionReportModel.Detail();
+            this.reportFooter = new GrapeCity.ActiveReports.SectionReportModel.ReportFooter();
+            this.lblEmpresa = new GrapeCity.ActiveReports.SectionReportModel.Label();
+            this.txtFechaImpresion = new GrapeCity.ActiveReports.SectionReportModel.TextBox();
+            this.lblTitulo = new GrapeCity.ActiveReports.SectionReportModel.Label();
+            this.lblInfo1 = new GrapeCity.ActiveReports.SectionReportModel.Label();
+            this.txtInfo1 = new GrapeCity.ActiveReports.SectionReportModel.TextBox();
+            this.lblInfo2 = new GrapeCity.ActiveReports.SectionReportModel.Label();
+            this.txtInfo2 = new GrapeCity.ActiveReports.SectionReportModel.TextBox();
+            this.lblInfo3 = new GrapeCity.ActiveReports.SectionReportModel.Label();
+            this.txtInfo3 = new GrapeCity.ActiveReports.SectionReportModel.TextBox();
+            this.lblInfo4 = new GrapeCity.ActiveReports.SectionReportModel.Label();
+            this.txtInfo4 = new GrapeCity.ActiveReports.SectionReportModel.TextBox();
+            this.lblInfo5 = new GrapeCity.ActiveReports.SectionReportModel.Label();
+            this.txtInfo5 = new GrapeCity.ActiveReports.SectionReportModel.TextBox();
+            this.lineEncabezado1 = new GrapeCity.ActiveReports.SectionReportModel.Line();
+            this.lbl_codigoproducto = new GrapeCity.ActiveReports.SectionReportModel.Label();
+            this.lbl_oem = new GrapeCity.ActiveReports.SectionReportModel.Label();
+            this.lbl_descripcion = new GrapeCity.ActiveReports.SectionReportModel.Label();
+            this.lbl_marca = new GrapeCity.ActiveReports.SectionReportModel.Label();
+            this.lbl_cantidadpedido = new GrapeCity.ActiveReports.SectionReportModel.Label();
+            this.lbl_cantidad = new GrapeCity.ActiveReports.SectionReportModel.Label();
+            this.lbl_costopedido = new GrapeCity.ActiveReports.SectionReportModel.Label();
+            this.lbl_costo = new GrapeCity.ActiveReports.SectionReportModel.Label();
+            this.lbl_preciocosto = new GrapeCity.ActiveReports.SectionReportModel.Label();
+            this.lbl_total = new GrapeCity.ActiveReports.SectionReportModel.Label();
+            this.lineEncabezado2 = new GrapeCity.ActiveReports.SectionReportModel.Line();
+            this.txt_codigoproducto = new GrapeCity.ActiveReports.SectionReportModel.TextBox();
+            this.txt_oem = new GrapeCity.ActiveReports.SectionReportModel.TextBox();
+            this.txt_descripcion = new GrapeCity.ActiveReports.SectionReportModel.TextBox();
+            this.txt_marca = new GrapeCity.ActiveReports.SectionReportModel.TextBox();
+            this.txt_cantidadpedido = new GrapeCity.ActiveReports.SectionReportModel.TextBox();
+            this.txt_cantidad = new GrapeCity.ActiveReports.SectionReportModel.TextBox();
+            this.txt_costopedido = new GrapeCity.ActiveReports.SectionReportModel.TextBox();
+            this.txt_costo = new GrapeCity.ActiveReports.SectionReportModel.TextBox();
+            this.txt_preciocosto = new GrapeCity.ActiveReports.SectionReportModel.TextBox();
+            this.txt_total = new GrapeCity.ActiveReports.SectionReportModel.TextBox();
+            this.lineTotales = new GrapeCity.ActiveReports.SectionReportModel.Line();
+            this.lblRegistros = new GrapeCity.ActiveReports.SectionReportModel.Label();
+            this.txtRegistros = new GrapeCity.ActiveReports.SectionReportModel.TextBox();
+            this.txtTotal_cantidadpedido = new GrapeCity.ActiveReports.SectionReportModel.TextBox();
+            this.txtTotal_cantidad = new GrapeCity.ActiveReports.SectionReportModel.TextBox();
+            this.txtTotal_total = new GrapeCity.ActiveReports.SectionReportModel.TextBox();
+            // 
+            // pageHeader
+            // 
+            this.pageHeader.Controls.AddRange(new GrapeCity.ActiveReports.SectionReportModel.ARControl[] {
+            this.lblEmpresa,
+            this.txtFechaImpresion,
+            this.lblTitulo,
+            this.lblInfo1,
+            this.txtInfo1,
+            this.lblInfo2,
+            this.txtInfo2,
+            this.lblInfo3,
+            this.txtInfo3,
+            this.lblInfo4,
+            this.txtInfo4,
+            this.lblInfo5,
+            this.txtInfo5,
+            this.lineEncabezado1,
+            this.lbl_codigoproducto,
+            this.lbl_oem,
+            this.lbl_descripcion,
+            this.lbl_marca,
+            this.lbl_cantidadpedido,
+            this.lbl_cantidad,
+            this.lbl_costopedido,
+            this.lbl_costo,
+            this.lbl_preciocosto,
+            this.lbl_total,
+            this.lineEncabezado2});
+            this.pageHeader.Height = 1.38F;
+            this.pageHeader.Name = "pageHeader";
+            // 
+            // detail
+            // 
+            this.detail.Controls.AddRange(new GrapeCity.ActiveReports.SectionReportModel.ARControl[] {
+            this.txt_codigoproducto,
+            this.txt_oem,
+            this.txt_descripcion,
+            this.txt_marca,
+            this.txt_cantidadpedido,
+            this.txt_cantidad,
+            this.txt_costopedido,
+            this.txt_costo,
+            this.txt_preciocosto,
+            this.txt_total});
+            this.detail.Height = 0.18F;
+            this.detail.Name = "detail";
+            // 
+            // reportFooter
+            // 
+            this.reportFooter.Controls.AddRange(new GrapeCity.ActiveReports.SectionReportModel.ARControl[] {
+            this.lineTotales,
+            this.lblRegistros,
+            this.txtRegistros,
+            this.txtTotal_cantidadpedido,
+            this.txtTotal_cantidad,
+            this.txtTotal_total});
+            this.reportFooter.Height = 0.3F;
+            this.reportFooter.Name = "reportFooter";
+            // 
+            // lblEmpresa
+            // 
+            this.lblEmpresa.Height = 0.2F;
+            this.lblEmpresa.Left = 0F;
+            this.lblEmpresa.Name = "lblEmpresa";
+            this.lblEmpresa.Style = "font-family: Arial; font-size: 10pt; font-weight: bold; text-align: left";
+            this.lblEmpresa.Text = "GALNELIN";
+            this.lblEmpresa.Top = 0F;
+            this.lblEmpresa.Width = 5F;
+            // 
+            // txtFechaImpresion
+            // 
+            this.txtFechaImpresion.Height = 0.2F;
+            this.txtFechaImpresion.Left = 5F;
+            this.txtFechaImpresion.Name = "txtFechaImpresion";
+            this.txtFechaImpresion.Style = "font-family: Arial; font-size: 8pt; text-align: right";
+            this.txtFechaImpresion.Text = "";
+            this.txtFechaImpresion.Top = 0F;
+            this.txtFechaImpresion.Width = 5F;
+            // 
+            // lblTitulo
+            // 
+            this.lblTitulo.Height = 0.3F;
+            this.lblTitulo.Left = 0F;
+            this.lblTitulo.Name = "lblTitulo";
+            this.lblTitulo.Style = "font-family: Arial; font-size: 14pt; font-weight: bold; text-align: center";
+            this.lblTitulo.Text = "COMPRA PRO FORMA";
+            this.lblTitulo.Top = 0.22F;
+            this.lblTitulo.Width = 10F;
+            // 
+            // lblInfo1
+            // 
+            this.lblInfo1.Height = 0.18F;
+            this.lblInfo1.Left = 0F;
+            this.lblInfo1.Name = "lblInfo1";
+            this.lblInfo1.Style = "font-family: Arial; font-size: 8pt; font-weight: bold; text-align: left";
+            this.lblInfo1.Text = "Proveedor:";
+            this.lblInfo1.Top = 0.52F;
+            this.lblInfo1.Width = 1.1F;
+            // 
+            // txtInfo1
+            // 
+            this.txtInfo1.Height = 0.18F;
+            this.txtInfo1.Left = 1.1F;
+            this.txtInfo1.Name = "txtInfo1";
+            this.txtInfo1.Style = "font-family: Arial; font-size: 8pt; text-align: left";
+            this.txtInfo1.Text = "";
+            this.txtInfo1.Top = 0.52F;
+            this.txtInfo1.Width = 3.85F;
+            // 
+            // lblInfo2
+            // 
+            this.lblInfo2.Height = 0.18F;
+            this.lblInfo2.Left = 5F;
+            this.lblInfo2.Name = "lblInfo2";
+            this.lblInfo2.Style = "font-family: Arial; font-size: 8pt; font-weight: bold; text-align: left";
+            this.lblInfo2.Text = "Documento:";
+            this.lblInfo2.Top = 0.52F;
+            this.lblInfo2.Width = 1.1F;
+            // 
+            // txtInfo2
+            // 
+            this.txtInfo2.Height = 0.18F;
+            this.txtInfo2.Left = 6.1F;
+            this.txtInfo2.Name = "txtInfo2";
+            this.txtInfo2.Style = "font-family: Arial; font-size: 8pt; text-align: left";
+            this.txtInfo2.Text = "";
+            this.txtInfo2.Top = 0.52F;
+            this.txtInfo2.Width = 3.85F;
+            // 
+            // lblInfo3
+            // 
+            this.lblInfo3.Height = 0.18F;
+            this.lblInfo3.Left = 0F;
+            this.lblInfo3.Name = "lblInfo3";
+            this.lblInfo3.Style = "font-family: Arial; font-size: 8pt; font-weight: bold; text-align: left";
+            this.lblInfo3.Text = "Fecha:";
+            this.lblInfo3.Top = 0.7F;
+            this.lblInfo3.Width = 1.1F;
+            // 
+            // txtInfo3
+            // 
+            this.txtInfo3.Height = 0.18F;
+            this.txtInfo3.Left = 1.1F;
+            this.txtInfo3.Name = "txtInfo3";
+            this.txtInfo3.Style = "font-family: Arial; font-size: 8pt; text-align: left";
+            this.txtInfo3.Text = "";
+            this.txtInfo3.Top = 0.7F;
+            this.txtInfo3.Width = 3.85F;
+            // 
+            // lblInfo4
+            // 
+            this.lblInfo4.Height = 0.18F;
+            this.lblInfo4.Left = 5F;
+            this.lblInfo4.Name = "lblInfo4";
+            this.lblInfo4.Style = "font-family: Arial; font-size: 8pt; font-weight: bold; text-align: left";
+            this.lblInfo4.Text = "Pedido:";
+            this.lblInfo4.Top = 0.7F;
+            this.lblInfo4.Width = 1.1F;
+            // 
+            // txtInfo4
+            // 
+            this.txtInfo4.Height = 0.18F;
+            this.txtInfo4.Left = 6.1F;
+            this.txtInfo4.Name = "txtInfo4";
+            this.txtInfo4.Style = "font-family: Arial; font-size: 8pt; text-align: left";
+            this.txtInfo4.Text = "";
+            this.txtInfo4.Top = 0.7F;
+            this.txtInfo4.Width = 3.85F;
+            // 
+            // lblInfo5
+            // 
+            this.lblInfo5.Height = 0.18F;
+            this.lblInfo5.Left = 0F;
+            this.lblInfo5.Name = "lblInfo5";
+            this.lblInfo5.Style = "font-family: Arial; font-size: 8pt; font-weight: bold; text-align: left";
+            this.lblInfo5.Text = "Sucursal:";
+            this.lblInfo5.Top = 0.88F;
+            this.lblInfo5.Width = 1.1F;
+            // 
+            // txtInfo5
+            // 
+            this.txtInfo5.Height = 0.18F;
+            this.txtInfo5.Left = 1.1F;
+            this.txtInfo5.Name = "txtInfo5";
+            this.txtInfo5.Style = "font-family: Arial; font-size: 8pt; text-align: left";
+            this.txtInfo5.Text = "";
+            this.txtInfo5.Top = 0.88F;
+            this.txtInfo5.Width = 3.85F;
+            // 
+            // lineEncabezado1
+            // 
+            this.lineEncabezado1.Height = 0F;
+            this.lineEncabezado1.Left = 0F;
+            this.lineEncabezado1.LineWeight = 1F;
+            this.lineEncabezado1.Name = "lineEncabezado1";
+            this.lineEncabezado1.Top = 1.1F;
+            this.lineEncabezado1.Width = 10F;
+            this.lineEncabezado1.X1 = 0F;
+            this.lineEncabezado1.X2 = 10F;
+            this.lineEncabezado1.Y1 = 1.1F;
+            this.lineEncabezado1.Y2 = 1.1F;
+            // 
+            // lbl_codigoproducto
+            // 
+            this.lbl_codigoproducto.Height = 0.2F;
+            this.lbl_codigoproducto.Left = 0F;
+            this.lbl_codigoproducto.Name = "lbl_codigoproducto";
+            this.lbl_codigoproducto.Style = "font-family: Arial; font-size: 8pt; font-weight: bold; text-align: left";
+            this.lbl_codigoproducto.Text = "Código";
+            this.lbl_codigoproducto.Top = 1.12F;
+            this.lbl_codigoproducto.Width = 1.0784F;
+            // 
+            // lbl_oem
+            // 
+            this.lbl_oem.Height = 0.2F;
+            this.lbl_oem.Left = 1.0784F;
+            this.lbl_oem.Name = "lbl_oem";
+            this.lbl_oem.Style = "font-family: Arial; font-size: 8pt; font-weight: bold; text-align: left";
+            this.lbl_oem.Text = "OEM";
+            this.lbl_oem.Top = 1.12F;
+            this.lbl_oem.Width = 1.0784F;
+            // 
+            // lbl_descripcion
+            // 
+            this.lbl_descripcion.Height = 0.2F;
+            this.lbl_descripcion.Left = 2.1569F;
+            this.lbl_descripcion.Name = "lbl_descripcion";
+            this.lbl_descripcion.Style = "font-family: Arial; font-size: 8pt; font-weight: bold; text-align: left";
+            this.lbl_descripcion.Text = "Descripción";
+            this.lbl_descripcion.Top = 1.12F;
+            this.lbl_descripcion.Width = 2.549F;
+            // 
+            // lbl_marca
+            // 
+            this.lbl_marca.Height = 0.2F;
+            this.lbl_marca.Left = 4.7059F;
+            this.lbl_marca.Name = "lbl_marca";
+            this.lbl_marca.Style = "font-family: Arial; font-size: 8pt; font-weight: bold; text-align: left";
+            this.lbl_marca.Text = "Marca";
+            this.lbl_marca.Top = 1.12F;
+            this.lbl_marca.Width = 0.7843F;
+            // 
+            // lbl_cantidadpedido
+            // 
+            this.lbl_cantidadpedido.Height = 0.2F;
+            this.lbl_cantidadpedido.Left = 5.4902F;
+            this.lbl_cantidadpedido.Name = "lbl_cantidadpedido";
+            this.lbl_cantidadpedido.Style = "font-family: Arial; font-size: 8pt; font-weight: bold; text-align: right";
+            this.lbl_cantidadpedido.Text = "Pedido";
+            this.lbl_cantidadpedido.Top = 1.12F;
+            this.lbl_cantidadpedido.Width = 0.5882F;
+            // 
+            // lbl_cantidad
+            // 
+            this.lbl_cantidad.Height = 0.2F;
+            this.lbl_cantidad.Left = 6.0784F;
+            this.lbl_cantidad.Name = "lbl_cantidad";
+            this.lbl_cantidad.Style = "font-family: Arial; font-size: 8pt; font-weight: bold; text-align: right";
+            this.lbl_cantidad.Text = "Cant.";
+            this.lbl_cantidad.Top = 1.12F;
+            this.lbl_cantidad.Width = 0.5882F;
+            // 
+            // lbl_costopedido
+            // 
+            this.lbl_costopedido.Height = 0.2F;
+            this.lbl_costopedido.Left = 6.6667F;
+            this.lbl_costopedido.Name = "lbl_costopedido";
+            this.lbl_costopedido.Style = "font-family: Arial; font-size: 8pt; font-weight: bold; text-align: right";
+            this.lbl_costopedido.Text = "Costo Ped.";
+            this.lbl_costopedido.Top = 1.12F;
+            this.lbl_costopedido.Width = 0.7843F;
+            // 
+            // lbl_costo
+            // 
+            this.lbl_costo.Height = 0.2F;
+            this.lbl_costo.Left = 7.451F;
+            this.lbl_costo.Name = "lbl_costo";
+            this.lbl_costo.Style = "font-family: Arial; font-size: 8pt; font-weight: bold; text-align: right";
+            this.lbl_costo.Text = "Costo";
+            this.lbl_costo.Top = 1.12F;
+            this.lbl_costo.Width = 0.7843F;
+            // 
+            // lbl_preciocosto
+            // 
+            this.lbl_preciocosto.Height = 0.2F;
+            this.lbl_preciocosto.Left = 8.2353F;
+            this.lbl_preciocosto.Name = "lbl_preciocosto";
+            this.lbl_preciocosto.Style = "font-family: Arial; font-size: 8pt; font-weight: bold; text-align: right";
+            this.lbl_preciocosto.Text = "Precio Costo";
+            this.lbl_preciocosto.Top = 1.12F;
+            this.lbl_preciocosto.Width = 0.8824F;
+            // 
+            // lbl_total
+            // 
+            this.lbl_total.Height = 0.2F;
+            this.lbl_total.Left = 9.1176F;
+            this.lbl_total.Name = "lbl_total";
+            this.lbl_total.Style = "font-family: Arial; font-size: 8pt; font-weight: bold; text-align: right";
+            this.lbl_total.Text = "Total";
+            this.lbl_total.Top = 1.12F;
+            this.lbl_total.Width = 0.8824F;
+            // 
+            // lineEncabezado2
+            // 
+            this.lineEncabezado2.Height = 0F;
+            this.lineEncabezado2.Left = 0F;
+            this.lineEncabezado2.LineWeight = 1F;
+            this.lineEncabezado2.Name = "lineEncabezado2";
+            this.lineEncabezado2.Top = 1.34F;
+            this.lineEncabezado2.Width = 10F;
+            this.lineEncabezado2.X1 = 0F;
+            this.lineEncabezado2.X2 = 10F;
+            this.lineEncabezado2.Y1 = 1.34F;
+            this.lineEncabezado2.Y2 = 1.34F;
+            // 
+            // txt_codigoproducto
+            // 
+            this.txt_codigoproducto.CanGrow = false;
+            this.txt_codigoproducto.DataField = "codigoproducto";
+            this.txt_codigoproducto.Height = 0.18F;
+            this.txt_codigoproducto.Left = 0F;
+            this.txt_codigoproducto.Name = "txt_codigoproducto";
+            this.txt_codigoproducto.Style = "font-family: Arial; font-size: 8pt; text-align: left";
+            this.txt_codigoproducto.Text = "";
+            this.txt_codigoproducto.Top = 0F;
+            this.txt_codigoproducto.Width = 1.0784F;
+            // 
+            // txt_oem
+            // 
+            this.txt_oem.CanGrow = false;
+            this.txt_oem.DataField = "oem";
+            this.txt_oem.Height = 0.18F;
+            this.txt_oem.Left = 1.0784F;
+            this.txt_oem.Name = "txt_oem";
+            this.txt_oem.Style = "font-family: Arial; font-size: 8pt; text-align: left";
+            this.txt_oem.Text = "";
+            this.txt_oem.Top = 0F;
+            this.txt_oem.Width = 1.0784F;
+            // 
+            // txt_descripcion
+            // 
+            this.txt_descripcion.CanGrow = false;
+            this.txt_descripcion.DataField = "descripcion";
+            this.txt_descripcion.Height = 0.18F;
+            this.txt_descripcion.Left = 2.1569F;
+            this.txt_descripcion.Name = "txt_descripcion";
+            this.txt_descripcion.Style = "font-family: Arial; font-size: 8pt; text-align: left";
+            this.txt_descripcion.Text = "";
+            this.txt_descripcion.Top = 0F;
+            this.txt_descripcion.Width = 2.549F;
+            // 
+            // txt_marca
+            // 
+            this.txt_marca.CanGrow = false;
+            this.txt_marca.DataField = "marca";
+            this.txt_marca.Height = 0.18F;
+            this.txt_marca.Left = 4.7059F;
+            this.txt_marca.Name = "txt_marca";
+            this.txt_marca.Style = "font-family: Arial; font-size: 8pt; text-align: left";
+            this.txt_marca.Text = "";
+            this.txt_marca.Top = 0F;
+            this.txt_marca.Width = 0.7843F;
+            // 
+            // txt_cantidadpedido
+            // 
+            this.txt_cantidadpedido.CanGrow = false;
+            this.txt_cantidadpedido.DataField = "cantidadpedido";
+            this.txt_cantidadpedido.Height = 0.18F;
+            this.txt_cantidadpedido.Left = 5.4902F;
+            this.txt_cantidadpedido.Name = "txt_cantidadpedido";
+            this.txt_cantidadpedido.Style = "font-family: Arial; font-size: 8pt; text-align: right";
+            this.txt_cantidadpedido.Text = "";
+            this.txt_cantidadpedido.Top = 0F;
+            this.txt_cantidadpedido.Width = 0.5882F;
+            // 
+            // txt_cantidad
+            // 
+            this.txt_cantidad.CanGrow = false;
+            this.txt_cantidad.DataField = "cantidad";
+            this.txt_cantidad.Height = 0.18F;
+            this.txt_cantidad.Left = 6.0784F;
+            this.txt_cantidad.Name = "txt_cantidad";
+            this.txt_cantidad.Style = "font-family: Arial; font-size: 8pt; text-align: right";
+            this.txt_cantidad.Text = "";
+            this.txt_cantidad.Top = 0F;
+            this.txt_cantidad.Width = 0.5882F;
+            // 
+            // txt_costopedido
+            // 
+            this.txt_costopedido.CanGrow = false;
+            this.txt_costopedido.DataField = "costopedido";
+            this.txt_costopedido.Height = 0.18F;
+            this.txt_costopedido.Left = 6.6667F;
+            this.txt_costopedido.Name = "txt_costopedido";
+            this.txt_costopedido.OutputFormat = "N2";
+            this.txt_costopedido.Style = "font-family: Arial; font-size: 8pt; text-align: right";
+            this.txt_costopedido.Text = "";
+            this.txt_costopedido.Top = 0F;
+            this.txt_costopedido.Width = 0.7843F;
+            // 
+            // txt_costo
+            // 
+            this.txt_costo.CanGrow = false;
+            this.txt_costo.DataField = "costo";
+            this.txt_costo.Height = 0.18F;
+            this.txt_costo.Left = 7.451F;
+            this.txt_costo.Name = "txt_costo";
+            this.txt_costo.OutputFormat = "N2";
+            this.txt_costo.Style = "font-family: Arial; font-size: 8pt; text-align: right";
+            this.txt_costo.Text = "";
+            this.txt_costo.Top = 0F;
+            this.txt_costo.Width = 0.7843F;
+            // 
+            // txt_preciocosto
+            // 
+            this.txt_preciocosto.CanGrow = false;
+            this.txt_preciocosto.DataField = "preciocosto";
+            this.txt_preciocosto.Height = 0.18F;
+            this.txt_preciocosto.Left = 8.2353F;
+            this.txt_preciocosto.Name = "txt_preciocosto";
+            this.txt_preciocosto.OutputFormat = "N2";
+            this.txt_preciocosto.Style = "font-family: Arial; font-size: 8pt; text-align: right";
+            this.txt_preciocosto.Text = "";
+            this.txt_preciocosto.Top = 0F;
+            this.txt_preciocosto.Width = 0.8824F;
+            // 
+            // txt_total
+            // 
+            this.txt_total.CanGrow = false;
+            this.txt_total.DataField = "total";
+            this.txt_total.Height = 0.18F;
+            this.txt_total.Left = 9.1176F;
+            this.txt_total.Name = "txt_total";
+            this.txt_total.OutputFormat = "N2";
+            this.txt_total.Style = "font-family: Arial; font-size: 8pt; text-align: right";
+            this.txt_total.Text = "";
+            this.txt_total.Top = 0F;
+            this.txt_total.Width = 0.8824F;
+            // 
+            // lineTotales
+            // 
+            this.lineTotales.Height = 0F;
+            this.lineTotales.Left = 0F;
+            this.lineTotales.LineWeight = 1F;
+            this.lineTotales.Name = "lineTotales";
+            this.lineTotales.Top = 0.02F;
+            this.lineTotales.Width = 10F;
+            this.lineTotales.X1 = 0F;
+            this.lineTotales.X2 = 10F;
+            this.lineTotales.Y1 = 0.02F;
+            this.lineTotales.Y2 = 0.02F;
+            // 
+            // lblRegistros
+            // 
+            this.lblRegistros.Height = 0.18F;
+            this.lblRegistros.Left = 0F;
+            this.lblRegistros.Name = "lblRegistros";
+            this.lblRegistros.Style = "font-family: Arial; font-size: 8pt; font-weight: bold; text-align: left";
+            this.lblRegistros.Text = "Registros:";
+            this.lblRegistros.Top = 0.05F;
+            this.lblRegistros.Width = 0.7F;
+            // 
+            // txtRegistros
+            // 
+            this.txtRegistros.Height = 0.18F;
+            this.txtRegistros.Left = 0.7F;
+            this.txtRegistros.Name = "txtRegistros";
+            this.txtRegistros.Style = "font-family: Arial; font-size: 8pt; font-weight: bold; text-align: left";
+            this.txtRegistros.Text = "";
+            this.txtRegistros.Top = 0.05F;
+            this.txtRegistros.Width = 0.6F;
+            // 
+            // txtTotal_cantidadpedido
+            // 
+            this.txtTotal_cantidadpedido.Height = 0.18F;
+            this.txtTotal_cantidadpedido.Left = 5.4902F;
+            this.txtTotal_cantidadpedido.Name = "txtTotal_cantidadpedido";
+            this.txtTotal_cantidadpedido.Style = "font-family: Arial; font-size: 8pt; font-weight: bold; text-align: right";
+            this.txtTotal_cantidadpedido.Text = "";
+            this.txtTotal_cantidadpedido.Top = 0.05F;
+            this.txtTotal_cantidadpedido.Width = 0.5882F;
+            // 
+            // txtTotal_cantidad
+            // 
+            this.txtTotal_cantidad.Height = 0.18F;
+            this.txtTotal_cantidad.Left = 6.0784F;
+            this.txtTotal_cantidad.Name = "txtTotal_cantidad";
+            this.txtTotal_cantidad.Style = "font-family: Arial; font-size: 8pt; font-weight: bold; text-align: right";
+            this.txtTotal_cantidad.Text = "";
+            this.txtTotal_cantidad.Top = 0.05F;
+            this.txtTotal_cantidad.Width = 0.5882F;
+            // 
+            // txtTotal_total
+            // 
+            this.txtTotal_total.Height = 0.18F;
+            this.txtTotal_total.Left = 9.1176F;
+            this.txtTotal_total.Name = "txtTotal_total";
+            this.txtTotal_total.Style = "font-family: Arial; font-size: 8pt; font-weight: bold; text-align: right";
+            this.txtTotal_total.Text = "";
+            this.txtTotal_total.Top = 0.05F;
+            this.txtTotal_total.Width = 0.8824F;
+            // 
+            // rptComprasP
+            // 
+            this.MasterReport = false;
+            this.PageSettings.Margins.Bottom = 0.5F;
+            this.PageSettings.Margins.Left = 0.5F;
+            this.PageSettings.Margins.Right = 0.5F;
+            this.PageSettings.Margins.Top = 0.5F;
+            this.PageSettings.Orientation = GrapeCity.ActiveReports.Document.Section.PageOrientation.Landscape;
+            this.PageSettings.PaperHeight = 8.5F;
+            this.PageSettings.PaperWidth = 11F;
+            this.PrintWidth = 10F;
+            this.Sections.Add(this.pageHeader);
+            this.Sections.Add(this.detail);
+            this.Sections.Add(this.reportFooter);
+            this.StyleSheet.Add(new DDCssLib.StyleSheetRule("font-family: Arial; font-style: normal; text-decoration: none; font-weight: normal; font-size: 10pt; color: Black", "Normal"));
+            this.ReportStart += new System.EventHandler(this.rptComprasP_ReportStart);
+        }
+        #endregion
+
+        private GrapeCity.ActiveReports.SectionReportModel.PageHeader pageHeader;
+        private GrapeCity.ActiveReports.SectionReportModel.Detail detail;
+        private GrapeCity.ActiveReports.SectionReportModel.ReportFooter reportFooter;
+        private GrapeCity.ActiveReports.SectionReportModel.Label lblEmpresa;
+        private GrapeCity.ActiveReports.SectionReportModel.TextBox txtFechaImpresion;
+        private GrapeCity.ActiveReports.SectionReportModel.Label lblTitulo;
+        private GrapeCity.ActiveReports.SectionReportModel.Label lblInfo1;
+        private GrapeCity.ActiveReports.SectionReportModel.TextBox txtInfo1;
+        private GrapeCity.ActiveReports.SectionReportModel.Label lblInfo2;
+        private GrapeCity.ActiveReports.SectionReportModel.TextBox txtInfo2;
+        private GrapeCity.ActiveReports.SectionReportModel.Label lblInfo3;
+        private GrapeCity.ActiveReports.SectionReportModel.TextBox txtInfo3;
+        private GrapeCity.ActiveReports.SectionReportModel.Label lblInfo4;
+        private GrapeCity.ActiveReports.SectionReportModel.TextBox txtInfo4;
+        private GrapeCity.ActiveReports.SectionReportModel.Label lblInfo5;
+        private GrapeCity.ActiveReports.SectionReportModel.TextBox txtInfo5;
+        private GrapeCity.ActiveReports.SectionReportModel.Line lineEncabezado1;
+        private GrapeCity.ActiveReports.SectionReportModel.Label lbl_codigoproducto;
+        private GrapeCity.ActiveReports.SectionReportModel.Label lbl_oem;
+        private GrapeCity.ActiveReports.SectionReportModel.Label lbl_descripcion;
+        private GrapeCity.ActiveReports.SectionReportModel.Label lbl_marca;
+        private GrapeCity.ActiveReports.SectionReportModel.Label lbl_cantidadpedido;
+        private GrapeCity.ActiveReports.SectionReportModel.Label lbl_cantidad;
+        private GrapeCity.ActiveReports.SectionReportModel.Label lbl_costopedido;
+        private GrapeCity.ActiveReports.SectionReportModel.Label lbl_costo;
+        private GrapeCity.ActiveReports.SectionReportModel.Label lbl_preciocosto;
+        private GrapeCity.ActiveReports.SectionReportModel.Label lbl_total;
+        private GrapeCity.ActiveReports.SectionReportModel.Line lineEncabezado2;
+        private GrapeCity.ActiveReports.SectionReportModel.TextBox txt_codigoproducto;
+        private GrapeCity.ActiveReports.SectionReportModel.TextBox txt_oem;
+        private GrapeCity.ActiveReports.SectionReportModel.TextBox txt_descripcion;
+        private GrapeCity.ActiveReports.SectionReportModel.TextBox txt_marca;
+        private GrapeCity.ActiveReports.SectionReportModel.TextBox txt_cantidadpedido;
+        private GrapeCity.ActiveReports.SectionReportModel.TextBox txt_cantidad;
+        private GrapeCity.ActiveReports.SectionReportModel.TextBox txt_costopedido;
+        private GrapeCity.ActiveReports.SectionReportModel.TextBox txt_costo;
+        private GrapeCity.ActiveReports.SectionReportModel.TextBox txt_preciocosto;
+        private GrapeCity.ActiveReports.SectionReportModel.TextBox txt_total;
+        private GrapeCity.ActiveReports.SectionReportModel.Line lineTotales;
+        private GrapeCity.ActiveReports.SectionReportModel.Label lblRegistros;
+        private GrapeCity.ActiveReports.SectionReportModel.TextBox txtRegistros;
+        private GrapeCity.ActiveReports.SectionReportModel.TextBox txtTotal_cantidadpedido;
+        private GrapeCity.ActiveReports.SectionReportModel.TextBox txtTotal_cantidad;
+        private GrapeCity.ActiveReports.SectionReportModel.TextBox txtTotal_total;
+    }
+}

@@ -1,0 +1,489 @@
+namespace Galnelin.Reportes
+{
+    partial class rptMovimientosCuentaCliente
+    {
+        protected override void Dispose(bool disposing)
+        {
+            base.Dispose(disposing);
+        }
+
+        #region ActiveReport Designer generated code
+        private void InitializeComponent()
+        {
+            this.pageHeader = new GrapeCity.ActiveReports.SectionReportModel.PageHeader();
+            this.detail = new GrapeCity.ActiveReports.SectionReportModel.Detail();
+            this.reportFooter = new GrapeCity.ActiveReports.SectionReportModel.ReportFooter();
+            this.lblEmpresa = new GrapeCity.ActiveReports.SectionReportModel.Label();
+            this.txtFechaImpresion = new GrapeCity.ActiveReports.SectionReportModel.TextBox();
+            this.lblTitulo = new GrapeCity.ActiveReports.SectionReportModel.Label();
+            this.txtSubtitulo = new GrapeCity.ActiveReports.SectionReportModel.TextBox();
+            this.lblInfo1 = new GrapeCity.ActiveReports.SectionReportModel.Label();
+            this.txtInfo1 = new GrapeCity.ActiveReports.SectionReportModel.TextBox();
+            this.lblInfo2 = new GrapeCity.ActiveReports.SectionReportModel.Label();
+            this.txtInfo2 = new GrapeCity.ActiveReports.SectionReportModel.TextBox();
+            this.lineEncabezado1 = new GrapeCity.ActiveReports.SectionReportModel.Line();
+            this.lbl_fecha = new GrapeCity.ActiveReports.SectionReportModel.Label();
+            this.lbl_tipo = new GrapeCity.ActiveReports.SectionReportModel.Label();
+            this.lbl_documento = new GrapeCity.ActiveReports.SectionReportModel.Label();
+            this.lbl_referencia = new GrapeCity.ActiveReports.SectionReportModel.Label();
+            this.lbl_partida = new GrapeCity.ActiveReports.SectionReportModel.Label();
+            this.lbl_cargos = new GrapeCity.ActiveReports.SectionReportModel.Label();
+            this.lbl_abonos = new GrapeCity.ActiveReports.SectionReportModel.Label();
+            this.lbl_saldo = new GrapeCity.ActiveReports.SectionReportModel.Label();
+            this.lineEncabezado2 = new GrapeCity.ActiveReports.SectionReportModel.Line();
+            this.txt_fecha = new GrapeCity.ActiveReports.SectionReportModel.TextBox();
+            this.txt_tipo = new GrapeCity.ActiveReports.SectionReportModel.TextBox();
+            this.txt_documento = new GrapeCity.ActiveReports.SectionReportModel.TextBox();
+            this.txt_referencia = new GrapeCity.ActiveReports.SectionReportModel.TextBox();
+            this.txt_partida = new GrapeCity.ActiveReports.SectionReportModel.TextBox();
+            this.txt_cargos = new GrapeCity.ActiveReports.SectionReportModel.TextBox();
+            this.txt_abonos = new GrapeCity.ActiveReports.SectionReportModel.TextBox();
+            this.txt_saldo = new GrapeCity.ActiveReports.SectionReportModel.TextBox();
+            this.lineTotales = new GrapeCity.ActiveReports.SectionReportModel.Line();
+            this.lblRegistros = new GrapeCity.ActiveReports.SectionReportModel.Label();
+            this.txtRegistros = new GrapeCity.ActiveReports.SectionReportModel.TextBox();
+            this.txtTotal_cargos = new GrapeCity.ActiveReports.SectionReportModel.TextBox();
+            this.txtTotal_abonos = new GrapeCity.ActiveReports.SectionReportModel.TextBox();
+            // 
+            // pageHeader
+            // 
+            this.pageHeader.Controls.AddRange(new GrapeCity.ActiveReports.SectionReportModel.ARControl[] {
+            this.lblEmpresa,
+            this.txtFechaImpresion,
+            this.lblTitulo,
+            this.txtSubtitulo,
+            this.lblInfo1,
+            this.txtInfo1,
+            this.lblInfo2,
+            this.txtInfo2,
+            this.lineEncabezado1,
+            this.lbl_fecha,
+            this.lbl_tipo,
+            this.lbl_documento,
+            this.lbl_referencia,
+            this.lbl_partida,
+            this.lbl_cargos,
+            this.lbl_abonos,
+            this.lbl_saldo,
+            this.lineEncabezado2});
+            this.pageHeader.Height = 1.24F;
+            this.pageHeader.Name = "pageHeader";
+            // 
+            // detail
+            // 
+            this.detail.Controls.AddRange(new GrapeCity.ActiveReports.SectionReportModel.ARControl[] {
+            this.txt_fecha,
+            this.txt_tipo,
+            this.txt_documento,
+            this.txt_referencia,
+            this.txt_partida,
+            this.txt_cargos,
+            this.txt_abonos,
+            this.txt_saldo});
+            this.detail.Height = 0.18F;
+            this.detail.Name = "detail";
+            // 
+            // reportFooter
+            // 
+            this.reportFooter.Controls.AddRange(new GrapeCity.ActiveReports.SectionReportModel.ARControl[] {
+            this.lineTotales,
+            this.lblRegistros,
+            this.txtRegistros,
+            this.txtTotal_cargos,
+            this.txtTotal_abonos});
+            this.reportFooter.Height = 0.3F;
+            this.reportFooter.Name = "reportFooter";
+            // 
+            // lblEmpresa
+            // 
+            this.lblEmpresa.Height = 0.2F;
+            this.lblEmpresa.Left = 0F;
+            this.lblEmpresa.Name = "lblEmpresa";
+            this.lblEmpresa.Style = "font-family: Arial; font-size: 10pt; font-weight: bold; text-align: left";
+            this.lblEmpresa.Text = "GALNELIN";
+            this.lblEmpresa.Top = 0F;
+            this.lblEmpresa.Width = 5F;
+            // 
+            // txtFechaImpresion
+            // 
+            this.txtFechaImpresion.Height = 0.2F;
+            this.txtFechaImpresion.Left = 5F;
+            this.txtFechaImpresion.Name = "txtFechaImpresion";
+            this.txtFechaImpresion.Style = "font-family: Arial; font-size: 8pt; text-align: right";
+            this.txtFechaImpresion.Text = "";
+            this.txtFechaImpresion.Top = 0F;
+            this.txtFechaImpresion.Width = 5F;
+            // 
+            // lblTitulo
+            // 
+            this.lblTitulo.Height = 0.3F;
+            this.lblTitulo.Left = 0F;
+            this.lblTitulo.Name = "lblTitulo";
+            this.lblTitulo.Style = "font-family: Arial; font-size: 14pt; font-weight: bold; text-align: center";
+            this.lblTitulo.Text = "MOVIMIENTOS DE CUENTA";
+            this.lblTitulo.Top = 0.22F;
+            this.lblTitulo.Width = 10F;
+            // 
+            // txtSubtitulo
+            // 
+            this.txtSubtitulo.Height = 0.2F;
+            this.txtSubtitulo.Left = 0F;
+            this.txtSubtitulo.Name = "txtSubtitulo";
+            this.txtSubtitulo.Style = "font-family: Arial; font-size: 9pt; text-align: center";
+            this.txtSubtitulo.Text = "";
+            this.txtSubtitulo.Top = 0.52F;
+            this.txtSubtitulo.Width = 10F;
+            // 
+            // lblInfo1
+            // 
+            this.lblInfo1.Height = 0.18F;
+            this.lblInfo1.Left = 0F;
+            this.lblInfo1.Name = "lblInfo1";
+            this.lblInfo1.Style = "font-family: Arial; font-size: 8pt; font-weight: bold; text-align: left";
+            this.lblInfo1.Text = "Cuenta:";
+            this.lblInfo1.Top = 0.74F;
+            this.lblInfo1.Width = 1.1F;
+            // 
+            // txtInfo1
+            // 
+            this.txtInfo1.Height = 0.18F;
+            this.txtInfo1.Left = 1.1F;
+            this.txtInfo1.Name = "txtInfo1";
+            this.txtInfo1.Style = "font-family: Arial; font-size: 8pt; text-align: left";
+            this.txtInfo1.Text = "";
+            this.txtInfo1.Top = 0.74F;
+            this.txtInfo1.Width = 3.85F;
+            // 
+            // lblInfo2
+            // 
+            this.lblInfo2.Height = 0.18F;
+            this.lblInfo2.Left = 5F;
+            this.lblInfo2.Name = "lblInfo2";
+            this.lblInfo2.Style = "font-family: Arial; font-size: 8pt; font-weight: bold; text-align: left";
+            this.lblInfo2.Text = "Sucursal:";
+            this.lblInfo2.Top = 0.74F;
+            this.lblInfo2.Width = 1.1F;
+            // 
+            // txtInfo2
+            // 
+            this.txtInfo2.Height = 0.18F;
+            this.txtInfo2.Left = 6.1F;
+            this.txtInfo2.Name = "txtInfo2";
+            this.txtInfo2.Style = "font-family: Arial; font-size: 8pt; text-align: left";
+            this.txtInfo2.Text = "";
+            this.txtInfo2.Top = 0.74F;
+            this.txtInfo2.Width = 3.85F;
+            // 
+            // lineEncabezado1
+            // 
+            this.lineEncabezado1.Height = 0F;
+            this.lineEncabezado1.Left = 0F;
+            this.lineEncabezado1.LineWeight = 1F;
+            this.lineEncabezado1.Name = "lineEncabezado1";
+            this.lineEncabezado1.Top = 0.96F;
+            this.lineEncabezado1.Width = 10F;
+            this.lineEncabezado1.X1 = 0F;
+            this.lineEncabezado1.X2 = 10F;
+            this.lineEncabezado1.Y1 = 0.96F;
+            this.lineEncabezado1.Y2 = 0.96F;
+            // 
+            // lbl_fecha
+            // 
+            this.lbl_fecha.Height = 0.2F;
+            this.lbl_fecha.Left = 0F;
+            this.lbl_fecha.Name = "lbl_fecha";
+            this.lbl_fecha.Style = "font-family: Arial; font-size: 8pt; font-weight: bold; text-align: left";
+            this.lbl_fecha.Text = "Fecha";
+            this.lbl_fecha.Top = 0.98F;
+            this.lbl_fecha.Width = 1.0714F;
+            // 
+            // lbl_tipo
+            // 
+            this.lbl_tipo.Height = 0.2F;
+            this.lbl_tipo.Left = 1.0714F;
+            this.lbl_tipo.Name = "lbl_tipo";
+            this.lbl_tipo.Style = "font-family: Arial; font-size: 8pt; font-weight: bold; text-align: left";
+            this.lbl_tipo.Text = "Tipo";
+            this.lbl_tipo.Top = 0.98F;
+            this.lbl_tipo.Width = 0.9524F;
+            // 
+            // lbl_documento
+            // 
+            this.lbl_documento.Height = 0.2F;
+            this.lbl_documento.Left = 2.0238F;
+            this.lbl_documento.Name = "lbl_documento";
+            this.lbl_documento.Style = "font-family: Arial; font-size: 8pt; font-weight: bold; text-align: left";
+            this.lbl_documento.Text = "Documento";
+            this.lbl_documento.Top = 0.98F;
+            this.lbl_documento.Width = 1.5476F;
+            // 
+            // lbl_referencia
+            // 
+            this.lbl_referencia.Height = 0.2F;
+            this.lbl_referencia.Left = 3.5714F;
+            this.lbl_referencia.Name = "lbl_referencia";
+            this.lbl_referencia.Style = "font-family: Arial; font-size: 8pt; font-weight: bold; text-align: left";
+            this.lbl_referencia.Text = "Referencia";
+            this.lbl_referencia.Top = 0.98F;
+            this.lbl_referencia.Width = 1.9048F;
+            // 
+            // lbl_partida
+            // 
+            this.lbl_partida.Height = 0.2F;
+            this.lbl_partida.Left = 5.4762F;
+            this.lbl_partida.Name = "lbl_partida";
+            this.lbl_partida.Style = "font-family: Arial; font-size: 8pt; font-weight: bold; text-align: left";
+            this.lbl_partida.Text = "Partida";
+            this.lbl_partida.Top = 0.98F;
+            this.lbl_partida.Width = 0.8333F;
+            // 
+            // lbl_cargos
+            // 
+            this.lbl_cargos.Height = 0.2F;
+            this.lbl_cargos.Left = 6.3095F;
+            this.lbl_cargos.Name = "lbl_cargos";
+            this.lbl_cargos.Style = "font-family: Arial; font-size: 8pt; font-weight: bold; text-align: right";
+            this.lbl_cargos.Text = "Cargos";
+            this.lbl_cargos.Top = 0.98F;
+            this.lbl_cargos.Width = 1.1905F;
+            // 
+            // lbl_abonos
+            // 
+            this.lbl_abonos.Height = 0.2F;
+            this.lbl_abonos.Left = 7.5F;
+            this.lbl_abonos.Name = "lbl_abonos";
+            this.lbl_abonos.Style = "font-family: Arial; font-size: 8pt; font-weight: bold; text-align: right";
+            this.lbl_abonos.Text = "Abonos";
+            this.lbl_abonos.Top = 0.98F;
+            this.lbl_abonos.Width = 1.1905F;
+            // 
+            // lbl_saldo
+            // 
+            this.lbl_saldo.Height = 0.2F;
+            this.lbl_saldo.Left = 8.6905F;
+            this.lbl_saldo.Name = "lbl_saldo";
+            this.lbl_saldo.Style = "font-family: Arial; font-size: 8pt; font-weight: bold; text-align: right";
+            this.lbl_saldo.Text = "Saldo";
+            this.lbl_saldo.Top = 0.98F;
+            this.lbl_saldo.Width = 1.3095F;
+            // 
+            // lineEncabezado2
+            // 
+            this.lineEncabezado2.Height = 0F;
+            this.lineEncabezado2.Left = 0F;
+            this.lineEncabezado2.LineWeight = 1F;
+            this.lineEncabezado2.Name = "lineEncabezado2";
+            this.lineEncabezado2.Top = 1.2F;
+            this.lineEncabezado2.Width = 10F;
+            this.lineEncabezado2.X1 = 0F;
+            this.lineEncabezado2.X2 = 10F;
+            this.lineEncabezado2.Y1 = 1.2F;
+            this.lineEncabezado2.Y2 = 1.2F;
+            // 
+            // txt_fecha
+            // 
+            this.txt_fecha.CanGrow = false;
+            this.txt_fecha.DataField = "fecha";
+            this.txt_fecha.Height = 0.18F;
+            this.txt_fecha.Left = 0F;
+            this.txt_fecha.Name = "txt_fecha";
+            this.txt_fecha.Style = "font-family: Arial; font-size: 8pt; text-align: left";
+            this.txt_fecha.Text = "";
+            this.txt_fecha.Top = 0F;
+            this.txt_fecha.Width = 1.0714F;
+            // 
+            // txt_tipo
+            // 
+            this.txt_tipo.CanGrow = false;
+            this.txt_tipo.DataField = "tipo";
+            this.txt_tipo.Height = 0.18F;
+            this.txt_tipo.Left = 1.0714F;
+            this.txt_tipo.Name = "txt_tipo";
+            this.txt_tipo.Style = "font-family: Arial; font-size: 8pt; text-align: left";
+            this.txt_tipo.Text = "";
+            this.txt_tipo.Top = 0F;
+            this.txt_tipo.Width = 0.9524F;
+            // 
+            // txt_documento
+            // 
+            this.txt_documento.CanGrow = false;
+            this.txt_documento.DataField = "documento";
+            this.txt_documento.Height = 0.18F;
+            this.txt_documento.Left = 2.0238F;
+            this.txt_documento.Name = "txt_documento";
+            this.txt_documento.Style = "font-family: Arial; font-size: 8pt; text-align: left";
+            this.txt_documento.Text = "";
+            this.txt_documento.Top = 0F;
+            this.txt_documento.Width = 1.5476F;
+            // 
+            // txt_referencia
+            // 
+            this.txt_referencia.CanGrow = false;
+            this.txt_referencia.DataField = "referencia";
+            this.txt_referencia.Height = 0.18F;
+            this.txt_referencia.Left = 3.5714F;
+            this.txt_referencia.Name = "txt_referencia";
+            this.txt_referencia.Style = "font-family: Arial; font-size: 8pt; text-align: left";
+            this.txt_referencia.Text = "";
+            this.txt_referencia.Top = 0F;
+            this.txt_referencia.Width = 1.9048F;
+            // 
+            // txt_partida
+            // 
+            this.txt_partida.CanGrow = false;
+            this.txt_partida.DataField = "partida";
+            this.txt_partida.Height = 0.18F;
+            this.txt_partida.Left = 5.4762F;
+            this.txt_partida.Name = "txt_partida";
+            this.txt_partida.Style = "font-family: Arial; font-size: 8pt; text-align: left";
+            this.txt_partida.Text = "";
+            this.txt_partida.Top = 0F;
+            this.txt_partida.Width = 0.8333F;
+            // 
+            // txt_cargos
+            // 
+            this.txt_cargos.CanGrow = false;
+            this.txt_cargos.DataField = "cargos";
+            this.txt_cargos.Height = 0.18F;
+            this.txt_cargos.Left = 6.3095F;
+            this.txt_cargos.Name = "txt_cargos";
+            this.txt_cargos.OutputFormat = "N2";
+            this.txt_cargos.Style = "font-family: Arial; font-size: 8pt; text-align: right";
+            this.txt_cargos.Text = "";
+            this.txt_cargos.Top = 0F;
+            this.txt_cargos.Width = 1.1905F;
+            // 
+            // txt_abonos
+            // 
+            this.txt_abonos.CanGrow = false;
+            this.txt_abonos.DataField = "abonos";
+            this.txt_abonos.Height = 0.18F;
+            this.txt_abonos.Left = 7.5F;
+            this.txt_abonos.Name = "txt_abonos";
+            this.txt_abonos.OutputFormat = "N2";
+            this.txt_abonos.Style = "font-family: Arial; font-size: 8pt; text-align: right";
+            this.txt_abonos.Text = "";
+            this.txt_abonos.Top = 0F;
+            this.txt_abonos.Width = 1.1905F;
+            // 
+            // txt_saldo
+            // 
+            this.txt_saldo.CanGrow = false;
+            this.txt_saldo.DataField = "saldo";
+            this.txt_saldo.Height = 0.18F;
+            this.txt_saldo.Left = 8.6905F;
+            this.txt_saldo.Name = "txt_saldo";
+            this.txt_saldo.OutputFormat = "N2";
+            this.txt_saldo.Style = "font-family: Arial; font-size: 8pt; text-align: right";
+            this.txt_saldo.Text = "";
+            this.txt_saldo.Top = 0F;
+            this.txt_saldo.Width = 1.3095F;
+            // 
+            // lineTotales
+            // 
+            this.lineTotales.Height = 0F;
+            this.lineTotales.Left = 0F;
+            this.lineTotales.LineWeight = 1F;
+            this.lineTotales.Name = "lineTotales";
+            this.lineTotales.Top = 0.02F;
+            this.lineTotales.Width = 10F;
+            this.lineTotales.X1 = 0F;
+            this.lineTotales.X2 = 10F;
+            this.lineTotales.Y1 = 0.02F;
+            this.lineTotales.Y2 = 0.02F;
+            // 
+            // lblRegistros
+            // 
+            this.lblRegistros.Height = 0.18F;
+            this.lblRegistros.Left = 0F;
+            this.lblRegistros.Name = "lblRegistros";
+            this.lblRegistros.Style = "font-family: Arial; font-size: 8pt; font-weight: bold; text-align: left";
+            this.lblRegistros.Text = "Registros:";
+            this.lblRegistros.Top = 0.05F;
+            this.lblRegistros.Width = 0.7F;
+            // 
+            // txtRegistros
+            // 
+            this.txtRegistros.Height = 0.18F;
+            this.txtRegistros.Left = 0.7F;
+            this.txtRegistros.Name = "txtRegistros";
+            this.txtRegistros.Style = "font-family: Arial; font-size: 8pt; font-weight: bold; text-align: left";
+            this.txtRegistros.Text = "";
+            this.txtRegistros.Top = 0.05F;
+            this.txtRegistros.Width = 0.6F;
+            // 
+            // txtTotal_cargos
+            // 
+            this.txtTotal_cargos.Height = 0.18F;
+            this.txtTotal_cargos.Left = 6.3095F;
+            this.txtTotal_cargos.Name = "txtTotal_cargos";
+            this.txtTotal_cargos.Style = "font-family: Arial; font-size: 8pt; font-weight: bold; text-align: right";
+            this.txtTotal_cargos.Text = "";
+            this.txtTotal_cargos.Top = 0.05F;
+            this.txtTotal_cargos.Width = 1.1905F;
+            // 
+            // txtTotal_abonos
+            // 
+            this.txtTotal_abonos.Height = 0.18F;
+            this.txtTotal_abonos.Left = 7.5F;
+            this.txtTotal_abonos.Name = "txtTotal_abonos";
+            this.txtTotal_abonos.Style = "font-family: Arial; font-size: 8pt; font-weight: bold; text-align: right";
+            this.txtTotal_abonos.Text = "";
+            this.txtTotal_abonos.Top = 0.05F;
+            this.txtTotal_abonos.Width = 1.1905F;
+            // 
+            // rptMovimientosCuentaCliente
+            // 
+            this.MasterReport = false;
+            this.PageSettings.Margins.Bottom = 0.5F;
+            this.PageSettings.Margins.Left = 0.5F;
+            this.PageSettings.Margins.Right = 0.5F;
+            this.PageSettings.Margins.Top = 0.5F;
+            this.PageSettings.Orientation = GrapeCity.ActiveReports.Document.Section.PageOrientation.Landscape;
+            this.PageSettings.PaperHeight = 8.5F;
+            this.PageSettings.PaperWidth = 11F;
+            this.PrintWidth = 10F;
+            this.Sections.Add(this.pageHeader);
+            this.Sections.Add(this.detail);
+            this.Sections.Add(this.reportFooter);
+            this.StyleSheet.Add(new DDCssLib.StyleSheetRule("font-family: Arial; font-style: normal; text-decoration: none; font-weight: normal; font-size: 10pt; color: Black", "Normal"));
+            this.ReportStart += new System.EventHandler(this.rptMovimientosCuentaCliente_ReportStart);
+        }
+        #endregion
+
+        private GrapeCity.ActiveReports.SectionReportModel.PageHeader pageHeader;
+        private GrapeCity.ActiveReports.SectionReportModel.Detail detail;
+        private GrapeCity.ActiveReports.SectionReportModel.ReportFooter reportFooter;
+        private GrapeCity.ActiveReports.SectionReportModel.Label lblEmpresa;
+        private GrapeCity.ActiveReports.SectionReportModel.TextBox txtFechaImpresion;
+        private GrapeCity.ActiveReports.SectionReportModel.Label lblTitulo;
+        private GrapeCity.ActiveReports.SectionReportModel.TextBox txtSubtitulo;
+        private GrapeCity.ActiveReports.SectionReportModel.Label lblInfo1;
+        private GrapeCity.ActiveReports.SectionReportModel.TextBox txtInfo1;
+        private GrapeCity.ActiveReports.SectionReportModel.Label lblInfo2;
+        private GrapeCity.ActiveReports.SectionReportModel.TextBox txtInfo2;
+        private GrapeCity.ActiveReports.SectionReportModel.Line lineEncabezado1;
+        private GrapeCity.ActiveReports.SectionReportModel.Label lbl_fecha;
+        private GrapeCity.ActiveReports.SectionReportModel.Label lbl_tipo;
+        private GrapeCity.ActiveReports.SectionReportModel.Label lbl_documento;
+        private GrapeCity.ActiveReports.SectionReportModel.Label lbl_referencia;
+        private GrapeCity.ActiveReports.SectionReportModel.Label lbl_partida;
+        private GrapeCity.ActiveReports.SectionReportModel.Label lbl_cargos;
+        private GrapeCity.ActiveReports.SectionReportModel.Label lbl_abonos;
+        private GrapeCity.ActiveReports.SectionReportModel.Label lbl_saldo;
+        private GrapeCity.ActiveReports.SectionReportModel.Line lineEncabezado2;
+        private GrapeCity.ActiveReports.SectionReportModel.TextBox txt_fecha;
+        private GrapeCity.ActiveReports.SectionReportModel.TextBox txt_tipo;
+        private GrapeCity.ActiveReports.SectionReportModel.TextBox txt_documento;
+        private GrapeCity.ActiveReports.SectionReportModel.TextBox txt_referencia;
+        private GrapeCity.ActiveReports.SectionReportModel.TextBox txt_partida;
+        private GrapeCity.ActiveReports.SectionReportModel.TextBox txt_cargos;
+        private GrapeCity.ActiveReports.SectionReportModel.TextBox txt_abonos;
+        private GrapeCity.ActiveReports.SectionReportModel.TextBox txt_saldo;
+        private GrapeCity.ActiveReports.SectionReportModel.Line lineTotales;
+        private GrapeCity.ActiveReports.SectionReportModel.Label lblRegistros;
+        private GrapeCity.ActiveReports.SectionReportModel.TextBox txtRegistros;
+        private GrapeCity.ActiveReports.SectionReportModel.TextBox txtTotal_cargos;
+        private GrapeCity.ActiveReports.SectionReportModel.TextBox txtTotal_abonos;
+    }
+}

@@ -1,0 +1,378 @@
+namespace Galnelin.Reportes
+{
+    partial class rptSalidasResumenDetalle
+    {
+        protected override void Dispose(bool disposing)
+        {
+            base.Dispose(disposing);
+        }
+
+        #region ActiveReport Designer generated code
+        private void InitializeComponent()
+        {
+            this.pageHeader = new GrapeCity.ActiveReports.SectionReportModel.PageHeader();
+            this.detail = new GrapeCity.ActiveReports.SectionReportModel.Detail();
+            this.reportFooter = new GrapeCity.ActiveReports.SectionReportModel.ReportFooter();
+            this.lblEmpresa = new GrapeCity.ActiveReports.SectionReportModel.Label();
+            this.txtFechaImpresion = new GrapeCity.ActiveReports.SectionReportModel.TextBox();
+            this.lblTitulo = new GrapeCity.ActiveReports.SectionReportModel.Label();
+            this.txtSubtitulo = new GrapeCity.ActiveReports.SectionReportModel.TextBox();
+            this.lineEncabezado1 = new GrapeCity.ActiveReports.SectionReportModel.Line();
+            this.lbl_numerosalida = new GrapeCity.ActiveReports.SectionReportModel.Label();
+            this.lbl_fecha = new GrapeCity.ActiveReports.SectionReportModel.Label();
+            this.lbl_observaciones = new GrapeCity.ActiveReports.SectionReportModel.Label();
+            this.lbl_lineas = new GrapeCity.ActiveReports.SectionReportModel.Label();
+            this.lbl_cantidad = new GrapeCity.ActiveReports.SectionReportModel.Label();
+            this.lbl_total = new GrapeCity.ActiveReports.SectionReportModel.Label();
+            this.lineEncabezado2 = new GrapeCity.ActiveReports.SectionReportModel.Line();
+            this.txt_numerosalida = new GrapeCity.ActiveReports.SectionReportModel.TextBox();
+            this.txt_fecha = new GrapeCity.ActiveReports.SectionReportModel.TextBox();
+            this.txt_observaciones = new GrapeCity.ActiveReports.SectionReportModel.TextBox();
+            this.txt_lineas = new GrapeCity.ActiveReports.SectionReportModel.TextBox();
+            this.txt_cantidad = new GrapeCity.ActiveReports.SectionReportModel.TextBox();
+            this.txt_total = new GrapeCity.ActiveReports.SectionReportModel.TextBox();
+            this.lineTotales = new GrapeCity.ActiveReports.SectionReportModel.Line();
+            this.lblRegistros = new GrapeCity.ActiveReports.SectionReportModel.Label();
+            this.txtRegistros = new GrapeCity.ActiveReports.SectionReportModel.TextBox();
+            this.txtTotal_cantidad = new GrapeCity.ActiveReports.SectionReportModel.TextBox();
+            this.txtTotal_total = new GrapeCity.ActiveReports.SectionReportModel.TextBox();
+            // 
+            // pageHeader
+            // 
+            this.pageHeader.Controls.AddRange(new GrapeCity.ActiveReports.SectionReportModel.ARControl[] {
+            this.lblEmpresa,
+            this.txtFechaImpresion,
+            this.lblTitulo,
+            this.txtSubtitulo,
+            this.lineEncabezado1,
+            this.lbl_numerosalida,
+            this.lbl_fecha,
+            this.lbl_observaciones,
+            this.lbl_lineas,
+            this.lbl_cantidad,
+            this.lbl_total,
+            this.lineEncabezado2});
+            this.pageHeader.Height = 1.02F;
+            this.pageHeader.Name = "pageHeader";
+            // 
+            // detail
+            // 
+            this.detail.Controls.AddRange(new GrapeCity.ActiveReports.SectionReportModel.ARControl[] {
+            this.txt_numerosalida,
+            this.txt_fecha,
+            this.txt_observaciones,
+            this.txt_lineas,
+            this.txt_cantidad,
+            this.txt_total});
+            this.detail.Height = 0.18F;
+            this.detail.Name = "detail";
+            // 
+            // reportFooter
+            // 
+            this.reportFooter.Controls.AddRange(new GrapeCity.ActiveReports.SectionReportModel.ARControl[] {
+            this.lineTotales,
+            this.lblRegistros,
+            this.txtRegistros,
+            this.txtTotal_cantidad,
+            this.txtTotal_total});
+            this.reportFooter.Height = 0.3F;
+            this.reportFooter.Name = "reportFooter";
+            // 
+            // lblEmpresa
+            // 
+            this.lblEmpresa.Height = 0.2F;
+            this.lblEmpresa.Left = 0F;
+            this.lblEmpresa.Name = "lblEmpresa";
+            this.lblEmpresa.Style = "font-family: Arial; font-size: 10pt; font-weight: bold; text-align: left";
+            this.lblEmpresa.Text = "GALNELIN";
+            this.lblEmpresa.Top = 0F;
+            this.lblEmpresa.Width = 3.75F;
+            // 
+            // txtFechaImpresion
+            // 
+            this.txtFechaImpresion.Height = 0.2F;
+            this.txtFechaImpresion.Left = 3.75F;
+            this.txtFechaImpresion.Name = "txtFechaImpresion";
+            this.txtFechaImpresion.Style = "font-family: Arial; font-size: 8pt; text-align: right";
+            this.txtFechaImpresion.Text = "";
+            this.txtFechaImpresion.Top = 0F;
+            this.txtFechaImpresion.Width = 3.75F;
+            // 
+            // lblTitulo
+            // 
+            this.lblTitulo.Height = 0.3F;
+            this.lblTitulo.Left = 0F;
+            this.lblTitulo.Name = "lblTitulo";
+            this.lblTitulo.Style = "font-family: Arial; font-size: 14pt; font-weight: bold; text-align: center";
+            this.lblTitulo.Text = "RESUMEN DE SALIDAS POR DOCUMENTO";
+            this.lblTitulo.Top = 0.22F;
+            this.lblTitulo.Width = 7.5F;
+            // 
+            // txtSubtitulo
+            // 
+            this.txtSubtitulo.Height = 0.2F;
+            this.txtSubtitulo.Left = 0F;
+            this.txtSubtitulo.Name = "txtSubtitulo";
+            this.txtSubtitulo.Style = "font-family: Arial; font-size: 9pt; text-align: center";
+            this.txtSubtitulo.Text = "";
+            this.txtSubtitulo.Top = 0.52F;
+            this.txtSubtitulo.Width = 7.5F;
+            // 
+            // lineEncabezado1
+            // 
+            this.lineEncabezado1.Height = 0F;
+            this.lineEncabezado1.Left = 0F;
+            this.lineEncabezado1.LineWeight = 1F;
+            this.lineEncabezado1.Name = "lineEncabezado1";
+            this.lineEncabezado1.Top = 0.74F;
+            this.lineEncabezado1.Width = 7.5F;
+            this.lineEncabezado1.X1 = 0F;
+            this.lineEncabezado1.X2 = 7.5F;
+            this.lineEncabezado1.Y1 = 0.74F;
+            this.lineEncabezado1.Y2 = 0.74F;
+            // 
+            // lbl_numerosalida
+            // 
+            this.lbl_numerosalida.Height = 0.2F;
+            this.lbl_numerosalida.Left = 0F;
+            this.lbl_numerosalida.Name = "lbl_numerosalida";
+            this.lbl_numerosalida.Style = "font-family: Arial; font-size: 8pt; font-weight: bold; text-align: left";
+            this.lbl_numerosalida.Text = "Salida";
+            this.lbl_numerosalida.Top = 0.76F;
+            this.lbl_numerosalida.Width = 0.9247F;
+            // 
+            // lbl_fecha
+            // 
+            this.lbl_fecha.Height = 0.2F;
+            this.lbl_fecha.Left = 0.9247F;
+            this.lbl_fecha.Name = "lbl_fecha";
+            this.lbl_fecha.Style = "font-family: Arial; font-size: 8pt; font-weight: bold; text-align: left";
+            this.lbl_fecha.Text = "Fecha";
+            this.lbl_fecha.Top = 0.76F;
+            this.lbl_fecha.Width = 0.9247F;
+            // 
+            // lbl_observaciones
+            // 
+            this.lbl_observaciones.Height = 0.2F;
+            this.lbl_observaciones.Left = 1.8493F;
+            this.lbl_observaciones.Name = "lbl_observaciones";
+            this.lbl_observaciones.Style = "font-family: Arial; font-size: 8pt; font-weight: bold; text-align: left";
+            this.lbl_observaciones.Text = "Observaciones";
+            this.lbl_observaciones.Top = 0.76F;
+            this.lbl_observaciones.Width = 3.0822F;
+            // 
+            // lbl_lineas
+            // 
+            this.lbl_lineas.Height = 0.2F;
+            this.lbl_lineas.Left = 4.9315F;
+            this.lbl_lineas.Name = "lbl_lineas";
+            this.lbl_lineas.Style = "font-family: Arial; font-size: 8pt; font-weight: bold; text-align: right";
+            this.lbl_lineas.Text = "Líneas";
+            this.lbl_lineas.Top = 0.76F;
+            this.lbl_lineas.Width = 0.6164F;
+            // 
+            // lbl_cantidad
+            // 
+            this.lbl_cantidad.Height = 0.2F;
+            this.lbl_cantidad.Left = 5.5479F;
+            this.lbl_cantidad.Name = "lbl_cantidad";
+            this.lbl_cantidad.Style = "font-family: Arial; font-size: 8pt; font-weight: bold; text-align: right";
+            this.lbl_cantidad.Text = "Cantidad";
+            this.lbl_cantidad.Top = 0.76F;
+            this.lbl_cantidad.Width = 0.8219F;
+            // 
+            // lbl_total
+            // 
+            this.lbl_total.Height = 0.2F;
+            this.lbl_total.Left = 6.3699F;
+            this.lbl_total.Name = "lbl_total";
+            this.lbl_total.Style = "font-family: Arial; font-size: 8pt; font-weight: bold; text-align: right";
+            this.lbl_total.Text = "Total";
+            this.lbl_total.Top = 0.76F;
+            this.lbl_total.Width = 1.1301F;
+            // 
+            // lineEncabezado2
+            // 
+            this.lineEncabezado2.Height = 0F;
+            this.lineEncabezado2.Left = 0F;
+            this.lineEncabezado2.LineWeight = 1F;
+            this.lineEncabezado2.Name = "lineEncabezado2";
+            this.lineEncabezado2.Top = 0.98F;
+            this.lineEncabezado2.Width = 7.5F;
+            this.lineEncabezado2.X1 = 0F;
+            this.lineEncabezado2.X2 = 7.5F;
+            this.lineEncabezado2.Y1 = 0.98F;
+            this.lineEncabezado2.Y2 = 0.98F;
+            // 
+            // txt_numerosalida
+            // 
+            this.txt_numerosalida.CanGrow = false;
+            this.txt_numerosalida.DataField = "numerosalida";
+            this.txt_numerosalida.Height = 0.18F;
+            this.txt_numerosalida.Left = 0F;
+            this.txt_numerosalida.Name = "txt_numerosalida";
+            this.txt_numerosalida.Style = "font-family: Arial; font-size: 8pt; text-align: left";
+            this.txt_numerosalida.Text = "";
+            this.txt_numerosalida.Top = 0F;
+            this.txt_numerosalida.Width = 0.9247F;
+            // 
+            // txt_fecha
+            // 
+            this.txt_fecha.CanGrow = false;
+            this.txt_fecha.DataField = "fecha";
+            this.txt_fecha.Height = 0.18F;
+            this.txt_fecha.Left = 0.9247F;
+            this.txt_fecha.Name = "txt_fecha";
+            this.txt_fecha.Style = "font-family: Arial; font-size: 8pt; text-align: left";
+            this.txt_fecha.Text = "";
+            this.txt_fecha.Top = 0F;
+            this.txt_fecha.Width = 0.9247F;
+            // 
+            // txt_observaciones
+            // 
+            this.txt_observaciones.CanGrow = false;
+            this.txt_observaciones.DataField = "observaciones";
+            this.txt_observaciones.Height = 0.18F;
+            this.txt_observaciones.Left = 1.8493F;
+            this.txt_observaciones.Name = "txt_observaciones";
+            this.txt_observaciones.Style = "font-family: Arial; font-size: 8pt; text-align: left";
+            this.txt_observaciones.Text = "";
+            this.txt_observaciones.Top = 0F;
+            this.txt_observaciones.Width = 3.0822F;
+            // 
+            // txt_lineas
+            // 
+            this.txt_lineas.CanGrow = false;
+            this.txt_lineas.DataField = "lineas";
+            this.txt_lineas.Height = 0.18F;
+            this.txt_lineas.Left = 4.9315F;
+            this.txt_lineas.Name = "txt_lineas";
+            this.txt_lineas.Style = "font-family: Arial; font-size: 8pt; text-align: right";
+            this.txt_lineas.Text = "";
+            this.txt_lineas.Top = 0F;
+            this.txt_lineas.Width = 0.6164F;
+            // 
+            // txt_cantidad
+            // 
+            this.txt_cantidad.CanGrow = false;
+            this.txt_cantidad.DataField = "cantidad";
+            this.txt_cantidad.Height = 0.18F;
+            this.txt_cantidad.Left = 5.5479F;
+            this.txt_cantidad.Name = "txt_cantidad";
+            this.txt_cantidad.Style = "font-family: Arial; font-size: 8pt; text-align: right";
+            this.txt_cantidad.Text = "";
+            this.txt_cantidad.Top = 0F;
+            this.txt_cantidad.Width = 0.8219F;
+            // 
+            // txt_total
+            // 
+            this.txt_total.CanGrow = false;
+            this.txt_total.DataField = "total";
+            this.txt_total.Height = 0.18F;
+            this.txt_total.Left = 6.3699F;
+            this.txt_total.Name = "txt_total";
+            this.txt_total.OutputFormat = "N2";
+            this.txt_total.Style = "font-family: Arial; font-size: 8pt; text-align: right";
+            this.txt_total.Text = "";
+            this.txt_total.Top = 0F;
+            this.txt_total.Width = 1.1301F;
+            // 
+            // lineTotales
+            // 
+            this.lineTotales.Height = 0F;
+            this.lineTotales.Left = 0F;
+            this.lineTotales.LineWeight = 1F;
+            this.lineTotales.Name = "lineTotales";
+            this.lineTotales.Top = 0.02F;
+            this.lineTotales.Width = 7.5F;
+            this.lineTotales.X1 = 0F;
+            this.lineTotales.X2 = 7.5F;
+            this.lineTotales.Y1 = 0.02F;
+            this.lineTotales.Y2 = 0.02F;
+            // 
+            // lblRegistros
+            // 
+            this.lblRegistros.Height = 0.18F;
+            this.lblRegistros.Left = 0F;
+            this.lblRegistros.Name = "lblRegistros";
+            this.lblRegistros.Style = "font-family: Arial; font-size: 8pt; font-weight: bold; text-align: left";
+            this.lblRegistros.Text = "Registros:";
+            this.lblRegistros.Top = 0.05F;
+            this.lblRegistros.Width = 0.7F;
+            // 
+            // txtRegistros
+            // 
+            this.txtRegistros.Height = 0.18F;
+            this.txtRegistros.Left = 0.7F;
+            this.txtRegistros.Name = "txtRegistros";
+            this.txtRegistros.Style = "font-family: Arial; font-size: 8pt; font-weight: bold; text-align: left";
+            this.txtRegistros.Text = "";
+            this.txtRegistros.Top = 0.05F;
+            this.txtRegistros.Width = 0.6F;
+            // 
+            // txtTotal_cantidad
+            // 
+            this.txtTotal_cantidad.Height = 0.18F;
+            this.txtTotal_cantidad.Left = 5.5479F;
+            this.txtTotal_cantidad.Name = "txtTotal_cantidad";
+            this.txtTotal_cantidad.Style = "font-family: Arial; font-size: 8pt; font-weight: bold; text-align: right";
+            this.txtTotal_cantidad.Text = "";
+            this.txtTotal_cantidad.Top = 0.05F;
+            this.txtTotal_cantidad.Width = 0.8219F;
+            // 
+            // txtTotal_total
+            // 
+            this.txtTotal_total.Height = 0.18F;
+            this.txtTotal_total.Left = 6.3699F;
+            this.txtTotal_total.Name = "txtTotal_total";
+            this.txtTotal_total.Style = "font-family: Arial; font-size: 8pt; font-weight: bold; text-align: right";
+            this.txtTotal_total.Text = "";
+            this.txtTotal_total.Top = 0.05F;
+            this.txtTotal_total.Width = 1.1301F;
+            // 
+            // rptSalidasResumenDetalle
+            // 
+            this.MasterReport = false;
+            this.PageSettings.Margins.Bottom = 0.5F;
+            this.PageSettings.Margins.Left = 0.5F;
+            this.PageSettings.Margins.Right = 0.5F;
+            this.PageSettings.Margins.Top = 0.5F;
+            this.PageSettings.PaperHeight = 11F;
+            this.PageSettings.PaperWidth = 8.5F;
+            this.PrintWidth = 7.5F;
+            this.Sections.Add(this.pageHeader);
+            this.Sections.Add(this.detail);
+            this.Sections.Add(this.reportFooter);
+            this.StyleSheet.Add(new DDCssLib.StyleSheetRule("font-family: Arial; font-style: normal; text-decoration: none; font-weight: normal; font-size: 10pt; color: Black", "Normal"));
+            this.ReportStart += new System.EventHandler(this.rptSalidasResumenDetalle_ReportStart);
+        }
+        #endregion
+
+        private GrapeCity.ActiveReports.SectionReportModel.PageHeader pageHeader;
+        private GrapeCity.ActiveReports.SectionReportModel.Detail detail;
+        private GrapeCity.ActiveReports.SectionReportModel.ReportFooter reportFooter;
+        private GrapeCity.ActiveReports.SectionReportModel.Label lblEmpresa;
+        private GrapeCity.ActiveReports.SectionReportModel.TextBox txtFechaImpresion;
+        private GrapeCity.ActiveReports.SectionReportModel.Label lblTitulo;
+        private GrapeCity.ActiveReports.SectionReportModel.TextBox txtSubtitulo;
+        private GrapeCity.ActiveReports.SectionReportModel.Line lineEncabezado1;
+        private GrapeCity.ActiveReports.SectionReportModel.Label lbl_numerosalida;
+        private GrapeCity.ActiveReports.SectionReportModel.Label lbl_fecha;
+        private GrapeCity.ActiveReports.SectionReportModel.Label lbl_observaciones;
+        private GrapeCity.ActiveReports.SectionReportModel.Label lbl_lineas;
+        private GrapeCity.ActiveReports.SectionReportModel.Label lbl_cantidad;
+        private GrapeCity.ActiveReports.SectionReportModel.Label lbl_total;
+        private GrapeCity.ActiveReports.SectionReportModel.Line lineEncabezado2;
+        private GrapeCity.ActiveReports.SectionReportModel.TextBox txt_numerosalida;
+        private GrapeCity.ActiveReports.SectionReportModel.TextBox txt_fecha;
+        private GrapeCity.ActiveReports.SectionReportModel.TextBox txt_observaciones;
+        private GrapeCity.ActiveReports.SectionReportModel.TextBox txt_lineas;
+        private GrapeCity.ActiveReports.SectionReportModel.TextBox txt_cantidad;
+        private GrapeCity.ActiveReports.SectionReportModel.TextBox txt_total;
+        private GrapeCity.ActiveReports.SectionReportModel.Line lineTotales;
+        private GrapeCity.ActiveReports.SectionReportModel.Label lblRegistros;
+        private GrapeCity.ActiveReports.SectionReportModel.TextBox txtRegistros;
+        private GrapeCity.ActiveReports.SectionReportModel.TextBox txtTotal_cantidad;
+        private GrapeCity.ActiveReports.SectionReportModel.TextBox txtTotal_total;
+    }
+}
