@@ -14,11 +14,9 @@ begin
     return v;
 end $$;
 
--- links a loyalty card to a contact for an invoice; returns the assignment id
+-- links a loyalty card to a contact for an invoice; returns the contact's loyalty-customer id
 create or replace function accounts.ft_proc_insert_lealtad_cliente_contacto_afiliado(p_id_contacto integer, p_tarjeta_id integer, p_numerofactura varchar)
 returns integer language plpgsql as $$
-declare
-    v_id integer;
 begin
     if not exists (select 1 from lealtad.clientes c where c.clienteid = p_id_contacto) then
         raise exception 'El contacto % no existe', p_id_contacto;
@@ -28,9 +26,8 @@ begin
     end if;
     update lealtad.clientes set id_tarjeta = p_tarjeta_id, tarjeta = p_tarjeta_id::varchar, tarjeta_entregada = true, fecha_entrega_tarjeta = now()
     where clienteid = p_id_contacto;
-    insert into lealtad.tarjetas_asignadas (id_contacto, tarjeta_id, numerofactura) values (p_id_contacto, p_tarjeta_id, btrim(p_numerofactura))
-    returning id into v_id;
-    return v_id;
+    insert into lealtad.tarjetas_asignadas (id_contacto, tarjeta_id, numerofactura) values (p_id_contacto, p_tarjeta_id, btrim(p_numerofactura));
+    return p_id_contacto;
 end $$;
 
 create or replace function accounts.ft_proc_manda_experto_dashboard(p_id_contacto integer)

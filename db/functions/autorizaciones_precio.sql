@@ -325,8 +325,7 @@ returns table (codigoproducto varchar, descripcion varchar, oem varchar, marca v
                utilidad numeric, impuestoarancelario numeric, impuestoflete numeric, moneda integer, paisorigen varchar, uv integer, cantidadpro integer,
                minimo integer, maximo integer, ultimacompra varchar, ultimoproveedor varchar, clasificacion_marca varchar, clasificacion_producto varchar,
                promedio_diario numeric, lead_time_diario varchar, stock_seguridad_diario varchar, punto_reorden_diario varchar,
-               inventario_maximo_diario integer, cantidad_a_pedir_diario integer, variabilidad varchar, moq integer, gap integer,
-               productolistaprecios numeric, productooemsecundario varchar, productoventasperdidas varchar)
+               inventario_maximo_diario integer, cantidad_a_pedir_diario integer, variabilidad varchar, moq integer, gap integer)
 language plpgsql stable as $$
 #variable_conflict use_column
 declare
@@ -366,10 +365,7 @@ begin
            coalesce(p.cantidad_orden_minima, 1),
            (v_stock + coalesce((select sum(d.cantidad) from public.pedidosdetalle d join public.pedidos pe on pe.numeropedido = d.numeropedido
                                      and pe.codigoproveedor = d.codigoproveedor where btrim(d.codigoproducto) = v_codigo and coalesce(pe.estado, '') <> 'i'), 0)
-            - ceil(v_ventas * v_lead + v_desv * sqrt(v_lead / 30.0)))::integer,
-           (select min(l.precio) from public.listapreciosproveedor l where l.codigoproducto = v_codigo),
-           (case when exists (select 1 from public.oemsecundario o where o.codigoproducto = v_codigo) then 'S' end)::varchar,
-           (case when exists (select 1 from public.ventasperdidas v where v.codigoproducto = v_codigo) then 'S' end)::varchar
+            - ceil(v_ventas * v_lead + v_desv * sqrt(v_lead / 30.0)))::integer
     from public.producto p
     left join pp on true
     left join public.inventario i on i.codigoproducto = p.codigoproducto and i.sucursal = p_sucursal

@@ -192,33 +192,43 @@ returns varchar language sql stable as $$
                      order by (e.codigoempleado = btrim(p_codigoempleado)) desc limit 1), '')::varchar;
 $$;
 
--- type 1 delivers, type 2 takes back a quantity of a work-order line (parameters arrive as text from the grid)
+-- type 1 delivers, type 2 takes back a quantity of a work-order product (parameters arrive as text from the grid); the line given is used when it
+-- has room, else another line of the same product in the work order
 create or replace function entregas.ft_proc_devuelve_repuesto_entregado_taller_v2(p_id_ordentrabajodetalle varchar, p_cantidad varchar, p_id_mecanico varchar,
     p_codigoempleado varchar, p_id_presupuesto_detalle varchar, p_codigoproducto varchar, p_codigoempleado_solicito_devolver_repuesto varchar, p_tipo_trans integer)
 returns boolean language plpgsql as $$
 declare
     v_det taller.ordentrabajodetalle;
+    v_id integer := nullif(btrim(p_id_ordentrabajodetalle), '')::integer;
     v_cant integer := nullif(btrim(p_cantidad), '')::integer;
 begin
-    select * into v_det from taller.ordentrabajodetalle where ordentrabajodetalleid = nullif(btrim(p_id_ordentrabajodetalle), '')::integer for update;
-    if not found then
-        raise exception 'La línea % de la orden de trabajo no existe', p_id_ordentrabajodetalle;
-    end if;
     if coalesce(v_cant, 0) <= 0 then
         raise exception 'La cantidad debe ser mayor que cero';
     end if;
-    if p_tipo_trans = 2 and coalesce(v_det.cantidadentregada, 0) < v_cant then
-        raise exception 'No se puede devolver % del producto %: solo se entregaron %', v_cant, v_det.codigoproducto, coalesce(v_det.cantidadentregada, 0);
+    select d.* into v_det from taller.ordentrabajodetalle d
+    join taller.ordentrabajodetalle g on g.ordentrabajoid = d.ordentrabajoid and btrim(g.codigoproducto) = btrim(d.codigoproducto)
+    where g.ordentrabajodetalleid = v_id
+      and (p_tipo_trans = 2 and coalesce(d.cantidadentregada, 0) >= v_cant or p_tipo_trans <> 2 and coalesce(d.cantidadentregada, 0) + v_cant <= d.cantidad)
+    order by d.ordentrabajodetalleid = v_id desc, d.ordentrabajodetalleid
+    limit 1 for update of d;
+    if not found then
+        if not exists (select 1 from taller.ordentrabajodetalle where ordentrabajodetalleid = v_id) then
+            raise exception 'La línea % de la orden de trabajo no existe', p_id_ordentrabajodetalle;
+        elsif p_tipo_trans = 2 then
+            raise exception 'No se puede devolver % del producto %: es más de lo entregado', v_cant, p_codigoproducto;
+        else
+            raise exception 'No se puede entregar % del producto %: es más de lo solicitado', v_cant, p_codigoproducto;
+        end if;
     end if;
-    if p_tipo_trans = 1 and coalesce(v_det.cantidadentregada, 0) + v_cant > v_det.cantidad then
-        raise exception 'No se puede entregar más de lo solicitado del producto %', v_det.codigoproducto;
+    if coalesce(btrim(p_codigoproducto), '') <> '' and btrim(v_det.codigoproducto) <> btrim(p_codigoproducto) then
+        raise exception 'El producto % no corresponde a la línea de la orden (%)', p_codigoproducto, v_det.codigoproducto;
     end if;
     update taller.ordentrabajodetalle
     set cantidadentregada = coalesce(cantidadentregada, 0) + case p_tipo_trans when 2 then -v_cant else v_cant end,
-        id_presupuesto_detalle = coalesce(nullif(btrim(p_id_presupuesto_detalle), '')::integer, id_presupuesto_detalle)
+        id_presupuesto_detalle = coalesce(nullif(nullif(btrim(p_id_presupuesto_detalle), ''), '0')::integer, id_presupuesto_detalle)
     where ordentrabajodetalleid = v_det.ordentrabajodetalleid;
     insert into taller.entregas_ordentrabajo (detalleid, cantidad, mecanico, tipo, codigoempleadoentrego, codigoempleado_solicito)
-    values (v_det.ordentrabajodetalleid, v_cant, coalesce(nullif(btrim(p_id_mecanico), '')::integer, v_det.mecanicoid), p_tipo_trans, p_codigoempleado,
+    values (v_det.ordentrabajodetalleid, v_cant, coalesce(nullif(nullif(btrim(p_id_mecanico), ''), '0')::integer, v_det.mecanicoid), p_tipo_trans, p_codigoempleado,
             p_codigoempleado_solicito_devolver_repuesto);
     return true;
 end $$;
@@ -288,29 +298,22 @@ begin
     return query select btrim(p_parametro)::varchar, 0;
 end $$;
 
--- type 1 delivers, type 2 takes back a quantity of a work-order line for a mechanic; the scanned product must be the line's
-create or replace function entregas.ft_proc_entregar_devolver_repuesto_por_ordentrabajo(p_tipo_trans integer, p_orden_trabajo_detalle_id integer, p_cantidad varchar,
+-- type 1 delivers, type 2 takes back a quantity of a work-order product for a mechanic; the scanned product must be the work order's
+create or replace function entregas.ft_proc_entregar_devolver_repuesto_por_ordentrabajo(p_tipo_trans integer, p_orden_trabajo_detalle_id integer, p_cantidad integer,
     p_mecanico_id integer, p_codigo_empleado_entrego varchar, p_sucursal varchar, p_codigoproducto_leido varchar, p_id_orden_trabajo integer)
 returns boolean language plpgsql as $$
 declare
-    v_id integer := p_orden_trabajo_detalle_id;
-    v_codigo varchar;
+    v_id integer := nullif(p_orden_trabajo_detalle_id, 0);
 begin
-    if coalesce(v_id, 0) = 0 then
-        select d.ordentrabajodetalleid into v_id from taller.ordentrabajodetalle d
-        where d.ordentrabajoid = p_id_orden_trabajo and btrim(d.codigoproducto) = btrim(p_codigoproducto_leido)
-          and (p_tipo_trans = 2 and coalesce(d.cantidadentregada, 0) > 0 or p_tipo_trans <> 2 and coalesce(d.cantidadentregada, 0) < d.cantidad)
-        order by d.ordentrabajodetalleid limit 1;
+    if v_id is null or not exists (select 1 from taller.ordentrabajodetalle d where d.ordentrabajodetalleid = v_id and d.ordentrabajoid = p_id_orden_trabajo) then
+        select min(d.ordentrabajodetalleid) into v_id from taller.ordentrabajodetalle d
+        where d.ordentrabajoid = p_id_orden_trabajo and btrim(d.codigoproducto) = btrim(p_codigoproducto_leido);
         if v_id is null then
-            raise exception 'El producto % no está pendiente en la orden de trabajo %', p_codigoproducto_leido, p_id_orden_trabajo;
+            raise exception 'El producto % no está en la orden de trabajo %', p_codigoproducto_leido, p_id_orden_trabajo;
         end if;
     end if;
-    select btrim(codigoproducto) into v_codigo from taller.ordentrabajodetalle where ordentrabajodetalleid = v_id;
-    if coalesce(btrim(p_codigoproducto_leido), '') <> '' and v_codigo <> btrim(p_codigoproducto_leido) then
-        raise exception 'El producto leído % no corresponde a la línea de la orden (%)', p_codigoproducto_leido, v_codigo;
-    end if;
-    return entregas.ft_proc_devuelve_repuesto_entregado_taller_v2(v_id::varchar, p_cantidad, p_mecanico_id::varchar, p_codigo_empleado_entrego,
-                                                                  null, v_codigo, null, p_tipo_trans);
+    return entregas.ft_proc_devuelve_repuesto_entregado_taller_v2(v_id::varchar, p_cantidad::varchar, p_mecanico_id::varchar, p_codigo_empleado_entrego,
+                                                                  null, p_codigoproducto_leido, null, p_tipo_trans);
 end $$;
 
 create or replace function entregas.ft_proc_envio_a_domicilio(p_sucursal varchar, p_codigo_empleado varchar, p_persona_que_recibe varchar, p_direccion_entrega varchar,
@@ -389,7 +392,8 @@ returns varchar language sql stable as $$
     from entregas.ft_proc_lectura_codigo_producto(p_codigo_barra) x;
 $$;
 
--- applies the pending readings of a document and records its release; raises when a rule stops it
+-- applies the pending readings of a document and records its release; raises when a rule stops it. A repeated call with no new readings
+-- after a release does nothing (the return screen calls it once per line).
 create or replace function entregas.ft_proc_liberar_documento(p_numero_documento varchar, p_codigoempleado varchar, p_tipo_entrega integer, p_sucursal varchar)
 returns void language plpgsql as $$
 declare
@@ -399,6 +403,12 @@ declare
 begin
     if not exists (select 1 from planilla.empleados e where e.codigoempleado = btrim(p_codigoempleado) and not e.inhabilitado) then
         raise exception 'El empleado % no está autorizado para liberar documentos', p_codigoempleado;
+    end if;
+    if not exists (select 1 from entregas.bitacora_lecturas b where b.numerodocumento = v_doc and b.sucursal = p_sucursal and not b.liberada) then
+        if exists (select 1 from entregas.documentos_liberados l where l.numero_documento = v_doc and l.sucursal = p_sucursal) then
+            return;
+        end if;
+        raise exception 'El documento % no tiene lecturas pendientes de liberar', v_doc;
     end if;
     if entregas.ft_proc_verificar_si_documento_ya_fue_liberado(v_doc, p_sucursal, p_tipo_entrega) then
         raise exception 'El documento % ya fue liberado', v_doc;
@@ -513,7 +523,8 @@ returns boolean language sql stable as $$
     select coalesce((select v.entregado from entregas.ft_proc_verificar_si_documento_ya_fue_liberado_v2(p_numero_documento, p_sucursal, p_tipo_entrega) v), false);
 $$;
 
--- released: the document is completely delivered (or a voided invoice was received back) and a release was recorded
+-- released: a release was recorded and the document is completely delivered (or a voided invoice was received back); a re-invoice or an
+-- exchange/return is released once
 create or replace function entregas.ft_proc_verificar_si_documento_ya_fue_liberado_v2(p_numero_documento varchar, p_sucursal varchar, p_tipo_entrega integer)
 returns table (entregado boolean, nombre_empleado varchar, fecha_hora varchar)
 language sql stable as $$
@@ -522,9 +533,9 @@ language sql stable as $$
     from entregas.documentos_liberados l left join planilla.empleados e on e.codigoempleado = l.codigoempleado
     where l.numero_documento = btrim(p_numero_documento) and l.sucursal = p_sucursal
       and (exists (select 1 from public.facturas f where btrim(f.numerofactura) = l.numero_documento and f.sucursal = l.sucursal
-                   and (coalesce(f.entregadocompletamente, false) or (f.nula or coalesce(f.preanulada, false)) and coalesce(f.preanulada_recibida, false)))
-           or exists (select 1 from public.cambiosdevoluciones c where btrim(c.numerodocumento) = l.numero_documento and c.sucursal = l.sucursal
-                      and c.entregadocompletamente)
+                   and (coalesce(f.entregadocompletamente, false) or coalesce(f.es_refactura, false)
+                        or (f.nula or coalesce(f.preanulada, false)) and coalesce(f.preanulada_recibida, false)))
+           or exists (select 1 from public.cambiosdevoluciones c where btrim(c.numerodocumento) = l.numero_documento and c.sucursal = l.sucursal)
            or exists (select 1 from lealtad_premios.canjes k where k.canjeid::varchar = l.numero_documento and k.entregado)
            or exists (select 1 from public.transferencias t where btrim(t.numerotransferencia) = l.numero_documento and t.destino = l.sucursal))
     order by l.fecha_hora desc limit 1;
@@ -639,7 +650,7 @@ language sql stable as $$
       and not exists (select 1 from public.facturas f where btrim(f.numerofactura) = btrim(p_numerodocumento) and f.sucursal = p_sucursal);
 $$;
 
--- header of any document at the delivery counter, with its loyalty-card process
+-- header of any document at the delivery counter, with its loyalty-card process (1 new card, 2 card to replace/reprint) and request (1 exclusive, 2 expert)
 create or replace function entregas.ft_view_encabezado_documentos_para_entregas_v3(p_numerodocumento varchar, p_sucursal varchar, p_tipo_filtro integer)
 returns table (numero_documento varchar, nombre_cliente varchar, fecha_emision date, vendedor varchar, observaciones varchar, entregado_completamente boolean,
                factura_pre_anulada boolean, tiene_factura_asociada boolean, espera_requisicion boolean, numero_requisicion integer, puede_enviar_domicilio boolean,
@@ -653,12 +664,12 @@ language sql stable as $$
            coalesce((select v.nombre from public.vendedores v where v.codigovendedor = f.codigovendedor), f.codigovendedor, '')::varchar,
            coalesce(f.observaciones, ''), coalesce(f.entregadocompletamente, false), f.nula or coalesce(f.preanulada, false),
            exists (select 1 from public.cambiosdevoluciones c where btrim(c.numerofactura) = btrim(f.numerofactura) and c.sucursal = f.sucursal and not c.nulo),
-           r.numerorequisicion is not null, coalesce(r.numerorequisicion, 0), coalesce(f.esdomicilio, false) or coalesce(f.esautoservicio, false),
+           r.numerorequisicion is not null, coalesce(r.numerorequisicion, 0), coalesce(f.esdomicilio, false),
            case when btrim(f.codigocliente) ~ '^[0-9]{1,9}$' then btrim(f.codigocliente)::integer else 0 end, coalesce(f.cuentacredito, ''),
            l.clienteid is not null and not l.tarjeta_entregada,
            (case when l.clienteid is null then '' when l.tarjeta_entregada then 'TARJETA DE LEALTAD ENTREGADA'
                  else 'ENTREGAR TARJETA DE LEALTAD ' || l.perfil || ' A ' || coalesce(l.nombres, '') end)::varchar,
-           case when l.clienteid is null or l.tarjeta_entregada then 0 when l.perfil = 'EXCLUSIVO' then 1 else 3 end,
+           case when l.clienteid is null or l.tarjeta_entregada then 0 when l.id_tarjeta is null then 1 else 2 end,
            coalesce(l.clienteid, 0), coalesce(l.identificacion, ''), coalesce(l.id_tarjeta, 0),
            coalesce(f.cliente_exclusivo_id, case when l.perfil = 'EXCLUSIVO' then l.clienteid end, 0),
            coalesce(case when l.perfil <> 'EXCLUSIVO' then l.clienteid end, 0),

@@ -170,7 +170,7 @@ $$;
 create or replace function pocketpc.rpt_etiqueta_caja_foranea(cajaid integer)
 returns text language sql stable as $$
     select coalesce(json_agg(json_build_object(
-               'codigobarra_caja', 'CAJA$$' || c.caja_id, 'caja_id', c.caja_id,
+               'codigobarra_caja', 'CAJA' || chr(36) || chr(36) || c.caja_id, 'caja_id', c.caja_id,
                'empacado_por_nombre', coalesce(btrim(coalesce(e.primernombre, '') || ' ' || coalesce(e.primerapellido, '')), c.codigoempleado, ''),
                'fecha_hora_empacado', coalesce(c.fecha_hora_sellada, c.fecha_hora_creacion), 'sucursal', c.sucursal,
                'direccion_remitente_linea1', coalesce(l.descripcion, '') || coalesce(' - ' || l.direccion, ''),
@@ -195,7 +195,7 @@ $$;
 create or replace function pocketpc.rpt_lista_empaque_caja(cajaid integer)
 returns text language sql stable as $$
     select coalesce(json_agg(json_build_object(
-               'codigobarra_caja', 'CAJA$$' || c.caja_id, 'caja', 'CAJA ' || c.numero_caja,
+               'codigobarra_caja', 'CAJA' || chr(36) || chr(36) || c.caja_id, 'caja', 'CAJA ' || c.numero_caja,
                'empacado_por_nombre', coalesce(btrim(coalesce(e.primernombre, '') || ' ' || coalesce(e.primerapellido, '')), c.codigoempleado, ''),
                'fecha_hora_empacado', coalesce(c.fecha_hora_sellada, c.fecha_hora_creacion), 'sucursal', c.sucursal,
                'direccion_remitente_linea1', coalesce(l.descripcion, '') || coalesce(' - ' || l.direccion, ''),
@@ -258,13 +258,14 @@ $$;
 create or replace function pocketpc.sp_devuelve_otros_productos_en_recibo_mercaderia(numerotransferencia varchar)
 returns table (codigoproducto varchar, cantidad integer, descripcion varchar)
 language sql stable as $$
-    select rd.codigoproducto, rd.cantidad_recibida, coalesce(p.descripcion, '')::varchar
+    select rd.codigoproducto, sum(rd.cantidad_recibida)::integer, coalesce(max(p.descripcion), '')::varchar
     from pocketpc.recibo_mercaderias m
     join pocketpc.recibo_detalle_mercaderias rd on rd.reciboid = m.reciboid
     left join public.producto p on p.codigoproducto = rd.codigoproducto
     where btrim(m.numerotransferencia) = btrim($1)
       and not exists (select 1 from public.transferenciasdetalle d where btrim(d.numerotransferencia) = btrim($1)
                       and btrim(d.codigoproducto) = btrim(rd.codigoproducto))
+    group by rd.codigoproducto
     order by rd.codigoproducto;
 $$;
 
@@ -278,15 +279,17 @@ begin
     return true;
 end $$;
 
+-- the order number asked for, or the next free one when a box of the transfer already has it
 create or replace function pocketpc.sp_insertar_nueva_caja_transferencia(p_transferencia varchar, p_orden_caja integer, p_sucursal varchar)
 returns varchar language plpgsql as $$
 declare
+    v_orden integer := p_orden_caja;
     v_id integer;
 begin
-    if exists (select 1 from pocketpc.cajas_transferencia c where btrim(c.transferencia) = btrim(p_transferencia) and c.orden_numerico_caja = p_orden_caja) then
-        raise exception 'La caja % ya existe en la transferencia %', p_orden_caja, p_transferencia;
+    if exists (select 1 from pocketpc.cajas_transferencia c where btrim(c.transferencia) = btrim(p_transferencia) and c.orden_numerico_caja = v_orden) then
+        select max(c.orden_numerico_caja) + 1 into v_orden from pocketpc.cajas_transferencia c where btrim(c.transferencia) = btrim(p_transferencia);
     end if;
-    insert into pocketpc.cajas_transferencia (transferencia, sucursal, orden_numerico_caja) values (btrim(p_transferencia), p_sucursal, p_orden_caja)
+    insert into pocketpc.cajas_transferencia (transferencia, sucursal, orden_numerico_caja) values (btrim(p_transferencia), p_sucursal, v_orden)
     returning cajaid into v_id;
     return v_id::varchar;
 end $$;

@@ -183,7 +183,7 @@ $$;
 
 -- supplier contacts (of the branch's city) to mail a pro-forma order to; preselected when already used for this order or flagged
 create or replace function public.ft_consultar_correos_provedor_v4(p_id_proveedor varchar, p_orden_proforma varchar, p_sucursal varchar)
-returns table (email varchar, nombre varchar, agregar boolean) language sql stable as $$
+returns table (correo varchar, nombre varchar, agregar boolean) language sql stable as $$
     select x.email, max(x.nombre)::varchar, bool_or(x.agregar) from (
         select btrim(c.email) as email, btrim(coalesce(c.nombrecontacto, '') || ' ' || coalesce(c.apellidocontacto, '')) as nombre,
                coalesce(c.tiene_email, true)
@@ -200,7 +200,7 @@ returns table (email varchar, nombre varchar, agregar boolean) language sql stab
 $$;
 
 create or replace function public.ft_devuelve_correos_administrativos(p_id_proveedor varchar, p_orden_proforma varchar, p_sucursal varchar)
-returns table (email varchar, nombre varchar, agregar boolean) language sql stable as $$
+returns table (correo varchar, nombre varchar, agregar boolean) language sql stable as $$
     select a.correo, a.nombre, a.agregar from public.correos_administrativos a where a.activo
     union
     select l.emailcompras, l.descripcion, true from public.localidades l where l.sucursal = p_sucursal and coalesce(btrim(l.emailcompras), '') <> ''

@@ -28,6 +28,7 @@ using Devart.Data.PostgreSql;
 using Core.BarcodeReader;
 using Core.Clases.CajaDialogo;
 using Galnelin.WorkShop.EntregasCarretilla;
+using Galnelin.WorkShop.DataSets;
 
 namespace Galnelin.Bodega.Entregas
 {

@@ -12,6 +12,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
+using Galnelin.WorkShop.DataSets;
 namespace Galnelin.Bodega.Entregas
 {
     public partial class frmEntregas : Form

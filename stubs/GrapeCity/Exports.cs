@@ -1,4 +1,4 @@
-// Stand-in for the ActiveReports exports (GrapeCity.ActiveReports.Export.*.Section; commercial, not available here): PdfExport writes a PDF with PDFsharp 6.2.4, XlsExport an Excel .xls/.xlsx sheet with NPOI 2.7.2, TiffExport a multi-page TIFF with System.Drawing and RtfExport an RTF file, all from the texts, images, lines and barcodes of a run report's pages.
+// Stand-in for the ActiveReports exports (GrapeCity.ActiveReports.Export.*.Section; commercial, not available here): PdfExport writes a PDF with PDFsharp 6.2.4, XlsExport an Excel .xls/.xlsx sheet with NPOI 2.7.2, TiffExport a multi-page TIFF with BitMiracle.LibTiff.NET 2.4.660 and RtfExport an RTF file, all from the texts, images, lines and barcodes of a run report's pages.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -9,6 +9,7 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using GrapeCity.ActiveReports.Document;
+using BitMiracle.LibTiff.Classic;
 using NPOI.SS.UserModel;
 using PdfSharp.Drawing;
 using PdfSharp.Fonts;
@@ -255,27 +256,46 @@ namespace GrapeCity.ActiveReports.Export.Image.Tiff.Section
         public void Export(SectionDocument document, string filePath)
         {
             filePath = Spooler.LocalPath(filePath);
-            ImageCodecInfo codec = ImageCodecInfo.GetImageEncoders().First(c => c.MimeType == "image/tiff");
-            var bitmaps = (document.Pages.Count > 0 ? document.Pages : (IList<GrapeCity.ActiveReports.Document.Page>)new[] { new GrapeCity.ActiveReports.Document.Page(8.5f, 11f) }).Select(p => p.ToBitmap(150f)).ToList();
+            IList<GrapeCity.ActiveReports.Document.Page> pages = document.Pages.Count > 0 ? document.Pages : new[] { new GrapeCity.ActiveReports.Document.Page(8.5f, 11f) };
+            using (BitMiracle.LibTiff.Classic.Tiff tif = BitMiracle.LibTiff.Classic.Tiff.Open(filePath, "w"))
+            {
+                for (int pi = 0; pi < pages.Count; pi++)
+                    using (Bitmap bmp = pages[pi].ToBitmap(150f))
+                        WritePage(tif, bmp, pi, pages.Count);
+            }
+        }
+
+        private static void WritePage(BitMiracle.LibTiff.Classic.Tiff tif, Bitmap bmp, int index, int count)
+        {
+            int w = bmp.Width, h = bmp.Height;
+            tif.SetField(TiffTag.IMAGEWIDTH, w);
+            tif.SetField(TiffTag.IMAGELENGTH, h);
+            tif.SetField(TiffTag.SAMPLESPERPIXEL, 3);
+            tif.SetField(TiffTag.BITSPERSAMPLE, 8);
+            tif.SetField(TiffTag.ORIENTATION, Orientation.TOPLEFT);
+            tif.SetField(TiffTag.PLANARCONFIG, PlanarConfig.CONTIG);
+            tif.SetField(TiffTag.PHOTOMETRIC, Photometric.RGB);
+            tif.SetField(TiffTag.COMPRESSION, Compression.DEFLATE);
+            tif.SetField(TiffTag.ROWSPERSTRIP, 32);
+            tif.SetField(TiffTag.XRESOLUTION, 150.0);
+            tif.SetField(TiffTag.YRESOLUTION, 150.0);
+            tif.SetField(TiffTag.RESOLUTIONUNIT, ResUnit.INCH);
+            tif.SetField(TiffTag.SUBFILETYPE, FileType.PAGE);
+            tif.SetField(TiffTag.PAGENUMBER, index, count);
+            BitmapData data = bmp.LockBits(new Rectangle(0, 0, w, h), ImageLockMode.ReadOnly, PixelFormat.Format24bppRgb);
             try
             {
-                using (var first = new EncoderParameters(1))
+                var bgr = new byte[data.Stride];
+                var rgb = new byte[w * 3];
+                for (int y = 0; y < h; y++)
                 {
-                    first.Param[0] = new EncoderParameter(System.Drawing.Imaging.Encoder.SaveFlag, (long)EncoderValue.MultiFrame);
-                    bitmaps[0].Save(filePath, codec, first);
-                    for (int i = 1; i < bitmaps.Count; i++)
-                    {
-                        first.Param[0] = new EncoderParameter(System.Drawing.Imaging.Encoder.SaveFlag, (long)EncoderValue.FrameDimensionPage);
-                        bitmaps[0].SaveAdd(bitmaps[i], first);
-                    }
-                    first.Param[0] = new EncoderParameter(System.Drawing.Imaging.Encoder.SaveFlag, (long)EncoderValue.Flush);
-                    bitmaps[0].SaveAdd(first);
+                    System.Runtime.InteropServices.Marshal.Copy(data.Scan0 + y * data.Stride, bgr, 0, data.Stride);
+                    for (int x = 0; x < w; x++) { rgb[x * 3] = bgr[x * 3 + 2]; rgb[x * 3 + 1] = bgr[x * 3 + 1]; rgb[x * 3 + 2] = bgr[x * 3]; }
+                    tif.WriteScanline(rgb, y);
                 }
             }
-            finally
-            {
-                foreach (Bitmap b in bitmaps) b.Dispose();
-            }
+            finally { bmp.UnlockBits(data); }
+            tif.WriteDirectory();
         }
     }
 }

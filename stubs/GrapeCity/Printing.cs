@@ -11,12 +11,28 @@ namespace GrapeCity.ActiveReports
 {
     public class Printer
     {
-        public PrinterSettings PrinterSettings { get; } = new PrinterSettings();
+        public ReportPrinterSettings PrinterSettings { get; } = new ReportPrinterSettings();
 
         public string PrinterName
         {
             get => PrinterSettings.PrinterName;
-            set => PrinterSettings.PrinterName = value ?? "";
+            set => PrinterSettings.PrinterName = value;
+        }
+    }
+
+    // Keeps the printer name even where System.Drawing refuses one that is not installed (Mono throws).
+    public class ReportPrinterSettings : PrinterSettings
+    {
+        private string name;
+
+        public new string PrinterName
+        {
+            get => name ?? base.PrinterName;
+            set
+            {
+                name = value ?? "";
+                try { base.PrinterName = name; } catch (Exception) { }
+            }
         }
     }
 
@@ -34,7 +50,7 @@ namespace GrapeCity.ActiveReports
         public static string Print(SectionDocument document, bool showPrintDialog)
         {
             if (document.Pages.Count == 0) return null;
-            PrinterSettings settings = document.Printer.PrinterSettings;
+            ReportPrinterSettings settings = document.Printer.PrinterSettings;
             if (IsInstalled(settings.PrinterName))
             {
                 using (var pd = new PrintDocument { PrinterSettings = settings, DocumentName = document.Name })

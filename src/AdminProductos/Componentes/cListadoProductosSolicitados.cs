@@ -1059,7 +1059,7 @@ namespace Galnelin.Bodega.AdminProductos.Componentes
             Infragistics.Win.Appearance appearance10 = new Infragistics.Win.Appearance();
             Infragistics.Win.Appearance appearance11 = new Infragistics.Win.Appearance();
             Infragistics.Win.Appearance appearance12 = new Infragistics.Win.Appearance();
-            this.dsConsultaProductoCAAP1 = new Galnelin.Bodega.AdminProductos.Componentes.dsConsultaProductoCAAP();
+            this.dsConsultaProductoCAAP1 = new Galnelin.Bodega.AdminProductos.dsConsultaProductoCAAP();
             this.grdDetalle = new Infragistics.Win.UltraWinGrid.UltraGrid();
             this.cmdAbrir = new Infragistics.Win.Misc.UltraButton();
             this.cmdGuardar = new Infragistics.Win.Misc.UltraButton();

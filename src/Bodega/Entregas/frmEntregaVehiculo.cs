@@ -14,6 +14,7 @@ using Galnelin.Bodega.Entregas;
 using Galnelin.Bodega.DataSets;
 using Infragistics.Win.UltraWinGrid;
 using Devart.Data.PostgreSql;
+using Galnelin.WorkShop.DataSets;
 
 #endregion
 
@@ -435,7 +436,7 @@ namespace Bodega.Entregas
             this.dsFacturacion1 = new Galnelin.Bodega.Entregas.dsFacturacion();
             this.ultraLabel1 = new Infragistics.Win.Misc.UltraLabel();
             this.grdOrdenTrabajo = new Infragistics.Win.UltraWinGrid.UltraGrid();
-            this.dsOrdenTrabajo1 = new Galnelin.Bodega.Entregas.dsOrdenTrabajo();
+            this.dsOrdenTrabajo1 = new Galnelin.WorkShop.DataSets.dsOrdenTrabajo();
             this.pBottom = new System.Windows.Forms.Panel();
             this.ddTipo = new Infragistics.Win.UltraWinGrid.UltraDropDown();
             this.ddEstado = new Infragistics.Win.UltraWinGrid.UltraDropDown();

@@ -43,10 +43,6 @@ namespace Galnelin.Bodega {
         
         public partial class clavecostoDataTable : global::System.Data.DataTable {
             
-            private global::System.Data.DataColumn columnletra;
-            
-            private global::System.Data.DataColumn columnnumero;
-            
             public clavecostoDataTable() {
                 this.TableName = "clavecosto";
                 this.BeginInit();
@@ -54,17 +50,9 @@ namespace Galnelin.Bodega {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn letraColumn {
-                get {
-                    return this.columnletra;
-                }
-            }
+            public global::System.Data.DataColumn letraColumn { get; private set; }
             
-            public global::System.Data.DataColumn numeroColumn {
-                get {
-                    return this.columnnumero;
-                }
-            }
+            public global::System.Data.DataColumn numeroColumn { get; private set; }
             
             public override global::System.Data.DataTable Clone() {
                 clavecostoDataTable cln = ((clavecostoDataTable)(base.Clone()));
@@ -77,15 +65,15 @@ namespace Galnelin.Bodega {
             }
             
             internal void InitVars() {
-                this.columnletra = base.Columns["letra"];
-                this.columnnumero = base.Columns["numero"];
+                this.letraColumn = base.Columns["letra"];
+                this.numeroColumn = base.Columns["numero"];
             }
             
             private void InitClass() {
-                this.columnletra = new global::System.Data.DataColumn("letra", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnletra);
-                this.columnnumero = new global::System.Data.DataColumn("numero", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnnumero);
+                this.letraColumn = new global::System.Data.DataColumn("letra", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.letraColumn);
+                this.numeroColumn = new global::System.Data.DataColumn("numero", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.numeroColumn);
             }
         }
     }

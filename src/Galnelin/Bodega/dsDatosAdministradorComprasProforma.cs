@@ -60,14 +60,6 @@ namespace Galnelin.Bodega {
         
         public partial class productosDataTable : global::System.Data.DataTable {
             
-            private global::System.Data.DataColumn columncodigoproducto;
-            
-            private global::System.Data.DataColumn columnoem;
-            
-            private global::System.Data.DataColumn columndescripcion;
-            
-            private global::System.Data.DataColumn columncantidadtotal;
-            
             public productosDataTable() {
                 this.TableName = "productos";
                 this.BeginInit();
@@ -75,29 +67,13 @@ namespace Galnelin.Bodega {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn codigoproductoColumn {
-                get {
-                    return this.columncodigoproducto;
-                }
-            }
+            public global::System.Data.DataColumn codigoproductoColumn { get; private set; }
             
-            public global::System.Data.DataColumn oemColumn {
-                get {
-                    return this.columnoem;
-                }
-            }
+            public global::System.Data.DataColumn oemColumn { get; private set; }
             
-            public global::System.Data.DataColumn descripcionColumn {
-                get {
-                    return this.columndescripcion;
-                }
-            }
+            public global::System.Data.DataColumn descripcionColumn { get; private set; }
             
-            public global::System.Data.DataColumn cantidadtotalColumn {
-                get {
-                    return this.columncantidadtotal;
-                }
-            }
+            public global::System.Data.DataColumn cantidadtotalColumn { get; private set; }
             
             public override global::System.Data.DataTable Clone() {
                 productosDataTable cln = ((productosDataTable)(base.Clone()));
@@ -110,33 +86,25 @@ namespace Galnelin.Bodega {
             }
             
             internal void InitVars() {
-                this.columncodigoproducto = base.Columns["codigoproducto"];
-                this.columnoem = base.Columns["oem"];
-                this.columndescripcion = base.Columns["descripcion"];
-                this.columncantidadtotal = base.Columns["cantidadtotal"];
+                this.codigoproductoColumn = base.Columns["codigoproducto"];
+                this.oemColumn = base.Columns["oem"];
+                this.descripcionColumn = base.Columns["descripcion"];
+                this.cantidadtotalColumn = base.Columns["cantidadtotal"];
             }
             
             private void InitClass() {
-                this.columncodigoproducto = new global::System.Data.DataColumn("codigoproducto", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncodigoproducto);
-                this.columnoem = new global::System.Data.DataColumn("oem", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnoem);
-                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columndescripcion);
-                this.columncantidadtotal = new global::System.Data.DataColumn("cantidadtotal", typeof(long), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncantidadtotal);
+                this.codigoproductoColumn = new global::System.Data.DataColumn("codigoproducto", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.codigoproductoColumn);
+                this.oemColumn = new global::System.Data.DataColumn("oem", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.oemColumn);
+                this.descripcionColumn = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.descripcionColumn);
+                this.cantidadtotalColumn = new global::System.Data.DataColumn("cantidadtotal", typeof(long), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.cantidadtotalColumn);
             }
         }
         
         public partial class equivalentesDataTable : global::System.Data.DataTable {
-            
-            private global::System.Data.DataColumn columncodigoproducto_b;
-            
-            private global::System.Data.DataColumn columncodigoproducto_r;
-            
-            private global::System.Data.DataColumn columnoem;
-            
-            private global::System.Data.DataColumn columndescripcion;
             
             public equivalentesDataTable() {
                 this.TableName = "equivalentes";
@@ -145,29 +113,13 @@ namespace Galnelin.Bodega {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn codigoproducto_bColumn {
-                get {
-                    return this.columncodigoproducto_b;
-                }
-            }
+            public global::System.Data.DataColumn codigoproducto_bColumn { get; private set; }
             
-            public global::System.Data.DataColumn codigoproducto_rColumn {
-                get {
-                    return this.columncodigoproducto_r;
-                }
-            }
+            public global::System.Data.DataColumn codigoproducto_rColumn { get; private set; }
             
-            public global::System.Data.DataColumn oemColumn {
-                get {
-                    return this.columnoem;
-                }
-            }
+            public global::System.Data.DataColumn oemColumn { get; private set; }
             
-            public global::System.Data.DataColumn descripcionColumn {
-                get {
-                    return this.columndescripcion;
-                }
-            }
+            public global::System.Data.DataColumn descripcionColumn { get; private set; }
             
             public override global::System.Data.DataTable Clone() {
                 equivalentesDataTable cln = ((equivalentesDataTable)(base.Clone()));
@@ -180,21 +132,21 @@ namespace Galnelin.Bodega {
             }
             
             internal void InitVars() {
-                this.columncodigoproducto_b = base.Columns["codigoproducto_b"];
-                this.columncodigoproducto_r = base.Columns["codigoproducto_r"];
-                this.columnoem = base.Columns["oem"];
-                this.columndescripcion = base.Columns["descripcion"];
+                this.codigoproducto_bColumn = base.Columns["codigoproducto_b"];
+                this.codigoproducto_rColumn = base.Columns["codigoproducto_r"];
+                this.oemColumn = base.Columns["oem"];
+                this.descripcionColumn = base.Columns["descripcion"];
             }
             
             private void InitClass() {
-                this.columncodigoproducto_b = new global::System.Data.DataColumn("codigoproducto_b", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncodigoproducto_b);
-                this.columncodigoproducto_r = new global::System.Data.DataColumn("codigoproducto_r", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncodigoproducto_r);
-                this.columnoem = new global::System.Data.DataColumn("oem", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnoem);
-                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columndescripcion);
+                this.codigoproducto_bColumn = new global::System.Data.DataColumn("codigoproducto_b", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.codigoproducto_bColumn);
+                this.codigoproducto_rColumn = new global::System.Data.DataColumn("codigoproducto_r", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.codigoproducto_rColumn);
+                this.oemColumn = new global::System.Data.DataColumn("oem", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.oemColumn);
+                this.descripcionColumn = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.descripcionColumn);
             }
         }
     }

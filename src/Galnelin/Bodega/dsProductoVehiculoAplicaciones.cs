@@ -113,14 +113,6 @@ namespace Galnelin.Bodega {
         
         public partial class especificacionesDataTable : global::System.Data.DataTable {
             
-            private global::System.Data.DataColumn columnespecificacionid;
-            
-            private global::System.Data.DataColumn columnmodelomotorid;
-            
-            private global::System.Data.DataColumn columndescripcion;
-            
-            private global::System.Data.DataColumn columntipo_suspencion_id;
-            
             public especificacionesDataTable() {
                 this.TableName = "especificaciones";
                 this.BeginInit();
@@ -128,29 +120,13 @@ namespace Galnelin.Bodega {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn especificacionidColumn {
-                get {
-                    return this.columnespecificacionid;
-                }
-            }
+            public global::System.Data.DataColumn especificacionidColumn { get; private set; }
             
-            public global::System.Data.DataColumn modelomotoridColumn {
-                get {
-                    return this.columnmodelomotorid;
-                }
-            }
+            public global::System.Data.DataColumn modelomotoridColumn { get; private set; }
             
-            public global::System.Data.DataColumn descripcionColumn {
-                get {
-                    return this.columndescripcion;
-                }
-            }
+            public global::System.Data.DataColumn descripcionColumn { get; private set; }
             
-            public global::System.Data.DataColumn tipo_suspencion_idColumn {
-                get {
-                    return this.columntipo_suspencion_id;
-                }
-            }
+            public global::System.Data.DataColumn tipo_suspencion_idColumn { get; private set; }
             
             public override global::System.Data.DataTable Clone() {
                 especificacionesDataTable cln = ((especificacionesDataTable)(base.Clone()));
@@ -163,29 +139,25 @@ namespace Galnelin.Bodega {
             }
             
             internal void InitVars() {
-                this.columnespecificacionid = base.Columns["especificacionid"];
-                this.columnmodelomotorid = base.Columns["modelomotorid"];
-                this.columndescripcion = base.Columns["descripcion"];
-                this.columntipo_suspencion_id = base.Columns["tipo_suspencion_id"];
+                this.especificacionidColumn = base.Columns["especificacionid"];
+                this.modelomotoridColumn = base.Columns["modelomotorid"];
+                this.descripcionColumn = base.Columns["descripcion"];
+                this.tipo_suspencion_idColumn = base.Columns["tipo_suspencion_id"];
             }
             
             private void InitClass() {
-                this.columnespecificacionid = new global::System.Data.DataColumn("especificacionid", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnespecificacionid);
-                this.columnmodelomotorid = new global::System.Data.DataColumn("modelomotorid", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnmodelomotorid);
-                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columndescripcion);
-                this.columntipo_suspencion_id = new global::System.Data.DataColumn("tipo_suspencion_id", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columntipo_suspencion_id);
+                this.especificacionidColumn = new global::System.Data.DataColumn("especificacionid", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.especificacionidColumn);
+                this.modelomotoridColumn = new global::System.Data.DataColumn("modelomotorid", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.modelomotoridColumn);
+                this.descripcionColumn = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.descripcionColumn);
+                this.tipo_suspencion_idColumn = new global::System.Data.DataColumn("tipo_suspencion_id", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.tipo_suspencion_idColumn);
             }
         }
         
         public partial class modeloDataTable : global::System.Data.DataTable {
-            
-            private global::System.Data.DataColumn columnmodeloid;
-            
-            private global::System.Data.DataColumn columnmodelo;
             
             public modeloDataTable() {
                 this.TableName = "modelo";
@@ -194,17 +166,9 @@ namespace Galnelin.Bodega {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn modeloidColumn {
-                get {
-                    return this.columnmodeloid;
-                }
-            }
+            public global::System.Data.DataColumn modeloidColumn { get; private set; }
             
-            public global::System.Data.DataColumn modeloColumn {
-                get {
-                    return this.columnmodelo;
-                }
-            }
+            public global::System.Data.DataColumn modeloColumn { get; private set; }
             
             public override global::System.Data.DataTable Clone() {
                 modeloDataTable cln = ((modeloDataTable)(base.Clone()));
@@ -217,21 +181,19 @@ namespace Galnelin.Bodega {
             }
             
             internal void InitVars() {
-                this.columnmodeloid = base.Columns["modeloid"];
-                this.columnmodelo = base.Columns["modelo"];
+                this.modeloidColumn = base.Columns["modeloid"];
+                this.modeloColumn = base.Columns["modelo"];
             }
             
             private void InitClass() {
-                this.columnmodeloid = new global::System.Data.DataColumn("modeloid", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnmodeloid);
-                this.columnmodelo = new global::System.Data.DataColumn("modelo", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnmodelo);
+                this.modeloidColumn = new global::System.Data.DataColumn("modeloid", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.modeloidColumn);
+                this.modeloColumn = new global::System.Data.DataColumn("modelo", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.modeloColumn);
             }
         }
         
         public partial class aniosDataTable : global::System.Data.DataTable {
-            
-            private global::System.Data.DataColumn columnanio;
             
             public aniosDataTable() {
                 this.TableName = "anios";
@@ -240,11 +202,7 @@ namespace Galnelin.Bodega {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn anioColumn {
-                get {
-                    return this.columnanio;
-                }
-            }
+            public global::System.Data.DataColumn anioColumn { get; private set; }
             
             public override global::System.Data.DataTable Clone() {
                 aniosDataTable cln = ((aniosDataTable)(base.Clone()));
@@ -257,18 +215,16 @@ namespace Galnelin.Bodega {
             }
             
             internal void InitVars() {
-                this.columnanio = base.Columns["anio"];
+                this.anioColumn = base.Columns["anio"];
             }
             
             private void InitClass() {
-                this.columnanio = new global::System.Data.DataColumn("anio", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnanio);
+                this.anioColumn = new global::System.Data.DataColumn("anio", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.anioColumn);
             }
         }
         
         public partial class marcasDataTable : global::System.Data.DataTable {
-            
-            private global::System.Data.DataColumn columnmarca;
             
             public marcasDataTable() {
                 this.TableName = "marcas";
@@ -277,11 +233,7 @@ namespace Galnelin.Bodega {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn marcaColumn {
-                get {
-                    return this.columnmarca;
-                }
-            }
+            public global::System.Data.DataColumn marcaColumn { get; private set; }
             
             public override global::System.Data.DataTable Clone() {
                 marcasDataTable cln = ((marcasDataTable)(base.Clone()));
@@ -294,20 +246,16 @@ namespace Galnelin.Bodega {
             }
             
             internal void InitVars() {
-                this.columnmarca = base.Columns["marca"];
+                this.marcaColumn = base.Columns["marca"];
             }
             
             private void InitClass() {
-                this.columnmarca = new global::System.Data.DataColumn("marca", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnmarca);
+                this.marcaColumn = new global::System.Data.DataColumn("marca", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.marcaColumn);
             }
         }
         
         public partial class versionDataTable : global::System.Data.DataTable {
-            
-            private global::System.Data.DataColumn columnversion;
-            
-            private global::System.Data.DataColumn columnmarcaid;
             
             public versionDataTable() {
                 this.TableName = "version";
@@ -316,17 +264,9 @@ namespace Galnelin.Bodega {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn versionColumn {
-                get {
-                    return this.columnversion;
-                }
-            }
+            public global::System.Data.DataColumn versionColumn { get; private set; }
             
-            public global::System.Data.DataColumn marcaidColumn {
-                get {
-                    return this.columnmarcaid;
-                }
-            }
+            public global::System.Data.DataColumn marcaidColumn { get; private set; }
             
             public override global::System.Data.DataTable Clone() {
                 versionDataTable cln = ((versionDataTable)(base.Clone()));
@@ -339,39 +279,19 @@ namespace Galnelin.Bodega {
             }
             
             internal void InitVars() {
-                this.columnversion = base.Columns["version"];
-                this.columnmarcaid = base.Columns["marcaid"];
+                this.versionColumn = base.Columns["version"];
+                this.marcaidColumn = base.Columns["marcaid"];
             }
             
             private void InitClass() {
-                this.columnversion = new global::System.Data.DataColumn("version", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnversion);
-                this.columnmarcaid = new global::System.Data.DataColumn("marcaid", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnmarcaid);
+                this.versionColumn = new global::System.Data.DataColumn("version", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.versionColumn);
+                this.marcaidColumn = new global::System.Data.DataColumn("marcaid", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.marcaidColumn);
             }
         }
         
         public partial class AplicacionesDataTable : global::System.Data.DataTable {
-            
-            private global::System.Data.DataColumn columnespecificacionid;
-            
-            private global::System.Data.DataColumn columnmodelomotorid;
-            
-            private global::System.Data.DataColumn columnmodelo;
-            
-            private global::System.Data.DataColumn columnmarca;
-            
-            private global::System.Data.DataColumn columndescripcion;
-            
-            private global::System.Data.DataColumn columntipo_suspencion_id;
-            
-            private global::System.Data.DataColumn columnborrar;
-            
-            private global::System.Data.DataColumn columndescripcionproducto;
-            
-            private global::System.Data.DataColumn columncatalogoid;
-            
-            private global::System.Data.DataColumn columnclasificacion_item_catalogo;
             
             public AplicacionesDataTable() {
                 this.TableName = "Aplicaciones";
@@ -380,65 +300,25 @@ namespace Galnelin.Bodega {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn especificacionidColumn {
-                get {
-                    return this.columnespecificacionid;
-                }
-            }
+            public global::System.Data.DataColumn especificacionidColumn { get; private set; }
             
-            public global::System.Data.DataColumn modelomotoridColumn {
-                get {
-                    return this.columnmodelomotorid;
-                }
-            }
+            public global::System.Data.DataColumn modelomotoridColumn { get; private set; }
             
-            public global::System.Data.DataColumn modeloColumn {
-                get {
-                    return this.columnmodelo;
-                }
-            }
+            public global::System.Data.DataColumn modeloColumn { get; private set; }
             
-            public global::System.Data.DataColumn marcaColumn {
-                get {
-                    return this.columnmarca;
-                }
-            }
+            public global::System.Data.DataColumn marcaColumn { get; private set; }
             
-            public global::System.Data.DataColumn descripcionColumn {
-                get {
-                    return this.columndescripcion;
-                }
-            }
+            public global::System.Data.DataColumn descripcionColumn { get; private set; }
             
-            public global::System.Data.DataColumn tipo_suspencion_idColumn {
-                get {
-                    return this.columntipo_suspencion_id;
-                }
-            }
+            public global::System.Data.DataColumn tipo_suspencion_idColumn { get; private set; }
             
-            public global::System.Data.DataColumn borrarColumn {
-                get {
-                    return this.columnborrar;
-                }
-            }
+            public global::System.Data.DataColumn borrarColumn { get; private set; }
             
-            public global::System.Data.DataColumn descripcionproductoColumn {
-                get {
-                    return this.columndescripcionproducto;
-                }
-            }
+            public global::System.Data.DataColumn descripcionproductoColumn { get; private set; }
             
-            public global::System.Data.DataColumn catalogoidColumn {
-                get {
-                    return this.columncatalogoid;
-                }
-            }
+            public global::System.Data.DataColumn catalogoidColumn { get; private set; }
             
-            public global::System.Data.DataColumn clasificacion_item_catalogoColumn {
-                get {
-                    return this.columnclasificacion_item_catalogo;
-                }
-            }
+            public global::System.Data.DataColumn clasificacion_item_catalogoColumn { get; private set; }
             
             public override global::System.Data.DataTable Clone() {
                 AplicacionesDataTable cln = ((AplicacionesDataTable)(base.Clone()));
@@ -451,39 +331,39 @@ namespace Galnelin.Bodega {
             }
             
             internal void InitVars() {
-                this.columnespecificacionid = base.Columns["especificacionid"];
-                this.columnmodelomotorid = base.Columns["modelomotorid"];
-                this.columnmodelo = base.Columns["modelo"];
-                this.columnmarca = base.Columns["marca"];
-                this.columndescripcion = base.Columns["descripcion"];
-                this.columntipo_suspencion_id = base.Columns["tipo_suspencion_id"];
-                this.columnborrar = base.Columns["borrar"];
-                this.columndescripcionproducto = base.Columns["descripcionproducto"];
-                this.columncatalogoid = base.Columns["catalogoid"];
-                this.columnclasificacion_item_catalogo = base.Columns["clasificacion_item_catalogo"];
+                this.especificacionidColumn = base.Columns["especificacionid"];
+                this.modelomotoridColumn = base.Columns["modelomotorid"];
+                this.modeloColumn = base.Columns["modelo"];
+                this.marcaColumn = base.Columns["marca"];
+                this.descripcionColumn = base.Columns["descripcion"];
+                this.tipo_suspencion_idColumn = base.Columns["tipo_suspencion_id"];
+                this.borrarColumn = base.Columns["borrar"];
+                this.descripcionproductoColumn = base.Columns["descripcionproducto"];
+                this.catalogoidColumn = base.Columns["catalogoid"];
+                this.clasificacion_item_catalogoColumn = base.Columns["clasificacion_item_catalogo"];
             }
             
             private void InitClass() {
-                this.columnespecificacionid = new global::System.Data.DataColumn("especificacionid", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnespecificacionid);
-                this.columnmodelomotorid = new global::System.Data.DataColumn("modelomotorid", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnmodelomotorid);
-                this.columnmodelo = new global::System.Data.DataColumn("modelo", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnmodelo);
-                this.columnmarca = new global::System.Data.DataColumn("marca", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnmarca);
-                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columndescripcion);
-                this.columntipo_suspencion_id = new global::System.Data.DataColumn("tipo_suspencion_id", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columntipo_suspencion_id);
-                this.columnborrar = new global::System.Data.DataColumn("borrar", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnborrar);
-                this.columndescripcionproducto = new global::System.Data.DataColumn("descripcionproducto", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columndescripcionproducto);
-                this.columncatalogoid = new global::System.Data.DataColumn("catalogoid", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncatalogoid);
-                this.columnclasificacion_item_catalogo = new global::System.Data.DataColumn("clasificacion_item_catalogo", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnclasificacion_item_catalogo);
+                this.especificacionidColumn = new global::System.Data.DataColumn("especificacionid", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.especificacionidColumn);
+                this.modelomotoridColumn = new global::System.Data.DataColumn("modelomotorid", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.modelomotoridColumn);
+                this.modeloColumn = new global::System.Data.DataColumn("modelo", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.modeloColumn);
+                this.marcaColumn = new global::System.Data.DataColumn("marca", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.marcaColumn);
+                this.descripcionColumn = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.descripcionColumn);
+                this.tipo_suspencion_idColumn = new global::System.Data.DataColumn("tipo_suspencion_id", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.tipo_suspencion_idColumn);
+                this.borrarColumn = new global::System.Data.DataColumn("borrar", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.borrarColumn);
+                this.descripcionproductoColumn = new global::System.Data.DataColumn("descripcionproducto", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.descripcionproductoColumn);
+                this.catalogoidColumn = new global::System.Data.DataColumn("catalogoid", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.catalogoidColumn);
+                this.clasificacion_item_catalogoColumn = new global::System.Data.DataColumn("clasificacion_item_catalogo", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.clasificacion_item_catalogoColumn);
             }
         }
     }

@@ -358,7 +358,7 @@ namespace Galnelin.Reportes
             // 
             // txt_codigoproducto
             // 
-            this.txt_codigoproducto.CanGrow = false;
+            this.txt_codigoproducto.CanGrow = true;
             this.txt_codigoproducto.DataField = "codigoproducto";
             this.txt_codigoproducto.Height = 0.18F;
             this.txt_codigoproducto.Left = 0F;
@@ -370,7 +370,7 @@ namespace Galnelin.Reportes
             // 
             // txt_descripcion
             // 
-            this.txt_descripcion.CanGrow = false;
+            this.txt_descripcion.CanGrow = true;
             this.txt_descripcion.DataField = "descripcion";
             this.txt_descripcion.Height = 0.18F;
             this.txt_descripcion.Left = 0.9706F;
@@ -382,7 +382,7 @@ namespace Galnelin.Reportes
             // 
             // txt_tipo
             // 
-            this.txt_tipo.CanGrow = false;
+            this.txt_tipo.CanGrow = true;
             this.txt_tipo.DataField = "tipo";
             this.txt_tipo.Height = 0.18F;
             this.txt_tipo.Left = 3.2647F;

@@ -362,7 +362,7 @@ namespace Galnelin.Reportes
             // 
             // txt_codigoproducto
             // 
-            this.txt_codigoproducto.CanGrow = false;
+            this.txt_codigoproducto.CanGrow = true;
             this.txt_codigoproducto.DataField = "codigoproducto";
             this.txt_codigoproducto.Height = 0.18F;
             this.txt_codigoproducto.Left = 0F;
@@ -374,7 +374,7 @@ namespace Galnelin.Reportes
             // 
             // txt_descripcion
             // 
-            this.txt_descripcion.CanGrow = false;
+            this.txt_descripcion.CanGrow = true;
             this.txt_descripcion.DataField = "descripcion";
             this.txt_descripcion.Height = 0.18F;
             this.txt_descripcion.Left = 1.25F;

@@ -206,7 +206,7 @@ namespace Galnelin.Reportes
             // 
             // txt_fecha
             // 
-            this.txt_fecha.CanGrow = false;
+            this.txt_fecha.CanGrow = true;
             this.txt_fecha.DataField = "fecha";
             this.txt_fecha.Height = 0.18F;
             this.txt_fecha.Left = 0F;
@@ -218,7 +218,7 @@ namespace Galnelin.Reportes
             // 
             // txt_numerocompra
             // 
-            this.txt_numerocompra.CanGrow = false;
+            this.txt_numerocompra.CanGrow = true;
             this.txt_numerocompra.DataField = "numerocompra";
             this.txt_numerocompra.Height = 0.18F;
             this.txt_numerocompra.Left = 0.8219F;
@@ -230,7 +230,7 @@ namespace Galnelin.Reportes
             // 
             // txt_numerodocumento
             // 
-            this.txt_numerodocumento.CanGrow = false;
+            this.txt_numerodocumento.CanGrow = true;
             this.txt_numerodocumento.DataField = "numerodocumento";
             this.txt_numerodocumento.Height = 0.18F;
             this.txt_numerodocumento.Left = 1.6438F;
@@ -242,7 +242,7 @@ namespace Galnelin.Reportes
             // 
             // txt_proveedor
             // 
-            this.txt_proveedor.CanGrow = false;
+            this.txt_proveedor.CanGrow = true;
             this.txt_proveedor.DataField = "proveedor";
             this.txt_proveedor.Height = 0.18F;
             this.txt_proveedor.Left = 2.6712F;

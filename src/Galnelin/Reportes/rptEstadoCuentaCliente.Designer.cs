@@ -292,7 +292,7 @@ namespace Galnelin.Reportes
             // 
             // txt_fecha
             // 
-            this.txt_fecha.CanGrow = false;
+            this.txt_fecha.CanGrow = true;
             this.txt_fecha.DataField = "fecha";
             this.txt_fecha.Height = 0.18F;
             this.txt_fecha.Left = 0F;
@@ -304,7 +304,7 @@ namespace Galnelin.Reportes
             // 
             // txt_tipo
             // 
-            this.txt_tipo.CanGrow = false;
+            this.txt_tipo.CanGrow = true;
             this.txt_tipo.DataField = "tipo";
             this.txt_tipo.Height = 0.18F;
             this.txt_tipo.Left = 0.9247F;
@@ -316,7 +316,7 @@ namespace Galnelin.Reportes
             // 
             // txt_documento
             // 
-            this.txt_documento.CanGrow = false;
+            this.txt_documento.CanGrow = true;
             this.txt_documento.DataField = "documento";
             this.txt_documento.Height = 0.18F;
             this.txt_documento.Left = 1.9521F;
@@ -328,7 +328,7 @@ namespace Galnelin.Reportes
             // 
             // txt_vence
             // 
-            this.txt_vence.CanGrow = false;
+            this.txt_vence.CanGrow = true;
             this.txt_vence.DataField = "vence";
             this.txt_vence.Height = 0.18F;
             this.txt_vence.Left = 3.2877F;

@@ -178,7 +178,7 @@ namespace Galnelin.Reportes
             // 
             // txt_oem
             // 
-            this.txt_oem.CanGrow = false;
+            this.txt_oem.CanGrow = true;
             this.txt_oem.DataField = "oem";
             this.txt_oem.Height = 0.18F;
             this.txt_oem.Left = 0F;
@@ -190,7 +190,7 @@ namespace Galnelin.Reportes
             // 
             // txt_codigoproducto
             // 
-            this.txt_codigoproducto.CanGrow = false;
+            this.txt_codigoproducto.CanGrow = true;
             this.txt_codigoproducto.DataField = "codigoproducto";
             this.txt_codigoproducto.Height = 0.18F;
             this.txt_codigoproducto.Left = 1.3356F;
@@ -202,7 +202,7 @@ namespace Galnelin.Reportes
             // 
             // txt_descripcion
             // 
-            this.txt_descripcion.CanGrow = false;
+            this.txt_descripcion.CanGrow = true;
             this.txt_descripcion.DataField = "descripcion";
             this.txt_descripcion.Height = 0.18F;
             this.txt_descripcion.Left = 2.5685F;
@@ -214,7 +214,7 @@ namespace Galnelin.Reportes
             // 
             // txt_marca
             // 
-            this.txt_marca.CanGrow = false;
+            this.txt_marca.CanGrow = true;
             this.txt_marca.DataField = "marca";
             this.txt_marca.Height = 0.18F;
             this.txt_marca.Left = 5.6507F;

@@ -204,7 +204,7 @@ namespace Galnelin.Reportes
             // 
             // txt_fecha
             // 
-            this.txt_fecha.CanGrow = false;
+            this.txt_fecha.CanGrow = true;
             this.txt_fecha.DataField = "fecha";
             this.txt_fecha.Height = 0.18F;
             this.txt_fecha.Left = 0F;
@@ -216,7 +216,7 @@ namespace Galnelin.Reportes
             // 
             // txt_destino
             // 
-            this.txt_destino.CanGrow = false;
+            this.txt_destino.CanGrow = true;
             this.txt_destino.DataField = "destino";
             this.txt_destino.Height = 0.18F;
             this.txt_destino.Left = 0.9247F;
@@ -228,7 +228,7 @@ namespace Galnelin.Reportes
             // 
             // txt_codigoproducto
             // 
-            this.txt_codigoproducto.CanGrow = false;
+            this.txt_codigoproducto.CanGrow = true;
             this.txt_codigoproducto.DataField = "codigoproducto";
             this.txt_codigoproducto.Height = 0.18F;
             this.txt_codigoproducto.Left = 1.6438F;
@@ -240,7 +240,7 @@ namespace Galnelin.Reportes
             // 
             // txt_descripcion
             // 
-            this.txt_descripcion.CanGrow = false;
+            this.txt_descripcion.CanGrow = true;
             this.txt_descripcion.DataField = "descripcion";
             this.txt_descripcion.Height = 0.18F;
             this.txt_descripcion.Left = 2.8767F;

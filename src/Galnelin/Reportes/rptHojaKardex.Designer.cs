@@ -302,7 +302,7 @@ namespace Galnelin.Reportes
             // 
             // txt_fecha
             // 
-            this.txt_fecha.CanGrow = false;
+            this.txt_fecha.CanGrow = true;
             this.txt_fecha.DataField = "fecha";
             this.txt_fecha.Height = 0.18F;
             this.txt_fecha.Left = 0F;
@@ -314,7 +314,7 @@ namespace Galnelin.Reportes
             // 
             // txt_tipo
             // 
-            this.txt_tipo.CanGrow = false;
+            this.txt_tipo.CanGrow = true;
             this.txt_tipo.DataField = "tipo";
             this.txt_tipo.Height = 0.18F;
             this.txt_tipo.Left = 1.0075F;
@@ -326,7 +326,7 @@ namespace Galnelin.Reportes
             // 
             // txt_documento
             // 
-            this.txt_documento.CanGrow = false;
+            this.txt_documento.CanGrow = true;
             this.txt_documento.DataField = "documento";
             this.txt_documento.Height = 0.18F;
             this.txt_documento.Left = 3.0224F;

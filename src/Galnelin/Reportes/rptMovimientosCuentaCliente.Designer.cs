@@ -282,7 +282,7 @@ namespace Galnelin.Reportes
             // 
             // txt_fecha
             // 
-            this.txt_fecha.CanGrow = false;
+            this.txt_fecha.CanGrow = true;
             this.txt_fecha.DataField = "fecha";
             this.txt_fecha.Height = 0.18F;
             this.txt_fecha.Left = 0F;
@@ -294,7 +294,7 @@ namespace Galnelin.Reportes
             // 
             // txt_tipo
             // 
-            this.txt_tipo.CanGrow = false;
+            this.txt_tipo.CanGrow = true;
             this.txt_tipo.DataField = "tipo";
             this.txt_tipo.Height = 0.18F;
             this.txt_tipo.Left = 1.0714F;
@@ -306,7 +306,7 @@ namespace Galnelin.Reportes
             // 
             // txt_documento
             // 
-            this.txt_documento.CanGrow = false;
+            this.txt_documento.CanGrow = true;
             this.txt_documento.DataField = "documento";
             this.txt_documento.Height = 0.18F;
             this.txt_documento.Left = 2.0238F;
@@ -318,7 +318,7 @@ namespace Galnelin.Reportes
             // 
             // txt_referencia
             // 
-            this.txt_referencia.CanGrow = false;
+            this.txt_referencia.CanGrow = true;
             this.txt_referencia.DataField = "referencia";
             this.txt_referencia.Height = 0.18F;
             this.txt_referencia.Left = 3.5714F;
@@ -330,7 +330,7 @@ namespace Galnelin.Reportes
             // 
             // txt_partida
             // 
-            this.txt_partida.CanGrow = false;
+            this.txt_partida.CanGrow = true;
             this.txt_partida.DataField = "partida";
             this.txt_partida.Height = 0.18F;
             this.txt_partida.Left = 5.4762F;

@@ -220,7 +220,7 @@ namespace Galnelin.Reportes
             // 
             // txt_proveedor
             // 
-            this.txt_proveedor.CanGrow = false;
+            this.txt_proveedor.CanGrow = true;
             this.txt_proveedor.DataField = "proveedor";
             this.txt_proveedor.Height = 0.18F;
             this.txt_proveedor.Left = 0F;
@@ -232,7 +232,7 @@ namespace Galnelin.Reportes
             // 
             // txt_numeropedido
             // 
-            this.txt_numeropedido.CanGrow = false;
+            this.txt_numeropedido.CanGrow = true;
             this.txt_numeropedido.DataField = "numeropedido";
             this.txt_numeropedido.Height = 0.18F;
             this.txt_numeropedido.Left = 2.0619F;
@@ -244,7 +244,7 @@ namespace Galnelin.Reportes
             // 
             // txt_fecha
             // 
-            this.txt_fecha.CanGrow = false;
+            this.txt_fecha.CanGrow = true;
             this.txt_fecha.DataField = "fecha";
             this.txt_fecha.Height = 0.18F;
             this.txt_fecha.Left = 2.8866F;
@@ -256,7 +256,7 @@ namespace Galnelin.Reportes
             // 
             // txt_estado
             // 
-            this.txt_estado.CanGrow = false;
+            this.txt_estado.CanGrow = true;
             this.txt_estado.DataField = "estado";
             this.txt_estado.Height = 0.18F;
             this.txt_estado.Left = 3.7113F;
@@ -268,7 +268,7 @@ namespace Galnelin.Reportes
             // 
             // txt_codigoproducto
             // 
-            this.txt_codigoproducto.CanGrow = false;
+            this.txt_codigoproducto.CanGrow = true;
             this.txt_codigoproducto.DataField = "codigoproducto";
             this.txt_codigoproducto.Height = 0.18F;
             this.txt_codigoproducto.Left = 4.5361F;
@@ -280,7 +280,7 @@ namespace Galnelin.Reportes
             // 
             // txt_oem
             // 
-            this.txt_oem.CanGrow = false;
+            this.txt_oem.CanGrow = true;
             this.txt_oem.DataField = "oem";
             this.txt_oem.Height = 0.18F;
             this.txt_oem.Left = 5.6701F;
@@ -292,7 +292,7 @@ namespace Galnelin.Reportes
             // 
             // txt_descripcion
             // 
-            this.txt_descripcion.CanGrow = false;
+            this.txt_descripcion.CanGrow = true;
             this.txt_descripcion.DataField = "descripcion";
             this.txt_descripcion.Height = 0.18F;
             this.txt_descripcion.Left = 6.8041F;

@@ -216,7 +216,7 @@ namespace Galnelin.Reportes
             // 
             // txt_codigoproducto
             // 
-            this.txt_codigoproducto.CanGrow = false;
+            this.txt_codigoproducto.CanGrow = true;
             this.txt_codigoproducto.DataField = "codigoproducto";
             this.txt_codigoproducto.Height = 0.18F;
             this.txt_codigoproducto.Left = 0F;
@@ -228,7 +228,7 @@ namespace Galnelin.Reportes
             // 
             // txt_descripcion
             // 
-            this.txt_descripcion.CanGrow = false;
+            this.txt_descripcion.CanGrow = true;
             this.txt_descripcion.DataField = "descripcion";
             this.txt_descripcion.Height = 0.18F;
             this.txt_descripcion.Left = 1.1538F;
@@ -266,7 +266,7 @@ namespace Galnelin.Reportes
             // 
             // txt_inicio
             // 
-            this.txt_inicio.CanGrow = false;
+            this.txt_inicio.CanGrow = true;
             this.txt_inicio.DataField = "inicio";
             this.txt_inicio.Height = 0.18F;
             this.txt_inicio.Left = 5.3846F;
@@ -278,7 +278,7 @@ namespace Galnelin.Reportes
             // 
             // txt_fin
             // 
-            this.txt_fin.CanGrow = false;
+            this.txt_fin.CanGrow = true;
             this.txt_fin.DataField = "fin";
             this.txt_fin.Height = 0.18F;
             this.txt_fin.Left = 6.1538F;

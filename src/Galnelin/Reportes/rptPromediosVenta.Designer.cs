@@ -234,7 +234,7 @@ namespace Galnelin.Reportes
             // 
             // txt_sucursal
             // 
-            this.txt_sucursal.CanGrow = false;
+            this.txt_sucursal.CanGrow = true;
             this.txt_sucursal.DataField = "sucursal";
             this.txt_sucursal.Height = 0.18F;
             this.txt_sucursal.Left = 0F;
@@ -246,7 +246,7 @@ namespace Galnelin.Reportes
             // 
             // txt_codigoproducto
             // 
-            this.txt_codigoproducto.CanGrow = false;
+            this.txt_codigoproducto.CanGrow = true;
             this.txt_codigoproducto.DataField = "codigoproducto";
             this.txt_codigoproducto.Height = 0.18F;
             this.txt_codigoproducto.Left = 0.5618F;
@@ -258,7 +258,7 @@ namespace Galnelin.Reportes
             // 
             // txt_descripcion
             // 
-            this.txt_descripcion.CanGrow = false;
+            this.txt_descripcion.CanGrow = true;
             this.txt_descripcion.DataField = "descripcion";
             this.txt_descripcion.Height = 0.18F;
             this.txt_descripcion.Left = 1.9101F;

@@ -212,7 +212,7 @@ namespace Galnelin.Reportes
             // 
             // txt_familia
             // 
-            this.txt_familia.CanGrow = false;
+            this.txt_familia.CanGrow = true;
             this.txt_familia.DataField = "familia";
             this.txt_familia.Height = 0.18F;
             this.txt_familia.Left = 0F;

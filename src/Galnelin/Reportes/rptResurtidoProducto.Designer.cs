@@ -230,7 +230,7 @@ namespace Galnelin.Reportes
             // 
             // txt_codigoproducto
             // 
-            this.txt_codigoproducto.CanGrow = false;
+            this.txt_codigoproducto.CanGrow = true;
             this.txt_codigoproducto.DataField = "codigoproducto";
             this.txt_codigoproducto.Height = 0.18F;
             this.txt_codigoproducto.Left = 0.5747F;
@@ -242,7 +242,7 @@ namespace Galnelin.Reportes
             // 
             // txt_descripcion
             // 
-            this.txt_descripcion.CanGrow = false;
+            this.txt_descripcion.CanGrow = true;
             this.txt_descripcion.DataField = "descripcion";
             this.txt_descripcion.Height = 0.18F;
             this.txt_descripcion.Left = 1.954F;
@@ -254,7 +254,7 @@ namespace Galnelin.Reportes
             // 
             // txt_ubicacion
             // 
-            this.txt_ubicacion.CanGrow = false;
+            this.txt_ubicacion.CanGrow = true;
             this.txt_ubicacion.DataField = "ubicacion";
             this.txt_ubicacion.Height = 0.18F;
             this.txt_ubicacion.Left = 5.8621F;

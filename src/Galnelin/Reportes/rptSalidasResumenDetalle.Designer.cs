@@ -206,7 +206,7 @@ namespace Galnelin.Reportes
             // 
             // txt_numerosalida
             // 
-            this.txt_numerosalida.CanGrow = false;
+            this.txt_numerosalida.CanGrow = true;
             this.txt_numerosalida.DataField = "numerosalida";
             this.txt_numerosalida.Height = 0.18F;
             this.txt_numerosalida.Left = 0F;
@@ -218,7 +218,7 @@ namespace Galnelin.Reportes
             // 
             // txt_fecha
             // 
-            this.txt_fecha.CanGrow = false;
+            this.txt_fecha.CanGrow = true;
             this.txt_fecha.DataField = "fecha";
             this.txt_fecha.Height = 0.18F;
             this.txt_fecha.Left = 0.9247F;
@@ -230,7 +230,7 @@ namespace Galnelin.Reportes
             // 
             // txt_observaciones
             // 
-            this.txt_observaciones.CanGrow = false;
+            this.txt_observaciones.CanGrow = true;
             this.txt_observaciones.DataField = "observaciones";
             this.txt_observaciones.Height = 0.18F;
             this.txt_observaciones.Left = 1.8493F;

@@ -228,7 +228,7 @@ namespace Galnelin.Reportes
             // 
             // txt_fecha
             // 
-            this.txt_fecha.CanGrow = false;
+            this.txt_fecha.CanGrow = true;
             this.txt_fecha.DataField = "fecha";
             this.txt_fecha.Height = 0.18F;
             this.txt_fecha.Left = 0F;
@@ -240,7 +240,7 @@ namespace Galnelin.Reportes
             // 
             // txt_codigoproducto
             // 
-            this.txt_codigoproducto.CanGrow = false;
+            this.txt_codigoproducto.CanGrow = true;
             this.txt_codigoproducto.DataField = "codigoproducto";
             this.txt_codigoproducto.Height = 0.18F;
             this.txt_codigoproducto.Left = 0.8F;
@@ -252,7 +252,7 @@ namespace Galnelin.Reportes
             // 
             // txt_descripcion
             // 
-            this.txt_descripcion.CanGrow = false;
+            this.txt_descripcion.CanGrow = true;
             this.txt_descripcion.DataField = "descripcion";
             this.txt_descripcion.Height = 0.18F;
             this.txt_descripcion.Left = 1.9F;
@@ -264,7 +264,7 @@ namespace Galnelin.Reportes
             // 
             // txt_tipo
             // 
-            this.txt_tipo.CanGrow = false;
+            this.txt_tipo.CanGrow = true;
             this.txt_tipo.DataField = "tipo";
             this.txt_tipo.Height = 0.18F;
             this.txt_tipo.Left = 4.4F;
@@ -276,7 +276,7 @@ namespace Galnelin.Reportes
             // 
             // txt_documento
             // 
-            this.txt_documento.CanGrow = false;
+            this.txt_documento.CanGrow = true;
             this.txt_documento.DataField = "documento";
             this.txt_documento.Height = 0.18F;
             this.txt_documento.Left = 5.8F;

@@ -320,7 +320,7 @@ namespace Galnelin.Reportes
             // 
             // txt_codigoproducto
             // 
-            this.txt_codigoproducto.CanGrow = false;
+            this.txt_codigoproducto.CanGrow = true;
             this.txt_codigoproducto.DataField = "codigoproducto";
             this.txt_codigoproducto.Height = 0.18F;
             this.txt_codigoproducto.Left = 0F;
@@ -332,7 +332,7 @@ namespace Galnelin.Reportes
             // 
             // txt_oem
             // 
-            this.txt_oem.CanGrow = false;
+            this.txt_oem.CanGrow = true;
             this.txt_oem.DataField = "oem";
             this.txt_oem.Height = 0.18F;
             this.txt_oem.Left = 1.0714F;
@@ -344,7 +344,7 @@ namespace Galnelin.Reportes
             // 
             // txt_descripcion
             // 
-            this.txt_descripcion.CanGrow = false;
+            this.txt_descripcion.CanGrow = true;
             this.txt_descripcion.DataField = "descripcion";
             this.txt_descripcion.Height = 0.18F;
             this.txt_descripcion.Left = 2.0455F;
@@ -356,7 +356,7 @@ namespace Galnelin.Reportes
             // 
             // txt_ubicacion
             // 
-            this.txt_ubicacion.CanGrow = false;
+            this.txt_ubicacion.CanGrow = true;
             this.txt_ubicacion.DataField = "ubicacion";
             this.txt_ubicacion.Height = 0.18F;
             this.txt_ubicacion.Left = 4.4805F;

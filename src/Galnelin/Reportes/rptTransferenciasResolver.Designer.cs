@@ -236,7 +236,7 @@ namespace Galnelin.Reportes
             // 
             // txt_numerotransferencia
             // 
-            this.txt_numerotransferencia.CanGrow = false;
+            this.txt_numerotransferencia.CanGrow = true;
             this.txt_numerotransferencia.DataField = "numerotransferencia";
             this.txt_numerotransferencia.Height = 0.18F;
             this.txt_numerotransferencia.Left = 0F;
@@ -248,7 +248,7 @@ namespace Galnelin.Reportes
             // 
             // txt_fecha
             // 
-            this.txt_fecha.CanGrow = false;
+            this.txt_fecha.CanGrow = true;
             this.txt_fecha.DataField = "fecha";
             this.txt_fecha.Height = 0.18F;
             this.txt_fecha.Left = 0.8219F;
@@ -260,7 +260,7 @@ namespace Galnelin.Reportes
             // 
             // txt_origen
             // 
-            this.txt_origen.CanGrow = false;
+            this.txt_origen.CanGrow = true;
             this.txt_origen.DataField = "origen";
             this.txt_origen.Height = 0.18F;
             this.txt_origen.Left = 1.6438F;
@@ -272,7 +272,7 @@ namespace Galnelin.Reportes
             // 
             // txt_codigoproducto
             // 
-            this.txt_codigoproducto.CanGrow = false;
+            this.txt_codigoproducto.CanGrow = true;
             this.txt_codigoproducto.DataField = "codigoproducto";
             this.txt_codigoproducto.Height = 0.18F;
             this.txt_codigoproducto.Left = 2.1575F;
@@ -284,7 +284,7 @@ namespace Galnelin.Reportes
             // 
             // txt_descripcion
             // 
-            this.txt_descripcion.CanGrow = false;
+            this.txt_descripcion.CanGrow = true;
             this.txt_descripcion.DataField = "descripcion";
             this.txt_descripcion.Height = 0.18F;
             this.txt_descripcion.Left = 3.2877F;

@@ -220,7 +220,7 @@ namespace Galnelin.Reportes
             // 
             // txt_fecha
             // 
-            this.txt_fecha.CanGrow = false;
+            this.txt_fecha.CanGrow = true;
             this.txt_fecha.DataField = "fecha";
             this.txt_fecha.Height = 0.18F;
             this.txt_fecha.Left = 0F;
@@ -232,7 +232,7 @@ namespace Galnelin.Reportes
             // 
             // txt_numerosalida
             // 
-            this.txt_numerosalida.CanGrow = false;
+            this.txt_numerosalida.CanGrow = true;
             this.txt_numerosalida.DataField = "numerosalida";
             this.txt_numerosalida.Height = 0.18F;
             this.txt_numerosalida.Left = 0.7792F;
@@ -244,7 +244,7 @@ namespace Galnelin.Reportes
             // 
             // txt_codigoproducto
             // 
-            this.txt_codigoproducto.CanGrow = false;
+            this.txt_codigoproducto.CanGrow = true;
             this.txt_codigoproducto.DataField = "codigoproducto";
             this.txt_codigoproducto.Height = 0.18F;
             this.txt_codigoproducto.Left = 1.5584F;
@@ -256,7 +256,7 @@ namespace Galnelin.Reportes
             // 
             // txt_descripcion
             // 
-            this.txt_descripcion.CanGrow = false;
+            this.txt_descripcion.CanGrow = true;
             this.txt_descripcion.DataField = "descripcion";
             this.txt_descripcion.Height = 0.18F;
             this.txt_descripcion.Left = 2.6299F;

@@ -57,8 +57,17 @@ namespace Infragistics.Win.UltraWinGrid
 			UltraGrid grid = DataGridView.Parent as UltraGrid;
 			if (ed == null || grid == null) return;
 			ed.EditingControlDataGridView = DataGridView;
+			ed.Visible = true;
 			ed.ApplyCellStyleToEditingControl(style);
 			ed.Fill(grid.ListAt(rowIndex, ColumnIndex), grid.ListOnlyAt(rowIndex, ColumnIndex), grid.CurrentValueAt(rowIndex, ColumnIndex), Convert.ToString(initialFormattedValue));
+		}
+
+		public override void DetachEditingControl()
+		{
+			Control ed = DataGridView == null ? null : DataGridView.EditingControl;
+			base.DetachEditingControl();
+			// Mono leaves a custom editing control on screen after the edit; hide it (shown again on the next edit).
+			if (ed is ValueListEditor) ed.Visible = false;
 		}
 
 		public override bool KeyEntersEditMode(KeyEventArgs e)

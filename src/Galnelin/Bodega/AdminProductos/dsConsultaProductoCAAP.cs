@@ -119,18 +119,6 @@ namespace Galnelin.Bodega.AdminProductos {
         
         public partial class productosDataTable : global::System.Data.DataTable {
             
-            private global::System.Data.DataColumn columncodigoproducto;
-            
-            private global::System.Data.DataColumn columnoem;
-            
-            private global::System.Data.DataColumn columndescripcion;
-            
-            private global::System.Data.DataColumn columncantidad;
-            
-            private global::System.Data.DataColumn columnestado_inhabilitacion;
-            
-            private global::System.Data.DataColumn columnaportacion_procesada;
-            
             public productosDataTable() {
                 this.TableName = "productos";
                 this.BeginInit();
@@ -138,41 +126,17 @@ namespace Galnelin.Bodega.AdminProductos {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn codigoproductoColumn {
-                get {
-                    return this.columncodigoproducto;
-                }
-            }
+            public global::System.Data.DataColumn codigoproductoColumn { get; private set; }
             
-            public global::System.Data.DataColumn oemColumn {
-                get {
-                    return this.columnoem;
-                }
-            }
+            public global::System.Data.DataColumn oemColumn { get; private set; }
             
-            public global::System.Data.DataColumn descripcionColumn {
-                get {
-                    return this.columndescripcion;
-                }
-            }
+            public global::System.Data.DataColumn descripcionColumn { get; private set; }
             
-            public global::System.Data.DataColumn cantidadColumn {
-                get {
-                    return this.columncantidad;
-                }
-            }
+            public global::System.Data.DataColumn cantidadColumn { get; private set; }
             
-            public global::System.Data.DataColumn estado_inhabilitacionColumn {
-                get {
-                    return this.columnestado_inhabilitacion;
-                }
-            }
+            public global::System.Data.DataColumn estado_inhabilitacionColumn { get; private set; }
             
-            public global::System.Data.DataColumn aportacion_procesadaColumn {
-                get {
-                    return this.columnaportacion_procesada;
-                }
-            }
+            public global::System.Data.DataColumn aportacion_procesadaColumn { get; private set; }
             
             public override global::System.Data.DataTable Clone() {
                 productosDataTable cln = ((productosDataTable)(base.Clone()));
@@ -185,43 +149,31 @@ namespace Galnelin.Bodega.AdminProductos {
             }
             
             internal void InitVars() {
-                this.columncodigoproducto = base.Columns["codigoproducto"];
-                this.columnoem = base.Columns["oem"];
-                this.columndescripcion = base.Columns["descripcion"];
-                this.columncantidad = base.Columns["cantidad"];
-                this.columnestado_inhabilitacion = base.Columns["estado_inhabilitacion"];
-                this.columnaportacion_procesada = base.Columns["aportacion_procesada"];
+                this.codigoproductoColumn = base.Columns["codigoproducto"];
+                this.oemColumn = base.Columns["oem"];
+                this.descripcionColumn = base.Columns["descripcion"];
+                this.cantidadColumn = base.Columns["cantidad"];
+                this.estado_inhabilitacionColumn = base.Columns["estado_inhabilitacion"];
+                this.aportacion_procesadaColumn = base.Columns["aportacion_procesada"];
             }
             
             private void InitClass() {
-                this.columncodigoproducto = new global::System.Data.DataColumn("codigoproducto", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncodigoproducto);
-                this.columnoem = new global::System.Data.DataColumn("oem", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnoem);
-                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columndescripcion);
-                this.columncantidad = new global::System.Data.DataColumn("cantidad", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncantidad);
-                this.columnestado_inhabilitacion = new global::System.Data.DataColumn("estado_inhabilitacion", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnestado_inhabilitacion);
-                this.columnaportacion_procesada = new global::System.Data.DataColumn("aportacion_procesada", typeof(bool), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnaportacion_procesada);
+                this.codigoproductoColumn = new global::System.Data.DataColumn("codigoproducto", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.codigoproductoColumn);
+                this.oemColumn = new global::System.Data.DataColumn("oem", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.oemColumn);
+                this.descripcionColumn = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.descripcionColumn);
+                this.cantidadColumn = new global::System.Data.DataColumn("cantidad", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.cantidadColumn);
+                this.estado_inhabilitacionColumn = new global::System.Data.DataColumn("estado_inhabilitacion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.estado_inhabilitacionColumn);
+                this.aportacion_procesadaColumn = new global::System.Data.DataColumn("aportacion_procesada", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.aportacion_procesadaColumn);
             }
         }
         
         public partial class tablaRequisicionesDataTable : global::System.Data.DataTable {
-            
-            private global::System.Data.DataColumn columnnumpedido;
-            
-            private global::System.Data.DataColumn columnnumerorequisicion;
-            
-            private global::System.Data.DataColumn columnpendiente;
-            
-            private global::System.Data.DataColumn columnorigen;
-            
-            private global::System.Data.DataColumn columndestino;
-            
-            private global::System.Data.DataColumn columnfechasolicitada;
             
             public tablaRequisicionesDataTable() {
                 this.TableName = "tablaRequisiciones";
@@ -230,41 +182,17 @@ namespace Galnelin.Bodega.AdminProductos {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn numpedidoColumn {
-                get {
-                    return this.columnnumpedido;
-                }
-            }
+            public global::System.Data.DataColumn numpedidoColumn { get; private set; }
             
-            public global::System.Data.DataColumn numerorequisicionColumn {
-                get {
-                    return this.columnnumerorequisicion;
-                }
-            }
+            public global::System.Data.DataColumn numerorequisicionColumn { get; private set; }
             
-            public global::System.Data.DataColumn pendienteColumn {
-                get {
-                    return this.columnpendiente;
-                }
-            }
+            public global::System.Data.DataColumn pendienteColumn { get; private set; }
             
-            public global::System.Data.DataColumn origenColumn {
-                get {
-                    return this.columnorigen;
-                }
-            }
+            public global::System.Data.DataColumn origenColumn { get; private set; }
             
-            public global::System.Data.DataColumn destinoColumn {
-                get {
-                    return this.columndestino;
-                }
-            }
+            public global::System.Data.DataColumn destinoColumn { get; private set; }
             
-            public global::System.Data.DataColumn fechasolicitadaColumn {
-                get {
-                    return this.columnfechasolicitada;
-                }
-            }
+            public global::System.Data.DataColumn fechasolicitadaColumn { get; private set; }
             
             public override global::System.Data.DataTable Clone() {
                 tablaRequisicionesDataTable cln = ((tablaRequisicionesDataTable)(base.Clone()));
@@ -277,39 +205,31 @@ namespace Galnelin.Bodega.AdminProductos {
             }
             
             internal void InitVars() {
-                this.columnnumpedido = base.Columns["numpedido"];
-                this.columnnumerorequisicion = base.Columns["numerorequisicion"];
-                this.columnpendiente = base.Columns["pendiente"];
-                this.columnorigen = base.Columns["origen"];
-                this.columndestino = base.Columns["destino"];
-                this.columnfechasolicitada = base.Columns["fechasolicitada"];
+                this.numpedidoColumn = base.Columns["numpedido"];
+                this.numerorequisicionColumn = base.Columns["numerorequisicion"];
+                this.pendienteColumn = base.Columns["pendiente"];
+                this.origenColumn = base.Columns["origen"];
+                this.destinoColumn = base.Columns["destino"];
+                this.fechasolicitadaColumn = base.Columns["fechasolicitada"];
             }
             
             private void InitClass() {
-                this.columnnumpedido = new global::System.Data.DataColumn("numpedido", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnnumpedido);
-                this.columnnumerorequisicion = new global::System.Data.DataColumn("numerorequisicion", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnnumerorequisicion);
-                this.columnpendiente = new global::System.Data.DataColumn("pendiente", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnpendiente);
-                this.columnorigen = new global::System.Data.DataColumn("origen", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnorigen);
-                this.columndestino = new global::System.Data.DataColumn("destino", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columndestino);
-                this.columnfechasolicitada = new global::System.Data.DataColumn("fechasolicitada", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnfechasolicitada);
+                this.numpedidoColumn = new global::System.Data.DataColumn("numpedido", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.numpedidoColumn);
+                this.numerorequisicionColumn = new global::System.Data.DataColumn("numerorequisicion", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.numerorequisicionColumn);
+                this.pendienteColumn = new global::System.Data.DataColumn("pendiente", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.pendienteColumn);
+                this.origenColumn = new global::System.Data.DataColumn("origen", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.origenColumn);
+                this.destinoColumn = new global::System.Data.DataColumn("destino", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.destinoColumn);
+                this.fechasolicitadaColumn = new global::System.Data.DataColumn("fechasolicitada", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.fechasolicitadaColumn);
             }
         }
         
         public partial class dtRequisicionTemporalDataTable : global::System.Data.DataTable {
-            
-            private global::System.Data.DataColumn columnsucursaldestino;
-            
-            private global::System.Data.DataColumn columnsucursalorigen;
-            
-            private global::System.Data.DataColumn columncodigoproducto;
-            
-            private global::System.Data.DataColumn columnpiso;
             
             public dtRequisicionTemporalDataTable() {
                 this.TableName = "dtRequisicionTemporal";
@@ -318,29 +238,13 @@ namespace Galnelin.Bodega.AdminProductos {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn sucursaldestinoColumn {
-                get {
-                    return this.columnsucursaldestino;
-                }
-            }
+            public global::System.Data.DataColumn sucursaldestinoColumn { get; private set; }
             
-            public global::System.Data.DataColumn sucursalorigenColumn {
-                get {
-                    return this.columnsucursalorigen;
-                }
-            }
+            public global::System.Data.DataColumn sucursalorigenColumn { get; private set; }
             
-            public global::System.Data.DataColumn codigoproductoColumn {
-                get {
-                    return this.columncodigoproducto;
-                }
-            }
+            public global::System.Data.DataColumn codigoproductoColumn { get; private set; }
             
-            public global::System.Data.DataColumn pisoColumn {
-                get {
-                    return this.columnpiso;
-                }
-            }
+            public global::System.Data.DataColumn pisoColumn { get; private set; }
             
             public override global::System.Data.DataTable Clone() {
                 dtRequisicionTemporalDataTable cln = ((dtRequisicionTemporalDataTable)(base.Clone()));
@@ -353,29 +257,25 @@ namespace Galnelin.Bodega.AdminProductos {
             }
             
             internal void InitVars() {
-                this.columnsucursaldestino = base.Columns["sucursaldestino"];
-                this.columnsucursalorigen = base.Columns["sucursalorigen"];
-                this.columncodigoproducto = base.Columns["codigoproducto"];
-                this.columnpiso = base.Columns["piso"];
+                this.sucursaldestinoColumn = base.Columns["sucursaldestino"];
+                this.sucursalorigenColumn = base.Columns["sucursalorigen"];
+                this.codigoproductoColumn = base.Columns["codigoproducto"];
+                this.pisoColumn = base.Columns["piso"];
             }
             
             private void InitClass() {
-                this.columnsucursaldestino = new global::System.Data.DataColumn("sucursaldestino", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnsucursaldestino);
-                this.columnsucursalorigen = new global::System.Data.DataColumn("sucursalorigen", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnsucursalorigen);
-                this.columncodigoproducto = new global::System.Data.DataColumn("codigoproducto", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncodigoproducto);
-                this.columnpiso = new global::System.Data.DataColumn("piso", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnpiso);
+                this.sucursaldestinoColumn = new global::System.Data.DataColumn("sucursaldestino", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.sucursaldestinoColumn);
+                this.sucursalorigenColumn = new global::System.Data.DataColumn("sucursalorigen", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.sucursalorigenColumn);
+                this.codigoproductoColumn = new global::System.Data.DataColumn("codigoproducto", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.codigoproductoColumn);
+                this.pisoColumn = new global::System.Data.DataColumn("piso", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.pisoColumn);
             }
         }
         
         public partial class tablaOrigenDataTable : global::System.Data.DataTable, global::System.Collections.Generic.IEnumerable<tablaOrigenRow> {
-            
-            private global::System.Data.DataColumn columnsucursalorigen;
-            
-            private global::System.Data.DataColumn columndescripcion;
             
             public tablaOrigenDataTable() {
                 this.TableName = "tablaOrigen";
@@ -384,17 +284,9 @@ namespace Galnelin.Bodega.AdminProductos {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn sucursalorigenColumn {
-                get {
-                    return this.columnsucursalorigen;
-                }
-            }
+            public global::System.Data.DataColumn sucursalorigenColumn { get; private set; }
             
-            public global::System.Data.DataColumn descripcionColumn {
-                get {
-                    return this.columndescripcion;
-                }
-            }
+            public global::System.Data.DataColumn descripcionColumn { get; private set; }
             
             public int Count {
                 get {
@@ -433,15 +325,15 @@ namespace Galnelin.Bodega.AdminProductos {
             }
             
             internal void InitVars() {
-                this.columnsucursalorigen = base.Columns["sucursalorigen"];
-                this.columndescripcion = base.Columns["descripcion"];
+                this.sucursalorigenColumn = base.Columns["sucursalorigen"];
+                this.descripcionColumn = base.Columns["descripcion"];
             }
             
             private void InitClass() {
-                this.columnsucursalorigen = new global::System.Data.DataColumn("sucursalorigen", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnsucursalorigen);
-                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columndescripcion);
+                this.sucursalorigenColumn = new global::System.Data.DataColumn("sucursalorigen", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.sucursalorigenColumn);
+                this.descripcionColumn = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.descripcionColumn);
             }
             
             public tablaOrigenRow NewtablaOrigenRow() {
@@ -459,12 +351,6 @@ namespace Galnelin.Bodega.AdminProductos {
         
         public partial class tablaDestinoDataTable : global::System.Data.DataTable, global::System.Collections.Generic.IEnumerable<tablaDestinoRow> {
             
-            private global::System.Data.DataColumn columnsucursalorigen;
-            
-            private global::System.Data.DataColumn columnsucursaldestino;
-            
-            private global::System.Data.DataColumn columndescripcion;
-            
             public tablaDestinoDataTable() {
                 this.TableName = "tablaDestino";
                 this.BeginInit();
@@ -472,23 +358,11 @@ namespace Galnelin.Bodega.AdminProductos {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn sucursalorigenColumn {
-                get {
-                    return this.columnsucursalorigen;
-                }
-            }
+            public global::System.Data.DataColumn sucursalorigenColumn { get; private set; }
             
-            public global::System.Data.DataColumn sucursaldestinoColumn {
-                get {
-                    return this.columnsucursaldestino;
-                }
-            }
+            public global::System.Data.DataColumn sucursaldestinoColumn { get; private set; }
             
-            public global::System.Data.DataColumn descripcionColumn {
-                get {
-                    return this.columndescripcion;
-                }
-            }
+            public global::System.Data.DataColumn descripcionColumn { get; private set; }
             
             public int Count {
                 get {
@@ -527,18 +401,18 @@ namespace Galnelin.Bodega.AdminProductos {
             }
             
             internal void InitVars() {
-                this.columnsucursalorigen = base.Columns["sucursalorigen"];
-                this.columnsucursaldestino = base.Columns["sucursaldestino"];
-                this.columndescripcion = base.Columns["descripcion"];
+                this.sucursalorigenColumn = base.Columns["sucursalorigen"];
+                this.sucursaldestinoColumn = base.Columns["sucursaldestino"];
+                this.descripcionColumn = base.Columns["descripcion"];
             }
             
             private void InitClass() {
-                this.columnsucursalorigen = new global::System.Data.DataColumn("sucursalorigen", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnsucursalorigen);
-                this.columnsucursaldestino = new global::System.Data.DataColumn("sucursaldestino", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnsucursaldestino);
-                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columndescripcion);
+                this.sucursalorigenColumn = new global::System.Data.DataColumn("sucursalorigen", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.sucursalorigenColumn);
+                this.sucursaldestinoColumn = new global::System.Data.DataColumn("sucursaldestino", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.sucursaldestinoColumn);
+                this.descripcionColumn = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.descripcionColumn);
             }
             
             public tablaDestinoRow NewtablaDestinoRow() {
@@ -556,18 +430,6 @@ namespace Galnelin.Bodega.AdminProductos {
         
         public partial class tablaOrigenDestinoDetalleProductosDataTable : global::System.Data.DataTable, global::System.Collections.Generic.IEnumerable<tablaOrigenDestinoDetalleProductosRow> {
             
-            private global::System.Data.DataColumn columnsucursalorigen;
-            
-            private global::System.Data.DataColumn columnsucursaldestino;
-            
-            private global::System.Data.DataColumn columncodigoproducto;
-            
-            private global::System.Data.DataColumn columncantidad;
-            
-            private global::System.Data.DataColumn columnpiso;
-            
-            private global::System.Data.DataColumn columndescripcion;
-            
             public tablaOrigenDestinoDetalleProductosDataTable() {
                 this.TableName = "tablaOrigenDestinoDetalleProductos";
                 this.BeginInit();
@@ -575,41 +437,17 @@ namespace Galnelin.Bodega.AdminProductos {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn sucursalorigenColumn {
-                get {
-                    return this.columnsucursalorigen;
-                }
-            }
+            public global::System.Data.DataColumn sucursalorigenColumn { get; private set; }
             
-            public global::System.Data.DataColumn sucursaldestinoColumn {
-                get {
-                    return this.columnsucursaldestino;
-                }
-            }
+            public global::System.Data.DataColumn sucursaldestinoColumn { get; private set; }
             
-            public global::System.Data.DataColumn codigoproductoColumn {
-                get {
-                    return this.columncodigoproducto;
-                }
-            }
+            public global::System.Data.DataColumn codigoproductoColumn { get; private set; }
             
-            public global::System.Data.DataColumn cantidadColumn {
-                get {
-                    return this.columncantidad;
-                }
-            }
+            public global::System.Data.DataColumn cantidadColumn { get; private set; }
             
-            public global::System.Data.DataColumn pisoColumn {
-                get {
-                    return this.columnpiso;
-                }
-            }
+            public global::System.Data.DataColumn pisoColumn { get; private set; }
             
-            public global::System.Data.DataColumn descripcionColumn {
-                get {
-                    return this.columndescripcion;
-                }
-            }
+            public global::System.Data.DataColumn descripcionColumn { get; private set; }
             
             public int Count {
                 get {
@@ -653,29 +491,29 @@ namespace Galnelin.Bodega.AdminProductos {
             }
             
             internal void InitVars() {
-                this.columnsucursalorigen = base.Columns["sucursalorigen"];
-                this.columnsucursaldestino = base.Columns["sucursaldestino"];
-                this.columncodigoproducto = base.Columns["codigoproducto"];
-                this.columncantidad = base.Columns["cantidad"];
-                this.columnpiso = base.Columns["piso"];
-                this.columndescripcion = base.Columns["descripcion"];
+                this.sucursalorigenColumn = base.Columns["sucursalorigen"];
+                this.sucursaldestinoColumn = base.Columns["sucursaldestino"];
+                this.codigoproductoColumn = base.Columns["codigoproducto"];
+                this.cantidadColumn = base.Columns["cantidad"];
+                this.pisoColumn = base.Columns["piso"];
+                this.descripcionColumn = base.Columns["descripcion"];
             }
             
             private void InitClass() {
-                this.columnsucursalorigen = new global::System.Data.DataColumn("sucursalorigen", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnsucursalorigen);
-                this.columnsucursaldestino = new global::System.Data.DataColumn("sucursaldestino", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnsucursaldestino);
-                this.columncodigoproducto = new global::System.Data.DataColumn("codigoproducto", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncodigoproducto);
-                this.columncantidad = new global::System.Data.DataColumn("cantidad", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncantidad);
-                this.columnpiso = new global::System.Data.DataColumn("piso", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnpiso);
-                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columndescripcion);
+                this.sucursalorigenColumn = new global::System.Data.DataColumn("sucursalorigen", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.sucursalorigenColumn);
+                this.sucursaldestinoColumn = new global::System.Data.DataColumn("sucursaldestino", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.sucursaldestinoColumn);
+                this.codigoproductoColumn = new global::System.Data.DataColumn("codigoproducto", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.codigoproductoColumn);
+                this.cantidadColumn = new global::System.Data.DataColumn("cantidad", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.cantidadColumn);
+                this.pisoColumn = new global::System.Data.DataColumn("piso", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.pisoColumn);
+                this.descripcionColumn = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.descripcionColumn);
                 this.PrimaryKey = new global::System.Data.DataColumn[] {
-                        this.columnsucursalorigen, this.columnsucursaldestino, this.columncodigoproducto};
+                        this.sucursalorigenColumn, this.sucursaldestinoColumn, this.codigoproductoColumn};
             }
             
             public tablaOrigenDestinoDetalleProductosRow NewtablaOrigenDestinoDetalleProductosRow() {

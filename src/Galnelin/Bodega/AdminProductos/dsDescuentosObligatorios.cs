@@ -108,32 +108,6 @@ namespace Galnelin.Bodega.AdminProductos {
         
         public partial class expresionesDataTable : global::System.Data.DataTable, global::System.Collections.Generic.IEnumerable<expresionesRow> {
             
-            private global::System.Data.DataColumn columnexpresion;
-            
-            private global::System.Data.DataColumn columntabindex;
-            
-            private global::System.Data.DataColumn columncodigofamilia;
-            
-            private global::System.Data.DataColumn columncodigocategoria;
-            
-            private global::System.Data.DataColumn columncodigoclase;
-            
-            private global::System.Data.DataColumn columncodigosubclase;
-            
-            private global::System.Data.DataColumn columndescuentocontado;
-            
-            private global::System.Data.DataColumn columndescuentocredito;
-            
-            private global::System.Data.DataColumn columnoperadorlogico;
-            
-            private global::System.Data.DataColumn columnfechadesde;
-            
-            private global::System.Data.DataColumn columnfechahasta;
-            
-            private global::System.Data.DataColumn columnobligatoriocontado;
-            
-            private global::System.Data.DataColumn columnobligatoriocredito;
-            
             public expresionesDataTable() {
                 this.TableName = "expresiones";
                 this.BeginInit();
@@ -141,83 +115,31 @@ namespace Galnelin.Bodega.AdminProductos {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn expresionColumn {
-                get {
-                    return this.columnexpresion;
-                }
-            }
+            public global::System.Data.DataColumn expresionColumn { get; private set; }
             
-            public global::System.Data.DataColumn tabindexColumn {
-                get {
-                    return this.columntabindex;
-                }
-            }
+            public global::System.Data.DataColumn tabindexColumn { get; private set; }
             
-            public global::System.Data.DataColumn codigofamiliaColumn {
-                get {
-                    return this.columncodigofamilia;
-                }
-            }
+            public global::System.Data.DataColumn codigofamiliaColumn { get; private set; }
             
-            public global::System.Data.DataColumn codigocategoriaColumn {
-                get {
-                    return this.columncodigocategoria;
-                }
-            }
+            public global::System.Data.DataColumn codigocategoriaColumn { get; private set; }
             
-            public global::System.Data.DataColumn codigoclaseColumn {
-                get {
-                    return this.columncodigoclase;
-                }
-            }
+            public global::System.Data.DataColumn codigoclaseColumn { get; private set; }
             
-            public global::System.Data.DataColumn codigosubclaseColumn {
-                get {
-                    return this.columncodigosubclase;
-                }
-            }
+            public global::System.Data.DataColumn codigosubclaseColumn { get; private set; }
             
-            public global::System.Data.DataColumn descuentocontadoColumn {
-                get {
-                    return this.columndescuentocontado;
-                }
-            }
+            public global::System.Data.DataColumn descuentocontadoColumn { get; private set; }
             
-            public global::System.Data.DataColumn descuentocreditoColumn {
-                get {
-                    return this.columndescuentocredito;
-                }
-            }
+            public global::System.Data.DataColumn descuentocreditoColumn { get; private set; }
             
-            public global::System.Data.DataColumn operadorlogicoColumn {
-                get {
-                    return this.columnoperadorlogico;
-                }
-            }
+            public global::System.Data.DataColumn operadorlogicoColumn { get; private set; }
             
-            public global::System.Data.DataColumn fechadesdeColumn {
-                get {
-                    return this.columnfechadesde;
-                }
-            }
+            public global::System.Data.DataColumn fechadesdeColumn { get; private set; }
             
-            public global::System.Data.DataColumn fechahastaColumn {
-                get {
-                    return this.columnfechahasta;
-                }
-            }
+            public global::System.Data.DataColumn fechahastaColumn { get; private set; }
             
-            public global::System.Data.DataColumn obligatoriocontadoColumn {
-                get {
-                    return this.columnobligatoriocontado;
-                }
-            }
+            public global::System.Data.DataColumn obligatoriocontadoColumn { get; private set; }
             
-            public global::System.Data.DataColumn obligatoriocreditoColumn {
-                get {
-                    return this.columnobligatoriocredito;
-                }
-            }
+            public global::System.Data.DataColumn obligatoriocreditoColumn { get; private set; }
             
             public int Count {
                 get {
@@ -256,48 +178,48 @@ namespace Galnelin.Bodega.AdminProductos {
             }
             
             internal void InitVars() {
-                this.columnexpresion = base.Columns["expresion"];
-                this.columntabindex = base.Columns["tabindex"];
-                this.columncodigofamilia = base.Columns["codigofamilia"];
-                this.columncodigocategoria = base.Columns["codigocategoria"];
-                this.columncodigoclase = base.Columns["codigoclase"];
-                this.columncodigosubclase = base.Columns["codigosubclase"];
-                this.columndescuentocontado = base.Columns["descuentocontado"];
-                this.columndescuentocredito = base.Columns["descuentocredito"];
-                this.columnoperadorlogico = base.Columns["operadorlogico"];
-                this.columnfechadesde = base.Columns["fechadesde"];
-                this.columnfechahasta = base.Columns["fechahasta"];
-                this.columnobligatoriocontado = base.Columns["obligatoriocontado"];
-                this.columnobligatoriocredito = base.Columns["obligatoriocredito"];
+                this.expresionColumn = base.Columns["expresion"];
+                this.tabindexColumn = base.Columns["tabindex"];
+                this.codigofamiliaColumn = base.Columns["codigofamilia"];
+                this.codigocategoriaColumn = base.Columns["codigocategoria"];
+                this.codigoclaseColumn = base.Columns["codigoclase"];
+                this.codigosubclaseColumn = base.Columns["codigosubclase"];
+                this.descuentocontadoColumn = base.Columns["descuentocontado"];
+                this.descuentocreditoColumn = base.Columns["descuentocredito"];
+                this.operadorlogicoColumn = base.Columns["operadorlogico"];
+                this.fechadesdeColumn = base.Columns["fechadesde"];
+                this.fechahastaColumn = base.Columns["fechahasta"];
+                this.obligatoriocontadoColumn = base.Columns["obligatoriocontado"];
+                this.obligatoriocreditoColumn = base.Columns["obligatoriocredito"];
             }
             
             private void InitClass() {
-                this.columnexpresion = new global::System.Data.DataColumn("expresion", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnexpresion);
-                this.columntabindex = new global::System.Data.DataColumn("tabindex", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columntabindex);
-                this.columncodigofamilia = new global::System.Data.DataColumn("codigofamilia", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncodigofamilia);
-                this.columncodigocategoria = new global::System.Data.DataColumn("codigocategoria", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncodigocategoria);
-                this.columncodigoclase = new global::System.Data.DataColumn("codigoclase", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncodigoclase);
-                this.columncodigosubclase = new global::System.Data.DataColumn("codigosubclase", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncodigosubclase);
-                this.columndescuentocontado = new global::System.Data.DataColumn("descuentocontado", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columndescuentocontado);
-                this.columndescuentocredito = new global::System.Data.DataColumn("descuentocredito", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columndescuentocredito);
-                this.columnoperadorlogico = new global::System.Data.DataColumn("operadorlogico", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnoperadorlogico);
-                this.columnfechadesde = new global::System.Data.DataColumn("fechadesde", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnfechadesde);
-                this.columnfechahasta = new global::System.Data.DataColumn("fechahasta", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnfechahasta);
-                this.columnobligatoriocontado = new global::System.Data.DataColumn("obligatoriocontado", typeof(bool), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnobligatoriocontado);
-                this.columnobligatoriocredito = new global::System.Data.DataColumn("obligatoriocredito", typeof(bool), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnobligatoriocredito);
+                this.expresionColumn = new global::System.Data.DataColumn("expresion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.expresionColumn);
+                this.tabindexColumn = new global::System.Data.DataColumn("tabindex", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.tabindexColumn);
+                this.codigofamiliaColumn = new global::System.Data.DataColumn("codigofamilia", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.codigofamiliaColumn);
+                this.codigocategoriaColumn = new global::System.Data.DataColumn("codigocategoria", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.codigocategoriaColumn);
+                this.codigoclaseColumn = new global::System.Data.DataColumn("codigoclase", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.codigoclaseColumn);
+                this.codigosubclaseColumn = new global::System.Data.DataColumn("codigosubclase", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.codigosubclaseColumn);
+                this.descuentocontadoColumn = new global::System.Data.DataColumn("descuentocontado", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.descuentocontadoColumn);
+                this.descuentocreditoColumn = new global::System.Data.DataColumn("descuentocredito", typeof(double), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.descuentocreditoColumn);
+                this.operadorlogicoColumn = new global::System.Data.DataColumn("operadorlogico", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.operadorlogicoColumn);
+                this.fechadesdeColumn = new global::System.Data.DataColumn("fechadesde", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.fechadesdeColumn);
+                this.fechahastaColumn = new global::System.Data.DataColumn("fechahasta", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.fechahastaColumn);
+                this.obligatoriocontadoColumn = new global::System.Data.DataColumn("obligatoriocontado", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.obligatoriocontadoColumn);
+                this.obligatoriocreditoColumn = new global::System.Data.DataColumn("obligatoriocredito", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.obligatoriocreditoColumn);
             }
             
             public expresionesRow NewexpresionesRow() {
@@ -315,10 +237,6 @@ namespace Galnelin.Bodega.AdminProductos {
         
         public partial class familiaDataTable : global::System.Data.DataTable {
             
-            private global::System.Data.DataColumn columncodigofamilia;
-            
-            private global::System.Data.DataColumn columndescripcion;
-            
             public familiaDataTable() {
                 this.TableName = "familia";
                 this.BeginInit();
@@ -326,17 +244,9 @@ namespace Galnelin.Bodega.AdminProductos {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn codigofamiliaColumn {
-                get {
-                    return this.columncodigofamilia;
-                }
-            }
+            public global::System.Data.DataColumn codigofamiliaColumn { get; private set; }
             
-            public global::System.Data.DataColumn descripcionColumn {
-                get {
-                    return this.columndescripcion;
-                }
-            }
+            public global::System.Data.DataColumn descripcionColumn { get; private set; }
             
             public override global::System.Data.DataTable Clone() {
                 familiaDataTable cln = ((familiaDataTable)(base.Clone()));
@@ -349,25 +259,19 @@ namespace Galnelin.Bodega.AdminProductos {
             }
             
             internal void InitVars() {
-                this.columncodigofamilia = base.Columns["codigofamilia"];
-                this.columndescripcion = base.Columns["descripcion"];
+                this.codigofamiliaColumn = base.Columns["codigofamilia"];
+                this.descripcionColumn = base.Columns["descripcion"];
             }
             
             private void InitClass() {
-                this.columncodigofamilia = new global::System.Data.DataColumn("codigofamilia", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncodigofamilia);
-                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columndescripcion);
+                this.codigofamiliaColumn = new global::System.Data.DataColumn("codigofamilia", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.codigofamiliaColumn);
+                this.descripcionColumn = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.descripcionColumn);
             }
         }
         
         public partial class categoriaDataTable : global::System.Data.DataTable {
-            
-            private global::System.Data.DataColumn columncodigofamilia;
-            
-            private global::System.Data.DataColumn columncodigocategoria;
-            
-            private global::System.Data.DataColumn columndescripcion;
             
             public categoriaDataTable() {
                 this.TableName = "categoria";
@@ -376,23 +280,11 @@ namespace Galnelin.Bodega.AdminProductos {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn codigofamiliaColumn {
-                get {
-                    return this.columncodigofamilia;
-                }
-            }
+            public global::System.Data.DataColumn codigofamiliaColumn { get; private set; }
             
-            public global::System.Data.DataColumn codigocategoriaColumn {
-                get {
-                    return this.columncodigocategoria;
-                }
-            }
+            public global::System.Data.DataColumn codigocategoriaColumn { get; private set; }
             
-            public global::System.Data.DataColumn descripcionColumn {
-                get {
-                    return this.columndescripcion;
-                }
-            }
+            public global::System.Data.DataColumn descripcionColumn { get; private set; }
             
             public override global::System.Data.DataTable Clone() {
                 categoriaDataTable cln = ((categoriaDataTable)(base.Clone()));
@@ -405,30 +297,22 @@ namespace Galnelin.Bodega.AdminProductos {
             }
             
             internal void InitVars() {
-                this.columncodigofamilia = base.Columns["codigofamilia"];
-                this.columncodigocategoria = base.Columns["codigocategoria"];
-                this.columndescripcion = base.Columns["descripcion"];
+                this.codigofamiliaColumn = base.Columns["codigofamilia"];
+                this.codigocategoriaColumn = base.Columns["codigocategoria"];
+                this.descripcionColumn = base.Columns["descripcion"];
             }
             
             private void InitClass() {
-                this.columncodigofamilia = new global::System.Data.DataColumn("codigofamilia", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncodigofamilia);
-                this.columncodigocategoria = new global::System.Data.DataColumn("codigocategoria", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncodigocategoria);
-                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columndescripcion);
+                this.codigofamiliaColumn = new global::System.Data.DataColumn("codigofamilia", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.codigofamiliaColumn);
+                this.codigocategoriaColumn = new global::System.Data.DataColumn("codigocategoria", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.codigocategoriaColumn);
+                this.descripcionColumn = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.descripcionColumn);
             }
         }
         
         public partial class claseDataTable : global::System.Data.DataTable {
-            
-            private global::System.Data.DataColumn columncodigofamilia;
-            
-            private global::System.Data.DataColumn columncodigocategoria;
-            
-            private global::System.Data.DataColumn columncodigoclase;
-            
-            private global::System.Data.DataColumn columndescripcion;
             
             public claseDataTable() {
                 this.TableName = "clase";
@@ -437,29 +321,13 @@ namespace Galnelin.Bodega.AdminProductos {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn codigofamiliaColumn {
-                get {
-                    return this.columncodigofamilia;
-                }
-            }
+            public global::System.Data.DataColumn codigofamiliaColumn { get; private set; }
             
-            public global::System.Data.DataColumn codigocategoriaColumn {
-                get {
-                    return this.columncodigocategoria;
-                }
-            }
+            public global::System.Data.DataColumn codigocategoriaColumn { get; private set; }
             
-            public global::System.Data.DataColumn codigoclaseColumn {
-                get {
-                    return this.columncodigoclase;
-                }
-            }
+            public global::System.Data.DataColumn codigoclaseColumn { get; private set; }
             
-            public global::System.Data.DataColumn descripcionColumn {
-                get {
-                    return this.columndescripcion;
-                }
-            }
+            public global::System.Data.DataColumn descripcionColumn { get; private set; }
             
             public override global::System.Data.DataTable Clone() {
                 claseDataTable cln = ((claseDataTable)(base.Clone()));
@@ -472,35 +340,25 @@ namespace Galnelin.Bodega.AdminProductos {
             }
             
             internal void InitVars() {
-                this.columncodigofamilia = base.Columns["codigofamilia"];
-                this.columncodigocategoria = base.Columns["codigocategoria"];
-                this.columncodigoclase = base.Columns["codigoclase"];
-                this.columndescripcion = base.Columns["descripcion"];
+                this.codigofamiliaColumn = base.Columns["codigofamilia"];
+                this.codigocategoriaColumn = base.Columns["codigocategoria"];
+                this.codigoclaseColumn = base.Columns["codigoclase"];
+                this.descripcionColumn = base.Columns["descripcion"];
             }
             
             private void InitClass() {
-                this.columncodigofamilia = new global::System.Data.DataColumn("codigofamilia", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncodigofamilia);
-                this.columncodigocategoria = new global::System.Data.DataColumn("codigocategoria", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncodigocategoria);
-                this.columncodigoclase = new global::System.Data.DataColumn("codigoclase", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncodigoclase);
-                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columndescripcion);
+                this.codigofamiliaColumn = new global::System.Data.DataColumn("codigofamilia", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.codigofamiliaColumn);
+                this.codigocategoriaColumn = new global::System.Data.DataColumn("codigocategoria", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.codigocategoriaColumn);
+                this.codigoclaseColumn = new global::System.Data.DataColumn("codigoclase", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.codigoclaseColumn);
+                this.descripcionColumn = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.descripcionColumn);
             }
         }
         
         public partial class subclaseDataTable : global::System.Data.DataTable {
-            
-            private global::System.Data.DataColumn columncodigofamilia;
-            
-            private global::System.Data.DataColumn columncodigocategoria;
-            
-            private global::System.Data.DataColumn columncodigoclase;
-            
-            private global::System.Data.DataColumn columncodigosubclase;
-            
-            private global::System.Data.DataColumn columndescripcion;
             
             public subclaseDataTable() {
                 this.TableName = "subclase";
@@ -509,35 +367,15 @@ namespace Galnelin.Bodega.AdminProductos {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn codigofamiliaColumn {
-                get {
-                    return this.columncodigofamilia;
-                }
-            }
+            public global::System.Data.DataColumn codigofamiliaColumn { get; private set; }
             
-            public global::System.Data.DataColumn codigocategoriaColumn {
-                get {
-                    return this.columncodigocategoria;
-                }
-            }
+            public global::System.Data.DataColumn codigocategoriaColumn { get; private set; }
             
-            public global::System.Data.DataColumn codigoclaseColumn {
-                get {
-                    return this.columncodigoclase;
-                }
-            }
+            public global::System.Data.DataColumn codigoclaseColumn { get; private set; }
             
-            public global::System.Data.DataColumn codigosubclaseColumn {
-                get {
-                    return this.columncodigosubclase;
-                }
-            }
+            public global::System.Data.DataColumn codigosubclaseColumn { get; private set; }
             
-            public global::System.Data.DataColumn descripcionColumn {
-                get {
-                    return this.columndescripcion;
-                }
-            }
+            public global::System.Data.DataColumn descripcionColumn { get; private set; }
             
             public override global::System.Data.DataTable Clone() {
                 subclaseDataTable cln = ((subclaseDataTable)(base.Clone()));
@@ -550,24 +388,24 @@ namespace Galnelin.Bodega.AdminProductos {
             }
             
             internal void InitVars() {
-                this.columncodigofamilia = base.Columns["codigofamilia"];
-                this.columncodigocategoria = base.Columns["codigocategoria"];
-                this.columncodigoclase = base.Columns["codigoclase"];
-                this.columncodigosubclase = base.Columns["codigosubclase"];
-                this.columndescripcion = base.Columns["descripcion"];
+                this.codigofamiliaColumn = base.Columns["codigofamilia"];
+                this.codigocategoriaColumn = base.Columns["codigocategoria"];
+                this.codigoclaseColumn = base.Columns["codigoclase"];
+                this.codigosubclaseColumn = base.Columns["codigosubclase"];
+                this.descripcionColumn = base.Columns["descripcion"];
             }
             
             private void InitClass() {
-                this.columncodigofamilia = new global::System.Data.DataColumn("codigofamilia", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncodigofamilia);
-                this.columncodigocategoria = new global::System.Data.DataColumn("codigocategoria", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncodigocategoria);
-                this.columncodigoclase = new global::System.Data.DataColumn("codigoclase", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncodigoclase);
-                this.columncodigosubclase = new global::System.Data.DataColumn("codigosubclase", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncodigosubclase);
-                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columndescripcion);
+                this.codigofamiliaColumn = new global::System.Data.DataColumn("codigofamilia", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.codigofamiliaColumn);
+                this.codigocategoriaColumn = new global::System.Data.DataColumn("codigocategoria", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.codigocategoriaColumn);
+                this.codigoclaseColumn = new global::System.Data.DataColumn("codigoclase", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.codigoclaseColumn);
+                this.codigosubclaseColumn = new global::System.Data.DataColumn("codigosubclase", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.codigosubclaseColumn);
+                this.descripcionColumn = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.descripcionColumn);
             }
         }
         

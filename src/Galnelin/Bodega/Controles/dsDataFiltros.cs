@@ -43,18 +43,6 @@ namespace Galnelin.Bodega.Controles {
         
         public partial class DetalleFiltrosDataTable : global::System.Data.DataTable, global::System.Collections.Generic.IEnumerable<DetalleFiltrosRow> {
             
-            private global::System.Data.DataColumn columnfieldname;
-            
-            private global::System.Data.DataColumn columnsigno;
-            
-            private global::System.Data.DataColumn columnvalor;
-            
-            private global::System.Data.DataColumn columncondicion_boolean;
-            
-            private global::System.Data.DataColumn columncadena;
-            
-            private global::System.Data.DataColumn columnquery_predefinido;
-            
             public DetalleFiltrosDataTable() {
                 this.TableName = "DetalleFiltros";
                 this.BeginInit();
@@ -62,41 +50,17 @@ namespace Galnelin.Bodega.Controles {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn fieldnameColumn {
-                get {
-                    return this.columnfieldname;
-                }
-            }
+            public global::System.Data.DataColumn fieldnameColumn { get; private set; }
             
-            public global::System.Data.DataColumn signoColumn {
-                get {
-                    return this.columnsigno;
-                }
-            }
+            public global::System.Data.DataColumn signoColumn { get; private set; }
             
-            public global::System.Data.DataColumn valorColumn {
-                get {
-                    return this.columnvalor;
-                }
-            }
+            public global::System.Data.DataColumn valorColumn { get; private set; }
             
-            public global::System.Data.DataColumn condicion_booleanColumn {
-                get {
-                    return this.columncondicion_boolean;
-                }
-            }
+            public global::System.Data.DataColumn condicion_booleanColumn { get; private set; }
             
-            public global::System.Data.DataColumn cadenaColumn {
-                get {
-                    return this.columncadena;
-                }
-            }
+            public global::System.Data.DataColumn cadenaColumn { get; private set; }
             
-            public global::System.Data.DataColumn query_predefinidoColumn {
-                get {
-                    return this.columnquery_predefinido;
-                }
-            }
+            public global::System.Data.DataColumn query_predefinidoColumn { get; private set; }
             
             public int Count {
                 get {
@@ -116,12 +80,12 @@ namespace Galnelin.Bodega.Controles {
             
             public DetalleFiltrosRow AddDetalleFiltrosRow(string fieldname, string signo, string valor, string condicion_boolean, object cadena, bool query_predefinido) {
                 DetalleFiltrosRow rowDetalleFiltros = ((DetalleFiltrosRow)(this.NewRow()));
-                rowDetalleFiltros[this.columnfieldname] = fieldname;
-                rowDetalleFiltros[this.columnsigno] = signo;
-                rowDetalleFiltros[this.columnvalor] = valor;
-                rowDetalleFiltros[this.columncondicion_boolean] = condicion_boolean;
-                rowDetalleFiltros[this.columncadena] = cadena;
-                rowDetalleFiltros[this.columnquery_predefinido] = query_predefinido;
+                rowDetalleFiltros[this.fieldnameColumn] = fieldname;
+                rowDetalleFiltros[this.signoColumn] = signo;
+                rowDetalleFiltros[this.valorColumn] = valor;
+                rowDetalleFiltros[this.condicion_booleanColumn] = condicion_boolean;
+                rowDetalleFiltros[this.cadenaColumn] = cadena;
+                rowDetalleFiltros[this.query_predefinidoColumn] = query_predefinido;
                 this.Rows.Add(rowDetalleFiltros);
                 return rowDetalleFiltros;
             }
@@ -147,27 +111,27 @@ namespace Galnelin.Bodega.Controles {
             }
             
             internal void InitVars() {
-                this.columnfieldname = base.Columns["fieldname"];
-                this.columnsigno = base.Columns["signo"];
-                this.columnvalor = base.Columns["valor"];
-                this.columncondicion_boolean = base.Columns["condicion_boolean"];
-                this.columncadena = base.Columns["cadena"];
-                this.columnquery_predefinido = base.Columns["query_predefinido"];
+                this.fieldnameColumn = base.Columns["fieldname"];
+                this.signoColumn = base.Columns["signo"];
+                this.valorColumn = base.Columns["valor"];
+                this.condicion_booleanColumn = base.Columns["condicion_boolean"];
+                this.cadenaColumn = base.Columns["cadena"];
+                this.query_predefinidoColumn = base.Columns["query_predefinido"];
             }
             
             private void InitClass() {
-                this.columnfieldname = new global::System.Data.DataColumn("fieldname", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnfieldname);
-                this.columnsigno = new global::System.Data.DataColumn("signo", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnsigno);
-                this.columnvalor = new global::System.Data.DataColumn("valor", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnvalor);
-                this.columncondicion_boolean = new global::System.Data.DataColumn("condicion_boolean", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncondicion_boolean);
-                this.columncadena = new global::System.Data.DataColumn("cadena", typeof(object), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncadena);
-                this.columnquery_predefinido = new global::System.Data.DataColumn("query_predefinido", typeof(bool), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnquery_predefinido);
+                this.fieldnameColumn = new global::System.Data.DataColumn("fieldname", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.fieldnameColumn);
+                this.signoColumn = new global::System.Data.DataColumn("signo", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.signoColumn);
+                this.valorColumn = new global::System.Data.DataColumn("valor", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.valorColumn);
+                this.condicion_booleanColumn = new global::System.Data.DataColumn("condicion_boolean", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.condicion_booleanColumn);
+                this.cadenaColumn = new global::System.Data.DataColumn("cadena", typeof(object), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.cadenaColumn);
+                this.query_predefinidoColumn = new global::System.Data.DataColumn("query_predefinido", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.query_predefinidoColumn);
             }
             
             public DetalleFiltrosRow NewDetalleFiltrosRow() {

@@ -43,16 +43,6 @@ namespace Galnelin.Bodega.DataSets {
         
         public partial class DetallefactorCambioDataTable : global::System.Data.DataTable {
             
-            private global::System.Data.DataColumn columncodigomonedaoriginal;
-            
-            private global::System.Data.DataColumn columncodigomonedacambio;
-            
-            private global::System.Data.DataColumn columntasacambio;
-            
-            private global::System.Data.DataColumn columnfamilia;
-            
-            private global::System.Data.DataColumn columnindex;
-            
             public DetallefactorCambioDataTable() {
                 this.TableName = "DetallefactorCambio";
                 this.BeginInit();
@@ -60,35 +50,15 @@ namespace Galnelin.Bodega.DataSets {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn codigomonedaoriginalColumn {
-                get {
-                    return this.columncodigomonedaoriginal;
-                }
-            }
+            public global::System.Data.DataColumn codigomonedaoriginalColumn { get; private set; }
             
-            public global::System.Data.DataColumn codigomonedacambioColumn {
-                get {
-                    return this.columncodigomonedacambio;
-                }
-            }
+            public global::System.Data.DataColumn codigomonedacambioColumn { get; private set; }
             
-            public global::System.Data.DataColumn tasacambioColumn {
-                get {
-                    return this.columntasacambio;
-                }
-            }
+            public global::System.Data.DataColumn tasacambioColumn { get; private set; }
             
-            public global::System.Data.DataColumn familiaColumn {
-                get {
-                    return this.columnfamilia;
-                }
-            }
+            public global::System.Data.DataColumn familiaColumn { get; private set; }
             
-            public global::System.Data.DataColumn indexColumn {
-                get {
-                    return this.columnindex;
-                }
-            }
+            public global::System.Data.DataColumn indexColumn { get; private set; }
             
             public override global::System.Data.DataTable Clone() {
                 DetallefactorCambioDataTable cln = ((DetallefactorCambioDataTable)(base.Clone()));
@@ -101,24 +71,24 @@ namespace Galnelin.Bodega.DataSets {
             }
             
             internal void InitVars() {
-                this.columncodigomonedaoriginal = base.Columns["codigomonedaoriginal"];
-                this.columncodigomonedacambio = base.Columns["codigomonedacambio"];
-                this.columntasacambio = base.Columns["tasacambio"];
-                this.columnfamilia = base.Columns["familia"];
-                this.columnindex = base.Columns["index"];
+                this.codigomonedaoriginalColumn = base.Columns["codigomonedaoriginal"];
+                this.codigomonedacambioColumn = base.Columns["codigomonedacambio"];
+                this.tasacambioColumn = base.Columns["tasacambio"];
+                this.familiaColumn = base.Columns["familia"];
+                this.indexColumn = base.Columns["index"];
             }
             
             private void InitClass() {
-                this.columncodigomonedaoriginal = new global::System.Data.DataColumn("codigomonedaoriginal", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncodigomonedaoriginal);
-                this.columncodigomonedacambio = new global::System.Data.DataColumn("codigomonedacambio", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncodigomonedacambio);
-                this.columntasacambio = new global::System.Data.DataColumn("tasacambio", typeof(decimal), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columntasacambio);
-                this.columnfamilia = new global::System.Data.DataColumn("familia", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnfamilia);
-                this.columnindex = new global::System.Data.DataColumn("index", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnindex);
+                this.codigomonedaoriginalColumn = new global::System.Data.DataColumn("codigomonedaoriginal", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.codigomonedaoriginalColumn);
+                this.codigomonedacambioColumn = new global::System.Data.DataColumn("codigomonedacambio", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.codigomonedacambioColumn);
+                this.tasacambioColumn = new global::System.Data.DataColumn("tasacambio", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.tasacambioColumn);
+                this.familiaColumn = new global::System.Data.DataColumn("familia", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.familiaColumn);
+                this.indexColumn = new global::System.Data.DataColumn("index", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.indexColumn);
             }
         }
     }

@@ -71,18 +71,6 @@ namespace Galnelin.Bodega.DataSets {
         
         public partial class facturasDataTable : global::System.Data.DataTable {
             
-            private global::System.Data.DataColumn columnnumerofactura;
-            
-            private global::System.Data.DataColumn columnordentrabajoid;
-            
-            private global::System.Data.DataColumn columnnombrecliente;
-            
-            private global::System.Data.DataColumn columntotal;
-            
-            private global::System.Data.DataColumn columnfechaemision;
-            
-            private global::System.Data.DataColumn columnpendiente;
-            
             public facturasDataTable() {
                 this.TableName = "facturas";
                 this.BeginInit();
@@ -90,41 +78,17 @@ namespace Galnelin.Bodega.DataSets {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn numerofacturaColumn {
-                get {
-                    return this.columnnumerofactura;
-                }
-            }
+            public global::System.Data.DataColumn numerofacturaColumn { get; private set; }
             
-            public global::System.Data.DataColumn ordentrabajoidColumn {
-                get {
-                    return this.columnordentrabajoid;
-                }
-            }
+            public global::System.Data.DataColumn ordentrabajoidColumn { get; private set; }
             
-            public global::System.Data.DataColumn nombreclienteColumn {
-                get {
-                    return this.columnnombrecliente;
-                }
-            }
+            public global::System.Data.DataColumn nombreclienteColumn { get; private set; }
             
-            public global::System.Data.DataColumn totalColumn {
-                get {
-                    return this.columntotal;
-                }
-            }
+            public global::System.Data.DataColumn totalColumn { get; private set; }
             
-            public global::System.Data.DataColumn fechaemisionColumn {
-                get {
-                    return this.columnfechaemision;
-                }
-            }
+            public global::System.Data.DataColumn fechaemisionColumn { get; private set; }
             
-            public global::System.Data.DataColumn pendienteColumn {
-                get {
-                    return this.columnpendiente;
-                }
-            }
+            public global::System.Data.DataColumn pendienteColumn { get; private set; }
             
             public override global::System.Data.DataTable Clone() {
                 facturasDataTable cln = ((facturasDataTable)(base.Clone()));
@@ -137,39 +101,31 @@ namespace Galnelin.Bodega.DataSets {
             }
             
             internal void InitVars() {
-                this.columnnumerofactura = base.Columns["numerofactura"];
-                this.columnordentrabajoid = base.Columns["ordentrabajoid"];
-                this.columnnombrecliente = base.Columns["nombrecliente"];
-                this.columntotal = base.Columns["total"];
-                this.columnfechaemision = base.Columns["fechaemision"];
-                this.columnpendiente = base.Columns["pendiente"];
+                this.numerofacturaColumn = base.Columns["numerofactura"];
+                this.ordentrabajoidColumn = base.Columns["ordentrabajoid"];
+                this.nombreclienteColumn = base.Columns["nombrecliente"];
+                this.totalColumn = base.Columns["total"];
+                this.fechaemisionColumn = base.Columns["fechaemision"];
+                this.pendienteColumn = base.Columns["pendiente"];
             }
             
             private void InitClass() {
-                this.columnnumerofactura = new global::System.Data.DataColumn("numerofactura", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnnumerofactura);
-                this.columnordentrabajoid = new global::System.Data.DataColumn("ordentrabajoid", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnordentrabajoid);
-                this.columnnombrecliente = new global::System.Data.DataColumn("nombrecliente", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnnombrecliente);
-                this.columntotal = new global::System.Data.DataColumn("total", typeof(decimal), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columntotal);
-                this.columnfechaemision = new global::System.Data.DataColumn("fechaemision", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnfechaemision);
-                this.columnpendiente = new global::System.Data.DataColumn("pendiente", typeof(bool), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnpendiente);
+                this.numerofacturaColumn = new global::System.Data.DataColumn("numerofactura", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.numerofacturaColumn);
+                this.ordentrabajoidColumn = new global::System.Data.DataColumn("ordentrabajoid", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.ordentrabajoidColumn);
+                this.nombreclienteColumn = new global::System.Data.DataColumn("nombrecliente", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.nombreclienteColumn);
+                this.totalColumn = new global::System.Data.DataColumn("total", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.totalColumn);
+                this.fechaemisionColumn = new global::System.Data.DataColumn("fechaemision", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.fechaemisionColumn);
+                this.pendienteColumn = new global::System.Data.DataColumn("pendiente", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.pendienteColumn);
             }
         }
         
         public partial class canjesDataTable : global::System.Data.DataTable {
-            
-            private global::System.Data.DataColumn columncanjeid;
-            
-            private global::System.Data.DataColumn columnnombrecliente;
-            
-            private global::System.Data.DataColumn columndescripcion;
-            
-            private global::System.Data.DataColumn columnfecha;
             
             public canjesDataTable() {
                 this.TableName = "canjes";
@@ -178,29 +134,13 @@ namespace Galnelin.Bodega.DataSets {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn canjeidColumn {
-                get {
-                    return this.columncanjeid;
-                }
-            }
+            public global::System.Data.DataColumn canjeidColumn { get; private set; }
             
-            public global::System.Data.DataColumn nombreclienteColumn {
-                get {
-                    return this.columnnombrecliente;
-                }
-            }
+            public global::System.Data.DataColumn nombreclienteColumn { get; private set; }
             
-            public global::System.Data.DataColumn descripcionColumn {
-                get {
-                    return this.columndescripcion;
-                }
-            }
+            public global::System.Data.DataColumn descripcionColumn { get; private set; }
             
-            public global::System.Data.DataColumn fechaColumn {
-                get {
-                    return this.columnfecha;
-                }
-            }
+            public global::System.Data.DataColumn fechaColumn { get; private set; }
             
             public override global::System.Data.DataTable Clone() {
                 canjesDataTable cln = ((canjesDataTable)(base.Clone()));
@@ -213,41 +153,25 @@ namespace Galnelin.Bodega.DataSets {
             }
             
             internal void InitVars() {
-                this.columncanjeid = base.Columns["canjeid"];
-                this.columnnombrecliente = base.Columns["nombrecliente"];
-                this.columndescripcion = base.Columns["descripcion"];
-                this.columnfecha = base.Columns["fecha"];
+                this.canjeidColumn = base.Columns["canjeid"];
+                this.nombreclienteColumn = base.Columns["nombrecliente"];
+                this.descripcionColumn = base.Columns["descripcion"];
+                this.fechaColumn = base.Columns["fecha"];
             }
             
             private void InitClass() {
-                this.columncanjeid = new global::System.Data.DataColumn("canjeid", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncanjeid);
-                this.columnnombrecliente = new global::System.Data.DataColumn("nombrecliente", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnnombrecliente);
-                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columndescripcion);
-                this.columnfecha = new global::System.Data.DataColumn("fecha", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnfecha);
+                this.canjeidColumn = new global::System.Data.DataColumn("canjeid", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.canjeidColumn);
+                this.nombreclienteColumn = new global::System.Data.DataColumn("nombrecliente", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.nombreclienteColumn);
+                this.descripcionColumn = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.descripcionColumn);
+                this.fechaColumn = new global::System.Data.DataColumn("fecha", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.fechaColumn);
             }
         }
         
         public partial class ordentrabajodetalleDataTable : global::System.Data.DataTable {
-            
-            private global::System.Data.DataColumn columnordentrabajodetalleid;
-            
-            private global::System.Data.DataColumn columncodigoproducto;
-            
-            private global::System.Data.DataColumn columndescripcion;
-            
-            private global::System.Data.DataColumn columncantidadordentrabajo;
-            
-            private global::System.Data.DataColumn columncantidadentregada;
-            
-            private global::System.Data.DataColumn columnfacturado;
-            
-            private global::System.Data.DataColumn columnnumerofactura;
-            
-            private global::System.Data.DataColumn columncanjeid;
             
             public ordentrabajodetalleDataTable() {
                 this.TableName = "ordentrabajodetalle";
@@ -256,53 +180,21 @@ namespace Galnelin.Bodega.DataSets {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn ordentrabajodetalleidColumn {
-                get {
-                    return this.columnordentrabajodetalleid;
-                }
-            }
+            public global::System.Data.DataColumn ordentrabajodetalleidColumn { get; private set; }
             
-            public global::System.Data.DataColumn codigoproductoColumn {
-                get {
-                    return this.columncodigoproducto;
-                }
-            }
+            public global::System.Data.DataColumn codigoproductoColumn { get; private set; }
             
-            public global::System.Data.DataColumn descripcionColumn {
-                get {
-                    return this.columndescripcion;
-                }
-            }
+            public global::System.Data.DataColumn descripcionColumn { get; private set; }
             
-            public global::System.Data.DataColumn cantidadordentrabajoColumn {
-                get {
-                    return this.columncantidadordentrabajo;
-                }
-            }
+            public global::System.Data.DataColumn cantidadordentrabajoColumn { get; private set; }
             
-            public global::System.Data.DataColumn cantidadentregadaColumn {
-                get {
-                    return this.columncantidadentregada;
-                }
-            }
+            public global::System.Data.DataColumn cantidadentregadaColumn { get; private set; }
             
-            public global::System.Data.DataColumn facturadoColumn {
-                get {
-                    return this.columnfacturado;
-                }
-            }
+            public global::System.Data.DataColumn facturadoColumn { get; private set; }
             
-            public global::System.Data.DataColumn numerofacturaColumn {
-                get {
-                    return this.columnnumerofactura;
-                }
-            }
+            public global::System.Data.DataColumn numerofacturaColumn { get; private set; }
             
-            public global::System.Data.DataColumn canjeidColumn {
-                get {
-                    return this.columncanjeid;
-                }
-            }
+            public global::System.Data.DataColumn canjeidColumn { get; private set; }
             
             public override global::System.Data.DataTable Clone() {
                 ordentrabajodetalleDataTable cln = ((ordentrabajodetalleDataTable)(base.Clone()));
@@ -315,33 +207,33 @@ namespace Galnelin.Bodega.DataSets {
             }
             
             internal void InitVars() {
-                this.columnordentrabajodetalleid = base.Columns["ordentrabajodetalleid"];
-                this.columncodigoproducto = base.Columns["codigoproducto"];
-                this.columndescripcion = base.Columns["descripcion"];
-                this.columncantidadordentrabajo = base.Columns["cantidadordentrabajo"];
-                this.columncantidadentregada = base.Columns["cantidadentregada"];
-                this.columnfacturado = base.Columns["facturado"];
-                this.columnnumerofactura = base.Columns["numerofactura"];
-                this.columncanjeid = base.Columns["canjeid"];
+                this.ordentrabajodetalleidColumn = base.Columns["ordentrabajodetalleid"];
+                this.codigoproductoColumn = base.Columns["codigoproducto"];
+                this.descripcionColumn = base.Columns["descripcion"];
+                this.cantidadordentrabajoColumn = base.Columns["cantidadordentrabajo"];
+                this.cantidadentregadaColumn = base.Columns["cantidadentregada"];
+                this.facturadoColumn = base.Columns["facturado"];
+                this.numerofacturaColumn = base.Columns["numerofactura"];
+                this.canjeidColumn = base.Columns["canjeid"];
             }
             
             private void InitClass() {
-                this.columnordentrabajodetalleid = new global::System.Data.DataColumn("ordentrabajodetalleid", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnordentrabajodetalleid);
-                this.columncodigoproducto = new global::System.Data.DataColumn("codigoproducto", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncodigoproducto);
-                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columndescripcion);
-                this.columncantidadordentrabajo = new global::System.Data.DataColumn("cantidadordentrabajo", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncantidadordentrabajo);
-                this.columncantidadentregada = new global::System.Data.DataColumn("cantidadentregada", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncantidadentregada);
-                this.columnfacturado = new global::System.Data.DataColumn("facturado", typeof(bool), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnfacturado);
-                this.columnnumerofactura = new global::System.Data.DataColumn("numerofactura", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnnumerofactura);
-                this.columncanjeid = new global::System.Data.DataColumn("canjeid", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncanjeid);
+                this.ordentrabajodetalleidColumn = new global::System.Data.DataColumn("ordentrabajodetalleid", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.ordentrabajodetalleidColumn);
+                this.codigoproductoColumn = new global::System.Data.DataColumn("codigoproducto", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.codigoproductoColumn);
+                this.descripcionColumn = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.descripcionColumn);
+                this.cantidadordentrabajoColumn = new global::System.Data.DataColumn("cantidadordentrabajo", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.cantidadordentrabajoColumn);
+                this.cantidadentregadaColumn = new global::System.Data.DataColumn("cantidadentregada", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.cantidadentregadaColumn);
+                this.facturadoColumn = new global::System.Data.DataColumn("facturado", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.facturadoColumn);
+                this.numerofacturaColumn = new global::System.Data.DataColumn("numerofactura", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.numerofacturaColumn);
+                this.canjeidColumn = new global::System.Data.DataColumn("canjeid", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.canjeidColumn);
             }
         }
     }

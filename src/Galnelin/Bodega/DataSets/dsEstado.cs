@@ -43,12 +43,6 @@ namespace Galnelin.Bodega.DataSets {
         
         public partial class estadoDataTable : global::System.Data.DataTable {
             
-            private global::System.Data.DataColumn columnestadoid;
-            
-            private global::System.Data.DataColumn columndescripcion;
-            
-            private global::System.Data.DataColumn columnmax_minutes;
-            
             public estadoDataTable() {
                 this.TableName = "estado";
                 this.BeginInit();
@@ -56,23 +50,11 @@ namespace Galnelin.Bodega.DataSets {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn estadoidColumn {
-                get {
-                    return this.columnestadoid;
-                }
-            }
+            public global::System.Data.DataColumn estadoidColumn { get; private set; }
             
-            public global::System.Data.DataColumn descripcionColumn {
-                get {
-                    return this.columndescripcion;
-                }
-            }
+            public global::System.Data.DataColumn descripcionColumn { get; private set; }
             
-            public global::System.Data.DataColumn max_minutesColumn {
-                get {
-                    return this.columnmax_minutes;
-                }
-            }
+            public global::System.Data.DataColumn max_minutesColumn { get; private set; }
             
             public override global::System.Data.DataTable Clone() {
                 estadoDataTable cln = ((estadoDataTable)(base.Clone()));
@@ -85,18 +67,18 @@ namespace Galnelin.Bodega.DataSets {
             }
             
             internal void InitVars() {
-                this.columnestadoid = base.Columns["estadoid"];
-                this.columndescripcion = base.Columns["descripcion"];
-                this.columnmax_minutes = base.Columns["max_minutes"];
+                this.estadoidColumn = base.Columns["estadoid"];
+                this.descripcionColumn = base.Columns["descripcion"];
+                this.max_minutesColumn = base.Columns["max_minutes"];
             }
             
             private void InitClass() {
-                this.columnestadoid = new global::System.Data.DataColumn("estadoid", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnestadoid);
-                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columndescripcion);
-                this.columnmax_minutes = new global::System.Data.DataColumn("max_minutes", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnmax_minutes);
+                this.estadoidColumn = new global::System.Data.DataColumn("estadoid", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.estadoidColumn);
+                this.descripcionColumn = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.descripcionColumn);
+                this.max_minutesColumn = new global::System.Data.DataColumn("max_minutes", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.max_minutesColumn);
             }
         }
     }

@@ -57,12 +57,6 @@ namespace Galnelin.Bodega.DataSets {
         
         public partial class clasificacionDataTable : global::System.Data.DataTable, global::System.Collections.Generic.IEnumerable<clasificacionRow> {
             
-            private global::System.Data.DataColumn columnclasificacion_calidad;
-            
-            private global::System.Data.DataColumn columndescripcion;
-            
-            private global::System.Data.DataColumn columncolor;
-            
             public clasificacionDataTable() {
                 this.TableName = "clasificacion";
                 this.BeginInit();
@@ -70,23 +64,11 @@ namespace Galnelin.Bodega.DataSets {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn clasificacion_calidadColumn {
-                get {
-                    return this.columnclasificacion_calidad;
-                }
-            }
+            public global::System.Data.DataColumn clasificacion_calidadColumn { get; private set; }
             
-            public global::System.Data.DataColumn descripcionColumn {
-                get {
-                    return this.columndescripcion;
-                }
-            }
+            public global::System.Data.DataColumn descripcionColumn { get; private set; }
             
-            public global::System.Data.DataColumn colorColumn {
-                get {
-                    return this.columncolor;
-                }
-            }
+            public global::System.Data.DataColumn colorColumn { get; private set; }
             
             public int Count {
                 get {
@@ -130,20 +112,20 @@ namespace Galnelin.Bodega.DataSets {
             }
             
             internal void InitVars() {
-                this.columnclasificacion_calidad = base.Columns["clasificacion_calidad"];
-                this.columndescripcion = base.Columns["descripcion"];
-                this.columncolor = base.Columns["color"];
+                this.clasificacion_calidadColumn = base.Columns["clasificacion_calidad"];
+                this.descripcionColumn = base.Columns["descripcion"];
+                this.colorColumn = base.Columns["color"];
             }
             
             private void InitClass() {
-                this.columnclasificacion_calidad = new global::System.Data.DataColumn("clasificacion_calidad", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnclasificacion_calidad);
-                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columndescripcion);
-                this.columncolor = new global::System.Data.DataColumn("color", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncolor);
+                this.clasificacion_calidadColumn = new global::System.Data.DataColumn("clasificacion_calidad", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.clasificacion_calidadColumn);
+                this.descripcionColumn = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.descripcionColumn);
+                this.colorColumn = new global::System.Data.DataColumn("color", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.colorColumn);
                 this.PrimaryKey = new global::System.Data.DataColumn[] {
-                        this.columnclasificacion_calidad};
+                        this.clasificacion_calidadColumn};
             }
             
             public clasificacionRow NewclasificacionRow() {
@@ -161,18 +143,6 @@ namespace Galnelin.Bodega.DataSets {
         
         public partial class marcasDataTable : global::System.Data.DataTable {
             
-            private global::System.Data.DataColumn columnmarca;
-            
-            private global::System.Data.DataColumn columnclasificacion_calidad;
-            
-            private global::System.Data.DataColumn columnmarcaid;
-            
-            private global::System.Data.DataColumn columncolor;
-            
-            private global::System.Data.DataColumn columnimagen;
-            
-            private global::System.Data.DataColumn columnborrar;
-            
             public marcasDataTable() {
                 this.TableName = "marcas";
                 this.BeginInit();
@@ -180,41 +150,17 @@ namespace Galnelin.Bodega.DataSets {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn marcaColumn {
-                get {
-                    return this.columnmarca;
-                }
-            }
+            public global::System.Data.DataColumn marcaColumn { get; private set; }
             
-            public global::System.Data.DataColumn clasificacion_calidadColumn {
-                get {
-                    return this.columnclasificacion_calidad;
-                }
-            }
+            public global::System.Data.DataColumn clasificacion_calidadColumn { get; private set; }
             
-            public global::System.Data.DataColumn marcaidColumn {
-                get {
-                    return this.columnmarcaid;
-                }
-            }
+            public global::System.Data.DataColumn marcaidColumn { get; private set; }
             
-            public global::System.Data.DataColumn colorColumn {
-                get {
-                    return this.columncolor;
-                }
-            }
+            public global::System.Data.DataColumn colorColumn { get; private set; }
             
-            public global::System.Data.DataColumn imagenColumn {
-                get {
-                    return this.columnimagen;
-                }
-            }
+            public global::System.Data.DataColumn imagenColumn { get; private set; }
             
-            public global::System.Data.DataColumn borrarColumn {
-                get {
-                    return this.columnborrar;
-                }
-            }
+            public global::System.Data.DataColumn borrarColumn { get; private set; }
             
             public override global::System.Data.DataTable Clone() {
                 marcasDataTable cln = ((marcasDataTable)(base.Clone()));
@@ -227,27 +173,27 @@ namespace Galnelin.Bodega.DataSets {
             }
             
             internal void InitVars() {
-                this.columnmarca = base.Columns["marca"];
-                this.columnclasificacion_calidad = base.Columns["clasificacion_calidad"];
-                this.columnmarcaid = base.Columns["marcaid"];
-                this.columncolor = base.Columns["color"];
-                this.columnimagen = base.Columns["imagen"];
-                this.columnborrar = base.Columns["borrar"];
+                this.marcaColumn = base.Columns["marca"];
+                this.clasificacion_calidadColumn = base.Columns["clasificacion_calidad"];
+                this.marcaidColumn = base.Columns["marcaid"];
+                this.colorColumn = base.Columns["color"];
+                this.imagenColumn = base.Columns["imagen"];
+                this.borrarColumn = base.Columns["borrar"];
             }
             
             private void InitClass() {
-                this.columnmarca = new global::System.Data.DataColumn("marca", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnmarca);
-                this.columnclasificacion_calidad = new global::System.Data.DataColumn("clasificacion_calidad", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnclasificacion_calidad);
-                this.columnmarcaid = new global::System.Data.DataColumn("marcaid", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnmarcaid);
-                this.columncolor = new global::System.Data.DataColumn("color", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncolor);
-                this.columnimagen = new global::System.Data.DataColumn("imagen", typeof(byte[]), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnimagen);
-                this.columnborrar = new global::System.Data.DataColumn("borrar", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnborrar);
+                this.marcaColumn = new global::System.Data.DataColumn("marca", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.marcaColumn);
+                this.clasificacion_calidadColumn = new global::System.Data.DataColumn("clasificacion_calidad", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.clasificacion_calidadColumn);
+                this.marcaidColumn = new global::System.Data.DataColumn("marcaid", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.marcaidColumn);
+                this.colorColumn = new global::System.Data.DataColumn("color", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.colorColumn);
+                this.imagenColumn = new global::System.Data.DataColumn("imagen", typeof(byte[]), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.imagenColumn);
+                this.borrarColumn = new global::System.Data.DataColumn("borrar", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.borrarColumn);
             }
         }
         

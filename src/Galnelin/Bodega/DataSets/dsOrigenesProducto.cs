@@ -43,12 +43,6 @@ namespace Galnelin.Bodega.DataSets {
         
         public partial class origenesproductoDataTable : global::System.Data.DataTable {
             
-            private global::System.Data.DataColumn columnorigenproductoid;
-            
-            private global::System.Data.DataColumn columnorigenid;
-            
-            private global::System.Data.DataColumn columnimpuesto_arancelario;
-            
             public origenesproductoDataTable() {
                 this.TableName = "origenesproducto";
                 this.BeginInit();
@@ -56,23 +50,11 @@ namespace Galnelin.Bodega.DataSets {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn origenproductoidColumn {
-                get {
-                    return this.columnorigenproductoid;
-                }
-            }
+            public global::System.Data.DataColumn origenproductoidColumn { get; private set; }
             
-            public global::System.Data.DataColumn origenidColumn {
-                get {
-                    return this.columnorigenid;
-                }
-            }
+            public global::System.Data.DataColumn origenidColumn { get; private set; }
             
-            public global::System.Data.DataColumn impuesto_arancelarioColumn {
-                get {
-                    return this.columnimpuesto_arancelario;
-                }
-            }
+            public global::System.Data.DataColumn impuesto_arancelarioColumn { get; private set; }
             
             public override global::System.Data.DataTable Clone() {
                 origenesproductoDataTable cln = ((origenesproductoDataTable)(base.Clone()));
@@ -85,18 +67,18 @@ namespace Galnelin.Bodega.DataSets {
             }
             
             internal void InitVars() {
-                this.columnorigenproductoid = base.Columns["origenproductoid"];
-                this.columnorigenid = base.Columns["origenid"];
-                this.columnimpuesto_arancelario = base.Columns["impuesto_arancelario"];
+                this.origenproductoidColumn = base.Columns["origenproductoid"];
+                this.origenidColumn = base.Columns["origenid"];
+                this.impuesto_arancelarioColumn = base.Columns["impuesto_arancelario"];
             }
             
             private void InitClass() {
-                this.columnorigenproductoid = new global::System.Data.DataColumn("origenproductoid", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnorigenproductoid);
-                this.columnorigenid = new global::System.Data.DataColumn("origenid", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnorigenid);
-                this.columnimpuesto_arancelario = new global::System.Data.DataColumn("impuesto_arancelario", typeof(decimal), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnimpuesto_arancelario);
+                this.origenproductoidColumn = new global::System.Data.DataColumn("origenproductoid", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.origenproductoidColumn);
+                this.origenidColumn = new global::System.Data.DataColumn("origenid", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.origenidColumn);
+                this.impuesto_arancelarioColumn = new global::System.Data.DataColumn("impuesto_arancelario", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.impuesto_arancelarioColumn);
             }
         }
     }

@@ -113,14 +113,6 @@ namespace Galnelin.Bodega.DataSets {
         
         public partial class cai_proveedoresDataTable : global::System.Data.DataTable {
             
-            private global::System.Data.DataColumn columncodigoproveedor;
-            
-            private global::System.Data.DataColumn columncai;
-            
-            private global::System.Data.DataColumn columnfechainicio;
-            
-            private global::System.Data.DataColumn columnfechafin;
-            
             public cai_proveedoresDataTable() {
                 this.TableName = "cai_proveedores";
                 this.BeginInit();
@@ -128,29 +120,13 @@ namespace Galnelin.Bodega.DataSets {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn codigoproveedorColumn {
-                get {
-                    return this.columncodigoproveedor;
-                }
-            }
+            public global::System.Data.DataColumn codigoproveedorColumn { get; private set; }
             
-            public global::System.Data.DataColumn caiColumn {
-                get {
-                    return this.columncai;
-                }
-            }
+            public global::System.Data.DataColumn caiColumn { get; private set; }
             
-            public global::System.Data.DataColumn fechainicioColumn {
-                get {
-                    return this.columnfechainicio;
-                }
-            }
+            public global::System.Data.DataColumn fechainicioColumn { get; private set; }
             
-            public global::System.Data.DataColumn fechafinColumn {
-                get {
-                    return this.columnfechafin;
-                }
-            }
+            public global::System.Data.DataColumn fechafinColumn { get; private set; }
             
             public override global::System.Data.DataTable Clone() {
                 cai_proveedoresDataTable cln = ((cai_proveedoresDataTable)(base.Clone()));
@@ -163,29 +139,25 @@ namespace Galnelin.Bodega.DataSets {
             }
             
             internal void InitVars() {
-                this.columncodigoproveedor = base.Columns["codigoproveedor"];
-                this.columncai = base.Columns["cai"];
-                this.columnfechainicio = base.Columns["fechainicio"];
-                this.columnfechafin = base.Columns["fechafin"];
+                this.codigoproveedorColumn = base.Columns["codigoproveedor"];
+                this.caiColumn = base.Columns["cai"];
+                this.fechainicioColumn = base.Columns["fechainicio"];
+                this.fechafinColumn = base.Columns["fechafin"];
             }
             
             private void InitClass() {
-                this.columncodigoproveedor = new global::System.Data.DataColumn("codigoproveedor", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncodigoproveedor);
-                this.columncai = new global::System.Data.DataColumn("cai", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncai);
-                this.columnfechainicio = new global::System.Data.DataColumn("fechainicio", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnfechainicio);
-                this.columnfechafin = new global::System.Data.DataColumn("fechafin", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnfechafin);
+                this.codigoproveedorColumn = new global::System.Data.DataColumn("codigoproveedor", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.codigoproveedorColumn);
+                this.caiColumn = new global::System.Data.DataColumn("cai", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.caiColumn);
+                this.fechainicioColumn = new global::System.Data.DataColumn("fechainicio", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.fechainicioColumn);
+                this.fechafinColumn = new global::System.Data.DataColumn("fechafin", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.fechafinColumn);
             }
         }
         
         public partial class ciudadDataTable : global::System.Data.DataTable {
-            
-            private global::System.Data.DataColumn columnidciudad;
-            
-            private global::System.Data.DataColumn columnnombre;
             
             public ciudadDataTable() {
                 this.TableName = "ciudad";
@@ -194,17 +166,9 @@ namespace Galnelin.Bodega.DataSets {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn idciudadColumn {
-                get {
-                    return this.columnidciudad;
-                }
-            }
+            public global::System.Data.DataColumn idciudadColumn { get; private set; }
             
-            public global::System.Data.DataColumn nombreColumn {
-                get {
-                    return this.columnnombre;
-                }
-            }
+            public global::System.Data.DataColumn nombreColumn { get; private set; }
             
             public override global::System.Data.DataTable Clone() {
                 ciudadDataTable cln = ((ciudadDataTable)(base.Clone()));
@@ -217,23 +181,19 @@ namespace Galnelin.Bodega.DataSets {
             }
             
             internal void InitVars() {
-                this.columnidciudad = base.Columns["idciudad"];
-                this.columnnombre = base.Columns["nombre"];
+                this.idciudadColumn = base.Columns["idciudad"];
+                this.nombreColumn = base.Columns["nombre"];
             }
             
             private void InitClass() {
-                this.columnidciudad = new global::System.Data.DataColumn("idciudad", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnidciudad);
-                this.columnnombre = new global::System.Data.DataColumn("nombre", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnnombre);
+                this.idciudadColumn = new global::System.Data.DataColumn("idciudad", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.idciudadColumn);
+                this.nombreColumn = new global::System.Data.DataColumn("nombre", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.nombreColumn);
             }
         }
         
         public partial class clasificacionDataTable : global::System.Data.DataTable {
-            
-            private global::System.Data.DataColumn columnclasificacion_proveedor;
-            
-            private global::System.Data.DataColumn columndescripcion;
             
             public clasificacionDataTable() {
                 this.TableName = "clasificacion";
@@ -242,17 +202,9 @@ namespace Galnelin.Bodega.DataSets {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn clasificacion_proveedorColumn {
-                get {
-                    return this.columnclasificacion_proveedor;
-                }
-            }
+            public global::System.Data.DataColumn clasificacion_proveedorColumn { get; private set; }
             
-            public global::System.Data.DataColumn descripcionColumn {
-                get {
-                    return this.columndescripcion;
-                }
-            }
+            public global::System.Data.DataColumn descripcionColumn { get; private set; }
             
             public override global::System.Data.DataTable Clone() {
                 clasificacionDataTable cln = ((clasificacionDataTable)(base.Clone()));
@@ -265,41 +217,19 @@ namespace Galnelin.Bodega.DataSets {
             }
             
             internal void InitVars() {
-                this.columnclasificacion_proveedor = base.Columns["clasificacion_proveedor"];
-                this.columndescripcion = base.Columns["descripcion"];
+                this.clasificacion_proveedorColumn = base.Columns["clasificacion_proveedor"];
+                this.descripcionColumn = base.Columns["descripcion"];
             }
             
             private void InitClass() {
-                this.columnclasificacion_proveedor = new global::System.Data.DataColumn("clasificacion_proveedor", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnclasificacion_proveedor);
-                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columndescripcion);
+                this.clasificacion_proveedorColumn = new global::System.Data.DataColumn("clasificacion_proveedor", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.clasificacion_proveedorColumn);
+                this.descripcionColumn = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.descripcionColumn);
             }
         }
         
         public partial class contactos_proveedoresDataTable : global::System.Data.DataTable, global::System.Collections.Generic.IEnumerable<contactos_proveedoresRow> {
-            
-            private global::System.Data.DataColumn columncontacto_id;
-            
-            private global::System.Data.DataColumn columnnombrecontacto;
-            
-            private global::System.Data.DataColumn columnapellidocontacto;
-            
-            private global::System.Data.DataColumn columntelefono;
-            
-            private global::System.Data.DataColumn columnextension;
-            
-            private global::System.Data.DataColumn columncelular;
-            
-            private global::System.Data.DataColumn columnemail;
-            
-            private global::System.Data.DataColumn columntipocontacto;
-            
-            private global::System.Data.DataColumn columncargo;
-            
-            private global::System.Data.DataColumn columntiene_email;
-            
-            private global::System.Data.DataColumn columncodigo_ciudad;
             
             public contactos_proveedoresDataTable() {
                 this.TableName = "contactos_proveedores";
@@ -308,71 +238,27 @@ namespace Galnelin.Bodega.DataSets {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn contacto_idColumn {
-                get {
-                    return this.columncontacto_id;
-                }
-            }
+            public global::System.Data.DataColumn contacto_idColumn { get; private set; }
             
-            public global::System.Data.DataColumn nombrecontactoColumn {
-                get {
-                    return this.columnnombrecontacto;
-                }
-            }
+            public global::System.Data.DataColumn nombrecontactoColumn { get; private set; }
             
-            public global::System.Data.DataColumn apellidocontactoColumn {
-                get {
-                    return this.columnapellidocontacto;
-                }
-            }
+            public global::System.Data.DataColumn apellidocontactoColumn { get; private set; }
             
-            public global::System.Data.DataColumn telefonoColumn {
-                get {
-                    return this.columntelefono;
-                }
-            }
+            public global::System.Data.DataColumn telefonoColumn { get; private set; }
             
-            public global::System.Data.DataColumn extensionColumn {
-                get {
-                    return this.columnextension;
-                }
-            }
+            public global::System.Data.DataColumn extensionColumn { get; private set; }
             
-            public global::System.Data.DataColumn celularColumn {
-                get {
-                    return this.columncelular;
-                }
-            }
+            public global::System.Data.DataColumn celularColumn { get; private set; }
             
-            public global::System.Data.DataColumn emailColumn {
-                get {
-                    return this.columnemail;
-                }
-            }
+            public global::System.Data.DataColumn emailColumn { get; private set; }
             
-            public global::System.Data.DataColumn tipocontactoColumn {
-                get {
-                    return this.columntipocontacto;
-                }
-            }
+            public global::System.Data.DataColumn tipocontactoColumn { get; private set; }
             
-            public global::System.Data.DataColumn cargoColumn {
-                get {
-                    return this.columncargo;
-                }
-            }
+            public global::System.Data.DataColumn cargoColumn { get; private set; }
             
-            public global::System.Data.DataColumn tiene_emailColumn {
-                get {
-                    return this.columntiene_email;
-                }
-            }
+            public global::System.Data.DataColumn tiene_emailColumn { get; private set; }
             
-            public global::System.Data.DataColumn codigo_ciudadColumn {
-                get {
-                    return this.columncodigo_ciudad;
-                }
-            }
+            public global::System.Data.DataColumn codigo_ciudadColumn { get; private set; }
             
             public int Count {
                 get {
@@ -411,42 +297,42 @@ namespace Galnelin.Bodega.DataSets {
             }
             
             internal void InitVars() {
-                this.columncontacto_id = base.Columns["contacto_id"];
-                this.columnnombrecontacto = base.Columns["nombrecontacto"];
-                this.columnapellidocontacto = base.Columns["apellidocontacto"];
-                this.columntelefono = base.Columns["telefono"];
-                this.columnextension = base.Columns["extension"];
-                this.columncelular = base.Columns["celular"];
-                this.columnemail = base.Columns["email"];
-                this.columntipocontacto = base.Columns["tipocontacto"];
-                this.columncargo = base.Columns["cargo"];
-                this.columntiene_email = base.Columns["tiene_email"];
-                this.columncodigo_ciudad = base.Columns["codigo_ciudad"];
+                this.contacto_idColumn = base.Columns["contacto_id"];
+                this.nombrecontactoColumn = base.Columns["nombrecontacto"];
+                this.apellidocontactoColumn = base.Columns["apellidocontacto"];
+                this.telefonoColumn = base.Columns["telefono"];
+                this.extensionColumn = base.Columns["extension"];
+                this.celularColumn = base.Columns["celular"];
+                this.emailColumn = base.Columns["email"];
+                this.tipocontactoColumn = base.Columns["tipocontacto"];
+                this.cargoColumn = base.Columns["cargo"];
+                this.tiene_emailColumn = base.Columns["tiene_email"];
+                this.codigo_ciudadColumn = base.Columns["codigo_ciudad"];
             }
             
             private void InitClass() {
-                this.columncontacto_id = new global::System.Data.DataColumn("contacto_id", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncontacto_id);
-                this.columnnombrecontacto = new global::System.Data.DataColumn("nombrecontacto", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnnombrecontacto);
-                this.columnapellidocontacto = new global::System.Data.DataColumn("apellidocontacto", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnapellidocontacto);
-                this.columntelefono = new global::System.Data.DataColumn("telefono", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columntelefono);
-                this.columnextension = new global::System.Data.DataColumn("extension", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnextension);
-                this.columncelular = new global::System.Data.DataColumn("celular", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncelular);
-                this.columnemail = new global::System.Data.DataColumn("email", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnemail);
-                this.columntipocontacto = new global::System.Data.DataColumn("tipocontacto", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columntipocontacto);
-                this.columncargo = new global::System.Data.DataColumn("cargo", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncargo);
-                this.columntiene_email = new global::System.Data.DataColumn("tiene_email", typeof(bool), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columntiene_email);
-                this.columncodigo_ciudad = new global::System.Data.DataColumn("codigo_ciudad", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncodigo_ciudad);
+                this.contacto_idColumn = new global::System.Data.DataColumn("contacto_id", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.contacto_idColumn);
+                this.nombrecontactoColumn = new global::System.Data.DataColumn("nombrecontacto", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.nombrecontactoColumn);
+                this.apellidocontactoColumn = new global::System.Data.DataColumn("apellidocontacto", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.apellidocontactoColumn);
+                this.telefonoColumn = new global::System.Data.DataColumn("telefono", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.telefonoColumn);
+                this.extensionColumn = new global::System.Data.DataColumn("extension", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.extensionColumn);
+                this.celularColumn = new global::System.Data.DataColumn("celular", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.celularColumn);
+                this.emailColumn = new global::System.Data.DataColumn("email", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.emailColumn);
+                this.tipocontactoColumn = new global::System.Data.DataColumn("tipocontacto", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.tipocontactoColumn);
+                this.cargoColumn = new global::System.Data.DataColumn("cargo", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.cargoColumn);
+                this.tiene_emailColumn = new global::System.Data.DataColumn("tiene_email", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.tiene_emailColumn);
+                this.codigo_ciudadColumn = new global::System.Data.DataColumn("codigo_ciudad", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.codigo_ciudadColumn);
             }
             
             public contactos_proveedoresRow Newcontactos_proveedoresRow() {
@@ -464,10 +350,6 @@ namespace Galnelin.Bodega.DataSets {
         
         public partial class dtCargosDataTable : global::System.Data.DataTable {
             
-            private global::System.Data.DataColumn columntipocontacto;
-            
-            private global::System.Data.DataColumn columndescripcion;
-            
             public dtCargosDataTable() {
                 this.TableName = "dtCargos";
                 this.BeginInit();
@@ -475,17 +357,9 @@ namespace Galnelin.Bodega.DataSets {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn tipocontactoColumn {
-                get {
-                    return this.columntipocontacto;
-                }
-            }
+            public global::System.Data.DataColumn tipocontactoColumn { get; private set; }
             
-            public global::System.Data.DataColumn descripcionColumn {
-                get {
-                    return this.columndescripcion;
-                }
-            }
+            public global::System.Data.DataColumn descripcionColumn { get; private set; }
             
             public override global::System.Data.DataTable Clone() {
                 dtCargosDataTable cln = ((dtCargosDataTable)(base.Clone()));
@@ -498,23 +372,19 @@ namespace Galnelin.Bodega.DataSets {
             }
             
             internal void InitVars() {
-                this.columntipocontacto = base.Columns["tipocontacto"];
-                this.columndescripcion = base.Columns["descripcion"];
+                this.tipocontactoColumn = base.Columns["tipocontacto"];
+                this.descripcionColumn = base.Columns["descripcion"];
             }
             
             private void InitClass() {
-                this.columntipocontacto = new global::System.Data.DataColumn("tipocontacto", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columntipocontacto);
-                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columndescripcion);
+                this.tipocontactoColumn = new global::System.Data.DataColumn("tipocontacto", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.tipocontactoColumn);
+                this.descripcionColumn = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.descripcionColumn);
             }
         }
         
         public partial class dtCiudadesDataTable : global::System.Data.DataTable {
-            
-            private global::System.Data.DataColumn columncodigo_ciudad;
-            
-            private global::System.Data.DataColumn columndescripcion;
             
             public dtCiudadesDataTable() {
                 this.TableName = "dtCiudades";
@@ -523,17 +393,9 @@ namespace Galnelin.Bodega.DataSets {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn codigo_ciudadColumn {
-                get {
-                    return this.columncodigo_ciudad;
-                }
-            }
+            public global::System.Data.DataColumn codigo_ciudadColumn { get; private set; }
             
-            public global::System.Data.DataColumn descripcionColumn {
-                get {
-                    return this.columndescripcion;
-                }
-            }
+            public global::System.Data.DataColumn descripcionColumn { get; private set; }
             
             public override global::System.Data.DataTable Clone() {
                 dtCiudadesDataTable cln = ((dtCiudadesDataTable)(base.Clone()));
@@ -546,15 +408,15 @@ namespace Galnelin.Bodega.DataSets {
             }
             
             internal void InitVars() {
-                this.columncodigo_ciudad = base.Columns["codigo_ciudad"];
-                this.columndescripcion = base.Columns["descripcion"];
+                this.codigo_ciudadColumn = base.Columns["codigo_ciudad"];
+                this.descripcionColumn = base.Columns["descripcion"];
             }
             
             private void InitClass() {
-                this.columncodigo_ciudad = new global::System.Data.DataColumn("codigo_ciudad", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncodigo_ciudad);
-                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columndescripcion);
+                this.codigo_ciudadColumn = new global::System.Data.DataColumn("codigo_ciudad", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.codigo_ciudadColumn);
+                this.descripcionColumn = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.descripcionColumn);
             }
         }
         

@@ -122,14 +122,6 @@ namespace Galnelin.Bodega.DataSets {
         
         public partial class requisicionDataTable : global::System.Data.DataTable {
             
-            private global::System.Data.DataColumn columnnumerorequisicion;
-            
-            private global::System.Data.DataColumn columnorigen;
-            
-            private global::System.Data.DataColumn columndestino;
-            
-            private global::System.Data.DataColumn columnfechasolicitada;
-            
             public requisicionDataTable() {
                 this.TableName = "requisicion";
                 this.BeginInit();
@@ -137,29 +129,13 @@ namespace Galnelin.Bodega.DataSets {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn numerorequisicionColumn {
-                get {
-                    return this.columnnumerorequisicion;
-                }
-            }
+            public global::System.Data.DataColumn numerorequisicionColumn { get; private set; }
             
-            public global::System.Data.DataColumn origenColumn {
-                get {
-                    return this.columnorigen;
-                }
-            }
+            public global::System.Data.DataColumn origenColumn { get; private set; }
             
-            public global::System.Data.DataColumn destinoColumn {
-                get {
-                    return this.columndestino;
-                }
-            }
+            public global::System.Data.DataColumn destinoColumn { get; private set; }
             
-            public global::System.Data.DataColumn fechasolicitadaColumn {
-                get {
-                    return this.columnfechasolicitada;
-                }
-            }
+            public global::System.Data.DataColumn fechasolicitadaColumn { get; private set; }
             
             public override global::System.Data.DataTable Clone() {
                 requisicionDataTable cln = ((requisicionDataTable)(base.Clone()));
@@ -172,33 +148,25 @@ namespace Galnelin.Bodega.DataSets {
             }
             
             internal void InitVars() {
-                this.columnnumerorequisicion = base.Columns["numerorequisicion"];
-                this.columnorigen = base.Columns["origen"];
-                this.columndestino = base.Columns["destino"];
-                this.columnfechasolicitada = base.Columns["fechasolicitada"];
+                this.numerorequisicionColumn = base.Columns["numerorequisicion"];
+                this.origenColumn = base.Columns["origen"];
+                this.destinoColumn = base.Columns["destino"];
+                this.fechasolicitadaColumn = base.Columns["fechasolicitada"];
             }
             
             private void InitClass() {
-                this.columnnumerorequisicion = new global::System.Data.DataColumn("numerorequisicion", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnnumerorequisicion);
-                this.columnorigen = new global::System.Data.DataColumn("origen", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnorigen);
-                this.columndestino = new global::System.Data.DataColumn("destino", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columndestino);
-                this.columnfechasolicitada = new global::System.Data.DataColumn("fechasolicitada", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnfechasolicitada);
+                this.numerorequisicionColumn = new global::System.Data.DataColumn("numerorequisicion", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.numerorequisicionColumn);
+                this.origenColumn = new global::System.Data.DataColumn("origen", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.origenColumn);
+                this.destinoColumn = new global::System.Data.DataColumn("destino", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.destinoColumn);
+                this.fechasolicitadaColumn = new global::System.Data.DataColumn("fechasolicitada", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.fechasolicitadaColumn);
             }
         }
         
         public partial class transferenciaDataTable : global::System.Data.DataTable {
-            
-            private global::System.Data.DataColumn columnnumerorequisicion;
-            
-            private global::System.Data.DataColumn columnnumerotransferencia;
-            
-            private global::System.Data.DataColumn columnfecha;
-            
-            private global::System.Data.DataColumn columntipo;
             
             public transferenciaDataTable() {
                 this.TableName = "transferencia";
@@ -207,29 +175,13 @@ namespace Galnelin.Bodega.DataSets {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn numerorequisicionColumn {
-                get {
-                    return this.columnnumerorequisicion;
-                }
-            }
+            public global::System.Data.DataColumn numerorequisicionColumn { get; private set; }
             
-            public global::System.Data.DataColumn numerotransferenciaColumn {
-                get {
-                    return this.columnnumerotransferencia;
-                }
-            }
+            public global::System.Data.DataColumn numerotransferenciaColumn { get; private set; }
             
-            public global::System.Data.DataColumn fechaColumn {
-                get {
-                    return this.columnfecha;
-                }
-            }
+            public global::System.Data.DataColumn fechaColumn { get; private set; }
             
-            public global::System.Data.DataColumn tipoColumn {
-                get {
-                    return this.columntipo;
-                }
-            }
+            public global::System.Data.DataColumn tipoColumn { get; private set; }
             
             public override global::System.Data.DataTable Clone() {
                 transferenciaDataTable cln = ((transferenciaDataTable)(base.Clone()));
@@ -242,33 +194,25 @@ namespace Galnelin.Bodega.DataSets {
             }
             
             internal void InitVars() {
-                this.columnnumerorequisicion = base.Columns["numerorequisicion"];
-                this.columnnumerotransferencia = base.Columns["numerotransferencia"];
-                this.columnfecha = base.Columns["fecha"];
-                this.columntipo = base.Columns["tipo"];
+                this.numerorequisicionColumn = base.Columns["numerorequisicion"];
+                this.numerotransferenciaColumn = base.Columns["numerotransferencia"];
+                this.fechaColumn = base.Columns["fecha"];
+                this.tipoColumn = base.Columns["tipo"];
             }
             
             private void InitClass() {
-                this.columnnumerorequisicion = new global::System.Data.DataColumn("numerorequisicion", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnnumerorequisicion);
-                this.columnnumerotransferencia = new global::System.Data.DataColumn("numerotransferencia", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnnumerotransferencia);
-                this.columnfecha = new global::System.Data.DataColumn("fecha", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnfecha);
-                this.columntipo = new global::System.Data.DataColumn("tipo", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columntipo);
+                this.numerorequisicionColumn = new global::System.Data.DataColumn("numerorequisicion", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.numerorequisicionColumn);
+                this.numerotransferenciaColumn = new global::System.Data.DataColumn("numerotransferencia", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.numerotransferenciaColumn);
+                this.fechaColumn = new global::System.Data.DataColumn("fecha", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.fechaColumn);
+                this.tipoColumn = new global::System.Data.DataColumn("tipo", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.tipoColumn);
             }
         }
         
         public partial class transferenciadetalleDataTable : global::System.Data.DataTable {
-            
-            private global::System.Data.DataColumn columnnumerotransferencia;
-            
-            private global::System.Data.DataColumn columncodigoproducto;
-            
-            private global::System.Data.DataColumn columndescripcion;
-            
-            private global::System.Data.DataColumn columncantidad;
             
             public transferenciadetalleDataTable() {
                 this.TableName = "transferenciadetalle";
@@ -277,29 +221,13 @@ namespace Galnelin.Bodega.DataSets {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn numerotransferenciaColumn {
-                get {
-                    return this.columnnumerotransferencia;
-                }
-            }
+            public global::System.Data.DataColumn numerotransferenciaColumn { get; private set; }
             
-            public global::System.Data.DataColumn codigoproductoColumn {
-                get {
-                    return this.columncodigoproducto;
-                }
-            }
+            public global::System.Data.DataColumn codigoproductoColumn { get; private set; }
             
-            public global::System.Data.DataColumn descripcionColumn {
-                get {
-                    return this.columndescripcion;
-                }
-            }
+            public global::System.Data.DataColumn descripcionColumn { get; private set; }
             
-            public global::System.Data.DataColumn cantidadColumn {
-                get {
-                    return this.columncantidad;
-                }
-            }
+            public global::System.Data.DataColumn cantidadColumn { get; private set; }
             
             public override global::System.Data.DataTable Clone() {
                 transferenciadetalleDataTable cln = ((transferenciadetalleDataTable)(base.Clone()));
@@ -312,41 +240,25 @@ namespace Galnelin.Bodega.DataSets {
             }
             
             internal void InitVars() {
-                this.columnnumerotransferencia = base.Columns["numerotransferencia"];
-                this.columncodigoproducto = base.Columns["codigoproducto"];
-                this.columndescripcion = base.Columns["descripcion"];
-                this.columncantidad = base.Columns["cantidad"];
+                this.numerotransferenciaColumn = base.Columns["numerotransferencia"];
+                this.codigoproductoColumn = base.Columns["codigoproducto"];
+                this.descripcionColumn = base.Columns["descripcion"];
+                this.cantidadColumn = base.Columns["cantidad"];
             }
             
             private void InitClass() {
-                this.columnnumerotransferencia = new global::System.Data.DataColumn("numerotransferencia", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnnumerotransferencia);
-                this.columncodigoproducto = new global::System.Data.DataColumn("codigoproducto", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncodigoproducto);
-                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columndescripcion);
-                this.columncantidad = new global::System.Data.DataColumn("cantidad", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncantidad);
+                this.numerotransferenciaColumn = new global::System.Data.DataColumn("numerotransferencia", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.numerotransferenciaColumn);
+                this.codigoproductoColumn = new global::System.Data.DataColumn("codigoproducto", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.codigoproductoColumn);
+                this.descripcionColumn = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.descripcionColumn);
+                this.cantidadColumn = new global::System.Data.DataColumn("cantidad", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.cantidadColumn);
             }
         }
         
         public partial class requisiciondetalleDataTable : global::System.Data.DataTable {
-            
-            private global::System.Data.DataColumn columnrequisiciondetalleid;
-            
-            private global::System.Data.DataColumn columnnumerorequisicion;
-            
-            private global::System.Data.DataColumn columncodigoproducto;
-            
-            private global::System.Data.DataColumn columndescripcion;
-            
-            private global::System.Data.DataColumn columncantidad;
-            
-            private global::System.Data.DataColumn columnpendiente;
-            
-            private global::System.Data.DataColumn columnpendiente_trans;
-            
-            private global::System.Data.DataColumn columncantidadinventario;
             
             public requisiciondetalleDataTable() {
                 this.TableName = "requisiciondetalle";
@@ -355,53 +267,21 @@ namespace Galnelin.Bodega.DataSets {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn requisiciondetalleidColumn {
-                get {
-                    return this.columnrequisiciondetalleid;
-                }
-            }
+            public global::System.Data.DataColumn requisiciondetalleidColumn { get; private set; }
             
-            public global::System.Data.DataColumn numerorequisicionColumn {
-                get {
-                    return this.columnnumerorequisicion;
-                }
-            }
+            public global::System.Data.DataColumn numerorequisicionColumn { get; private set; }
             
-            public global::System.Data.DataColumn codigoproductoColumn {
-                get {
-                    return this.columncodigoproducto;
-                }
-            }
+            public global::System.Data.DataColumn codigoproductoColumn { get; private set; }
             
-            public global::System.Data.DataColumn descripcionColumn {
-                get {
-                    return this.columndescripcion;
-                }
-            }
+            public global::System.Data.DataColumn descripcionColumn { get; private set; }
             
-            public global::System.Data.DataColumn cantidadColumn {
-                get {
-                    return this.columncantidad;
-                }
-            }
+            public global::System.Data.DataColumn cantidadColumn { get; private set; }
             
-            public global::System.Data.DataColumn pendienteColumn {
-                get {
-                    return this.columnpendiente;
-                }
-            }
+            public global::System.Data.DataColumn pendienteColumn { get; private set; }
             
-            public global::System.Data.DataColumn pendiente_transColumn {
-                get {
-                    return this.columnpendiente_trans;
-                }
-            }
+            public global::System.Data.DataColumn pendiente_transColumn { get; private set; }
             
-            public global::System.Data.DataColumn cantidadinventarioColumn {
-                get {
-                    return this.columncantidadinventario;
-                }
-            }
+            public global::System.Data.DataColumn cantidadinventarioColumn { get; private set; }
             
             public override global::System.Data.DataTable Clone() {
                 requisiciondetalleDataTable cln = ((requisiciondetalleDataTable)(base.Clone()));
@@ -414,45 +294,37 @@ namespace Galnelin.Bodega.DataSets {
             }
             
             internal void InitVars() {
-                this.columnrequisiciondetalleid = base.Columns["requisiciondetalleid"];
-                this.columnnumerorequisicion = base.Columns["numerorequisicion"];
-                this.columncodigoproducto = base.Columns["codigoproducto"];
-                this.columndescripcion = base.Columns["descripcion"];
-                this.columncantidad = base.Columns["cantidad"];
-                this.columnpendiente = base.Columns["pendiente"];
-                this.columnpendiente_trans = base.Columns["pendiente_trans"];
-                this.columncantidadinventario = base.Columns["cantidadinventario"];
+                this.requisiciondetalleidColumn = base.Columns["requisiciondetalleid"];
+                this.numerorequisicionColumn = base.Columns["numerorequisicion"];
+                this.codigoproductoColumn = base.Columns["codigoproducto"];
+                this.descripcionColumn = base.Columns["descripcion"];
+                this.cantidadColumn = base.Columns["cantidad"];
+                this.pendienteColumn = base.Columns["pendiente"];
+                this.pendiente_transColumn = base.Columns["pendiente_trans"];
+                this.cantidadinventarioColumn = base.Columns["cantidadinventario"];
             }
             
             private void InitClass() {
-                this.columnrequisiciondetalleid = new global::System.Data.DataColumn("requisiciondetalleid", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnrequisiciondetalleid);
-                this.columnnumerorequisicion = new global::System.Data.DataColumn("numerorequisicion", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnnumerorequisicion);
-                this.columncodigoproducto = new global::System.Data.DataColumn("codigoproducto", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncodigoproducto);
-                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columndescripcion);
-                this.columncantidad = new global::System.Data.DataColumn("cantidad", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncantidad);
-                this.columnpendiente = new global::System.Data.DataColumn("pendiente", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnpendiente);
-                this.columnpendiente_trans = new global::System.Data.DataColumn("pendiente_trans", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnpendiente_trans);
-                this.columncantidadinventario = new global::System.Data.DataColumn("cantidadinventario", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncantidadinventario);
+                this.requisiciondetalleidColumn = new global::System.Data.DataColumn("requisiciondetalleid", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.requisiciondetalleidColumn);
+                this.numerorequisicionColumn = new global::System.Data.DataColumn("numerorequisicion", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.numerorequisicionColumn);
+                this.codigoproductoColumn = new global::System.Data.DataColumn("codigoproducto", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.codigoproductoColumn);
+                this.descripcionColumn = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.descripcionColumn);
+                this.cantidadColumn = new global::System.Data.DataColumn("cantidad", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.cantidadColumn);
+                this.pendienteColumn = new global::System.Data.DataColumn("pendiente", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.pendienteColumn);
+                this.pendiente_transColumn = new global::System.Data.DataColumn("pendiente_trans", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.pendiente_transColumn);
+                this.cantidadinventarioColumn = new global::System.Data.DataColumn("cantidadinventario", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.cantidadinventarioColumn);
             }
         }
         
         public partial class requisicion_detalle_estadisticaDataTable : global::System.Data.DataTable {
-            
-            private global::System.Data.DataColumn columnrequisiciondetalleid;
-            
-            private global::System.Data.DataColumn columncodigoobservacion;
-            
-            private global::System.Data.DataColumn columncantidad;
-            
-            private global::System.Data.DataColumn columntransaccionid;
             
             public requisicion_detalle_estadisticaDataTable() {
                 this.TableName = "requisicion_detalle_estadistica";
@@ -461,29 +333,13 @@ namespace Galnelin.Bodega.DataSets {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn requisiciondetalleidColumn {
-                get {
-                    return this.columnrequisiciondetalleid;
-                }
-            }
+            public global::System.Data.DataColumn requisiciondetalleidColumn { get; private set; }
             
-            public global::System.Data.DataColumn codigoobservacionColumn {
-                get {
-                    return this.columncodigoobservacion;
-                }
-            }
+            public global::System.Data.DataColumn codigoobservacionColumn { get; private set; }
             
-            public global::System.Data.DataColumn cantidadColumn {
-                get {
-                    return this.columncantidad;
-                }
-            }
+            public global::System.Data.DataColumn cantidadColumn { get; private set; }
             
-            public global::System.Data.DataColumn transaccionidColumn {
-                get {
-                    return this.columntransaccionid;
-                }
-            }
+            public global::System.Data.DataColumn transaccionidColumn { get; private set; }
             
             public override global::System.Data.DataTable Clone() {
                 requisicion_detalle_estadisticaDataTable cln = ((requisicion_detalle_estadisticaDataTable)(base.Clone()));
@@ -496,29 +352,25 @@ namespace Galnelin.Bodega.DataSets {
             }
             
             internal void InitVars() {
-                this.columnrequisiciondetalleid = base.Columns["requisiciondetalleid"];
-                this.columncodigoobservacion = base.Columns["codigoobservacion"];
-                this.columncantidad = base.Columns["cantidad"];
-                this.columntransaccionid = base.Columns["transaccionid"];
+                this.requisiciondetalleidColumn = base.Columns["requisiciondetalleid"];
+                this.codigoobservacionColumn = base.Columns["codigoobservacion"];
+                this.cantidadColumn = base.Columns["cantidad"];
+                this.transaccionidColumn = base.Columns["transaccionid"];
             }
             
             private void InitClass() {
-                this.columnrequisiciondetalleid = new global::System.Data.DataColumn("requisiciondetalleid", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnrequisiciondetalleid);
-                this.columncodigoobservacion = new global::System.Data.DataColumn("codigoobservacion", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncodigoobservacion);
-                this.columncantidad = new global::System.Data.DataColumn("cantidad", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncantidad);
-                this.columntransaccionid = new global::System.Data.DataColumn("transaccionid", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columntransaccionid);
+                this.requisiciondetalleidColumn = new global::System.Data.DataColumn("requisiciondetalleid", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.requisiciondetalleidColumn);
+                this.codigoobservacionColumn = new global::System.Data.DataColumn("codigoobservacion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.codigoobservacionColumn);
+                this.cantidadColumn = new global::System.Data.DataColumn("cantidad", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.cantidadColumn);
+                this.transaccionidColumn = new global::System.Data.DataColumn("transaccionid", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.transaccionidColumn);
             }
         }
         
         public partial class dtRazonesDataTable : global::System.Data.DataTable {
-            
-            private global::System.Data.DataColumn columnid_tipo_requisicion;
-            
-            private global::System.Data.DataColumn columndescripcion_tipo_requisicion;
             
             public dtRazonesDataTable() {
                 this.TableName = "dtRazones";
@@ -527,17 +379,9 @@ namespace Galnelin.Bodega.DataSets {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn id_tipo_requisicionColumn {
-                get {
-                    return this.columnid_tipo_requisicion;
-                }
-            }
+            public global::System.Data.DataColumn id_tipo_requisicionColumn { get; private set; }
             
-            public global::System.Data.DataColumn descripcion_tipo_requisicionColumn {
-                get {
-                    return this.columndescripcion_tipo_requisicion;
-                }
-            }
+            public global::System.Data.DataColumn descripcion_tipo_requisicionColumn { get; private set; }
             
             public override global::System.Data.DataTable Clone() {
                 dtRazonesDataTable cln = ((dtRazonesDataTable)(base.Clone()));
@@ -550,15 +394,15 @@ namespace Galnelin.Bodega.DataSets {
             }
             
             internal void InitVars() {
-                this.columnid_tipo_requisicion = base.Columns["id_tipo_requisicion"];
-                this.columndescripcion_tipo_requisicion = base.Columns["descripcion_tipo_requisicion"];
+                this.id_tipo_requisicionColumn = base.Columns["id_tipo_requisicion"];
+                this.descripcion_tipo_requisicionColumn = base.Columns["descripcion_tipo_requisicion"];
             }
             
             private void InitClass() {
-                this.columnid_tipo_requisicion = new global::System.Data.DataColumn("id_tipo_requisicion", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnid_tipo_requisicion);
-                this.columndescripcion_tipo_requisicion = new global::System.Data.DataColumn("descripcion_tipo_requisicion", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columndescripcion_tipo_requisicion);
+                this.id_tipo_requisicionColumn = new global::System.Data.DataColumn("id_tipo_requisicion", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.id_tipo_requisicionColumn);
+                this.descripcion_tipo_requisicionColumn = new global::System.Data.DataColumn("descripcion_tipo_requisicion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.descripcion_tipo_requisicionColumn);
             }
         }
     }

@@ -43,12 +43,6 @@ namespace Galnelin.Bodega.DataSets {
         
         public partial class sucursalesDataTable : global::System.Data.DataTable {
             
-            private global::System.Data.DataColumn columnsucursal;
-            
-            private global::System.Data.DataColumn columndescripcion;
-            
-            private global::System.Data.DataColumn columnseleccionada;
-            
             public sucursalesDataTable() {
                 this.TableName = "sucursales";
                 this.BeginInit();
@@ -56,23 +50,11 @@ namespace Galnelin.Bodega.DataSets {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn sucursalColumn {
-                get {
-                    return this.columnsucursal;
-                }
-            }
+            public global::System.Data.DataColumn sucursalColumn { get; private set; }
             
-            public global::System.Data.DataColumn descripcionColumn {
-                get {
-                    return this.columndescripcion;
-                }
-            }
+            public global::System.Data.DataColumn descripcionColumn { get; private set; }
             
-            public global::System.Data.DataColumn seleccionadaColumn {
-                get {
-                    return this.columnseleccionada;
-                }
-            }
+            public global::System.Data.DataColumn seleccionadaColumn { get; private set; }
             
             public override global::System.Data.DataTable Clone() {
                 sucursalesDataTable cln = ((sucursalesDataTable)(base.Clone()));
@@ -85,18 +67,18 @@ namespace Galnelin.Bodega.DataSets {
             }
             
             internal void InitVars() {
-                this.columnsucursal = base.Columns["sucursal"];
-                this.columndescripcion = base.Columns["descripcion"];
-                this.columnseleccionada = base.Columns["seleccionada"];
+                this.sucursalColumn = base.Columns["sucursal"];
+                this.descripcionColumn = base.Columns["descripcion"];
+                this.seleccionadaColumn = base.Columns["seleccionada"];
             }
             
             private void InitClass() {
-                this.columnsucursal = new global::System.Data.DataColumn("sucursal", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnsucursal);
-                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columndescripcion);
-                this.columnseleccionada = new global::System.Data.DataColumn("seleccionada", typeof(bool), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnseleccionada);
+                this.sucursalColumn = new global::System.Data.DataColumn("sucursal", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.sucursalColumn);
+                this.descripcionColumn = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.descripcionColumn);
+                this.seleccionadaColumn = new global::System.Data.DataColumn("seleccionada", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.seleccionadaColumn);
             }
         }
     }

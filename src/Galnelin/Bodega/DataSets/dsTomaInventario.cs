@@ -43,22 +43,6 @@ namespace Galnelin.Bodega.DataSets {
         
         public partial class TomaInventarioDetalleDataTable : global::System.Data.DataTable {
             
-            private global::System.Data.DataColumn columnnumerotomainventario;
-            
-            private global::System.Data.DataColumn columnsucursal;
-            
-            private global::System.Data.DataColumn columncodigoproducto;
-            
-            private global::System.Data.DataColumn columndescripcion;
-            
-            private global::System.Data.DataColumn columninventario;
-            
-            private global::System.Data.DataColumn columncantidad;
-            
-            private global::System.Data.DataColumn columncantidad_rechequeo;
-            
-            private global::System.Data.DataColumn columninventario_rechequeo;
-            
             public TomaInventarioDetalleDataTable() {
                 this.TableName = "TomaInventarioDetalle";
                 this.BeginInit();
@@ -66,53 +50,21 @@ namespace Galnelin.Bodega.DataSets {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn numerotomainventarioColumn {
-                get {
-                    return this.columnnumerotomainventario;
-                }
-            }
+            public global::System.Data.DataColumn numerotomainventarioColumn { get; private set; }
             
-            public global::System.Data.DataColumn sucursalColumn {
-                get {
-                    return this.columnsucursal;
-                }
-            }
+            public global::System.Data.DataColumn sucursalColumn { get; private set; }
             
-            public global::System.Data.DataColumn codigoproductoColumn {
-                get {
-                    return this.columncodigoproducto;
-                }
-            }
+            public global::System.Data.DataColumn codigoproductoColumn { get; private set; }
             
-            public global::System.Data.DataColumn descripcionColumn {
-                get {
-                    return this.columndescripcion;
-                }
-            }
+            public global::System.Data.DataColumn descripcionColumn { get; private set; }
             
-            public global::System.Data.DataColumn inventarioColumn {
-                get {
-                    return this.columninventario;
-                }
-            }
+            public global::System.Data.DataColumn inventarioColumn { get; private set; }
             
-            public global::System.Data.DataColumn cantidadColumn {
-                get {
-                    return this.columncantidad;
-                }
-            }
+            public global::System.Data.DataColumn cantidadColumn { get; private set; }
             
-            public global::System.Data.DataColumn cantidad_rechequeoColumn {
-                get {
-                    return this.columncantidad_rechequeo;
-                }
-            }
+            public global::System.Data.DataColumn cantidad_rechequeoColumn { get; private set; }
             
-            public global::System.Data.DataColumn inventario_rechequeoColumn {
-                get {
-                    return this.columninventario_rechequeo;
-                }
-            }
+            public global::System.Data.DataColumn inventario_rechequeoColumn { get; private set; }
             
             public override global::System.Data.DataTable Clone() {
                 TomaInventarioDetalleDataTable cln = ((TomaInventarioDetalleDataTable)(base.Clone()));
@@ -125,33 +77,33 @@ namespace Galnelin.Bodega.DataSets {
             }
             
             internal void InitVars() {
-                this.columnnumerotomainventario = base.Columns["numerotomainventario"];
-                this.columnsucursal = base.Columns["sucursal"];
-                this.columncodigoproducto = base.Columns["codigoproducto"];
-                this.columndescripcion = base.Columns["descripcion"];
-                this.columninventario = base.Columns["inventario"];
-                this.columncantidad = base.Columns["cantidad"];
-                this.columncantidad_rechequeo = base.Columns["cantidad_rechequeo"];
-                this.columninventario_rechequeo = base.Columns["inventario_rechequeo"];
+                this.numerotomainventarioColumn = base.Columns["numerotomainventario"];
+                this.sucursalColumn = base.Columns["sucursal"];
+                this.codigoproductoColumn = base.Columns["codigoproducto"];
+                this.descripcionColumn = base.Columns["descripcion"];
+                this.inventarioColumn = base.Columns["inventario"];
+                this.cantidadColumn = base.Columns["cantidad"];
+                this.cantidad_rechequeoColumn = base.Columns["cantidad_rechequeo"];
+                this.inventario_rechequeoColumn = base.Columns["inventario_rechequeo"];
             }
             
             private void InitClass() {
-                this.columnnumerotomainventario = new global::System.Data.DataColumn("numerotomainventario", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnnumerotomainventario);
-                this.columnsucursal = new global::System.Data.DataColumn("sucursal", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnsucursal);
-                this.columncodigoproducto = new global::System.Data.DataColumn("codigoproducto", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncodigoproducto);
-                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columndescripcion);
-                this.columninventario = new global::System.Data.DataColumn("inventario", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columninventario);
-                this.columncantidad = new global::System.Data.DataColumn("cantidad", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncantidad);
-                this.columncantidad_rechequeo = new global::System.Data.DataColumn("cantidad_rechequeo", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncantidad_rechequeo);
-                this.columninventario_rechequeo = new global::System.Data.DataColumn("inventario_rechequeo", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columninventario_rechequeo);
+                this.numerotomainventarioColumn = new global::System.Data.DataColumn("numerotomainventario", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.numerotomainventarioColumn);
+                this.sucursalColumn = new global::System.Data.DataColumn("sucursal", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.sucursalColumn);
+                this.codigoproductoColumn = new global::System.Data.DataColumn("codigoproducto", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.codigoproductoColumn);
+                this.descripcionColumn = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.descripcionColumn);
+                this.inventarioColumn = new global::System.Data.DataColumn("inventario", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.inventarioColumn);
+                this.cantidadColumn = new global::System.Data.DataColumn("cantidad", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.cantidadColumn);
+                this.cantidad_rechequeoColumn = new global::System.Data.DataColumn("cantidad_rechequeo", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.cantidad_rechequeoColumn);
+                this.inventario_rechequeoColumn = new global::System.Data.DataColumn("inventario_rechequeo", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.inventario_rechequeoColumn);
             }
         }
     }

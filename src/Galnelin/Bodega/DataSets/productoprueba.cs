@@ -128,12 +128,6 @@ namespace Galnelin.Bodega.DataSets {
         
         public partial class familiaDataTable : global::System.Data.DataTable {
             
-            private global::System.Data.DataColumn columncodigofamilia;
-            
-            private global::System.Data.DataColumn columndescripcion;
-            
-            private global::System.Data.DataColumn columncodigo;
-            
             public familiaDataTable() {
                 this.TableName = "familia";
                 this.BeginInit();
@@ -141,23 +135,11 @@ namespace Galnelin.Bodega.DataSets {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn codigofamiliaColumn {
-                get {
-                    return this.columncodigofamilia;
-                }
-            }
+            public global::System.Data.DataColumn codigofamiliaColumn { get; private set; }
             
-            public global::System.Data.DataColumn descripcionColumn {
-                get {
-                    return this.columndescripcion;
-                }
-            }
+            public global::System.Data.DataColumn descripcionColumn { get; private set; }
             
-            public global::System.Data.DataColumn codigoColumn {
-                get {
-                    return this.columncodigo;
-                }
-            }
+            public global::System.Data.DataColumn codigoColumn { get; private set; }
             
             public override global::System.Data.DataTable Clone() {
                 familiaDataTable cln = ((familiaDataTable)(base.Clone()));
@@ -170,30 +152,22 @@ namespace Galnelin.Bodega.DataSets {
             }
             
             internal void InitVars() {
-                this.columncodigofamilia = base.Columns["codigofamilia"];
-                this.columndescripcion = base.Columns["descripcion"];
-                this.columncodigo = base.Columns["codigo"];
+                this.codigofamiliaColumn = base.Columns["codigofamilia"];
+                this.descripcionColumn = base.Columns["descripcion"];
+                this.codigoColumn = base.Columns["codigo"];
             }
             
             private void InitClass() {
-                this.columncodigofamilia = new global::System.Data.DataColumn("codigofamilia", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncodigofamilia);
-                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columndescripcion);
-                this.columncodigo = new global::System.Data.DataColumn("codigo", typeof(string), "codigofamilia", global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncodigo);
+                this.codigofamiliaColumn = new global::System.Data.DataColumn("codigofamilia", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.codigofamiliaColumn);
+                this.descripcionColumn = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.descripcionColumn);
+                this.codigoColumn = new global::System.Data.DataColumn("codigo", typeof(string), "codigofamilia", global::System.Data.MappingType.Element);
+                base.Columns.Add(this.codigoColumn);
             }
         }
         
         public partial class categoriaDataTable : global::System.Data.DataTable {
-            
-            private global::System.Data.DataColumn columncodigofamilia;
-            
-            private global::System.Data.DataColumn columncodigocategoria;
-            
-            private global::System.Data.DataColumn columndescripcion;
-            
-            private global::System.Data.DataColumn columncodigo;
             
             public categoriaDataTable() {
                 this.TableName = "categoria";
@@ -202,29 +176,13 @@ namespace Galnelin.Bodega.DataSets {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn codigofamiliaColumn {
-                get {
-                    return this.columncodigofamilia;
-                }
-            }
+            public global::System.Data.DataColumn codigofamiliaColumn { get; private set; }
             
-            public global::System.Data.DataColumn codigocategoriaColumn {
-                get {
-                    return this.columncodigocategoria;
-                }
-            }
+            public global::System.Data.DataColumn codigocategoriaColumn { get; private set; }
             
-            public global::System.Data.DataColumn descripcionColumn {
-                get {
-                    return this.columndescripcion;
-                }
-            }
+            public global::System.Data.DataColumn descripcionColumn { get; private set; }
             
-            public global::System.Data.DataColumn codigoColumn {
-                get {
-                    return this.columncodigo;
-                }
-            }
+            public global::System.Data.DataColumn codigoColumn { get; private set; }
             
             public override global::System.Data.DataTable Clone() {
                 categoriaDataTable cln = ((categoriaDataTable)(base.Clone()));
@@ -237,35 +195,25 @@ namespace Galnelin.Bodega.DataSets {
             }
             
             internal void InitVars() {
-                this.columncodigofamilia = base.Columns["codigofamilia"];
-                this.columncodigocategoria = base.Columns["codigocategoria"];
-                this.columndescripcion = base.Columns["descripcion"];
-                this.columncodigo = base.Columns["codigo"];
+                this.codigofamiliaColumn = base.Columns["codigofamilia"];
+                this.codigocategoriaColumn = base.Columns["codigocategoria"];
+                this.descripcionColumn = base.Columns["descripcion"];
+                this.codigoColumn = base.Columns["codigo"];
             }
             
             private void InitClass() {
-                this.columncodigofamilia = new global::System.Data.DataColumn("codigofamilia", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncodigofamilia);
-                this.columncodigocategoria = new global::System.Data.DataColumn("codigocategoria", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncodigocategoria);
-                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columndescripcion);
-                this.columncodigo = new global::System.Data.DataColumn("codigo", typeof(string), "codigofamilia+codigocategoria", global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncodigo);
+                this.codigofamiliaColumn = new global::System.Data.DataColumn("codigofamilia", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.codigofamiliaColumn);
+                this.codigocategoriaColumn = new global::System.Data.DataColumn("codigocategoria", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.codigocategoriaColumn);
+                this.descripcionColumn = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.descripcionColumn);
+                this.codigoColumn = new global::System.Data.DataColumn("codigo", typeof(string), "codigofamilia+codigocategoria", global::System.Data.MappingType.Element);
+                base.Columns.Add(this.codigoColumn);
             }
         }
         
         public partial class claseDataTable : global::System.Data.DataTable {
-            
-            private global::System.Data.DataColumn columncodigofamilia;
-            
-            private global::System.Data.DataColumn columncodigocategoria;
-            
-            private global::System.Data.DataColumn columncodigoclase;
-            
-            private global::System.Data.DataColumn columndescripcion;
-            
-            private global::System.Data.DataColumn columncodigo;
             
             public claseDataTable() {
                 this.TableName = "clase";
@@ -274,35 +222,15 @@ namespace Galnelin.Bodega.DataSets {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn codigofamiliaColumn {
-                get {
-                    return this.columncodigofamilia;
-                }
-            }
+            public global::System.Data.DataColumn codigofamiliaColumn { get; private set; }
             
-            public global::System.Data.DataColumn codigocategoriaColumn {
-                get {
-                    return this.columncodigocategoria;
-                }
-            }
+            public global::System.Data.DataColumn codigocategoriaColumn { get; private set; }
             
-            public global::System.Data.DataColumn codigoclaseColumn {
-                get {
-                    return this.columncodigoclase;
-                }
-            }
+            public global::System.Data.DataColumn codigoclaseColumn { get; private set; }
             
-            public global::System.Data.DataColumn descripcionColumn {
-                get {
-                    return this.columndescripcion;
-                }
-            }
+            public global::System.Data.DataColumn descripcionColumn { get; private set; }
             
-            public global::System.Data.DataColumn codigoColumn {
-                get {
-                    return this.columncodigo;
-                }
-            }
+            public global::System.Data.DataColumn codigoColumn { get; private set; }
             
             public override global::System.Data.DataTable Clone() {
                 claseDataTable cln = ((claseDataTable)(base.Clone()));
@@ -315,40 +243,28 @@ namespace Galnelin.Bodega.DataSets {
             }
             
             internal void InitVars() {
-                this.columncodigofamilia = base.Columns["codigofamilia"];
-                this.columncodigocategoria = base.Columns["codigocategoria"];
-                this.columncodigoclase = base.Columns["codigoclase"];
-                this.columndescripcion = base.Columns["descripcion"];
-                this.columncodigo = base.Columns["codigo"];
+                this.codigofamiliaColumn = base.Columns["codigofamilia"];
+                this.codigocategoriaColumn = base.Columns["codigocategoria"];
+                this.codigoclaseColumn = base.Columns["codigoclase"];
+                this.descripcionColumn = base.Columns["descripcion"];
+                this.codigoColumn = base.Columns["codigo"];
             }
             
             private void InitClass() {
-                this.columncodigofamilia = new global::System.Data.DataColumn("codigofamilia", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncodigofamilia);
-                this.columncodigocategoria = new global::System.Data.DataColumn("codigocategoria", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncodigocategoria);
-                this.columncodigoclase = new global::System.Data.DataColumn("codigoclase", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncodigoclase);
-                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columndescripcion);
-                this.columncodigo = new global::System.Data.DataColumn("codigo", typeof(string), "codigofamilia+codigocategoria+codigoclase", global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncodigo);
+                this.codigofamiliaColumn = new global::System.Data.DataColumn("codigofamilia", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.codigofamiliaColumn);
+                this.codigocategoriaColumn = new global::System.Data.DataColumn("codigocategoria", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.codigocategoriaColumn);
+                this.codigoclaseColumn = new global::System.Data.DataColumn("codigoclase", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.codigoclaseColumn);
+                this.descripcionColumn = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.descripcionColumn);
+                this.codigoColumn = new global::System.Data.DataColumn("codigo", typeof(string), "codigofamilia+codigocategoria+codigoclase", global::System.Data.MappingType.Element);
+                base.Columns.Add(this.codigoColumn);
             }
         }
         
         public partial class subclaseDataTable : global::System.Data.DataTable {
-            
-            private global::System.Data.DataColumn columncodigofamilia;
-            
-            private global::System.Data.DataColumn columncodigocategoria;
-            
-            private global::System.Data.DataColumn columncodigoclase;
-            
-            private global::System.Data.DataColumn columncodigosubclase;
-            
-            private global::System.Data.DataColumn columndescripcion;
-            
-            private global::System.Data.DataColumn columncodigo;
             
             public subclaseDataTable() {
                 this.TableName = "subclase";
@@ -357,41 +273,17 @@ namespace Galnelin.Bodega.DataSets {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn codigofamiliaColumn {
-                get {
-                    return this.columncodigofamilia;
-                }
-            }
+            public global::System.Data.DataColumn codigofamiliaColumn { get; private set; }
             
-            public global::System.Data.DataColumn codigocategoriaColumn {
-                get {
-                    return this.columncodigocategoria;
-                }
-            }
+            public global::System.Data.DataColumn codigocategoriaColumn { get; private set; }
             
-            public global::System.Data.DataColumn codigoclaseColumn {
-                get {
-                    return this.columncodigoclase;
-                }
-            }
+            public global::System.Data.DataColumn codigoclaseColumn { get; private set; }
             
-            public global::System.Data.DataColumn codigosubclaseColumn {
-                get {
-                    return this.columncodigosubclase;
-                }
-            }
+            public global::System.Data.DataColumn codigosubclaseColumn { get; private set; }
             
-            public global::System.Data.DataColumn descripcionColumn {
-                get {
-                    return this.columndescripcion;
-                }
-            }
+            public global::System.Data.DataColumn descripcionColumn { get; private set; }
             
-            public global::System.Data.DataColumn codigoColumn {
-                get {
-                    return this.columncodigo;
-                }
-            }
+            public global::System.Data.DataColumn codigoColumn { get; private set; }
             
             public override global::System.Data.DataTable Clone() {
                 subclaseDataTable cln = ((subclaseDataTable)(base.Clone()));
@@ -404,67 +296,31 @@ namespace Galnelin.Bodega.DataSets {
             }
             
             internal void InitVars() {
-                this.columncodigofamilia = base.Columns["codigofamilia"];
-                this.columncodigocategoria = base.Columns["codigocategoria"];
-                this.columncodigoclase = base.Columns["codigoclase"];
-                this.columncodigosubclase = base.Columns["codigosubclase"];
-                this.columndescripcion = base.Columns["descripcion"];
-                this.columncodigo = base.Columns["codigo"];
+                this.codigofamiliaColumn = base.Columns["codigofamilia"];
+                this.codigocategoriaColumn = base.Columns["codigocategoria"];
+                this.codigoclaseColumn = base.Columns["codigoclase"];
+                this.codigosubclaseColumn = base.Columns["codigosubclase"];
+                this.descripcionColumn = base.Columns["descripcion"];
+                this.codigoColumn = base.Columns["codigo"];
             }
             
             private void InitClass() {
-                this.columncodigofamilia = new global::System.Data.DataColumn("codigofamilia", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncodigofamilia);
-                this.columncodigocategoria = new global::System.Data.DataColumn("codigocategoria", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncodigocategoria);
-                this.columncodigoclase = new global::System.Data.DataColumn("codigoclase", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncodigoclase);
-                this.columncodigosubclase = new global::System.Data.DataColumn("codigosubclase", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncodigosubclase);
-                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columndescripcion);
-                this.columncodigo = new global::System.Data.DataColumn("codigo", typeof(string), "codigofamilia+codigocategoria+codigoclase+codigosubclase", global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncodigo);
+                this.codigofamiliaColumn = new global::System.Data.DataColumn("codigofamilia", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.codigofamiliaColumn);
+                this.codigocategoriaColumn = new global::System.Data.DataColumn("codigocategoria", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.codigocategoriaColumn);
+                this.codigoclaseColumn = new global::System.Data.DataColumn("codigoclase", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.codigoclaseColumn);
+                this.codigosubclaseColumn = new global::System.Data.DataColumn("codigosubclase", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.codigosubclaseColumn);
+                this.descripcionColumn = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.descripcionColumn);
+                this.codigoColumn = new global::System.Data.DataColumn("codigo", typeof(string), "codigofamilia+codigocategoria+codigoclase+codigosubclase", global::System.Data.MappingType.Element);
+                base.Columns.Add(this.codigoColumn);
             }
         }
         
         public partial class productoDataTable : global::System.Data.DataTable {
-            
-            private global::System.Data.DataColumn columncodigofamilia;
-            
-            private global::System.Data.DataColumn columncodigocategoria;
-            
-            private global::System.Data.DataColumn columncodigoclase;
-            
-            private global::System.Data.DataColumn columncodigosubclase;
-            
-            private global::System.Data.DataColumn columncodigoproducto;
-            
-            private global::System.Data.DataColumn columndescripcion;
-            
-            private global::System.Data.DataColumn columnoem;
-            
-            private global::System.Data.DataColumn columnprecio;
-            
-            private global::System.Data.DataColumn columnclavecosto;
-            
-            private global::System.Data.DataColumn columncosto;
-            
-            private global::System.Data.DataColumn columncantidad;
-            
-            private global::System.Data.DataColumn columnestante;
-            
-            private global::System.Data.DataColumn columndescuento;
-            
-            private global::System.Data.DataColumn columnbodega;
-            
-            private global::System.Data.DataColumn columnvalue1;
-            
-            private global::System.Data.DataColumn columnsubclase;
-            
-            private global::System.Data.DataColumn columnb_oemsec;
-            
-            private global::System.Data.DataColumn columntipo_descuento;
             
             public productoDataTable() {
                 this.TableName = "producto";
@@ -473,113 +329,41 @@ namespace Galnelin.Bodega.DataSets {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn codigofamiliaColumn {
-                get {
-                    return this.columncodigofamilia;
-                }
-            }
+            public global::System.Data.DataColumn codigofamiliaColumn { get; private set; }
             
-            public global::System.Data.DataColumn codigocategoriaColumn {
-                get {
-                    return this.columncodigocategoria;
-                }
-            }
+            public global::System.Data.DataColumn codigocategoriaColumn { get; private set; }
             
-            public global::System.Data.DataColumn codigoclaseColumn {
-                get {
-                    return this.columncodigoclase;
-                }
-            }
+            public global::System.Data.DataColumn codigoclaseColumn { get; private set; }
             
-            public global::System.Data.DataColumn codigosubclaseColumn {
-                get {
-                    return this.columncodigosubclase;
-                }
-            }
+            public global::System.Data.DataColumn codigosubclaseColumn { get; private set; }
             
-            public global::System.Data.DataColumn codigoproductoColumn {
-                get {
-                    return this.columncodigoproducto;
-                }
-            }
+            public global::System.Data.DataColumn codigoproductoColumn { get; private set; }
             
-            public global::System.Data.DataColumn descripcionColumn {
-                get {
-                    return this.columndescripcion;
-                }
-            }
+            public global::System.Data.DataColumn descripcionColumn { get; private set; }
             
-            public global::System.Data.DataColumn oemColumn {
-                get {
-                    return this.columnoem;
-                }
-            }
+            public global::System.Data.DataColumn oemColumn { get; private set; }
             
-            public global::System.Data.DataColumn precioColumn {
-                get {
-                    return this.columnprecio;
-                }
-            }
+            public global::System.Data.DataColumn precioColumn { get; private set; }
             
-            public global::System.Data.DataColumn clavecostoColumn {
-                get {
-                    return this.columnclavecosto;
-                }
-            }
+            public global::System.Data.DataColumn clavecostoColumn { get; private set; }
             
-            public global::System.Data.DataColumn costoColumn {
-                get {
-                    return this.columncosto;
-                }
-            }
+            public global::System.Data.DataColumn costoColumn { get; private set; }
             
-            public global::System.Data.DataColumn cantidadColumn {
-                get {
-                    return this.columncantidad;
-                }
-            }
+            public global::System.Data.DataColumn cantidadColumn { get; private set; }
             
-            public global::System.Data.DataColumn estanteColumn {
-                get {
-                    return this.columnestante;
-                }
-            }
+            public global::System.Data.DataColumn estanteColumn { get; private set; }
             
-            public global::System.Data.DataColumn descuentoColumn {
-                get {
-                    return this.columndescuento;
-                }
-            }
+            public global::System.Data.DataColumn descuentoColumn { get; private set; }
             
-            public global::System.Data.DataColumn bodegaColumn {
-                get {
-                    return this.columnbodega;
-                }
-            }
+            public global::System.Data.DataColumn bodegaColumn { get; private set; }
             
-            public global::System.Data.DataColumn value1Column {
-                get {
-                    return this.columnvalue1;
-                }
-            }
+            public global::System.Data.DataColumn value1Column { get; private set; }
             
-            public global::System.Data.DataColumn subclaseColumn {
-                get {
-                    return this.columnsubclase;
-                }
-            }
+            public global::System.Data.DataColumn subclaseColumn { get; private set; }
             
-            public global::System.Data.DataColumn b_oemsecColumn {
-                get {
-                    return this.columnb_oemsec;
-                }
-            }
+            public global::System.Data.DataColumn b_oemsecColumn { get; private set; }
             
-            public global::System.Data.DataColumn tipo_descuentoColumn {
-                get {
-                    return this.columntipo_descuento;
-                }
-            }
+            public global::System.Data.DataColumn tipo_descuentoColumn { get; private set; }
             
             public override global::System.Data.DataTable Clone() {
                 productoDataTable cln = ((productoDataTable)(base.Clone()));
@@ -592,105 +376,67 @@ namespace Galnelin.Bodega.DataSets {
             }
             
             internal void InitVars() {
-                this.columncodigofamilia = base.Columns["codigofamilia"];
-                this.columncodigocategoria = base.Columns["codigocategoria"];
-                this.columncodigoclase = base.Columns["codigoclase"];
-                this.columncodigosubclase = base.Columns["codigosubclase"];
-                this.columncodigoproducto = base.Columns["codigoproducto"];
-                this.columndescripcion = base.Columns["descripcion"];
-                this.columnoem = base.Columns["oem"];
-                this.columnprecio = base.Columns["precio"];
-                this.columnclavecosto = base.Columns["clavecosto"];
-                this.columncosto = base.Columns["costo"];
-                this.columncantidad = base.Columns["cantidad"];
-                this.columnestante = base.Columns["estante"];
-                this.columndescuento = base.Columns["descuento"];
-                this.columnbodega = base.Columns["bodega"];
-                this.columnvalue1 = base.Columns["value1"];
-                this.columnsubclase = base.Columns["subclase"];
-                this.columnb_oemsec = base.Columns["b_oemsec"];
-                this.columntipo_descuento = base.Columns["tipo_descuento"];
+                this.codigofamiliaColumn = base.Columns["codigofamilia"];
+                this.codigocategoriaColumn = base.Columns["codigocategoria"];
+                this.codigoclaseColumn = base.Columns["codigoclase"];
+                this.codigosubclaseColumn = base.Columns["codigosubclase"];
+                this.codigoproductoColumn = base.Columns["codigoproducto"];
+                this.descripcionColumn = base.Columns["descripcion"];
+                this.oemColumn = base.Columns["oem"];
+                this.precioColumn = base.Columns["precio"];
+                this.clavecostoColumn = base.Columns["clavecosto"];
+                this.costoColumn = base.Columns["costo"];
+                this.cantidadColumn = base.Columns["cantidad"];
+                this.estanteColumn = base.Columns["estante"];
+                this.descuentoColumn = base.Columns["descuento"];
+                this.bodegaColumn = base.Columns["bodega"];
+                this.value1Column = base.Columns["value1"];
+                this.subclaseColumn = base.Columns["subclase"];
+                this.b_oemsecColumn = base.Columns["b_oemsec"];
+                this.tipo_descuentoColumn = base.Columns["tipo_descuento"];
             }
             
             private void InitClass() {
-                this.columncodigofamilia = new global::System.Data.DataColumn("codigofamilia", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncodigofamilia);
-                this.columncodigocategoria = new global::System.Data.DataColumn("codigocategoria", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncodigocategoria);
-                this.columncodigoclase = new global::System.Data.DataColumn("codigoclase", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncodigoclase);
-                this.columncodigosubclase = new global::System.Data.DataColumn("codigosubclase", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncodigosubclase);
-                this.columncodigoproducto = new global::System.Data.DataColumn("codigoproducto", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncodigoproducto);
-                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columndescripcion);
-                this.columnoem = new global::System.Data.DataColumn("oem", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnoem);
-                this.columnprecio = new global::System.Data.DataColumn("precio", typeof(decimal), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnprecio);
-                this.columnclavecosto = new global::System.Data.DataColumn("clavecosto", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnclavecosto);
-                this.columncosto = new global::System.Data.DataColumn("costo", typeof(decimal), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncosto);
-                this.columncantidad = new global::System.Data.DataColumn("cantidad", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncantidad);
-                this.columnestante = new global::System.Data.DataColumn("estante", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnestante);
-                this.columndescuento = new global::System.Data.DataColumn("descuento", typeof(decimal), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columndescuento);
-                this.columnbodega = new global::System.Data.DataColumn("bodega", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnbodega);
-                this.columnvalue1 = new global::System.Data.DataColumn("value1", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnvalue1);
-                this.columnsubclase = new global::System.Data.DataColumn("subclase", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnsubclase);
-                this.columnb_oemsec = new global::System.Data.DataColumn("b_oemsec", typeof(bool), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnb_oemsec);
-                this.columntipo_descuento = new global::System.Data.DataColumn("tipo_descuento", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columntipo_descuento);
+                this.codigofamiliaColumn = new global::System.Data.DataColumn("codigofamilia", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.codigofamiliaColumn);
+                this.codigocategoriaColumn = new global::System.Data.DataColumn("codigocategoria", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.codigocategoriaColumn);
+                this.codigoclaseColumn = new global::System.Data.DataColumn("codigoclase", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.codigoclaseColumn);
+                this.codigosubclaseColumn = new global::System.Data.DataColumn("codigosubclase", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.codigosubclaseColumn);
+                this.codigoproductoColumn = new global::System.Data.DataColumn("codigoproducto", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.codigoproductoColumn);
+                this.descripcionColumn = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.descripcionColumn);
+                this.oemColumn = new global::System.Data.DataColumn("oem", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.oemColumn);
+                this.precioColumn = new global::System.Data.DataColumn("precio", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.precioColumn);
+                this.clavecostoColumn = new global::System.Data.DataColumn("clavecosto", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.clavecostoColumn);
+                this.costoColumn = new global::System.Data.DataColumn("costo", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.costoColumn);
+                this.cantidadColumn = new global::System.Data.DataColumn("cantidad", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.cantidadColumn);
+                this.estanteColumn = new global::System.Data.DataColumn("estante", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.estanteColumn);
+                this.descuentoColumn = new global::System.Data.DataColumn("descuento", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.descuentoColumn);
+                this.bodegaColumn = new global::System.Data.DataColumn("bodega", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.bodegaColumn);
+                this.value1Column = new global::System.Data.DataColumn("value1", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.value1Column);
+                this.subclaseColumn = new global::System.Data.DataColumn("subclase", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.subclaseColumn);
+                this.b_oemsecColumn = new global::System.Data.DataColumn("b_oemsec", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.b_oemsecColumn);
+                this.tipo_descuentoColumn = new global::System.Data.DataColumn("tipo_descuento", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.tipo_descuentoColumn);
             }
         }
         
         public partial class t_producto_productoDataTable : global::System.Data.DataTable {
-            
-            private global::System.Data.DataColumn columncodigoproducto_b;
-            
-            private global::System.Data.DataColumn columncodigofamilia;
-            
-            private global::System.Data.DataColumn columncodigocategoria;
-            
-            private global::System.Data.DataColumn columncodigoclase;
-            
-            private global::System.Data.DataColumn columncodigosubclase;
-            
-            private global::System.Data.DataColumn columncodigoproducto;
-            
-            private global::System.Data.DataColumn columndescripcion;
-            
-            private global::System.Data.DataColumn columnoem;
-            
-            private global::System.Data.DataColumn columnprecio;
-            
-            private global::System.Data.DataColumn columnclavecosto;
-            
-            private global::System.Data.DataColumn columncosto;
-            
-            private global::System.Data.DataColumn columncantidad;
-            
-            private global::System.Data.DataColumn columnestante;
-            
-            private global::System.Data.DataColumn columndescuento;
-            
-            private global::System.Data.DataColumn columnbodega;
-            
-            private global::System.Data.DataColumn columnvalue1;
-            
-            private global::System.Data.DataColumn columnsubclase;
-            
-            private global::System.Data.DataColumn columnb_oemsec;
-            
-            private global::System.Data.DataColumn columntipo_descuento;
             
             public t_producto_productoDataTable() {
                 this.TableName = "t_producto_producto";
@@ -699,119 +445,43 @@ namespace Galnelin.Bodega.DataSets {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn codigoproducto_bColumn {
-                get {
-                    return this.columncodigoproducto_b;
-                }
-            }
+            public global::System.Data.DataColumn codigoproducto_bColumn { get; private set; }
             
-            public global::System.Data.DataColumn codigofamiliaColumn {
-                get {
-                    return this.columncodigofamilia;
-                }
-            }
+            public global::System.Data.DataColumn codigofamiliaColumn { get; private set; }
             
-            public global::System.Data.DataColumn codigocategoriaColumn {
-                get {
-                    return this.columncodigocategoria;
-                }
-            }
+            public global::System.Data.DataColumn codigocategoriaColumn { get; private set; }
             
-            public global::System.Data.DataColumn codigoclaseColumn {
-                get {
-                    return this.columncodigoclase;
-                }
-            }
+            public global::System.Data.DataColumn codigoclaseColumn { get; private set; }
             
-            public global::System.Data.DataColumn codigosubclaseColumn {
-                get {
-                    return this.columncodigosubclase;
-                }
-            }
+            public global::System.Data.DataColumn codigosubclaseColumn { get; private set; }
             
-            public global::System.Data.DataColumn codigoproductoColumn {
-                get {
-                    return this.columncodigoproducto;
-                }
-            }
+            public global::System.Data.DataColumn codigoproductoColumn { get; private set; }
             
-            public global::System.Data.DataColumn descripcionColumn {
-                get {
-                    return this.columndescripcion;
-                }
-            }
+            public global::System.Data.DataColumn descripcionColumn { get; private set; }
             
-            public global::System.Data.DataColumn oemColumn {
-                get {
-                    return this.columnoem;
-                }
-            }
+            public global::System.Data.DataColumn oemColumn { get; private set; }
             
-            public global::System.Data.DataColumn precioColumn {
-                get {
-                    return this.columnprecio;
-                }
-            }
+            public global::System.Data.DataColumn precioColumn { get; private set; }
             
-            public global::System.Data.DataColumn clavecostoColumn {
-                get {
-                    return this.columnclavecosto;
-                }
-            }
+            public global::System.Data.DataColumn clavecostoColumn { get; private set; }
             
-            public global::System.Data.DataColumn costoColumn {
-                get {
-                    return this.columncosto;
-                }
-            }
+            public global::System.Data.DataColumn costoColumn { get; private set; }
             
-            public global::System.Data.DataColumn cantidadColumn {
-                get {
-                    return this.columncantidad;
-                }
-            }
+            public global::System.Data.DataColumn cantidadColumn { get; private set; }
             
-            public global::System.Data.DataColumn estanteColumn {
-                get {
-                    return this.columnestante;
-                }
-            }
+            public global::System.Data.DataColumn estanteColumn { get; private set; }
             
-            public global::System.Data.DataColumn descuentoColumn {
-                get {
-                    return this.columndescuento;
-                }
-            }
+            public global::System.Data.DataColumn descuentoColumn { get; private set; }
             
-            public global::System.Data.DataColumn bodegaColumn {
-                get {
-                    return this.columnbodega;
-                }
-            }
+            public global::System.Data.DataColumn bodegaColumn { get; private set; }
             
-            public global::System.Data.DataColumn value1Column {
-                get {
-                    return this.columnvalue1;
-                }
-            }
+            public global::System.Data.DataColumn value1Column { get; private set; }
             
-            public global::System.Data.DataColumn subclaseColumn {
-                get {
-                    return this.columnsubclase;
-                }
-            }
+            public global::System.Data.DataColumn subclaseColumn { get; private set; }
             
-            public global::System.Data.DataColumn b_oemsecColumn {
-                get {
-                    return this.columnb_oemsec;
-                }
-            }
+            public global::System.Data.DataColumn b_oemsecColumn { get; private set; }
             
-            public global::System.Data.DataColumn tipo_descuentoColumn {
-                get {
-                    return this.columntipo_descuento;
-                }
-            }
+            public global::System.Data.DataColumn tipo_descuentoColumn { get; private set; }
             
             public override global::System.Data.DataTable Clone() {
                 t_producto_productoDataTable cln = ((t_producto_productoDataTable)(base.Clone()));
@@ -824,66 +494,66 @@ namespace Galnelin.Bodega.DataSets {
             }
             
             internal void InitVars() {
-                this.columncodigoproducto_b = base.Columns["codigoproducto_b"];
-                this.columncodigofamilia = base.Columns["codigofamilia"];
-                this.columncodigocategoria = base.Columns["codigocategoria"];
-                this.columncodigoclase = base.Columns["codigoclase"];
-                this.columncodigosubclase = base.Columns["codigosubclase"];
-                this.columncodigoproducto = base.Columns["codigoproducto"];
-                this.columndescripcion = base.Columns["descripcion"];
-                this.columnoem = base.Columns["oem"];
-                this.columnprecio = base.Columns["precio"];
-                this.columnclavecosto = base.Columns["clavecosto"];
-                this.columncosto = base.Columns["costo"];
-                this.columncantidad = base.Columns["cantidad"];
-                this.columnestante = base.Columns["estante"];
-                this.columndescuento = base.Columns["descuento"];
-                this.columnbodega = base.Columns["bodega"];
-                this.columnvalue1 = base.Columns["value1"];
-                this.columnsubclase = base.Columns["subclase"];
-                this.columnb_oemsec = base.Columns["b_oemsec"];
-                this.columntipo_descuento = base.Columns["tipo_descuento"];
+                this.codigoproducto_bColumn = base.Columns["codigoproducto_b"];
+                this.codigofamiliaColumn = base.Columns["codigofamilia"];
+                this.codigocategoriaColumn = base.Columns["codigocategoria"];
+                this.codigoclaseColumn = base.Columns["codigoclase"];
+                this.codigosubclaseColumn = base.Columns["codigosubclase"];
+                this.codigoproductoColumn = base.Columns["codigoproducto"];
+                this.descripcionColumn = base.Columns["descripcion"];
+                this.oemColumn = base.Columns["oem"];
+                this.precioColumn = base.Columns["precio"];
+                this.clavecostoColumn = base.Columns["clavecosto"];
+                this.costoColumn = base.Columns["costo"];
+                this.cantidadColumn = base.Columns["cantidad"];
+                this.estanteColumn = base.Columns["estante"];
+                this.descuentoColumn = base.Columns["descuento"];
+                this.bodegaColumn = base.Columns["bodega"];
+                this.value1Column = base.Columns["value1"];
+                this.subclaseColumn = base.Columns["subclase"];
+                this.b_oemsecColumn = base.Columns["b_oemsec"];
+                this.tipo_descuentoColumn = base.Columns["tipo_descuento"];
             }
             
             private void InitClass() {
-                this.columncodigoproducto_b = new global::System.Data.DataColumn("codigoproducto_b", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncodigoproducto_b);
-                this.columncodigofamilia = new global::System.Data.DataColumn("codigofamilia", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncodigofamilia);
-                this.columncodigocategoria = new global::System.Data.DataColumn("codigocategoria", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncodigocategoria);
-                this.columncodigoclase = new global::System.Data.DataColumn("codigoclase", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncodigoclase);
-                this.columncodigosubclase = new global::System.Data.DataColumn("codigosubclase", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncodigosubclase);
-                this.columncodigoproducto = new global::System.Data.DataColumn("codigoproducto", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncodigoproducto);
-                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columndescripcion);
-                this.columnoem = new global::System.Data.DataColumn("oem", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnoem);
-                this.columnprecio = new global::System.Data.DataColumn("precio", typeof(decimal), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnprecio);
-                this.columnclavecosto = new global::System.Data.DataColumn("clavecosto", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnclavecosto);
-                this.columncosto = new global::System.Data.DataColumn("costo", typeof(decimal), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncosto);
-                this.columncantidad = new global::System.Data.DataColumn("cantidad", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncantidad);
-                this.columnestante = new global::System.Data.DataColumn("estante", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnestante);
-                this.columndescuento = new global::System.Data.DataColumn("descuento", typeof(decimal), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columndescuento);
-                this.columnbodega = new global::System.Data.DataColumn("bodega", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnbodega);
-                this.columnvalue1 = new global::System.Data.DataColumn("value1", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnvalue1);
-                this.columnsubclase = new global::System.Data.DataColumn("subclase", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnsubclase);
-                this.columnb_oemsec = new global::System.Data.DataColumn("b_oemsec", typeof(bool), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnb_oemsec);
-                this.columntipo_descuento = new global::System.Data.DataColumn("tipo_descuento", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columntipo_descuento);
+                this.codigoproducto_bColumn = new global::System.Data.DataColumn("codigoproducto_b", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.codigoproducto_bColumn);
+                this.codigofamiliaColumn = new global::System.Data.DataColumn("codigofamilia", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.codigofamiliaColumn);
+                this.codigocategoriaColumn = new global::System.Data.DataColumn("codigocategoria", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.codigocategoriaColumn);
+                this.codigoclaseColumn = new global::System.Data.DataColumn("codigoclase", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.codigoclaseColumn);
+                this.codigosubclaseColumn = new global::System.Data.DataColumn("codigosubclase", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.codigosubclaseColumn);
+                this.codigoproductoColumn = new global::System.Data.DataColumn("codigoproducto", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.codigoproductoColumn);
+                this.descripcionColumn = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.descripcionColumn);
+                this.oemColumn = new global::System.Data.DataColumn("oem", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.oemColumn);
+                this.precioColumn = new global::System.Data.DataColumn("precio", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.precioColumn);
+                this.clavecostoColumn = new global::System.Data.DataColumn("clavecosto", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.clavecostoColumn);
+                this.costoColumn = new global::System.Data.DataColumn("costo", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.costoColumn);
+                this.cantidadColumn = new global::System.Data.DataColumn("cantidad", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.cantidadColumn);
+                this.estanteColumn = new global::System.Data.DataColumn("estante", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.estanteColumn);
+                this.descuentoColumn = new global::System.Data.DataColumn("descuento", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.descuentoColumn);
+                this.bodegaColumn = new global::System.Data.DataColumn("bodega", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.bodegaColumn);
+                this.value1Column = new global::System.Data.DataColumn("value1", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.value1Column);
+                this.subclaseColumn = new global::System.Data.DataColumn("subclase", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.subclaseColumn);
+                this.b_oemsecColumn = new global::System.Data.DataColumn("b_oemsec", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.b_oemsecColumn);
+                this.tipo_descuentoColumn = new global::System.Data.DataColumn("tipo_descuento", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.tipo_descuentoColumn);
             }
         }
     }

@@ -145,32 +145,6 @@ namespace Galnelin.Bodega.Entregas {
         
         public partial class clienteDataTable : global::System.Data.DataTable {
             
-            private global::System.Data.DataColumn columnclienteid;
-            
-            private global::System.Data.DataColumn columnsucursal;
-            
-            private global::System.Data.DataColumn columnsaludo;
-            
-            private global::System.Data.DataColumn columnnombre1;
-            
-            private global::System.Data.DataColumn columnnombre2;
-            
-            private global::System.Data.DataColumn columnapellido1;
-            
-            private global::System.Data.DataColumn columnapellido2;
-            
-            private global::System.Data.DataColumn columnnombre;
-            
-            private global::System.Data.DataColumn columnfechaingreso;
-            
-            private global::System.Data.DataColumn columnes_empresa;
-            
-            private global::System.Data.DataColumn columnnombre_empresa;
-            
-            private global::System.Data.DataColumn columnes_flota;
-            
-            private global::System.Data.DataColumn columncliente_clasificacion;
-            
             public clienteDataTable() {
                 this.TableName = "cliente";
                 this.BeginInit();
@@ -178,83 +152,31 @@ namespace Galnelin.Bodega.Entregas {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn clienteidColumn {
-                get {
-                    return this.columnclienteid;
-                }
-            }
+            public global::System.Data.DataColumn clienteidColumn { get; private set; }
             
-            public global::System.Data.DataColumn sucursalColumn {
-                get {
-                    return this.columnsucursal;
-                }
-            }
+            public global::System.Data.DataColumn sucursalColumn { get; private set; }
             
-            public global::System.Data.DataColumn saludoColumn {
-                get {
-                    return this.columnsaludo;
-                }
-            }
+            public global::System.Data.DataColumn saludoColumn { get; private set; }
             
-            public global::System.Data.DataColumn nombre1Column {
-                get {
-                    return this.columnnombre1;
-                }
-            }
+            public global::System.Data.DataColumn nombre1Column { get; private set; }
             
-            public global::System.Data.DataColumn nombre2Column {
-                get {
-                    return this.columnnombre2;
-                }
-            }
+            public global::System.Data.DataColumn nombre2Column { get; private set; }
             
-            public global::System.Data.DataColumn apellido1Column {
-                get {
-                    return this.columnapellido1;
-                }
-            }
+            public global::System.Data.DataColumn apellido1Column { get; private set; }
             
-            public global::System.Data.DataColumn apellido2Column {
-                get {
-                    return this.columnapellido2;
-                }
-            }
+            public global::System.Data.DataColumn apellido2Column { get; private set; }
             
-            public global::System.Data.DataColumn nombreColumn {
-                get {
-                    return this.columnnombre;
-                }
-            }
+            public global::System.Data.DataColumn nombreColumn { get; private set; }
             
-            public global::System.Data.DataColumn fechaingresoColumn {
-                get {
-                    return this.columnfechaingreso;
-                }
-            }
+            public global::System.Data.DataColumn fechaingresoColumn { get; private set; }
             
-            public global::System.Data.DataColumn es_empresaColumn {
-                get {
-                    return this.columnes_empresa;
-                }
-            }
+            public global::System.Data.DataColumn es_empresaColumn { get; private set; }
             
-            public global::System.Data.DataColumn nombre_empresaColumn {
-                get {
-                    return this.columnnombre_empresa;
-                }
-            }
+            public global::System.Data.DataColumn nombre_empresaColumn { get; private set; }
             
-            public global::System.Data.DataColumn es_flotaColumn {
-                get {
-                    return this.columnes_flota;
-                }
-            }
+            public global::System.Data.DataColumn es_flotaColumn { get; private set; }
             
-            public global::System.Data.DataColumn cliente_clasificacionColumn {
-                get {
-                    return this.columncliente_clasificacion;
-                }
-            }
+            public global::System.Data.DataColumn cliente_clasificacionColumn { get; private set; }
             
             public override global::System.Data.DataTable Clone() {
                 clienteDataTable cln = ((clienteDataTable)(base.Clone()));
@@ -267,56 +189,52 @@ namespace Galnelin.Bodega.Entregas {
             }
             
             internal void InitVars() {
-                this.columnclienteid = base.Columns["clienteid"];
-                this.columnsucursal = base.Columns["sucursal"];
-                this.columnsaludo = base.Columns["saludo"];
-                this.columnnombre1 = base.Columns["nombre1"];
-                this.columnnombre2 = base.Columns["nombre2"];
-                this.columnapellido1 = base.Columns["apellido1"];
-                this.columnapellido2 = base.Columns["apellido2"];
-                this.columnnombre = base.Columns["nombre"];
-                this.columnfechaingreso = base.Columns["fechaingreso"];
-                this.columnes_empresa = base.Columns["es_empresa"];
-                this.columnnombre_empresa = base.Columns["nombre_empresa"];
-                this.columnes_flota = base.Columns["es_flota"];
-                this.columncliente_clasificacion = base.Columns["cliente_clasificacion"];
+                this.clienteidColumn = base.Columns["clienteid"];
+                this.sucursalColumn = base.Columns["sucursal"];
+                this.saludoColumn = base.Columns["saludo"];
+                this.nombre1Column = base.Columns["nombre1"];
+                this.nombre2Column = base.Columns["nombre2"];
+                this.apellido1Column = base.Columns["apellido1"];
+                this.apellido2Column = base.Columns["apellido2"];
+                this.nombreColumn = base.Columns["nombre"];
+                this.fechaingresoColumn = base.Columns["fechaingreso"];
+                this.es_empresaColumn = base.Columns["es_empresa"];
+                this.nombre_empresaColumn = base.Columns["nombre_empresa"];
+                this.es_flotaColumn = base.Columns["es_flota"];
+                this.cliente_clasificacionColumn = base.Columns["cliente_clasificacion"];
             }
             
             private void InitClass() {
-                this.columnclienteid = new global::System.Data.DataColumn("clienteid", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnclienteid);
-                this.columnsucursal = new global::System.Data.DataColumn("sucursal", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnsucursal);
-                this.columnsaludo = new global::System.Data.DataColumn("saludo", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnsaludo);
-                this.columnnombre1 = new global::System.Data.DataColumn("nombre1", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnnombre1);
-                this.columnnombre2 = new global::System.Data.DataColumn("nombre2", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnnombre2);
-                this.columnapellido1 = new global::System.Data.DataColumn("apellido1", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnapellido1);
-                this.columnapellido2 = new global::System.Data.DataColumn("apellido2", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnapellido2);
-                this.columnnombre = new global::System.Data.DataColumn("nombre", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnnombre);
-                this.columnfechaingreso = new global::System.Data.DataColumn("fechaingreso", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnfechaingreso);
-                this.columnes_empresa = new global::System.Data.DataColumn("es_empresa", typeof(bool), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnes_empresa);
-                this.columnnombre_empresa = new global::System.Data.DataColumn("nombre_empresa", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnnombre_empresa);
-                this.columnes_flota = new global::System.Data.DataColumn("es_flota", typeof(bool), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnes_flota);
-                this.columncliente_clasificacion = new global::System.Data.DataColumn("cliente_clasificacion", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncliente_clasificacion);
+                this.clienteidColumn = new global::System.Data.DataColumn("clienteid", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.clienteidColumn);
+                this.sucursalColumn = new global::System.Data.DataColumn("sucursal", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.sucursalColumn);
+                this.saludoColumn = new global::System.Data.DataColumn("saludo", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.saludoColumn);
+                this.nombre1Column = new global::System.Data.DataColumn("nombre1", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.nombre1Column);
+                this.nombre2Column = new global::System.Data.DataColumn("nombre2", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.nombre2Column);
+                this.apellido1Column = new global::System.Data.DataColumn("apellido1", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.apellido1Column);
+                this.apellido2Column = new global::System.Data.DataColumn("apellido2", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.apellido2Column);
+                this.nombreColumn = new global::System.Data.DataColumn("nombre", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.nombreColumn);
+                this.fechaingresoColumn = new global::System.Data.DataColumn("fechaingreso", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.fechaingresoColumn);
+                this.es_empresaColumn = new global::System.Data.DataColumn("es_empresa", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.es_empresaColumn);
+                this.nombre_empresaColumn = new global::System.Data.DataColumn("nombre_empresa", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.nombre_empresaColumn);
+                this.es_flotaColumn = new global::System.Data.DataColumn("es_flota", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.es_flotaColumn);
+                this.cliente_clasificacionColumn = new global::System.Data.DataColumn("cliente_clasificacion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.cliente_clasificacionColumn);
             }
         }
         
         public partial class clientetelefonosDataTable : global::System.Data.DataTable {
-            
-            private global::System.Data.DataColumn columnclienteid;
-            
-            private global::System.Data.DataColumn columntelefono;
             
             public clientetelefonosDataTable() {
                 this.TableName = "clientetelefonos";
@@ -325,17 +243,9 @@ namespace Galnelin.Bodega.Entregas {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn clienteidColumn {
-                get {
-                    return this.columnclienteid;
-                }
-            }
+            public global::System.Data.DataColumn clienteidColumn { get; private set; }
             
-            public global::System.Data.DataColumn telefonoColumn {
-                get {
-                    return this.columntelefono;
-                }
-            }
+            public global::System.Data.DataColumn telefonoColumn { get; private set; }
             
             public override global::System.Data.DataTable Clone() {
                 clientetelefonosDataTable cln = ((clientetelefonosDataTable)(base.Clone()));
@@ -348,23 +258,19 @@ namespace Galnelin.Bodega.Entregas {
             }
             
             internal void InitVars() {
-                this.columnclienteid = base.Columns["clienteid"];
-                this.columntelefono = base.Columns["telefono"];
+                this.clienteidColumn = base.Columns["clienteid"];
+                this.telefonoColumn = base.Columns["telefono"];
             }
             
             private void InitClass() {
-                this.columnclienteid = new global::System.Data.DataColumn("clienteid", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnclienteid);
-                this.columntelefono = new global::System.Data.DataColumn("telefono", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columntelefono);
+                this.clienteidColumn = new global::System.Data.DataColumn("clienteid", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.clienteidColumn);
+                this.telefonoColumn = new global::System.Data.DataColumn("telefono", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.telefonoColumn);
             }
         }
         
         public partial class clientecorreoelectronicoDataTable : global::System.Data.DataTable {
-            
-            private global::System.Data.DataColumn columnclienteid;
-            
-            private global::System.Data.DataColumn columncorreoelectronico;
             
             public clientecorreoelectronicoDataTable() {
                 this.TableName = "clientecorreoelectronico";
@@ -373,17 +279,9 @@ namespace Galnelin.Bodega.Entregas {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn clienteidColumn {
-                get {
-                    return this.columnclienteid;
-                }
-            }
+            public global::System.Data.DataColumn clienteidColumn { get; private set; }
             
-            public global::System.Data.DataColumn correoelectronicoColumn {
-                get {
-                    return this.columncorreoelectronico;
-                }
-            }
+            public global::System.Data.DataColumn correoelectronicoColumn { get; private set; }
             
             public override global::System.Data.DataTable Clone() {
                 clientecorreoelectronicoDataTable cln = ((clientecorreoelectronicoDataTable)(base.Clone()));
@@ -396,23 +294,19 @@ namespace Galnelin.Bodega.Entregas {
             }
             
             internal void InitVars() {
-                this.columnclienteid = base.Columns["clienteid"];
-                this.columncorreoelectronico = base.Columns["correoelectronico"];
+                this.clienteidColumn = base.Columns["clienteid"];
+                this.correoelectronicoColumn = base.Columns["correoelectronico"];
             }
             
             private void InitClass() {
-                this.columnclienteid = new global::System.Data.DataColumn("clienteid", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnclienteid);
-                this.columncorreoelectronico = new global::System.Data.DataColumn("correoelectronico", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncorreoelectronico);
+                this.clienteidColumn = new global::System.Data.DataColumn("clienteid", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.clienteidColumn);
+                this.correoelectronicoColumn = new global::System.Data.DataColumn("correoelectronico", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.correoelectronicoColumn);
             }
         }
         
         public partial class clientedireccionDataTable : global::System.Data.DataTable {
-            
-            private global::System.Data.DataColumn columnclienteid;
-            
-            private global::System.Data.DataColumn columndireccion;
             
             public clientedireccionDataTable() {
                 this.TableName = "clientedireccion";
@@ -421,17 +315,9 @@ namespace Galnelin.Bodega.Entregas {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn clienteidColumn {
-                get {
-                    return this.columnclienteid;
-                }
-            }
+            public global::System.Data.DataColumn clienteidColumn { get; private set; }
             
-            public global::System.Data.DataColumn direccionColumn {
-                get {
-                    return this.columndireccion;
-                }
-            }
+            public global::System.Data.DataColumn direccionColumn { get; private set; }
             
             public override global::System.Data.DataTable Clone() {
                 clientedireccionDataTable cln = ((clientedireccionDataTable)(base.Clone()));
@@ -444,43 +330,19 @@ namespace Galnelin.Bodega.Entregas {
             }
             
             internal void InitVars() {
-                this.columnclienteid = base.Columns["clienteid"];
-                this.columndireccion = base.Columns["direccion"];
+                this.clienteidColumn = base.Columns["clienteid"];
+                this.direccionColumn = base.Columns["direccion"];
             }
             
             private void InitClass() {
-                this.columnclienteid = new global::System.Data.DataColumn("clienteid", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnclienteid);
-                this.columndireccion = new global::System.Data.DataColumn("direccion", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columndireccion);
+                this.clienteidColumn = new global::System.Data.DataColumn("clienteid", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.clienteidColumn);
+                this.direccionColumn = new global::System.Data.DataColumn("direccion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.direccionColumn);
             }
         }
         
         public partial class contactoDataTable : global::System.Data.DataTable {
-            
-            private global::System.Data.DataColumn columncontactoid;
-            
-            private global::System.Data.DataColumn columnclienteid;
-            
-            private global::System.Data.DataColumn columnnombre;
-            
-            private global::System.Data.DataColumn columnapellido;
-            
-            private global::System.Data.DataColumn columntelefono;
-            
-            private global::System.Data.DataColumn columncelular;
-            
-            private global::System.Data.DataColumn columncedula;
-            
-            private global::System.Data.DataColumn columncorreoelectronico;
-            
-            private global::System.Data.DataColumn columnextension;
-            
-            private global::System.Data.DataColumn columnnombrecompleto;
-            
-            private global::System.Data.DataColumn columntelefonos;
-            
-            private global::System.Data.DataColumn columnborrar;
             
             public contactoDataTable() {
                 this.TableName = "contacto";
@@ -489,77 +351,29 @@ namespace Galnelin.Bodega.Entregas {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn contactoidColumn {
-                get {
-                    return this.columncontactoid;
-                }
-            }
+            public global::System.Data.DataColumn contactoidColumn { get; private set; }
             
-            public global::System.Data.DataColumn clienteidColumn {
-                get {
-                    return this.columnclienteid;
-                }
-            }
+            public global::System.Data.DataColumn clienteidColumn { get; private set; }
             
-            public global::System.Data.DataColumn nombreColumn {
-                get {
-                    return this.columnnombre;
-                }
-            }
+            public global::System.Data.DataColumn nombreColumn { get; private set; }
             
-            public global::System.Data.DataColumn apellidoColumn {
-                get {
-                    return this.columnapellido;
-                }
-            }
+            public global::System.Data.DataColumn apellidoColumn { get; private set; }
             
-            public global::System.Data.DataColumn telefonoColumn {
-                get {
-                    return this.columntelefono;
-                }
-            }
+            public global::System.Data.DataColumn telefonoColumn { get; private set; }
             
-            public global::System.Data.DataColumn celularColumn {
-                get {
-                    return this.columncelular;
-                }
-            }
+            public global::System.Data.DataColumn celularColumn { get; private set; }
             
-            public global::System.Data.DataColumn cedulaColumn {
-                get {
-                    return this.columncedula;
-                }
-            }
+            public global::System.Data.DataColumn cedulaColumn { get; private set; }
             
-            public global::System.Data.DataColumn correoelectronicoColumn {
-                get {
-                    return this.columncorreoelectronico;
-                }
-            }
+            public global::System.Data.DataColumn correoelectronicoColumn { get; private set; }
             
-            public global::System.Data.DataColumn extensionColumn {
-                get {
-                    return this.columnextension;
-                }
-            }
+            public global::System.Data.DataColumn extensionColumn { get; private set; }
             
-            public global::System.Data.DataColumn nombrecompletoColumn {
-                get {
-                    return this.columnnombrecompleto;
-                }
-            }
+            public global::System.Data.DataColumn nombrecompletoColumn { get; private set; }
             
-            public global::System.Data.DataColumn telefonosColumn {
-                get {
-                    return this.columntelefonos;
-                }
-            }
+            public global::System.Data.DataColumn telefonosColumn { get; private set; }
             
-            public global::System.Data.DataColumn borrarColumn {
-                get {
-                    return this.columnborrar;
-                }
-            }
+            public global::System.Data.DataColumn borrarColumn { get; private set; }
             
             public override global::System.Data.DataTable Clone() {
                 contactoDataTable cln = ((contactoDataTable)(base.Clone()));
@@ -572,95 +386,49 @@ namespace Galnelin.Bodega.Entregas {
             }
             
             internal void InitVars() {
-                this.columncontactoid = base.Columns["contactoid"];
-                this.columnclienteid = base.Columns["clienteid"];
-                this.columnnombre = base.Columns["nombre"];
-                this.columnapellido = base.Columns["apellido"];
-                this.columntelefono = base.Columns["telefono"];
-                this.columncelular = base.Columns["celular"];
-                this.columncedula = base.Columns["cedula"];
-                this.columncorreoelectronico = base.Columns["correoelectronico"];
-                this.columnextension = base.Columns["extension"];
-                this.columnnombrecompleto = base.Columns["nombrecompleto"];
-                this.columntelefonos = base.Columns["telefonos"];
-                this.columnborrar = base.Columns["borrar"];
+                this.contactoidColumn = base.Columns["contactoid"];
+                this.clienteidColumn = base.Columns["clienteid"];
+                this.nombreColumn = base.Columns["nombre"];
+                this.apellidoColumn = base.Columns["apellido"];
+                this.telefonoColumn = base.Columns["telefono"];
+                this.celularColumn = base.Columns["celular"];
+                this.cedulaColumn = base.Columns["cedula"];
+                this.correoelectronicoColumn = base.Columns["correoelectronico"];
+                this.extensionColumn = base.Columns["extension"];
+                this.nombrecompletoColumn = base.Columns["nombrecompleto"];
+                this.telefonosColumn = base.Columns["telefonos"];
+                this.borrarColumn = base.Columns["borrar"];
             }
             
             private void InitClass() {
-                this.columncontactoid = new global::System.Data.DataColumn("contactoid", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncontactoid);
-                this.columnclienteid = new global::System.Data.DataColumn("clienteid", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnclienteid);
-                this.columnnombre = new global::System.Data.DataColumn("nombre", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnnombre);
-                this.columnapellido = new global::System.Data.DataColumn("apellido", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnapellido);
-                this.columntelefono = new global::System.Data.DataColumn("telefono", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columntelefono);
-                this.columncelular = new global::System.Data.DataColumn("celular", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncelular);
-                this.columncedula = new global::System.Data.DataColumn("cedula", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncedula);
-                this.columncorreoelectronico = new global::System.Data.DataColumn("correoelectronico", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncorreoelectronico);
-                this.columnextension = new global::System.Data.DataColumn("extension", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnextension);
-                this.columnnombrecompleto = new global::System.Data.DataColumn("nombrecompleto", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnnombrecompleto);
-                this.columntelefonos = new global::System.Data.DataColumn("telefonos", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columntelefonos);
-                this.columnborrar = new global::System.Data.DataColumn("borrar", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnborrar);
+                this.contactoidColumn = new global::System.Data.DataColumn("contactoid", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.contactoidColumn);
+                this.clienteidColumn = new global::System.Data.DataColumn("clienteid", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.clienteidColumn);
+                this.nombreColumn = new global::System.Data.DataColumn("nombre", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.nombreColumn);
+                this.apellidoColumn = new global::System.Data.DataColumn("apellido", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.apellidoColumn);
+                this.telefonoColumn = new global::System.Data.DataColumn("telefono", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.telefonoColumn);
+                this.celularColumn = new global::System.Data.DataColumn("celular", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.celularColumn);
+                this.cedulaColumn = new global::System.Data.DataColumn("cedula", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.cedulaColumn);
+                this.correoelectronicoColumn = new global::System.Data.DataColumn("correoelectronico", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.correoelectronicoColumn);
+                this.extensionColumn = new global::System.Data.DataColumn("extension", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.extensionColumn);
+                this.nombrecompletoColumn = new global::System.Data.DataColumn("nombrecompleto", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.nombrecompletoColumn);
+                this.telefonosColumn = new global::System.Data.DataColumn("telefonos", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.telefonosColumn);
+                this.borrarColumn = new global::System.Data.DataColumn("borrar", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.borrarColumn);
             }
         }
         
         public partial class vehiculoDataTable : global::System.Data.DataTable {
-            
-            private global::System.Data.DataColumn columnvehiculoid;
-            
-            private global::System.Data.DataColumn columnespecificacionid;
-            
-            private global::System.Data.DataColumn columnplaca;
-            
-            private global::System.Data.DataColumn columnvin;
-            
-            private global::System.Data.DataColumn columnkilometrajeinicial;
-            
-            private global::System.Data.DataColumn columnkilometraje;
-            
-            private global::System.Data.DataColumn columnfechaingreso;
-            
-            private global::System.Data.DataColumn columncolor;
-            
-            private global::System.Data.DataColumn columnfechaultimoservicio;
-            
-            private global::System.Data.DataColumn columnfechaproximoservicio;
-            
-            private global::System.Data.DataColumn columnclienteid;
-            
-            private global::System.Data.DataColumn columnclientenombre;
-            
-            private global::System.Data.DataColumn columnkilometrajeservicio;
-            
-            private global::System.Data.DataColumn columnnumerollanta;
-            
-            private global::System.Data.DataColumn columnfull_espec;
-            
-            private global::System.Data.DataColumn columntipo_odometro;
-            
-            private global::System.Data.DataColumn columnfechaodometroinicial;
-            
-            private global::System.Data.DataColumn columnfechaultimoodometro;
-            
-            private global::System.Data.DataColumn columnpromedioodometrodiario;
-            
-            private global::System.Data.DataColumn columnfechaultimomantenimiento;
-            
-            private global::System.Data.DataColumn columnencola;
-            
-            private global::System.Data.DataColumn columnacumulado;
-            
-            private global::System.Data.DataColumn columnvehiculo_clasificacion;
             
             public vehiculoDataTable() {
                 this.TableName = "vehiculo";
@@ -669,143 +437,51 @@ namespace Galnelin.Bodega.Entregas {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn vehiculoidColumn {
-                get {
-                    return this.columnvehiculoid;
-                }
-            }
+            public global::System.Data.DataColumn vehiculoidColumn { get; private set; }
             
-            public global::System.Data.DataColumn especificacionidColumn {
-                get {
-                    return this.columnespecificacionid;
-                }
-            }
+            public global::System.Data.DataColumn especificacionidColumn { get; private set; }
             
-            public global::System.Data.DataColumn placaColumn {
-                get {
-                    return this.columnplaca;
-                }
-            }
+            public global::System.Data.DataColumn placaColumn { get; private set; }
             
-            public global::System.Data.DataColumn vinColumn {
-                get {
-                    return this.columnvin;
-                }
-            }
+            public global::System.Data.DataColumn vinColumn { get; private set; }
             
-            public global::System.Data.DataColumn kilometrajeinicialColumn {
-                get {
-                    return this.columnkilometrajeinicial;
-                }
-            }
+            public global::System.Data.DataColumn kilometrajeinicialColumn { get; private set; }
             
-            public global::System.Data.DataColumn kilometrajeColumn {
-                get {
-                    return this.columnkilometraje;
-                }
-            }
+            public global::System.Data.DataColumn kilometrajeColumn { get; private set; }
             
-            public global::System.Data.DataColumn fechaingresoColumn {
-                get {
-                    return this.columnfechaingreso;
-                }
-            }
+            public global::System.Data.DataColumn fechaingresoColumn { get; private set; }
             
-            public global::System.Data.DataColumn colorColumn {
-                get {
-                    return this.columncolor;
-                }
-            }
+            public global::System.Data.DataColumn colorColumn { get; private set; }
             
-            public global::System.Data.DataColumn fechaultimoservicioColumn {
-                get {
-                    return this.columnfechaultimoservicio;
-                }
-            }
+            public global::System.Data.DataColumn fechaultimoservicioColumn { get; private set; }
             
-            public global::System.Data.DataColumn fechaproximoservicioColumn {
-                get {
-                    return this.columnfechaproximoservicio;
-                }
-            }
+            public global::System.Data.DataColumn fechaproximoservicioColumn { get; private set; }
             
-            public global::System.Data.DataColumn clienteidColumn {
-                get {
-                    return this.columnclienteid;
-                }
-            }
+            public global::System.Data.DataColumn clienteidColumn { get; private set; }
             
-            public global::System.Data.DataColumn clientenombreColumn {
-                get {
-                    return this.columnclientenombre;
-                }
-            }
+            public global::System.Data.DataColumn clientenombreColumn { get; private set; }
             
-            public global::System.Data.DataColumn kilometrajeservicioColumn {
-                get {
-                    return this.columnkilometrajeservicio;
-                }
-            }
+            public global::System.Data.DataColumn kilometrajeservicioColumn { get; private set; }
             
-            public global::System.Data.DataColumn numerollantaColumn {
-                get {
-                    return this.columnnumerollanta;
-                }
-            }
+            public global::System.Data.DataColumn numerollantaColumn { get; private set; }
             
-            public global::System.Data.DataColumn full_especColumn {
-                get {
-                    return this.columnfull_espec;
-                }
-            }
+            public global::System.Data.DataColumn full_especColumn { get; private set; }
             
-            public global::System.Data.DataColumn tipo_odometroColumn {
-                get {
-                    return this.columntipo_odometro;
-                }
-            }
+            public global::System.Data.DataColumn tipo_odometroColumn { get; private set; }
             
-            public global::System.Data.DataColumn fechaodometroinicialColumn {
-                get {
-                    return this.columnfechaodometroinicial;
-                }
-            }
+            public global::System.Data.DataColumn fechaodometroinicialColumn { get; private set; }
             
-            public global::System.Data.DataColumn fechaultimoodometroColumn {
-                get {
-                    return this.columnfechaultimoodometro;
-                }
-            }
+            public global::System.Data.DataColumn fechaultimoodometroColumn { get; private set; }
             
-            public global::System.Data.DataColumn promedioodometrodiarioColumn {
-                get {
-                    return this.columnpromedioodometrodiario;
-                }
-            }
+            public global::System.Data.DataColumn promedioodometrodiarioColumn { get; private set; }
             
-            public global::System.Data.DataColumn fechaultimomantenimientoColumn {
-                get {
-                    return this.columnfechaultimomantenimiento;
-                }
-            }
+            public global::System.Data.DataColumn fechaultimomantenimientoColumn { get; private set; }
             
-            public global::System.Data.DataColumn encolaColumn {
-                get {
-                    return this.columnencola;
-                }
-            }
+            public global::System.Data.DataColumn encolaColumn { get; private set; }
             
-            public global::System.Data.DataColumn acumuladoColumn {
-                get {
-                    return this.columnacumulado;
-                }
-            }
+            public global::System.Data.DataColumn acumuladoColumn { get; private set; }
             
-            public global::System.Data.DataColumn vehiculo_clasificacionColumn {
-                get {
-                    return this.columnvehiculo_clasificacion;
-                }
-            }
+            public global::System.Data.DataColumn vehiculo_clasificacionColumn { get; private set; }
             
             public override global::System.Data.DataTable Clone() {
                 vehiculoDataTable cln = ((vehiculoDataTable)(base.Clone()));
@@ -818,84 +494,82 @@ namespace Galnelin.Bodega.Entregas {
             }
             
             internal void InitVars() {
-                this.columnvehiculoid = base.Columns["vehiculoid"];
-                this.columnespecificacionid = base.Columns["especificacionid"];
-                this.columnplaca = base.Columns["placa"];
-                this.columnvin = base.Columns["vin"];
-                this.columnkilometrajeinicial = base.Columns["kilometrajeinicial"];
-                this.columnkilometraje = base.Columns["kilometraje"];
-                this.columnfechaingreso = base.Columns["fechaingreso"];
-                this.columncolor = base.Columns["color"];
-                this.columnfechaultimoservicio = base.Columns["fechaultimoservicio"];
-                this.columnfechaproximoservicio = base.Columns["fechaproximoservicio"];
-                this.columnclienteid = base.Columns["clienteid"];
-                this.columnclientenombre = base.Columns["clientenombre"];
-                this.columnkilometrajeservicio = base.Columns["kilometrajeservicio"];
-                this.columnnumerollanta = base.Columns["numerollanta"];
-                this.columnfull_espec = base.Columns["full_espec"];
-                this.columntipo_odometro = base.Columns["tipo_odometro"];
-                this.columnfechaodometroinicial = base.Columns["fechaodometroinicial"];
-                this.columnfechaultimoodometro = base.Columns["fechaultimoodometro"];
-                this.columnpromedioodometrodiario = base.Columns["promedioodometrodiario"];
-                this.columnfechaultimomantenimiento = base.Columns["fechaultimomantenimiento"];
-                this.columnencola = base.Columns["encola"];
-                this.columnacumulado = base.Columns["acumulado"];
-                this.columnvehiculo_clasificacion = base.Columns["vehiculo_clasificacion"];
+                this.vehiculoidColumn = base.Columns["vehiculoid"];
+                this.especificacionidColumn = base.Columns["especificacionid"];
+                this.placaColumn = base.Columns["placa"];
+                this.vinColumn = base.Columns["vin"];
+                this.kilometrajeinicialColumn = base.Columns["kilometrajeinicial"];
+                this.kilometrajeColumn = base.Columns["kilometraje"];
+                this.fechaingresoColumn = base.Columns["fechaingreso"];
+                this.colorColumn = base.Columns["color"];
+                this.fechaultimoservicioColumn = base.Columns["fechaultimoservicio"];
+                this.fechaproximoservicioColumn = base.Columns["fechaproximoservicio"];
+                this.clienteidColumn = base.Columns["clienteid"];
+                this.clientenombreColumn = base.Columns["clientenombre"];
+                this.kilometrajeservicioColumn = base.Columns["kilometrajeservicio"];
+                this.numerollantaColumn = base.Columns["numerollanta"];
+                this.full_especColumn = base.Columns["full_espec"];
+                this.tipo_odometroColumn = base.Columns["tipo_odometro"];
+                this.fechaodometroinicialColumn = base.Columns["fechaodometroinicial"];
+                this.fechaultimoodometroColumn = base.Columns["fechaultimoodometro"];
+                this.promedioodometrodiarioColumn = base.Columns["promedioodometrodiario"];
+                this.fechaultimomantenimientoColumn = base.Columns["fechaultimomantenimiento"];
+                this.encolaColumn = base.Columns["encola"];
+                this.acumuladoColumn = base.Columns["acumulado"];
+                this.vehiculo_clasificacionColumn = base.Columns["vehiculo_clasificacion"];
             }
             
             private void InitClass() {
-                this.columnvehiculoid = new global::System.Data.DataColumn("vehiculoid", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnvehiculoid);
-                this.columnespecificacionid = new global::System.Data.DataColumn("especificacionid", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnespecificacionid);
-                this.columnplaca = new global::System.Data.DataColumn("placa", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnplaca);
-                this.columnvin = new global::System.Data.DataColumn("vin", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnvin);
-                this.columnkilometrajeinicial = new global::System.Data.DataColumn("kilometrajeinicial", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnkilometrajeinicial);
-                this.columnkilometraje = new global::System.Data.DataColumn("kilometraje", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnkilometraje);
-                this.columnfechaingreso = new global::System.Data.DataColumn("fechaingreso", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnfechaingreso);
-                this.columncolor = new global::System.Data.DataColumn("color", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncolor);
-                this.columnfechaultimoservicio = new global::System.Data.DataColumn("fechaultimoservicio", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnfechaultimoservicio);
-                this.columnfechaproximoservicio = new global::System.Data.DataColumn("fechaproximoservicio", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnfechaproximoservicio);
-                this.columnclienteid = new global::System.Data.DataColumn("clienteid", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnclienteid);
-                this.columnclientenombre = new global::System.Data.DataColumn("clientenombre", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnclientenombre);
-                this.columnkilometrajeservicio = new global::System.Data.DataColumn("kilometrajeservicio", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnkilometrajeservicio);
-                this.columnnumerollanta = new global::System.Data.DataColumn("numerollanta", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnnumerollanta);
-                this.columnfull_espec = new global::System.Data.DataColumn("full_espec", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnfull_espec);
-                this.columntipo_odometro = new global::System.Data.DataColumn("tipo_odometro", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columntipo_odometro);
-                this.columnfechaodometroinicial = new global::System.Data.DataColumn("fechaodometroinicial", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnfechaodometroinicial);
-                this.columnfechaultimoodometro = new global::System.Data.DataColumn("fechaultimoodometro", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnfechaultimoodometro);
-                this.columnpromedioodometrodiario = new global::System.Data.DataColumn("promedioodometrodiario", typeof(decimal), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnpromedioodometrodiario);
-                this.columnfechaultimomantenimiento = new global::System.Data.DataColumn("fechaultimomantenimiento", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnfechaultimomantenimiento);
-                this.columnencola = new global::System.Data.DataColumn("encola", typeof(bool), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnencola);
-                this.columnacumulado = new global::System.Data.DataColumn("acumulado", typeof(decimal), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnacumulado);
-                this.columnvehiculo_clasificacion = new global::System.Data.DataColumn("vehiculo_clasificacion", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnvehiculo_clasificacion);
+                this.vehiculoidColumn = new global::System.Data.DataColumn("vehiculoid", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.vehiculoidColumn);
+                this.especificacionidColumn = new global::System.Data.DataColumn("especificacionid", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.especificacionidColumn);
+                this.placaColumn = new global::System.Data.DataColumn("placa", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.placaColumn);
+                this.vinColumn = new global::System.Data.DataColumn("vin", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.vinColumn);
+                this.kilometrajeinicialColumn = new global::System.Data.DataColumn("kilometrajeinicial", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.kilometrajeinicialColumn);
+                this.kilometrajeColumn = new global::System.Data.DataColumn("kilometraje", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.kilometrajeColumn);
+                this.fechaingresoColumn = new global::System.Data.DataColumn("fechaingreso", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.fechaingresoColumn);
+                this.colorColumn = new global::System.Data.DataColumn("color", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.colorColumn);
+                this.fechaultimoservicioColumn = new global::System.Data.DataColumn("fechaultimoservicio", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.fechaultimoservicioColumn);
+                this.fechaproximoservicioColumn = new global::System.Data.DataColumn("fechaproximoservicio", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.fechaproximoservicioColumn);
+                this.clienteidColumn = new global::System.Data.DataColumn("clienteid", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.clienteidColumn);
+                this.clientenombreColumn = new global::System.Data.DataColumn("clientenombre", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.clientenombreColumn);
+                this.kilometrajeservicioColumn = new global::System.Data.DataColumn("kilometrajeservicio", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.kilometrajeservicioColumn);
+                this.numerollantaColumn = new global::System.Data.DataColumn("numerollanta", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.numerollantaColumn);
+                this.full_especColumn = new global::System.Data.DataColumn("full_espec", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.full_especColumn);
+                this.tipo_odometroColumn = new global::System.Data.DataColumn("tipo_odometro", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.tipo_odometroColumn);
+                this.fechaodometroinicialColumn = new global::System.Data.DataColumn("fechaodometroinicial", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.fechaodometroinicialColumn);
+                this.fechaultimoodometroColumn = new global::System.Data.DataColumn("fechaultimoodometro", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.fechaultimoodometroColumn);
+                this.promedioodometrodiarioColumn = new global::System.Data.DataColumn("promedioodometrodiario", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.promedioodometrodiarioColumn);
+                this.fechaultimomantenimientoColumn = new global::System.Data.DataColumn("fechaultimomantenimiento", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.fechaultimomantenimientoColumn);
+                this.encolaColumn = new global::System.Data.DataColumn("encola", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.encolaColumn);
+                this.acumuladoColumn = new global::System.Data.DataColumn("acumulado", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.acumuladoColumn);
+                this.vehiculo_clasificacionColumn = new global::System.Data.DataColumn("vehiculo_clasificacion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.vehiculo_clasificacionColumn);
             }
         }
         
         public partial class t_vehiculo_clubsDataTable : global::System.Data.DataTable {
-            
-            private global::System.Data.DataColumn columnvehiculoid;
             
             public t_vehiculo_clubsDataTable() {
                 this.TableName = "t_vehiculo_clubs";
@@ -904,11 +578,7 @@ namespace Galnelin.Bodega.Entregas {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn vehiculoidColumn {
-                get {
-                    return this.columnvehiculoid;
-                }
-            }
+            public global::System.Data.DataColumn vehiculoidColumn { get; private set; }
             
             public override global::System.Data.DataTable Clone() {
                 t_vehiculo_clubsDataTable cln = ((t_vehiculo_clubsDataTable)(base.Clone()));
@@ -921,12 +591,12 @@ namespace Galnelin.Bodega.Entregas {
             }
             
             internal void InitVars() {
-                this.columnvehiculoid = base.Columns["vehiculoid"];
+                this.vehiculoidColumn = base.Columns["vehiculoid"];
             }
             
             private void InitClass() {
-                this.columnvehiculoid = new global::System.Data.DataColumn("vehiculoid", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnvehiculoid);
+                this.vehiculoidColumn = new global::System.Data.DataColumn("vehiculoid", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.vehiculoidColumn);
             }
         }
     }

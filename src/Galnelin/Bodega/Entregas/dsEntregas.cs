@@ -71,24 +71,6 @@ namespace Galnelin.Bodega.Entregas {
         
         public partial class entregasDataTable : global::System.Data.DataTable, global::System.Collections.Generic.IEnumerable<entregasRow> {
             
-            private global::System.Data.DataColumn columncodigoproducto;
-            
-            private global::System.Data.DataColumn columndescripcion;
-            
-            private global::System.Data.DataColumn columncantidadfacturada;
-            
-            private global::System.Data.DataColumn columncantidadentregada;
-            
-            private global::System.Data.DataColumn columndiferencia;
-            
-            private global::System.Data.DataColumn columnentregar_todo;
-            
-            private global::System.Data.DataColumn columnordentrabajodetalleid;
-            
-            private global::System.Data.DataColumn columntipotransaccion;
-            
-            private global::System.Data.DataColumn columntrans_refactura_descripcion;
-            
             public entregasDataTable() {
                 this.TableName = "entregas";
                 this.BeginInit();
@@ -96,59 +78,23 @@ namespace Galnelin.Bodega.Entregas {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn codigoproductoColumn {
-                get {
-                    return this.columncodigoproducto;
-                }
-            }
+            public global::System.Data.DataColumn codigoproductoColumn { get; private set; }
             
-            public global::System.Data.DataColumn descripcionColumn {
-                get {
-                    return this.columndescripcion;
-                }
-            }
+            public global::System.Data.DataColumn descripcionColumn { get; private set; }
             
-            public global::System.Data.DataColumn cantidadfacturadaColumn {
-                get {
-                    return this.columncantidadfacturada;
-                }
-            }
+            public global::System.Data.DataColumn cantidadfacturadaColumn { get; private set; }
             
-            public global::System.Data.DataColumn cantidadentregadaColumn {
-                get {
-                    return this.columncantidadentregada;
-                }
-            }
+            public global::System.Data.DataColumn cantidadentregadaColumn { get; private set; }
             
-            public global::System.Data.DataColumn diferenciaColumn {
-                get {
-                    return this.columndiferencia;
-                }
-            }
+            public global::System.Data.DataColumn diferenciaColumn { get; private set; }
             
-            public global::System.Data.DataColumn entregar_todoColumn {
-                get {
-                    return this.columnentregar_todo;
-                }
-            }
+            public global::System.Data.DataColumn entregar_todoColumn { get; private set; }
             
-            public global::System.Data.DataColumn ordentrabajodetalleidColumn {
-                get {
-                    return this.columnordentrabajodetalleid;
-                }
-            }
+            public global::System.Data.DataColumn ordentrabajodetalleidColumn { get; private set; }
             
-            public global::System.Data.DataColumn tipotransaccionColumn {
-                get {
-                    return this.columntipotransaccion;
-                }
-            }
+            public global::System.Data.DataColumn tipotransaccionColumn { get; private set; }
             
-            public global::System.Data.DataColumn trans_refactura_descripcionColumn {
-                get {
-                    return this.columntrans_refactura_descripcion;
-                }
-            }
+            public global::System.Data.DataColumn trans_refactura_descripcionColumn { get; private set; }
             
             public int Count {
                 get {
@@ -187,36 +133,36 @@ namespace Galnelin.Bodega.Entregas {
             }
             
             internal void InitVars() {
-                this.columncodigoproducto = base.Columns["codigoproducto"];
-                this.columndescripcion = base.Columns["descripcion"];
-                this.columncantidadfacturada = base.Columns["cantidadfacturada"];
-                this.columncantidadentregada = base.Columns["cantidadentregada"];
-                this.columndiferencia = base.Columns["diferencia"];
-                this.columnentregar_todo = base.Columns["entregar_todo"];
-                this.columnordentrabajodetalleid = base.Columns["ordentrabajodetalleid"];
-                this.columntipotransaccion = base.Columns["tipotransaccion"];
-                this.columntrans_refactura_descripcion = base.Columns["trans_refactura_descripcion"];
+                this.codigoproductoColumn = base.Columns["codigoproducto"];
+                this.descripcionColumn = base.Columns["descripcion"];
+                this.cantidadfacturadaColumn = base.Columns["cantidadfacturada"];
+                this.cantidadentregadaColumn = base.Columns["cantidadentregada"];
+                this.diferenciaColumn = base.Columns["diferencia"];
+                this.entregar_todoColumn = base.Columns["entregar_todo"];
+                this.ordentrabajodetalleidColumn = base.Columns["ordentrabajodetalleid"];
+                this.tipotransaccionColumn = base.Columns["tipotransaccion"];
+                this.trans_refactura_descripcionColumn = base.Columns["trans_refactura_descripcion"];
             }
             
             private void InitClass() {
-                this.columncodigoproducto = new global::System.Data.DataColumn("codigoproducto", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncodigoproducto);
-                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columndescripcion);
-                this.columncantidadfacturada = new global::System.Data.DataColumn("cantidadfacturada", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncantidadfacturada);
-                this.columncantidadentregada = new global::System.Data.DataColumn("cantidadentregada", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncantidadentregada);
-                this.columndiferencia = new global::System.Data.DataColumn("diferencia", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columndiferencia);
-                this.columnentregar_todo = new global::System.Data.DataColumn("entregar_todo", typeof(bool), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnentregar_todo);
-                this.columnordentrabajodetalleid = new global::System.Data.DataColumn("ordentrabajodetalleid", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnordentrabajodetalleid);
-                this.columntipotransaccion = new global::System.Data.DataColumn("tipotransaccion", typeof(char), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columntipotransaccion);
-                this.columntrans_refactura_descripcion = new global::System.Data.DataColumn("trans_refactura_descripcion", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columntrans_refactura_descripcion);
+                this.codigoproductoColumn = new global::System.Data.DataColumn("codigoproducto", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.codigoproductoColumn);
+                this.descripcionColumn = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.descripcionColumn);
+                this.cantidadfacturadaColumn = new global::System.Data.DataColumn("cantidadfacturada", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.cantidadfacturadaColumn);
+                this.cantidadentregadaColumn = new global::System.Data.DataColumn("cantidadentregada", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.cantidadentregadaColumn);
+                this.diferenciaColumn = new global::System.Data.DataColumn("diferencia", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.diferenciaColumn);
+                this.entregar_todoColumn = new global::System.Data.DataColumn("entregar_todo", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.entregar_todoColumn);
+                this.ordentrabajodetalleidColumn = new global::System.Data.DataColumn("ordentrabajodetalleid", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.ordentrabajodetalleidColumn);
+                this.tipotransaccionColumn = new global::System.Data.DataColumn("tipotransaccion", typeof(char), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.tipotransaccionColumn);
+                this.trans_refactura_descripcionColumn = new global::System.Data.DataColumn("trans_refactura_descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.trans_refactura_descripcionColumn);
             }
             
             public entregasRow NewentregasRow() {
@@ -234,24 +180,6 @@ namespace Galnelin.Bodega.Entregas {
         
         public partial class entregatallerdetalleDataTable : global::System.Data.DataTable {
             
-            private global::System.Data.DataColumn columnentregaid;
-            
-            private global::System.Data.DataColumn columnordentrabajodetalleid;
-            
-            private global::System.Data.DataColumn columnfecha;
-            
-            private global::System.Data.DataColumn columntipo;
-            
-            private global::System.Data.DataColumn columndescripciontipo;
-            
-            private global::System.Data.DataColumn columnmecanicoid;
-            
-            private global::System.Data.DataColumn columnnombremecanico;
-            
-            private global::System.Data.DataColumn columncantidad;
-            
-            private global::System.Data.DataColumn columncodigo_empleado_entrego;
-            
             public entregatallerdetalleDataTable() {
                 this.TableName = "entregatallerdetalle";
                 this.BeginInit();
@@ -259,59 +187,23 @@ namespace Galnelin.Bodega.Entregas {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn entregaidColumn {
-                get {
-                    return this.columnentregaid;
-                }
-            }
+            public global::System.Data.DataColumn entregaidColumn { get; private set; }
             
-            public global::System.Data.DataColumn ordentrabajodetalleidColumn {
-                get {
-                    return this.columnordentrabajodetalleid;
-                }
-            }
+            public global::System.Data.DataColumn ordentrabajodetalleidColumn { get; private set; }
             
-            public global::System.Data.DataColumn fechaColumn {
-                get {
-                    return this.columnfecha;
-                }
-            }
+            public global::System.Data.DataColumn fechaColumn { get; private set; }
             
-            public global::System.Data.DataColumn tipoColumn {
-                get {
-                    return this.columntipo;
-                }
-            }
+            public global::System.Data.DataColumn tipoColumn { get; private set; }
             
-            public global::System.Data.DataColumn descripciontipoColumn {
-                get {
-                    return this.columndescripciontipo;
-                }
-            }
+            public global::System.Data.DataColumn descripciontipoColumn { get; private set; }
             
-            public global::System.Data.DataColumn mecanicoidColumn {
-                get {
-                    return this.columnmecanicoid;
-                }
-            }
+            public global::System.Data.DataColumn mecanicoidColumn { get; private set; }
             
-            public global::System.Data.DataColumn nombremecanicoColumn {
-                get {
-                    return this.columnnombremecanico;
-                }
-            }
+            public global::System.Data.DataColumn nombremecanicoColumn { get; private set; }
             
-            public global::System.Data.DataColumn cantidadColumn {
-                get {
-                    return this.columncantidad;
-                }
-            }
+            public global::System.Data.DataColumn cantidadColumn { get; private set; }
             
-            public global::System.Data.DataColumn codigo_empleado_entregoColumn {
-                get {
-                    return this.columncodigo_empleado_entrego;
-                }
-            }
+            public global::System.Data.DataColumn codigo_empleado_entregoColumn { get; private set; }
             
             public override global::System.Data.DataTable Clone() {
                 entregatallerdetalleDataTable cln = ((entregatallerdetalleDataTable)(base.Clone()));
@@ -324,44 +216,40 @@ namespace Galnelin.Bodega.Entregas {
             }
             
             internal void InitVars() {
-                this.columnentregaid = base.Columns["entregaid"];
-                this.columnordentrabajodetalleid = base.Columns["ordentrabajodetalleid"];
-                this.columnfecha = base.Columns["fecha"];
-                this.columntipo = base.Columns["tipo"];
-                this.columndescripciontipo = base.Columns["descripciontipo"];
-                this.columnmecanicoid = base.Columns["mecanicoid"];
-                this.columnnombremecanico = base.Columns["nombremecanico"];
-                this.columncantidad = base.Columns["cantidad"];
-                this.columncodigo_empleado_entrego = base.Columns["codigo_empleado_entrego"];
+                this.entregaidColumn = base.Columns["entregaid"];
+                this.ordentrabajodetalleidColumn = base.Columns["ordentrabajodetalleid"];
+                this.fechaColumn = base.Columns["fecha"];
+                this.tipoColumn = base.Columns["tipo"];
+                this.descripciontipoColumn = base.Columns["descripciontipo"];
+                this.mecanicoidColumn = base.Columns["mecanicoid"];
+                this.nombremecanicoColumn = base.Columns["nombremecanico"];
+                this.cantidadColumn = base.Columns["cantidad"];
+                this.codigo_empleado_entregoColumn = base.Columns["codigo_empleado_entrego"];
             }
             
             private void InitClass() {
-                this.columnentregaid = new global::System.Data.DataColumn("entregaid", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnentregaid);
-                this.columnordentrabajodetalleid = new global::System.Data.DataColumn("ordentrabajodetalleid", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnordentrabajodetalleid);
-                this.columnfecha = new global::System.Data.DataColumn("fecha", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnfecha);
-                this.columntipo = new global::System.Data.DataColumn("tipo", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columntipo);
-                this.columndescripciontipo = new global::System.Data.DataColumn("descripciontipo", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columndescripciontipo);
-                this.columnmecanicoid = new global::System.Data.DataColumn("mecanicoid", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnmecanicoid);
-                this.columnnombremecanico = new global::System.Data.DataColumn("nombremecanico", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnnombremecanico);
-                this.columncantidad = new global::System.Data.DataColumn("cantidad", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncantidad);
-                this.columncodigo_empleado_entrego = new global::System.Data.DataColumn("codigo_empleado_entrego", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncodigo_empleado_entrego);
+                this.entregaidColumn = new global::System.Data.DataColumn("entregaid", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.entregaidColumn);
+                this.ordentrabajodetalleidColumn = new global::System.Data.DataColumn("ordentrabajodetalleid", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.ordentrabajodetalleidColumn);
+                this.fechaColumn = new global::System.Data.DataColumn("fecha", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.fechaColumn);
+                this.tipoColumn = new global::System.Data.DataColumn("tipo", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.tipoColumn);
+                this.descripciontipoColumn = new global::System.Data.DataColumn("descripciontipo", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.descripciontipoColumn);
+                this.mecanicoidColumn = new global::System.Data.DataColumn("mecanicoid", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.mecanicoidColumn);
+                this.nombremecanicoColumn = new global::System.Data.DataColumn("nombremecanico", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.nombremecanicoColumn);
+                this.cantidadColumn = new global::System.Data.DataColumn("cantidad", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.cantidadColumn);
+                this.codigo_empleado_entregoColumn = new global::System.Data.DataColumn("codigo_empleado_entrego", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.codigo_empleado_entregoColumn);
             }
         }
         
         public partial class otros_productos_encontradosDataTable : global::System.Data.DataTable, global::System.Collections.Generic.IEnumerable<otros_productos_encontradosRow> {
-            
-            private global::System.Data.DataColumn columncodigoproducto;
-            
-            private global::System.Data.DataColumn columncantidad;
             
             public otros_productos_encontradosDataTable() {
                 this.TableName = "otros_productos_encontrados";
@@ -370,17 +258,9 @@ namespace Galnelin.Bodega.Entregas {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn codigoproductoColumn {
-                get {
-                    return this.columncodigoproducto;
-                }
-            }
+            public global::System.Data.DataColumn codigoproductoColumn { get; private set; }
             
-            public global::System.Data.DataColumn cantidadColumn {
-                get {
-                    return this.columncantidad;
-                }
-            }
+            public global::System.Data.DataColumn cantidadColumn { get; private set; }
             
             public int Count {
                 get {
@@ -400,8 +280,8 @@ namespace Galnelin.Bodega.Entregas {
             
             public otros_productos_encontradosRow Addotros_productos_encontradosRow(string codigoproducto, int cantidad) {
                 otros_productos_encontradosRow rowotros_productos_encontrados = ((otros_productos_encontradosRow)(this.NewRow()));
-                rowotros_productos_encontrados[this.columncodigoproducto] = codigoproducto;
-                rowotros_productos_encontrados[this.columncantidad] = cantidad;
+                rowotros_productos_encontrados[this.codigoproductoColumn] = codigoproducto;
+                rowotros_productos_encontrados[this.cantidadColumn] = cantidad;
                 this.Rows.Add(rowotros_productos_encontrados);
                 return rowotros_productos_encontrados;
             }
@@ -432,17 +312,17 @@ namespace Galnelin.Bodega.Entregas {
             }
             
             internal void InitVars() {
-                this.columncodigoproducto = base.Columns["codigoproducto"];
-                this.columncantidad = base.Columns["cantidad"];
+                this.codigoproductoColumn = base.Columns["codigoproducto"];
+                this.cantidadColumn = base.Columns["cantidad"];
             }
             
             private void InitClass() {
-                this.columncodigoproducto = new global::System.Data.DataColumn("codigoproducto", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncodigoproducto);
-                this.columncantidad = new global::System.Data.DataColumn("cantidad", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncantidad);
+                this.codigoproductoColumn = new global::System.Data.DataColumn("codigoproducto", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.codigoproductoColumn);
+                this.cantidadColumn = new global::System.Data.DataColumn("cantidad", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.cantidadColumn);
                 this.PrimaryKey = new global::System.Data.DataColumn[] {
-                        this.columncodigoproducto};
+                        this.codigoproductoColumn};
             }
             
             public otros_productos_encontradosRow Newotros_productos_encontradosRow() {

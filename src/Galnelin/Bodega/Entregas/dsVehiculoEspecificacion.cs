@@ -169,12 +169,6 @@ namespace Galnelin.Bodega.Entregas {
         
         public partial class marcaDataTable : global::System.Data.DataTable {
             
-            private global::System.Data.DataColumn columnmarcaid;
-            
-            private global::System.Data.DataColumn columnmarca;
-            
-            private global::System.Data.DataColumn columnversion;
-            
             public marcaDataTable() {
                 this.TableName = "marca";
                 this.BeginInit();
@@ -182,23 +176,11 @@ namespace Galnelin.Bodega.Entregas {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn marcaidColumn {
-                get {
-                    return this.columnmarcaid;
-                }
-            }
+            public global::System.Data.DataColumn marcaidColumn { get; private set; }
             
-            public global::System.Data.DataColumn marcaColumn {
-                get {
-                    return this.columnmarca;
-                }
-            }
+            public global::System.Data.DataColumn marcaColumn { get; private set; }
             
-            public global::System.Data.DataColumn versionColumn {
-                get {
-                    return this.columnversion;
-                }
-            }
+            public global::System.Data.DataColumn versionColumn { get; private set; }
             
             public override global::System.Data.DataTable Clone() {
                 marcaDataTable cln = ((marcaDataTable)(base.Clone()));
@@ -211,32 +193,22 @@ namespace Galnelin.Bodega.Entregas {
             }
             
             internal void InitVars() {
-                this.columnmarcaid = base.Columns["marcaid"];
-                this.columnmarca = base.Columns["marca"];
-                this.columnversion = base.Columns["version"];
+                this.marcaidColumn = base.Columns["marcaid"];
+                this.marcaColumn = base.Columns["marca"];
+                this.versionColumn = base.Columns["version"];
             }
             
             private void InitClass() {
-                this.columnmarcaid = new global::System.Data.DataColumn("marcaid", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnmarcaid);
-                this.columnmarca = new global::System.Data.DataColumn("marca", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnmarca);
-                this.columnversion = new global::System.Data.DataColumn("version", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnversion);
+                this.marcaidColumn = new global::System.Data.DataColumn("marcaid", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.marcaidColumn);
+                this.marcaColumn = new global::System.Data.DataColumn("marca", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.marcaColumn);
+                this.versionColumn = new global::System.Data.DataColumn("version", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.versionColumn);
             }
         }
         
         public partial class modeloDataTable : global::System.Data.DataTable {
-            
-            private global::System.Data.DataColumn columnmodeloid;
-            
-            private global::System.Data.DataColumn columnanio;
-            
-            private global::System.Data.DataColumn columnestilo;
-            
-            private global::System.Data.DataColumn columnmarcaid;
-            
-            private global::System.Data.DataColumn columnmodelo;
             
             public modeloDataTable() {
                 this.TableName = "modelo";
@@ -245,35 +217,15 @@ namespace Galnelin.Bodega.Entregas {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn modeloidColumn {
-                get {
-                    return this.columnmodeloid;
-                }
-            }
+            public global::System.Data.DataColumn modeloidColumn { get; private set; }
             
-            public global::System.Data.DataColumn anioColumn {
-                get {
-                    return this.columnanio;
-                }
-            }
+            public global::System.Data.DataColumn anioColumn { get; private set; }
             
-            public global::System.Data.DataColumn estiloColumn {
-                get {
-                    return this.columnestilo;
-                }
-            }
+            public global::System.Data.DataColumn estiloColumn { get; private set; }
             
-            public global::System.Data.DataColumn marcaidColumn {
-                get {
-                    return this.columnmarcaid;
-                }
-            }
+            public global::System.Data.DataColumn marcaidColumn { get; private set; }
             
-            public global::System.Data.DataColumn modeloColumn {
-                get {
-                    return this.columnmodelo;
-                }
-            }
+            public global::System.Data.DataColumn modeloColumn { get; private set; }
             
             public override global::System.Data.DataTable Clone() {
                 modeloDataTable cln = ((modeloDataTable)(base.Clone()));
@@ -286,32 +238,28 @@ namespace Galnelin.Bodega.Entregas {
             }
             
             internal void InitVars() {
-                this.columnmodeloid = base.Columns["modeloid"];
-                this.columnanio = base.Columns["anio"];
-                this.columnestilo = base.Columns["estilo"];
-                this.columnmarcaid = base.Columns["marcaid"];
-                this.columnmodelo = base.Columns["modelo"];
+                this.modeloidColumn = base.Columns["modeloid"];
+                this.anioColumn = base.Columns["anio"];
+                this.estiloColumn = base.Columns["estilo"];
+                this.marcaidColumn = base.Columns["marcaid"];
+                this.modeloColumn = base.Columns["modelo"];
             }
             
             private void InitClass() {
-                this.columnmodeloid = new global::System.Data.DataColumn("modeloid", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnmodeloid);
-                this.columnanio = new global::System.Data.DataColumn("anio", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnanio);
-                this.columnestilo = new global::System.Data.DataColumn("estilo", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnestilo);
-                this.columnmarcaid = new global::System.Data.DataColumn("marcaid", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnmarcaid);
-                this.columnmodelo = new global::System.Data.DataColumn("modelo", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnmodelo);
+                this.modeloidColumn = new global::System.Data.DataColumn("modeloid", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.modeloidColumn);
+                this.anioColumn = new global::System.Data.DataColumn("anio", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.anioColumn);
+                this.estiloColumn = new global::System.Data.DataColumn("estilo", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.estiloColumn);
+                this.marcaidColumn = new global::System.Data.DataColumn("marcaid", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.marcaidColumn);
+                this.modeloColumn = new global::System.Data.DataColumn("modelo", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.modeloColumn);
             }
         }
         
         public partial class vehiculotransmisionDataTable : global::System.Data.DataTable {
-            
-            private global::System.Data.DataColumn columntransmisionid;
-            
-            private global::System.Data.DataColumn columndescripcion;
             
             public vehiculotransmisionDataTable() {
                 this.TableName = "vehiculotransmision";
@@ -320,17 +268,9 @@ namespace Galnelin.Bodega.Entregas {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn transmisionidColumn {
-                get {
-                    return this.columntransmisionid;
-                }
-            }
+            public global::System.Data.DataColumn transmisionidColumn { get; private set; }
             
-            public global::System.Data.DataColumn descripcionColumn {
-                get {
-                    return this.columndescripcion;
-                }
-            }
+            public global::System.Data.DataColumn descripcionColumn { get; private set; }
             
             public override global::System.Data.DataTable Clone() {
                 vehiculotransmisionDataTable cln = ((vehiculotransmisionDataTable)(base.Clone()));
@@ -343,23 +283,19 @@ namespace Galnelin.Bodega.Entregas {
             }
             
             internal void InitVars() {
-                this.columntransmisionid = base.Columns["transmisionid"];
-                this.columndescripcion = base.Columns["descripcion"];
+                this.transmisionidColumn = base.Columns["transmisionid"];
+                this.descripcionColumn = base.Columns["descripcion"];
             }
             
             private void InitClass() {
-                this.columntransmisionid = new global::System.Data.DataColumn("transmisionid", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columntransmisionid);
-                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columndescripcion);
+                this.transmisionidColumn = new global::System.Data.DataColumn("transmisionid", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.transmisionidColumn);
+                this.descripcionColumn = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.descripcionColumn);
             }
         }
         
         public partial class vehiculofrenosDataTable : global::System.Data.DataTable {
-            
-            private global::System.Data.DataColumn columnfrenosid;
-            
-            private global::System.Data.DataColumn columndescripcion;
             
             public vehiculofrenosDataTable() {
                 this.TableName = "vehiculofrenos";
@@ -368,17 +304,9 @@ namespace Galnelin.Bodega.Entregas {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn frenosidColumn {
-                get {
-                    return this.columnfrenosid;
-                }
-            }
+            public global::System.Data.DataColumn frenosidColumn { get; private set; }
             
-            public global::System.Data.DataColumn descripcionColumn {
-                get {
-                    return this.columndescripcion;
-                }
-            }
+            public global::System.Data.DataColumn descripcionColumn { get; private set; }
             
             public override global::System.Data.DataTable Clone() {
                 vehiculofrenosDataTable cln = ((vehiculofrenosDataTable)(base.Clone()));
@@ -391,23 +319,19 @@ namespace Galnelin.Bodega.Entregas {
             }
             
             internal void InitVars() {
-                this.columnfrenosid = base.Columns["frenosid"];
-                this.columndescripcion = base.Columns["descripcion"];
+                this.frenosidColumn = base.Columns["frenosid"];
+                this.descripcionColumn = base.Columns["descripcion"];
             }
             
             private void InitClass() {
-                this.columnfrenosid = new global::System.Data.DataColumn("frenosid", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnfrenosid);
-                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columndescripcion);
+                this.frenosidColumn = new global::System.Data.DataColumn("frenosid", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.frenosidColumn);
+                this.descripcionColumn = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.descripcionColumn);
             }
         }
         
         public partial class vehiculotrenmanejoDataTable : global::System.Data.DataTable {
-            
-            private global::System.Data.DataColumn columntrenmanejoid;
-            
-            private global::System.Data.DataColumn columndescripcion;
             
             public vehiculotrenmanejoDataTable() {
                 this.TableName = "vehiculotrenmanejo";
@@ -416,17 +340,9 @@ namespace Galnelin.Bodega.Entregas {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn trenmanejoidColumn {
-                get {
-                    return this.columntrenmanejoid;
-                }
-            }
+            public global::System.Data.DataColumn trenmanejoidColumn { get; private set; }
             
-            public global::System.Data.DataColumn descripcionColumn {
-                get {
-                    return this.columndescripcion;
-                }
-            }
+            public global::System.Data.DataColumn descripcionColumn { get; private set; }
             
             public override global::System.Data.DataTable Clone() {
                 vehiculotrenmanejoDataTable cln = ((vehiculotrenmanejoDataTable)(base.Clone()));
@@ -439,23 +355,19 @@ namespace Galnelin.Bodega.Entregas {
             }
             
             internal void InitVars() {
-                this.columntrenmanejoid = base.Columns["trenmanejoid"];
-                this.columndescripcion = base.Columns["descripcion"];
+                this.trenmanejoidColumn = base.Columns["trenmanejoid"];
+                this.descripcionColumn = base.Columns["descripcion"];
             }
             
             private void InitClass() {
-                this.columntrenmanejoid = new global::System.Data.DataColumn("trenmanejoid", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columntrenmanejoid);
-                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columndescripcion);
+                this.trenmanejoidColumn = new global::System.Data.DataColumn("trenmanejoid", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.trenmanejoidColumn);
+                this.descripcionColumn = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.descripcionColumn);
             }
         }
         
         public partial class vehiculosuspencion_dDataTable : global::System.Data.DataTable {
-            
-            private global::System.Data.DataColumn columnsuspencion_did;
-            
-            private global::System.Data.DataColumn columndescripcion;
             
             public vehiculosuspencion_dDataTable() {
                 this.TableName = "vehiculosuspencion_d";
@@ -464,17 +376,9 @@ namespace Galnelin.Bodega.Entregas {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn suspencion_didColumn {
-                get {
-                    return this.columnsuspencion_did;
-                }
-            }
+            public global::System.Data.DataColumn suspencion_didColumn { get; private set; }
             
-            public global::System.Data.DataColumn descripcionColumn {
-                get {
-                    return this.columndescripcion;
-                }
-            }
+            public global::System.Data.DataColumn descripcionColumn { get; private set; }
             
             public override global::System.Data.DataTable Clone() {
                 vehiculosuspencion_dDataTable cln = ((vehiculosuspencion_dDataTable)(base.Clone()));
@@ -487,23 +391,19 @@ namespace Galnelin.Bodega.Entregas {
             }
             
             internal void InitVars() {
-                this.columnsuspencion_did = base.Columns["suspencion_did"];
-                this.columndescripcion = base.Columns["descripcion"];
+                this.suspencion_didColumn = base.Columns["suspencion_did"];
+                this.descripcionColumn = base.Columns["descripcion"];
             }
             
             private void InitClass() {
-                this.columnsuspencion_did = new global::System.Data.DataColumn("suspencion_did", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnsuspencion_did);
-                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columndescripcion);
+                this.suspencion_didColumn = new global::System.Data.DataColumn("suspencion_did", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.suspencion_didColumn);
+                this.descripcionColumn = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.descripcionColumn);
             }
         }
         
         public partial class vehiculosuspencion_tDataTable : global::System.Data.DataTable {
-            
-            private global::System.Data.DataColumn columnsuspencion_tid;
-            
-            private global::System.Data.DataColumn columndescripcion;
             
             public vehiculosuspencion_tDataTable() {
                 this.TableName = "vehiculosuspencion_t";
@@ -512,17 +412,9 @@ namespace Galnelin.Bodega.Entregas {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn suspencion_tidColumn {
-                get {
-                    return this.columnsuspencion_tid;
-                }
-            }
+            public global::System.Data.DataColumn suspencion_tidColumn { get; private set; }
             
-            public global::System.Data.DataColumn descripcionColumn {
-                get {
-                    return this.columndescripcion;
-                }
-            }
+            public global::System.Data.DataColumn descripcionColumn { get; private set; }
             
             public override global::System.Data.DataTable Clone() {
                 vehiculosuspencion_tDataTable cln = ((vehiculosuspencion_tDataTable)(base.Clone()));
@@ -535,23 +427,19 @@ namespace Galnelin.Bodega.Entregas {
             }
             
             internal void InitVars() {
-                this.columnsuspencion_tid = base.Columns["suspencion_tid"];
-                this.columndescripcion = base.Columns["descripcion"];
+                this.suspencion_tidColumn = base.Columns["suspencion_tid"];
+                this.descripcionColumn = base.Columns["descripcion"];
             }
             
             private void InitClass() {
-                this.columnsuspencion_tid = new global::System.Data.DataColumn("suspencion_tid", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnsuspencion_tid);
-                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columndescripcion);
+                this.suspencion_tidColumn = new global::System.Data.DataColumn("suspencion_tid", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.suspencion_tidColumn);
+                this.descripcionColumn = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.descripcionColumn);
             }
         }
         
         public partial class vehiculodireccionDataTable : global::System.Data.DataTable {
-            
-            private global::System.Data.DataColumn columndireccionid;
-            
-            private global::System.Data.DataColumn columndescripcion;
             
             public vehiculodireccionDataTable() {
                 this.TableName = "vehiculodireccion";
@@ -560,17 +448,9 @@ namespace Galnelin.Bodega.Entregas {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn direccionidColumn {
-                get {
-                    return this.columndireccionid;
-                }
-            }
+            public global::System.Data.DataColumn direccionidColumn { get; private set; }
             
-            public global::System.Data.DataColumn descripcionColumn {
-                get {
-                    return this.columndescripcion;
-                }
-            }
+            public global::System.Data.DataColumn descripcionColumn { get; private set; }
             
             public override global::System.Data.DataTable Clone() {
                 vehiculodireccionDataTable cln = ((vehiculodireccionDataTable)(base.Clone()));
@@ -583,23 +463,19 @@ namespace Galnelin.Bodega.Entregas {
             }
             
             internal void InitVars() {
-                this.columndireccionid = base.Columns["direccionid"];
-                this.columndescripcion = base.Columns["descripcion"];
+                this.direccionidColumn = base.Columns["direccionid"];
+                this.descripcionColumn = base.Columns["descripcion"];
             }
             
             private void InitClass() {
-                this.columndireccionid = new global::System.Data.DataColumn("direccionid", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columndireccionid);
-                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columndescripcion);
+                this.direccionidColumn = new global::System.Data.DataColumn("direccionid", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.direccionidColumn);
+                this.descripcionColumn = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.descripcionColumn);
             }
         }
         
         public partial class vehiculoinyeccionDataTable : global::System.Data.DataTable {
-            
-            private global::System.Data.DataColumn columninyeccionid;
-            
-            private global::System.Data.DataColumn columndescripcion;
             
             public vehiculoinyeccionDataTable() {
                 this.TableName = "vehiculoinyeccion";
@@ -608,17 +484,9 @@ namespace Galnelin.Bodega.Entregas {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn inyeccionidColumn {
-                get {
-                    return this.columninyeccionid;
-                }
-            }
+            public global::System.Data.DataColumn inyeccionidColumn { get; private set; }
             
-            public global::System.Data.DataColumn descripcionColumn {
-                get {
-                    return this.columndescripcion;
-                }
-            }
+            public global::System.Data.DataColumn descripcionColumn { get; private set; }
             
             public override global::System.Data.DataTable Clone() {
                 vehiculoinyeccionDataTable cln = ((vehiculoinyeccionDataTable)(base.Clone()));
@@ -631,41 +499,19 @@ namespace Galnelin.Bodega.Entregas {
             }
             
             internal void InitVars() {
-                this.columninyeccionid = base.Columns["inyeccionid"];
-                this.columndescripcion = base.Columns["descripcion"];
+                this.inyeccionidColumn = base.Columns["inyeccionid"];
+                this.descripcionColumn = base.Columns["descripcion"];
             }
             
             private void InitClass() {
-                this.columninyeccionid = new global::System.Data.DataColumn("inyeccionid", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columninyeccionid);
-                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columndescripcion);
+                this.inyeccionidColumn = new global::System.Data.DataColumn("inyeccionid", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.inyeccionidColumn);
+                this.descripcionColumn = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.descripcionColumn);
             }
         }
         
         public partial class especificacionDataTable : global::System.Data.DataTable {
-            
-            private global::System.Data.DataColumn columnespecificacionid;
-            
-            private global::System.Data.DataColumn columnfull_desc;
-            
-            private global::System.Data.DataColumn columnmodeloid;
-            
-            private global::System.Data.DataColumn columnmodelomotorid;
-            
-            private global::System.Data.DataColumn columnfrenosid;
-            
-            private global::System.Data.DataColumn columndireccionid;
-            
-            private global::System.Data.DataColumn columninyeccionid;
-            
-            private global::System.Data.DataColumn columnsuspencion_did;
-            
-            private global::System.Data.DataColumn columnsuspencion_tid;
-            
-            private global::System.Data.DataColumn columntransmisionid;
-            
-            private global::System.Data.DataColumn columntrenmanejoid;
             
             public especificacionDataTable() {
                 this.TableName = "especificacion";
@@ -674,71 +520,27 @@ namespace Galnelin.Bodega.Entregas {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn especificacionidColumn {
-                get {
-                    return this.columnespecificacionid;
-                }
-            }
+            public global::System.Data.DataColumn especificacionidColumn { get; private set; }
             
-            public global::System.Data.DataColumn full_descColumn {
-                get {
-                    return this.columnfull_desc;
-                }
-            }
+            public global::System.Data.DataColumn full_descColumn { get; private set; }
             
-            public global::System.Data.DataColumn modeloidColumn {
-                get {
-                    return this.columnmodeloid;
-                }
-            }
+            public global::System.Data.DataColumn modeloidColumn { get; private set; }
             
-            public global::System.Data.DataColumn modelomotoridColumn {
-                get {
-                    return this.columnmodelomotorid;
-                }
-            }
+            public global::System.Data.DataColumn modelomotoridColumn { get; private set; }
             
-            public global::System.Data.DataColumn frenosidColumn {
-                get {
-                    return this.columnfrenosid;
-                }
-            }
+            public global::System.Data.DataColumn frenosidColumn { get; private set; }
             
-            public global::System.Data.DataColumn direccionidColumn {
-                get {
-                    return this.columndireccionid;
-                }
-            }
+            public global::System.Data.DataColumn direccionidColumn { get; private set; }
             
-            public global::System.Data.DataColumn inyeccionidColumn {
-                get {
-                    return this.columninyeccionid;
-                }
-            }
+            public global::System.Data.DataColumn inyeccionidColumn { get; private set; }
             
-            public global::System.Data.DataColumn suspencion_didColumn {
-                get {
-                    return this.columnsuspencion_did;
-                }
-            }
+            public global::System.Data.DataColumn suspencion_didColumn { get; private set; }
             
-            public global::System.Data.DataColumn suspencion_tidColumn {
-                get {
-                    return this.columnsuspencion_tid;
-                }
-            }
+            public global::System.Data.DataColumn suspencion_tidColumn { get; private set; }
             
-            public global::System.Data.DataColumn transmisionidColumn {
-                get {
-                    return this.columntransmisionid;
-                }
-            }
+            public global::System.Data.DataColumn transmisionidColumn { get; private set; }
             
-            public global::System.Data.DataColumn trenmanejoidColumn {
-                get {
-                    return this.columntrenmanejoid;
-                }
-            }
+            public global::System.Data.DataColumn trenmanejoidColumn { get; private set; }
             
             public override global::System.Data.DataTable Clone() {
                 especificacionDataTable cln = ((especificacionDataTable)(base.Clone()));
@@ -751,42 +553,42 @@ namespace Galnelin.Bodega.Entregas {
             }
             
             internal void InitVars() {
-                this.columnespecificacionid = base.Columns["especificacionid"];
-                this.columnfull_desc = base.Columns["full_desc"];
-                this.columnmodeloid = base.Columns["modeloid"];
-                this.columnmodelomotorid = base.Columns["modelomotorid"];
-                this.columnfrenosid = base.Columns["frenosid"];
-                this.columndireccionid = base.Columns["direccionid"];
-                this.columninyeccionid = base.Columns["inyeccionid"];
-                this.columnsuspencion_did = base.Columns["suspencion_did"];
-                this.columnsuspencion_tid = base.Columns["suspencion_tid"];
-                this.columntransmisionid = base.Columns["transmisionid"];
-                this.columntrenmanejoid = base.Columns["trenmanejoid"];
+                this.especificacionidColumn = base.Columns["especificacionid"];
+                this.full_descColumn = base.Columns["full_desc"];
+                this.modeloidColumn = base.Columns["modeloid"];
+                this.modelomotoridColumn = base.Columns["modelomotorid"];
+                this.frenosidColumn = base.Columns["frenosid"];
+                this.direccionidColumn = base.Columns["direccionid"];
+                this.inyeccionidColumn = base.Columns["inyeccionid"];
+                this.suspencion_didColumn = base.Columns["suspencion_did"];
+                this.suspencion_tidColumn = base.Columns["suspencion_tid"];
+                this.transmisionidColumn = base.Columns["transmisionid"];
+                this.trenmanejoidColumn = base.Columns["trenmanejoid"];
             }
             
             private void InitClass() {
-                this.columnespecificacionid = new global::System.Data.DataColumn("especificacionid", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnespecificacionid);
-                this.columnfull_desc = new global::System.Data.DataColumn("full_desc", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnfull_desc);
-                this.columnmodeloid = new global::System.Data.DataColumn("modeloid", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnmodeloid);
-                this.columnmodelomotorid = new global::System.Data.DataColumn("modelomotorid", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnmodelomotorid);
-                this.columnfrenosid = new global::System.Data.DataColumn("frenosid", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnfrenosid);
-                this.columndireccionid = new global::System.Data.DataColumn("direccionid", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columndireccionid);
-                this.columninyeccionid = new global::System.Data.DataColumn("inyeccionid", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columninyeccionid);
-                this.columnsuspencion_did = new global::System.Data.DataColumn("suspencion_did", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnsuspencion_did);
-                this.columnsuspencion_tid = new global::System.Data.DataColumn("suspencion_tid", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnsuspencion_tid);
-                this.columntransmisionid = new global::System.Data.DataColumn("transmisionid", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columntransmisionid);
-                this.columntrenmanejoid = new global::System.Data.DataColumn("trenmanejoid", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columntrenmanejoid);
+                this.especificacionidColumn = new global::System.Data.DataColumn("especificacionid", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.especificacionidColumn);
+                this.full_descColumn = new global::System.Data.DataColumn("full_desc", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.full_descColumn);
+                this.modeloidColumn = new global::System.Data.DataColumn("modeloid", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.modeloidColumn);
+                this.modelomotoridColumn = new global::System.Data.DataColumn("modelomotorid", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.modelomotoridColumn);
+                this.frenosidColumn = new global::System.Data.DataColumn("frenosid", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.frenosidColumn);
+                this.direccionidColumn = new global::System.Data.DataColumn("direccionid", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.direccionidColumn);
+                this.inyeccionidColumn = new global::System.Data.DataColumn("inyeccionid", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.inyeccionidColumn);
+                this.suspencion_didColumn = new global::System.Data.DataColumn("suspencion_did", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.suspencion_didColumn);
+                this.suspencion_tidColumn = new global::System.Data.DataColumn("suspencion_tid", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.suspencion_tidColumn);
+                this.transmisionidColumn = new global::System.Data.DataColumn("transmisionid", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.transmisionidColumn);
+                this.trenmanejoidColumn = new global::System.Data.DataColumn("trenmanejoid", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.trenmanejoidColumn);
             }
         }
     }

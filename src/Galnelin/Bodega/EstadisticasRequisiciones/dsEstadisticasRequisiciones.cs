@@ -57,12 +57,6 @@ namespace Galnelin.Bodega.EstadisticasRequisiciones {
         
         public partial class EstadisticasRequisicionesDataTableDataTable : global::System.Data.DataTable, global::System.Collections.Generic.IEnumerable<EstadisticasRequisicionesDataTableRow> {
             
-            private global::System.Data.DataColumn columncodigoobservacion;
-            
-            private global::System.Data.DataColumn columndescripcion;
-            
-            private global::System.Data.DataColumn columncantidad;
-            
             public EstadisticasRequisicionesDataTableDataTable() {
                 this.TableName = "EstadisticasRequisicionesDataTable";
                 this.BeginInit();
@@ -70,23 +64,11 @@ namespace Galnelin.Bodega.EstadisticasRequisiciones {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn codigoobservacionColumn {
-                get {
-                    return this.columncodigoobservacion;
-                }
-            }
+            public global::System.Data.DataColumn codigoobservacionColumn { get; private set; }
             
-            public global::System.Data.DataColumn descripcionColumn {
-                get {
-                    return this.columndescripcion;
-                }
-            }
+            public global::System.Data.DataColumn descripcionColumn { get; private set; }
             
-            public global::System.Data.DataColumn cantidadColumn {
-                get {
-                    return this.columncantidad;
-                }
-            }
+            public global::System.Data.DataColumn cantidadColumn { get; private set; }
             
             public int Count {
                 get {
@@ -125,18 +107,18 @@ namespace Galnelin.Bodega.EstadisticasRequisiciones {
             }
             
             internal void InitVars() {
-                this.columncodigoobservacion = base.Columns["codigoobservacion"];
-                this.columndescripcion = base.Columns["descripcion"];
-                this.columncantidad = base.Columns["cantidad"];
+                this.codigoobservacionColumn = base.Columns["codigoobservacion"];
+                this.descripcionColumn = base.Columns["descripcion"];
+                this.cantidadColumn = base.Columns["cantidad"];
             }
             
             private void InitClass() {
-                this.columncodigoobservacion = new global::System.Data.DataColumn("codigoobservacion", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncodigoobservacion);
-                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columndescripcion);
-                this.columncantidad = new global::System.Data.DataColumn("cantidad", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncantidad);
+                this.codigoobservacionColumn = new global::System.Data.DataColumn("codigoobservacion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.codigoobservacionColumn);
+                this.descripcionColumn = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.descripcionColumn);
+                this.cantidadColumn = new global::System.Data.DataColumn("cantidad", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.cantidadColumn);
             }
             
             public EstadisticasRequisicionesDataTableRow NewEstadisticasRequisicionesDataTableRow() {
@@ -154,26 +136,6 @@ namespace Galnelin.Bodega.EstadisticasRequisiciones {
         
         public partial class OtrasEstadisticasDataTable : global::System.Data.DataTable {
             
-            private global::System.Data.DataColumn columnsucursal;
-            
-            private global::System.Data.DataColumn columncantidad_unidades_pedidas;
-            
-            private global::System.Data.DataColumn columncantidad_unidades_enviadas;
-            
-            private global::System.Data.DataColumn columnfillrateunidades;
-            
-            private global::System.Data.DataColumn columncantidadlineas_pedidas;
-            
-            private global::System.Data.DataColumn columncantidadlineas_completadas;
-            
-            private global::System.Data.DataColumn columnfillratelineas;
-            
-            private global::System.Data.DataColumn columncantidadrequisiciones_pedidas;
-            
-            private global::System.Data.DataColumn columncantidadrequisiciones_completadas;
-            
-            private global::System.Data.DataColumn columnfillraterequisiciones;
-            
             public OtrasEstadisticasDataTable() {
                 this.TableName = "OtrasEstadisticas";
                 this.BeginInit();
@@ -181,65 +143,25 @@ namespace Galnelin.Bodega.EstadisticasRequisiciones {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn sucursalColumn {
-                get {
-                    return this.columnsucursal;
-                }
-            }
+            public global::System.Data.DataColumn sucursalColumn { get; private set; }
             
-            public global::System.Data.DataColumn cantidad_unidades_pedidasColumn {
-                get {
-                    return this.columncantidad_unidades_pedidas;
-                }
-            }
+            public global::System.Data.DataColumn cantidad_unidades_pedidasColumn { get; private set; }
             
-            public global::System.Data.DataColumn cantidad_unidades_enviadasColumn {
-                get {
-                    return this.columncantidad_unidades_enviadas;
-                }
-            }
+            public global::System.Data.DataColumn cantidad_unidades_enviadasColumn { get; private set; }
             
-            public global::System.Data.DataColumn fillrateunidadesColumn {
-                get {
-                    return this.columnfillrateunidades;
-                }
-            }
+            public global::System.Data.DataColumn fillrateunidadesColumn { get; private set; }
             
-            public global::System.Data.DataColumn cantidadlineas_pedidasColumn {
-                get {
-                    return this.columncantidadlineas_pedidas;
-                }
-            }
+            public global::System.Data.DataColumn cantidadlineas_pedidasColumn { get; private set; }
             
-            public global::System.Data.DataColumn cantidadlineas_completadasColumn {
-                get {
-                    return this.columncantidadlineas_completadas;
-                }
-            }
+            public global::System.Data.DataColumn cantidadlineas_completadasColumn { get; private set; }
             
-            public global::System.Data.DataColumn fillratelineasColumn {
-                get {
-                    return this.columnfillratelineas;
-                }
-            }
+            public global::System.Data.DataColumn fillratelineasColumn { get; private set; }
             
-            public global::System.Data.DataColumn cantidadrequisiciones_pedidasColumn {
-                get {
-                    return this.columncantidadrequisiciones_pedidas;
-                }
-            }
+            public global::System.Data.DataColumn cantidadrequisiciones_pedidasColumn { get; private set; }
             
-            public global::System.Data.DataColumn cantidadrequisiciones_completadasColumn {
-                get {
-                    return this.columncantidadrequisiciones_completadas;
-                }
-            }
+            public global::System.Data.DataColumn cantidadrequisiciones_completadasColumn { get; private set; }
             
-            public global::System.Data.DataColumn fillraterequisicionesColumn {
-                get {
-                    return this.columnfillraterequisiciones;
-                }
-            }
+            public global::System.Data.DataColumn fillraterequisicionesColumn { get; private set; }
             
             public override global::System.Data.DataTable Clone() {
                 OtrasEstadisticasDataTable cln = ((OtrasEstadisticasDataTable)(base.Clone()));
@@ -252,39 +174,39 @@ namespace Galnelin.Bodega.EstadisticasRequisiciones {
             }
             
             internal void InitVars() {
-                this.columnsucursal = base.Columns["sucursal"];
-                this.columncantidad_unidades_pedidas = base.Columns["cantidad_unidades_pedidas"];
-                this.columncantidad_unidades_enviadas = base.Columns["cantidad_unidades_enviadas"];
-                this.columnfillrateunidades = base.Columns["fillrateunidades"];
-                this.columncantidadlineas_pedidas = base.Columns["cantidadlineas_pedidas"];
-                this.columncantidadlineas_completadas = base.Columns["cantidadlineas_completadas"];
-                this.columnfillratelineas = base.Columns["fillratelineas"];
-                this.columncantidadrequisiciones_pedidas = base.Columns["cantidadrequisiciones_pedidas"];
-                this.columncantidadrequisiciones_completadas = base.Columns["cantidadrequisiciones_completadas"];
-                this.columnfillraterequisiciones = base.Columns["fillraterequisiciones"];
+                this.sucursalColumn = base.Columns["sucursal"];
+                this.cantidad_unidades_pedidasColumn = base.Columns["cantidad_unidades_pedidas"];
+                this.cantidad_unidades_enviadasColumn = base.Columns["cantidad_unidades_enviadas"];
+                this.fillrateunidadesColumn = base.Columns["fillrateunidades"];
+                this.cantidadlineas_pedidasColumn = base.Columns["cantidadlineas_pedidas"];
+                this.cantidadlineas_completadasColumn = base.Columns["cantidadlineas_completadas"];
+                this.fillratelineasColumn = base.Columns["fillratelineas"];
+                this.cantidadrequisiciones_pedidasColumn = base.Columns["cantidadrequisiciones_pedidas"];
+                this.cantidadrequisiciones_completadasColumn = base.Columns["cantidadrequisiciones_completadas"];
+                this.fillraterequisicionesColumn = base.Columns["fillraterequisiciones"];
             }
             
             private void InitClass() {
-                this.columnsucursal = new global::System.Data.DataColumn("sucursal", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnsucursal);
-                this.columncantidad_unidades_pedidas = new global::System.Data.DataColumn("cantidad_unidades_pedidas", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncantidad_unidades_pedidas);
-                this.columncantidad_unidades_enviadas = new global::System.Data.DataColumn("cantidad_unidades_enviadas", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncantidad_unidades_enviadas);
-                this.columnfillrateunidades = new global::System.Data.DataColumn("fillrateunidades", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnfillrateunidades);
-                this.columncantidadlineas_pedidas = new global::System.Data.DataColumn("cantidadlineas_pedidas", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncantidadlineas_pedidas);
-                this.columncantidadlineas_completadas = new global::System.Data.DataColumn("cantidadlineas_completadas", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncantidadlineas_completadas);
-                this.columnfillratelineas = new global::System.Data.DataColumn("fillratelineas", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnfillratelineas);
-                this.columncantidadrequisiciones_pedidas = new global::System.Data.DataColumn("cantidadrequisiciones_pedidas", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncantidadrequisiciones_pedidas);
-                this.columncantidadrequisiciones_completadas = new global::System.Data.DataColumn("cantidadrequisiciones_completadas", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncantidadrequisiciones_completadas);
-                this.columnfillraterequisiciones = new global::System.Data.DataColumn("fillraterequisiciones", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnfillraterequisiciones);
+                this.sucursalColumn = new global::System.Data.DataColumn("sucursal", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.sucursalColumn);
+                this.cantidad_unidades_pedidasColumn = new global::System.Data.DataColumn("cantidad_unidades_pedidas", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.cantidad_unidades_pedidasColumn);
+                this.cantidad_unidades_enviadasColumn = new global::System.Data.DataColumn("cantidad_unidades_enviadas", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.cantidad_unidades_enviadasColumn);
+                this.fillrateunidadesColumn = new global::System.Data.DataColumn("fillrateunidades", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.fillrateunidadesColumn);
+                this.cantidadlineas_pedidasColumn = new global::System.Data.DataColumn("cantidadlineas_pedidas", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.cantidadlineas_pedidasColumn);
+                this.cantidadlineas_completadasColumn = new global::System.Data.DataColumn("cantidadlineas_completadas", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.cantidadlineas_completadasColumn);
+                this.fillratelineasColumn = new global::System.Data.DataColumn("fillratelineas", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.fillratelineasColumn);
+                this.cantidadrequisiciones_pedidasColumn = new global::System.Data.DataColumn("cantidadrequisiciones_pedidas", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.cantidadrequisiciones_pedidasColumn);
+                this.cantidadrequisiciones_completadasColumn = new global::System.Data.DataColumn("cantidadrequisiciones_completadas", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.cantidadrequisiciones_completadasColumn);
+                this.fillraterequisicionesColumn = new global::System.Data.DataColumn("fillraterequisiciones", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.fillraterequisicionesColumn);
             }
         }
         

@@ -88,20 +88,6 @@ namespace Galnelin.Bodega.ModuloAportaciones {
         
         public partial class procesamiento_archivos_logDataTable : global::System.Data.DataTable, global::System.Collections.Generic.IEnumerable<procesamiento_archivos_logRow> {
             
-            private global::System.Data.DataColumn columnfileid;
-            
-            private global::System.Data.DataColumn columnruta_archivo;
-            
-            private global::System.Data.DataColumn columnfecha_archivo;
-            
-            private global::System.Data.DataColumn columnaportante;
-            
-            private global::System.Data.DataColumn columnsucursal;
-            
-            private global::System.Data.DataColumn columnobservaciones;
-            
-            private global::System.Data.DataColumn columnprocesado;
-            
             public procesamiento_archivos_logDataTable() {
                 this.TableName = "procesamiento_archivos_log";
                 this.BeginInit();
@@ -109,47 +95,19 @@ namespace Galnelin.Bodega.ModuloAportaciones {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn fileidColumn {
-                get {
-                    return this.columnfileid;
-                }
-            }
+            public global::System.Data.DataColumn fileidColumn { get; private set; }
             
-            public global::System.Data.DataColumn ruta_archivoColumn {
-                get {
-                    return this.columnruta_archivo;
-                }
-            }
+            public global::System.Data.DataColumn ruta_archivoColumn { get; private set; }
             
-            public global::System.Data.DataColumn fecha_archivoColumn {
-                get {
-                    return this.columnfecha_archivo;
-                }
-            }
+            public global::System.Data.DataColumn fecha_archivoColumn { get; private set; }
             
-            public global::System.Data.DataColumn aportanteColumn {
-                get {
-                    return this.columnaportante;
-                }
-            }
+            public global::System.Data.DataColumn aportanteColumn { get; private set; }
             
-            public global::System.Data.DataColumn sucursalColumn {
-                get {
-                    return this.columnsucursal;
-                }
-            }
+            public global::System.Data.DataColumn sucursalColumn { get; private set; }
             
-            public global::System.Data.DataColumn observacionesColumn {
-                get {
-                    return this.columnobservaciones;
-                }
-            }
+            public global::System.Data.DataColumn observacionesColumn { get; private set; }
             
-            public global::System.Data.DataColumn procesadoColumn {
-                get {
-                    return this.columnprocesado;
-                }
-            }
+            public global::System.Data.DataColumn procesadoColumn { get; private set; }
             
             public int Count {
                 get {
@@ -188,33 +146,33 @@ namespace Galnelin.Bodega.ModuloAportaciones {
             }
             
             internal void InitVars() {
-                this.columnfileid = base.Columns["fileid"];
-                this.columnruta_archivo = base.Columns["ruta_archivo"];
-                this.columnfecha_archivo = base.Columns["fecha_archivo"];
-                this.columnaportante = base.Columns["aportante"];
-                this.columnsucursal = base.Columns["sucursal"];
-                this.columnobservaciones = base.Columns["observaciones"];
-                this.columnprocesado = base.Columns["procesado"];
+                this.fileidColumn = base.Columns["fileid"];
+                this.ruta_archivoColumn = base.Columns["ruta_archivo"];
+                this.fecha_archivoColumn = base.Columns["fecha_archivo"];
+                this.aportanteColumn = base.Columns["aportante"];
+                this.sucursalColumn = base.Columns["sucursal"];
+                this.observacionesColumn = base.Columns["observaciones"];
+                this.procesadoColumn = base.Columns["procesado"];
             }
             
             private void InitClass() {
-                this.columnfileid = new global::System.Data.DataColumn("fileid", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnfileid);
-                this.columnruta_archivo = new global::System.Data.DataColumn("ruta_archivo", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnruta_archivo);
-                this.columnfecha_archivo = new global::System.Data.DataColumn("fecha_archivo", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnfecha_archivo);
-                this.columnaportante = new global::System.Data.DataColumn("aportante", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnaportante);
-                this.columnsucursal = new global::System.Data.DataColumn("sucursal", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnsucursal);
-                this.columnobservaciones = new global::System.Data.DataColumn("observaciones", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnobservaciones);
-                this.columnprocesado = new global::System.Data.DataColumn("procesado", typeof(bool), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnprocesado);
-                this.columnfileid.AutoIncrement = true;
-                this.columnfileid.AutoIncrementSeed = -1;
-                this.columnfileid.AutoIncrementStep = -1;
+                this.fileidColumn = new global::System.Data.DataColumn("fileid", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.fileidColumn);
+                this.ruta_archivoColumn = new global::System.Data.DataColumn("ruta_archivo", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.ruta_archivoColumn);
+                this.fecha_archivoColumn = new global::System.Data.DataColumn("fecha_archivo", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.fecha_archivoColumn);
+                this.aportanteColumn = new global::System.Data.DataColumn("aportante", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.aportanteColumn);
+                this.sucursalColumn = new global::System.Data.DataColumn("sucursal", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.sucursalColumn);
+                this.observacionesColumn = new global::System.Data.DataColumn("observaciones", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.observacionesColumn);
+                this.procesadoColumn = new global::System.Data.DataColumn("procesado", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.procesadoColumn);
+                this.fileidColumn.AutoIncrement = true;
+                this.fileidColumn.AutoIncrementSeed = -1;
+                this.fileidColumn.AutoIncrementStep = -1;
             }
             
             public procesamiento_archivos_logRow Newprocesamiento_archivos_logRow() {
@@ -232,16 +190,6 @@ namespace Galnelin.Bodega.ModuloAportaciones {
         
         public partial class detalle_aportacionesDataTable : global::System.Data.DataTable, global::System.Collections.Generic.IEnumerable<detalle_aportacionesRow> {
             
-            private global::System.Data.DataColumn columnarchivoid;
-            
-            private global::System.Data.DataColumn columndetalleid;
-            
-            private global::System.Data.DataColumn columnmarca;
-            
-            private global::System.Data.DataColumn columnnumero_parte;
-            
-            private global::System.Data.DataColumn columndescripcion_parte;
-            
             public detalle_aportacionesDataTable() {
                 this.TableName = "detalle_aportaciones";
                 this.BeginInit();
@@ -249,35 +197,15 @@ namespace Galnelin.Bodega.ModuloAportaciones {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn archivoidColumn {
-                get {
-                    return this.columnarchivoid;
-                }
-            }
+            public global::System.Data.DataColumn archivoidColumn { get; private set; }
             
-            public global::System.Data.DataColumn detalleidColumn {
-                get {
-                    return this.columndetalleid;
-                }
-            }
+            public global::System.Data.DataColumn detalleidColumn { get; private set; }
             
-            public global::System.Data.DataColumn marcaColumn {
-                get {
-                    return this.columnmarca;
-                }
-            }
+            public global::System.Data.DataColumn marcaColumn { get; private set; }
             
-            public global::System.Data.DataColumn numero_parteColumn {
-                get {
-                    return this.columnnumero_parte;
-                }
-            }
+            public global::System.Data.DataColumn numero_parteColumn { get; private set; }
             
-            public global::System.Data.DataColumn descripcion_parteColumn {
-                get {
-                    return this.columndescripcion_parte;
-                }
-            }
+            public global::System.Data.DataColumn descripcion_parteColumn { get; private set; }
             
             public int Count {
                 get {
@@ -316,27 +244,27 @@ namespace Galnelin.Bodega.ModuloAportaciones {
             }
             
             internal void InitVars() {
-                this.columnarchivoid = base.Columns["archivoid"];
-                this.columndetalleid = base.Columns["detalleid"];
-                this.columnmarca = base.Columns["marca"];
-                this.columnnumero_parte = base.Columns["numero_parte"];
-                this.columndescripcion_parte = base.Columns["descripcion_parte"];
+                this.archivoidColumn = base.Columns["archivoid"];
+                this.detalleidColumn = base.Columns["detalleid"];
+                this.marcaColumn = base.Columns["marca"];
+                this.numero_parteColumn = base.Columns["numero_parte"];
+                this.descripcion_parteColumn = base.Columns["descripcion_parte"];
             }
             
             private void InitClass() {
-                this.columnarchivoid = new global::System.Data.DataColumn("archivoid", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnarchivoid);
-                this.columndetalleid = new global::System.Data.DataColumn("detalleid", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columndetalleid);
-                this.columnmarca = new global::System.Data.DataColumn("marca", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnmarca);
-                this.columnnumero_parte = new global::System.Data.DataColumn("numero_parte", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnnumero_parte);
-                this.columndescripcion_parte = new global::System.Data.DataColumn("descripcion_parte", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columndescripcion_parte);
-                this.columndetalleid.AutoIncrement = true;
-                this.columndetalleid.AutoIncrementSeed = -1;
-                this.columndetalleid.AutoIncrementStep = -1;
+                this.archivoidColumn = new global::System.Data.DataColumn("archivoid", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.archivoidColumn);
+                this.detalleidColumn = new global::System.Data.DataColumn("detalleid", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.detalleidColumn);
+                this.marcaColumn = new global::System.Data.DataColumn("marca", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.marcaColumn);
+                this.numero_parteColumn = new global::System.Data.DataColumn("numero_parte", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.numero_parteColumn);
+                this.descripcion_parteColumn = new global::System.Data.DataColumn("descripcion_parte", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.descripcion_parteColumn);
+                this.detalleidColumn.AutoIncrement = true;
+                this.detalleidColumn.AutoIncrementSeed = -1;
+                this.detalleidColumn.AutoIncrementStep = -1;
             }
             
             public detalle_aportacionesRow Newdetalle_aportacionesRow() {
@@ -354,10 +282,6 @@ namespace Galnelin.Bodega.ModuloAportaciones {
         
         public partial class directoriosDataTable : global::System.Data.DataTable {
             
-            private global::System.Data.DataColumn columndirectorio_raiz;
-            
-            private global::System.Data.DataColumn columnborrar;
-            
             public directoriosDataTable() {
                 this.TableName = "directorios";
                 this.BeginInit();
@@ -365,17 +289,9 @@ namespace Galnelin.Bodega.ModuloAportaciones {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn directorio_raizColumn {
-                get {
-                    return this.columndirectorio_raiz;
-                }
-            }
+            public global::System.Data.DataColumn directorio_raizColumn { get; private set; }
             
-            public global::System.Data.DataColumn borrarColumn {
-                get {
-                    return this.columnborrar;
-                }
-            }
+            public global::System.Data.DataColumn borrarColumn { get; private set; }
             
             public override global::System.Data.DataTable Clone() {
                 directoriosDataTable cln = ((directoriosDataTable)(base.Clone()));
@@ -388,41 +304,19 @@ namespace Galnelin.Bodega.ModuloAportaciones {
             }
             
             internal void InitVars() {
-                this.columndirectorio_raiz = base.Columns["directorio_raiz"];
-                this.columnborrar = base.Columns["borrar"];
+                this.directorio_raizColumn = base.Columns["directorio_raiz"];
+                this.borrarColumn = base.Columns["borrar"];
             }
             
             private void InitClass() {
-                this.columndirectorio_raiz = new global::System.Data.DataColumn("directorio_raiz", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columndirectorio_raiz);
-                this.columnborrar = new global::System.Data.DataColumn("borrar", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnborrar);
+                this.directorio_raizColumn = new global::System.Data.DataColumn("directorio_raiz", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.directorio_raizColumn);
+                this.borrarColumn = new global::System.Data.DataColumn("borrar", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.borrarColumn);
             }
         }
         
         public partial class aportaciones_base_datosDataTable : global::System.Data.DataTable {
-            
-            private global::System.Data.DataColumn columnmarca;
-            
-            private global::System.Data.DataColumn columnnumero_parte;
-            
-            private global::System.Data.DataColumn columndescripcion;
-            
-            private global::System.Data.DataColumn columnaportante;
-            
-            private global::System.Data.DataColumn columnsucursal;
-            
-            private global::System.Data.DataColumn columnfecha_archivo;
-            
-            private global::System.Data.DataColumn columnfecha_hora_posteo;
-            
-            private global::System.Data.DataColumn columnnombre_archivo;
-            
-            private global::System.Data.DataColumn columnnombre_archivo_fisico;
-            
-            private global::System.Data.DataColumn columnarchivoid;
-            
-            private global::System.Data.DataColumn columnaportacion_detalle_id;
             
             public aportaciones_base_datosDataTable() {
                 this.TableName = "aportaciones_base_datos";
@@ -431,71 +325,27 @@ namespace Galnelin.Bodega.ModuloAportaciones {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn marcaColumn {
-                get {
-                    return this.columnmarca;
-                }
-            }
+            public global::System.Data.DataColumn marcaColumn { get; private set; }
             
-            public global::System.Data.DataColumn numero_parteColumn {
-                get {
-                    return this.columnnumero_parte;
-                }
-            }
+            public global::System.Data.DataColumn numero_parteColumn { get; private set; }
             
-            public global::System.Data.DataColumn descripcionColumn {
-                get {
-                    return this.columndescripcion;
-                }
-            }
+            public global::System.Data.DataColumn descripcionColumn { get; private set; }
             
-            public global::System.Data.DataColumn aportanteColumn {
-                get {
-                    return this.columnaportante;
-                }
-            }
+            public global::System.Data.DataColumn aportanteColumn { get; private set; }
             
-            public global::System.Data.DataColumn sucursalColumn {
-                get {
-                    return this.columnsucursal;
-                }
-            }
+            public global::System.Data.DataColumn sucursalColumn { get; private set; }
             
-            public global::System.Data.DataColumn fecha_archivoColumn {
-                get {
-                    return this.columnfecha_archivo;
-                }
-            }
+            public global::System.Data.DataColumn fecha_archivoColumn { get; private set; }
             
-            public global::System.Data.DataColumn fecha_hora_posteoColumn {
-                get {
-                    return this.columnfecha_hora_posteo;
-                }
-            }
+            public global::System.Data.DataColumn fecha_hora_posteoColumn { get; private set; }
             
-            public global::System.Data.DataColumn nombre_archivoColumn {
-                get {
-                    return this.columnnombre_archivo;
-                }
-            }
+            public global::System.Data.DataColumn nombre_archivoColumn { get; private set; }
             
-            public global::System.Data.DataColumn nombre_archivo_fisicoColumn {
-                get {
-                    return this.columnnombre_archivo_fisico;
-                }
-            }
+            public global::System.Data.DataColumn nombre_archivo_fisicoColumn { get; private set; }
             
-            public global::System.Data.DataColumn archivoidColumn {
-                get {
-                    return this.columnarchivoid;
-                }
-            }
+            public global::System.Data.DataColumn archivoidColumn { get; private set; }
             
-            public global::System.Data.DataColumn aportacion_detalle_idColumn {
-                get {
-                    return this.columnaportacion_detalle_id;
-                }
-            }
+            public global::System.Data.DataColumn aportacion_detalle_idColumn { get; private set; }
             
             public override global::System.Data.DataTable Clone() {
                 aportaciones_base_datosDataTable cln = ((aportaciones_base_datosDataTable)(base.Clone()));
@@ -508,42 +358,42 @@ namespace Galnelin.Bodega.ModuloAportaciones {
             }
             
             internal void InitVars() {
-                this.columnmarca = base.Columns["marca"];
-                this.columnnumero_parte = base.Columns["numero_parte"];
-                this.columndescripcion = base.Columns["descripcion"];
-                this.columnaportante = base.Columns["aportante"];
-                this.columnsucursal = base.Columns["sucursal"];
-                this.columnfecha_archivo = base.Columns["fecha_archivo"];
-                this.columnfecha_hora_posteo = base.Columns["fecha_hora_posteo"];
-                this.columnnombre_archivo = base.Columns["nombre_archivo"];
-                this.columnnombre_archivo_fisico = base.Columns["nombre_archivo_fisico"];
-                this.columnarchivoid = base.Columns["archivoid"];
-                this.columnaportacion_detalle_id = base.Columns["aportacion_detalle_id"];
+                this.marcaColumn = base.Columns["marca"];
+                this.numero_parteColumn = base.Columns["numero_parte"];
+                this.descripcionColumn = base.Columns["descripcion"];
+                this.aportanteColumn = base.Columns["aportante"];
+                this.sucursalColumn = base.Columns["sucursal"];
+                this.fecha_archivoColumn = base.Columns["fecha_archivo"];
+                this.fecha_hora_posteoColumn = base.Columns["fecha_hora_posteo"];
+                this.nombre_archivoColumn = base.Columns["nombre_archivo"];
+                this.nombre_archivo_fisicoColumn = base.Columns["nombre_archivo_fisico"];
+                this.archivoidColumn = base.Columns["archivoid"];
+                this.aportacion_detalle_idColumn = base.Columns["aportacion_detalle_id"];
             }
             
             private void InitClass() {
-                this.columnmarca = new global::System.Data.DataColumn("marca", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnmarca);
-                this.columnnumero_parte = new global::System.Data.DataColumn("numero_parte", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnnumero_parte);
-                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columndescripcion);
-                this.columnaportante = new global::System.Data.DataColumn("aportante", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnaportante);
-                this.columnsucursal = new global::System.Data.DataColumn("sucursal", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnsucursal);
-                this.columnfecha_archivo = new global::System.Data.DataColumn("fecha_archivo", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnfecha_archivo);
-                this.columnfecha_hora_posteo = new global::System.Data.DataColumn("fecha_hora_posteo", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnfecha_hora_posteo);
-                this.columnnombre_archivo = new global::System.Data.DataColumn("nombre_archivo", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnnombre_archivo);
-                this.columnnombre_archivo_fisico = new global::System.Data.DataColumn("nombre_archivo_fisico", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnnombre_archivo_fisico);
-                this.columnarchivoid = new global::System.Data.DataColumn("archivoid", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnarchivoid);
-                this.columnaportacion_detalle_id = new global::System.Data.DataColumn("aportacion_detalle_id", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnaportacion_detalle_id);
+                this.marcaColumn = new global::System.Data.DataColumn("marca", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.marcaColumn);
+                this.numero_parteColumn = new global::System.Data.DataColumn("numero_parte", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.numero_parteColumn);
+                this.descripcionColumn = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.descripcionColumn);
+                this.aportanteColumn = new global::System.Data.DataColumn("aportante", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.aportanteColumn);
+                this.sucursalColumn = new global::System.Data.DataColumn("sucursal", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.sucursalColumn);
+                this.fecha_archivoColumn = new global::System.Data.DataColumn("fecha_archivo", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.fecha_archivoColumn);
+                this.fecha_hora_posteoColumn = new global::System.Data.DataColumn("fecha_hora_posteo", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.fecha_hora_posteoColumn);
+                this.nombre_archivoColumn = new global::System.Data.DataColumn("nombre_archivo", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.nombre_archivoColumn);
+                this.nombre_archivo_fisicoColumn = new global::System.Data.DataColumn("nombre_archivo_fisico", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.nombre_archivo_fisicoColumn);
+                this.archivoidColumn = new global::System.Data.DataColumn("archivoid", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.archivoidColumn);
+                this.aportacion_detalle_idColumn = new global::System.Data.DataColumn("aportacion_detalle_id", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.aportacion_detalle_idColumn);
             }
         }
         

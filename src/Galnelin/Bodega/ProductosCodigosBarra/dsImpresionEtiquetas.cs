@@ -43,16 +43,6 @@ namespace Galnelin.Bodega.ProductosCodigosBarra {
         
         public partial class etiquetasDataTable : global::System.Data.DataTable {
             
-            private global::System.Data.DataColumn columncodigoproducto;
-            
-            private global::System.Data.DataColumn columndescripcion;
-            
-            private global::System.Data.DataColumn columnoem;
-            
-            private global::System.Data.DataColumn columndescripcion_oem;
-            
-            private global::System.Data.DataColumn columncantidad;
-            
             public etiquetasDataTable() {
                 this.TableName = "etiquetas";
                 this.BeginInit();
@@ -60,35 +50,15 @@ namespace Galnelin.Bodega.ProductosCodigosBarra {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn codigoproductoColumn {
-                get {
-                    return this.columncodigoproducto;
-                }
-            }
+            public global::System.Data.DataColumn codigoproductoColumn { get; private set; }
             
-            public global::System.Data.DataColumn descripcionColumn {
-                get {
-                    return this.columndescripcion;
-                }
-            }
+            public global::System.Data.DataColumn descripcionColumn { get; private set; }
             
-            public global::System.Data.DataColumn oemColumn {
-                get {
-                    return this.columnoem;
-                }
-            }
+            public global::System.Data.DataColumn oemColumn { get; private set; }
             
-            public global::System.Data.DataColumn descripcion_oemColumn {
-                get {
-                    return this.columndescripcion_oem;
-                }
-            }
+            public global::System.Data.DataColumn descripcion_oemColumn { get; private set; }
             
-            public global::System.Data.DataColumn cantidadColumn {
-                get {
-                    return this.columncantidad;
-                }
-            }
+            public global::System.Data.DataColumn cantidadColumn { get; private set; }
             
             public override global::System.Data.DataTable Clone() {
                 etiquetasDataTable cln = ((etiquetasDataTable)(base.Clone()));
@@ -101,24 +71,24 @@ namespace Galnelin.Bodega.ProductosCodigosBarra {
             }
             
             internal void InitVars() {
-                this.columncodigoproducto = base.Columns["codigoproducto"];
-                this.columndescripcion = base.Columns["descripcion"];
-                this.columnoem = base.Columns["oem"];
-                this.columndescripcion_oem = base.Columns["descripcion_oem"];
-                this.columncantidad = base.Columns["cantidad"];
+                this.codigoproductoColumn = base.Columns["codigoproducto"];
+                this.descripcionColumn = base.Columns["descripcion"];
+                this.oemColumn = base.Columns["oem"];
+                this.descripcion_oemColumn = base.Columns["descripcion_oem"];
+                this.cantidadColumn = base.Columns["cantidad"];
             }
             
             private void InitClass() {
-                this.columncodigoproducto = new global::System.Data.DataColumn("codigoproducto", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncodigoproducto);
-                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columndescripcion);
-                this.columnoem = new global::System.Data.DataColumn("oem", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnoem);
-                this.columndescripcion_oem = new global::System.Data.DataColumn("descripcion_oem", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columndescripcion_oem);
-                this.columncantidad = new global::System.Data.DataColumn("cantidad", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncantidad);
+                this.codigoproductoColumn = new global::System.Data.DataColumn("codigoproducto", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.codigoproductoColumn);
+                this.descripcionColumn = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.descripcionColumn);
+                this.oemColumn = new global::System.Data.DataColumn("oem", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.oemColumn);
+                this.descripcion_oemColumn = new global::System.Data.DataColumn("descripcion_oem", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.descripcion_oemColumn);
+                this.cantidadColumn = new global::System.Data.DataColumn("cantidad", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.cantidadColumn);
             }
         }
     }

@@ -244,64 +244,6 @@ namespace Galnelin.WorkShop.DataSets {
         
         public partial class ordentrabajoDataTable : global::System.Data.DataTable, global::System.Collections.Generic.IEnumerable<ordentrabajoRow> {
             
-            private global::System.Data.DataColumn columnordentrabajoid;
-            
-            private global::System.Data.DataColumn columnclienteid;
-            
-            private global::System.Data.DataColumn columnvehiculoid;
-            
-            private global::System.Data.DataColumn columnfecha;
-            
-            private global::System.Data.DataColumn columncontactoid;
-            
-            private global::System.Data.DataColumn columnnotas;
-            
-            private global::System.Data.DataColumn columnsucursal;
-            
-            private global::System.Data.DataColumn columnmecanicoid;
-            
-            private global::System.Data.DataColumn columnconito;
-            
-            private global::System.Data.DataColumn columnestado;
-            
-            private global::System.Data.DataColumn columnkilometraje;
-            
-            private global::System.Data.DataColumn columntipofactura;
-            
-            private global::System.Data.DataColumn columntipocliente;
-            
-            private global::System.Data.DataColumn columntipopago;
-            
-            private global::System.Data.DataColumn columncuentacredito;
-            
-            private global::System.Data.DataColumn columncarnetexoneracion;
-            
-            private global::System.Data.DataColumn columnordencompra;
-            
-            private global::System.Data.DataColumn columndiascredito;
-            
-            private global::System.Data.DataColumn columnes_exonerada;
-            
-            private global::System.Data.DataColumn columnes_vip;
-            
-            private global::System.Data.DataColumn columnmonto_entregado;
-            
-            private global::System.Data.DataColumn columnmonto;
-            
-            private global::System.Data.DataColumn columntipoorden;
-            
-            private global::System.Data.DataColumn columnreclamo_ordentrabajoid;
-            
-            private global::System.Data.DataColumn columncodigolistaprecio;
-            
-            private global::System.Data.DataColumn columnvin;
-            
-            private global::System.Data.DataColumn columnvendedorid;
-            
-            private global::System.Data.DataColumn columnnombremecanico;
-            
-            private global::System.Data.DataColumn columnnombrevendedor;
-            
             public ordentrabajoDataTable() {
                 this.TableName = "ordentrabajo";
                 this.BeginInit();
@@ -309,179 +251,63 @@ namespace Galnelin.WorkShop.DataSets {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn ordentrabajoidColumn {
-                get {
-                    return this.columnordentrabajoid;
-                }
-            }
+            public global::System.Data.DataColumn ordentrabajoidColumn { get; private set; }
             
-            public global::System.Data.DataColumn clienteidColumn {
-                get {
-                    return this.columnclienteid;
-                }
-            }
+            public global::System.Data.DataColumn clienteidColumn { get; private set; }
             
-            public global::System.Data.DataColumn vehiculoidColumn {
-                get {
-                    return this.columnvehiculoid;
-                }
-            }
+            public global::System.Data.DataColumn vehiculoidColumn { get; private set; }
             
-            public global::System.Data.DataColumn fechaColumn {
-                get {
-                    return this.columnfecha;
-                }
-            }
+            public global::System.Data.DataColumn fechaColumn { get; private set; }
             
-            public global::System.Data.DataColumn contactoidColumn {
-                get {
-                    return this.columncontactoid;
-                }
-            }
+            public global::System.Data.DataColumn contactoidColumn { get; private set; }
             
-            public global::System.Data.DataColumn notasColumn {
-                get {
-                    return this.columnnotas;
-                }
-            }
+            public global::System.Data.DataColumn notasColumn { get; private set; }
             
-            public global::System.Data.DataColumn sucursalColumn {
-                get {
-                    return this.columnsucursal;
-                }
-            }
+            public global::System.Data.DataColumn sucursalColumn { get; private set; }
             
-            public global::System.Data.DataColumn mecanicoidColumn {
-                get {
-                    return this.columnmecanicoid;
-                }
-            }
+            public global::System.Data.DataColumn mecanicoidColumn { get; private set; }
             
-            public global::System.Data.DataColumn conitoColumn {
-                get {
-                    return this.columnconito;
-                }
-            }
+            public global::System.Data.DataColumn conitoColumn { get; private set; }
             
-            public global::System.Data.DataColumn estadoColumn {
-                get {
-                    return this.columnestado;
-                }
-            }
+            public global::System.Data.DataColumn estadoColumn { get; private set; }
             
-            public global::System.Data.DataColumn kilometrajeColumn {
-                get {
-                    return this.columnkilometraje;
-                }
-            }
+            public global::System.Data.DataColumn kilometrajeColumn { get; private set; }
             
-            public global::System.Data.DataColumn tipofacturaColumn {
-                get {
-                    return this.columntipofactura;
-                }
-            }
+            public global::System.Data.DataColumn tipofacturaColumn { get; private set; }
             
-            public global::System.Data.DataColumn tipoclienteColumn {
-                get {
-                    return this.columntipocliente;
-                }
-            }
+            public global::System.Data.DataColumn tipoclienteColumn { get; private set; }
             
-            public global::System.Data.DataColumn tipopagoColumn {
-                get {
-                    return this.columntipopago;
-                }
-            }
+            public global::System.Data.DataColumn tipopagoColumn { get; private set; }
             
-            public global::System.Data.DataColumn cuentacreditoColumn {
-                get {
-                    return this.columncuentacredito;
-                }
-            }
+            public global::System.Data.DataColumn cuentacreditoColumn { get; private set; }
             
-            public global::System.Data.DataColumn carnetexoneracionColumn {
-                get {
-                    return this.columncarnetexoneracion;
-                }
-            }
+            public global::System.Data.DataColumn carnetexoneracionColumn { get; private set; }
             
-            public global::System.Data.DataColumn ordencompraColumn {
-                get {
-                    return this.columnordencompra;
-                }
-            }
+            public global::System.Data.DataColumn ordencompraColumn { get; private set; }
             
-            public global::System.Data.DataColumn diascreditoColumn {
-                get {
-                    return this.columndiascredito;
-                }
-            }
+            public global::System.Data.DataColumn diascreditoColumn { get; private set; }
             
-            public global::System.Data.DataColumn es_exoneradaColumn {
-                get {
-                    return this.columnes_exonerada;
-                }
-            }
+            public global::System.Data.DataColumn es_exoneradaColumn { get; private set; }
             
-            public global::System.Data.DataColumn es_vipColumn {
-                get {
-                    return this.columnes_vip;
-                }
-            }
+            public global::System.Data.DataColumn es_vipColumn { get; private set; }
             
-            public global::System.Data.DataColumn monto_entregadoColumn {
-                get {
-                    return this.columnmonto_entregado;
-                }
-            }
+            public global::System.Data.DataColumn monto_entregadoColumn { get; private set; }
             
-            public global::System.Data.DataColumn montoColumn {
-                get {
-                    return this.columnmonto;
-                }
-            }
+            public global::System.Data.DataColumn montoColumn { get; private set; }
             
-            public global::System.Data.DataColumn tipoordenColumn {
-                get {
-                    return this.columntipoorden;
-                }
-            }
+            public global::System.Data.DataColumn tipoordenColumn { get; private set; }
             
-            public global::System.Data.DataColumn reclamo_ordentrabajoidColumn {
-                get {
-                    return this.columnreclamo_ordentrabajoid;
-                }
-            }
+            public global::System.Data.DataColumn reclamo_ordentrabajoidColumn { get; private set; }
             
-            public global::System.Data.DataColumn codigolistaprecioColumn {
-                get {
-                    return this.columncodigolistaprecio;
-                }
-            }
+            public global::System.Data.DataColumn codigolistaprecioColumn { get; private set; }
             
-            public global::System.Data.DataColumn vinColumn {
-                get {
-                    return this.columnvin;
-                }
-            }
+            public global::System.Data.DataColumn vinColumn { get; private set; }
             
-            public global::System.Data.DataColumn vendedoridColumn {
-                get {
-                    return this.columnvendedorid;
-                }
-            }
+            public global::System.Data.DataColumn vendedoridColumn { get; private set; }
             
-            public global::System.Data.DataColumn nombremecanicoColumn {
-                get {
-                    return this.columnnombremecanico;
-                }
-            }
+            public global::System.Data.DataColumn nombremecanicoColumn { get; private set; }
             
-            public global::System.Data.DataColumn nombrevendedorColumn {
-                get {
-                    return this.columnnombrevendedor;
-                }
-            }
+            public global::System.Data.DataColumn nombrevendedorColumn { get; private set; }
             
             public int Count {
                 get {
@@ -520,96 +346,96 @@ namespace Galnelin.WorkShop.DataSets {
             }
             
             internal void InitVars() {
-                this.columnordentrabajoid = base.Columns["ordentrabajoid"];
-                this.columnclienteid = base.Columns["clienteid"];
-                this.columnvehiculoid = base.Columns["vehiculoid"];
-                this.columnfecha = base.Columns["fecha"];
-                this.columncontactoid = base.Columns["contactoid"];
-                this.columnnotas = base.Columns["notas"];
-                this.columnsucursal = base.Columns["sucursal"];
-                this.columnmecanicoid = base.Columns["mecanicoid"];
-                this.columnconito = base.Columns["conito"];
-                this.columnestado = base.Columns["estado"];
-                this.columnkilometraje = base.Columns["kilometraje"];
-                this.columntipofactura = base.Columns["tipofactura"];
-                this.columntipocliente = base.Columns["tipocliente"];
-                this.columntipopago = base.Columns["tipopago"];
-                this.columncuentacredito = base.Columns["cuentacredito"];
-                this.columncarnetexoneracion = base.Columns["carnetexoneracion"];
-                this.columnordencompra = base.Columns["ordencompra"];
-                this.columndiascredito = base.Columns["diascredito"];
-                this.columnes_exonerada = base.Columns["es_exonerada"];
-                this.columnes_vip = base.Columns["es_vip"];
-                this.columnmonto_entregado = base.Columns["monto_entregado"];
-                this.columnmonto = base.Columns["monto"];
-                this.columntipoorden = base.Columns["tipoorden"];
-                this.columnreclamo_ordentrabajoid = base.Columns["reclamo_ordentrabajoid"];
-                this.columncodigolistaprecio = base.Columns["codigolistaprecio"];
-                this.columnvin = base.Columns["vin"];
-                this.columnvendedorid = base.Columns["vendedorid"];
-                this.columnnombremecanico = base.Columns["nombremecanico"];
-                this.columnnombrevendedor = base.Columns["nombrevendedor"];
+                this.ordentrabajoidColumn = base.Columns["ordentrabajoid"];
+                this.clienteidColumn = base.Columns["clienteid"];
+                this.vehiculoidColumn = base.Columns["vehiculoid"];
+                this.fechaColumn = base.Columns["fecha"];
+                this.contactoidColumn = base.Columns["contactoid"];
+                this.notasColumn = base.Columns["notas"];
+                this.sucursalColumn = base.Columns["sucursal"];
+                this.mecanicoidColumn = base.Columns["mecanicoid"];
+                this.conitoColumn = base.Columns["conito"];
+                this.estadoColumn = base.Columns["estado"];
+                this.kilometrajeColumn = base.Columns["kilometraje"];
+                this.tipofacturaColumn = base.Columns["tipofactura"];
+                this.tipoclienteColumn = base.Columns["tipocliente"];
+                this.tipopagoColumn = base.Columns["tipopago"];
+                this.cuentacreditoColumn = base.Columns["cuentacredito"];
+                this.carnetexoneracionColumn = base.Columns["carnetexoneracion"];
+                this.ordencompraColumn = base.Columns["ordencompra"];
+                this.diascreditoColumn = base.Columns["diascredito"];
+                this.es_exoneradaColumn = base.Columns["es_exonerada"];
+                this.es_vipColumn = base.Columns["es_vip"];
+                this.monto_entregadoColumn = base.Columns["monto_entregado"];
+                this.montoColumn = base.Columns["monto"];
+                this.tipoordenColumn = base.Columns["tipoorden"];
+                this.reclamo_ordentrabajoidColumn = base.Columns["reclamo_ordentrabajoid"];
+                this.codigolistaprecioColumn = base.Columns["codigolistaprecio"];
+                this.vinColumn = base.Columns["vin"];
+                this.vendedoridColumn = base.Columns["vendedorid"];
+                this.nombremecanicoColumn = base.Columns["nombremecanico"];
+                this.nombrevendedorColumn = base.Columns["nombrevendedor"];
             }
             
             private void InitClass() {
-                this.columnordentrabajoid = new global::System.Data.DataColumn("ordentrabajoid", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnordentrabajoid);
-                this.columnclienteid = new global::System.Data.DataColumn("clienteid", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnclienteid);
-                this.columnvehiculoid = new global::System.Data.DataColumn("vehiculoid", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnvehiculoid);
-                this.columnfecha = new global::System.Data.DataColumn("fecha", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnfecha);
-                this.columncontactoid = new global::System.Data.DataColumn("contactoid", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncontactoid);
-                this.columnnotas = new global::System.Data.DataColumn("notas", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnnotas);
-                this.columnsucursal = new global::System.Data.DataColumn("sucursal", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnsucursal);
-                this.columnmecanicoid = new global::System.Data.DataColumn("mecanicoid", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnmecanicoid);
-                this.columnconito = new global::System.Data.DataColumn("conito", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnconito);
-                this.columnestado = new global::System.Data.DataColumn("estado", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnestado);
-                this.columnkilometraje = new global::System.Data.DataColumn("kilometraje", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnkilometraje);
-                this.columntipofactura = new global::System.Data.DataColumn("tipofactura", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columntipofactura);
-                this.columntipocliente = new global::System.Data.DataColumn("tipocliente", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columntipocliente);
-                this.columntipopago = new global::System.Data.DataColumn("tipopago", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columntipopago);
-                this.columncuentacredito = new global::System.Data.DataColumn("cuentacredito", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncuentacredito);
-                this.columncarnetexoneracion = new global::System.Data.DataColumn("carnetexoneracion", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncarnetexoneracion);
-                this.columnordencompra = new global::System.Data.DataColumn("ordencompra", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnordencompra);
-                this.columndiascredito = new global::System.Data.DataColumn("diascredito", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columndiascredito);
-                this.columnes_exonerada = new global::System.Data.DataColumn("es_exonerada", typeof(bool), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnes_exonerada);
-                this.columnes_vip = new global::System.Data.DataColumn("es_vip", typeof(bool), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnes_vip);
-                this.columnmonto_entregado = new global::System.Data.DataColumn("monto_entregado", typeof(decimal), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnmonto_entregado);
-                this.columnmonto = new global::System.Data.DataColumn("monto", typeof(decimal), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnmonto);
-                this.columntipoorden = new global::System.Data.DataColumn("tipoorden", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columntipoorden);
-                this.columnreclamo_ordentrabajoid = new global::System.Data.DataColumn("reclamo_ordentrabajoid", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnreclamo_ordentrabajoid);
-                this.columncodigolistaprecio = new global::System.Data.DataColumn("codigolistaprecio", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncodigolistaprecio);
-                this.columnvin = new global::System.Data.DataColumn("vin", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnvin);
-                this.columnvendedorid = new global::System.Data.DataColumn("vendedorid", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnvendedorid);
-                this.columnnombremecanico = new global::System.Data.DataColumn("nombremecanico", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnnombremecanico);
-                this.columnnombrevendedor = new global::System.Data.DataColumn("nombrevendedor", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnnombrevendedor);
+                this.ordentrabajoidColumn = new global::System.Data.DataColumn("ordentrabajoid", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.ordentrabajoidColumn);
+                this.clienteidColumn = new global::System.Data.DataColumn("clienteid", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.clienteidColumn);
+                this.vehiculoidColumn = new global::System.Data.DataColumn("vehiculoid", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.vehiculoidColumn);
+                this.fechaColumn = new global::System.Data.DataColumn("fecha", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.fechaColumn);
+                this.contactoidColumn = new global::System.Data.DataColumn("contactoid", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.contactoidColumn);
+                this.notasColumn = new global::System.Data.DataColumn("notas", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.notasColumn);
+                this.sucursalColumn = new global::System.Data.DataColumn("sucursal", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.sucursalColumn);
+                this.mecanicoidColumn = new global::System.Data.DataColumn("mecanicoid", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.mecanicoidColumn);
+                this.conitoColumn = new global::System.Data.DataColumn("conito", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.conitoColumn);
+                this.estadoColumn = new global::System.Data.DataColumn("estado", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.estadoColumn);
+                this.kilometrajeColumn = new global::System.Data.DataColumn("kilometraje", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.kilometrajeColumn);
+                this.tipofacturaColumn = new global::System.Data.DataColumn("tipofactura", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.tipofacturaColumn);
+                this.tipoclienteColumn = new global::System.Data.DataColumn("tipocliente", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.tipoclienteColumn);
+                this.tipopagoColumn = new global::System.Data.DataColumn("tipopago", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.tipopagoColumn);
+                this.cuentacreditoColumn = new global::System.Data.DataColumn("cuentacredito", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.cuentacreditoColumn);
+                this.carnetexoneracionColumn = new global::System.Data.DataColumn("carnetexoneracion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.carnetexoneracionColumn);
+                this.ordencompraColumn = new global::System.Data.DataColumn("ordencompra", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.ordencompraColumn);
+                this.diascreditoColumn = new global::System.Data.DataColumn("diascredito", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.diascreditoColumn);
+                this.es_exoneradaColumn = new global::System.Data.DataColumn("es_exonerada", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.es_exoneradaColumn);
+                this.es_vipColumn = new global::System.Data.DataColumn("es_vip", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.es_vipColumn);
+                this.monto_entregadoColumn = new global::System.Data.DataColumn("monto_entregado", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.monto_entregadoColumn);
+                this.montoColumn = new global::System.Data.DataColumn("monto", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.montoColumn);
+                this.tipoordenColumn = new global::System.Data.DataColumn("tipoorden", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.tipoordenColumn);
+                this.reclamo_ordentrabajoidColumn = new global::System.Data.DataColumn("reclamo_ordentrabajoid", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.reclamo_ordentrabajoidColumn);
+                this.codigolistaprecioColumn = new global::System.Data.DataColumn("codigolistaprecio", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.codigolistaprecioColumn);
+                this.vinColumn = new global::System.Data.DataColumn("vin", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.vinColumn);
+                this.vendedoridColumn = new global::System.Data.DataColumn("vendedorid", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.vendedoridColumn);
+                this.nombremecanicoColumn = new global::System.Data.DataColumn("nombremecanico", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.nombremecanicoColumn);
+                this.nombrevendedorColumn = new global::System.Data.DataColumn("nombrevendedor", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.nombrevendedorColumn);
             }
             
             public ordentrabajoRow NewordentrabajoRow() {
@@ -627,42 +453,6 @@ namespace Galnelin.WorkShop.DataSets {
         
         public partial class trabajosugeridoDataTable : global::System.Data.DataTable, global::System.Collections.Generic.IEnumerable<trabajosugeridoRow> {
             
-            private global::System.Data.DataColumn columntrabajosugeridoid;
-            
-            private global::System.Data.DataColumn columnordentrabajoid;
-            
-            private global::System.Data.DataColumn columnnumerocotizacion;
-            
-            private global::System.Data.DataColumn columncodigoproducto;
-            
-            private global::System.Data.DataColumn columncantidadsugerida;
-            
-            private global::System.Data.DataColumn columnprecio;
-            
-            private global::System.Data.DataColumn columndescuento;
-            
-            private global::System.Data.DataColumn columnautorizado;
-            
-            private global::System.Data.DataColumn columncantidadautorizada;
-            
-            private global::System.Data.DataColumn columndescripcion;
-            
-            private global::System.Data.DataColumn columnservicio;
-            
-            private global::System.Data.DataColumn columncancelado;
-            
-            private global::System.Data.DataColumn columnnotas;
-            
-            private global::System.Data.DataColumn columnrequerido;
-            
-            private global::System.Data.DataColumn columnsugerido;
-            
-            private global::System.Data.DataColumn columnen_ordentrabajo;
-            
-            private global::System.Data.DataColumn columnsubtotal;
-            
-            private global::System.Data.DataColumn columnsubtotal_autorizado;
-            
             public trabajosugeridoDataTable() {
                 this.TableName = "trabajosugerido";
                 this.BeginInit();
@@ -670,113 +460,41 @@ namespace Galnelin.WorkShop.DataSets {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn trabajosugeridoidColumn {
-                get {
-                    return this.columntrabajosugeridoid;
-                }
-            }
+            public global::System.Data.DataColumn trabajosugeridoidColumn { get; private set; }
             
-            public global::System.Data.DataColumn ordentrabajoidColumn {
-                get {
-                    return this.columnordentrabajoid;
-                }
-            }
+            public global::System.Data.DataColumn ordentrabajoidColumn { get; private set; }
             
-            public global::System.Data.DataColumn numerocotizacionColumn {
-                get {
-                    return this.columnnumerocotizacion;
-                }
-            }
+            public global::System.Data.DataColumn numerocotizacionColumn { get; private set; }
             
-            public global::System.Data.DataColumn codigoproductoColumn {
-                get {
-                    return this.columncodigoproducto;
-                }
-            }
+            public global::System.Data.DataColumn codigoproductoColumn { get; private set; }
             
-            public global::System.Data.DataColumn cantidadsugeridaColumn {
-                get {
-                    return this.columncantidadsugerida;
-                }
-            }
+            public global::System.Data.DataColumn cantidadsugeridaColumn { get; private set; }
             
-            public global::System.Data.DataColumn precioColumn {
-                get {
-                    return this.columnprecio;
-                }
-            }
+            public global::System.Data.DataColumn precioColumn { get; private set; }
             
-            public global::System.Data.DataColumn descuentoColumn {
-                get {
-                    return this.columndescuento;
-                }
-            }
+            public global::System.Data.DataColumn descuentoColumn { get; private set; }
             
-            public global::System.Data.DataColumn autorizadoColumn {
-                get {
-                    return this.columnautorizado;
-                }
-            }
+            public global::System.Data.DataColumn autorizadoColumn { get; private set; }
             
-            public global::System.Data.DataColumn cantidadautorizadaColumn {
-                get {
-                    return this.columncantidadautorizada;
-                }
-            }
+            public global::System.Data.DataColumn cantidadautorizadaColumn { get; private set; }
             
-            public global::System.Data.DataColumn descripcionColumn {
-                get {
-                    return this.columndescripcion;
-                }
-            }
+            public global::System.Data.DataColumn descripcionColumn { get; private set; }
             
-            public global::System.Data.DataColumn servicioColumn {
-                get {
-                    return this.columnservicio;
-                }
-            }
+            public global::System.Data.DataColumn servicioColumn { get; private set; }
             
-            public global::System.Data.DataColumn canceladoColumn {
-                get {
-                    return this.columncancelado;
-                }
-            }
+            public global::System.Data.DataColumn canceladoColumn { get; private set; }
             
-            public global::System.Data.DataColumn notasColumn {
-                get {
-                    return this.columnnotas;
-                }
-            }
+            public global::System.Data.DataColumn notasColumn { get; private set; }
             
-            public global::System.Data.DataColumn requeridoColumn {
-                get {
-                    return this.columnrequerido;
-                }
-            }
+            public global::System.Data.DataColumn requeridoColumn { get; private set; }
             
-            public global::System.Data.DataColumn sugeridoColumn {
-                get {
-                    return this.columnsugerido;
-                }
-            }
+            public global::System.Data.DataColumn sugeridoColumn { get; private set; }
             
-            public global::System.Data.DataColumn en_ordentrabajoColumn {
-                get {
-                    return this.columnen_ordentrabajo;
-                }
-            }
+            public global::System.Data.DataColumn en_ordentrabajoColumn { get; private set; }
             
-            public global::System.Data.DataColumn subtotalColumn {
-                get {
-                    return this.columnsubtotal;
-                }
-            }
+            public global::System.Data.DataColumn subtotalColumn { get; private set; }
             
-            public global::System.Data.DataColumn subtotal_autorizadoColumn {
-                get {
-                    return this.columnsubtotal_autorizado;
-                }
-            }
+            public global::System.Data.DataColumn subtotal_autorizadoColumn { get; private set; }
             
             public int Count {
                 get {
@@ -815,63 +533,63 @@ namespace Galnelin.WorkShop.DataSets {
             }
             
             internal void InitVars() {
-                this.columntrabajosugeridoid = base.Columns["trabajosugeridoid"];
-                this.columnordentrabajoid = base.Columns["ordentrabajoid"];
-                this.columnnumerocotizacion = base.Columns["numerocotizacion"];
-                this.columncodigoproducto = base.Columns["codigoproducto"];
-                this.columncantidadsugerida = base.Columns["cantidadsugerida"];
-                this.columnprecio = base.Columns["precio"];
-                this.columndescuento = base.Columns["descuento"];
-                this.columnautorizado = base.Columns["autorizado"];
-                this.columncantidadautorizada = base.Columns["cantidadautorizada"];
-                this.columndescripcion = base.Columns["descripcion"];
-                this.columnservicio = base.Columns["servicio"];
-                this.columncancelado = base.Columns["cancelado"];
-                this.columnnotas = base.Columns["notas"];
-                this.columnrequerido = base.Columns["requerido"];
-                this.columnsugerido = base.Columns["sugerido"];
-                this.columnen_ordentrabajo = base.Columns["en_ordentrabajo"];
-                this.columnsubtotal = base.Columns["subtotal"];
-                this.columnsubtotal_autorizado = base.Columns["subtotal_autorizado"];
+                this.trabajosugeridoidColumn = base.Columns["trabajosugeridoid"];
+                this.ordentrabajoidColumn = base.Columns["ordentrabajoid"];
+                this.numerocotizacionColumn = base.Columns["numerocotizacion"];
+                this.codigoproductoColumn = base.Columns["codigoproducto"];
+                this.cantidadsugeridaColumn = base.Columns["cantidadsugerida"];
+                this.precioColumn = base.Columns["precio"];
+                this.descuentoColumn = base.Columns["descuento"];
+                this.autorizadoColumn = base.Columns["autorizado"];
+                this.cantidadautorizadaColumn = base.Columns["cantidadautorizada"];
+                this.descripcionColumn = base.Columns["descripcion"];
+                this.servicioColumn = base.Columns["servicio"];
+                this.canceladoColumn = base.Columns["cancelado"];
+                this.notasColumn = base.Columns["notas"];
+                this.requeridoColumn = base.Columns["requerido"];
+                this.sugeridoColumn = base.Columns["sugerido"];
+                this.en_ordentrabajoColumn = base.Columns["en_ordentrabajo"];
+                this.subtotalColumn = base.Columns["subtotal"];
+                this.subtotal_autorizadoColumn = base.Columns["subtotal_autorizado"];
             }
             
             private void InitClass() {
-                this.columntrabajosugeridoid = new global::System.Data.DataColumn("trabajosugeridoid", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columntrabajosugeridoid);
-                this.columnordentrabajoid = new global::System.Data.DataColumn("ordentrabajoid", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnordentrabajoid);
-                this.columnnumerocotizacion = new global::System.Data.DataColumn("numerocotizacion", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnnumerocotizacion);
-                this.columncodigoproducto = new global::System.Data.DataColumn("codigoproducto", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncodigoproducto);
-                this.columncantidadsugerida = new global::System.Data.DataColumn("cantidadsugerida", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncantidadsugerida);
-                this.columnprecio = new global::System.Data.DataColumn("precio", typeof(decimal), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnprecio);
-                this.columndescuento = new global::System.Data.DataColumn("descuento", typeof(decimal), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columndescuento);
-                this.columnautorizado = new global::System.Data.DataColumn("autorizado", typeof(bool), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnautorizado);
-                this.columncantidadautorizada = new global::System.Data.DataColumn("cantidadautorizada", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncantidadautorizada);
-                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columndescripcion);
-                this.columnservicio = new global::System.Data.DataColumn("servicio", typeof(bool), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnservicio);
-                this.columncancelado = new global::System.Data.DataColumn("cancelado", typeof(bool), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncancelado);
-                this.columnnotas = new global::System.Data.DataColumn("notas", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnnotas);
-                this.columnrequerido = new global::System.Data.DataColumn("requerido", typeof(bool), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnrequerido);
-                this.columnsugerido = new global::System.Data.DataColumn("sugerido", typeof(bool), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnsugerido);
-                this.columnen_ordentrabajo = new global::System.Data.DataColumn("en_ordentrabajo", typeof(bool), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnen_ordentrabajo);
-                this.columnsubtotal = new global::System.Data.DataColumn("subtotal", typeof(decimal), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnsubtotal);
-                this.columnsubtotal_autorizado = new global::System.Data.DataColumn("subtotal_autorizado", typeof(decimal), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnsubtotal_autorizado);
+                this.trabajosugeridoidColumn = new global::System.Data.DataColumn("trabajosugeridoid", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.trabajosugeridoidColumn);
+                this.ordentrabajoidColumn = new global::System.Data.DataColumn("ordentrabajoid", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.ordentrabajoidColumn);
+                this.numerocotizacionColumn = new global::System.Data.DataColumn("numerocotizacion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.numerocotizacionColumn);
+                this.codigoproductoColumn = new global::System.Data.DataColumn("codigoproducto", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.codigoproductoColumn);
+                this.cantidadsugeridaColumn = new global::System.Data.DataColumn("cantidadsugerida", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.cantidadsugeridaColumn);
+                this.precioColumn = new global::System.Data.DataColumn("precio", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.precioColumn);
+                this.descuentoColumn = new global::System.Data.DataColumn("descuento", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.descuentoColumn);
+                this.autorizadoColumn = new global::System.Data.DataColumn("autorizado", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.autorizadoColumn);
+                this.cantidadautorizadaColumn = new global::System.Data.DataColumn("cantidadautorizada", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.cantidadautorizadaColumn);
+                this.descripcionColumn = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.descripcionColumn);
+                this.servicioColumn = new global::System.Data.DataColumn("servicio", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.servicioColumn);
+                this.canceladoColumn = new global::System.Data.DataColumn("cancelado", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.canceladoColumn);
+                this.notasColumn = new global::System.Data.DataColumn("notas", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.notasColumn);
+                this.requeridoColumn = new global::System.Data.DataColumn("requerido", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.requeridoColumn);
+                this.sugeridoColumn = new global::System.Data.DataColumn("sugerido", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.sugeridoColumn);
+                this.en_ordentrabajoColumn = new global::System.Data.DataColumn("en_ordentrabajo", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.en_ordentrabajoColumn);
+                this.subtotalColumn = new global::System.Data.DataColumn("subtotal", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.subtotalColumn);
+                this.subtotal_autorizadoColumn = new global::System.Data.DataColumn("subtotal_autorizado", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.subtotal_autorizadoColumn);
             }
             
             public trabajosugeridoRow NewtrabajosugeridoRow() {
@@ -889,52 +607,6 @@ namespace Galnelin.WorkShop.DataSets {
         
         public partial class ordentrabajodetalleDataTable : global::System.Data.DataTable, global::System.Collections.Generic.IEnumerable<ordentrabajodetalleRow> {
             
-            private global::System.Data.DataColumn columnordentrabajodetalleid;
-            
-            private global::System.Data.DataColumn columnordentrabajoid;
-            
-            private global::System.Data.DataColumn columncodigoproducto;
-            
-            private global::System.Data.DataColumn columncantidad;
-            
-            private global::System.Data.DataColumn columnprecio;
-            
-            private global::System.Data.DataColumn columndescuento;
-            
-            private global::System.Data.DataColumn columndescripcion;
-            
-            private global::System.Data.DataColumn columnestado;
-            
-            private global::System.Data.DataColumn columnservicio;
-            
-            private global::System.Data.DataColumn columntrabajosugeridoid;
-            
-            private global::System.Data.DataColumn columnsubtotal;
-            
-            private global::System.Data.DataColumn columnes_facturado;
-            
-            private global::System.Data.DataColumn columnfacturar;
-            
-            private global::System.Data.DataColumn columncantidadentregada;
-            
-            private global::System.Data.DataColumn columnes_agregado;
-            
-            private global::System.Data.DataColumn columntipo;
-            
-            private global::System.Data.DataColumn columnnumerofactura;
-            
-            private global::System.Data.DataColumn columnmecanicoid;
-            
-            private global::System.Data.DataColumn columntipoprecioacordado;
-            
-            private global::System.Data.DataColumn columnpermitir_cambio_precio;
-            
-            private global::System.Data.DataColumn columnpermitir_cambio_descuento;
-            
-            private global::System.Data.DataColumn columnunidadventa;
-            
-            private global::System.Data.DataColumn columnporcentaje_descuento_obligatorio;
-            
             public ordentrabajodetalleDataTable() {
                 this.TableName = "ordentrabajodetalle";
                 this.BeginInit();
@@ -942,143 +614,51 @@ namespace Galnelin.WorkShop.DataSets {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn ordentrabajodetalleidColumn {
-                get {
-                    return this.columnordentrabajodetalleid;
-                }
-            }
+            public global::System.Data.DataColumn ordentrabajodetalleidColumn { get; private set; }
             
-            public global::System.Data.DataColumn ordentrabajoidColumn {
-                get {
-                    return this.columnordentrabajoid;
-                }
-            }
+            public global::System.Data.DataColumn ordentrabajoidColumn { get; private set; }
             
-            public global::System.Data.DataColumn codigoproductoColumn {
-                get {
-                    return this.columncodigoproducto;
-                }
-            }
+            public global::System.Data.DataColumn codigoproductoColumn { get; private set; }
             
-            public global::System.Data.DataColumn cantidadColumn {
-                get {
-                    return this.columncantidad;
-                }
-            }
+            public global::System.Data.DataColumn cantidadColumn { get; private set; }
             
-            public global::System.Data.DataColumn precioColumn {
-                get {
-                    return this.columnprecio;
-                }
-            }
+            public global::System.Data.DataColumn precioColumn { get; private set; }
             
-            public global::System.Data.DataColumn descuentoColumn {
-                get {
-                    return this.columndescuento;
-                }
-            }
+            public global::System.Data.DataColumn descuentoColumn { get; private set; }
             
-            public global::System.Data.DataColumn descripcionColumn {
-                get {
-                    return this.columndescripcion;
-                }
-            }
+            public global::System.Data.DataColumn descripcionColumn { get; private set; }
             
-            public global::System.Data.DataColumn estadoColumn {
-                get {
-                    return this.columnestado;
-                }
-            }
+            public global::System.Data.DataColumn estadoColumn { get; private set; }
             
-            public global::System.Data.DataColumn servicioColumn {
-                get {
-                    return this.columnservicio;
-                }
-            }
+            public global::System.Data.DataColumn servicioColumn { get; private set; }
             
-            public global::System.Data.DataColumn trabajosugeridoidColumn {
-                get {
-                    return this.columntrabajosugeridoid;
-                }
-            }
+            public global::System.Data.DataColumn trabajosugeridoidColumn { get; private set; }
             
-            public global::System.Data.DataColumn subtotalColumn {
-                get {
-                    return this.columnsubtotal;
-                }
-            }
+            public global::System.Data.DataColumn subtotalColumn { get; private set; }
             
-            public global::System.Data.DataColumn es_facturadoColumn {
-                get {
-                    return this.columnes_facturado;
-                }
-            }
+            public global::System.Data.DataColumn es_facturadoColumn { get; private set; }
             
-            public global::System.Data.DataColumn facturarColumn {
-                get {
-                    return this.columnfacturar;
-                }
-            }
+            public global::System.Data.DataColumn facturarColumn { get; private set; }
             
-            public global::System.Data.DataColumn cantidadentregadaColumn {
-                get {
-                    return this.columncantidadentregada;
-                }
-            }
+            public global::System.Data.DataColumn cantidadentregadaColumn { get; private set; }
             
-            public global::System.Data.DataColumn es_agregadoColumn {
-                get {
-                    return this.columnes_agregado;
-                }
-            }
+            public global::System.Data.DataColumn es_agregadoColumn { get; private set; }
             
-            public global::System.Data.DataColumn tipoColumn {
-                get {
-                    return this.columntipo;
-                }
-            }
+            public global::System.Data.DataColumn tipoColumn { get; private set; }
             
-            public global::System.Data.DataColumn numerofacturaColumn {
-                get {
-                    return this.columnnumerofactura;
-                }
-            }
+            public global::System.Data.DataColumn numerofacturaColumn { get; private set; }
             
-            public global::System.Data.DataColumn mecanicoidColumn {
-                get {
-                    return this.columnmecanicoid;
-                }
-            }
+            public global::System.Data.DataColumn mecanicoidColumn { get; private set; }
             
-            public global::System.Data.DataColumn tipoprecioacordadoColumn {
-                get {
-                    return this.columntipoprecioacordado;
-                }
-            }
+            public global::System.Data.DataColumn tipoprecioacordadoColumn { get; private set; }
             
-            public global::System.Data.DataColumn permitir_cambio_precioColumn {
-                get {
-                    return this.columnpermitir_cambio_precio;
-                }
-            }
+            public global::System.Data.DataColumn permitir_cambio_precioColumn { get; private set; }
             
-            public global::System.Data.DataColumn permitir_cambio_descuentoColumn {
-                get {
-                    return this.columnpermitir_cambio_descuento;
-                }
-            }
+            public global::System.Data.DataColumn permitir_cambio_descuentoColumn { get; private set; }
             
-            public global::System.Data.DataColumn unidadventaColumn {
-                get {
-                    return this.columnunidadventa;
-                }
-            }
+            public global::System.Data.DataColumn unidadventaColumn { get; private set; }
             
-            public global::System.Data.DataColumn porcentaje_descuento_obligatorioColumn {
-                get {
-                    return this.columnporcentaje_descuento_obligatorio;
-                }
-            }
+            public global::System.Data.DataColumn porcentaje_descuento_obligatorioColumn { get; private set; }
             
             public int Count {
                 get {
@@ -1117,78 +697,78 @@ namespace Galnelin.WorkShop.DataSets {
             }
             
             internal void InitVars() {
-                this.columnordentrabajodetalleid = base.Columns["ordentrabajodetalleid"];
-                this.columnordentrabajoid = base.Columns["ordentrabajoid"];
-                this.columncodigoproducto = base.Columns["codigoproducto"];
-                this.columncantidad = base.Columns["cantidad"];
-                this.columnprecio = base.Columns["precio"];
-                this.columndescuento = base.Columns["descuento"];
-                this.columndescripcion = base.Columns["descripcion"];
-                this.columnestado = base.Columns["estado"];
-                this.columnservicio = base.Columns["servicio"];
-                this.columntrabajosugeridoid = base.Columns["trabajosugeridoid"];
-                this.columnsubtotal = base.Columns["subtotal"];
-                this.columnes_facturado = base.Columns["es_facturado"];
-                this.columnfacturar = base.Columns["facturar"];
-                this.columncantidadentregada = base.Columns["cantidadentregada"];
-                this.columnes_agregado = base.Columns["es_agregado"];
-                this.columntipo = base.Columns["tipo"];
-                this.columnnumerofactura = base.Columns["numerofactura"];
-                this.columnmecanicoid = base.Columns["mecanicoid"];
-                this.columntipoprecioacordado = base.Columns["tipoprecioacordado"];
-                this.columnpermitir_cambio_precio = base.Columns["permitir_cambio_precio"];
-                this.columnpermitir_cambio_descuento = base.Columns["permitir_cambio_descuento"];
-                this.columnunidadventa = base.Columns["unidadventa"];
-                this.columnporcentaje_descuento_obligatorio = base.Columns["porcentaje_descuento_obligatorio"];
+                this.ordentrabajodetalleidColumn = base.Columns["ordentrabajodetalleid"];
+                this.ordentrabajoidColumn = base.Columns["ordentrabajoid"];
+                this.codigoproductoColumn = base.Columns["codigoproducto"];
+                this.cantidadColumn = base.Columns["cantidad"];
+                this.precioColumn = base.Columns["precio"];
+                this.descuentoColumn = base.Columns["descuento"];
+                this.descripcionColumn = base.Columns["descripcion"];
+                this.estadoColumn = base.Columns["estado"];
+                this.servicioColumn = base.Columns["servicio"];
+                this.trabajosugeridoidColumn = base.Columns["trabajosugeridoid"];
+                this.subtotalColumn = base.Columns["subtotal"];
+                this.es_facturadoColumn = base.Columns["es_facturado"];
+                this.facturarColumn = base.Columns["facturar"];
+                this.cantidadentregadaColumn = base.Columns["cantidadentregada"];
+                this.es_agregadoColumn = base.Columns["es_agregado"];
+                this.tipoColumn = base.Columns["tipo"];
+                this.numerofacturaColumn = base.Columns["numerofactura"];
+                this.mecanicoidColumn = base.Columns["mecanicoid"];
+                this.tipoprecioacordadoColumn = base.Columns["tipoprecioacordado"];
+                this.permitir_cambio_precioColumn = base.Columns["permitir_cambio_precio"];
+                this.permitir_cambio_descuentoColumn = base.Columns["permitir_cambio_descuento"];
+                this.unidadventaColumn = base.Columns["unidadventa"];
+                this.porcentaje_descuento_obligatorioColumn = base.Columns["porcentaje_descuento_obligatorio"];
             }
             
             private void InitClass() {
-                this.columnordentrabajodetalleid = new global::System.Data.DataColumn("ordentrabajodetalleid", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnordentrabajodetalleid);
-                this.columnordentrabajoid = new global::System.Data.DataColumn("ordentrabajoid", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnordentrabajoid);
-                this.columncodigoproducto = new global::System.Data.DataColumn("codigoproducto", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncodigoproducto);
-                this.columncantidad = new global::System.Data.DataColumn("cantidad", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncantidad);
-                this.columnprecio = new global::System.Data.DataColumn("precio", typeof(decimal), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnprecio);
-                this.columndescuento = new global::System.Data.DataColumn("descuento", typeof(decimal), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columndescuento);
-                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columndescripcion);
-                this.columnestado = new global::System.Data.DataColumn("estado", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnestado);
-                this.columnservicio = new global::System.Data.DataColumn("servicio", typeof(bool), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnservicio);
-                this.columntrabajosugeridoid = new global::System.Data.DataColumn("trabajosugeridoid", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columntrabajosugeridoid);
-                this.columnsubtotal = new global::System.Data.DataColumn("subtotal", typeof(decimal), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnsubtotal);
-                this.columnes_facturado = new global::System.Data.DataColumn("es_facturado", typeof(bool), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnes_facturado);
-                this.columnfacturar = new global::System.Data.DataColumn("facturar", typeof(bool), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnfacturar);
-                this.columncantidadentregada = new global::System.Data.DataColumn("cantidadentregada", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncantidadentregada);
-                this.columnes_agregado = new global::System.Data.DataColumn("es_agregado", typeof(bool), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnes_agregado);
-                this.columntipo = new global::System.Data.DataColumn("tipo", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columntipo);
-                this.columnnumerofactura = new global::System.Data.DataColumn("numerofactura", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnnumerofactura);
-                this.columnmecanicoid = new global::System.Data.DataColumn("mecanicoid", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnmecanicoid);
-                this.columntipoprecioacordado = new global::System.Data.DataColumn("tipoprecioacordado", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columntipoprecioacordado);
-                this.columnpermitir_cambio_precio = new global::System.Data.DataColumn("permitir_cambio_precio", typeof(bool), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnpermitir_cambio_precio);
-                this.columnpermitir_cambio_descuento = new global::System.Data.DataColumn("permitir_cambio_descuento", typeof(bool), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnpermitir_cambio_descuento);
-                this.columnunidadventa = new global::System.Data.DataColumn("unidadventa", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnunidadventa);
-                this.columnporcentaje_descuento_obligatorio = new global::System.Data.DataColumn("porcentaje_descuento_obligatorio", typeof(decimal), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnporcentaje_descuento_obligatorio);
+                this.ordentrabajodetalleidColumn = new global::System.Data.DataColumn("ordentrabajodetalleid", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.ordentrabajodetalleidColumn);
+                this.ordentrabajoidColumn = new global::System.Data.DataColumn("ordentrabajoid", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.ordentrabajoidColumn);
+                this.codigoproductoColumn = new global::System.Data.DataColumn("codigoproducto", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.codigoproductoColumn);
+                this.cantidadColumn = new global::System.Data.DataColumn("cantidad", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.cantidadColumn);
+                this.precioColumn = new global::System.Data.DataColumn("precio", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.precioColumn);
+                this.descuentoColumn = new global::System.Data.DataColumn("descuento", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.descuentoColumn);
+                this.descripcionColumn = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.descripcionColumn);
+                this.estadoColumn = new global::System.Data.DataColumn("estado", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.estadoColumn);
+                this.servicioColumn = new global::System.Data.DataColumn("servicio", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.servicioColumn);
+                this.trabajosugeridoidColumn = new global::System.Data.DataColumn("trabajosugeridoid", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.trabajosugeridoidColumn);
+                this.subtotalColumn = new global::System.Data.DataColumn("subtotal", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.subtotalColumn);
+                this.es_facturadoColumn = new global::System.Data.DataColumn("es_facturado", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.es_facturadoColumn);
+                this.facturarColumn = new global::System.Data.DataColumn("facturar", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.facturarColumn);
+                this.cantidadentregadaColumn = new global::System.Data.DataColumn("cantidadentregada", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.cantidadentregadaColumn);
+                this.es_agregadoColumn = new global::System.Data.DataColumn("es_agregado", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.es_agregadoColumn);
+                this.tipoColumn = new global::System.Data.DataColumn("tipo", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.tipoColumn);
+                this.numerofacturaColumn = new global::System.Data.DataColumn("numerofactura", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.numerofacturaColumn);
+                this.mecanicoidColumn = new global::System.Data.DataColumn("mecanicoid", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.mecanicoidColumn);
+                this.tipoprecioacordadoColumn = new global::System.Data.DataColumn("tipoprecioacordado", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.tipoprecioacordadoColumn);
+                this.permitir_cambio_precioColumn = new global::System.Data.DataColumn("permitir_cambio_precio", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.permitir_cambio_precioColumn);
+                this.permitir_cambio_descuentoColumn = new global::System.Data.DataColumn("permitir_cambio_descuento", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.permitir_cambio_descuentoColumn);
+                this.unidadventaColumn = new global::System.Data.DataColumn("unidadventa", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.unidadventaColumn);
+                this.porcentaje_descuento_obligatorioColumn = new global::System.Data.DataColumn("porcentaje_descuento_obligatorio", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.porcentaje_descuento_obligatorioColumn);
             }
             
             public ordentrabajodetalleRow NewordentrabajodetalleRow() {
@@ -1206,18 +786,6 @@ namespace Galnelin.WorkShop.DataSets {
         
         public partial class entregasDataTable : global::System.Data.DataTable {
             
-            private global::System.Data.DataColumn columnentregaid;
-            
-            private global::System.Data.DataColumn columnordentrabajodetalleid;
-            
-            private global::System.Data.DataColumn columncantidad;
-            
-            private global::System.Data.DataColumn columnfecha;
-            
-            private global::System.Data.DataColumn columntipo;
-            
-            private global::System.Data.DataColumn columnmecanicoid;
-            
             public entregasDataTable() {
                 this.TableName = "entregas";
                 this.BeginInit();
@@ -1225,41 +793,17 @@ namespace Galnelin.WorkShop.DataSets {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn entregaidColumn {
-                get {
-                    return this.columnentregaid;
-                }
-            }
+            public global::System.Data.DataColumn entregaidColumn { get; private set; }
             
-            public global::System.Data.DataColumn ordentrabajodetalleidColumn {
-                get {
-                    return this.columnordentrabajodetalleid;
-                }
-            }
+            public global::System.Data.DataColumn ordentrabajodetalleidColumn { get; private set; }
             
-            public global::System.Data.DataColumn cantidadColumn {
-                get {
-                    return this.columncantidad;
-                }
-            }
+            public global::System.Data.DataColumn cantidadColumn { get; private set; }
             
-            public global::System.Data.DataColumn fechaColumn {
-                get {
-                    return this.columnfecha;
-                }
-            }
+            public global::System.Data.DataColumn fechaColumn { get; private set; }
             
-            public global::System.Data.DataColumn tipoColumn {
-                get {
-                    return this.columntipo;
-                }
-            }
+            public global::System.Data.DataColumn tipoColumn { get; private set; }
             
-            public global::System.Data.DataColumn mecanicoidColumn {
-                get {
-                    return this.columnmecanicoid;
-                }
-            }
+            public global::System.Data.DataColumn mecanicoidColumn { get; private set; }
             
             public override global::System.Data.DataTable Clone() {
                 entregasDataTable cln = ((entregasDataTable)(base.Clone()));
@@ -1272,43 +816,31 @@ namespace Galnelin.WorkShop.DataSets {
             }
             
             internal void InitVars() {
-                this.columnentregaid = base.Columns["entregaid"];
-                this.columnordentrabajodetalleid = base.Columns["ordentrabajodetalleid"];
-                this.columncantidad = base.Columns["cantidad"];
-                this.columnfecha = base.Columns["fecha"];
-                this.columntipo = base.Columns["tipo"];
-                this.columnmecanicoid = base.Columns["mecanicoid"];
+                this.entregaidColumn = base.Columns["entregaid"];
+                this.ordentrabajodetalleidColumn = base.Columns["ordentrabajodetalleid"];
+                this.cantidadColumn = base.Columns["cantidad"];
+                this.fechaColumn = base.Columns["fecha"];
+                this.tipoColumn = base.Columns["tipo"];
+                this.mecanicoidColumn = base.Columns["mecanicoid"];
             }
             
             private void InitClass() {
-                this.columnentregaid = new global::System.Data.DataColumn("entregaid", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnentregaid);
-                this.columnordentrabajodetalleid = new global::System.Data.DataColumn("ordentrabajodetalleid", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnordentrabajodetalleid);
-                this.columncantidad = new global::System.Data.DataColumn("cantidad", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncantidad);
-                this.columnfecha = new global::System.Data.DataColumn("fecha", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnfecha);
-                this.columntipo = new global::System.Data.DataColumn("tipo", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columntipo);
-                this.columnmecanicoid = new global::System.Data.DataColumn("mecanicoid", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnmecanicoid);
+                this.entregaidColumn = new global::System.Data.DataColumn("entregaid", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.entregaidColumn);
+                this.ordentrabajodetalleidColumn = new global::System.Data.DataColumn("ordentrabajodetalleid", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.ordentrabajodetalleidColumn);
+                this.cantidadColumn = new global::System.Data.DataColumn("cantidad", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.cantidadColumn);
+                this.fechaColumn = new global::System.Data.DataColumn("fecha", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.fechaColumn);
+                this.tipoColumn = new global::System.Data.DataColumn("tipo", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.tipoColumn);
+                this.mecanicoidColumn = new global::System.Data.DataColumn("mecanicoid", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.mecanicoidColumn);
             }
         }
         
         public partial class hojainspeccionDataTable : global::System.Data.DataTable, global::System.Collections.Generic.IEnumerable<hojainspeccionRow> {
-            
-            private global::System.Data.DataColumn columnhojainspeccionid;
-            
-            private global::System.Data.DataColumn columnordentrabajoid;
-            
-            private global::System.Data.DataColumn columnfecha;
-            
-            private global::System.Data.DataColumn columnmecanicoid;
-            
-            private global::System.Data.DataColumn columnnumerodocumento;
-            
-            private global::System.Data.DataColumn columnnotas;
             
             public hojainspeccionDataTable() {
                 this.TableName = "hojainspeccion";
@@ -1317,41 +849,17 @@ namespace Galnelin.WorkShop.DataSets {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn hojainspeccionidColumn {
-                get {
-                    return this.columnhojainspeccionid;
-                }
-            }
+            public global::System.Data.DataColumn hojainspeccionidColumn { get; private set; }
             
-            public global::System.Data.DataColumn ordentrabajoidColumn {
-                get {
-                    return this.columnordentrabajoid;
-                }
-            }
+            public global::System.Data.DataColumn ordentrabajoidColumn { get; private set; }
             
-            public global::System.Data.DataColumn fechaColumn {
-                get {
-                    return this.columnfecha;
-                }
-            }
+            public global::System.Data.DataColumn fechaColumn { get; private set; }
             
-            public global::System.Data.DataColumn mecanicoidColumn {
-                get {
-                    return this.columnmecanicoid;
-                }
-            }
+            public global::System.Data.DataColumn mecanicoidColumn { get; private set; }
             
-            public global::System.Data.DataColumn numerodocumentoColumn {
-                get {
-                    return this.columnnumerodocumento;
-                }
-            }
+            public global::System.Data.DataColumn numerodocumentoColumn { get; private set; }
             
-            public global::System.Data.DataColumn notasColumn {
-                get {
-                    return this.columnnotas;
-                }
-            }
+            public global::System.Data.DataColumn notasColumn { get; private set; }
             
             public int Count {
                 get {
@@ -1390,27 +898,27 @@ namespace Galnelin.WorkShop.DataSets {
             }
             
             internal void InitVars() {
-                this.columnhojainspeccionid = base.Columns["hojainspeccionid"];
-                this.columnordentrabajoid = base.Columns["ordentrabajoid"];
-                this.columnfecha = base.Columns["fecha"];
-                this.columnmecanicoid = base.Columns["mecanicoid"];
-                this.columnnumerodocumento = base.Columns["numerodocumento"];
-                this.columnnotas = base.Columns["notas"];
+                this.hojainspeccionidColumn = base.Columns["hojainspeccionid"];
+                this.ordentrabajoidColumn = base.Columns["ordentrabajoid"];
+                this.fechaColumn = base.Columns["fecha"];
+                this.mecanicoidColumn = base.Columns["mecanicoid"];
+                this.numerodocumentoColumn = base.Columns["numerodocumento"];
+                this.notasColumn = base.Columns["notas"];
             }
             
             private void InitClass() {
-                this.columnhojainspeccionid = new global::System.Data.DataColumn("hojainspeccionid", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnhojainspeccionid);
-                this.columnordentrabajoid = new global::System.Data.DataColumn("ordentrabajoid", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnordentrabajoid);
-                this.columnfecha = new global::System.Data.DataColumn("fecha", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnfecha);
-                this.columnmecanicoid = new global::System.Data.DataColumn("mecanicoid", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnmecanicoid);
-                this.columnnumerodocumento = new global::System.Data.DataColumn("numerodocumento", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnnumerodocumento);
-                this.columnnotas = new global::System.Data.DataColumn("notas", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnnotas);
+                this.hojainspeccionidColumn = new global::System.Data.DataColumn("hojainspeccionid", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.hojainspeccionidColumn);
+                this.ordentrabajoidColumn = new global::System.Data.DataColumn("ordentrabajoid", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.ordentrabajoidColumn);
+                this.fechaColumn = new global::System.Data.DataColumn("fecha", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.fechaColumn);
+                this.mecanicoidColumn = new global::System.Data.DataColumn("mecanicoid", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.mecanicoidColumn);
+                this.numerodocumentoColumn = new global::System.Data.DataColumn("numerodocumento", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.numerodocumentoColumn);
+                this.notasColumn = new global::System.Data.DataColumn("notas", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.notasColumn);
             }
             
             public hojainspeccionRow NewhojainspeccionRow() {
@@ -1428,10 +936,6 @@ namespace Galnelin.WorkShop.DataSets {
         
         public partial class t_hojainspeccion_inspeccionDataTable : global::System.Data.DataTable, global::System.Collections.Generic.IEnumerable<t_hojainspeccion_inspeccionRow> {
             
-            private global::System.Data.DataColumn columnhojainspeccionid;
-            
-            private global::System.Data.DataColumn columninspeccionid;
-            
             public t_hojainspeccion_inspeccionDataTable() {
                 this.TableName = "t_hojainspeccion_inspeccion";
                 this.BeginInit();
@@ -1439,17 +943,9 @@ namespace Galnelin.WorkShop.DataSets {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn hojainspeccionidColumn {
-                get {
-                    return this.columnhojainspeccionid;
-                }
-            }
+            public global::System.Data.DataColumn hojainspeccionidColumn { get; private set; }
             
-            public global::System.Data.DataColumn inspeccionidColumn {
-                get {
-                    return this.columninspeccionid;
-                }
-            }
+            public global::System.Data.DataColumn inspeccionidColumn { get; private set; }
             
             public int Count {
                 get {
@@ -1488,15 +984,15 @@ namespace Galnelin.WorkShop.DataSets {
             }
             
             internal void InitVars() {
-                this.columnhojainspeccionid = base.Columns["hojainspeccionid"];
-                this.columninspeccionid = base.Columns["inspeccionid"];
+                this.hojainspeccionidColumn = base.Columns["hojainspeccionid"];
+                this.inspeccionidColumn = base.Columns["inspeccionid"];
             }
             
             private void InitClass() {
-                this.columnhojainspeccionid = new global::System.Data.DataColumn("hojainspeccionid", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnhojainspeccionid);
-                this.columninspeccionid = new global::System.Data.DataColumn("inspeccionid", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columninspeccionid);
+                this.hojainspeccionidColumn = new global::System.Data.DataColumn("hojainspeccionid", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.hojainspeccionidColumn);
+                this.inspeccionidColumn = new global::System.Data.DataColumn("inspeccionid", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.inspeccionidColumn);
             }
             
             public t_hojainspeccion_inspeccionRow Newt_hojainspeccion_inspeccionRow() {
@@ -1514,10 +1010,6 @@ namespace Galnelin.WorkShop.DataSets {
         
         public partial class t_hojainspeccion_servicioDataTable : global::System.Data.DataTable, global::System.Collections.Generic.IEnumerable<t_hojainspeccion_servicioRow> {
             
-            private global::System.Data.DataColumn columnhojainspeccionid;
-            
-            private global::System.Data.DataColumn columnservicioid;
-            
             public t_hojainspeccion_servicioDataTable() {
                 this.TableName = "t_hojainspeccion_servicio";
                 this.BeginInit();
@@ -1525,17 +1017,9 @@ namespace Galnelin.WorkShop.DataSets {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn hojainspeccionidColumn {
-                get {
-                    return this.columnhojainspeccionid;
-                }
-            }
+            public global::System.Data.DataColumn hojainspeccionidColumn { get; private set; }
             
-            public global::System.Data.DataColumn servicioidColumn {
-                get {
-                    return this.columnservicioid;
-                }
-            }
+            public global::System.Data.DataColumn servicioidColumn { get; private set; }
             
             public int Count {
                 get {
@@ -1574,15 +1058,15 @@ namespace Galnelin.WorkShop.DataSets {
             }
             
             internal void InitVars() {
-                this.columnhojainspeccionid = base.Columns["hojainspeccionid"];
-                this.columnservicioid = base.Columns["servicioid"];
+                this.hojainspeccionidColumn = base.Columns["hojainspeccionid"];
+                this.servicioidColumn = base.Columns["servicioid"];
             }
             
             private void InitClass() {
-                this.columnhojainspeccionid = new global::System.Data.DataColumn("hojainspeccionid", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnhojainspeccionid);
-                this.columnservicioid = new global::System.Data.DataColumn("servicioid", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnservicioid);
+                this.hojainspeccionidColumn = new global::System.Data.DataColumn("hojainspeccionid", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.hojainspeccionidColumn);
+                this.servicioidColumn = new global::System.Data.DataColumn("servicioid", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.servicioidColumn);
             }
             
             public t_hojainspeccion_servicioRow Newt_hojainspeccion_servicioRow() {
@@ -1600,12 +1084,6 @@ namespace Galnelin.WorkShop.DataSets {
         
         public partial class t_hojainspeccion_sintomaDataTable : global::System.Data.DataTable, global::System.Collections.Generic.IEnumerable<t_hojainspeccion_sintomaRow> {
             
-            private global::System.Data.DataColumn columnhojainspeccionid;
-            
-            private global::System.Data.DataColumn columnsintomaid;
-            
-            private global::System.Data.DataColumn columndescripcion;
-            
             public t_hojainspeccion_sintomaDataTable() {
                 this.TableName = "t_hojainspeccion_sintoma";
                 this.BeginInit();
@@ -1613,23 +1091,11 @@ namespace Galnelin.WorkShop.DataSets {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn hojainspeccionidColumn {
-                get {
-                    return this.columnhojainspeccionid;
-                }
-            }
+            public global::System.Data.DataColumn hojainspeccionidColumn { get; private set; }
             
-            public global::System.Data.DataColumn sintomaidColumn {
-                get {
-                    return this.columnsintomaid;
-                }
-            }
+            public global::System.Data.DataColumn sintomaidColumn { get; private set; }
             
-            public global::System.Data.DataColumn descripcionColumn {
-                get {
-                    return this.columndescripcion;
-                }
-            }
+            public global::System.Data.DataColumn descripcionColumn { get; private set; }
             
             public int Count {
                 get {
@@ -1668,18 +1134,18 @@ namespace Galnelin.WorkShop.DataSets {
             }
             
             internal void InitVars() {
-                this.columnhojainspeccionid = base.Columns["hojainspeccionid"];
-                this.columnsintomaid = base.Columns["sintomaid"];
-                this.columndescripcion = base.Columns["descripcion"];
+                this.hojainspeccionidColumn = base.Columns["hojainspeccionid"];
+                this.sintomaidColumn = base.Columns["sintomaid"];
+                this.descripcionColumn = base.Columns["descripcion"];
             }
             
             private void InitClass() {
-                this.columnhojainspeccionid = new global::System.Data.DataColumn("hojainspeccionid", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnhojainspeccionid);
-                this.columnsintomaid = new global::System.Data.DataColumn("sintomaid", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnsintomaid);
-                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columndescripcion);
+                this.hojainspeccionidColumn = new global::System.Data.DataColumn("hojainspeccionid", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.hojainspeccionidColumn);
+                this.sintomaidColumn = new global::System.Data.DataColumn("sintomaid", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.sintomaidColumn);
+                this.descripcionColumn = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.descripcionColumn);
             }
             
             public t_hojainspeccion_sintomaRow Newt_hojainspeccion_sintomaRow() {
@@ -1697,16 +1163,6 @@ namespace Galnelin.WorkShop.DataSets {
         
         public partial class t_ordentrabajo_estadoDataTable : global::System.Data.DataTable, global::System.Collections.Generic.IEnumerable<t_ordentrabajo_estadoRow> {
             
-            private global::System.Data.DataColumn columnordentrabajoid;
-            
-            private global::System.Data.DataColumn columnestadoid;
-            
-            private global::System.Data.DataColumn columnfecha;
-            
-            private global::System.Data.DataColumn columnhora;
-            
-            private global::System.Data.DataColumn columnred;
-            
             public t_ordentrabajo_estadoDataTable() {
                 this.TableName = "t_ordentrabajo_estado";
                 this.BeginInit();
@@ -1714,35 +1170,15 @@ namespace Galnelin.WorkShop.DataSets {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn ordentrabajoidColumn {
-                get {
-                    return this.columnordentrabajoid;
-                }
-            }
+            public global::System.Data.DataColumn ordentrabajoidColumn { get; private set; }
             
-            public global::System.Data.DataColumn estadoidColumn {
-                get {
-                    return this.columnestadoid;
-                }
-            }
+            public global::System.Data.DataColumn estadoidColumn { get; private set; }
             
-            public global::System.Data.DataColumn fechaColumn {
-                get {
-                    return this.columnfecha;
-                }
-            }
+            public global::System.Data.DataColumn fechaColumn { get; private set; }
             
-            public global::System.Data.DataColumn horaColumn {
-                get {
-                    return this.columnhora;
-                }
-            }
+            public global::System.Data.DataColumn horaColumn { get; private set; }
             
-            public global::System.Data.DataColumn redColumn {
-                get {
-                    return this.columnred;
-                }
-            }
+            public global::System.Data.DataColumn redColumn { get; private set; }
             
             public int Count {
                 get {
@@ -1781,24 +1217,24 @@ namespace Galnelin.WorkShop.DataSets {
             }
             
             internal void InitVars() {
-                this.columnordentrabajoid = base.Columns["ordentrabajoid"];
-                this.columnestadoid = base.Columns["estadoid"];
-                this.columnfecha = base.Columns["fecha"];
-                this.columnhora = base.Columns["hora"];
-                this.columnred = base.Columns["red"];
+                this.ordentrabajoidColumn = base.Columns["ordentrabajoid"];
+                this.estadoidColumn = base.Columns["estadoid"];
+                this.fechaColumn = base.Columns["fecha"];
+                this.horaColumn = base.Columns["hora"];
+                this.redColumn = base.Columns["red"];
             }
             
             private void InitClass() {
-                this.columnordentrabajoid = new global::System.Data.DataColumn("ordentrabajoid", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnordentrabajoid);
-                this.columnestadoid = new global::System.Data.DataColumn("estadoid", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnestadoid);
-                this.columnfecha = new global::System.Data.DataColumn("fecha", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnfecha);
-                this.columnhora = new global::System.Data.DataColumn("hora", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnhora);
-                this.columnred = new global::System.Data.DataColumn("red", typeof(bool), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnred);
+                this.ordentrabajoidColumn = new global::System.Data.DataColumn("ordentrabajoid", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.ordentrabajoidColumn);
+                this.estadoidColumn = new global::System.Data.DataColumn("estadoid", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.estadoidColumn);
+                this.fechaColumn = new global::System.Data.DataColumn("fecha", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.fechaColumn);
+                this.horaColumn = new global::System.Data.DataColumn("hora", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.horaColumn);
+                this.redColumn = new global::System.Data.DataColumn("red", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.redColumn);
             }
             
             public t_ordentrabajo_estadoRow Newt_ordentrabajo_estadoRow() {
@@ -1816,12 +1252,6 @@ namespace Galnelin.WorkShop.DataSets {
         
         public partial class t_ordentrabajo_cotizacionDataTable : global::System.Data.DataTable, global::System.Collections.Generic.IEnumerable<t_ordentrabajo_cotizacionRow> {
             
-            private global::System.Data.DataColumn columnordentrabajoid;
-            
-            private global::System.Data.DataColumn columnnumerocotizacion;
-            
-            private global::System.Data.DataColumn columnsucursal;
-            
             public t_ordentrabajo_cotizacionDataTable() {
                 this.TableName = "t_ordentrabajo_cotizacion";
                 this.BeginInit();
@@ -1829,23 +1259,11 @@ namespace Galnelin.WorkShop.DataSets {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn ordentrabajoidColumn {
-                get {
-                    return this.columnordentrabajoid;
-                }
-            }
+            public global::System.Data.DataColumn ordentrabajoidColumn { get; private set; }
             
-            public global::System.Data.DataColumn numerocotizacionColumn {
-                get {
-                    return this.columnnumerocotizacion;
-                }
-            }
+            public global::System.Data.DataColumn numerocotizacionColumn { get; private set; }
             
-            public global::System.Data.DataColumn sucursalColumn {
-                get {
-                    return this.columnsucursal;
-                }
-            }
+            public global::System.Data.DataColumn sucursalColumn { get; private set; }
             
             public int Count {
                 get {
@@ -1884,18 +1302,18 @@ namespace Galnelin.WorkShop.DataSets {
             }
             
             internal void InitVars() {
-                this.columnordentrabajoid = base.Columns["ordentrabajoid"];
-                this.columnnumerocotizacion = base.Columns["numerocotizacion"];
-                this.columnsucursal = base.Columns["sucursal"];
+                this.ordentrabajoidColumn = base.Columns["ordentrabajoid"];
+                this.numerocotizacionColumn = base.Columns["numerocotizacion"];
+                this.sucursalColumn = base.Columns["sucursal"];
             }
             
             private void InitClass() {
-                this.columnordentrabajoid = new global::System.Data.DataColumn("ordentrabajoid", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnordentrabajoid);
-                this.columnnumerocotizacion = new global::System.Data.DataColumn("numerocotizacion", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnnumerocotizacion);
-                this.columnsucursal = new global::System.Data.DataColumn("sucursal", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnsucursal);
+                this.ordentrabajoidColumn = new global::System.Data.DataColumn("ordentrabajoid", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.ordentrabajoidColumn);
+                this.numerocotizacionColumn = new global::System.Data.DataColumn("numerocotizacion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.numerocotizacionColumn);
+                this.sucursalColumn = new global::System.Data.DataColumn("sucursal", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.sucursalColumn);
             }
             
             public t_ordentrabajo_cotizacionRow Newt_ordentrabajo_cotizacionRow() {
@@ -1913,14 +1331,6 @@ namespace Galnelin.WorkShop.DataSets {
         
         public partial class t_ordentrabajo_plantillaDataTable : global::System.Data.DataTable, global::System.Collections.Generic.IEnumerable<t_ordentrabajo_plantillaRow> {
             
-            private global::System.Data.DataColumn columnordentrabajoid;
-            
-            private global::System.Data.DataColumn columnplantillaid;
-            
-            private global::System.Data.DataColumn columnfecha;
-            
-            private global::System.Data.DataColumn columnkilometraje;
-            
             public t_ordentrabajo_plantillaDataTable() {
                 this.TableName = "t_ordentrabajo_plantilla";
                 this.BeginInit();
@@ -1928,29 +1338,13 @@ namespace Galnelin.WorkShop.DataSets {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn ordentrabajoidColumn {
-                get {
-                    return this.columnordentrabajoid;
-                }
-            }
+            public global::System.Data.DataColumn ordentrabajoidColumn { get; private set; }
             
-            public global::System.Data.DataColumn plantillaidColumn {
-                get {
-                    return this.columnplantillaid;
-                }
-            }
+            public global::System.Data.DataColumn plantillaidColumn { get; private set; }
             
-            public global::System.Data.DataColumn fechaColumn {
-                get {
-                    return this.columnfecha;
-                }
-            }
+            public global::System.Data.DataColumn fechaColumn { get; private set; }
             
-            public global::System.Data.DataColumn kilometrajeColumn {
-                get {
-                    return this.columnkilometraje;
-                }
-            }
+            public global::System.Data.DataColumn kilometrajeColumn { get; private set; }
             
             public int Count {
                 get {
@@ -1989,21 +1383,21 @@ namespace Galnelin.WorkShop.DataSets {
             }
             
             internal void InitVars() {
-                this.columnordentrabajoid = base.Columns["ordentrabajoid"];
-                this.columnplantillaid = base.Columns["plantillaid"];
-                this.columnfecha = base.Columns["fecha"];
-                this.columnkilometraje = base.Columns["kilometraje"];
+                this.ordentrabajoidColumn = base.Columns["ordentrabajoid"];
+                this.plantillaidColumn = base.Columns["plantillaid"];
+                this.fechaColumn = base.Columns["fecha"];
+                this.kilometrajeColumn = base.Columns["kilometraje"];
             }
             
             private void InitClass() {
-                this.columnordentrabajoid = new global::System.Data.DataColumn("ordentrabajoid", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnordentrabajoid);
-                this.columnplantillaid = new global::System.Data.DataColumn("plantillaid", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnplantillaid);
-                this.columnfecha = new global::System.Data.DataColumn("fecha", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnfecha);
-                this.columnkilometraje = new global::System.Data.DataColumn("kilometraje", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnkilometraje);
+                this.ordentrabajoidColumn = new global::System.Data.DataColumn("ordentrabajoid", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.ordentrabajoidColumn);
+                this.plantillaidColumn = new global::System.Data.DataColumn("plantillaid", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.plantillaidColumn);
+                this.fechaColumn = new global::System.Data.DataColumn("fecha", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.fechaColumn);
+                this.kilometrajeColumn = new global::System.Data.DataColumn("kilometraje", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.kilometrajeColumn);
             }
             
             public t_ordentrabajo_plantillaRow Newt_ordentrabajo_plantillaRow() {
@@ -2021,10 +1415,6 @@ namespace Galnelin.WorkShop.DataSets {
         
         public partial class entrega_tipoDataTable : global::System.Data.DataTable, global::System.Collections.Generic.IEnumerable<entrega_tipoRow> {
             
-            private global::System.Data.DataColumn columntipoid;
-            
-            private global::System.Data.DataColumn columndescripcion;
-            
             public entrega_tipoDataTable() {
                 this.TableName = "entrega_tipo";
                 this.BeginInit();
@@ -2032,17 +1422,9 @@ namespace Galnelin.WorkShop.DataSets {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn tipoidColumn {
-                get {
-                    return this.columntipoid;
-                }
-            }
+            public global::System.Data.DataColumn tipoidColumn { get; private set; }
             
-            public global::System.Data.DataColumn descripcionColumn {
-                get {
-                    return this.columndescripcion;
-                }
-            }
+            public global::System.Data.DataColumn descripcionColumn { get; private set; }
             
             public int Count {
                 get {
@@ -2081,15 +1463,15 @@ namespace Galnelin.WorkShop.DataSets {
             }
             
             internal void InitVars() {
-                this.columntipoid = base.Columns["tipoid"];
-                this.columndescripcion = base.Columns["descripcion"];
+                this.tipoidColumn = base.Columns["tipoid"];
+                this.descripcionColumn = base.Columns["descripcion"];
             }
             
             private void InitClass() {
-                this.columntipoid = new global::System.Data.DataColumn("tipoid", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columntipoid);
-                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columndescripcion);
+                this.tipoidColumn = new global::System.Data.DataColumn("tipoid", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.tipoidColumn);
+                this.descripcionColumn = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.descripcionColumn);
             }
             
             public entrega_tipoRow Newentrega_tipoRow() {
@@ -2107,54 +1489,6 @@ namespace Galnelin.WorkShop.DataSets {
         
         public partial class cotizacionesDataTable : global::System.Data.DataTable, global::System.Collections.Generic.IEnumerable<cotizacionesRow> {
             
-            private global::System.Data.DataColumn columnnumerocotizacion;
-            
-            private global::System.Data.DataColumn columnsucursal;
-            
-            private global::System.Data.DataColumn columncodigocliente;
-            
-            private global::System.Data.DataColumn columncuentacredito;
-            
-            private global::System.Data.DataColumn columnnombrecliente;
-            
-            private global::System.Data.DataColumn columntipocotizacion;
-            
-            private global::System.Data.DataColumn columncarnetexoneracionimpuesto;
-            
-            private global::System.Data.DataColumn columnfechaemision;
-            
-            private global::System.Data.DataColumn columnfechavencimiento;
-            
-            private global::System.Data.DataColumn columnsubtotal;
-            
-            private global::System.Data.DataColumn columndescuento;
-            
-            private global::System.Data.DataColumn columnimpuesto;
-            
-            private global::System.Data.DataColumn columntotal;
-            
-            private global::System.Data.DataColumn columnobservaciones;
-            
-            private global::System.Data.DataColumn columnatencion;
-            
-            private global::System.Data.DataColumn columncodigovendedor;
-            
-            private global::System.Data.DataColumn columnfacturada;
-            
-            private global::System.Data.DataColumn columnformapago;
-            
-            private global::System.Data.DataColumn columntelefono1;
-            
-            private global::System.Data.DataColumn columntelefono2;
-            
-            private global::System.Data.DataColumn columnfax;
-            
-            private global::System.Data.DataColumn columncelular;
-            
-            private global::System.Data.DataColumn columncorreoelectronico;
-            
-            private global::System.Data.DataColumn columntipofacturacion;
-            
             public cotizacionesDataTable() {
                 this.TableName = "cotizaciones";
                 this.BeginInit();
@@ -2162,149 +1496,53 @@ namespace Galnelin.WorkShop.DataSets {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn numerocotizacionColumn {
-                get {
-                    return this.columnnumerocotizacion;
-                }
-            }
+            public global::System.Data.DataColumn numerocotizacionColumn { get; private set; }
             
-            public global::System.Data.DataColumn sucursalColumn {
-                get {
-                    return this.columnsucursal;
-                }
-            }
+            public global::System.Data.DataColumn sucursalColumn { get; private set; }
             
-            public global::System.Data.DataColumn codigoclienteColumn {
-                get {
-                    return this.columncodigocliente;
-                }
-            }
+            public global::System.Data.DataColumn codigoclienteColumn { get; private set; }
             
-            public global::System.Data.DataColumn cuentacreditoColumn {
-                get {
-                    return this.columncuentacredito;
-                }
-            }
+            public global::System.Data.DataColumn cuentacreditoColumn { get; private set; }
             
-            public global::System.Data.DataColumn nombreclienteColumn {
-                get {
-                    return this.columnnombrecliente;
-                }
-            }
+            public global::System.Data.DataColumn nombreclienteColumn { get; private set; }
             
-            public global::System.Data.DataColumn tipocotizacionColumn {
-                get {
-                    return this.columntipocotizacion;
-                }
-            }
+            public global::System.Data.DataColumn tipocotizacionColumn { get; private set; }
             
-            public global::System.Data.DataColumn carnetexoneracionimpuestoColumn {
-                get {
-                    return this.columncarnetexoneracionimpuesto;
-                }
-            }
+            public global::System.Data.DataColumn carnetexoneracionimpuestoColumn { get; private set; }
             
-            public global::System.Data.DataColumn fechaemisionColumn {
-                get {
-                    return this.columnfechaemision;
-                }
-            }
+            public global::System.Data.DataColumn fechaemisionColumn { get; private set; }
             
-            public global::System.Data.DataColumn fechavencimientoColumn {
-                get {
-                    return this.columnfechavencimiento;
-                }
-            }
+            public global::System.Data.DataColumn fechavencimientoColumn { get; private set; }
             
-            public global::System.Data.DataColumn subtotalColumn {
-                get {
-                    return this.columnsubtotal;
-                }
-            }
+            public global::System.Data.DataColumn subtotalColumn { get; private set; }
             
-            public global::System.Data.DataColumn descuentoColumn {
-                get {
-                    return this.columndescuento;
-                }
-            }
+            public global::System.Data.DataColumn descuentoColumn { get; private set; }
             
-            public global::System.Data.DataColumn impuestoColumn {
-                get {
-                    return this.columnimpuesto;
-                }
-            }
+            public global::System.Data.DataColumn impuestoColumn { get; private set; }
             
-            public global::System.Data.DataColumn totalColumn {
-                get {
-                    return this.columntotal;
-                }
-            }
+            public global::System.Data.DataColumn totalColumn { get; private set; }
             
-            public global::System.Data.DataColumn observacionesColumn {
-                get {
-                    return this.columnobservaciones;
-                }
-            }
+            public global::System.Data.DataColumn observacionesColumn { get; private set; }
             
-            public global::System.Data.DataColumn atencionColumn {
-                get {
-                    return this.columnatencion;
-                }
-            }
+            public global::System.Data.DataColumn atencionColumn { get; private set; }
             
-            public global::System.Data.DataColumn codigovendedorColumn {
-                get {
-                    return this.columncodigovendedor;
-                }
-            }
+            public global::System.Data.DataColumn codigovendedorColumn { get; private set; }
             
-            public global::System.Data.DataColumn facturadaColumn {
-                get {
-                    return this.columnfacturada;
-                }
-            }
+            public global::System.Data.DataColumn facturadaColumn { get; private set; }
             
-            public global::System.Data.DataColumn formapagoColumn {
-                get {
-                    return this.columnformapago;
-                }
-            }
+            public global::System.Data.DataColumn formapagoColumn { get; private set; }
             
-            public global::System.Data.DataColumn telefono1Column {
-                get {
-                    return this.columntelefono1;
-                }
-            }
+            public global::System.Data.DataColumn telefono1Column { get; private set; }
             
-            public global::System.Data.DataColumn telefono2Column {
-                get {
-                    return this.columntelefono2;
-                }
-            }
+            public global::System.Data.DataColumn telefono2Column { get; private set; }
             
-            public global::System.Data.DataColumn faxColumn {
-                get {
-                    return this.columnfax;
-                }
-            }
+            public global::System.Data.DataColumn faxColumn { get; private set; }
             
-            public global::System.Data.DataColumn celularColumn {
-                get {
-                    return this.columncelular;
-                }
-            }
+            public global::System.Data.DataColumn celularColumn { get; private set; }
             
-            public global::System.Data.DataColumn correoelectronicoColumn {
-                get {
-                    return this.columncorreoelectronico;
-                }
-            }
+            public global::System.Data.DataColumn correoelectronicoColumn { get; private set; }
             
-            public global::System.Data.DataColumn tipofacturacionColumn {
-                get {
-                    return this.columntipofacturacion;
-                }
-            }
+            public global::System.Data.DataColumn tipofacturacionColumn { get; private set; }
             
             public int Count {
                 get {
@@ -2343,81 +1581,81 @@ namespace Galnelin.WorkShop.DataSets {
             }
             
             internal void InitVars() {
-                this.columnnumerocotizacion = base.Columns["numerocotizacion"];
-                this.columnsucursal = base.Columns["sucursal"];
-                this.columncodigocliente = base.Columns["codigocliente"];
-                this.columncuentacredito = base.Columns["cuentacredito"];
-                this.columnnombrecliente = base.Columns["nombrecliente"];
-                this.columntipocotizacion = base.Columns["tipocotizacion"];
-                this.columncarnetexoneracionimpuesto = base.Columns["carnetexoneracionimpuesto"];
-                this.columnfechaemision = base.Columns["fechaemision"];
-                this.columnfechavencimiento = base.Columns["fechavencimiento"];
-                this.columnsubtotal = base.Columns["subtotal"];
-                this.columndescuento = base.Columns["descuento"];
-                this.columnimpuesto = base.Columns["impuesto"];
-                this.columntotal = base.Columns["total"];
-                this.columnobservaciones = base.Columns["observaciones"];
-                this.columnatencion = base.Columns["atencion"];
-                this.columncodigovendedor = base.Columns["codigovendedor"];
-                this.columnfacturada = base.Columns["facturada"];
-                this.columnformapago = base.Columns["formapago"];
-                this.columntelefono1 = base.Columns["telefono1"];
-                this.columntelefono2 = base.Columns["telefono2"];
-                this.columnfax = base.Columns["fax"];
-                this.columncelular = base.Columns["celular"];
-                this.columncorreoelectronico = base.Columns["correoelectronico"];
-                this.columntipofacturacion = base.Columns["tipofacturacion"];
+                this.numerocotizacionColumn = base.Columns["numerocotizacion"];
+                this.sucursalColumn = base.Columns["sucursal"];
+                this.codigoclienteColumn = base.Columns["codigocliente"];
+                this.cuentacreditoColumn = base.Columns["cuentacredito"];
+                this.nombreclienteColumn = base.Columns["nombrecliente"];
+                this.tipocotizacionColumn = base.Columns["tipocotizacion"];
+                this.carnetexoneracionimpuestoColumn = base.Columns["carnetexoneracionimpuesto"];
+                this.fechaemisionColumn = base.Columns["fechaemision"];
+                this.fechavencimientoColumn = base.Columns["fechavencimiento"];
+                this.subtotalColumn = base.Columns["subtotal"];
+                this.descuentoColumn = base.Columns["descuento"];
+                this.impuestoColumn = base.Columns["impuesto"];
+                this.totalColumn = base.Columns["total"];
+                this.observacionesColumn = base.Columns["observaciones"];
+                this.atencionColumn = base.Columns["atencion"];
+                this.codigovendedorColumn = base.Columns["codigovendedor"];
+                this.facturadaColumn = base.Columns["facturada"];
+                this.formapagoColumn = base.Columns["formapago"];
+                this.telefono1Column = base.Columns["telefono1"];
+                this.telefono2Column = base.Columns["telefono2"];
+                this.faxColumn = base.Columns["fax"];
+                this.celularColumn = base.Columns["celular"];
+                this.correoelectronicoColumn = base.Columns["correoelectronico"];
+                this.tipofacturacionColumn = base.Columns["tipofacturacion"];
             }
             
             private void InitClass() {
-                this.columnnumerocotizacion = new global::System.Data.DataColumn("numerocotizacion", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnnumerocotizacion);
-                this.columnsucursal = new global::System.Data.DataColumn("sucursal", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnsucursal);
-                this.columncodigocliente = new global::System.Data.DataColumn("codigocliente", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncodigocliente);
-                this.columncuentacredito = new global::System.Data.DataColumn("cuentacredito", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncuentacredito);
-                this.columnnombrecliente = new global::System.Data.DataColumn("nombrecliente", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnnombrecliente);
-                this.columntipocotizacion = new global::System.Data.DataColumn("tipocotizacion", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columntipocotizacion);
-                this.columncarnetexoneracionimpuesto = new global::System.Data.DataColumn("carnetexoneracionimpuesto", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncarnetexoneracionimpuesto);
-                this.columnfechaemision = new global::System.Data.DataColumn("fechaemision", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnfechaemision);
-                this.columnfechavencimiento = new global::System.Data.DataColumn("fechavencimiento", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnfechavencimiento);
-                this.columnsubtotal = new global::System.Data.DataColumn("subtotal", typeof(decimal), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnsubtotal);
-                this.columndescuento = new global::System.Data.DataColumn("descuento", typeof(decimal), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columndescuento);
-                this.columnimpuesto = new global::System.Data.DataColumn("impuesto", typeof(decimal), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnimpuesto);
-                this.columntotal = new global::System.Data.DataColumn("total", typeof(decimal), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columntotal);
-                this.columnobservaciones = new global::System.Data.DataColumn("observaciones", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnobservaciones);
-                this.columnatencion = new global::System.Data.DataColumn("atencion", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnatencion);
-                this.columncodigovendedor = new global::System.Data.DataColumn("codigovendedor", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncodigovendedor);
-                this.columnfacturada = new global::System.Data.DataColumn("facturada", typeof(bool), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnfacturada);
-                this.columnformapago = new global::System.Data.DataColumn("formapago", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnformapago);
-                this.columntelefono1 = new global::System.Data.DataColumn("telefono1", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columntelefono1);
-                this.columntelefono2 = new global::System.Data.DataColumn("telefono2", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columntelefono2);
-                this.columnfax = new global::System.Data.DataColumn("fax", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnfax);
-                this.columncelular = new global::System.Data.DataColumn("celular", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncelular);
-                this.columncorreoelectronico = new global::System.Data.DataColumn("correoelectronico", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncorreoelectronico);
-                this.columntipofacturacion = new global::System.Data.DataColumn("tipofacturacion", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columntipofacturacion);
+                this.numerocotizacionColumn = new global::System.Data.DataColumn("numerocotizacion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.numerocotizacionColumn);
+                this.sucursalColumn = new global::System.Data.DataColumn("sucursal", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.sucursalColumn);
+                this.codigoclienteColumn = new global::System.Data.DataColumn("codigocliente", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.codigoclienteColumn);
+                this.cuentacreditoColumn = new global::System.Data.DataColumn("cuentacredito", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.cuentacreditoColumn);
+                this.nombreclienteColumn = new global::System.Data.DataColumn("nombrecliente", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.nombreclienteColumn);
+                this.tipocotizacionColumn = new global::System.Data.DataColumn("tipocotizacion", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.tipocotizacionColumn);
+                this.carnetexoneracionimpuestoColumn = new global::System.Data.DataColumn("carnetexoneracionimpuesto", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.carnetexoneracionimpuestoColumn);
+                this.fechaemisionColumn = new global::System.Data.DataColumn("fechaemision", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.fechaemisionColumn);
+                this.fechavencimientoColumn = new global::System.Data.DataColumn("fechavencimiento", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.fechavencimientoColumn);
+                this.subtotalColumn = new global::System.Data.DataColumn("subtotal", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.subtotalColumn);
+                this.descuentoColumn = new global::System.Data.DataColumn("descuento", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.descuentoColumn);
+                this.impuestoColumn = new global::System.Data.DataColumn("impuesto", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.impuestoColumn);
+                this.totalColumn = new global::System.Data.DataColumn("total", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.totalColumn);
+                this.observacionesColumn = new global::System.Data.DataColumn("observaciones", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.observacionesColumn);
+                this.atencionColumn = new global::System.Data.DataColumn("atencion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.atencionColumn);
+                this.codigovendedorColumn = new global::System.Data.DataColumn("codigovendedor", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.codigovendedorColumn);
+                this.facturadaColumn = new global::System.Data.DataColumn("facturada", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.facturadaColumn);
+                this.formapagoColumn = new global::System.Data.DataColumn("formapago", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.formapagoColumn);
+                this.telefono1Column = new global::System.Data.DataColumn("telefono1", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.telefono1Column);
+                this.telefono2Column = new global::System.Data.DataColumn("telefono2", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.telefono2Column);
+                this.faxColumn = new global::System.Data.DataColumn("fax", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.faxColumn);
+                this.celularColumn = new global::System.Data.DataColumn("celular", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.celularColumn);
+                this.correoelectronicoColumn = new global::System.Data.DataColumn("correoelectronico", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.correoelectronicoColumn);
+                this.tipofacturacionColumn = new global::System.Data.DataColumn("tipofacturacion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.tipofacturacionColumn);
             }
             
             public cotizacionesRow NewcotizacionesRow() {

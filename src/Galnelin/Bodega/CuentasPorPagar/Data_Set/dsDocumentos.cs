@@ -77,10 +77,6 @@ namespace Galnelin.Bodega.CuentasPorPagar.Data_Set {
         
         public partial class tipodocumentosDataTable : global::System.Data.DataTable {
             
-            private global::System.Data.DataColumn columntipo;
-            
-            private global::System.Data.DataColumn columndescripcion;
-            
             public tipodocumentosDataTable() {
                 this.TableName = "tipodocumentos";
                 this.BeginInit();
@@ -88,17 +84,9 @@ namespace Galnelin.Bodega.CuentasPorPagar.Data_Set {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn tipoColumn {
-                get {
-                    return this.columntipo;
-                }
-            }
+            public global::System.Data.DataColumn tipoColumn { get; private set; }
             
-            public global::System.Data.DataColumn descripcionColumn {
-                get {
-                    return this.columndescripcion;
-                }
-            }
+            public global::System.Data.DataColumn descripcionColumn { get; private set; }
             
             public override global::System.Data.DataTable Clone() {
                 tipodocumentosDataTable cln = ((tipodocumentosDataTable)(base.Clone()));
@@ -111,25 +99,19 @@ namespace Galnelin.Bodega.CuentasPorPagar.Data_Set {
             }
             
             internal void InitVars() {
-                this.columntipo = base.Columns["tipo"];
-                this.columndescripcion = base.Columns["descripcion"];
+                this.tipoColumn = base.Columns["tipo"];
+                this.descripcionColumn = base.Columns["descripcion"];
             }
             
             private void InitClass() {
-                this.columntipo = new global::System.Data.DataColumn("tipo", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columntipo);
-                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columndescripcion);
+                this.tipoColumn = new global::System.Data.DataColumn("tipo", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.tipoColumn);
+                this.descripcionColumn = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.descripcionColumn);
             }
         }
         
         public partial class tipoproveedoresDataTable : global::System.Data.DataTable {
-            
-            private global::System.Data.DataColumn columntipo;
-            
-            private global::System.Data.DataColumn columncodigomoneda;
-            
-            private global::System.Data.DataColumn columndescripcion;
             
             public tipoproveedoresDataTable() {
                 this.TableName = "tipoproveedores";
@@ -138,23 +120,11 @@ namespace Galnelin.Bodega.CuentasPorPagar.Data_Set {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn tipoColumn {
-                get {
-                    return this.columntipo;
-                }
-            }
+            public global::System.Data.DataColumn tipoColumn { get; private set; }
             
-            public global::System.Data.DataColumn codigomonedaColumn {
-                get {
-                    return this.columncodigomoneda;
-                }
-            }
+            public global::System.Data.DataColumn codigomonedaColumn { get; private set; }
             
-            public global::System.Data.DataColumn descripcionColumn {
-                get {
-                    return this.columndescripcion;
-                }
-            }
+            public global::System.Data.DataColumn descripcionColumn { get; private set; }
             
             public override global::System.Data.DataTable Clone() {
                 tipoproveedoresDataTable cln = ((tipoproveedoresDataTable)(base.Clone()));
@@ -167,48 +137,22 @@ namespace Galnelin.Bodega.CuentasPorPagar.Data_Set {
             }
             
             internal void InitVars() {
-                this.columntipo = base.Columns["tipo"];
-                this.columncodigomoneda = base.Columns["codigomoneda"];
-                this.columndescripcion = base.Columns["descripcion"];
+                this.tipoColumn = base.Columns["tipo"];
+                this.codigomonedaColumn = base.Columns["codigomoneda"];
+                this.descripcionColumn = base.Columns["descripcion"];
             }
             
             private void InitClass() {
-                this.columntipo = new global::System.Data.DataColumn("tipo", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columntipo);
-                this.columncodigomoneda = new global::System.Data.DataColumn("codigomoneda", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncodigomoneda);
-                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columndescripcion);
+                this.tipoColumn = new global::System.Data.DataColumn("tipo", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.tipoColumn);
+                this.codigomonedaColumn = new global::System.Data.DataColumn("codigomoneda", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.codigomonedaColumn);
+                this.descripcionColumn = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.descripcionColumn);
             }
         }
         
         public partial class comprasDataTable : global::System.Data.DataTable {
-            
-            private global::System.Data.DataColumn columntipo;
-            
-            private global::System.Data.DataColumn columnnumerodocumento;
-            
-            private global::System.Data.DataColumn columnfechaemision;
-            
-            private global::System.Data.DataColumn columncodigoproveedor;
-            
-            private global::System.Data.DataColumn columnnombreproveedor;
-            
-            private global::System.Data.DataColumn columnmonto;
-            
-            private global::System.Data.DataColumn columndiascredito;
-            
-            private global::System.Data.DataColumn columndiastranscurridos;
-            
-            private global::System.Data.DataColumn columnpagar;
-            
-            private global::System.Data.DataColumn columncodigobanco;
-            
-            private global::System.Data.DataColumn columnnombrebanco;
-            
-            private global::System.Data.DataColumn columnfechavencimiento;
-            
-            private global::System.Data.DataColumn columncodigomoneda;
             
             public comprasDataTable() {
                 this.TableName = "compras";
@@ -217,83 +161,31 @@ namespace Galnelin.Bodega.CuentasPorPagar.Data_Set {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn tipoColumn {
-                get {
-                    return this.columntipo;
-                }
-            }
+            public global::System.Data.DataColumn tipoColumn { get; private set; }
             
-            public global::System.Data.DataColumn numerodocumentoColumn {
-                get {
-                    return this.columnnumerodocumento;
-                }
-            }
+            public global::System.Data.DataColumn numerodocumentoColumn { get; private set; }
             
-            public global::System.Data.DataColumn fechaemisionColumn {
-                get {
-                    return this.columnfechaemision;
-                }
-            }
+            public global::System.Data.DataColumn fechaemisionColumn { get; private set; }
             
-            public global::System.Data.DataColumn codigoproveedorColumn {
-                get {
-                    return this.columncodigoproveedor;
-                }
-            }
+            public global::System.Data.DataColumn codigoproveedorColumn { get; private set; }
             
-            public global::System.Data.DataColumn nombreproveedorColumn {
-                get {
-                    return this.columnnombreproveedor;
-                }
-            }
+            public global::System.Data.DataColumn nombreproveedorColumn { get; private set; }
             
-            public global::System.Data.DataColumn montoColumn {
-                get {
-                    return this.columnmonto;
-                }
-            }
+            public global::System.Data.DataColumn montoColumn { get; private set; }
             
-            public global::System.Data.DataColumn diascreditoColumn {
-                get {
-                    return this.columndiascredito;
-                }
-            }
+            public global::System.Data.DataColumn diascreditoColumn { get; private set; }
             
-            public global::System.Data.DataColumn diastranscurridosColumn {
-                get {
-                    return this.columndiastranscurridos;
-                }
-            }
+            public global::System.Data.DataColumn diastranscurridosColumn { get; private set; }
             
-            public global::System.Data.DataColumn pagarColumn {
-                get {
-                    return this.columnpagar;
-                }
-            }
+            public global::System.Data.DataColumn pagarColumn { get; private set; }
             
-            public global::System.Data.DataColumn codigobancoColumn {
-                get {
-                    return this.columncodigobanco;
-                }
-            }
+            public global::System.Data.DataColumn codigobancoColumn { get; private set; }
             
-            public global::System.Data.DataColumn nombrebancoColumn {
-                get {
-                    return this.columnnombrebanco;
-                }
-            }
+            public global::System.Data.DataColumn nombrebancoColumn { get; private set; }
             
-            public global::System.Data.DataColumn fechavencimientoColumn {
-                get {
-                    return this.columnfechavencimiento;
-                }
-            }
+            public global::System.Data.DataColumn fechavencimientoColumn { get; private set; }
             
-            public global::System.Data.DataColumn codigomonedaColumn {
-                get {
-                    return this.columncodigomoneda;
-                }
-            }
+            public global::System.Data.DataColumn codigomonedaColumn { get; private set; }
             
             public override global::System.Data.DataTable Clone() {
                 comprasDataTable cln = ((comprasDataTable)(base.Clone()));
@@ -306,48 +198,48 @@ namespace Galnelin.Bodega.CuentasPorPagar.Data_Set {
             }
             
             internal void InitVars() {
-                this.columntipo = base.Columns["tipo"];
-                this.columnnumerodocumento = base.Columns["numerodocumento"];
-                this.columnfechaemision = base.Columns["fechaemision"];
-                this.columncodigoproveedor = base.Columns["codigoproveedor"];
-                this.columnnombreproveedor = base.Columns["nombreproveedor"];
-                this.columnmonto = base.Columns["monto"];
-                this.columndiascredito = base.Columns["diascredito"];
-                this.columndiastranscurridos = base.Columns["diastranscurridos"];
-                this.columnpagar = base.Columns["pagar"];
-                this.columncodigobanco = base.Columns["codigobanco"];
-                this.columnnombrebanco = base.Columns["nombrebanco"];
-                this.columnfechavencimiento = base.Columns["fechavencimiento"];
-                this.columncodigomoneda = base.Columns["codigomoneda"];
+                this.tipoColumn = base.Columns["tipo"];
+                this.numerodocumentoColumn = base.Columns["numerodocumento"];
+                this.fechaemisionColumn = base.Columns["fechaemision"];
+                this.codigoproveedorColumn = base.Columns["codigoproveedor"];
+                this.nombreproveedorColumn = base.Columns["nombreproveedor"];
+                this.montoColumn = base.Columns["monto"];
+                this.diascreditoColumn = base.Columns["diascredito"];
+                this.diastranscurridosColumn = base.Columns["diastranscurridos"];
+                this.pagarColumn = base.Columns["pagar"];
+                this.codigobancoColumn = base.Columns["codigobanco"];
+                this.nombrebancoColumn = base.Columns["nombrebanco"];
+                this.fechavencimientoColumn = base.Columns["fechavencimiento"];
+                this.codigomonedaColumn = base.Columns["codigomoneda"];
             }
             
             private void InitClass() {
-                this.columntipo = new global::System.Data.DataColumn("tipo", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columntipo);
-                this.columnnumerodocumento = new global::System.Data.DataColumn("numerodocumento", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnnumerodocumento);
-                this.columnfechaemision = new global::System.Data.DataColumn("fechaemision", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnfechaemision);
-                this.columncodigoproveedor = new global::System.Data.DataColumn("codigoproveedor", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncodigoproveedor);
-                this.columnnombreproveedor = new global::System.Data.DataColumn("nombreproveedor", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnnombreproveedor);
-                this.columnmonto = new global::System.Data.DataColumn("monto", typeof(decimal), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnmonto);
-                this.columndiascredito = new global::System.Data.DataColumn("diascredito", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columndiascredito);
-                this.columndiastranscurridos = new global::System.Data.DataColumn("diastranscurridos", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columndiastranscurridos);
-                this.columnpagar = new global::System.Data.DataColumn("pagar", typeof(bool), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnpagar);
-                this.columncodigobanco = new global::System.Data.DataColumn("codigobanco", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncodigobanco);
-                this.columnnombrebanco = new global::System.Data.DataColumn("nombrebanco", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnnombrebanco);
-                this.columnfechavencimiento = new global::System.Data.DataColumn("fechavencimiento", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnfechavencimiento);
-                this.columncodigomoneda = new global::System.Data.DataColumn("codigomoneda", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncodigomoneda);
+                this.tipoColumn = new global::System.Data.DataColumn("tipo", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.tipoColumn);
+                this.numerodocumentoColumn = new global::System.Data.DataColumn("numerodocumento", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.numerodocumentoColumn);
+                this.fechaemisionColumn = new global::System.Data.DataColumn("fechaemision", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.fechaemisionColumn);
+                this.codigoproveedorColumn = new global::System.Data.DataColumn("codigoproveedor", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.codigoproveedorColumn);
+                this.nombreproveedorColumn = new global::System.Data.DataColumn("nombreproveedor", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.nombreproveedorColumn);
+                this.montoColumn = new global::System.Data.DataColumn("monto", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.montoColumn);
+                this.diascreditoColumn = new global::System.Data.DataColumn("diascredito", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.diascreditoColumn);
+                this.diastranscurridosColumn = new global::System.Data.DataColumn("diastranscurridos", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.diastranscurridosColumn);
+                this.pagarColumn = new global::System.Data.DataColumn("pagar", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.pagarColumn);
+                this.codigobancoColumn = new global::System.Data.DataColumn("codigobanco", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.codigobancoColumn);
+                this.nombrebancoColumn = new global::System.Data.DataColumn("nombrebanco", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.nombrebancoColumn);
+                this.fechavencimientoColumn = new global::System.Data.DataColumn("fechavencimiento", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.fechavencimientoColumn);
+                this.codigomonedaColumn = new global::System.Data.DataColumn("codigomoneda", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.codigomonedaColumn);
             }
         }
     }

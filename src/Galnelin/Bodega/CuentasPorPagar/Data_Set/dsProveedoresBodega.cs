@@ -60,10 +60,6 @@ namespace Galnelin.Bodega.CuentasPorPagar.Data_Set {
         
         public partial class ProveedoresDataTable : global::System.Data.DataTable {
             
-            private global::System.Data.DataColumn columncodigoproveedor;
-            
-            private global::System.Data.DataColumn columnnombre;
-            
             public ProveedoresDataTable() {
                 this.TableName = "Proveedores";
                 this.BeginInit();
@@ -71,17 +67,9 @@ namespace Galnelin.Bodega.CuentasPorPagar.Data_Set {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn codigoproveedorColumn {
-                get {
-                    return this.columncodigoproveedor;
-                }
-            }
+            public global::System.Data.DataColumn codigoproveedorColumn { get; private set; }
             
-            public global::System.Data.DataColumn nombreColumn {
-                get {
-                    return this.columnnombre;
-                }
-            }
+            public global::System.Data.DataColumn nombreColumn { get; private set; }
             
             public override global::System.Data.DataTable Clone() {
                 ProveedoresDataTable cln = ((ProveedoresDataTable)(base.Clone()));
@@ -94,29 +82,19 @@ namespace Galnelin.Bodega.CuentasPorPagar.Data_Set {
             }
             
             internal void InitVars() {
-                this.columncodigoproveedor = base.Columns["codigoproveedor"];
-                this.columnnombre = base.Columns["nombre"];
+                this.codigoproveedorColumn = base.Columns["codigoproveedor"];
+                this.nombreColumn = base.Columns["nombre"];
             }
             
             private void InitClass() {
-                this.columncodigoproveedor = new global::System.Data.DataColumn("codigoproveedor", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncodigoproveedor);
-                this.columnnombre = new global::System.Data.DataColumn("nombre", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnnombre);
+                this.codigoproveedorColumn = new global::System.Data.DataColumn("codigoproveedor", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.codigoproveedorColumn);
+                this.nombreColumn = new global::System.Data.DataColumn("nombre", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.nombreColumn);
             }
         }
         
         public partial class detallegridDataTable : global::System.Data.DataTable {
-            
-            private global::System.Data.DataColumn columncodigoproveedor;
-            
-            private global::System.Data.DataColumn columncodigocuenta;
-            
-            private global::System.Data.DataColumn columndescripcion;
-            
-            private global::System.Data.DataColumn columndebe;
-            
-            private global::System.Data.DataColumn columnhaber;
             
             public detallegridDataTable() {
                 this.TableName = "detallegrid";
@@ -125,35 +103,15 @@ namespace Galnelin.Bodega.CuentasPorPagar.Data_Set {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn codigoproveedorColumn {
-                get {
-                    return this.columncodigoproveedor;
-                }
-            }
+            public global::System.Data.DataColumn codigoproveedorColumn { get; private set; }
             
-            public global::System.Data.DataColumn codigocuentaColumn {
-                get {
-                    return this.columncodigocuenta;
-                }
-            }
+            public global::System.Data.DataColumn codigocuentaColumn { get; private set; }
             
-            public global::System.Data.DataColumn descripcionColumn {
-                get {
-                    return this.columndescripcion;
-                }
-            }
+            public global::System.Data.DataColumn descripcionColumn { get; private set; }
             
-            public global::System.Data.DataColumn debeColumn {
-                get {
-                    return this.columndebe;
-                }
-            }
+            public global::System.Data.DataColumn debeColumn { get; private set; }
             
-            public global::System.Data.DataColumn haberColumn {
-                get {
-                    return this.columnhaber;
-                }
-            }
+            public global::System.Data.DataColumn haberColumn { get; private set; }
             
             public override global::System.Data.DataTable Clone() {
                 detallegridDataTable cln = ((detallegridDataTable)(base.Clone()));
@@ -166,24 +124,24 @@ namespace Galnelin.Bodega.CuentasPorPagar.Data_Set {
             }
             
             internal void InitVars() {
-                this.columncodigoproveedor = base.Columns["codigoproveedor"];
-                this.columncodigocuenta = base.Columns["codigocuenta"];
-                this.columndescripcion = base.Columns["descripcion"];
-                this.columndebe = base.Columns["debe"];
-                this.columnhaber = base.Columns["haber"];
+                this.codigoproveedorColumn = base.Columns["codigoproveedor"];
+                this.codigocuentaColumn = base.Columns["codigocuenta"];
+                this.descripcionColumn = base.Columns["descripcion"];
+                this.debeColumn = base.Columns["debe"];
+                this.haberColumn = base.Columns["haber"];
             }
             
             private void InitClass() {
-                this.columncodigoproveedor = new global::System.Data.DataColumn("codigoproveedor", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncodigoproveedor);
-                this.columncodigocuenta = new global::System.Data.DataColumn("codigocuenta", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncodigocuenta);
-                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columndescripcion);
-                this.columndebe = new global::System.Data.DataColumn("debe", typeof(decimal), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columndebe);
-                this.columnhaber = new global::System.Data.DataColumn("haber", typeof(decimal), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnhaber);
+                this.codigoproveedorColumn = new global::System.Data.DataColumn("codigoproveedor", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.codigoproveedorColumn);
+                this.codigocuentaColumn = new global::System.Data.DataColumn("codigocuenta", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.codigocuentaColumn);
+                this.descripcionColumn = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.descripcionColumn);
+                this.debeColumn = new global::System.Data.DataColumn("debe", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.debeColumn);
+                this.haberColumn = new global::System.Data.DataColumn("haber", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.haberColumn);
             }
         }
     }

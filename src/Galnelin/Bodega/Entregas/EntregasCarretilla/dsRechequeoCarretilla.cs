@@ -43,26 +43,6 @@ namespace Galnelin.Bodega.Entregas.EntregasCarretilla {
         
         public partial class rechequeoDataTable : global::System.Data.DataTable {
             
-            private global::System.Data.DataColumn columncarretillaid;
-            
-            private global::System.Data.DataColumn columndetalleid;
-            
-            private global::System.Data.DataColumn columncodigoproducto;
-            
-            private global::System.Data.DataColumn columnordentrabajoid;
-            
-            private global::System.Data.DataColumn columncantidad_en_carretilla;
-            
-            private global::System.Data.DataColumn columncantidad_en_rechequeo;
-            
-            private global::System.Data.DataColumn columncantidad_entregada_en_taller;
-            
-            private global::System.Data.DataColumn columndiferencia;
-            
-            private global::System.Data.DataColumn columncono;
-            
-            private global::System.Data.DataColumn columndescripcion;
-            
             public rechequeoDataTable() {
                 this.TableName = "rechequeo";
                 this.BeginInit();
@@ -70,65 +50,25 @@ namespace Galnelin.Bodega.Entregas.EntregasCarretilla {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn carretillaidColumn {
-                get {
-                    return this.columncarretillaid;
-                }
-            }
+            public global::System.Data.DataColumn carretillaidColumn { get; private set; }
             
-            public global::System.Data.DataColumn detalleidColumn {
-                get {
-                    return this.columndetalleid;
-                }
-            }
+            public global::System.Data.DataColumn detalleidColumn { get; private set; }
             
-            public global::System.Data.DataColumn codigoproductoColumn {
-                get {
-                    return this.columncodigoproducto;
-                }
-            }
+            public global::System.Data.DataColumn codigoproductoColumn { get; private set; }
             
-            public global::System.Data.DataColumn ordentrabajoidColumn {
-                get {
-                    return this.columnordentrabajoid;
-                }
-            }
+            public global::System.Data.DataColumn ordentrabajoidColumn { get; private set; }
             
-            public global::System.Data.DataColumn cantidad_en_carretillaColumn {
-                get {
-                    return this.columncantidad_en_carretilla;
-                }
-            }
+            public global::System.Data.DataColumn cantidad_en_carretillaColumn { get; private set; }
             
-            public global::System.Data.DataColumn cantidad_en_rechequeoColumn {
-                get {
-                    return this.columncantidad_en_rechequeo;
-                }
-            }
+            public global::System.Data.DataColumn cantidad_en_rechequeoColumn { get; private set; }
             
-            public global::System.Data.DataColumn cantidad_entregada_en_tallerColumn {
-                get {
-                    return this.columncantidad_entregada_en_taller;
-                }
-            }
+            public global::System.Data.DataColumn cantidad_entregada_en_tallerColumn { get; private set; }
             
-            public global::System.Data.DataColumn diferenciaColumn {
-                get {
-                    return this.columndiferencia;
-                }
-            }
+            public global::System.Data.DataColumn diferenciaColumn { get; private set; }
             
-            public global::System.Data.DataColumn conoColumn {
-                get {
-                    return this.columncono;
-                }
-            }
+            public global::System.Data.DataColumn conoColumn { get; private set; }
             
-            public global::System.Data.DataColumn descripcionColumn {
-                get {
-                    return this.columndescripcion;
-                }
-            }
+            public global::System.Data.DataColumn descripcionColumn { get; private set; }
             
             public override global::System.Data.DataTable Clone() {
                 rechequeoDataTable cln = ((rechequeoDataTable)(base.Clone()));
@@ -141,39 +81,39 @@ namespace Galnelin.Bodega.Entregas.EntregasCarretilla {
             }
             
             internal void InitVars() {
-                this.columncarretillaid = base.Columns["carretillaid"];
-                this.columndetalleid = base.Columns["detalleid"];
-                this.columncodigoproducto = base.Columns["codigoproducto"];
-                this.columnordentrabajoid = base.Columns["ordentrabajoid"];
-                this.columncantidad_en_carretilla = base.Columns["cantidad_en_carretilla"];
-                this.columncantidad_en_rechequeo = base.Columns["cantidad_en_rechequeo"];
-                this.columncantidad_entregada_en_taller = base.Columns["cantidad_entregada_en_taller"];
-                this.columndiferencia = base.Columns["diferencia"];
-                this.columncono = base.Columns["cono"];
-                this.columndescripcion = base.Columns["descripcion"];
+                this.carretillaidColumn = base.Columns["carretillaid"];
+                this.detalleidColumn = base.Columns["detalleid"];
+                this.codigoproductoColumn = base.Columns["codigoproducto"];
+                this.ordentrabajoidColumn = base.Columns["ordentrabajoid"];
+                this.cantidad_en_carretillaColumn = base.Columns["cantidad_en_carretilla"];
+                this.cantidad_en_rechequeoColumn = base.Columns["cantidad_en_rechequeo"];
+                this.cantidad_entregada_en_tallerColumn = base.Columns["cantidad_entregada_en_taller"];
+                this.diferenciaColumn = base.Columns["diferencia"];
+                this.conoColumn = base.Columns["cono"];
+                this.descripcionColumn = base.Columns["descripcion"];
             }
             
             private void InitClass() {
-                this.columncarretillaid = new global::System.Data.DataColumn("carretillaid", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncarretillaid);
-                this.columndetalleid = new global::System.Data.DataColumn("detalleid", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columndetalleid);
-                this.columncodigoproducto = new global::System.Data.DataColumn("codigoproducto", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncodigoproducto);
-                this.columnordentrabajoid = new global::System.Data.DataColumn("ordentrabajoid", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnordentrabajoid);
-                this.columncantidad_en_carretilla = new global::System.Data.DataColumn("cantidad_en_carretilla", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncantidad_en_carretilla);
-                this.columncantidad_en_rechequeo = new global::System.Data.DataColumn("cantidad_en_rechequeo", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncantidad_en_rechequeo);
-                this.columncantidad_entregada_en_taller = new global::System.Data.DataColumn("cantidad_entregada_en_taller", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncantidad_entregada_en_taller);
-                this.columndiferencia = new global::System.Data.DataColumn("diferencia", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columndiferencia);
-                this.columncono = new global::System.Data.DataColumn("cono", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncono);
-                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columndescripcion);
+                this.carretillaidColumn = new global::System.Data.DataColumn("carretillaid", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.carretillaidColumn);
+                this.detalleidColumn = new global::System.Data.DataColumn("detalleid", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.detalleidColumn);
+                this.codigoproductoColumn = new global::System.Data.DataColumn("codigoproducto", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.codigoproductoColumn);
+                this.ordentrabajoidColumn = new global::System.Data.DataColumn("ordentrabajoid", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.ordentrabajoidColumn);
+                this.cantidad_en_carretillaColumn = new global::System.Data.DataColumn("cantidad_en_carretilla", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.cantidad_en_carretillaColumn);
+                this.cantidad_en_rechequeoColumn = new global::System.Data.DataColumn("cantidad_en_rechequeo", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.cantidad_en_rechequeoColumn);
+                this.cantidad_entregada_en_tallerColumn = new global::System.Data.DataColumn("cantidad_entregada_en_taller", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.cantidad_entregada_en_tallerColumn);
+                this.diferenciaColumn = new global::System.Data.DataColumn("diferencia", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.diferenciaColumn);
+                this.conoColumn = new global::System.Data.DataColumn("cono", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.conoColumn);
+                this.descripcionColumn = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.descripcionColumn);
             }
         }
     }

@@ -43,14 +43,6 @@ namespace Galnelin.Core.Compras_Dashboard.DataSet {
         
         public partial class dtPaisesOrigenDataTable : global::System.Data.DataTable {
             
-            private global::System.Data.DataColumn columnorigenid;
-            
-            private global::System.Data.DataColumn columndescripcion;
-            
-            private global::System.Data.DataColumn columnnombre_corto;
-            
-            private global::System.Data.DataColumn columnimpuesto;
-            
             public dtPaisesOrigenDataTable() {
                 this.TableName = "dtPaisesOrigen";
                 this.BeginInit();
@@ -58,29 +50,13 @@ namespace Galnelin.Core.Compras_Dashboard.DataSet {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn origenidColumn {
-                get {
-                    return this.columnorigenid;
-                }
-            }
+            public global::System.Data.DataColumn origenidColumn { get; private set; }
             
-            public global::System.Data.DataColumn descripcionColumn {
-                get {
-                    return this.columndescripcion;
-                }
-            }
+            public global::System.Data.DataColumn descripcionColumn { get; private set; }
             
-            public global::System.Data.DataColumn nombre_cortoColumn {
-                get {
-                    return this.columnnombre_corto;
-                }
-            }
+            public global::System.Data.DataColumn nombre_cortoColumn { get; private set; }
             
-            public global::System.Data.DataColumn impuestoColumn {
-                get {
-                    return this.columnimpuesto;
-                }
-            }
+            public global::System.Data.DataColumn impuestoColumn { get; private set; }
             
             public override global::System.Data.DataTable Clone() {
                 dtPaisesOrigenDataTable cln = ((dtPaisesOrigenDataTable)(base.Clone()));
@@ -93,21 +69,21 @@ namespace Galnelin.Core.Compras_Dashboard.DataSet {
             }
             
             internal void InitVars() {
-                this.columnorigenid = base.Columns["origenid"];
-                this.columndescripcion = base.Columns["descripcion"];
-                this.columnnombre_corto = base.Columns["nombre_corto"];
-                this.columnimpuesto = base.Columns["impuesto"];
+                this.origenidColumn = base.Columns["origenid"];
+                this.descripcionColumn = base.Columns["descripcion"];
+                this.nombre_cortoColumn = base.Columns["nombre_corto"];
+                this.impuestoColumn = base.Columns["impuesto"];
             }
             
             private void InitClass() {
-                this.columnorigenid = new global::System.Data.DataColumn("origenid", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnorigenid);
-                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columndescripcion);
-                this.columnnombre_corto = new global::System.Data.DataColumn("nombre_corto", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnnombre_corto);
-                this.columnimpuesto = new global::System.Data.DataColumn("impuesto", typeof(decimal), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnimpuesto);
+                this.origenidColumn = new global::System.Data.DataColumn("origenid", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.origenidColumn);
+                this.descripcionColumn = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.descripcionColumn);
+                this.nombre_cortoColumn = new global::System.Data.DataColumn("nombre_corto", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.nombre_cortoColumn);
+                this.impuestoColumn = new global::System.Data.DataColumn("impuesto", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.impuestoColumn);
             }
         }
     }

@@ -43,10 +43,6 @@ namespace Galnelin.Core.Requisicion.RequisicionesAutomaticas {
         
         public partial class dtAutorizacionReimprimirDataTable : global::System.Data.DataTable {
             
-            private global::System.Data.DataColumn columncodigo;
-            
-            private global::System.Data.DataColumn columnnombre;
-            
             public dtAutorizacionReimprimirDataTable() {
                 this.TableName = "dtAutorizacionReimprimir";
                 this.BeginInit();
@@ -54,17 +50,9 @@ namespace Galnelin.Core.Requisicion.RequisicionesAutomaticas {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn codigoColumn {
-                get {
-                    return this.columncodigo;
-                }
-            }
+            public global::System.Data.DataColumn codigoColumn { get; private set; }
             
-            public global::System.Data.DataColumn nombreColumn {
-                get {
-                    return this.columnnombre;
-                }
-            }
+            public global::System.Data.DataColumn nombreColumn { get; private set; }
             
             public override global::System.Data.DataTable Clone() {
                 dtAutorizacionReimprimirDataTable cln = ((dtAutorizacionReimprimirDataTable)(base.Clone()));
@@ -77,15 +65,15 @@ namespace Galnelin.Core.Requisicion.RequisicionesAutomaticas {
             }
             
             internal void InitVars() {
-                this.columncodigo = base.Columns["codigo"];
-                this.columnnombre = base.Columns["nombre"];
+                this.codigoColumn = base.Columns["codigo"];
+                this.nombreColumn = base.Columns["nombre"];
             }
             
             private void InitClass() {
-                this.columncodigo = new global::System.Data.DataColumn("codigo", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncodigo);
-                this.columnnombre = new global::System.Data.DataColumn("nombre", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnnombre);
+                this.codigoColumn = new global::System.Data.DataColumn("codigo", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.codigoColumn);
+                this.nombreColumn = new global::System.Data.DataColumn("nombre", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.nombreColumn);
             }
         }
     }

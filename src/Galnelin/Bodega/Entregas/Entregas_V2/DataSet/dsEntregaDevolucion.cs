@@ -71,12 +71,6 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.DataSet {
         
         public partial class dtLecturasCodigoBarraDataTable : global::System.Data.DataTable, global::System.Collections.Generic.IEnumerable<dtLecturasCodigoBarraRow> {
             
-            private global::System.Data.DataColumn columncodigoproducto;
-            
-            private global::System.Data.DataColumn columndescripcion;
-            
-            private global::System.Data.DataColumn columncantidad;
-            
             public dtLecturasCodigoBarraDataTable() {
                 this.TableName = "dtLecturasCodigoBarra";
                 this.BeginInit();
@@ -84,23 +78,11 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.DataSet {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn codigoproductoColumn {
-                get {
-                    return this.columncodigoproducto;
-                }
-            }
+            public global::System.Data.DataColumn codigoproductoColumn { get; private set; }
             
-            public global::System.Data.DataColumn descripcionColumn {
-                get {
-                    return this.columndescripcion;
-                }
-            }
+            public global::System.Data.DataColumn descripcionColumn { get; private set; }
             
-            public global::System.Data.DataColumn cantidadColumn {
-                get {
-                    return this.columncantidad;
-                }
-            }
+            public global::System.Data.DataColumn cantidadColumn { get; private set; }
             
             public int Count {
                 get {
@@ -139,18 +121,18 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.DataSet {
             }
             
             internal void InitVars() {
-                this.columncodigoproducto = base.Columns["codigoproducto"];
-                this.columndescripcion = base.Columns["descripcion"];
-                this.columncantidad = base.Columns["cantidad"];
+                this.codigoproductoColumn = base.Columns["codigoproducto"];
+                this.descripcionColumn = base.Columns["descripcion"];
+                this.cantidadColumn = base.Columns["cantidad"];
             }
             
             private void InitClass() {
-                this.columncodigoproducto = new global::System.Data.DataColumn("codigoproducto", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncodigoproducto);
-                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columndescripcion);
-                this.columncantidad = new global::System.Data.DataColumn("cantidad", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncantidad);
+                this.codigoproductoColumn = new global::System.Data.DataColumn("codigoproducto", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.codigoproductoColumn);
+                this.descripcionColumn = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.descripcionColumn);
+                this.cantidadColumn = new global::System.Data.DataColumn("cantidad", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.cantidadColumn);
             }
             
             public dtLecturasCodigoBarraRow NewdtLecturasCodigoBarraRow() {
@@ -168,18 +150,6 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.DataSet {
         
         public partial class RepuestoHistorialLecturaDataTable : global::System.Data.DataTable {
             
-            private global::System.Data.DataColumn columnid_detalle;
-            
-            private global::System.Data.DataColumn columncodigoproducto;
-            
-            private global::System.Data.DataColumn columncantidad;
-            
-            private global::System.Data.DataColumn columnfecha_hora;
-            
-            private global::System.Data.DataColumn columnnombre_empleado;
-            
-            private global::System.Data.DataColumn columntipo_lectura;
-            
             public RepuestoHistorialLecturaDataTable() {
                 this.TableName = "RepuestoHistorialLectura";
                 this.BeginInit();
@@ -187,41 +157,17 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.DataSet {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn id_detalleColumn {
-                get {
-                    return this.columnid_detalle;
-                }
-            }
+            public global::System.Data.DataColumn id_detalleColumn { get; private set; }
             
-            public global::System.Data.DataColumn codigoproductoColumn {
-                get {
-                    return this.columncodigoproducto;
-                }
-            }
+            public global::System.Data.DataColumn codigoproductoColumn { get; private set; }
             
-            public global::System.Data.DataColumn cantidadColumn {
-                get {
-                    return this.columncantidad;
-                }
-            }
+            public global::System.Data.DataColumn cantidadColumn { get; private set; }
             
-            public global::System.Data.DataColumn fecha_horaColumn {
-                get {
-                    return this.columnfecha_hora;
-                }
-            }
+            public global::System.Data.DataColumn fecha_horaColumn { get; private set; }
             
-            public global::System.Data.DataColumn nombre_empleadoColumn {
-                get {
-                    return this.columnnombre_empleado;
-                }
-            }
+            public global::System.Data.DataColumn nombre_empleadoColumn { get; private set; }
             
-            public global::System.Data.DataColumn tipo_lecturaColumn {
-                get {
-                    return this.columntipo_lectura;
-                }
-            }
+            public global::System.Data.DataColumn tipo_lecturaColumn { get; private set; }
             
             public override global::System.Data.DataTable Clone() {
                 RepuestoHistorialLecturaDataTable cln = ((RepuestoHistorialLecturaDataTable)(base.Clone()));
@@ -234,59 +180,31 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.DataSet {
             }
             
             internal void InitVars() {
-                this.columnid_detalle = base.Columns["id_detalle"];
-                this.columncodigoproducto = base.Columns["codigoproducto"];
-                this.columncantidad = base.Columns["cantidad"];
-                this.columnfecha_hora = base.Columns["fecha_hora"];
-                this.columnnombre_empleado = base.Columns["nombre_empleado"];
-                this.columntipo_lectura = base.Columns["tipo_lectura"];
+                this.id_detalleColumn = base.Columns["id_detalle"];
+                this.codigoproductoColumn = base.Columns["codigoproducto"];
+                this.cantidadColumn = base.Columns["cantidad"];
+                this.fecha_horaColumn = base.Columns["fecha_hora"];
+                this.nombre_empleadoColumn = base.Columns["nombre_empleado"];
+                this.tipo_lecturaColumn = base.Columns["tipo_lectura"];
             }
             
             private void InitClass() {
-                this.columnid_detalle = new global::System.Data.DataColumn("id_detalle", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnid_detalle);
-                this.columncodigoproducto = new global::System.Data.DataColumn("codigoproducto", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncodigoproducto);
-                this.columncantidad = new global::System.Data.DataColumn("cantidad", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncantidad);
-                this.columnfecha_hora = new global::System.Data.DataColumn("fecha_hora", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnfecha_hora);
-                this.columnnombre_empleado = new global::System.Data.DataColumn("nombre_empleado", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnnombre_empleado);
-                this.columntipo_lectura = new global::System.Data.DataColumn("tipo_lectura", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columntipo_lectura);
+                this.id_detalleColumn = new global::System.Data.DataColumn("id_detalle", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.id_detalleColumn);
+                this.codigoproductoColumn = new global::System.Data.DataColumn("codigoproducto", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.codigoproductoColumn);
+                this.cantidadColumn = new global::System.Data.DataColumn("cantidad", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.cantidadColumn);
+                this.fecha_horaColumn = new global::System.Data.DataColumn("fecha_hora", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.fecha_horaColumn);
+                this.nombre_empleadoColumn = new global::System.Data.DataColumn("nombre_empleado", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.nombre_empleadoColumn);
+                this.tipo_lecturaColumn = new global::System.Data.DataColumn("tipo_lectura", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.tipo_lecturaColumn);
             }
         }
         
         public partial class RepuestosDataTable : global::System.Data.DataTable, global::System.Collections.Generic.IEnumerable<RepuestosRow> {
-            
-            private global::System.Data.DataColumn columnnumerodocumento;
-            
-            private global::System.Data.DataColumn columncodigoproducto;
-            
-            private global::System.Data.DataColumn columnid_detalle;
-            
-            private global::System.Data.DataColumn columnimagen_estado;
-            
-            private global::System.Data.DataColumn columndescripcion;
-            
-            private global::System.Data.DataColumn columncantidad_solicitada;
-            
-            private global::System.Data.DataColumn columncantidad_lectura;
-            
-            private global::System.Data.DataColumn columndiferencia;
-            
-            private global::System.Data.DataColumn columncantidad_entregada;
-            
-            private global::System.Data.DataColumn columnesta_en_documento;
-            
-            private global::System.Data.DataColumn columnid_estado;
-            
-            private global::System.Data.DataColumn columnes_especial;
-            
-            private global::System.Data.DataColumn columnes_servicio;
-            
-            private global::System.Data.DataColumn columnfotos;
             
             public RepuestosDataTable() {
                 this.TableName = "Repuestos";
@@ -295,89 +213,33 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.DataSet {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn numerodocumentoColumn {
-                get {
-                    return this.columnnumerodocumento;
-                }
-            }
+            public global::System.Data.DataColumn numerodocumentoColumn { get; private set; }
             
-            public global::System.Data.DataColumn codigoproductoColumn {
-                get {
-                    return this.columncodigoproducto;
-                }
-            }
+            public global::System.Data.DataColumn codigoproductoColumn { get; private set; }
             
-            public global::System.Data.DataColumn id_detalleColumn {
-                get {
-                    return this.columnid_detalle;
-                }
-            }
+            public global::System.Data.DataColumn id_detalleColumn { get; private set; }
             
-            public global::System.Data.DataColumn imagen_estadoColumn {
-                get {
-                    return this.columnimagen_estado;
-                }
-            }
+            public global::System.Data.DataColumn imagen_estadoColumn { get; private set; }
             
-            public global::System.Data.DataColumn descripcionColumn {
-                get {
-                    return this.columndescripcion;
-                }
-            }
+            public global::System.Data.DataColumn descripcionColumn { get; private set; }
             
-            public global::System.Data.DataColumn cantidad_solicitadaColumn {
-                get {
-                    return this.columncantidad_solicitada;
-                }
-            }
+            public global::System.Data.DataColumn cantidad_solicitadaColumn { get; private set; }
             
-            public global::System.Data.DataColumn cantidad_lecturaColumn {
-                get {
-                    return this.columncantidad_lectura;
-                }
-            }
+            public global::System.Data.DataColumn cantidad_lecturaColumn { get; private set; }
             
-            public global::System.Data.DataColumn diferenciaColumn {
-                get {
-                    return this.columndiferencia;
-                }
-            }
+            public global::System.Data.DataColumn diferenciaColumn { get; private set; }
             
-            public global::System.Data.DataColumn cantidad_entregadaColumn {
-                get {
-                    return this.columncantidad_entregada;
-                }
-            }
+            public global::System.Data.DataColumn cantidad_entregadaColumn { get; private set; }
             
-            public global::System.Data.DataColumn esta_en_documentoColumn {
-                get {
-                    return this.columnesta_en_documento;
-                }
-            }
+            public global::System.Data.DataColumn esta_en_documentoColumn { get; private set; }
             
-            public global::System.Data.DataColumn id_estadoColumn {
-                get {
-                    return this.columnid_estado;
-                }
-            }
+            public global::System.Data.DataColumn id_estadoColumn { get; private set; }
             
-            public global::System.Data.DataColumn es_especialColumn {
-                get {
-                    return this.columnes_especial;
-                }
-            }
+            public global::System.Data.DataColumn es_especialColumn { get; private set; }
             
-            public global::System.Data.DataColumn es_servicioColumn {
-                get {
-                    return this.columnes_servicio;
-                }
-            }
+            public global::System.Data.DataColumn es_servicioColumn { get; private set; }
             
-            public global::System.Data.DataColumn fotosColumn {
-                get {
-                    return this.columnfotos;
-                }
-            }
+            public global::System.Data.DataColumn fotosColumn { get; private set; }
             
             public int Count {
                 get {
@@ -397,20 +259,20 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.DataSet {
             
             public RepuestosRow AddRepuestosRow(string numerodocumento, string codigoproducto, int id_detalle, global::System.Drawing.Bitmap imagen_estado, string descripcion, int cantidad_solicitada, int cantidad_lectura, int diferencia, int cantidad_entregada, bool esta_en_documento, int id_estado, bool es_especial, bool es_servicio, bool fotos) {
                 RepuestosRow rowRepuestos = ((RepuestosRow)(this.NewRow()));
-                rowRepuestos[this.columnnumerodocumento] = numerodocumento;
-                rowRepuestos[this.columncodigoproducto] = codigoproducto;
-                rowRepuestos[this.columnid_detalle] = id_detalle;
-                rowRepuestos[this.columnimagen_estado] = imagen_estado;
-                rowRepuestos[this.columndescripcion] = descripcion;
-                rowRepuestos[this.columncantidad_solicitada] = cantidad_solicitada;
-                rowRepuestos[this.columncantidad_lectura] = cantidad_lectura;
-                rowRepuestos[this.columndiferencia] = diferencia;
-                rowRepuestos[this.columncantidad_entregada] = cantidad_entregada;
-                rowRepuestos[this.columnesta_en_documento] = esta_en_documento;
-                rowRepuestos[this.columnid_estado] = id_estado;
-                rowRepuestos[this.columnes_especial] = es_especial;
-                rowRepuestos[this.columnes_servicio] = es_servicio;
-                rowRepuestos[this.columnfotos] = fotos;
+                rowRepuestos[this.numerodocumentoColumn] = numerodocumento;
+                rowRepuestos[this.codigoproductoColumn] = codigoproducto;
+                rowRepuestos[this.id_detalleColumn] = id_detalle;
+                rowRepuestos[this.imagen_estadoColumn] = imagen_estado;
+                rowRepuestos[this.descripcionColumn] = descripcion;
+                rowRepuestos[this.cantidad_solicitadaColumn] = cantidad_solicitada;
+                rowRepuestos[this.cantidad_lecturaColumn] = cantidad_lectura;
+                rowRepuestos[this.diferenciaColumn] = diferencia;
+                rowRepuestos[this.cantidad_entregadaColumn] = cantidad_entregada;
+                rowRepuestos[this.esta_en_documentoColumn] = esta_en_documento;
+                rowRepuestos[this.id_estadoColumn] = id_estado;
+                rowRepuestos[this.es_especialColumn] = es_especial;
+                rowRepuestos[this.es_servicioColumn] = es_servicio;
+                rowRepuestos[this.fotosColumn] = fotos;
                 this.Rows.Add(rowRepuestos);
                 return rowRepuestos;
             }
@@ -436,51 +298,51 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.DataSet {
             }
             
             internal void InitVars() {
-                this.columnnumerodocumento = base.Columns["numerodocumento"];
-                this.columncodigoproducto = base.Columns["codigoproducto"];
-                this.columnid_detalle = base.Columns["id_detalle"];
-                this.columnimagen_estado = base.Columns["imagen_estado"];
-                this.columndescripcion = base.Columns["descripcion"];
-                this.columncantidad_solicitada = base.Columns["cantidad_solicitada"];
-                this.columncantidad_lectura = base.Columns["cantidad_lectura"];
-                this.columndiferencia = base.Columns["diferencia"];
-                this.columncantidad_entregada = base.Columns["cantidad_entregada"];
-                this.columnesta_en_documento = base.Columns["esta_en_documento"];
-                this.columnid_estado = base.Columns["id_estado"];
-                this.columnes_especial = base.Columns["es_especial"];
-                this.columnes_servicio = base.Columns["es_servicio"];
-                this.columnfotos = base.Columns["fotos"];
+                this.numerodocumentoColumn = base.Columns["numerodocumento"];
+                this.codigoproductoColumn = base.Columns["codigoproducto"];
+                this.id_detalleColumn = base.Columns["id_detalle"];
+                this.imagen_estadoColumn = base.Columns["imagen_estado"];
+                this.descripcionColumn = base.Columns["descripcion"];
+                this.cantidad_solicitadaColumn = base.Columns["cantidad_solicitada"];
+                this.cantidad_lecturaColumn = base.Columns["cantidad_lectura"];
+                this.diferenciaColumn = base.Columns["diferencia"];
+                this.cantidad_entregadaColumn = base.Columns["cantidad_entregada"];
+                this.esta_en_documentoColumn = base.Columns["esta_en_documento"];
+                this.id_estadoColumn = base.Columns["id_estado"];
+                this.es_especialColumn = base.Columns["es_especial"];
+                this.es_servicioColumn = base.Columns["es_servicio"];
+                this.fotosColumn = base.Columns["fotos"];
             }
             
             private void InitClass() {
-                this.columnnumerodocumento = new global::System.Data.DataColumn("numerodocumento", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnnumerodocumento);
-                this.columncodigoproducto = new global::System.Data.DataColumn("codigoproducto", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncodigoproducto);
-                this.columnid_detalle = new global::System.Data.DataColumn("id_detalle", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnid_detalle);
-                this.columnimagen_estado = new global::System.Data.DataColumn("imagen_estado", typeof(global::System.Drawing.Bitmap), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnimagen_estado);
-                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columndescripcion);
-                this.columncantidad_solicitada = new global::System.Data.DataColumn("cantidad_solicitada", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncantidad_solicitada);
-                this.columncantidad_lectura = new global::System.Data.DataColumn("cantidad_lectura", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncantidad_lectura);
-                this.columndiferencia = new global::System.Data.DataColumn("diferencia", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columndiferencia);
-                this.columncantidad_entregada = new global::System.Data.DataColumn("cantidad_entregada", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncantidad_entregada);
-                this.columnesta_en_documento = new global::System.Data.DataColumn("esta_en_documento", typeof(bool), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnesta_en_documento);
-                this.columnid_estado = new global::System.Data.DataColumn("id_estado", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnid_estado);
-                this.columnes_especial = new global::System.Data.DataColumn("es_especial", typeof(bool), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnes_especial);
-                this.columnes_servicio = new global::System.Data.DataColumn("es_servicio", typeof(bool), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnes_servicio);
-                this.columnfotos = new global::System.Data.DataColumn("fotos", typeof(bool), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnfotos);
+                this.numerodocumentoColumn = new global::System.Data.DataColumn("numerodocumento", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.numerodocumentoColumn);
+                this.codigoproductoColumn = new global::System.Data.DataColumn("codigoproducto", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.codigoproductoColumn);
+                this.id_detalleColumn = new global::System.Data.DataColumn("id_detalle", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.id_detalleColumn);
+                this.imagen_estadoColumn = new global::System.Data.DataColumn("imagen_estado", typeof(global::System.Drawing.Bitmap), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.imagen_estadoColumn);
+                this.descripcionColumn = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.descripcionColumn);
+                this.cantidad_solicitadaColumn = new global::System.Data.DataColumn("cantidad_solicitada", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.cantidad_solicitadaColumn);
+                this.cantidad_lecturaColumn = new global::System.Data.DataColumn("cantidad_lectura", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.cantidad_lecturaColumn);
+                this.diferenciaColumn = new global::System.Data.DataColumn("diferencia", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.diferenciaColumn);
+                this.cantidad_entregadaColumn = new global::System.Data.DataColumn("cantidad_entregada", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.cantidad_entregadaColumn);
+                this.esta_en_documentoColumn = new global::System.Data.DataColumn("esta_en_documento", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.esta_en_documentoColumn);
+                this.id_estadoColumn = new global::System.Data.DataColumn("id_estado", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.id_estadoColumn);
+                this.es_especialColumn = new global::System.Data.DataColumn("es_especial", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.es_especialColumn);
+                this.es_servicioColumn = new global::System.Data.DataColumn("es_servicio", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.es_servicioColumn);
+                this.fotosColumn = new global::System.Data.DataColumn("fotos", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.fotosColumn);
             }
             
             public RepuestosRow NewRepuestosRow() {

@@ -88,46 +88,6 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.DataSet {
         
         public partial class dtEntregasDataTable : global::System.Data.DataTable, global::System.Collections.Generic.IEnumerable<dtEntregasRow> {
             
-            private global::System.Data.DataColumn columncodigoproducto;
-            
-            private global::System.Data.DataColumn columndescripcion;
-            
-            private global::System.Data.DataColumn columncantidad_facturada;
-            
-            private global::System.Data.DataColumn columncantidad_leida;
-            
-            private global::System.Data.DataColumn columnestado_lectura;
-            
-            private global::System.Data.DataColumn columndetalle_id;
-            
-            private global::System.Data.DataColumn columncantidad_entregada;
-            
-            private global::System.Data.DataColumn columnfotos;
-            
-            private global::System.Data.DataColumn columncantidad_inventario;
-            
-            private global::System.Data.DataColumn columncantidad_canje;
-            
-            private global::System.Data.DataColumn columncantidad_recibida;
-            
-            private global::System.Data.DataColumn columncantidad_transferida;
-            
-            private global::System.Data.DataColumn columnes_especial;
-            
-            private global::System.Data.DataColumn columnes_servicio;
-            
-            private global::System.Data.DataColumn columnesta_en_factura;
-            
-            private global::System.Data.DataColumn columncaja;
-            
-            private global::System.Data.DataColumn columnsucursal_requisicion_origen;
-            
-            private global::System.Data.DataColumn columndescripcion_disponibilidad;
-            
-            private global::System.Data.DataColumn columncantidad_solicitada_grupo;
-            
-            private global::System.Data.DataColumn columncantidad_empacada;
-            
             public dtEntregasDataTable() {
                 this.TableName = "dtEntregas";
                 this.BeginInit();
@@ -135,125 +95,45 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.DataSet {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn codigoproductoColumn {
-                get {
-                    return this.columncodigoproducto;
-                }
-            }
+            public global::System.Data.DataColumn codigoproductoColumn { get; private set; }
             
-            public global::System.Data.DataColumn descripcionColumn {
-                get {
-                    return this.columndescripcion;
-                }
-            }
+            public global::System.Data.DataColumn descripcionColumn { get; private set; }
             
-            public global::System.Data.DataColumn cantidad_facturadaColumn {
-                get {
-                    return this.columncantidad_facturada;
-                }
-            }
+            public global::System.Data.DataColumn cantidad_facturadaColumn { get; private set; }
             
-            public global::System.Data.DataColumn cantidad_leidaColumn {
-                get {
-                    return this.columncantidad_leida;
-                }
-            }
+            public global::System.Data.DataColumn cantidad_leidaColumn { get; private set; }
             
-            public global::System.Data.DataColumn estado_lecturaColumn {
-                get {
-                    return this.columnestado_lectura;
-                }
-            }
+            public global::System.Data.DataColumn estado_lecturaColumn { get; private set; }
             
-            public global::System.Data.DataColumn detalle_idColumn {
-                get {
-                    return this.columndetalle_id;
-                }
-            }
+            public global::System.Data.DataColumn detalle_idColumn { get; private set; }
             
-            public global::System.Data.DataColumn cantidad_entregadaColumn {
-                get {
-                    return this.columncantidad_entregada;
-                }
-            }
+            public global::System.Data.DataColumn cantidad_entregadaColumn { get; private set; }
             
-            public global::System.Data.DataColumn fotosColumn {
-                get {
-                    return this.columnfotos;
-                }
-            }
+            public global::System.Data.DataColumn fotosColumn { get; private set; }
             
-            public global::System.Data.DataColumn cantidad_inventarioColumn {
-                get {
-                    return this.columncantidad_inventario;
-                }
-            }
+            public global::System.Data.DataColumn cantidad_inventarioColumn { get; private set; }
             
-            public global::System.Data.DataColumn cantidad_canjeColumn {
-                get {
-                    return this.columncantidad_canje;
-                }
-            }
+            public global::System.Data.DataColumn cantidad_canjeColumn { get; private set; }
             
-            public global::System.Data.DataColumn cantidad_recibidaColumn {
-                get {
-                    return this.columncantidad_recibida;
-                }
-            }
+            public global::System.Data.DataColumn cantidad_recibidaColumn { get; private set; }
             
-            public global::System.Data.DataColumn cantidad_transferidaColumn {
-                get {
-                    return this.columncantidad_transferida;
-                }
-            }
+            public global::System.Data.DataColumn cantidad_transferidaColumn { get; private set; }
             
-            public global::System.Data.DataColumn es_especialColumn {
-                get {
-                    return this.columnes_especial;
-                }
-            }
+            public global::System.Data.DataColumn es_especialColumn { get; private set; }
             
-            public global::System.Data.DataColumn es_servicioColumn {
-                get {
-                    return this.columnes_servicio;
-                }
-            }
+            public global::System.Data.DataColumn es_servicioColumn { get; private set; }
             
-            public global::System.Data.DataColumn esta_en_facturaColumn {
-                get {
-                    return this.columnesta_en_factura;
-                }
-            }
+            public global::System.Data.DataColumn esta_en_facturaColumn { get; private set; }
             
-            public global::System.Data.DataColumn cajaColumn {
-                get {
-                    return this.columncaja;
-                }
-            }
+            public global::System.Data.DataColumn cajaColumn { get; private set; }
             
-            public global::System.Data.DataColumn sucursal_requisicion_origenColumn {
-                get {
-                    return this.columnsucursal_requisicion_origen;
-                }
-            }
+            public global::System.Data.DataColumn sucursal_requisicion_origenColumn { get; private set; }
             
-            public global::System.Data.DataColumn descripcion_disponibilidadColumn {
-                get {
-                    return this.columndescripcion_disponibilidad;
-                }
-            }
+            public global::System.Data.DataColumn descripcion_disponibilidadColumn { get; private set; }
             
-            public global::System.Data.DataColumn cantidad_solicitada_grupoColumn {
-                get {
-                    return this.columncantidad_solicitada_grupo;
-                }
-            }
+            public global::System.Data.DataColumn cantidad_solicitada_grupoColumn { get; private set; }
             
-            public global::System.Data.DataColumn cantidad_empacadaColumn {
-                get {
-                    return this.columncantidad_empacada;
-                }
-            }
+            public global::System.Data.DataColumn cantidad_empacadaColumn { get; private set; }
             
             public int Count {
                 get {
@@ -273,26 +153,26 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.DataSet {
             
             public dtEntregasRow AdddtEntregasRow(string codigoproducto, string descripcion, int cantidad_facturada, int cantidad_leida, global::System.Drawing.Bitmap estado_lectura, int detalle_id, int cantidad_entregada, bool fotos, int cantidad_inventario, int cantidad_canje, int cantidad_recibida, int cantidad_transferida, bool es_especial, bool es_servicio, bool esta_en_factura, string caja, string sucursal_requisicion_origen, string descripcion_disponibilidad, int cantidad_solicitada_grupo, int cantidad_empacada) {
                 dtEntregasRow rowdtEntregas = ((dtEntregasRow)(this.NewRow()));
-                rowdtEntregas[this.columncodigoproducto] = codigoproducto;
-                rowdtEntregas[this.columndescripcion] = descripcion;
-                rowdtEntregas[this.columncantidad_facturada] = cantidad_facturada;
-                rowdtEntregas[this.columncantidad_leida] = cantidad_leida;
-                rowdtEntregas[this.columnestado_lectura] = estado_lectura;
-                rowdtEntregas[this.columndetalle_id] = detalle_id;
-                rowdtEntregas[this.columncantidad_entregada] = cantidad_entregada;
-                rowdtEntregas[this.columnfotos] = fotos;
-                rowdtEntregas[this.columncantidad_inventario] = cantidad_inventario;
-                rowdtEntregas[this.columncantidad_canje] = cantidad_canje;
-                rowdtEntregas[this.columncantidad_recibida] = cantidad_recibida;
-                rowdtEntregas[this.columncantidad_transferida] = cantidad_transferida;
-                rowdtEntregas[this.columnes_especial] = es_especial;
-                rowdtEntregas[this.columnes_servicio] = es_servicio;
-                rowdtEntregas[this.columnesta_en_factura] = esta_en_factura;
-                rowdtEntregas[this.columncaja] = caja;
-                rowdtEntregas[this.columnsucursal_requisicion_origen] = sucursal_requisicion_origen;
-                rowdtEntregas[this.columndescripcion_disponibilidad] = descripcion_disponibilidad;
-                rowdtEntregas[this.columncantidad_solicitada_grupo] = cantidad_solicitada_grupo;
-                rowdtEntregas[this.columncantidad_empacada] = cantidad_empacada;
+                rowdtEntregas[this.codigoproductoColumn] = codigoproducto;
+                rowdtEntregas[this.descripcionColumn] = descripcion;
+                rowdtEntregas[this.cantidad_facturadaColumn] = cantidad_facturada;
+                rowdtEntregas[this.cantidad_leidaColumn] = cantidad_leida;
+                rowdtEntregas[this.estado_lecturaColumn] = estado_lectura;
+                rowdtEntregas[this.detalle_idColumn] = detalle_id;
+                rowdtEntregas[this.cantidad_entregadaColumn] = cantidad_entregada;
+                rowdtEntregas[this.fotosColumn] = fotos;
+                rowdtEntregas[this.cantidad_inventarioColumn] = cantidad_inventario;
+                rowdtEntregas[this.cantidad_canjeColumn] = cantidad_canje;
+                rowdtEntregas[this.cantidad_recibidaColumn] = cantidad_recibida;
+                rowdtEntregas[this.cantidad_transferidaColumn] = cantidad_transferida;
+                rowdtEntregas[this.es_especialColumn] = es_especial;
+                rowdtEntregas[this.es_servicioColumn] = es_servicio;
+                rowdtEntregas[this.esta_en_facturaColumn] = esta_en_factura;
+                rowdtEntregas[this.cajaColumn] = caja;
+                rowdtEntregas[this.sucursal_requisicion_origenColumn] = sucursal_requisicion_origen;
+                rowdtEntregas[this.descripcion_disponibilidadColumn] = descripcion_disponibilidad;
+                rowdtEntregas[this.cantidad_solicitada_grupoColumn] = cantidad_solicitada_grupo;
+                rowdtEntregas[this.cantidad_empacadaColumn] = cantidad_empacada;
                 this.Rows.Add(rowdtEntregas);
                 return rowdtEntregas;
             }
@@ -318,69 +198,69 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.DataSet {
             }
             
             internal void InitVars() {
-                this.columncodigoproducto = base.Columns["codigoproducto"];
-                this.columndescripcion = base.Columns["descripcion"];
-                this.columncantidad_facturada = base.Columns["cantidad_facturada"];
-                this.columncantidad_leida = base.Columns["cantidad_leida"];
-                this.columnestado_lectura = base.Columns["estado_lectura"];
-                this.columndetalle_id = base.Columns["detalle_id"];
-                this.columncantidad_entregada = base.Columns["cantidad_entregada"];
-                this.columnfotos = base.Columns["fotos"];
-                this.columncantidad_inventario = base.Columns["cantidad_inventario"];
-                this.columncantidad_canje = base.Columns["cantidad_canje"];
-                this.columncantidad_recibida = base.Columns["cantidad_recibida"];
-                this.columncantidad_transferida = base.Columns["cantidad_transferida"];
-                this.columnes_especial = base.Columns["es_especial"];
-                this.columnes_servicio = base.Columns["es_servicio"];
-                this.columnesta_en_factura = base.Columns["esta_en_factura"];
-                this.columncaja = base.Columns["caja"];
-                this.columnsucursal_requisicion_origen = base.Columns["sucursal_requisicion_origen"];
-                this.columndescripcion_disponibilidad = base.Columns["descripcion_disponibilidad"];
-                this.columncantidad_solicitada_grupo = base.Columns["cantidad_solicitada_grupo"];
-                this.columncantidad_empacada = base.Columns["cantidad_empacada"];
+                this.codigoproductoColumn = base.Columns["codigoproducto"];
+                this.descripcionColumn = base.Columns["descripcion"];
+                this.cantidad_facturadaColumn = base.Columns["cantidad_facturada"];
+                this.cantidad_leidaColumn = base.Columns["cantidad_leida"];
+                this.estado_lecturaColumn = base.Columns["estado_lectura"];
+                this.detalle_idColumn = base.Columns["detalle_id"];
+                this.cantidad_entregadaColumn = base.Columns["cantidad_entregada"];
+                this.fotosColumn = base.Columns["fotos"];
+                this.cantidad_inventarioColumn = base.Columns["cantidad_inventario"];
+                this.cantidad_canjeColumn = base.Columns["cantidad_canje"];
+                this.cantidad_recibidaColumn = base.Columns["cantidad_recibida"];
+                this.cantidad_transferidaColumn = base.Columns["cantidad_transferida"];
+                this.es_especialColumn = base.Columns["es_especial"];
+                this.es_servicioColumn = base.Columns["es_servicio"];
+                this.esta_en_facturaColumn = base.Columns["esta_en_factura"];
+                this.cajaColumn = base.Columns["caja"];
+                this.sucursal_requisicion_origenColumn = base.Columns["sucursal_requisicion_origen"];
+                this.descripcion_disponibilidadColumn = base.Columns["descripcion_disponibilidad"];
+                this.cantidad_solicitada_grupoColumn = base.Columns["cantidad_solicitada_grupo"];
+                this.cantidad_empacadaColumn = base.Columns["cantidad_empacada"];
             }
             
             private void InitClass() {
-                this.columncodigoproducto = new global::System.Data.DataColumn("codigoproducto", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncodigoproducto);
-                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columndescripcion);
-                this.columncantidad_facturada = new global::System.Data.DataColumn("cantidad_facturada", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncantidad_facturada);
-                this.columncantidad_leida = new global::System.Data.DataColumn("cantidad_leida", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncantidad_leida);
-                this.columnestado_lectura = new global::System.Data.DataColumn("estado_lectura", typeof(global::System.Drawing.Bitmap), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnestado_lectura);
-                this.columndetalle_id = new global::System.Data.DataColumn("detalle_id", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columndetalle_id);
-                this.columncantidad_entregada = new global::System.Data.DataColumn("cantidad_entregada", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncantidad_entregada);
-                this.columnfotos = new global::System.Data.DataColumn("fotos", typeof(bool), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnfotos);
-                this.columncantidad_inventario = new global::System.Data.DataColumn("cantidad_inventario", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncantidad_inventario);
-                this.columncantidad_canje = new global::System.Data.DataColumn("cantidad_canje", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncantidad_canje);
-                this.columncantidad_recibida = new global::System.Data.DataColumn("cantidad_recibida", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncantidad_recibida);
-                this.columncantidad_transferida = new global::System.Data.DataColumn("cantidad_transferida", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncantidad_transferida);
-                this.columnes_especial = new global::System.Data.DataColumn("es_especial", typeof(bool), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnes_especial);
-                this.columnes_servicio = new global::System.Data.DataColumn("es_servicio", typeof(bool), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnes_servicio);
-                this.columnesta_en_factura = new global::System.Data.DataColumn("esta_en_factura", typeof(bool), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnesta_en_factura);
-                this.columncaja = new global::System.Data.DataColumn("caja", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncaja);
-                this.columnsucursal_requisicion_origen = new global::System.Data.DataColumn("sucursal_requisicion_origen", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnsucursal_requisicion_origen);
-                this.columndescripcion_disponibilidad = new global::System.Data.DataColumn("descripcion_disponibilidad", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columndescripcion_disponibilidad);
-                this.columncantidad_solicitada_grupo = new global::System.Data.DataColumn("cantidad_solicitada_grupo", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncantidad_solicitada_grupo);
-                this.columncantidad_empacada = new global::System.Data.DataColumn("cantidad_empacada", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncantidad_empacada);
+                this.codigoproductoColumn = new global::System.Data.DataColumn("codigoproducto", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.codigoproductoColumn);
+                this.descripcionColumn = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.descripcionColumn);
+                this.cantidad_facturadaColumn = new global::System.Data.DataColumn("cantidad_facturada", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.cantidad_facturadaColumn);
+                this.cantidad_leidaColumn = new global::System.Data.DataColumn("cantidad_leida", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.cantidad_leidaColumn);
+                this.estado_lecturaColumn = new global::System.Data.DataColumn("estado_lectura", typeof(global::System.Drawing.Bitmap), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.estado_lecturaColumn);
+                this.detalle_idColumn = new global::System.Data.DataColumn("detalle_id", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.detalle_idColumn);
+                this.cantidad_entregadaColumn = new global::System.Data.DataColumn("cantidad_entregada", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.cantidad_entregadaColumn);
+                this.fotosColumn = new global::System.Data.DataColumn("fotos", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.fotosColumn);
+                this.cantidad_inventarioColumn = new global::System.Data.DataColumn("cantidad_inventario", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.cantidad_inventarioColumn);
+                this.cantidad_canjeColumn = new global::System.Data.DataColumn("cantidad_canje", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.cantidad_canjeColumn);
+                this.cantidad_recibidaColumn = new global::System.Data.DataColumn("cantidad_recibida", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.cantidad_recibidaColumn);
+                this.cantidad_transferidaColumn = new global::System.Data.DataColumn("cantidad_transferida", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.cantidad_transferidaColumn);
+                this.es_especialColumn = new global::System.Data.DataColumn("es_especial", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.es_especialColumn);
+                this.es_servicioColumn = new global::System.Data.DataColumn("es_servicio", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.es_servicioColumn);
+                this.esta_en_facturaColumn = new global::System.Data.DataColumn("esta_en_factura", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.esta_en_facturaColumn);
+                this.cajaColumn = new global::System.Data.DataColumn("caja", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.cajaColumn);
+                this.sucursal_requisicion_origenColumn = new global::System.Data.DataColumn("sucursal_requisicion_origen", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.sucursal_requisicion_origenColumn);
+                this.descripcion_disponibilidadColumn = new global::System.Data.DataColumn("descripcion_disponibilidad", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.descripcion_disponibilidadColumn);
+                this.cantidad_solicitada_grupoColumn = new global::System.Data.DataColumn("cantidad_solicitada_grupo", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.cantidad_solicitada_grupoColumn);
+                this.cantidad_empacadaColumn = new global::System.Data.DataColumn("cantidad_empacada", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.cantidad_empacadaColumn);
             }
             
             public dtEntregasRow NewdtEntregasRow() {
@@ -398,28 +278,6 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.DataSet {
         
         public partial class dtDetalleLecturasDataTable : global::System.Data.DataTable, global::System.Collections.Generic.IEnumerable<dtDetalleLecturasRow> {
             
-            private global::System.Data.DataColumn columnid_lectura;
-            
-            private global::System.Data.DataColumn columnid_detalle;
-            
-            private global::System.Data.DataColumn columncodigoproducto;
-            
-            private global::System.Data.DataColumn columnnombre_empleado_entregas;
-            
-            private global::System.Data.DataColumn columnfecha_lectura;
-            
-            private global::System.Data.DataColumn columncantidad_leida;
-            
-            private global::System.Data.DataColumn columntipo_lectura;
-            
-            private global::System.Data.DataColumn columnsucursal_lectura;
-            
-            private global::System.Data.DataColumn columndescripcion_disponibilidad;
-            
-            private global::System.Data.DataColumn columnid_disponibilidad_estado_factura;
-            
-            private global::System.Data.DataColumn columnsucursal_requisicion_origen;
-            
             public dtDetalleLecturasDataTable() {
                 this.TableName = "dtDetalleLecturas";
                 this.BeginInit();
@@ -427,71 +285,27 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.DataSet {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn id_lecturaColumn {
-                get {
-                    return this.columnid_lectura;
-                }
-            }
+            public global::System.Data.DataColumn id_lecturaColumn { get; private set; }
             
-            public global::System.Data.DataColumn id_detalleColumn {
-                get {
-                    return this.columnid_detalle;
-                }
-            }
+            public global::System.Data.DataColumn id_detalleColumn { get; private set; }
             
-            public global::System.Data.DataColumn codigoproductoColumn {
-                get {
-                    return this.columncodigoproducto;
-                }
-            }
+            public global::System.Data.DataColumn codigoproductoColumn { get; private set; }
             
-            public global::System.Data.DataColumn nombre_empleado_entregasColumn {
-                get {
-                    return this.columnnombre_empleado_entregas;
-                }
-            }
+            public global::System.Data.DataColumn nombre_empleado_entregasColumn { get; private set; }
             
-            public global::System.Data.DataColumn fecha_lecturaColumn {
-                get {
-                    return this.columnfecha_lectura;
-                }
-            }
+            public global::System.Data.DataColumn fecha_lecturaColumn { get; private set; }
             
-            public global::System.Data.DataColumn cantidad_leidaColumn {
-                get {
-                    return this.columncantidad_leida;
-                }
-            }
+            public global::System.Data.DataColumn cantidad_leidaColumn { get; private set; }
             
-            public global::System.Data.DataColumn tipo_lecturaColumn {
-                get {
-                    return this.columntipo_lectura;
-                }
-            }
+            public global::System.Data.DataColumn tipo_lecturaColumn { get; private set; }
             
-            public global::System.Data.DataColumn sucursal_lecturaColumn {
-                get {
-                    return this.columnsucursal_lectura;
-                }
-            }
+            public global::System.Data.DataColumn sucursal_lecturaColumn { get; private set; }
             
-            public global::System.Data.DataColumn descripcion_disponibilidadColumn {
-                get {
-                    return this.columndescripcion_disponibilidad;
-                }
-            }
+            public global::System.Data.DataColumn descripcion_disponibilidadColumn { get; private set; }
             
-            public global::System.Data.DataColumn id_disponibilidad_estado_facturaColumn {
-                get {
-                    return this.columnid_disponibilidad_estado_factura;
-                }
-            }
+            public global::System.Data.DataColumn id_disponibilidad_estado_facturaColumn { get; private set; }
             
-            public global::System.Data.DataColumn sucursal_requisicion_origenColumn {
-                get {
-                    return this.columnsucursal_requisicion_origen;
-                }
-            }
+            public global::System.Data.DataColumn sucursal_requisicion_origenColumn { get; private set; }
             
             public int Count {
                 get {
@@ -530,42 +344,42 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.DataSet {
             }
             
             internal void InitVars() {
-                this.columnid_lectura = base.Columns["id_lectura"];
-                this.columnid_detalle = base.Columns["id_detalle"];
-                this.columncodigoproducto = base.Columns["codigoproducto"];
-                this.columnnombre_empleado_entregas = base.Columns["nombre_empleado_entregas"];
-                this.columnfecha_lectura = base.Columns["fecha_lectura"];
-                this.columncantidad_leida = base.Columns["cantidad_leida"];
-                this.columntipo_lectura = base.Columns["tipo_lectura"];
-                this.columnsucursal_lectura = base.Columns["sucursal_lectura"];
-                this.columndescripcion_disponibilidad = base.Columns["descripcion_disponibilidad"];
-                this.columnid_disponibilidad_estado_factura = base.Columns["id_disponibilidad_estado_factura"];
-                this.columnsucursal_requisicion_origen = base.Columns["sucursal_requisicion_origen"];
+                this.id_lecturaColumn = base.Columns["id_lectura"];
+                this.id_detalleColumn = base.Columns["id_detalle"];
+                this.codigoproductoColumn = base.Columns["codigoproducto"];
+                this.nombre_empleado_entregasColumn = base.Columns["nombre_empleado_entregas"];
+                this.fecha_lecturaColumn = base.Columns["fecha_lectura"];
+                this.cantidad_leidaColumn = base.Columns["cantidad_leida"];
+                this.tipo_lecturaColumn = base.Columns["tipo_lectura"];
+                this.sucursal_lecturaColumn = base.Columns["sucursal_lectura"];
+                this.descripcion_disponibilidadColumn = base.Columns["descripcion_disponibilidad"];
+                this.id_disponibilidad_estado_facturaColumn = base.Columns["id_disponibilidad_estado_factura"];
+                this.sucursal_requisicion_origenColumn = base.Columns["sucursal_requisicion_origen"];
             }
             
             private void InitClass() {
-                this.columnid_lectura = new global::System.Data.DataColumn("id_lectura", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnid_lectura);
-                this.columnid_detalle = new global::System.Data.DataColumn("id_detalle", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnid_detalle);
-                this.columncodigoproducto = new global::System.Data.DataColumn("codigoproducto", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncodigoproducto);
-                this.columnnombre_empleado_entregas = new global::System.Data.DataColumn("nombre_empleado_entregas", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnnombre_empleado_entregas);
-                this.columnfecha_lectura = new global::System.Data.DataColumn("fecha_lectura", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnfecha_lectura);
-                this.columncantidad_leida = new global::System.Data.DataColumn("cantidad_leida", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncantidad_leida);
-                this.columntipo_lectura = new global::System.Data.DataColumn("tipo_lectura", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columntipo_lectura);
-                this.columnsucursal_lectura = new global::System.Data.DataColumn("sucursal_lectura", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnsucursal_lectura);
-                this.columndescripcion_disponibilidad = new global::System.Data.DataColumn("descripcion_disponibilidad", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columndescripcion_disponibilidad);
-                this.columnid_disponibilidad_estado_factura = new global::System.Data.DataColumn("id_disponibilidad_estado_factura", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnid_disponibilidad_estado_factura);
-                this.columnsucursal_requisicion_origen = new global::System.Data.DataColumn("sucursal_requisicion_origen", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnsucursal_requisicion_origen);
+                this.id_lecturaColumn = new global::System.Data.DataColumn("id_lectura", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.id_lecturaColumn);
+                this.id_detalleColumn = new global::System.Data.DataColumn("id_detalle", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.id_detalleColumn);
+                this.codigoproductoColumn = new global::System.Data.DataColumn("codigoproducto", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.codigoproductoColumn);
+                this.nombre_empleado_entregasColumn = new global::System.Data.DataColumn("nombre_empleado_entregas", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.nombre_empleado_entregasColumn);
+                this.fecha_lecturaColumn = new global::System.Data.DataColumn("fecha_lectura", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.fecha_lecturaColumn);
+                this.cantidad_leidaColumn = new global::System.Data.DataColumn("cantidad_leida", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.cantidad_leidaColumn);
+                this.tipo_lecturaColumn = new global::System.Data.DataColumn("tipo_lectura", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.tipo_lecturaColumn);
+                this.sucursal_lecturaColumn = new global::System.Data.DataColumn("sucursal_lectura", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.sucursal_lecturaColumn);
+                this.descripcion_disponibilidadColumn = new global::System.Data.DataColumn("descripcion_disponibilidad", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.descripcion_disponibilidadColumn);
+                this.id_disponibilidad_estado_facturaColumn = new global::System.Data.DataColumn("id_disponibilidad_estado_factura", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.id_disponibilidad_estado_facturaColumn);
+                this.sucursal_requisicion_origenColumn = new global::System.Data.DataColumn("sucursal_requisicion_origen", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.sucursal_requisicion_origenColumn);
             }
             
             public dtDetalleLecturasRow NewdtDetalleLecturasRow() {
@@ -583,12 +397,6 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.DataSet {
         
         public partial class dtLecturasCodigoBarraDataTable : global::System.Data.DataTable, global::System.Collections.Generic.IEnumerable<dtLecturasCodigoBarraRow> {
             
-            private global::System.Data.DataColumn columncodigoproducto;
-            
-            private global::System.Data.DataColumn columndescripcion;
-            
-            private global::System.Data.DataColumn columncantidad;
-            
             public dtLecturasCodigoBarraDataTable() {
                 this.TableName = "dtLecturasCodigoBarra";
                 this.BeginInit();
@@ -596,23 +404,11 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.DataSet {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn codigoproductoColumn {
-                get {
-                    return this.columncodigoproducto;
-                }
-            }
+            public global::System.Data.DataColumn codigoproductoColumn { get; private set; }
             
-            public global::System.Data.DataColumn descripcionColumn {
-                get {
-                    return this.columndescripcion;
-                }
-            }
+            public global::System.Data.DataColumn descripcionColumn { get; private set; }
             
-            public global::System.Data.DataColumn cantidadColumn {
-                get {
-                    return this.columncantidad;
-                }
-            }
+            public global::System.Data.DataColumn cantidadColumn { get; private set; }
             
             public int Count {
                 get {
@@ -651,18 +447,18 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.DataSet {
             }
             
             internal void InitVars() {
-                this.columncodigoproducto = base.Columns["codigoproducto"];
-                this.columndescripcion = base.Columns["descripcion"];
-                this.columncantidad = base.Columns["cantidad"];
+                this.codigoproductoColumn = base.Columns["codigoproducto"];
+                this.descripcionColumn = base.Columns["descripcion"];
+                this.cantidadColumn = base.Columns["cantidad"];
             }
             
             private void InitClass() {
-                this.columncodigoproducto = new global::System.Data.DataColumn("codigoproducto", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncodigoproducto);
-                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columndescripcion);
-                this.columncantidad = new global::System.Data.DataColumn("cantidad", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncantidad);
+                this.codigoproductoColumn = new global::System.Data.DataColumn("codigoproducto", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.codigoproductoColumn);
+                this.descripcionColumn = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.descripcionColumn);
+                this.cantidadColumn = new global::System.Data.DataColumn("cantidad", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.cantidadColumn);
             }
             
             public dtLecturasCodigoBarraRow NewdtLecturasCodigoBarraRow() {
@@ -680,28 +476,6 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.DataSet {
         
         public partial class dtRequisicionesEnEsperaDataTable : global::System.Data.DataTable, global::System.Collections.Generic.IEnumerable<dtRequisicionesEnEsperaRow> {
             
-            private global::System.Data.DataColumn columnnumero_requisicion;
-            
-            private global::System.Data.DataColumn columnsucursal_provee;
-            
-            private global::System.Data.DataColumn columnestado;
-            
-            private global::System.Data.DataColumn columnobservaciones;
-            
-            private global::System.Data.DataColumn columntracking;
-            
-            private global::System.Data.DataColumn columnver_requisicion;
-            
-            private global::System.Data.DataColumn columnimg_cliente_pasara;
-            
-            private global::System.Data.DataColumn columnimg_rutero_pasara;
-            
-            private global::System.Data.DataColumn columnid_tipo_entrega;
-            
-            private global::System.Data.DataColumn columndescripcion_transporte;
-            
-            private global::System.Data.DataColumn columndescripcion_entrega;
-            
             public dtRequisicionesEnEsperaDataTable() {
                 this.TableName = "dtRequisicionesEnEspera";
                 this.BeginInit();
@@ -709,71 +483,27 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.DataSet {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn numero_requisicionColumn {
-                get {
-                    return this.columnnumero_requisicion;
-                }
-            }
+            public global::System.Data.DataColumn numero_requisicionColumn { get; private set; }
             
-            public global::System.Data.DataColumn sucursal_proveeColumn {
-                get {
-                    return this.columnsucursal_provee;
-                }
-            }
+            public global::System.Data.DataColumn sucursal_proveeColumn { get; private set; }
             
-            public global::System.Data.DataColumn estadoColumn {
-                get {
-                    return this.columnestado;
-                }
-            }
+            public global::System.Data.DataColumn estadoColumn { get; private set; }
             
-            public global::System.Data.DataColumn observacionesColumn {
-                get {
-                    return this.columnobservaciones;
-                }
-            }
+            public global::System.Data.DataColumn observacionesColumn { get; private set; }
             
-            public global::System.Data.DataColumn trackingColumn {
-                get {
-                    return this.columntracking;
-                }
-            }
+            public global::System.Data.DataColumn trackingColumn { get; private set; }
             
-            public global::System.Data.DataColumn ver_requisicionColumn {
-                get {
-                    return this.columnver_requisicion;
-                }
-            }
+            public global::System.Data.DataColumn ver_requisicionColumn { get; private set; }
             
-            public global::System.Data.DataColumn img_cliente_pasaraColumn {
-                get {
-                    return this.columnimg_cliente_pasara;
-                }
-            }
+            public global::System.Data.DataColumn img_cliente_pasaraColumn { get; private set; }
             
-            public global::System.Data.DataColumn img_rutero_pasaraColumn {
-                get {
-                    return this.columnimg_rutero_pasara;
-                }
-            }
+            public global::System.Data.DataColumn img_rutero_pasaraColumn { get; private set; }
             
-            public global::System.Data.DataColumn id_tipo_entregaColumn {
-                get {
-                    return this.columnid_tipo_entrega;
-                }
-            }
+            public global::System.Data.DataColumn id_tipo_entregaColumn { get; private set; }
             
-            public global::System.Data.DataColumn descripcion_transporteColumn {
-                get {
-                    return this.columndescripcion_transporte;
-                }
-            }
+            public global::System.Data.DataColumn descripcion_transporteColumn { get; private set; }
             
-            public global::System.Data.DataColumn descripcion_entregaColumn {
-                get {
-                    return this.columndescripcion_entrega;
-                }
-            }
+            public global::System.Data.DataColumn descripcion_entregaColumn { get; private set; }
             
             public int Count {
                 get {
@@ -812,42 +542,42 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.DataSet {
             }
             
             internal void InitVars() {
-                this.columnnumero_requisicion = base.Columns["numero_requisicion"];
-                this.columnsucursal_provee = base.Columns["sucursal_provee"];
-                this.columnestado = base.Columns["estado"];
-                this.columnobservaciones = base.Columns["observaciones"];
-                this.columntracking = base.Columns["tracking"];
-                this.columnver_requisicion = base.Columns["ver_requisicion"];
-                this.columnimg_cliente_pasara = base.Columns["img_cliente_pasara"];
-                this.columnimg_rutero_pasara = base.Columns["img_rutero_pasara"];
-                this.columnid_tipo_entrega = base.Columns["id_tipo_entrega"];
-                this.columndescripcion_transporte = base.Columns["descripcion_transporte"];
-                this.columndescripcion_entrega = base.Columns["descripcion_entrega"];
+                this.numero_requisicionColumn = base.Columns["numero_requisicion"];
+                this.sucursal_proveeColumn = base.Columns["sucursal_provee"];
+                this.estadoColumn = base.Columns["estado"];
+                this.observacionesColumn = base.Columns["observaciones"];
+                this.trackingColumn = base.Columns["tracking"];
+                this.ver_requisicionColumn = base.Columns["ver_requisicion"];
+                this.img_cliente_pasaraColumn = base.Columns["img_cliente_pasara"];
+                this.img_rutero_pasaraColumn = base.Columns["img_rutero_pasara"];
+                this.id_tipo_entregaColumn = base.Columns["id_tipo_entrega"];
+                this.descripcion_transporteColumn = base.Columns["descripcion_transporte"];
+                this.descripcion_entregaColumn = base.Columns["descripcion_entrega"];
             }
             
             private void InitClass() {
-                this.columnnumero_requisicion = new global::System.Data.DataColumn("numero_requisicion", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnnumero_requisicion);
-                this.columnsucursal_provee = new global::System.Data.DataColumn("sucursal_provee", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnsucursal_provee);
-                this.columnestado = new global::System.Data.DataColumn("estado", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnestado);
-                this.columnobservaciones = new global::System.Data.DataColumn("observaciones", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnobservaciones);
-                this.columntracking = new global::System.Data.DataColumn("tracking", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columntracking);
-                this.columnver_requisicion = new global::System.Data.DataColumn("ver_requisicion", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnver_requisicion);
-                this.columnimg_cliente_pasara = new global::System.Data.DataColumn("img_cliente_pasara", typeof(global::System.Drawing.Bitmap), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnimg_cliente_pasara);
-                this.columnimg_rutero_pasara = new global::System.Data.DataColumn("img_rutero_pasara", typeof(global::System.Drawing.Bitmap), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnimg_rutero_pasara);
-                this.columnid_tipo_entrega = new global::System.Data.DataColumn("id_tipo_entrega", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnid_tipo_entrega);
-                this.columndescripcion_transporte = new global::System.Data.DataColumn("descripcion_transporte", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columndescripcion_transporte);
-                this.columndescripcion_entrega = new global::System.Data.DataColumn("descripcion_entrega", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columndescripcion_entrega);
+                this.numero_requisicionColumn = new global::System.Data.DataColumn("numero_requisicion", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.numero_requisicionColumn);
+                this.sucursal_proveeColumn = new global::System.Data.DataColumn("sucursal_provee", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.sucursal_proveeColumn);
+                this.estadoColumn = new global::System.Data.DataColumn("estado", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.estadoColumn);
+                this.observacionesColumn = new global::System.Data.DataColumn("observaciones", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.observacionesColumn);
+                this.trackingColumn = new global::System.Data.DataColumn("tracking", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.trackingColumn);
+                this.ver_requisicionColumn = new global::System.Data.DataColumn("ver_requisicion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.ver_requisicionColumn);
+                this.img_cliente_pasaraColumn = new global::System.Data.DataColumn("img_cliente_pasara", typeof(global::System.Drawing.Bitmap), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.img_cliente_pasaraColumn);
+                this.img_rutero_pasaraColumn = new global::System.Data.DataColumn("img_rutero_pasara", typeof(global::System.Drawing.Bitmap), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.img_rutero_pasaraColumn);
+                this.id_tipo_entregaColumn = new global::System.Data.DataColumn("id_tipo_entrega", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.id_tipo_entregaColumn);
+                this.descripcion_transporteColumn = new global::System.Data.DataColumn("descripcion_transporte", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.descripcion_transporteColumn);
+                this.descripcion_entregaColumn = new global::System.Data.DataColumn("descripcion_entrega", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.descripcion_entregaColumn);
             }
             
             public dtRequisicionesEnEsperaRow NewdtRequisicionesEnEsperaRow() {

@@ -127,30 +127,6 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.DataSet {
         
         public partial class carretillaDataTable : global::System.Data.DataTable, global::System.Collections.Generic.IEnumerable<carretillaRow> {
             
-            private global::System.Data.DataColumn columnid_carretilla_detalle;
-            
-            private global::System.Data.DataColumn columncampo_unico;
-            
-            private global::System.Data.DataColumn columncodigoproducto;
-            
-            private global::System.Data.DataColumn columncono;
-            
-            private global::System.Data.DataColumn columnid_ordentrabajo;
-            
-            private global::System.Data.DataColumn columnid_presupuesto;
-            
-            private global::System.Data.DataColumn columncantidad_solicitida;
-            
-            private global::System.Data.DataColumn columncantidad_enviar;
-            
-            private global::System.Data.DataColumn columncantidad_diferencia;
-            
-            private global::System.Data.DataColumn columnfotos;
-            
-            private global::System.Data.DataColumn columnorden;
-            
-            private global::System.Data.DataColumn columncantidad_devuelta_entregas;
-            
             public carretillaDataTable() {
                 this.TableName = "carretilla";
                 this.BeginInit();
@@ -158,77 +134,29 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.DataSet {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn id_carretilla_detalleColumn {
-                get {
-                    return this.columnid_carretilla_detalle;
-                }
-            }
+            public global::System.Data.DataColumn id_carretilla_detalleColumn { get; private set; }
             
-            public global::System.Data.DataColumn campo_unicoColumn {
-                get {
-                    return this.columncampo_unico;
-                }
-            }
+            public global::System.Data.DataColumn campo_unicoColumn { get; private set; }
             
-            public global::System.Data.DataColumn codigoproductoColumn {
-                get {
-                    return this.columncodigoproducto;
-                }
-            }
+            public global::System.Data.DataColumn codigoproductoColumn { get; private set; }
             
-            public global::System.Data.DataColumn conoColumn {
-                get {
-                    return this.columncono;
-                }
-            }
+            public global::System.Data.DataColumn conoColumn { get; private set; }
             
-            public global::System.Data.DataColumn id_ordentrabajoColumn {
-                get {
-                    return this.columnid_ordentrabajo;
-                }
-            }
+            public global::System.Data.DataColumn id_ordentrabajoColumn { get; private set; }
             
-            public global::System.Data.DataColumn id_presupuestoColumn {
-                get {
-                    return this.columnid_presupuesto;
-                }
-            }
+            public global::System.Data.DataColumn id_presupuestoColumn { get; private set; }
             
-            public global::System.Data.DataColumn cantidad_solicitidaColumn {
-                get {
-                    return this.columncantidad_solicitida;
-                }
-            }
+            public global::System.Data.DataColumn cantidad_solicitidaColumn { get; private set; }
             
-            public global::System.Data.DataColumn cantidad_enviarColumn {
-                get {
-                    return this.columncantidad_enviar;
-                }
-            }
+            public global::System.Data.DataColumn cantidad_enviarColumn { get; private set; }
             
-            public global::System.Data.DataColumn cantidad_diferenciaColumn {
-                get {
-                    return this.columncantidad_diferencia;
-                }
-            }
+            public global::System.Data.DataColumn cantidad_diferenciaColumn { get; private set; }
             
-            public global::System.Data.DataColumn fotosColumn {
-                get {
-                    return this.columnfotos;
-                }
-            }
+            public global::System.Data.DataColumn fotosColumn { get; private set; }
             
-            public global::System.Data.DataColumn ordenColumn {
-                get {
-                    return this.columnorden;
-                }
-            }
+            public global::System.Data.DataColumn ordenColumn { get; private set; }
             
-            public global::System.Data.DataColumn cantidad_devuelta_entregasColumn {
-                get {
-                    return this.columncantidad_devuelta_entregas;
-                }
-            }
+            public global::System.Data.DataColumn cantidad_devuelta_entregasColumn { get; private set; }
             
             public int Count {
                 get {
@@ -267,45 +195,45 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.DataSet {
             }
             
             internal void InitVars() {
-                this.columnid_carretilla_detalle = base.Columns["id_carretilla_detalle"];
-                this.columncampo_unico = base.Columns["campo_unico"];
-                this.columncodigoproducto = base.Columns["codigoproducto"];
-                this.columncono = base.Columns["cono"];
-                this.columnid_ordentrabajo = base.Columns["id_ordentrabajo"];
-                this.columnid_presupuesto = base.Columns["id_presupuesto"];
-                this.columncantidad_solicitida = base.Columns["cantidad_solicitida"];
-                this.columncantidad_enviar = base.Columns["cantidad_enviar"];
-                this.columncantidad_diferencia = base.Columns["cantidad_diferencia"];
-                this.columnfotos = base.Columns["fotos"];
-                this.columnorden = base.Columns["orden"];
-                this.columncantidad_devuelta_entregas = base.Columns["cantidad_devuelta_entregas"];
+                this.id_carretilla_detalleColumn = base.Columns["id_carretilla_detalle"];
+                this.campo_unicoColumn = base.Columns["campo_unico"];
+                this.codigoproductoColumn = base.Columns["codigoproducto"];
+                this.conoColumn = base.Columns["cono"];
+                this.id_ordentrabajoColumn = base.Columns["id_ordentrabajo"];
+                this.id_presupuestoColumn = base.Columns["id_presupuesto"];
+                this.cantidad_solicitidaColumn = base.Columns["cantidad_solicitida"];
+                this.cantidad_enviarColumn = base.Columns["cantidad_enviar"];
+                this.cantidad_diferenciaColumn = base.Columns["cantidad_diferencia"];
+                this.fotosColumn = base.Columns["fotos"];
+                this.ordenColumn = base.Columns["orden"];
+                this.cantidad_devuelta_entregasColumn = base.Columns["cantidad_devuelta_entregas"];
             }
             
             private void InitClass() {
-                this.columnid_carretilla_detalle = new global::System.Data.DataColumn("id_carretilla_detalle", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnid_carretilla_detalle);
-                this.columncampo_unico = new global::System.Data.DataColumn("campo_unico", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncampo_unico);
-                this.columncodigoproducto = new global::System.Data.DataColumn("codigoproducto", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncodigoproducto);
-                this.columncono = new global::System.Data.DataColumn("cono", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncono);
-                this.columnid_ordentrabajo = new global::System.Data.DataColumn("id_ordentrabajo", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnid_ordentrabajo);
-                this.columnid_presupuesto = new global::System.Data.DataColumn("id_presupuesto", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnid_presupuesto);
-                this.columncantidad_solicitida = new global::System.Data.DataColumn("cantidad_solicitida", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncantidad_solicitida);
-                this.columncantidad_enviar = new global::System.Data.DataColumn("cantidad_enviar", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncantidad_enviar);
-                this.columncantidad_diferencia = new global::System.Data.DataColumn("cantidad_diferencia", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncantidad_diferencia);
-                this.columnfotos = new global::System.Data.DataColumn("fotos", typeof(bool), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnfotos);
-                this.columnorden = new global::System.Data.DataColumn("orden", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnorden);
-                this.columncantidad_devuelta_entregas = new global::System.Data.DataColumn("cantidad_devuelta_entregas", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncantidad_devuelta_entregas);
+                this.id_carretilla_detalleColumn = new global::System.Data.DataColumn("id_carretilla_detalle", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.id_carretilla_detalleColumn);
+                this.campo_unicoColumn = new global::System.Data.DataColumn("campo_unico", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.campo_unicoColumn);
+                this.codigoproductoColumn = new global::System.Data.DataColumn("codigoproducto", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.codigoproductoColumn);
+                this.conoColumn = new global::System.Data.DataColumn("cono", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.conoColumn);
+                this.id_ordentrabajoColumn = new global::System.Data.DataColumn("id_ordentrabajo", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.id_ordentrabajoColumn);
+                this.id_presupuestoColumn = new global::System.Data.DataColumn("id_presupuesto", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.id_presupuestoColumn);
+                this.cantidad_solicitidaColumn = new global::System.Data.DataColumn("cantidad_solicitida", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.cantidad_solicitidaColumn);
+                this.cantidad_enviarColumn = new global::System.Data.DataColumn("cantidad_enviar", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.cantidad_enviarColumn);
+                this.cantidad_diferenciaColumn = new global::System.Data.DataColumn("cantidad_diferencia", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.cantidad_diferenciaColumn);
+                this.fotosColumn = new global::System.Data.DataColumn("fotos", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.fotosColumn);
+                this.ordenColumn = new global::System.Data.DataColumn("orden", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.ordenColumn);
+                this.cantidad_devuelta_entregasColumn = new global::System.Data.DataColumn("cantidad_devuelta_entregas", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.cantidad_devuelta_entregasColumn);
             }
             
             public carretillaRow NewcarretillaRow() {
@@ -323,24 +251,6 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.DataSet {
         
         public partial class cono_productoDataTable : global::System.Data.DataTable, global::System.Collections.Generic.IEnumerable<cono_productoRow> {
             
-            private global::System.Data.DataColumn columncodigoproducto;
-            
-            private global::System.Data.DataColumn columndescripcion;
-            
-            private global::System.Data.DataColumn columncantidad_solicitado;
-            
-            private global::System.Data.DataColumn columncantidad_entregada;
-            
-            private global::System.Data.DataColumn columndiferencia;
-            
-            private global::System.Data.DataColumn columnid_ordentrabajodetalle;
-            
-            private global::System.Data.DataColumn columnid_presupuesto_detalle;
-            
-            private global::System.Data.DataColumn columnfotos;
-            
-            private global::System.Data.DataColumn columnid_mecanico;
-            
             public cono_productoDataTable() {
                 this.TableName = "cono_producto";
                 this.BeginInit();
@@ -348,59 +258,23 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.DataSet {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn codigoproductoColumn {
-                get {
-                    return this.columncodigoproducto;
-                }
-            }
+            public global::System.Data.DataColumn codigoproductoColumn { get; private set; }
             
-            public global::System.Data.DataColumn descripcionColumn {
-                get {
-                    return this.columndescripcion;
-                }
-            }
+            public global::System.Data.DataColumn descripcionColumn { get; private set; }
             
-            public global::System.Data.DataColumn cantidad_solicitadoColumn {
-                get {
-                    return this.columncantidad_solicitado;
-                }
-            }
+            public global::System.Data.DataColumn cantidad_solicitadoColumn { get; private set; }
             
-            public global::System.Data.DataColumn cantidad_entregadaColumn {
-                get {
-                    return this.columncantidad_entregada;
-                }
-            }
+            public global::System.Data.DataColumn cantidad_entregadaColumn { get; private set; }
             
-            public global::System.Data.DataColumn diferenciaColumn {
-                get {
-                    return this.columndiferencia;
-                }
-            }
+            public global::System.Data.DataColumn diferenciaColumn { get; private set; }
             
-            public global::System.Data.DataColumn id_ordentrabajodetalleColumn {
-                get {
-                    return this.columnid_ordentrabajodetalle;
-                }
-            }
+            public global::System.Data.DataColumn id_ordentrabajodetalleColumn { get; private set; }
             
-            public global::System.Data.DataColumn id_presupuesto_detalleColumn {
-                get {
-                    return this.columnid_presupuesto_detalle;
-                }
-            }
+            public global::System.Data.DataColumn id_presupuesto_detalleColumn { get; private set; }
             
-            public global::System.Data.DataColumn fotosColumn {
-                get {
-                    return this.columnfotos;
-                }
-            }
+            public global::System.Data.DataColumn fotosColumn { get; private set; }
             
-            public global::System.Data.DataColumn id_mecanicoColumn {
-                get {
-                    return this.columnid_mecanico;
-                }
-            }
+            public global::System.Data.DataColumn id_mecanicoColumn { get; private set; }
             
             public int Count {
                 get {
@@ -439,36 +313,36 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.DataSet {
             }
             
             internal void InitVars() {
-                this.columncodigoproducto = base.Columns["codigoproducto"];
-                this.columndescripcion = base.Columns["descripcion"];
-                this.columncantidad_solicitado = base.Columns["cantidad_solicitado"];
-                this.columncantidad_entregada = base.Columns["cantidad_entregada"];
-                this.columndiferencia = base.Columns["diferencia"];
-                this.columnid_ordentrabajodetalle = base.Columns["id_ordentrabajodetalle"];
-                this.columnid_presupuesto_detalle = base.Columns["id_presupuesto_detalle"];
-                this.columnfotos = base.Columns["fotos"];
-                this.columnid_mecanico = base.Columns["id_mecanico"];
+                this.codigoproductoColumn = base.Columns["codigoproducto"];
+                this.descripcionColumn = base.Columns["descripcion"];
+                this.cantidad_solicitadoColumn = base.Columns["cantidad_solicitado"];
+                this.cantidad_entregadaColumn = base.Columns["cantidad_entregada"];
+                this.diferenciaColumn = base.Columns["diferencia"];
+                this.id_ordentrabajodetalleColumn = base.Columns["id_ordentrabajodetalle"];
+                this.id_presupuesto_detalleColumn = base.Columns["id_presupuesto_detalle"];
+                this.fotosColumn = base.Columns["fotos"];
+                this.id_mecanicoColumn = base.Columns["id_mecanico"];
             }
             
             private void InitClass() {
-                this.columncodigoproducto = new global::System.Data.DataColumn("codigoproducto", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncodigoproducto);
-                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columndescripcion);
-                this.columncantidad_solicitado = new global::System.Data.DataColumn("cantidad_solicitado", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncantidad_solicitado);
-                this.columncantidad_entregada = new global::System.Data.DataColumn("cantidad_entregada", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncantidad_entregada);
-                this.columndiferencia = new global::System.Data.DataColumn("diferencia", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columndiferencia);
-                this.columnid_ordentrabajodetalle = new global::System.Data.DataColumn("id_ordentrabajodetalle", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnid_ordentrabajodetalle);
-                this.columnid_presupuesto_detalle = new global::System.Data.DataColumn("id_presupuesto_detalle", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnid_presupuesto_detalle);
-                this.columnfotos = new global::System.Data.DataColumn("fotos", typeof(bool), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnfotos);
-                this.columnid_mecanico = new global::System.Data.DataColumn("id_mecanico", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnid_mecanico);
+                this.codigoproductoColumn = new global::System.Data.DataColumn("codigoproducto", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.codigoproductoColumn);
+                this.descripcionColumn = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.descripcionColumn);
+                this.cantidad_solicitadoColumn = new global::System.Data.DataColumn("cantidad_solicitado", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.cantidad_solicitadoColumn);
+                this.cantidad_entregadaColumn = new global::System.Data.DataColumn("cantidad_entregada", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.cantidad_entregadaColumn);
+                this.diferenciaColumn = new global::System.Data.DataColumn("diferencia", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.diferenciaColumn);
+                this.id_ordentrabajodetalleColumn = new global::System.Data.DataColumn("id_ordentrabajodetalle", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.id_ordentrabajodetalleColumn);
+                this.id_presupuesto_detalleColumn = new global::System.Data.DataColumn("id_presupuesto_detalle", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.id_presupuesto_detalleColumn);
+                this.fotosColumn = new global::System.Data.DataColumn("fotos", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.fotosColumn);
+                this.id_mecanicoColumn = new global::System.Data.DataColumn("id_mecanico", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.id_mecanicoColumn);
             }
             
             public cono_productoRow Newcono_productoRow() {
@@ -486,18 +360,6 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.DataSet {
         
         public partial class dtImpresionVouchersDataTable : global::System.Data.DataTable, global::System.Collections.Generic.IEnumerable<dtImpresionVouchersRow> {
             
-            private global::System.Data.DataColumn columnid_registro;
-            
-            private global::System.Data.DataColumn columndocumento;
-            
-            private global::System.Data.DataColumn columnvendedor;
-            
-            private global::System.Data.DataColumn columntipo_solicitud;
-            
-            private global::System.Data.DataColumn columnfecha;
-            
-            private global::System.Data.DataColumn columnimg_imprimir;
-            
             public dtImpresionVouchersDataTable() {
                 this.TableName = "dtImpresionVouchers";
                 this.BeginInit();
@@ -505,41 +367,17 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.DataSet {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn id_registroColumn {
-                get {
-                    return this.columnid_registro;
-                }
-            }
+            public global::System.Data.DataColumn id_registroColumn { get; private set; }
             
-            public global::System.Data.DataColumn documentoColumn {
-                get {
-                    return this.columndocumento;
-                }
-            }
+            public global::System.Data.DataColumn documentoColumn { get; private set; }
             
-            public global::System.Data.DataColumn vendedorColumn {
-                get {
-                    return this.columnvendedor;
-                }
-            }
+            public global::System.Data.DataColumn vendedorColumn { get; private set; }
             
-            public global::System.Data.DataColumn tipo_solicitudColumn {
-                get {
-                    return this.columntipo_solicitud;
-                }
-            }
+            public global::System.Data.DataColumn tipo_solicitudColumn { get; private set; }
             
-            public global::System.Data.DataColumn fechaColumn {
-                get {
-                    return this.columnfecha;
-                }
-            }
+            public global::System.Data.DataColumn fechaColumn { get; private set; }
             
-            public global::System.Data.DataColumn img_imprimirColumn {
-                get {
-                    return this.columnimg_imprimir;
-                }
-            }
+            public global::System.Data.DataColumn img_imprimirColumn { get; private set; }
             
             public int Count {
                 get {
@@ -578,27 +416,27 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.DataSet {
             }
             
             internal void InitVars() {
-                this.columnid_registro = base.Columns["id_registro"];
-                this.columndocumento = base.Columns["documento"];
-                this.columnvendedor = base.Columns["vendedor"];
-                this.columntipo_solicitud = base.Columns["tipo_solicitud"];
-                this.columnfecha = base.Columns["fecha"];
-                this.columnimg_imprimir = base.Columns["img_imprimir"];
+                this.id_registroColumn = base.Columns["id_registro"];
+                this.documentoColumn = base.Columns["documento"];
+                this.vendedorColumn = base.Columns["vendedor"];
+                this.tipo_solicitudColumn = base.Columns["tipo_solicitud"];
+                this.fechaColumn = base.Columns["fecha"];
+                this.img_imprimirColumn = base.Columns["img_imprimir"];
             }
             
             private void InitClass() {
-                this.columnid_registro = new global::System.Data.DataColumn("id_registro", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnid_registro);
-                this.columndocumento = new global::System.Data.DataColumn("documento", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columndocumento);
-                this.columnvendedor = new global::System.Data.DataColumn("vendedor", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnvendedor);
-                this.columntipo_solicitud = new global::System.Data.DataColumn("tipo_solicitud", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columntipo_solicitud);
-                this.columnfecha = new global::System.Data.DataColumn("fecha", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnfecha);
-                this.columnimg_imprimir = new global::System.Data.DataColumn("img_imprimir", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnimg_imprimir);
+                this.id_registroColumn = new global::System.Data.DataColumn("id_registro", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.id_registroColumn);
+                this.documentoColumn = new global::System.Data.DataColumn("documento", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.documentoColumn);
+                this.vendedorColumn = new global::System.Data.DataColumn("vendedor", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.vendedorColumn);
+                this.tipo_solicitudColumn = new global::System.Data.DataColumn("tipo_solicitud", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.tipo_solicitudColumn);
+                this.fechaColumn = new global::System.Data.DataColumn("fecha", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.fechaColumn);
+                this.img_imprimirColumn = new global::System.Data.DataColumn("img_imprimir", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.img_imprimirColumn);
             }
             
             public dtImpresionVouchersRow NewdtImpresionVouchersRow() {
@@ -616,10 +454,6 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.DataSet {
         
         public partial class dtNivelAutorizacionReimprimirCarretillaDataTable : global::System.Data.DataTable {
             
-            private global::System.Data.DataColumn columncodigo;
-            
-            private global::System.Data.DataColumn columnnombre;
-            
             public dtNivelAutorizacionReimprimirCarretillaDataTable() {
                 this.TableName = "dtNivelAutorizacionReimprimirCarretilla";
                 this.BeginInit();
@@ -627,17 +461,9 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.DataSet {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn codigoColumn {
-                get {
-                    return this.columncodigo;
-                }
-            }
+            public global::System.Data.DataColumn codigoColumn { get; private set; }
             
-            public global::System.Data.DataColumn nombreColumn {
-                get {
-                    return this.columnnombre;
-                }
-            }
+            public global::System.Data.DataColumn nombreColumn { get; private set; }
             
             public override global::System.Data.DataTable Clone() {
                 dtNivelAutorizacionReimprimirCarretillaDataTable cln = ((dtNivelAutorizacionReimprimirCarretillaDataTable)(base.Clone()));
@@ -650,33 +476,19 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.DataSet {
             }
             
             internal void InitVars() {
-                this.columncodigo = base.Columns["codigo"];
-                this.columnnombre = base.Columns["nombre"];
+                this.codigoColumn = base.Columns["codigo"];
+                this.nombreColumn = base.Columns["nombre"];
             }
             
             private void InitClass() {
-                this.columncodigo = new global::System.Data.DataColumn("codigo", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncodigo);
-                this.columnnombre = new global::System.Data.DataColumn("nombre", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnnombre);
+                this.codigoColumn = new global::System.Data.DataColumn("codigo", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.codigoColumn);
+                this.nombreColumn = new global::System.Data.DataColumn("nombre", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.nombreColumn);
             }
         }
         
         public partial class dtReimprimirCarretillaDataTable : global::System.Data.DataTable {
-            
-            private global::System.Data.DataColumn columncarretillaid;
-            
-            private global::System.Data.DataColumn columnid_carretilla;
-            
-            private global::System.Data.DataColumn columnfecha_hora_creacion;
-            
-            private global::System.Data.DataColumn columncodigoempleado_responsable;
-            
-            private global::System.Data.DataColumn columnnombre_responsable;
-            
-            private global::System.Data.DataColumn columnestado;
-            
-            private global::System.Data.DataColumn columncantidad_productos;
             
             public dtReimprimirCarretillaDataTable() {
                 this.TableName = "dtReimprimirCarretilla";
@@ -685,47 +497,19 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.DataSet {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn carretillaidColumn {
-                get {
-                    return this.columncarretillaid;
-                }
-            }
+            public global::System.Data.DataColumn carretillaidColumn { get; private set; }
             
-            public global::System.Data.DataColumn id_carretillaColumn {
-                get {
-                    return this.columnid_carretilla;
-                }
-            }
+            public global::System.Data.DataColumn id_carretillaColumn { get; private set; }
             
-            public global::System.Data.DataColumn fecha_hora_creacionColumn {
-                get {
-                    return this.columnfecha_hora_creacion;
-                }
-            }
+            public global::System.Data.DataColumn fecha_hora_creacionColumn { get; private set; }
             
-            public global::System.Data.DataColumn codigoempleado_responsableColumn {
-                get {
-                    return this.columncodigoempleado_responsable;
-                }
-            }
+            public global::System.Data.DataColumn codigoempleado_responsableColumn { get; private set; }
             
-            public global::System.Data.DataColumn nombre_responsableColumn {
-                get {
-                    return this.columnnombre_responsable;
-                }
-            }
+            public global::System.Data.DataColumn nombre_responsableColumn { get; private set; }
             
-            public global::System.Data.DataColumn estadoColumn {
-                get {
-                    return this.columnestado;
-                }
-            }
+            public global::System.Data.DataColumn estadoColumn { get; private set; }
             
-            public global::System.Data.DataColumn cantidad_productosColumn {
-                get {
-                    return this.columncantidad_productos;
-                }
-            }
+            public global::System.Data.DataColumn cantidad_productosColumn { get; private set; }
             
             public override global::System.Data.DataTable Clone() {
                 dtReimprimirCarretillaDataTable cln = ((dtReimprimirCarretillaDataTable)(base.Clone()));
@@ -738,50 +522,34 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.DataSet {
             }
             
             internal void InitVars() {
-                this.columncarretillaid = base.Columns["carretillaid"];
-                this.columnid_carretilla = base.Columns["id_carretilla"];
-                this.columnfecha_hora_creacion = base.Columns["fecha_hora_creacion"];
-                this.columncodigoempleado_responsable = base.Columns["codigoempleado_responsable"];
-                this.columnnombre_responsable = base.Columns["nombre_responsable"];
-                this.columnestado = base.Columns["estado"];
-                this.columncantidad_productos = base.Columns["cantidad_productos"];
+                this.carretillaidColumn = base.Columns["carretillaid"];
+                this.id_carretillaColumn = base.Columns["id_carretilla"];
+                this.fecha_hora_creacionColumn = base.Columns["fecha_hora_creacion"];
+                this.codigoempleado_responsableColumn = base.Columns["codigoempleado_responsable"];
+                this.nombre_responsableColumn = base.Columns["nombre_responsable"];
+                this.estadoColumn = base.Columns["estado"];
+                this.cantidad_productosColumn = base.Columns["cantidad_productos"];
             }
             
             private void InitClass() {
-                this.columncarretillaid = new global::System.Data.DataColumn("carretillaid", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncarretillaid);
-                this.columnid_carretilla = new global::System.Data.DataColumn("id_carretilla", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnid_carretilla);
-                this.columnfecha_hora_creacion = new global::System.Data.DataColumn("fecha_hora_creacion", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnfecha_hora_creacion);
-                this.columncodigoempleado_responsable = new global::System.Data.DataColumn("codigoempleado_responsable", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncodigoempleado_responsable);
-                this.columnnombre_responsable = new global::System.Data.DataColumn("nombre_responsable", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnnombre_responsable);
-                this.columnestado = new global::System.Data.DataColumn("estado", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnestado);
-                this.columncantidad_productos = new global::System.Data.DataColumn("cantidad_productos", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncantidad_productos);
+                this.carretillaidColumn = new global::System.Data.DataColumn("carretillaid", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.carretillaidColumn);
+                this.id_carretillaColumn = new global::System.Data.DataColumn("id_carretilla", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.id_carretillaColumn);
+                this.fecha_hora_creacionColumn = new global::System.Data.DataColumn("fecha_hora_creacion", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.fecha_hora_creacionColumn);
+                this.codigoempleado_responsableColumn = new global::System.Data.DataColumn("codigoempleado_responsable", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.codigoempleado_responsableColumn);
+                this.nombre_responsableColumn = new global::System.Data.DataColumn("nombre_responsable", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.nombre_responsableColumn);
+                this.estadoColumn = new global::System.Data.DataColumn("estado", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.estadoColumn);
+                this.cantidad_productosColumn = new global::System.Data.DataColumn("cantidad_productos", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.cantidad_productosColumn);
             }
         }
         
         public partial class historial_productoDataTable : global::System.Data.DataTable {
-            
-            private global::System.Data.DataColumn columnid_entrega;
-            
-            private global::System.Data.DataColumn columncodigoproducto;
-            
-            private global::System.Data.DataColumn columndescripcion;
-            
-            private global::System.Data.DataColumn columncantidad;
-            
-            private global::System.Data.DataColumn columntipo;
-            
-            private global::System.Data.DataColumn columnfecha_hora;
-            
-            private global::System.Data.DataColumn columnnombre_mecanico;
-            
-            private global::System.Data.DataColumn columnnombre_empleado;
             
             public historial_productoDataTable() {
                 this.TableName = "historial_producto";
@@ -790,53 +558,21 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.DataSet {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn id_entregaColumn {
-                get {
-                    return this.columnid_entrega;
-                }
-            }
+            public global::System.Data.DataColumn id_entregaColumn { get; private set; }
             
-            public global::System.Data.DataColumn codigoproductoColumn {
-                get {
-                    return this.columncodigoproducto;
-                }
-            }
+            public global::System.Data.DataColumn codigoproductoColumn { get; private set; }
             
-            public global::System.Data.DataColumn descripcionColumn {
-                get {
-                    return this.columndescripcion;
-                }
-            }
+            public global::System.Data.DataColumn descripcionColumn { get; private set; }
             
-            public global::System.Data.DataColumn cantidadColumn {
-                get {
-                    return this.columncantidad;
-                }
-            }
+            public global::System.Data.DataColumn cantidadColumn { get; private set; }
             
-            public global::System.Data.DataColumn tipoColumn {
-                get {
-                    return this.columntipo;
-                }
-            }
+            public global::System.Data.DataColumn tipoColumn { get; private set; }
             
-            public global::System.Data.DataColumn fecha_horaColumn {
-                get {
-                    return this.columnfecha_hora;
-                }
-            }
+            public global::System.Data.DataColumn fecha_horaColumn { get; private set; }
             
-            public global::System.Data.DataColumn nombre_mecanicoColumn {
-                get {
-                    return this.columnnombre_mecanico;
-                }
-            }
+            public global::System.Data.DataColumn nombre_mecanicoColumn { get; private set; }
             
-            public global::System.Data.DataColumn nombre_empleadoColumn {
-                get {
-                    return this.columnnombre_empleado;
-                }
-            }
+            public global::System.Data.DataColumn nombre_empleadoColumn { get; private set; }
             
             public override global::System.Data.DataTable Clone() {
                 historial_productoDataTable cln = ((historial_productoDataTable)(base.Clone()));
@@ -849,47 +585,37 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.DataSet {
             }
             
             internal void InitVars() {
-                this.columnid_entrega = base.Columns["id_entrega"];
-                this.columncodigoproducto = base.Columns["codigoproducto"];
-                this.columndescripcion = base.Columns["descripcion"];
-                this.columncantidad = base.Columns["cantidad"];
-                this.columntipo = base.Columns["tipo"];
-                this.columnfecha_hora = base.Columns["fecha_hora"];
-                this.columnnombre_mecanico = base.Columns["nombre_mecanico"];
-                this.columnnombre_empleado = base.Columns["nombre_empleado"];
+                this.id_entregaColumn = base.Columns["id_entrega"];
+                this.codigoproductoColumn = base.Columns["codigoproducto"];
+                this.descripcionColumn = base.Columns["descripcion"];
+                this.cantidadColumn = base.Columns["cantidad"];
+                this.tipoColumn = base.Columns["tipo"];
+                this.fecha_horaColumn = base.Columns["fecha_hora"];
+                this.nombre_mecanicoColumn = base.Columns["nombre_mecanico"];
+                this.nombre_empleadoColumn = base.Columns["nombre_empleado"];
             }
             
             private void InitClass() {
-                this.columnid_entrega = new global::System.Data.DataColumn("id_entrega", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnid_entrega);
-                this.columncodigoproducto = new global::System.Data.DataColumn("codigoproducto", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncodigoproducto);
-                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columndescripcion);
-                this.columncantidad = new global::System.Data.DataColumn("cantidad", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncantidad);
-                this.columntipo = new global::System.Data.DataColumn("tipo", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columntipo);
-                this.columnfecha_hora = new global::System.Data.DataColumn("fecha_hora", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnfecha_hora);
-                this.columnnombre_mecanico = new global::System.Data.DataColumn("nombre_mecanico", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnnombre_mecanico);
-                this.columnnombre_empleado = new global::System.Data.DataColumn("nombre_empleado", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnnombre_empleado);
+                this.id_entregaColumn = new global::System.Data.DataColumn("id_entrega", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.id_entregaColumn);
+                this.codigoproductoColumn = new global::System.Data.DataColumn("codigoproducto", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.codigoproductoColumn);
+                this.descripcionColumn = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.descripcionColumn);
+                this.cantidadColumn = new global::System.Data.DataColumn("cantidad", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.cantidadColumn);
+                this.tipoColumn = new global::System.Data.DataColumn("tipo", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.tipoColumn);
+                this.fecha_horaColumn = new global::System.Data.DataColumn("fecha_hora", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.fecha_horaColumn);
+                this.nombre_mecanicoColumn = new global::System.Data.DataColumn("nombre_mecanico", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.nombre_mecanicoColumn);
+                this.nombre_empleadoColumn = new global::System.Data.DataColumn("nombre_empleado", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.nombre_empleadoColumn);
             }
         }
         
         public partial class playTecnicosDataTable : global::System.Data.DataTable, global::System.Collections.Generic.IEnumerable<playTecnicosRow> {
-            
-            private global::System.Data.DataColumn columncono;
-            
-            private global::System.Data.DataColumn columnnombre_mecanico;
-            
-            private global::System.Data.DataColumn columncantidad_productos;
-            
-            private global::System.Data.DataColumn columntecnicos_esta_almorzando;
-            
-            private global::System.Data.DataColumn columntecnicos_esta_prueba;
             
             public playTecnicosDataTable() {
                 this.TableName = "playTecnicos";
@@ -898,35 +624,15 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.DataSet {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn conoColumn {
-                get {
-                    return this.columncono;
-                }
-            }
+            public global::System.Data.DataColumn conoColumn { get; private set; }
             
-            public global::System.Data.DataColumn nombre_mecanicoColumn {
-                get {
-                    return this.columnnombre_mecanico;
-                }
-            }
+            public global::System.Data.DataColumn nombre_mecanicoColumn { get; private set; }
             
-            public global::System.Data.DataColumn cantidad_productosColumn {
-                get {
-                    return this.columncantidad_productos;
-                }
-            }
+            public global::System.Data.DataColumn cantidad_productosColumn { get; private set; }
             
-            public global::System.Data.DataColumn tecnicos_esta_almorzandoColumn {
-                get {
-                    return this.columntecnicos_esta_almorzando;
-                }
-            }
+            public global::System.Data.DataColumn tecnicos_esta_almorzandoColumn { get; private set; }
             
-            public global::System.Data.DataColumn tecnicos_esta_pruebaColumn {
-                get {
-                    return this.columntecnicos_esta_prueba;
-                }
-            }
+            public global::System.Data.DataColumn tecnicos_esta_pruebaColumn { get; private set; }
             
             public int Count {
                 get {
@@ -965,24 +671,24 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.DataSet {
             }
             
             internal void InitVars() {
-                this.columncono = base.Columns["cono"];
-                this.columnnombre_mecanico = base.Columns["nombre_mecanico"];
-                this.columncantidad_productos = base.Columns["cantidad_productos"];
-                this.columntecnicos_esta_almorzando = base.Columns["tecnicos_esta_almorzando"];
-                this.columntecnicos_esta_prueba = base.Columns["tecnicos_esta_prueba"];
+                this.conoColumn = base.Columns["cono"];
+                this.nombre_mecanicoColumn = base.Columns["nombre_mecanico"];
+                this.cantidad_productosColumn = base.Columns["cantidad_productos"];
+                this.tecnicos_esta_almorzandoColumn = base.Columns["tecnicos_esta_almorzando"];
+                this.tecnicos_esta_pruebaColumn = base.Columns["tecnicos_esta_prueba"];
             }
             
             private void InitClass() {
-                this.columncono = new global::System.Data.DataColumn("cono", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncono);
-                this.columnnombre_mecanico = new global::System.Data.DataColumn("nombre_mecanico", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnnombre_mecanico);
-                this.columncantidad_productos = new global::System.Data.DataColumn("cantidad_productos", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncantidad_productos);
-                this.columntecnicos_esta_almorzando = new global::System.Data.DataColumn("tecnicos_esta_almorzando", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columntecnicos_esta_almorzando);
-                this.columntecnicos_esta_prueba = new global::System.Data.DataColumn("tecnicos_esta_prueba", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columntecnicos_esta_prueba);
+                this.conoColumn = new global::System.Data.DataColumn("cono", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.conoColumn);
+                this.nombre_mecanicoColumn = new global::System.Data.DataColumn("nombre_mecanico", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.nombre_mecanicoColumn);
+                this.cantidad_productosColumn = new global::System.Data.DataColumn("cantidad_productos", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.cantidad_productosColumn);
+                this.tecnicos_esta_almorzandoColumn = new global::System.Data.DataColumn("tecnicos_esta_almorzando", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.tecnicos_esta_almorzandoColumn);
+                this.tecnicos_esta_pruebaColumn = new global::System.Data.DataColumn("tecnicos_esta_prueba", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.tecnicos_esta_pruebaColumn);
             }
             
             public playTecnicosRow NewplayTecnicosRow() {

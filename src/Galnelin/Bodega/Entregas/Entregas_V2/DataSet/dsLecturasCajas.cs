@@ -43,12 +43,6 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.DataSet {
         
         public partial class dtlecturasDataTable : global::System.Data.DataTable, global::System.Collections.Generic.IEnumerable<dtlecturasRow> {
             
-            private global::System.Data.DataColumn columncaja;
-            
-            private global::System.Data.DataColumn columnleida;
-            
-            private global::System.Data.DataColumn columnimagen;
-            
             public dtlecturasDataTable() {
                 this.TableName = "dtlecturas";
                 this.BeginInit();
@@ -56,23 +50,11 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.DataSet {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn cajaColumn {
-                get {
-                    return this.columncaja;
-                }
-            }
+            public global::System.Data.DataColumn cajaColumn { get; private set; }
             
-            public global::System.Data.DataColumn leidaColumn {
-                get {
-                    return this.columnleida;
-                }
-            }
+            public global::System.Data.DataColumn leidaColumn { get; private set; }
             
-            public global::System.Data.DataColumn imagenColumn {
-                get {
-                    return this.columnimagen;
-                }
-            }
+            public global::System.Data.DataColumn imagenColumn { get; private set; }
             
             public int Count {
                 get {
@@ -111,18 +93,18 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.DataSet {
             }
             
             internal void InitVars() {
-                this.columncaja = base.Columns["caja"];
-                this.columnleida = base.Columns["leida"];
-                this.columnimagen = base.Columns["imagen"];
+                this.cajaColumn = base.Columns["caja"];
+                this.leidaColumn = base.Columns["leida"];
+                this.imagenColumn = base.Columns["imagen"];
             }
             
             private void InitClass() {
-                this.columncaja = new global::System.Data.DataColumn("caja", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncaja);
-                this.columnleida = new global::System.Data.DataColumn("leida", typeof(bool), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnleida);
-                this.columnimagen = new global::System.Data.DataColumn("imagen", typeof(global::System.Drawing.Bitmap), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnimagen);
+                this.cajaColumn = new global::System.Data.DataColumn("caja", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.cajaColumn);
+                this.leidaColumn = new global::System.Data.DataColumn("leida", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.leidaColumn);
+                this.imagenColumn = new global::System.Data.DataColumn("imagen", typeof(global::System.Drawing.Bitmap), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.imagenColumn);
             }
             
             public dtlecturasRow NewdtlecturasRow() {

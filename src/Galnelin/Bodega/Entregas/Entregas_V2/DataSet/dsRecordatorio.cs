@@ -43,10 +43,6 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.DataSet {
         
         public partial class alarmaDataTable : global::System.Data.DataTable, global::System.Collections.Generic.IEnumerable<alarmaRow> {
             
-            private global::System.Data.DataColumn columnnumero_documento;
-            
-            private global::System.Data.DataColumn columnid_tipo_entrega;
-            
             public alarmaDataTable() {
                 this.TableName = "alarma";
                 this.BeginInit();
@@ -54,17 +50,9 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.DataSet {
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn numero_documentoColumn {
-                get {
-                    return this.columnnumero_documento;
-                }
-            }
+            public global::System.Data.DataColumn numero_documentoColumn { get; private set; }
             
-            public global::System.Data.DataColumn id_tipo_entregaColumn {
-                get {
-                    return this.columnid_tipo_entrega;
-                }
-            }
+            public global::System.Data.DataColumn id_tipo_entregaColumn { get; private set; }
             
             public int Count {
                 get {
@@ -103,15 +91,15 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.DataSet {
             }
             
             internal void InitVars() {
-                this.columnnumero_documento = base.Columns["numero_documento"];
-                this.columnid_tipo_entrega = base.Columns["id_tipo_entrega"];
+                this.numero_documentoColumn = base.Columns["numero_documento"];
+                this.id_tipo_entregaColumn = base.Columns["id_tipo_entrega"];
             }
             
             private void InitClass() {
-                this.columnnumero_documento = new global::System.Data.DataColumn("numero_documento", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnnumero_documento);
-                this.columnid_tipo_entrega = new global::System.Data.DataColumn("id_tipo_entrega", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnid_tipo_entrega);
+                this.numero_documentoColumn = new global::System.Data.DataColumn("numero_documento", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.numero_documentoColumn);
+                this.id_tipo_entregaColumn = new global::System.Data.DataColumn("id_tipo_entrega", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.id_tipo_entregaColumn);
             }
             
             public alarmaRow NewalarmaRow() {

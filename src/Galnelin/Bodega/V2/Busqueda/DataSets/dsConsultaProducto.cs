@@ -131,8 +131,8 @@ namespace Galnelin.Bodega.V2.Busqueda.DataSets {
                 this.Columns.Add("estante", typeof(string));
                 this.Columns.Add("orden", typeof(int));
                 this.Columns.Add("value1", typeof(string));
-                this.Columns.Add("tipo", typeof(int));
-                this.Columns.Add("proet", typeof(string));
+                this.Columns.Add("tipo", typeof(string));
+                this.Columns.Add("proet", typeof(bool));
             }
 
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {

@@ -194,7 +194,7 @@ namespace Galnelin.Bodega.V2.Compra.DataSets {
                 this.Columns.Add("cantidadtransito", typeof(int));
                 this.Columns.Add("minimo", typeof(int));
                 this.Columns.Add("maximo", typeof(int));
-                this.Columns.Add("ptnr", typeof(int));
+                this.Columns.Add("ptnr", typeof(bool));
                 this.Columns.Add("cantidad_apv", typeof(int));
                 this.Columns.Add("ajuste", typeof(string));
                 this.Columns.Add("punto_reorden", typeof(string));

@@ -43,8 +43,6 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Reportes.NuevosReportes.DataSets 
         
         public partial class paquetesDataTable : global::System.Data.DataTable, global::System.Collections.Generic.IEnumerable<paquetesRow> {
             
-            private global::System.Data.DataColumn columncaja_id;
-            
             public paquetesDataTable() {
                 this.TableName = "paquetes";
                 this.BeginInit();
@@ -52,11 +50,7 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Reportes.NuevosReportes.DataSets 
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn caja_idColumn {
-                get {
-                    return this.columncaja_id;
-                }
-            }
+            public global::System.Data.DataColumn caja_idColumn { get; private set; }
             
             public int Count {
                 get {
@@ -95,12 +89,12 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Reportes.NuevosReportes.DataSets 
             }
             
             internal void InitVars() {
-                this.columncaja_id = base.Columns["caja_id"];
+                this.caja_idColumn = base.Columns["caja_id"];
             }
             
             private void InitClass() {
-                this.columncaja_id = new global::System.Data.DataColumn("caja_id", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncaja_id);
+                this.caja_idColumn = new global::System.Data.DataColumn("caja_id", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.caja_idColumn);
             }
             
             public paquetesRow NewpaquetesRow() {

@@ -43,12 +43,6 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Reportes.NuevosReportes.DataSets 
         
         public partial class productosDataTable : global::System.Data.DataTable {
             
-            private global::System.Data.DataColumn columncodigo_producto;
-            
-            private global::System.Data.DataColumn columndescripcion;
-            
-            private global::System.Data.DataColumn columncantidad;
-            
             public productosDataTable() {
                 this.TableName = "productos";
                 this.BeginInit();
@@ -56,23 +50,11 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Reportes.NuevosReportes.DataSets 
                 this.EndInit();
             }
             
-            public global::System.Data.DataColumn codigo_productoColumn {
-                get {
-                    return this.columncodigo_producto;
-                }
-            }
+            public global::System.Data.DataColumn codigo_productoColumn { get; private set; }
             
-            public global::System.Data.DataColumn descripcionColumn {
-                get {
-                    return this.columndescripcion;
-                }
-            }
+            public global::System.Data.DataColumn descripcionColumn { get; private set; }
             
-            public global::System.Data.DataColumn cantidadColumn {
-                get {
-                    return this.columncantidad;
-                }
-            }
+            public global::System.Data.DataColumn cantidadColumn { get; private set; }
             
             public override global::System.Data.DataTable Clone() {
                 productosDataTable cln = ((productosDataTable)(base.Clone()));
@@ -85,18 +67,18 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Reportes.NuevosReportes.DataSets 
             }
             
             internal void InitVars() {
-                this.columncodigo_producto = base.Columns["codigo_producto"];
-                this.columndescripcion = base.Columns["descripcion"];
-                this.columncantidad = base.Columns["cantidad"];
+                this.codigo_productoColumn = base.Columns["codigo_producto"];
+                this.descripcionColumn = base.Columns["descripcion"];
+                this.cantidadColumn = base.Columns["cantidad"];
             }
             
             private void InitClass() {
-                this.columncodigo_producto = new global::System.Data.DataColumn("codigo_producto", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncodigo_producto);
-                this.columndescripcion = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columndescripcion);
-                this.columncantidad = new global::System.Data.DataColumn("cantidad", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columncantidad);
+                this.codigo_productoColumn = new global::System.Data.DataColumn("codigo_producto", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.codigo_productoColumn);
+                this.descripcionColumn = new global::System.Data.DataColumn("descripcion", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.descripcionColumn);
+                this.cantidadColumn = new global::System.Data.DataColumn("cantidad", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.cantidadColumn);
             }
         }
     }
