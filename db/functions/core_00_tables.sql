@@ -14,3 +14,13 @@ create table if not exists public.producto_historia_descripcion (
     fecha timestamp default now()
 );
 alter table public.tipos_equivalencias add column if not exists color varchar;
+
+-- Categoria: tax and margins shown on the category screen
+alter table public.categoria add column if not exists impuesto numeric;
+alter table public.categoria add column if not exists utilidad numeric;
+alter table public.categoria add column if not exists utilidadflota numeric;
+alter table public.categoria add column if not exists utilidadmayorista numeric;
+
+-- Ajustes/AjustesP: lines are addressed by their transaction number
+alter table public.ajustesdetalle add column if not exists numerotransaccion serial;
+alter table public.ajustesdetalle_p add column if not exists numerotransaccion serial;

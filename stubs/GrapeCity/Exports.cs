@@ -44,7 +44,7 @@ namespace GrapeCity.ActiveReports.Export.Pdf.Section
                 GlobalFontSettings.FontResolver = new FileFontResolver();
                 GlobalFontSettings.FallbackFontResolver = new PdfSharp.Snippets.Font.FailsafeFontResolver();
             }
-            catch (InvalidOperationException) { }
+            catch (Exception) { }
         }
 
         public bool ConvertMetaToPng { get; set; }

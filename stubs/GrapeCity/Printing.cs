@@ -55,6 +55,7 @@ namespace GrapeCity.ActiveReports
             {
                 using (var pd = new PrintDocument { PrinterSettings = settings, DocumentName = document.Name })
                 {
+                    pd.DefaultPageSettings.Landscape = document.Pages[0].Width > document.Pages[0].Height;
                     if (showPrintDialog)
                         using (var dialog = new PrintDialog { Document = pd, UseEXDialog = true })
                             if (dialog.ShowDialog() != DialogResult.OK) return null;

@@ -26,7 +26,8 @@ namespace Galnelin.Reportes
                    d.inventarioactual, d.cantidad, d.inventarionuevo, round(d.costo, 2) as costo, round(d.total, 2) as total,
                    coalesce(d.observacion, '') as observacion,
                    a.fecha, coalesce(a.observaciones, '') as observaciones, l.descripcion as nombresucursal,
-                   a.cantidadfaltante, a.cantidadsobrante, round(a.totalfaltante, 2) as totalfaltante, round(a.totalsobrante, 2) as totalsobrante
+                   coalesce(a.cantidadfaltante, 0) as cantidadfaltante, coalesce(a.cantidadsobrante, 0) as cantidadsobrante,
+                   round(coalesce(a.totalfaltante, 0), 2) as totalfaltante, round(coalesce(a.totalsobrante, 0), 2) as totalsobrante
             from ajustes a
             join ajustesdetalle d on d.numeroajuste = a.numeroajuste and d.sucursal = a.sucursal
             left join producto p on p.codigoproducto = d.codigoproducto

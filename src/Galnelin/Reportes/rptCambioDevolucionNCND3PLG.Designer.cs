@@ -1,3 +1,4 @@
+// Designer part of the report rptCambioDevolucionNCND3PLG: its page header, detail and report footer sections and their controls.
 namespace Galnelin.Reportes
 {
     partial class rptCambioDevolucionNCND3PLG

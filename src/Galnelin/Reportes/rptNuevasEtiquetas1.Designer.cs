@@ -1,3 +1,4 @@
+// Designer part of the label report rptNuevasEtiquetas1: the label-sized page and the controls of its detail section.
 namespace Galnelin.Reportes
 {
     partial class rptNuevasEtiquetas1

@@ -1,3 +1,4 @@
+// Designer part of the report rptResurtidoProducto: its page header, detail and report footer sections and their controls.
 namespace Galnelin.Reportes
 {
     partial class rptResurtidoProducto

@@ -211,6 +211,8 @@ namespace DevExpress.XtraPrinting
                 using (var pd = new PrintDocument { DocumentName = documentName })
                 {
                     if (!string.IsNullOrEmpty(printerName)) pd.PrinterSettings.PrinterName = printerName;
+                    pd.DefaultPageSettings.PaperSize = new PaperSize("Reporte", (int)Math.Round(pages[0].Width), (int)Math.Round(pages[0].Height));
+                    pd.DefaultPageSettings.Margins = new System.Drawing.Printing.Margins(0, 0, 0, 0);
                     int next = 0;
                     pd.PrintPage += (s, e) =>
                     {

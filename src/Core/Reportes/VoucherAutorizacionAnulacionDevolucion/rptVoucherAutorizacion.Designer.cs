@@ -1,3 +1,4 @@
+// Designer part of the report rptVoucherAutorizacion: its page header, detail and report footer sections and their controls.
 namespace Core.Reportes.VoucherAutorizacionAnulacionDevolucion
 {
     partial class rptVoucherAutorizacion

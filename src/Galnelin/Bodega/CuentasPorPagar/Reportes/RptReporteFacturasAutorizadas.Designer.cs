@@ -1,3 +1,4 @@
+// Designer part of the report RptReporteFacturasAutorizadas: its page header, detail and report footer sections and their controls.
 namespace Galnelin.Bodega.CuentasPorPagar.Reportes
 {
     partial class RptReporteFacturasAutorizadas

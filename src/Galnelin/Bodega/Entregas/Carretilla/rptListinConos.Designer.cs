@@ -1,3 +1,4 @@
+// Designer part of the report rptListinConos: its page header, detail and report footer sections and their controls.
 namespace Galnelin.Bodega.Entregas.Carretilla
 {
     partial class rptListinConos

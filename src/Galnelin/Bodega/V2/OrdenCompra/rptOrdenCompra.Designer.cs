@@ -1,3 +1,4 @@
+// Designer part of the report rptOrdenCompra: its page header, detail and report footer sections and their controls.
 namespace Galnelin.Bodega.V2.OrdenCompra
 {
     partial class rptOrdenCompra

@@ -74,7 +74,7 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
         }
 
         // Pending documents per filter, with the same query that fills the cards.
-        public void CargarConteos()
+        private void CargarConteos()
         {
             if (Pro_Conexion == null) return;
             if (Pro_Conexion.State != System.Data.ConnectionState.Open) Pro_Conexion.Open();

@@ -15,10 +15,6 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
             TALLER
         }
 
-        public PgSqlConnection Pro_pgsConnection { get; set; }
-        public string Pro_Sucursal { get; set; }
-        public int Pro_idFicha { get; private set; }
-
         public ctlTrackingRepuesto()
         {
             InitializeComponent();
@@ -26,10 +22,7 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
 
         public void ConstruirControl(PgSqlConnection pConexion, string pSucursal, int pIdFicha, TipoUsuario pTipoUsuario)
         {
-            Pro_pgsConnection = pConexion;
-            Pro_Sucursal = pSucursal;
-            Pro_idFicha = pIdFicha;
-            if (Pro_pgsConnection.State != ConnectionState.Open) Pro_pgsConnection.Open();
+            if (pConexion.State != ConnectionState.Open) pConexion.Open();
 
             PgSqlCommand cmd = new PgSqlCommand(@"select btrim(d.codigoproducto) as codigo, coalesce(p.descripcion, '') as descripcion,
                        sum(coalesce(d.cantidad, 0))::integer as solicitado, sum(coalesce(d.cantidadentregada, 0))::integer as entregado,
@@ -39,7 +32,7 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
                 left join public.producto p on p.codigoproducto = btrim(d.codigoproducto)
                 where o.id_ficha = :p_id_ficha and (o.sucursal = :p_sucursal or o.sucursal is null)
                 group by btrim(d.codigoproducto), p.descripcion
-                order by 5 desc, 1", Pro_pgsConnection);
+                order by 5 desc, 1", pConexion);
             cmd.Parameters.Add("p_id_ficha", PgSqlType.Int).Value = pIdFicha;
             cmd.Parameters.Add("p_sucursal", PgSqlType.VarChar).Value = pSucursal;
             gridRepuestos.DataSource = Llenar(cmd);
@@ -47,7 +40,7 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
             gridHistorial.Visible = pTipoUsuario == TipoUsuario.ENTREGA;
             if (pTipoUsuario == TipoUsuario.ENTREGA)
             {
-                PgSqlCommand hist = new PgSqlCommand("select codigoproducto, descripcion, cantidad, tipo, fecha_hora, nombre_mecanico, nombre_empleado from entregas.ft_proc_devuelve_historial_entrega_repuestos(:p_id_ficha, 0)", Pro_pgsConnection);
+                PgSqlCommand hist = new PgSqlCommand("select codigoproducto, descripcion, cantidad, tipo, fecha_hora, nombre_mecanico, nombre_empleado from entregas.ft_proc_devuelve_historial_entrega_repuestos(:p_id_ficha, 0)", pConexion);
                 hist.Parameters.Add("p_id_ficha", PgSqlType.Int).Value = pIdFicha;
                 gridHistorial.DataSource = Llenar(hist);
             }

@@ -1,3 +1,4 @@
+// Designer part of the XtraReport rptEntregaEnOtraSucursal: its margin, detail and footer bands and their labels.
 namespace Galnelin.Bodega.Entregas.Entregas_V2.Pantallas
 {
     partial class rptEntregaEnOtraSucursal

@@ -43,7 +43,7 @@ from requisicionesdetalle d left join producto p on p.codigoproducto = d.codigop
 where d.numerorequisicion = :numerorequisicion
 order by d.requisiciondetalleid", psConnection);
             detalle.Parameters.Add("numerorequisicion", PgSqlType.Int).Value = pNumeroRequisicion;
-            DataSet dsDatos = new DataSet("dsEntregaEnOtraSucursal");
+            System.Data.DataSet dsDatos = new System.Data.DataSet("dsEntregaEnOtraSucursal");
             DataTable dtDetalle = dsDatos.Tables.Add("detalle");
             new PgSqlDataAdapter(detalle).Fill(dtDetalle);
             int unidades = 0;

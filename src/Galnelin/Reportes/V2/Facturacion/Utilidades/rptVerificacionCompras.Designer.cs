@@ -1,3 +1,4 @@
+// Designer part of the report rptVerificacionCompras: its page header, detail and report footer sections and their controls.
 namespace Galnelin.Reportes.V2.Facturacion.Utilidades
 {
     partial class rptVerificacionCompras

@@ -1,3 +1,4 @@
+// Designer part of the XtraReport rptEntregaAutoservicio: its margin, detail and footer bands and their labels.
 namespace Galnelin.Bodega.Entregas.Entregas_V2.Reportes.NuevosReportes
 {
     partial class rptEntregaAutoservicio

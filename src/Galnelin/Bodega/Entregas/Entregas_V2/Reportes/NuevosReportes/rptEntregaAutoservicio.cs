@@ -47,7 +47,7 @@ group by d.codigoproducto
 having sum(case d.tipo when 'RESTA' then -d.cantidad else d.cantidad end) <> 0
 order by d.codigoproducto", psConnection);
             detalle.Parameters.Add("cajaid", PgSqlType.Int).Value = pCajaId;
-            DataSet dsDatos = new DataSet("dsEntregaAutoservicio");
+            System.Data.DataSet dsDatos = new System.Data.DataSet("dsEntregaAutoservicio");
             DataTable dtDetalle = dsDatos.Tables.Add("detalle");
             new PgSqlDataAdapter(detalle).Fill(dtDetalle);
             int unidades = 0;

@@ -1,0 +1,27 @@
+// Galnelin.Core.SucursalCollection: the active branches (public.localidades) as a table for combos (sucursal, descripcion).
+using System.Data;
+using Devart.Data.PostgreSql;
+
+namespace Galnelin.Core
+{
+    public class SucursalCollection
+    {
+        private readonly PgSqlConnection pscConnection;
+        private DataTable tabla = new DataTable("localidades");
+
+        public SucursalCollection(PgSqlConnection pConnection)
+        {
+            pscConnection = pConnection;
+        }
+
+        public void RecuperarRegistros()
+        {
+            tabla = Datos.Tabla(pscConnection, "SELECT btrim(sucursal) AS sucursal, descripcion FROM public.localidades WHERE activa ORDER BY sucursal");
+        }
+
+        public DataTable GetTable()
+        {
+            return tabla;
+        }
+    }
+}
