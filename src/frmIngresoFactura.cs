@@ -1538,7 +1538,7 @@ namespace Galnelin.Bodega
 		/// </summary>
 		private void cmdSalvar_Click(object sender, System.EventArgs e)
 		{
-			frmMovimientoCuentaxPagarMultiplev2 fCuentaxPagar = null;
+			frmMovimientoCuentaxPagarMultiple fCuentaxPagar = null;
 			// Value 1 is the "Efectivo" item added in CargarCombos; every other value, including
 			// "Credito" (2), goes through the payables form. A null value makes this cast throw.
 			if ((int) this.cbxPago.Value != 1)
@@ -1547,9 +1547,9 @@ namespace Galnelin.Bodega
 				sSucursal.RecuperarRegistro (this.sSucursal);
 				try
 				{
-					fCuentaxPagar = new frmMovimientoCuentaxPagarMultiplev2(pscConnection, sSucursal.NumSucursal, this.sUser, this.txtNumeroCompra.Text, this.txtCodigoProveedor.Text.Trim());
+					fCuentaxPagar = new frmMovimientoCuentaxPagarMultiple(pscConnection, sSucursal.NumSucursal, this.sUser, this.txtNumeroCompra.Text, this.txtCodigoProveedor.Text.Trim());
 					fCuentaxPagar.FormaLlamadaDesdeCompras = true;
-					fCuentaxPagar.ModoEdicionActual = frmMovimientoCuentaxPagarMultiplev2.ModoEdicion.Nuevo;
+					fCuentaxPagar.ModoEdicionActual = frmMovimientoCuentaxPagarMultiple.ModoEdicion.Nuevo;
 					// Any result other than Yes is turned into an exception so the catch below
 					// shows the message and returns with nothing written.
 					if (fCuentaxPagar.ShowDialog (this) != DialogResult.Yes)

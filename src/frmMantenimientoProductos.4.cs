@@ -18,7 +18,7 @@ namespace Galnelin.Bodega
     using Infragistics.Win.UltraWinSchedule;
     using Infragistics.Win.UltraWinTabControl;
     using Security;
-    using Reportes.Bodega;
+    using global::Reportes.Bodega;
     using System.Drawing.Imaging;
 
     public partial class frmMantenimientoProductos : Form

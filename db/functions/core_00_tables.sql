@@ -24,3 +24,24 @@ alter table public.categoria add column if not exists utilidadmayorista numeric;
 -- Ajustes/AjustesP: lines are addressed by their transaction number
 alter table public.ajustesdetalle add column if not exists numerotransaccion serial;
 alter table public.ajustesdetalle_p add column if not exists numerotransaccion serial;
+
+-- transaction numbers of document lines kept as text (salidasdetalle, transferenciasdetalle)
+create sequence if not exists public.core_numerotransaccion_seq;
+
+-- Transferencias: fiscal data of the transfer note and who made it
+alter table public.transferencias add column if not exists cai varchar;
+alter table public.transferencias add column if not exists fecha_limite_autorizacion date;
+alter table public.transferencias add column if not exists rango_autorizado_inicio integer;
+alter table public.transferencias add column if not exists rango_autorizado_fin integer;
+alter table public.transferencias add column if not exists numero_documento varchar;
+alter table public.transferencias add column if not exists usuario varchar;
+
+-- Pedido: who moved an order to each state and when
+create table if not exists public.pedidos_historial_estado (
+    historialid serial primary key,
+    numeropedido varchar,
+    codigoproveedor varchar,
+    estado varchar,
+    codigoempleado varchar,
+    fecha timestamp default now()
+);

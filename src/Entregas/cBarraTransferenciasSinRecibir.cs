@@ -1,6 +1,6 @@
 namespace Galnelin.Bodega.Entregas
 {
-    using Core.BarcodeReader;
+    using global::Core.BarcodeReader;
     using Devart.Data.PostgreSql;
     using Infragistics.Win;
     using Infragistics.Win.UltraWinEditors;

@@ -5,6 +5,7 @@ using System.Data;
 using Infragistics.Win.UltraWinGrid;
 using Devart.Data.PostgreSql;
 using Galnelin.Bodega;
+using AlertasSistema = Galnelin.Bodega.AlertasSistema;
 using Galnelin.Core;
 using System.Text;
 

@@ -116,7 +116,7 @@ namespace GrapeCity.ActiveReports.SectionReportModel
 
         internal override float Measure(StyleSheet sheet)
         {
-            if (!CanGrow || string.IsNullOrEmpty(Text)) return Height;
+            if (!CanGrow || string.IsNullOrEmpty(Text) || Width <= 0) return Height;
             TextStyle st = sheet.Resolve(Style);
             float need = Fonts.MeasureHeight(Text, st.Family, st.Size, (st.Bold ? FontStyle.Bold : 0) | (st.Italic ? FontStyle.Italic : 0), Width);
             return Math.Max(Height, need);
@@ -213,11 +213,9 @@ namespace GrapeCity.ActiveReports.SectionReportModel
 
         public int Count => items.Count;
         public ARControl this[int index] => items[index];
-        public ARControl this[string name] => items.Find(c => string.Equals(c.Name, name, StringComparison.OrdinalIgnoreCase));
 
         public void Add(ARControl control) { items.Add(control); }
         public void AddRange(ARControl[] controls) { items.AddRange(controls); }
-        public void Remove(ARControl control) { items.Remove(control); }
 
         public IEnumerator<ARControl> GetEnumerator() => items.GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => items.GetEnumerator();
@@ -259,7 +257,6 @@ namespace GrapeCity.ActiveReports.SectionReportModel
 
         public int Count => items.Count;
         public Section this[int index] => items[index];
-        public Section this[string name] => items.Find(s => string.Equals(s.Name, name, StringComparison.OrdinalIgnoreCase));
 
         public void Add(Section section) { items.Add(section); }
 

@@ -72,6 +72,7 @@ namespace GrapeCity.ActiveReports
             }
             string file = Path.Combine(OutputFolder(), FileName(document.Name) + "_" + DateTime.Now.ToString("yyyyMMdd_HHmmss_fff") + ".pdf");
             new PdfExport().Export(document, file);
+            System.Diagnostics.Trace.WriteLine("Impresora '" + settings.PrinterName + "' no instalada; páginas guardadas en " + file);
             return file;
         }
 

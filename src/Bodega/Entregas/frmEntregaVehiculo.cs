@@ -10,6 +10,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using Galnelin.Core;
 using Galnelin.Bodega;
+using AlertasSistema = Galnelin.Bodega.AlertasSistema;
 using Galnelin.Bodega.Entregas;
 using Galnelin.Bodega.DataSets;
 using Infragistics.Win.UltraWinGrid;

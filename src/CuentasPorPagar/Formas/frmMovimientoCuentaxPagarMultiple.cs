@@ -15,7 +15,7 @@ namespace Galnelin.Bodega.CuentasPorPagar.Formas
     /// Posts credit purchases for several suppliers under one accounting entry. Each grid row
     /// becomes one payable, and the entry lines come from the cPartida_Detalle1 grid.
     /// </summary>
-    public class frmMovimientoCuentaxPagarMultiple : System.Windows.Forms.Form
+    public partial class frmMovimientoCuentaxPagarMultiple : System.Windows.Forms.Form
 	{
 		private System.Windows.Forms.Panel panel1;
 		private System.Windows.Forms.Panel panel3;
@@ -39,7 +39,7 @@ namespace Galnelin.Bodega.CuentasPorPagar.Formas
 		private Infragistics.Win.Misc.UltraLabel ultraLabel7;
 		private Infragistics.Win.UltraWinEditors.UltraNumericEditor txtTotalFactura;
 		private System.ComponentModel.Container components = null;
-		private PgSqlConnection psConnection;
+		internal PgSqlConnection psConnection;
 		private string sSucursal;
 		private Infragistics.Win.UltraWinSchedule.UltraCalendarCombo cmbFechaContabilizacion;
 		private Infragistics.Win.UltraWinGrid.UltraCombo cmbSucursalCompra;

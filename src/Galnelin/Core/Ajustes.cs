@@ -17,7 +17,7 @@ namespace Galnelin.Core
             : base(pConnection)
         {
             sSucursal = (sucursal ?? "").Trim();
-            adcDetalle = new AjustesDetalleCollection(pConnection);
+            adcDetalle = new AjustesDetalleCollection(pConnection, false);
         }
 
         public string NumeroAjuste { get { return sNumeroAjuste; } }

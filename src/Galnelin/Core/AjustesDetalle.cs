@@ -38,6 +38,19 @@ namespace Galnelin.Core
             Cargar(fila);
         }
 
+        // A copy of another line as a new, unsaved line of this kind (a pro-forma line becoming a real adjustment line).
+        internal AjustesDetalle(PgSqlConnection pConnection, AjustesDetalle origen, string numeroAjuste, string sucursal)
+            : this(pConnection, numeroAjuste, sucursal)
+        {
+            pProducto = origen.pProducto;
+            iInventario.RecuperarRegistro(pProducto.CodigoProducto, sucursal);
+            iCantidad = origen.iCantidad;
+            dCosto = origen.dCosto;
+            bTipoAjuste = origen.bTipoAjuste;
+            sObservaciones = origen.sObservaciones;
+            CalcularTotal();
+        }
+
         public string NumeroAjuste { get { return sNumeroAjuste; } set { sNumeroAjuste = value; } }
         public string Sucursal { get { return sSucursal; } }
         internal int NumeroTransaccion { get { return iNumeroTransaccion; } }
@@ -62,7 +75,7 @@ namespace Galnelin.Core
             return true;
         }
 
-        private void Cargar(DataRow f)
+        internal void Cargar(DataRow f)
         {
             iNumeroTransaccion = Datos.Entero(f, "numerotransaccion");
             sNumeroAjuste = Datos.Texto(f, "numeroajuste");
@@ -79,6 +92,17 @@ namespace Galnelin.Core
             sCodigoGuardado = pProducto.CodigoProducto;
             iMovimientoGuardado = Movimiento;
             estado = EstadoRegistro.Recuperado;
+        }
+
+        // The table of the lines (pro-forma lines live in public.ajustesdetalle_p and move no stock).
+        protected virtual string Tabla
+        {
+            get { return "public.ajustesdetalle"; }
+        }
+
+        protected virtual bool MueveInventario
+        {
+            get { return true; }
         }
 
         private int Movimiento
@@ -108,7 +132,7 @@ namespace Galnelin.Core
                 if (iCantidad <= 0)
                     throw new GalnelinException("La cantidad del producto " + pProducto.CodigoProducto + " debe ser mayor que cero.");
             }
-            if (estado == EstadoRegistro.Modificado || estado == EstadoRegistro.Borrado)
+            if (MueveInventario && (estado == EstadoRegistro.Modificado || estado == EstadoRegistro.Borrado))
                 Datos.MoverInventario(pscConnection, sCodigoGuardado, sSucursal, -iMovimientoGuardado);
             if (estado == EstadoRegistro.Nuevo || estado == EstadoRegistro.Modificado)
             {
@@ -121,20 +145,21 @@ namespace Galnelin.Core
                     "cantidad", iCantidad, "costo", dCosto, "inventario", iInventarioActual, "actual", iInventarioActual, "nuevo", iInventarioNuevo,
                     "tipo", bTipoAjuste ? 1 : 0, "total", dTotal, "observacion", sObservaciones };
                 if (estado == EstadoRegistro.Nuevo)
-                    iNumeroTransaccion = System.Convert.ToInt32(Datos.Escalar(pscConnection, "INSERT INTO public.ajustesdetalle (numeroajuste, sucursal, codigoproducto, " +
+                    iNumeroTransaccion = System.Convert.ToInt32(Datos.Escalar(pscConnection, "INSERT INTO " + Tabla + " (numeroajuste, sucursal, codigoproducto, " +
                         "cantidad, costo, inventario, inventarioactual, inventarionuevo, tipoajuste, total, observacion) VALUES (:ajuste, :sucursal, :codigo, :cantidad, " +
                         ":costo, :inventario, :actual, :nuevo, :tipo, :total, :observacion) RETURNING numerotransaccion", p));
                 else
-                    Datos.Ejecutar(pscConnection, "UPDATE public.ajustesdetalle SET numeroajuste = :ajuste, codigoproducto = :codigo, cantidad = :cantidad, costo = :costo, " +
+                    Datos.Ejecutar(pscConnection, "UPDATE " + Tabla + " SET numeroajuste = :ajuste, codigoproducto = :codigo, cantidad = :cantidad, costo = :costo, " +
                         "inventario = :inventario, inventarioactual = :actual, inventarionuevo = :nuevo, tipoajuste = :tipo, total = :total, observacion = :observacion " +
                         "WHERE numerotransaccion = :numero AND sucursal = :sucursal", p);
-                Datos.MoverInventario(pscConnection, pProducto.CodigoProducto, sSucursal, Movimiento);
+                if (MueveInventario)
+                    Datos.MoverInventario(pscConnection, pProducto.CodigoProducto, sSucursal, Movimiento);
                 iInventario.RecuperarRegistro(pProducto.CodigoProducto, sSucursal);
                 sCodigoGuardado = pProducto.CodigoProducto;
                 iMovimientoGuardado = Movimiento;
             }
             else if (estado == EstadoRegistro.Borrado)
-                Datos.Ejecutar(pscConnection, "DELETE FROM public.ajustesdetalle WHERE numerotransaccion = :numero AND sucursal = :sucursal",
+                Datos.Ejecutar(pscConnection, "DELETE FROM " + Tabla + " WHERE numerotransaccion = :numero AND sucursal = :sucursal",
                     "numero", iNumeroTransaccion, "sucursal", sSucursal);
         }
     }

@@ -86,6 +86,8 @@ namespace Galnelin.Core
             borrados.RemoveAll(d => d.Estado != Base.EstadoRegistro.Borrado);
             foreach (T detalle in detalles)
                 detalle.Commit();
+            // lines deleted in place (marked on the grid) are gone once stored
+            detalles.RemoveAll(d => d.Estado == Base.EstadoRegistro.Ninguno);
         }
 
         public virtual void Rollback()

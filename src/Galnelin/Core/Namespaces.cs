@@ -15,8 +15,6 @@ namespace Galnelin.Core.Cancelacion { }
 namespace Galnelin.Core.Carretilla_Taller { }
 namespace Galnelin.Core.CatalogoSearchService { }
 namespace Galnelin.Core.Cliente { }
-namespace Galnelin.Core.Compras { }
-namespace Galnelin.Core.Compras.Cotizaciones { }
 namespace Galnelin.Core.Compras_Otros { }
 namespace Galnelin.Core.Comprobantes_Voucher.Clases { }
 namespace Galnelin.Core.Conexion { }

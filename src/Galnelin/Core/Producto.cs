@@ -260,8 +260,8 @@ namespace Galnelin.Core
         // The dollar rate configured for a product family (public.monedastasacambio.familia); 1 when none.
         public decimal Consultar_Tasa_cambio_dollar_Por_Familia(string codigoFamilia)
         {
-            object valor = Datos.Escalar(pscConnection, "SELECT tasacambio FROM public.monedastasacambio WHERE btrim(familia) = btrim(:familia) " +
-                "ORDER BY codigomonedaoriginal LIMIT 1", "familia", codigoFamilia ?? "");
+            object valor = Datos.Escalar(pscConnection, "SELECT tasacambio FROM public.monedastasacambio WHERE btrim(familia) = :familia " +
+                "ORDER BY codigomonedaoriginal LIMIT 1", "familia", (codigoFamilia ?? "").Trim());
             return valor == null ? 1m : Convert.ToDecimal(valor);
         }
 

@@ -46,7 +46,7 @@ namespace Galnelin.CuentasxCobrar
 		{
 			InitializeComponent();
 			dtDetalle.Columns.Add("codigocuenta", typeof(string));
-			dtDetalle.Columns.Add("nombrecuenta", typeof(string));
+			dtDetalle.Columns.Add("descripcion", typeof(string));
 			dtDetalle.Columns.Add("debe", typeof(decimal)).DefaultValue = 0m;
 			dtDetalle.Columns.Add("haber", typeof(decimal)).DefaultValue = 0m;
 			dtDetalle.Columns.Add("Sucursal", typeof(string));
@@ -119,7 +119,7 @@ namespace Galnelin.CuentasxCobrar
 					}
 					DataRow fila = dtDetalle.NewRow();
 					fila["codigocuenta"] = cuenta;
-					fila["nombrecuenta"] = NombreCuenta(cuenta);
+					fila["descripcion"] = (object)NombreCuenta(cuenta) ?? DBNull.Value;
 					fila[indice == 0 ? "haber" : "debe"] = monto;
 					fila["Sucursal"] = sSucursal;
 					fila["Depto"] = iDepartamento;
@@ -133,7 +133,7 @@ namespace Galnelin.CuentasxCobrar
 		{
 			dtDetalle.Clear();
 			PgSqlDataAdapter da = new PgSqlDataAdapter(
-				@"SELECT btrim(d.codigocuenta) AS codigocuenta, c.descripcion AS nombrecuenta, d.debe, d.haber, btrim(d.sucursal) AS ""Sucursal"",
+				@"SELECT btrim(d.codigocuenta) AS codigocuenta, c.descripcion AS descripcion, d.debe, d.haber, btrim(d.sucursal) AS ""Sucursal"",
 				         coalesce(d.depto, 0) AS ""Depto"", d.excenta AS ""Excenta""
 				  FROM contabilidad.partidadetalle d LEFT JOIN contabilidad.catalogocuentas c ON c.codigocuenta = btrim(d.codigocuenta)
 				  WHERE d.numeropartida = :numeropartida ORDER BY d.partidadetalleid", pscConnection);
@@ -183,8 +183,8 @@ namespace Galnelin.CuentasxCobrar
 		{
 			ColumnsCollection columnas = e.Layout.Bands[0].Columns;
 			columnas["codigocuenta"].Header.Caption = "Cuenta";
-			columnas["nombrecuenta"].Header.Caption = "Nombre";
-			columnas["nombrecuenta"].CellActivation = Activation.NoEdit;
+			columnas["descripcion"].Header.Caption = "Nombre";
+			columnas["descripcion"].CellActivation = Activation.NoEdit;
 			columnas["debe"].Header.Caption = "Debe";
 			columnas["debe"].Format = "#,##0.00";
 			columnas["haber"].Header.Caption = "Haber";
@@ -198,7 +198,7 @@ namespace Galnelin.CuentasxCobrar
 			if (e.Cell.Column.Key == "codigocuenta")
 			{
 				string nombre = NombreCuenta(Convert.ToString(e.Cell.Value));
-				e.Cell.Row.Cells["nombrecuenta"].Value = (object)nombre ?? DBNull.Value;
+				e.Cell.Row.Cells["descripcion"].Value = (object)nombre ?? DBNull.Value;
 				if (nombre == null)
 				{
 					AlertasSistema.Error("La cuenta " + e.Cell.Value + " no existe en el catálogo.");

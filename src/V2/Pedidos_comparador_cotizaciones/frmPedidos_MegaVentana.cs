@@ -12,8 +12,6 @@ using Infragistics.Win.UltraWinTabControl;
 using System.Xml.XPath;
 using System.Xml.Linq;
 using Galnelin.Core.Sweep;
-using Galnelin.Core.Compras.Cotizaciones;
-using Galnelin.Core.Compras;
 
 
 

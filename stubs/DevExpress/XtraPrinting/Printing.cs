@@ -237,6 +237,7 @@ namespace DevExpress.XtraPrinting
                 using (Bitmap bmp = pages[i].ToBitmap(200f)) bmp.Save(file, ImageFormat.Png);
                 first = first ?? file;
             }
+            System.Diagnostics.Trace.WriteLine("Impresora '" + printerName + "' no instalada; páginas guardadas en " + first);
             return first;
         }
 

@@ -18,7 +18,6 @@ namespace Galnelin.Core.Proveedores
 		{
 			InitializeComponent();
 			pscConnection = pConnection;
-			grdProveedores.DataSource = dtProveedores;
 		}
 
 		public bool EstoyEnMantenimientoProveedores { get; set; }
@@ -37,6 +36,8 @@ namespace Galnelin.Core.Proveedores
 			da.SelectCommand.Parameters.Add("todos", PgSqlType.Boolean).Value = EstoyEnMantenimientoProveedores;
 			da.SelectCommand.Parameters.Add("texto", PgSqlType.VarChar).Value = txtBuscar.Text.Trim();
 			da.Fill(dtProveedores);
+			if (grdProveedores.DataSource == null)
+				grdProveedores.DataSource = dtProveedores;
 			if (grdProveedores.Rows.Count > 0)
 				grdProveedores.ActiveRow = grdProveedores.Rows[0];
 		}

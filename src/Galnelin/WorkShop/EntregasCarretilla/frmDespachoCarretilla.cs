@@ -538,7 +538,7 @@ namespace Galnelin.WorkShop.EntregasCarretilla
             }
             catch
             {
-                frmReporteador visor = new frmReporteador(new Galnelin.Bodega.Entregas.Carretilla.rptListinCarretilla(psConnection, pCarretillaID));
+                Galnelin.Reportes.frmReporteador visor = new Galnelin.Reportes.frmReporteador(new Galnelin.Bodega.Entregas.Carretilla.rptListinCarretilla(psConnection, pCarretillaID));
                 visor.MdiParent = this.MdiParent;
                 visor.Show();
             }

@@ -562,7 +562,7 @@ namespace Galnelin.WorkShop.EntregasCarretilla {
                    }
                    catch
                    {
-                       global::Core.frmReporteador viewer = new global::Core.frmReporteador(new Galnelin.Bodega.Entregas.Carretilla.rptListinCarretilla(psConnection,pCarretillaID));
+                       Galnelin.Reportes.frmReporteador viewer = new Galnelin.Reportes.frmReporteador(new Galnelin.Bodega.Entregas.Carretilla.rptListinCarretilla(psConnection,pCarretillaID));
                        viewer.MdiParent = this.MdiParent;
                        viewer.Show();
                    }

@@ -692,7 +692,7 @@ namespace Galnelin.Bodega.V2.Compra.Componentes
 					// Dropping onto the same branch does nothing.
 					if (sucursaldesde != sucursalhasta)
 					{
-						Inventario Inventario = new Inventario(pscConnection);
+						Core.Inventario Inventario = new Core.Inventario(pscConnection);
 						Inventario.RecuperarRegistro(codigoproducto, sucursalhasta);
 
 						//Se valida si el producto se puede pedir en la sucursal que se necesita

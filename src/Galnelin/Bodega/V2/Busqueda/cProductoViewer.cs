@@ -36,10 +36,17 @@ namespace Galnelin.Bodega.V2.Busqueda
             grdDetalle.DataSource = tabla;
             if (grdDetalle.Rows.Count > 0)
                 grdDetalle.ActiveRow = grdDetalle.Rows[0];
+            MostrarFoto();
         }
 
         private void grdDetalle_AfterRowActivate(object sender, EventArgs e)
         {
+            MostrarFoto();
+        }
+
+        private void MostrarFoto()
+        {
+            imgFoto.Image = null;
             if (grdDetalle.ActiveRow == null)
                 return;
             string ruta = grdDetalle.ActiveRow.Cells["ruta"].Value.ToString().Trim();

@@ -18,7 +18,8 @@ namespace Galnelin.Bodega.V2.Busqueda
         {
         }
 
-        // pTexto starts the search; every caller passes null as the last argument.
+        // pTexto starts the search; every caller passes null as the last argument. The supplier
+        // search needs neither the branch nor the user the callers pass.
         public frmBusquedaCodigo(PgSqlConnection pConnection, Sucursal pSucursal, int pTipoBusqueda, string pUser, string pTexto, object pFiltro)
         {
             InitializeComponent();

@@ -45,13 +45,21 @@ namespace Galnelin.Bodega.V2.Busquedas
             new PgSqlDataAdapter(comando).Fill(tabla);
             grdDetalle.DataSource = tabla;
             if (grdDetalle.Rows.Count > 0)
+            {
                 grdDetalle.ActiveRow = grdDetalle.Rows[0];
+                TomarCodigoFilaActiva();
+            }
+        }
+
+        private void TomarCodigoFilaActiva()
+        {
+            if (grdDetalle.ActiveRow != null)
+                txtCodigoProductoSeleccionado.Text = grdDetalle.ActiveRow.Cells["codigoproducto"].Value.ToString().Trim();
         }
 
         private void grdDetalle_AfterRowActivate(object sender, EventArgs e)
         {
-            if (grdDetalle.ActiveRow != null)
-                txtCodigoProductoSeleccionado.Text = grdDetalle.ActiveRow.Cells["codigoproducto"].Value.ToString().Trim();
+            TomarCodigoFilaActiva();
         }
 
         private void Aceptar()

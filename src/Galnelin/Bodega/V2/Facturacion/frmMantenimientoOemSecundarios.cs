@@ -23,8 +23,8 @@ namespace Galnelin.Bodega.V2.Facturacion
 			usuario = pUsuario;
 			sCodigoProducto = (pCodigoProducto ?? "").Trim();
 			Text = "OEM secundarios - " + sCodigoProducto;
-			grdOem.DataSource = dtOem;
 			Cargar();
+			grdOem.DataSource = dtOem;
 		}
 
 		private void Cargar()

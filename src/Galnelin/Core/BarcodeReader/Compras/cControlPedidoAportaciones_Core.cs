@@ -77,7 +77,7 @@ namespace Galnelin.Core.BarcodeReader.Compras
 			{
 				AlertasSistema.Error("No se pudo cargar la lista de precios.\n" + ex.Message);
 			}
-			if (grdListaPrecios.DataSource == null)
+			if (grdListaPrecios.DataSource == null && dtLista.Columns.Count > 0)
 				grdListaPrecios.DataSource = dtLista;
 		}
 

@@ -48,7 +48,7 @@ namespace Galnelin.Bodega.V2.Compra.Componentes
 			{
 				AlertasSistema.Error("No se pudo cargar el historial de costos.\n" + ex.Message);
 			}
-			if (grdHistorial.DataSource == null)
+			if (grdHistorial.DataSource == null && dtHistorial.Columns.Count > 0)
 				grdHistorial.DataSource = dtHistorial;
 		}
 
