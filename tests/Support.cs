@@ -2,10 +2,10 @@
 // to a screen's controls and handlers as a user would reach them.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Devart.Data.PostgreSql;
-using Galnelin.Core;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -30,26 +30,30 @@ namespace Galnelin.Bodega.Tests
 		}
 	}
 
-	// Replaces the program's message boxes for one test: records each text and answers in turn.
+	// Answers the message boxes that open while it lives, in turn (then OK), and records their texts.
 	public sealed class Dialogs : IDisposable
 	{
-		private readonly Func<string, string, MessageBoxButtons, MessageBoxIcon, DialogResult> previous = Dialogos.Mostrar;
 		public readonly List<string> Said = new List<string>();
 		private readonly Queue<DialogResult> answers;
+		private readonly Timer timer = new Timer { Interval = 50 };
 
 		public Dialogs(params DialogResult[] answers)
 		{
 			this.answers = new Queue<DialogResult>(answers);
-			Dialogos.Mostrar = (text, title, buttons, icon) =>
+			timer.Tick += delegate
 			{
-				Said.Add(text);
-				return this.answers.Count > 0 ? this.answers.Dequeue() : DialogResult.OK;
+				foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+				{
+					Said.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box));
+					box.DialogResult = this.answers.Count > 0 ? this.answers.Dequeue() : DialogResult.OK;
+				}
 			};
+			timer.Start();
 		}
 
 		public void Dispose()
 		{
-			Dialogos.Mostrar = previous;
+			timer.Dispose();
 		}
 	}
 

@@ -45,3 +45,6 @@ create table if not exists public.pedidos_historial_estado (
     codigoempleado varchar,
     fecha timestamp default now()
 );
+
+-- Proveedor: whether the supplier receives mail
+alter table public.proveedores add column if not exists tiene_correo boolean not null default false;

@@ -1,5 +1,4 @@
-// Galnelin.Core.Dialogos: the one place the program's message boxes go through (tests may replace Mostrar).
-using System;
+// Galnelin.Core.Dialogos: the one place the core library's message boxes go through, with the program's title.
 using System.Windows.Forms;
 
 namespace Galnelin.Core
@@ -8,7 +7,9 @@ namespace Galnelin.Core
     {
         public const string Titulo = "GALNELIN";
 
-        public static Func<string, string, MessageBoxButtons, MessageBoxIcon, DialogResult> Mostrar =
-            (texto, titulo, botones, icono) => MessageBox.Show(texto, titulo, botones, icono);
+        public static DialogResult Mostrar(string texto, string titulo, MessageBoxButtons botones, MessageBoxIcon icono)
+        {
+            return MessageBox.Show(texto, titulo, botones, icono);
+        }
     }
 }
