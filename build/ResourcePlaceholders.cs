@@ -16,7 +16,7 @@ static class ResourcePlaceholders
 {
 	static readonly Regex Manager = new Regex(@"new\s+System\.(?:ComponentModel\.Component|Resources\.)ResourceManager\(\s*typeof\(([\w.]+)\)\)");
 	static readonly Regex Key = new Regex(@"(?:\(\(([\w.]+)\)\()?resources\.GetObject\(""([^""]+)""\)");
-	static readonly Regex Index = new Regex(@"(?:Image(?:Index)?\s*=\s*|Images\[)(\d+)");
+	static readonly Regex Index = new Regex(@"(?:Image(?:Index)?\s*=\s*|Images\[|SetKeyName\()(\d+)");
 	static readonly Regex Namespace = new Regex(@"^\s*namespace\s+([\w.]+)", RegexOptions.Multiline);
 
 	static int Main(string[] args)
@@ -54,12 +54,13 @@ static class ResourcePlaceholders
 	{
 		if (cast.EndsWith("ImageListStreamer"))
 		{
-			// Mono's ImageListStreamer serialises only the images and size it was loaded with, so
-			// they are set on a fresh one directly.
+			// Mono's ImageListStreamer serialises its list's images, or without a list the images and
+			// size it was loaded with, so the list is dropped and those are set directly.
 			var list = new ImageList();
 			list.Images.Add(Bitmap());
 			ImageListStreamer stream = list.ImageStream;
 			var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+			typeof(ImageListStreamer).GetField("imageCollection", flags).SetValue(stream, null);
 			typeof(ImageListStreamer).GetField("images", flags).SetValue(stream, Enumerable.Range(0, images).Select(i => (Image)Bitmap()).ToArray());
 			typeof(ImageListStreamer).GetField("image_size", flags).SetValue(stream, new Size(16, 16));
 			return stream;

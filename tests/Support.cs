@@ -97,10 +97,50 @@ namespace Galnelin.Bodega.Tests
 			return null;
 		}
 
+		// A key pressed on a control (its KeyDown handlers).
+		public static void Key(object owner, string field, Keys key)
+		{
+			typeof(Control).GetMethod("OnKeyDown", Flags).Invoke(Get<Control>(owner, field), new object[] { new KeyEventArgs(key) });
+		}
+
+		// Focus moving off a control (its Leave handlers).
+		public static void Exit(object owner, string field)
+		{
+			typeof(Control).GetMethod("OnLeave", Flags).Invoke(Get<Control>(owner, field), new object[] { EventArgs.Empty });
+		}
+
 		// What leaving a control raises.
 		public static void Leave(object owner, string field)
 		{
 			typeof(Control).GetMethod("OnValidated", Flags).Invoke(Get<Control>(owner, field), new object[] { EventArgs.Empty });
+		}
+	}
+}
+
+namespace Galnelin.Bodega.Tests
+{
+	// Rows a job needs, inserted with unique keys so tests stay independent.
+	public static class Filas
+	{
+		public static string Clave()
+		{
+			return Guid.NewGuid().ToString("N").Substring(0, 6).ToUpper();
+		}
+
+		public static string Sucursal(Devart.Data.PostgreSql.PgSqlConnection cn)
+		{
+			string codigo = "T" + Clave();
+			Db.Scalar(cn, "insert into localidades (sucursal, descripcion, nombrecorto, moneda) values (:p0, :p1, :p0, 1)", codigo, "Sucursal " + codigo);
+			return codigo;
+		}
+
+		// A product with its stock and cost in a branch.
+		public static string Producto(Devart.Data.PostgreSql.PgSqlConnection cn, string sucursal, int cantidad, int costo)
+		{
+			string codigo = "P" + Clave();
+			Db.Scalar(cn, "insert into producto (codigoproducto, descripcion, costo, precio) values (:p0, :p1, :p2, :p2 * 2)", codigo, "Producto " + codigo, costo);
+			Db.Scalar(cn, "insert into inventario (codigoproducto, sucursal, cantidad, costo) values (:p0, :p1, :p2, :p3)", codigo, sucursal, cantidad, costo);
+			return codigo;
 		}
 	}
 }

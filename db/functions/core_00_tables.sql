@@ -48,3 +48,13 @@ create table if not exists public.pedidos_historial_estado (
 
 -- Proveedor: whether the supplier receives mail
 alter table public.proveedores add column if not exists tiene_correo boolean not null default false;
+
+-- PreTransferencias: quantity asked for by a restock
+alter table public.transferenciasdetalle_p add column if not exists cantidad_r integer not null default 0;
+
+-- ComprasDetalleP: columns of pro-forma purchase lines the purchase screens set
+alter table public.comprasdetalle_p add column if not exists cantidad_t integer not null default 0;
+alter table public.comprasdetalle_p add column if not exists tasa_cambio_precio_compra numeric;
+alter table public.comprasdetalle_p add column if not exists costo_promedio_configurado numeric;
+alter table public.comprasdetalle_p add column if not exists precio_compra numeric;
+alter table public.compras_p add column if not exists usuario varchar;

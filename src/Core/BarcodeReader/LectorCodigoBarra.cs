@@ -18,7 +18,7 @@ namespace Core.BarcodeReader
             }
 
             public string CodigoProducto { get; private set; }
-            public int CantidadLeida { get; private set; }
+            public int CantidadLeida { get; set; }
         }
 
         private readonly PgSqlConnection pscConnection;

@@ -9,6 +9,7 @@ namespace Galnelin.Core
         protected string sMessage = "";
         private EstadoRegistro estadoAntesDeSalvar;
         private bool salvadoSinConfirmar;
+        private bool borradoSiendoNuevo;
 
         protected Entidad()
         {
@@ -81,9 +82,22 @@ namespace Galnelin.Core
             }
         }
 
-        internal bool Pendiente
+        // A line marked for deletion on a grid and unmarked again is written again (updated, or inserted if it was new).
+        public override void ModificarRegistro()
         {
-            get { return estado == EstadoRegistro.Nuevo || estado == EstadoRegistro.Modificado || estado == EstadoRegistro.Borrado; }
+            if (estado == EstadoRegistro.Borrado)
+                estado = EstadoRegistro.Modificado;
+            else if (estado == EstadoRegistro.Ninguno && borradoSiendoNuevo)
+                estado = EstadoRegistro.Nuevo;
+            else
+                base.ModificarRegistro();
+            borradoSiendoNuevo = false;
+        }
+
+        public override void BorrarRegistro()
+        {
+            borradoSiendoNuevo = estado == EstadoRegistro.Nuevo;
+            base.BorrarRegistro();
         }
 
         internal EstadoRegistro Estado

@@ -77,6 +77,20 @@ namespace Galnelin.Core
             return true;
         }
 
+        // Lookup by OEM number; marca narrows it when given ("" = any brand).
+        public bool RecuperarRegistro(string oem, string marca)
+        {
+            DataRow fila = Datos.Fila(pscConnection, "SELECT * FROM public.producto WHERE oem = :oem AND (:marca = '' OR marca = :marca) ORDER BY codigoproducto LIMIT 1",
+                "oem", (oem ?? "").Trim(), "marca", (marca ?? "").Trim());
+            if (fila == null)
+            {
+                estado = EstadoRegistro.Ninguno;
+                return false;
+            }
+            Cargar(fila);
+            return true;
+        }
+
         // The code typed in its five parts (family, category, class, subclass, id).
         public bool RecuperarRegistro(string familia, string categoria, string clase, string subClase, string id)
         {

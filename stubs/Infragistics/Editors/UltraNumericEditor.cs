@@ -84,7 +84,7 @@ namespace Infragistics.Win.UltraWinEditors
 
         public event EventHandler ValueChanged;
 
-        public object Value { get { return box.Value; } set { box.Value = value; } }
+        public decimal Value { get { return box.Value == null || box.Value is DBNull ? 0m : (decimal)box.Value; } set { box.Value = value; } }
 
         public override string Text { get { return box.Text; } set { box.Value = value; } }
 

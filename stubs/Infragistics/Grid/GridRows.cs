@@ -271,7 +271,7 @@ namespace Infragistics.Win.UltraWinGrid
 		}
 	}
 
-	public class RowsCollection : IEnumerable
+	public class RowsCollection : IEnumerable<UltraGridRow>
 	{
 		private readonly UltraGridBase grid;
 		internal readonly List<UltraGridRow> List = new List<UltraGridRow>();
@@ -290,7 +290,8 @@ namespace Infragistics.Win.UltraWinGrid
 		public UltraGridRow TemplateAddRow { get { return grid.GetTemplateRow(this); } }
 		public void ExpandAll(bool recursive) { foreach (UltraGridRow r in List) { if (recursive) r.SetExpandedDeep(true); else r.Expanded = true; } }
 		public void CollapseAll(bool recursive) { foreach (UltraGridRow r in List) { if (recursive) r.SetExpandedDeep(false); else r.Expanded = false; } }
-		public IEnumerator GetEnumerator() { return List.ToList().GetEnumerator(); }
+		public IEnumerator<UltraGridRow> GetEnumerator() { return List.ToList().GetEnumerator(); }
+		IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
 	}
 
 	public class UltraGridChildBand

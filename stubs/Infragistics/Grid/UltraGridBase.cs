@@ -96,6 +96,8 @@ namespace Infragistics.Win.UltraWinGrid
 				string member = dataMember;
 				DataSet ds = dataSource as DataSet;
 				if (ds != null && string.IsNullOrEmpty(member)) member = ds.Tables.Count > 0 ? ds.Tables[0].TableName : null;
+				// A DataSet still without tables binds to the first one added to it.
+				if (ds != null && member == null) ds.Tables.CollectionChanged += OnFirstTable;
 				try { list = member == null ? null : ListBindingHelper.GetList(dataSource, member) as IList; }
 				catch (ArgumentException) { list = null; }
 			}
@@ -181,6 +183,13 @@ namespace Infragistics.Win.UltraWinGrid
 				PropertyDescriptorCollection childProps = ListBindingHelper.GetListItemProperties(RootList, childPath);
 				BuildBand(band, cp, cp.Name, childProps, old, childPath);
 			}
+		}
+
+		private void OnFirstTable(object sender, CollectionChangeEventArgs e)
+		{
+			((DataTableCollection)sender).CollectionChanged -= OnFirstTable;
+			DataSet ds = dataSource as DataSet;
+			if (ds != null && ds.Tables == sender && string.IsNullOrEmpty(dataMember)) Bind();
 		}
 
 		private static object RowKey(object item)

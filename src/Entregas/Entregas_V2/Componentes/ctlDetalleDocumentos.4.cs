@@ -178,8 +178,7 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
                                                                                              Pro_Sucursal,
                                                                                              Pro_CodigoEmpleado,
                                                                                              txtNumeroDocumento.Text,
-                                                                                             Pro_idCliente,
-                                                                                             Pro_CuentaCredito
+                                                                                             txtNombreCliente.Text
                                                                                             );
         }
 

@@ -161,7 +161,7 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
             this.picCerrar = new DevExpress.XtraEditors.PictureEdit();
             this.popupEnvioDomicilio = new DevExpress.Utils.FlyoutPanel();
             this.flyoutPanelControl1 = new DevExpress.Utils.FlyoutPanelControl();
-            this.ctlEnvioDomicilio_v21 = new Galnelin.Bodega.Entregas.Entregas_V2.Componentes.ctlEnvioDomicilio_v2();
+            this.ctlEnvioDomicilio_v21 = new Galnelin.Bodega.Entregas.Entregas_V2.Componentes.ctlEnvioDomicilio();
             this.panelContenedorCajas = new System.Windows.Forms.Panel();
             this.panelCajas = new System.Windows.Forms.Panel();
             this.panelEnviarMensajes = new System.Windows.Forms.Panel();

@@ -759,7 +759,7 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
         private System.Windows.Forms.Panel panel34;
         private DevExpress.XtraEditors.LabelControl labelControl3;
         private DevExpress.XtraEditors.PictureEdit pictureEdit3;
-        private ctlEnvioDomicilio_v2 ctlEnvioDomicilio_v21;
+        private ctlEnvioDomicilio ctlEnvioDomicilio_v21;
         private GridColumn colcantidad_solicitada_grupo;
         private GridColumn coldescripcion_disponibilidad;
         private System.Windows.Forms.Panel panelContenedorCajas;

@@ -1,0 +1,45 @@
+// Galnelin.Core.ListaPreciosProveedor: one price of a supplier's price list (public.listapreciosproveedor).
+using System;
+using Devart.Data.PostgreSql;
+
+namespace Galnelin.Core
+{
+    public class ListaPreciosProveedor : Entidad
+    {
+        internal string sCodigoProveedor = "", sCodigoProducto = "", sOem = "", sDescripcion = "";
+        internal decimal dPrecio;
+        internal DateTime dtFecha;
+
+        internal ListaPreciosProveedor(PgSqlConnection pConnection, string codigoProveedor, DateTime fecha)
+            : base(pConnection)
+        {
+            sCodigoProveedor = (codigoProveedor ?? "").Trim();
+            dtFecha = fecha;
+            estado = EstadoRegistro.Nuevo;
+        }
+
+        public string CodigoProducto { set { sCodigoProducto = (value ?? "").Trim(); } }
+        public string Oem { set { sOem = (value ?? "").Trim(); } }
+        public string Descripcion { set { sDescripcion = value ?? ""; } }
+        public decimal Precio { set { dPrecio = value; } }
+
+        // A price for a product/OEM replaces the supplier's earlier price for it.
+        internal void Escribir()
+        {
+            if (estado != EstadoRegistro.Nuevo || (sOem == "" && sCodigoProducto == ""))
+                return;
+            if (dPrecio < 0)
+                throw new GalnelinException("El precio del OEM " + sOem + " no puede ser negativo.");
+            object[] p = { "proveedor", sCodigoProveedor, "codigo", sCodigoProducto, "oem", sOem, "descripcion", sDescripcion, "precio", dPrecio, "fecha", dtFecha.Date };
+            Datos.Ejecutar(pscConnection, "DELETE FROM public.listapreciosproveedor WHERE btrim(codigoproveedor) = :proveedor AND coalesce(btrim(oem), '') = :oem " +
+                "AND coalesce(btrim(codigoproducto), '') = :codigo", p);
+            Datos.Ejecutar(pscConnection, "INSERT INTO public.listapreciosproveedor (codigoproveedor, codigoproducto, oem, descripcion, marca, precio, fecha) " +
+                "SELECT :proveedor, nullif(:codigo, ''), :oem, :descripcion, (SELECT marca FROM public.producto WHERE codigoproducto = :codigo), :precio, :fecha", p);
+        }
+
+        internal bool Salvar()
+        {
+            return Salvar(Escribir);
+        }
+    }
+}
