@@ -984,7 +984,6 @@ create table public.transferencias (
     numerorequisicion integer,
     origen varchar,
     tipo integer,
-    tipotransferencia integer,
     piso varchar,
     cantidadtotal integer,
     total numeric,

@@ -1,7 +1,11 @@
-// The main window: an MDI parent whose menu bar the menu builders of src/MenuBuilder fill.
+// The main window: an MDI parent whose menu bar the menu builders of src/MenuBuilder fill, with the
+// request-status panel at its foot.
 using System.Windows.Forms;
 using Devart.Data.PostgreSql;
 using Galnelin.Bodega.MenuBuilder;
+using Galnelin.Bodega.V2.ResumenSolicitudes;
+using Galnelin.Core;
+using Galnelin.Core.Users_Login;
 using Infragistics.Win.UltraWinToolbars;
 
 namespace Galnelin.Bodega
@@ -22,7 +26,28 @@ namespace Galnelin.Bodega
 			toolbarsManager.DockWithinContainer = this;
 			UltraToolbar menu = new UltraToolbar("MenuPrincipal");
 			toolbarsManager.Toolbars.AddRange(new[] { menu });
-			new MaestrosMenuBuilder(pConnection, pConnection.ConnectionString, pUser, this).Build(toolbarsManager, menu);
+
+			// The session: the login is also the employee code, the branch comes from the settings.
+			string cs = pConnection.ConnectionString;
+			UsersLogin ul = new UsersLogin(ref pscConnection);
+			ul.BuscarPass(pUser);
+			Sucursal sucObj = new Sucursal(pConnection);
+			sucObj.RecuperarRegistro(pSucursal);
+
+			// One line per menu.
+			new MaestrosMenuBuilder(pConnection, cs, pUser, pSucursal, ul, this).Build(toolbarsManager, menu);
+			new CuentasPorPagarMenuBuilder(pConnection, cs, pUser, pSucursal, sucObj, this).Build(toolbarsManager, menu);
+			new AportacionesMenuBuilder(pConnection, cs, pUser, pSucursal, ul, this).Build(toolbarsManager, menu);
+			new SistemaMenuBuilder(pConnection, cs, pUser, this).Build(toolbarsManager, menu);
+
+			// The request-status panel: it opens its detail windows as children of this window and
+			// refreshes on its timer with a connection of its own, closed with the window.
+			cConsultaRapidoEstadoPrestamos panel = new cConsultaRapidoEstadoPrestamos { Dock = DockStyle.Bottom };
+			Controls.Add(panel);
+			panel.Conexion = pConnection;
+			panel.Sucursal = pSucursal;
+			panel.StartTimer();
+			panel.Disposed += (sender, e) => panel.Conexion.Close();
 		}
 
 		protected override void Dispose(bool disposing)

@@ -1,4 +1,7 @@
 // The program's start: login through frmValidarUsuario, then the main window's menus.
+using System;
+using System.Collections.Generic;
+using System.Configuration;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -26,6 +29,212 @@ namespace Galnelin.Bodega.Tests
 				Ui.Click(login, "cmdValidar");
 				Assert.Equal(DialogResult.OK, login.DialogResult);
 				Assert.Equal("admin", login.User);
+			}
+		}
+
+		// The screen each menu key opens (null: the item opens nothing). Builders that do not compile
+		// yet are left out of the main window, so only the keys it shows are clicked; a screen whose
+		// class is not in the build yet opens nothing.
+		private static readonly Dictionary<string, string> Pantallas = new Dictionary<string, string>
+		{
+			{ "mMaestros_Codigo", "frmMantenimientoCodigo" },
+			{ "mMaestros_CambioCantidad", "frmConsultaCantidadProducto" },
+			{ "mMaestros_ModificarUbicacion", "frmMantenimientoUbicacion" },
+			{ "mmMaestros_Familia", "frmMantenimientoFamilia" },
+			{ "mMaestros_Inventario", "frmMantenimientoItemsSucursal" },
+			{ "mMaestros_Producto", "frmMantenimientoProductos" },
+			{ "mmMaestros_Clientes", null },
+			{ "mmMaestros_Monedas", "frmMantenimientoMonedas" },
+			{ "mmMaestros_Inventario", "frmMantenimientoUbicacion" },
+			{ "mmMaestros_ClaveCostos", "frmClaveCosto" },
+
+			{ "mMaestrosG_Categorias", "frmMantenimientoCategoria" },
+			{ "mMaestrosG_Clases", "frmMantenimientoClase" },
+			{ "mMaestrosG_SubClases", "frmMantenimientoSubClase" },
+			{ "mMaestrosG_ConsultaCodigos", "frmConsultaCodigos" },
+			{ "mMaestrosG_FamiliaSucursal", "frmMantenimientoFamiliaSucursal" },
+			{ "mMaestrosG_ClaseSucursal", "frmMantenimientoClaseSucursal" },
+			{ "mMaestrosG_SubClaseSucursal", "frmMantenimientoSubClaseSucursal" },
+			{ "mMaestrosG_UtilidadSucursal", "frmUtilidadSucursal" },
+			{ "mMaestrosG_Item", "frmMantenimientoItem" },
+			{ "mMaestrosG_CodigosBarra", "frmMantenimientoCodigosBarra" },
+			{ "mMaestrosG_FotosProductos", "frmMantenimientoFotosProductos" },
+			{ "mMaestrosG_BuscarFotos", "frmBuscarFotoProducto" },
+			{ "mMaestrosG_Combos", "frmMantenimientoEquivalentes" },
+			{ "mMaestrosG_Equivalentes", "frmMantenimientoEquivalentes" },
+			{ "mMaestrosG_Inhabilitar", "frmInhabilitacionProductos" },
+			{ "mMaestrosG_CalculoPrecio", "frmCalculoPrecio" },
+			{ "mMaestrosG_DescuentosObligatorios", "frmMantenimientoProductosDescuentosObligatorios" },
+			{ "mMaestrosG_AdministracionAvanzada", "frmConsultaAdministracionProductoAvanzada" },
+			{ "mMaestrosG_ImpresionMasiva", "frmVentanaImpresionMasivaEtiquetas" },
+			{ "mMaestrosG_Etiquetas", "frmRptEtiquetas" },
+			{ "mMaestrosG_ConsultaProducto", "frmConsultaProducto" },
+			{ "mMaestrosG_CambioMonedaFamilia", "frmMantenimientoFamiliaCambioMoneda" },
+			{ "mMaestrosG_Origenes", "frmMantenimientoOrigenesProducto" },
+			{ "mMaestrosG_Ciudades", "frmMantenimientoCiudad" },
+			{ "mMaestrosG_Sucursales", "frmMantenimientoSucursales" },
+			{ "mMaestrosG_Proveedores", "frmMantenimientoProveedor" },
+
+			{ "mCompras_CrearPedido", "frmCrearPedido" },
+			{ "mCompras_IngresoPedidos", "frmIngresoPedidos" },
+			{ "mCompras_MantenimientoPedido", "frmMantenimientoPedido" },
+			{ "mCompras_PedidosLocales", "frmIngresoPedidosLocales" },
+			{ "mCompras_PedidoAportaciones", "frmMantenimientoPedidoAportaciones" },
+			{ "mCompras_ComparadorCotizaciones", "frmPedidos_Comparador_Cotizaciones" },
+			{ "mCompras_VerificadorPedidos", "frmVerificadorPedidosCompras" },
+			{ "mCompras_OrdenCompraProForma", "frmOrdenCompraProForma" },
+			{ "mCompras_ConsultaCompra", "frmConsultaCompra" },
+			{ "mCompras_ConsultaCompraCompacta", "frmConsultaCompraCompacta" },
+			{ "mCompras_Compras", "frmCompras" },
+			{ "mCompras_ListaPrecios", "frmIngresoListaPrecios" },
+			{ "mCompras_CompraProForma", "frmCompraProForma" },
+			{ "mCompras_CompraProFormaAnular", "frmCompraProForma" },
+			{ "mCompras_CompraProFormaPVDT", "frmCompraProFormaPVDT" },
+			{ "mCompras_CompraProFormaPVDTAnular", "frmCompraProFormaPVDT" },
+			{ "mCompras_CompraP", "frmCompraP" },
+			{ "mCompras_IngresoFactura", "frmIngresoFactura" },
+			{ "mCompras_AnularCompra", "frmAnularCompra" },
+			{ "mCompras_AdministracionProFormas", "frmAdministracionComprasProFormas" },
+			{ "mCompras_RptCompras", "frmRptCompras" },
+			{ "mCompras_RptComprasExtensivo", "frmRptComprasExtensivo" },
+			{ "mCompras_RptComprasFecha", "frmRptComprasFecha" },
+			{ "mCompras_RptPedido", "frmRptPedido" },
+			{ "mCompras_RptFaltantesComprar", "frmRptFaltantesComprar" },
+			{ "mCompras_RptProductoTransito", "frmRptProductoTransito" },
+			{ "mCompras_RptPromediosVenta", "frmRptPromediosVenta" },
+			{ "mCompras_RptProductosOferta", "frmRptProductosOferta" },
+			{ "mCompras_RptAnalisisMinMax", "frmRptAnalisis_min_max" },
+
+			{ "mRequisiciones_Ingreso", "frmIngresoRequisiciones" },
+			{ "mRequisiciones_Crear", "frmCrearRequisicion" },
+			{ "mRequisiciones_Nueva", "frmNuevaRequisicion" },
+			{ "mRequisiciones_PorProducto", "frmConsultaCompra" },
+			{ "mRequisiciones_Mantenimiento", "frmMantenimientoRequisicion" },
+			{ "mRequisiciones_Cerrar", "frmCerrarRequisicion" },
+			{ "mRequisiciones_Consulta", "frmConsultaRequisiciones" },
+			{ "mRequisiciones_Resurtido", "frmResurtidoProductoReport" },
+			{ "mRequisiciones_Estadisticas", "frmEstadisticasSegunRequisiciones" },
+
+			{ "mTransferencias_Salida", "frmIngresoTransferencias" },
+			{ "mTransferencias_Entrada", "frmIngresoTransferenciasAutomatico" },
+			{ "mTransferencias_ProForma", "frmIngresoPreTransferencia" },
+			{ "mTransferencias_Resurtido", "frmIngresoTransferenciasResurtido" },
+			{ "mTransferencias_SubTransferencia", "frmCrearSubTransferencia" },
+			{ "mTransferencias_Modificacion", "frmModificacionTransferencias" },
+			{ "mTransferencias_Modificar", "frmModificarTransferencia" },
+			{ "mTransferencias_EtiquetasCajas", "frmImprimirEtiquetaEmpaqueTransferencia" },
+			{ "mTransferencias_Faltantes", "frmIngresoFaltantes" },
+			{ "mTransferencias_RptTransferencias", "frmRptTransferencias" },
+			{ "mTransferencias_RptProForma", "frmRptTransferenciasProForma" },
+			{ "mTransferencias_RptResolver", "frmRptTransferenciasResolver" },
+			{ "mTransferencias_RptFaltantesEnviar", "frmRptFaltantesEnviar" },
+
+			{ "mInventario_Ajustes", "frmIngresoAjustes" },
+			{ "mInventario_AjustesP", "frmIngresoAjustesP" },
+			{ "mInventario_ModificarAjustes", "frmModificacionAjustes" },
+			{ "mInventario_Salidas", "frmIngresoSalidas" },
+			{ "mInventario_ModificarSalidas", "frmModificacionSalidas" },
+			{ "mInventario_CrearToma", "frmCrearTomaInventario" },
+			{ "mInventario_Toma", "frmMantenimientoTomaInventario" },
+			{ "mInventario_Rechequeo", "frmMantenimientoTomaInventario" },
+			{ "mInventario_RptAjustes", "frmRptAjustes" },
+			{ "mInventario_RptAjustesP", "frmRptAjustesP" },
+			{ "mInventario_RptAjustesPConsolidado", "frmRptAjustesPConsolidado" },
+			{ "mInventario_RptSalidas", "frmRptSalidas" },
+			{ "mInventario_RptToma", "frmRptTomaInventario" },
+			{ "mInventario_RptTomaAjustesP", "frmRptTomaInventariosAjustesP" },
+			{ "mInventario_RptHojaKardex", "frmRptHojaKardex" },
+
+			{ "mEntregas_ModuloEntregaRepuestos", "frmModuloEntregaRepuestos" },
+			{ "mEntregas_Entregas", "frmEntregas" },
+			{ "mEntregas_DespachoCarretilla", "frmDespachoCarretilla" },
+			{ "mEntregas_ReciboCarretilla", "frmReciboCarretilla" },
+
+			{ "mCxP_Movimiento", "frmMovimientoCuentasxPagar" },
+			{ "mCxP_MovimientoMultiple", "frmMovimientoCuentaxPagarMultiple" },
+			{ "mCxP_Abonos", "frmIngresoAbonosCXP" },
+			{ "mCxP_FacturasVencidas", "frmFacturasVencidas" },
+			{ "mCxP_RptPagosAutorizados", "frmPagosAutorizadosProveedores" },
+			{ "mCxP_RptMovimientos", "frmReporteMovimientosCuentasxPagarProveedores" },
+			{ "mCxP_RptEstadoCuenta", "frmReporteEstadoCuentaCliente_" },
+
+			{ "mAportaciones_Registro", "frmRegistroDeAportaciones" },
+			{ "mAportaciones_Trabajar", "frmTrabajarAportaciones" },
+
+			{ "mSistema_Usuarios", "frmMantenimientoUsuarios" },
+		};
+
+		[Fact]
+		public void EveryMenuKeyOpensItsScreen()
+		{
+			string sUser;
+			using (var cn = Db.Open())
+			using (var login = new frmValidarUsuario(cn))
+			{
+				login.Show();
+				Ui.Type(login, "txtUsuario", "admin");
+				Ui.Type(login, "txtPassword", "admin");
+				Ui.Click(login, "cmdValidar");
+				sUser = login.User;
+			}
+
+			List<string> fallas = new List<string>();
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, sUser, ConfigurationManager.AppSettings["sucursal"]))
+			{
+				main.Show();
+				List<string> keys = Hojas(main.MainMenuStrip.Items).ToList();
+				HashSet<string> compiladas = new HashSet<string>(typeof(frmPrincipal).Assembly.GetTypes().Select(t => t.Name));
+				Assert.Contains("mmMaestros_Monedas", keys);
+				foreach (string key in keys)
+				{
+					Assert.True(Pantallas.ContainsKey(key), "Menu key without an expected screen: " + key);
+					using (var dialogs = new Dialogs())
+					{
+						try
+						{
+							Ui.Menu(main, key);
+						}
+						catch (Exception ex)
+						{
+							fallas.Add(key + ": " + ex.ToString());
+						}
+						Form[] abiertas = main.MdiChildren;
+						string esperada = Pantallas[key];
+						if (!compiladas.Contains(esperada))
+							esperada = null;
+						// frmEntregas refuses (after saying why) when its window is disabled for the user.
+						bool rehusada = key == "mEntregas_Entregas" && dialogs.Said.Any(t => t.StartsWith("NO PUEDE USAR ESTA VENTANA"));
+						if (esperada == null || rehusada)
+						{
+							if (abiertas.Length != 0)
+								fallas.Add(key + ": opened " + abiertas[0].GetType().Name + ", expected nothing");
+						}
+						else if (abiertas.Length != 1 || abiertas[0].GetType().Name != esperada)
+						{
+							fallas.Add(key + ": expected one " + esperada + ", MDI children: " + string.Join(", ", abiertas.Select(f => f.GetType().Name))
+								+ "; said: " + string.Join(" | ", dialogs.Said));
+						}
+						foreach (Form f in abiertas)
+						{
+							f.Close();
+							f.Dispose();
+						}
+					}
+				}
+			}
+			Assert.True(fallas.Count == 0, string.Join("\n", fallas));
+		}
+
+		// The keys of the menu items that open something (items without a submenu).
+		private static IEnumerable<string> Hojas(ToolStripItemCollection items)
+		{
+			foreach (ToolStripMenuItem item in items.OfType<ToolStripMenuItem>())
+			{
+				if (item.DropDownItems.Count == 0)
+					yield return item.Name;
+				foreach (string key in Hojas(item.DropDownItems))
+					yield return key;
 			}
 		}
 	}

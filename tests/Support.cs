@@ -109,6 +109,14 @@ namespace Galnelin.Bodega.Tests
 			typeof(Control).GetMethod("OnLeave", Flags).Invoke(Get<Control>(owner, field), new object[] { EventArgs.Empty });
 		}
 
+		// The check focus moving off a control runs (its Validating handlers); true when they refused it.
+		public static bool Validate(object owner, string field)
+		{
+			var e = new System.ComponentModel.CancelEventArgs();
+			typeof(Control).GetMethod("OnValidating", Flags).Invoke(Get<Control>(owner, field), new object[] { e });
+			return e.Cancel;
+		}
+
 		// What leaving a control raises.
 		public static void Leave(object owner, string field)
 		{
@@ -134,13 +142,42 @@ namespace Galnelin.Bodega.Tests
 			return codigo;
 		}
 
-		// A product with its stock and cost in a branch.
+		// A product with its stock and cost in a branch; the code has the screens' product mask shape (99-999999-9999aa).
 		public static string Producto(Devart.Data.PostgreSql.PgSqlConnection cn, string sucursal, int cantidad, int costo)
 		{
-			string codigo = "P" + Clave();
+			string digitos = Math.Abs(Guid.NewGuid().GetHashCode()).ToString("0000000000") + new Random().Next(10, 99);
+			string codigo = "9" + digitos.Substring(0, 1) + "-" + digitos.Substring(1, 6) + "-" + digitos.Substring(7, 4) + "PR";
 			Db.Scalar(cn, "insert into producto (codigoproducto, descripcion, costo, precio) values (:p0, :p1, :p2, :p2 * 2)", codigo, "Producto " + codigo, costo);
 			Db.Scalar(cn, "insert into inventario (codigoproducto, sucursal, cantidad, costo) values (:p0, :p1, :p2, :p3)", codigo, sucursal, cantidad, costo);
 			return codigo;
+		}
+	}
+}
+
+namespace Galnelin.Bodega.Tests
+{
+	// The signed-in employee (admin) that the main window hands to screens taking a UsersLogin.
+	public static class Sesion
+	{
+		public static Galnelin.Core.Users_Login.UsersLogin Admin(PgSqlConnection cn)
+		{
+			var usuario = new Galnelin.Core.Users_Login.UsersLogin(ref cn);
+			usuario.BuscarPass("admin");
+			return usuario;
+		}
+	}
+}
+
+namespace Galnelin.Bodega.Tests
+{
+	public static class Validacion
+	{
+		// Focus leaving a control that checks its value (its Validating handlers); true when the value was refused.
+		public static bool Validating(object owner, string field)
+		{
+			var e = new System.ComponentModel.CancelEventArgs();
+			typeof(Control).GetMethod("OnValidating", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Ui.Get<Control>(owner, field), new object[] { e });
+			return e.Cancel;
 		}
 	}
 }

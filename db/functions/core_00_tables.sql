@@ -58,3 +58,15 @@ alter table public.comprasdetalle_p add column if not exists tasa_cambio_precio_
 alter table public.comprasdetalle_p add column if not exists costo_promedio_configurado numeric;
 alter table public.comprasdetalle_p add column if not exists precio_compra numeric;
 alter table public.compras_p add column if not exists usuario varchar;
+
+-- Factura: the cashier who took the payment and the invoice that replaced a re-invoiced one
+alter table public.facturas add column if not exists codigocajero varchar;
+alter table public.facturas add column if not exists numerofactura_refactura varchar;
+
+-- OrdenCompraOriginal/OrdenCompraProForma: who voided an order; branch, purchase reason, author and authorisation flag of a pro-forma order
+alter table public.ordencompra add column if not exists codigoempleado_anulo varchar;
+alter table public.ordencompra add column if not exists fecha_anulacion timestamp;
+alter table public.ordencompra_p add column if not exists sucursal varchar;
+alter table public.ordencompra_p add column if not exists motivocompra varchar;
+alter table public.ordencompra_p add column if not exists codigoempleado varchar;
+alter table public.ordencompra_p add column if not exists lista_para_enviar_autorizacion boolean not null default false;

@@ -65,7 +65,7 @@ $$;
 -- parts of a re-invoice (1) or an exchange/return (2): to deliver (control 2) or to receive back (control 1), with what was read so far
 create or replace function entregas.ft_proc_devuelve_repuesto_devolucion_refacturas_v2(p_numero_documento varchar, p_tipo_documento integer, p_tipo_control integer)
 returns table (id_detalle integer, codigoproducto varchar, descripcion varchar, cantidad_solicitada integer, cantidad_lectura integer, diferencia integer,
-               es_especial boolean, es_servicio boolean, esta_en_documento boolean, fotos boolean, imagen_estado bytea)
+               es_especial boolean, es_servicio boolean, esta_en_documento boolean, fotos boolean, imagen_estado text)
 language sql stable as $$
     with lineas as (
         select d.numerotransaccion as id, btrim(d.codigoproducto) as codigo, d.descripcion, d.cantidad
@@ -87,7 +87,7 @@ language sql stable as $$
            coalesce(p.especial, false), p.codigoproducto is null,
            l.id is not null,
            exists (select 1 from public.productos_fotos_nuevas f where f.codigoproducto = coalesce(l.codigo, r.codigo)),
-           null::bytea
+           null::text
     from lineas l
     full join leidas r on r.id = l.id
     left join public.producto p on p.codigoproducto = coalesce(l.codigo, r.codigo)
@@ -150,7 +150,7 @@ language sql stable as $$
                  (y.pendiente - coalesce((select sum(c.cantidad_en_carretilla - c.cantidad_entregada_en_taller) from taller.entregas_carretilla_detalle c
                                           join taller.entregas_carretilla k on k.carretillaid = c.carretillaid
                                           where c.ordentrabajoid = y.ordentrabajoid and c.codigoproducto = y.codigoproducto
-                                            and coalesce(k.estado, 1) = 1 and not coalesce(k.nula, false)), 0))::integer as pendiente
+                                            and coalesce(k.estado, 1) <> 0 and not coalesce(k.nula, false)), 0))::integer as pendiente
           from (select o.ordentrabajoid, o.cono, btrim(d.codigoproducto)::varchar as codigoproducto, coalesce(max(d.id_presupuesto_detalle), 0) as id_presupuesto,
                        sum(d.cantidad - coalesce(d.cantidadentregada, 0)) as pendiente
                 from taller.ordentrabajo o join taller.ordentrabajodetalle d on d.ordentrabajoid = o.ordentrabajoid
@@ -498,7 +498,7 @@ begin
         raise exception 'Las llaves del vehículo de la orden % ya fueron entregadas', v_ot.ordentrabajoid;
     end if;
     if exists (select 1 from taller.entregas_carretilla_detalle c join taller.entregas_carretilla k on k.carretillaid = c.carretillaid
-               where c.ordentrabajoid = v_ot.ordentrabajoid and coalesce(k.estado, 1) = 1 and not coalesce(k.nula, false)
+               where c.ordentrabajoid = v_ot.ordentrabajoid and coalesce(k.estado, 1) <> 0 and not coalesce(k.nula, false)
                  and c.cantidad_en_carretilla > c.cantidad_entregada_en_taller + c.cantidad_devuelta) then
         raise exception 'La orden % tiene repuestos en carretilla sin recibir en el taller', v_ot.ordentrabajoid;
     end if;
@@ -548,17 +548,18 @@ returns table (carretillaid integer, id_carretilla integer, fecha_hora_creacion 
 language sql stable as $$
     select k.carretillaid, k.carretillaid, k.fecha_hora_creacion, coalesce(k.codigoempleado_responsable, ''),
            coalesce(btrim(coalesce(e.primernombre, '') || ' ' || coalesce(e.primerapellido, '')), '')::varchar,
-           (case coalesce(k.estado, 1) when 1 then 'ABIERTA' else 'CERRADA' end)::varchar,
+           (case coalesce(k.estado, 1) when 0 then 'CERRADA' else 'ABIERTA' end)::varchar,
            coalesce((select sum(d.cantidad_en_carretilla) from taller.entregas_carretilla_detalle d where d.carretillaid = k.carretillaid), 0)::integer
     from taller.entregas_carretilla k left join planilla.empleados e on e.codigoempleado = k.codigoempleado_responsable
     where k.sucursal = p_sucursal and not coalesce(k.nula, false)
     order by k.carretillaid desc limit 50;
 $$;
 
--- lines of a document to deliver for a delivery group (availability state and origin branch; 0 = the whole document)
+-- lines of a document to deliver for a delivery group (availability state and origin branch; 0 = the whole document);
+-- estado_lectura is the reading icon the control paints itself (a Bitmap column of dsEntregaRepuestos), so it comes as a text null
 create or replace function entregas.ft_view_detalle_documento_para_entrega_con_grupo_v4(p_numero_documento varchar, p_sucursal varchar, p_filtro integer,
     p_id_estado_disponibilidad integer, p_sucursal_origen varchar)
-returns table (detalle_id integer, codigoproducto varchar, descripcion varchar, estado_lectura bytea, cantidad_facturada integer, cantidad_entregada integer,
+returns table (detalle_id integer, codigoproducto varchar, descripcion varchar, estado_lectura text, cantidad_facturada integer, cantidad_entregada integer,
                cantidad_leida integer, cantidad_inventario integer, cantidad_canje integer, cantidad_recibida integer, cantidad_transferida integer,
                cantidad_solicitada_grupo integer, fotos boolean, caja varchar, es_especial boolean, es_servicio boolean, esta_en_factura boolean,
                sucursal_requisicion_origen varchar, descripcion_disponibilidad varchar, cantidad_empacada integer)
@@ -591,7 +592,7 @@ language sql stable as $$
               from public.transferencias t join public.transferenciasdetalle d on d.numerotransferencia = t.numerotransferencia and d.sucursal = t.sucursal
               where btrim(t.numerotransferencia) = btrim(p_numero_documento) and t.destino = p_sucursal
               group by btrim(d.codigoproducto)) x)
-    select l.id, l.codigo::varchar, coalesce(p.descripcion, l.descripcion, '')::varchar, null::bytea, l.facturada, l.entregada,
+    select l.id, l.codigo::varchar, coalesce(p.descripcion, l.descripcion, '')::varchar, null::text, l.facturada, l.entregada,
            coalesce((select sum(case b.tipo_lectura when 'RESTA' then -b.cantidad_leida else b.cantidad_leida end) from entregas.bitacora_lecturas b
                      where b.numerodocumento = btrim(p_numero_documento) and b.sucursal = p_sucursal and not b.liberada and b.tipo_control = 0
                        and b.id_detalle_documento = l.id
@@ -693,16 +694,16 @@ language sql stable as $$
 $$;
 
 -- requisitions an invoice waits for (goods coming from other branches); id_tipo_entrega: 1 customer picks up, 2 courier brings, 3 courier takes to the customer
--- (the grid sets the icon columns itself)
+-- (the grid sets the icon columns itself: they are Bitmap columns of the typed DataSets, so they come as text nulls, not bytea)
 create or replace function entregas.ft_view_requisiciones_en_espera_v2(p_numero_documento varchar, p_sucursal varchar, p_tipo_entrega integer)
 returns table (numero_requisicion integer, sucursal_provee varchar, estado integer, id_tipo_entrega integer, descripcion_entrega varchar,
-               descripcion_transporte varchar, observaciones varchar, tracking varchar, img_cliente_pasara bytea, img_rutero_pasara bytea,
+               descripcion_transporte varchar, observaciones varchar, tracking varchar, img_cliente_pasara text, img_rutero_pasara text,
                ver_requisicion varchar)
 language sql stable as $$
     select r.numerorequisicion, coalesce(l.descripcion, r.sucursalsolicitada, '')::varchar, coalesce(r.estado, 0), r.id_tipo_entrega,
            (case r.id_tipo_entrega when 1 then 'CLIENTE PASA A TRAER' when 2 then 'MANDAR A TRAER CON RUTERO' else 'MANDAR A DEJAR CON RUTERO' end)::varchar,
            (case r.id_tipo_entrega when 1 then 'CLIENTE' else 'RUTERO' end)::varchar, coalesce(r.observaciones, ''), coalesce(r.tracking, ''),
-           null::bytea, null::bytea, 'VER'::varchar
+           null::text, null::text, 'VER'::varchar
     from public.requisiciones r
     left join public.localidades l on l.sucursal = r.sucursalsolicitada
     where btrim(r.numerofactura) = btrim(p_numero_documento) and (r.sucursalsolicitante = p_sucursal or r.sucursalsolicitante is null)

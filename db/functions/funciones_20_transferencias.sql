@@ -21,11 +21,11 @@ begin
     if exists (select 1 from public.transferencias t where t.numerotransferencia = v_num and t.sucursal = v_origen and t.destino <> v_destino) then
         raise exception 'La transferencia % ya existe con otro destino', v_num;
     end if;
-    insert into public.transferencias (numerotransferencia, sucursal, destino, origen, fecha, tipo, tipotransferencia, piso, numerocompra,
+    insert into public.transferencias (numerotransferencia, sucursal, destino, origen, fecha, tipo, piso, numerocompra,
         cai, fecha_limite_autorizacion, rango_autorizado_i, rango_autorizado_f, num_documento, cantidadtotal, total)
-    values (v_num, v_origen, v_destino, v_origen, coalesce(p_fecha, now())::date, 2, 2, p_piso::varchar, nullif(btrim(p_numerocompra), ''),
+    values (v_num, v_origen, v_destino, v_origen, coalesce(p_fecha, now())::date, 2, p_piso::varchar, nullif(btrim(p_numerocompra), ''),
         p_cai, p_fecha_limite_autorizacion, p_rango_autorizado_i, p_rango_autorizado_f, p_num_documento, 0, 0),
-           (v_num, v_destino, v_destino, v_origen, coalesce(p_fecha, now())::date, 1, 1, p_piso::varchar, nullif(btrim(p_numerocompra), ''),
+           (v_num, v_destino, v_destino, v_origen, coalesce(p_fecha, now())::date, 1, p_piso::varchar, nullif(btrim(p_numerocompra), ''),
         p_cai, p_fecha_limite_autorizacion, p_rango_autorizado_i, p_rango_autorizado_f, p_num_documento, 0, 0)
     on conflict (numerotransferencia, sucursal) do nothing;
     return v_num;
@@ -89,7 +89,7 @@ begin
     return n;
 end $$;
 
--- tipo 1 deletes a line pair, tipo 2 changes its product and quantity; the origin's stock is corrected. p_numtransfs/p_numtransfe are the
+-- tipo 1 changes a line pair's product and quantity (Modificar), tipo 2 deletes it (Borrar); the origin's stock is corrected. p_numtransfs/p_numtransfe are the
 -- numerotransaccion of the outgoing and incoming lines.
 create or replace function funciones.modificar_transferencia_sp(p_numtransfs varchar, p_numtransfe varchar, p_origen varchar, p_nuevoproducto varchar,
     p_cantidadnueva numeric, p_codigomonedacambio integer, p_tipo integer)
@@ -115,7 +115,7 @@ begin
     update public.inventario set cantidad = cantidad + s.cantidad where codigoproducto = btrim(s.codigoproducto) and sucursal = s.sucursal;
     update public.transferencias t set cantidadtotal = coalesce(t.cantidadtotal, 0) - s.cantidad, total = coalesce(t.total, 0) - coalesce(s.total, 0)
     where t.numerotransferencia = s.numerotransferencia and t.sucursal in (s.sucursal, e.sucursal);
-    if p_tipo = 1 then
+    if p_tipo = 2 then
         delete from public.transferenciasdetalle where btrim(numerotransaccion) in (btrim(p_numtransfs), btrim(p_numtransfe)) and numerotransferencia = s.numerotransferencia;
         return true;
     end if;

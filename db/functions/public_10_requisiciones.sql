@@ -42,6 +42,17 @@ begin
     return v;
 end $$;
 
+-- a header inserted without its number (frmCrearRequisicion) takes the next one of the requesting branch
+create or replace function public.tg_requisiciones_numero() returns trigger language plpgsql as $$
+begin
+    if new.numerorequisicion is null then
+        new.numerorequisicion := public.sp_determinar_numero_requisicion(null, btrim(new.sucursalsolicitante));
+    end if;
+    return new;
+end $$;
+drop trigger if exists requisiciones_numero on public.requisiciones;
+create trigger requisiciones_numero before insert on public.requisiciones for each row execute function public.tg_requisiciones_numero();
+
 create or replace function public.sp_cerrar_requisicion(numero integer)
 returns boolean language plpgsql as $$
 begin
@@ -137,7 +148,7 @@ returns void language sql as $$
     on conflict (numerorequisicion, codigoproveedor) do update set numerofactura = excluded.numerofactura;
 $$;
 
--- requisition lines of a branch in a date range with their statistics remarks, for export
+-- requisition lines of a branch (all branches when null) in a date range with their statistics remarks, for export
 create or replace function public.sp_detalle_requisiciones_para_estadistica(desde date, hasta date, sucursal varchar)
 returns table (numerorequisicion integer, fechasolicitada date, sucursalsolicitante varchar, sucursalsolicitada varchar,
                codigoproducto varchar, descripcion varchar, cantidad integer, pendiente integer, enviado integer,
@@ -150,7 +161,7 @@ language sql stable as $$
     join public.requisicionesdetalle d on d.numerorequisicion = r.numerorequisicion
     left join public.requisiciones_detalle_estadisiticas e on e.requisiciondetalleid = d.requisiciondetalleid
     left join public.requisiciones_codigos_estadisiticos c on c.codigoobservacion = e.codigoobservacion
-    where r.fechasolicitada between desde and hasta and (r.sucursalsolicitada = $3 or r.sucursalsolicitante = $3)
+    where r.fechasolicitada between desde and hasta and ($3 is null or r.sucursalsolicitada = $3 or r.sucursalsolicitante = $3)
     order by r.numerorequisicion, d.codigoproducto;
 $$;
 
@@ -169,7 +180,7 @@ language sql stable as $$
     left join public.requisiciones_tipos t on t.id_tipo_requisicion = r.razonid
     left join public.requisiciones_detalle_estadisiticas e on e.requisiciondetalleid = d.requisiciondetalleid
     left join public.requisiciones_codigos_estadisiticos c on c.codigoobservacion = e.codigoobservacion
-    where r.fechasolicitada between desde and hasta and (r.sucursalsolicitada = $3 or r.sucursalsolicitante = $3)
+    where r.fechasolicitada between desde and hasta and ($3 is null or r.sucursalsolicitada = $3 or r.sucursalsolicitante = $3)
     order by r.numerorequisicion, d.codigoproducto;
 $$;
 
@@ -181,12 +192,12 @@ language sql stable as $$
     join public.requisiciones_detalle_estadisiticas e on e.codigoobservacion = c.codigoobservacion
     join public.requisicionesdetalle d on d.requisiciondetalleid = e.requisiciondetalleid
     join public.requisiciones r on r.numerorequisicion = d.numerorequisicion
-    where r.fechasolicitada between desde and hasta and (r.sucursalsolicitada = $3 or r.sucursalsolicitante = $3)
+    where r.fechasolicitada between desde and hasta and ($3 is null or r.sucursalsolicitada = $3 or r.sucursalsolicitante = $3)
     group by c.codigoobservacion, c.descripcion
     order by 3 desc;
 $$;
 
--- fill rates per requesting branch of the requisitions served by a branch
+-- fill rates per requesting branch of the requisitions served by a branch (by every branch when null)
 create or replace function public.sp_resumen_estadistico_requisiciones(desde date, hasta date, sucursal varchar)
 returns table (sucursal varchar, cantidad_unidades_pedidas integer, cantidad_unidades_enviadas integer, fillrateunidades varchar,
                cantidadlineas_pedidas integer, cantidadlineas_completadas integer, fillratelineas varchar,
@@ -196,7 +207,7 @@ language sql stable as $$
         select r.sucursalsolicitante as suc, r.numerorequisicion, coalesce(d.cantidad, 0) as ped,
                greatest(coalesce(d.cantidad, 0) - coalesce(d.pendiente, 0), 0) as env
         from public.requisiciones r join public.requisicionesdetalle d on d.numerorequisicion = r.numerorequisicion
-        where r.fechasolicitada between desde and hasta and r.sucursalsolicitada = $3
+        where r.fechasolicitada between desde and hasta and ($3 is null or r.sucursalsolicitada = $3)
     ), q as (
         select suc, numerorequisicion, bool_and(env >= ped) as completa from l group by suc, numerorequisicion
     ), s as (

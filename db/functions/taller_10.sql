@@ -1,5 +1,5 @@
 -- Functions of schema taller: workshop cones and work orders, trolleys (carretillas) of parts sent to the workshop, vehicle catalogue lookups and catalogue errors.
--- Trolley estado: 1 open, 2 released/closed. A work order is open until tools_sp_cerrar_ordentrabajo closes it.
+-- Trolley estado (Carretilla_Taller.Estado_Carretilla): 1 new, 2 on its way to the workshop (as the dispatch creates it), 0 released/closed. A work order is open until tools_sp_cerrar_ordentrabajo closes it.
 set check_function_bodies = off;
 
 -- the e-mail that reports a catalogue error to the branch (recorded by the caller's mail client; nothing is sent here)
@@ -46,7 +46,7 @@ create or replace function taller.ft_autorizar_liberar_carrettilla_cerrar(pcarre
 returns void language plpgsql as $$
 begin
     update taller.entregas_carretilla
-    set estado = 2, carretilla_bloqueada = false, codigoempleado_libero = pcodigoempleado_autorizo, fecha_hora_liberacion = now()
+    set estado = 0, carretilla_bloqueada = false, codigoempleado_libero = pcodigoempleado_autorizo, fecha_hora_liberacion = now()
     where carretillaid = pcarretillaid and not coalesce(nula, false);
     if not found then
         raise exception 'La carretilla % no existe', pcarretillaid;
@@ -73,7 +73,7 @@ returns table (detalleid integer, carretillaid integer, ordentrabajoid integer, 
                cantidad_en_carretilla integer, cantidad_entregada_en_taller integer, cantidad_en_rechequeo integer, diferencia integer)
 language sql stable as $$
     select * from taller.ft_carga_detalle_carretilla_id(
-        (select max(k.carretillaid) from taller.entregas_carretilla k where k.sucursal = p_sucursal and coalesce(k.estado, 1) = 1 and not coalesce(k.nula, false)));
+        (select max(k.carretillaid) from taller.entregas_carretilla k where k.sucursal = p_sucursal and coalesce(k.estado, 1) <> 0 and not coalesce(k.nula, false)));
 $$;
 
 -- work-order products of the branch still to be put on a trolley
@@ -109,10 +109,12 @@ begin
     if not exists (select 1 from planilla.empleados e where e.codigoempleado = btrim(p_codigoempleado_responsable) and not e.inhabilitado) then
         raise exception 'El empleado responsable % no existe', p_codigoempleado_responsable;
     end if;
+    -- Carretilla_Taller.RecuperarRegistro reads every column with GetString/GetDateTime, so none is left null:
+    -- a trolley not yet released carries an empty releaser and 1900-01-01.
     insert into taller.entregas_carretilla (carretilla_bloqueada, codigoempleado_autorizo, codigoempleado_responsable, estado, fecha_hora_autorizacion,
-                                            fecha_hora_creacion, nula, sucursal)
-    values (false, nullif(btrim(p_codigoempleado_autorizo), ''), btrim(p_codigoempleado_responsable), 1,
-            case when nullif(btrim(p_codigoempleado_autorizo), '') is not null then now() end, now(), false, p_sucursal)
+                                            fecha_hora_creacion, nula, sucursal, codigoempleado_libero, fecha_hora_liberacion)
+    values (false, coalesce(btrim(p_codigoempleado_autorizo), ''), btrim(p_codigoempleado_responsable), 2,
+            case when nullif(btrim(p_codigoempleado_autorizo), '') is not null then now() else '1900-01-01' end, now(), false, p_sucursal, '', '1900-01-01')
     returning carretillaid into v_id;
     return v_id;
 end $$;
@@ -154,7 +156,7 @@ $$;
 create or replace function taller.sp_devuelve_ultima_carretilla_responsable(codigoempleado varchar, sucursal varchar)
 returns integer language sql stable as $$
     select coalesce(max(k.carretillaid), 0) from taller.entregas_carretilla k
-    where k.sucursal = $2 and k.codigoempleado_responsable = btrim($1) and not coalesce(k.nula, false);
+    where k.sucursal = $2 and k.codigoempleado_responsable = btrim($1) and coalesce(k.estado, 1) <> 0 and not coalesce(k.nula, false);
 $$;
 
 create or replace function taller.sp_insert_catalogo_errores(psucursal varchar, puser varchar, pmodelomotorid integer, pcatalogo_grupoid integer, preportado boolean,
@@ -170,7 +172,7 @@ create or replace function taller.sp_limpiar_carretilla(ordentrabajoid integer)
 returns void language sql as $$
     delete from taller.entregas_carretilla_detalle d
     where d.ordentrabajoid = $1 and d.cantidad_entregada_en_taller = 0
-      and exists (select 1 from taller.entregas_carretilla k where k.carretillaid = d.carretillaid and coalesce(k.estado, 1) = 1);
+      and exists (select 1 from taller.entregas_carretilla k where k.carretillaid = d.carretillaid and coalesce(k.estado, 1) <> 0);
     update taller.entregas_carretilla_detalle d set cantidad_devuelta = greatest(0, d.cantidad_en_carretilla - d.cantidad_entregada_en_taller)
     where d.ordentrabajoid = $1;
 $$;
@@ -285,7 +287,7 @@ create or replace function taller.v2_sp_agrega_producto_carretilla(p_carretillai
     p_sucursal varchar, p_id_presupuesto integer)
 returns void language plpgsql as $$
 begin
-    if not exists (select 1 from taller.entregas_carretilla k where k.carretillaid = p_carretillaid and coalesce(k.estado, 1) = 1 and not coalesce(k.nula, false)) then
+    if not exists (select 1 from taller.entregas_carretilla k where k.carretillaid = p_carretillaid and coalesce(k.estado, 1) <> 0 and not coalesce(k.nula, false)) then
         raise exception 'La carretilla % no existe o ya fue cerrada', p_carretillaid;
     end if;
     if coalesce(p_cantidadleida, 0) <= 0 then

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Galnelin.Core;
 using Galnelin.Core.MenuBuilder;
+using Galnelin.Core.Users_Login;
 using Infragistics.Win.UltraWinToolbars;
 using Devart.Data.PostgreSql;
 
@@ -10,14 +11,18 @@ namespace Galnelin.Bodega.MenuBuilder
     public class MaestrosMenuBuilder : AMenuBuilder
     {
         private Form mdiParent;
+        private string sSucursal;
+        private UsersLogin ulUsuario;
 
-        public MaestrosMenuBuilder(PgSqlConnection cn, string cnString, string user, Form mdiParent)
+        public MaestrosMenuBuilder(PgSqlConnection cn, string cnString, string user, string sucursal, UsersLogin ul, Form mdiParent)
             : base()
         {
             this.pscConnection = cn;
             this.mdiParent = mdiParent;
             this.sConnectionString = cnString;
             this.sUser = user;
+            this.sSucursal = sucursal;
+            this.ulUsuario = ul;
         }
 
         public override void Build(UltraToolbarsManager manager, UltraToolbar toolbar)
@@ -60,10 +65,87 @@ namespace Galnelin.Bodega.MenuBuilder
         {
             Form formulario = null;
 
-            // Only the currency entry opens a form; any other key leaves formulario null when it
-            // reaches LoadForm.
+            // "Mantenimiento de Clientes" has no screen (no customer form exists in the module), so
+            // it and the keys of the other menus leave formulario null when it reaches LoadForm.
             switch (e.Tool.Key)
             {
+                case "mMaestros_Codigo":
+                    ValidacionFormulario.ValidarUsuario(pscConnection, "frmMantenimientoCodigo", sUser);
+                    if (pscConnection.State.ToString() == "Open")
+                    {
+                        formulario = new frmMantenimientoCodigo(pscConnection);
+                    }
+                    else
+                    {
+                        formulario = new frmMantenimientoCodigo(sConnectionString);
+                    }
+                    break;
+
+                case "mMaestros_CambioCantidad":
+                    ValidacionFormulario.ValidarUsuario(pscConnection, "frmConsultaCantidadProducto", sUser);
+                    if (pscConnection.State.ToString() == "Open")
+                    {
+                        formulario = new frmConsultaCantidadProducto(pscConnection);
+                    }
+                    else
+                    {
+                        formulario = new frmConsultaCantidadProducto(sConnectionString);
+                    }
+                    break;
+
+                // frmMantenimientoUbicacion (caption "Mantenimiento Inventario") edits a product's
+                // warehouse and shelf, so both items open it.
+                case "mMaestros_ModificarUbicacion":
+                case "mmMaestros_Inventario":
+                    ValidacionFormulario.ValidarUsuario(pscConnection, "frmMantenimientoUbicacion", sUser);
+                    if (pscConnection.State.ToString() == "Open")
+                    {
+                        formulario = new frmMantenimientoUbicacion(pscConnection, sSucursal, sUser);
+                    }
+                    else
+                    {
+                        formulario = new frmMantenimientoUbicacion(sConnectionString, sSucursal, sUser);
+                    }
+                    break;
+
+                case "mmMaestros_Familia":
+                    ValidacionFormulario.ValidarUsuario(pscConnection, "frmMantenimientoFamilia", sUser);
+                    if (pscConnection.State.ToString() == "Open")
+                    {
+                        formulario = new frmMantenimientoFamilia(pscConnection);
+                    }
+                    else
+                    {
+                        formulario = new frmMantenimientoFamilia(sConnectionString);
+                    }
+                    break;
+
+                // The closest screen to "Inventario": a product's inventory row in this branch.
+                case "mMaestros_Inventario":
+                    ValidacionFormulario.ValidarUsuario(pscConnection, "frmMantenimientoItemsSucursal", sUser);
+                    if (pscConnection.State.ToString() == "Open")
+                    {
+                        formulario = new frmMantenimientoItemsSucursal(pscConnection, sSucursal);
+                    }
+                    else
+                    {
+                        formulario = new frmMantenimientoItemsSucursal(sConnectionString, sSucursal);
+                    }
+                    break;
+
+
+                case "mmMaestros_ClaveCostos":
+                    ValidacionFormulario.ValidarUsuario(pscConnection, "frmClaveCosto", sUser);
+                    if (pscConnection.State.ToString() == "Open")
+                    {
+                        formulario = new frmClaveCosto(pscConnection);
+                    }
+                    else
+                    {
+                        formulario = new frmClaveCosto(sConnectionString);
+                    }
+                    break;
+
                 case "mmMaestros_Monedas":
 
                     // The permission check runs before the connection state is examined.

@@ -1,26 +1,19 @@
-// Inventario > Reportes: an adjustment, the stock issues of a date range and a product's kardex, printed from the rows inserted.
+// Inventario > Reportes: an adjustment, the stock issues of a date range, a product's kardex (refused for a branch without authorisation) and the consolidated pro-forma adjustments, from the rows inserted.
 using System;
-using System.Configuration;
-using System.IO;
-using Devart.Data.PostgreSql;
-using Galnelin.Core.Users_Login;
+using System.Linq;
+using Galnelin.Reportes;
 using Infragistics.Win.UltraWinEditors;
-using System.Windows.Forms;
+using Infragistics.Win.UltraWinGrid;
 using Xunit;
 
 namespace Galnelin.Bodega.Tests.Reportes
 {
 	public class InventarioReportTests
 	{
-		private static string Nuevo(string prefijo)
-		{
-			return prefijo + Guid.NewGuid().ToString("N").Substring(0, 8);
-		}
-
 		[Fact]
 		public void AjusteShowsItsLinesAndTotals()
 		{
-			string numero = Nuevo("AJ"), producto = Nuevo("PA");
+			string numero = Visor.Nuevo("AJ"), producto = Visor.Nuevo("PA");
 			using (var cn = Db.Open())
 			using (var main = Visor.Principal())
 			{
@@ -44,7 +37,7 @@ namespace Galnelin.Bodega.Tests.Reportes
 			[Fact]
 		public void SalidasShowOnlyTheIssuesOfTheRangeWithTheirTotals()
 		{
-			string dentro = Nuevo("SA"), fuera = Nuevo("SA"), producto = Nuevo("PS");
+			string dentro = Visor.Nuevo("SA"), fuera = Visor.Nuevo("SA"), producto = Visor.Nuevo("PS");
 			using (var cn = Db.Open())
 			using (var main = Visor.Principal())
 			{
@@ -70,14 +63,13 @@ namespace Galnelin.Bodega.Tests.Reportes
 		}
 
 		[Fact]
-		public void KardexShowsTheRunningBalanceAndPrintsToThePrinter()
+		public void KardexOfTheOwnBranchShowsTheRunningBalanceAndPrintsToThePrinter()
 		{
-			string producto = Nuevo("PK"), compra = Nuevo("CK"), salida = Nuevo("SK");
+			string producto = Visor.Nuevo("PK"), compra = Visor.Nuevo("CK"), salida = Visor.Nuevo("SK");
 			DateTime inicio = DateTime.Now.AddSeconds(-1);
 			using (var cn = Db.Open())
 			using (var main = Visor.Principal())
 			{
-				PgSqlConnection conexion = cn;
 				Db.Scalar(cn, "insert into producto (codigoproducto, descripcion) values (:p0, :p1)", producto, "Rotula " + producto);
 				Db.Scalar(cn, "insert into inventario (codigoproducto, sucursal, cantidad) values (:p0, '01', 16)", producto);
 				Db.Scalar(cn, "insert into compras (numerocompra, sucursal, fecha) values (:p0, '01', current_date - 1)", compra);
@@ -85,19 +77,53 @@ namespace Galnelin.Bodega.Tests.Reportes
 				Db.Scalar(cn, "insert into salidas (numerosalida, sucursal, fecha) values (:p0, '01', current_date)", salida);
 				Db.Scalar(cn, "insert into salidasdetalle (numerosalida, sucursal, codigoproducto, cantidad) values (:p0, '01', :p1, 4)", salida, producto);
 
-				var form = Visor.Abrir(main, new frmRptHojaKardex(cn, new UsersLogin(ref conexion)));
+				var form = Visor.Abrir(main, new frmRptHojaKardex(cn, Visor.Admin(cn)));
 				Ui.Type(form, "txtCodigoProducto", producto);
 				Ui.Get<UltraDateTimeEditor>(form, "cbxFecha").Value = DateTime.Today.AddDays(-3);
 				Ui.Get<UltraDateTimeEditor>(form, "cbxFecha1").Value = DateTime.Today;
+				using (var dialogs = new Dialogs())
+				{
+					Ui.Type(form, "txtSucursal", "ZZ");
+					Ui.Click(form, "cmdImprimir");
+					Assert.Contains("Administrador Sistema no tiene autorización para revisar el kardex en la sucursal ZZ", dialogs.Said.Single());
+					Assert.Empty(main.MdiChildren.OfType<frmReporteador>());
+				}
+				Ui.Type(form, "txtSucursal", "01");
 				Ui.Click(form, "cmdImprimir");
 
 				string textos = Visor.Textos(main);
 				Assert.Contains("Compra\n" + compra + "\n10\n0\n20", textos);
 				Assert.Contains("Salida\n" + salida + "\n0\n4\n16", textos);
 
-				string carpeta = ConfigurationManager.AppSettings["CarpetaImpresiones"];
 				Ui.Click(form, "cmdPrint");
-				Assert.Contains(Directory.GetFiles(carpeta, "*.pdf"), f => File.GetLastWriteTime(f) >= inicio);
+				Assert.True(Visor.Impreso(inicio));
+			}
+		}
+			[Fact]
+		public void AjustesProFormaConsolidadoAddsTheBranchesAdjustmentsPerProduct()
+		{
+			string ajuste01 = Visor.Nuevo("AP"), ajuste02 = Visor.Nuevo("AP"), producto = Visor.Nuevo("PC");
+			using (var cn = Db.Open())
+			using (var main = Visor.Principal())
+			{
+				foreach (var ajuste in new[] { new { Numero = ajuste01, Sucursal = "01", Cantidad = 5 }, new { Numero = ajuste02, Sucursal = "02", Cantidad = 3 } })
+				{
+					Db.Scalar(cn, "insert into ajustes_p (numeroajuste, sucursal, fecha) values (:p0, :p1, current_date)", ajuste.Numero, ajuste.Sucursal);
+					Db.Scalar(cn, "insert into ajustesdetalle_p (numeroajuste, sucursal, codigoproducto, cantidad, total) values (:p0, :p1, :p2, :p3, :p4)", ajuste.Numero, ajuste.Sucursal, producto, ajuste.Cantidad, ajuste.Cantidad * 20);
+				}
+				Db.Scalar(cn, "insert into ajustesdetalle_p (numeroajuste, sucursal, codigoproducto, cantidad, total) values (:p0, '02', :p1, 4, 40)", ajuste02, producto + "B");
+
+				var form = Visor.Abrir(main, new frmRptAjustesPConsolidado(cn, "01"));
+				Ui.Get<UltraCombo>(form, "cbxAjustes01").Value = ajuste01;
+				Ui.Get<UltraCombo>(form, "cbxAjustes02").Value = ajuste02;
+				Ui.Type(form, "txtNumeroInv", "T-77");
+				Ui.Click(form, "cmdImprimir");
+
+				string textos = Visor.Textos(main);
+				Assert.Contains("Toma de inventario No. T-77", textos);
+				Assert.Contains(producto + "\n0\n5\n3\n0\n8\n" + 160m.ToString("N2"), textos);
+				Assert.Contains(producto + "B\n0\n0\n4\n0\n4\n" + 40m.ToString("N2"), textos);
+				Assert.Contains("0\n5\n7\n0\n12\n" + 200m.ToString("N2"), textos);
 			}
 		}
 	}

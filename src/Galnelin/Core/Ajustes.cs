@@ -1,6 +1,7 @@
 // Galnelin.Core.Ajustes: a stock adjustment of a branch (public.ajustes + public.ajustesdetalle) with its surplus/shortage totals.
 using System;
 using System.Data;
+using System.Linq;
 using Devart.Data.PostgreSql;
 
 namespace Galnelin.Core
@@ -80,7 +81,7 @@ namespace Galnelin.Core
         {
             return Salvar(delegate
             {
-                if (estado == EstadoRegistro.Nuevo && adcDetalle.Count == 0)
+                if (estado == EstadoRegistro.Nuevo && !adcDetalle.Items.Any(d => d.Producto.Recuperado))
                     throw new GalnelinException("El ajuste no tiene lineas de detalle.");
                 adcDetalle.Escribir(sNumeroAjuste);
                 CalcularTotal();

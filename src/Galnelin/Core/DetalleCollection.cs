@@ -81,13 +81,14 @@ namespace Galnelin.Core
 
         public virtual void Commit()
         {
+            // lines deleted in place (marked on the grid) are gone once the save is confirmed
+            List<T> quitados = detalles.FindAll(d => d.BorradoAlSalvar);
             foreach (T detalle in borrados)
                 detalle.Commit();
             borrados.RemoveAll(d => d.Estado != Base.EstadoRegistro.Borrado);
             foreach (T detalle in detalles)
                 detalle.Commit();
-            // lines deleted in place (marked on the grid) are gone once stored
-            detalles.RemoveAll(d => d.Estado == Base.EstadoRegistro.Ninguno);
+            detalles.RemoveAll(d => quitados.Contains(d));
         }
 
         public virtual void Rollback()

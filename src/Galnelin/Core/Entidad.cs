@@ -100,6 +100,12 @@ namespace Galnelin.Core
             base.BorrarRegistro();
         }
 
+        // Deleted by the last save and not yet confirmed by Commit.
+        internal bool BorradoAlSalvar
+        {
+            get { return salvadoSinConfirmar && estadoAntesDeSalvar == EstadoRegistro.Borrado; }
+        }
+
         internal EstadoRegistro Estado
         {
             get { return estado; }

@@ -12,14 +12,16 @@ namespace Galnelin.Core
         public OemProductoCollection(PgSqlConnection pConnection)
         {
             pscConnection = pConnection;
+            tabla.Columns.Add("codigoproducto", typeof(string));
             tabla.Columns.Add("oem", typeof(string));
             tabla.Columns.Add("marca", typeof(string));
+            tabla.Columns.Add("borrar", typeof(bool));
         }
 
         public void RecuperarRegistros(string codigoProducto)
         {
-            tabla = Datos.Tabla(pscConnection, "SELECT btrim(oem) AS oem, marca FROM public.producto WHERE codigoproducto = :codigo AND coalesce(btrim(oem), '') <> '' " +
-                "UNION SELECT btrim(oem), marca FROM public.oemsecundario WHERE codigoproducto = :codigo AND coalesce(btrim(oem), '') <> '' ORDER BY 1",
+            tabla = Datos.Tabla(pscConnection, "SELECT codigoproducto, btrim(oem) AS oem, marca, false AS borrar FROM public.producto WHERE codigoproducto = :codigo AND coalesce(btrim(oem), '') <> '' " +
+                "UNION SELECT codigoproducto, btrim(oem), marca, false FROM public.oemsecundario WHERE codigoproducto = :codigo AND coalesce(btrim(oem), '') <> '' ORDER BY 2",
                 "codigo", (codigoProducto ?? "").Trim());
         }
 

@@ -52,13 +52,15 @@ namespace Galnelin.Core
             }
         }
 
-        // Setting a product also takes its code.
+        // Setting a product also takes its code; a product that was not found is refused (GalnelinException).
         public Producto Producto
         {
             get { return pProducto; }
             set
             {
-                pProducto = value ?? new Producto(pscConnection);
+                if (value == null || !value.Recuperado)
+                    throw new GalnelinException("El producto no existe.");
+                pProducto = value;
                 sCodigoProducto = pProducto.CodigoProducto;
             }
         }

@@ -1,6 +1,7 @@
 // Galnelin.Core.Salidas: a stock issue of a branch (public.salidas + public.salidasdetalle).
 using System;
 using System.Data;
+using System.Linq;
 using Devart.Data.PostgreSql;
 
 namespace Galnelin.Core
@@ -53,7 +54,7 @@ namespace Galnelin.Core
             {
                 if (estado == EstadoRegistro.Nuevo)
                 {
-                    if (sdcDetalle.Count == 0)
+                    if (!sdcDetalle.Items.Any(d => d.Producto.Recuperado))
                         throw new GalnelinException("La salida no tiene lineas de detalle.");
                     if (Datos.Escalar(pscConnection, "SELECT 1 FROM public.salidas WHERE numerosalida = :numero AND sucursal = :sucursal",
                         "numero", sNumeroSalida, "sucursal", sSucursal) != null)

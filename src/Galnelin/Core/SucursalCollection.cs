@@ -1,4 +1,4 @@
-// Galnelin.Core.SucursalCollection: the active branches (public.localidades) as a table for combos (sucursal, descripcion).
+// Galnelin.Core.SucursalCollection: the active branches (public.localidades) as a table for combos (code and description first, then the branch's other fields).
 using System.Data;
 using Devart.Data.PostgreSql;
 
@@ -16,7 +16,8 @@ namespace Galnelin.Core
 
         public void RecuperarRegistros()
         {
-            tabla = Datos.Tabla(pscConnection, "SELECT btrim(sucursal) AS sucursal, descripcion FROM public.localidades WHERE activa ORDER BY sucursal");
+            tabla = Datos.Tabla(pscConnection, "SELECT btrim(sucursal) AS sucursal, descripcion, direccion, telefono, fax, pais, tipo, rtn, moneda AS monedalocal, ciudad, impuesto " +
+                "FROM public.localidades WHERE activa ORDER BY sucursal");
         }
 
         public DataTable GetTable()

@@ -1,6 +1,7 @@
 // Galnelin.Core.Transferencias: a stock transfer between branches (public.transferencias + lines); type 2 is the sending side, 1 the receiving side.
 using System;
 using System.Data;
+using System.Linq;
 using Devart.Data.PostgreSql;
 
 namespace Galnelin.Core
@@ -119,7 +120,7 @@ namespace Galnelin.Core
                         throw new GalnelinException("El origen y el destino de la transferencia deben ser sucursales distintas.");
                     if (Datos.Escalar(pscConnection, "SELECT 1 FROM public.localidades WHERE sucursal = :destino", "destino", iTipo == 2 ? sDestino : sOrigen) == null)
                         throw new GalnelinException("La sucursal " + (iTipo == 2 ? sDestino : sOrigen) + " no existe.");
-                    if (tdcDetalle.Count == 0)
+                    if (!tdcDetalle.Items.Any(d => d.Producto.Recuperado))
                         throw new GalnelinException("La transferencia no tiene lineas de detalle.");
                     if (Datos.Escalar(pscConnection, "SELECT 1 FROM public.transferencias WHERE numerotransferencia = :numero AND sucursal = :sucursal",
                         "numero", sNumeroTransferencia, "sucursal", sSucursal) != null)
@@ -133,9 +134,9 @@ namespace Galnelin.Core
                     "tipo", iTipo, "piso", sPiso, "cantidad", iCantidadTotal, "total", dTotal, "cai", sCai, "limite", dtFechaLimite,
                     "inicio", iRangoInicio, "fin", iRangoFin, "documento", sNumeroDocumento, "usuario", sUsuario };
                 if (estado == EstadoRegistro.Nuevo)
-                    Datos.Ejecutar(pscConnection, "INSERT INTO public.transferencias (numerotransferencia, sucursal, origen, destino, fecha, tipo, tipotransferencia, piso, " +
+                    Datos.Ejecutar(pscConnection, "INSERT INTO public.transferencias (numerotransferencia, sucursal, origen, destino, fecha, tipo, piso, " +
                         "cantidadtotal, total, cai, fecha_limite_autorizacion, rango_autorizado_inicio, rango_autorizado_fin, numero_documento, usuario) VALUES " +
-                        "(:numero, :sucursal, :origen, :destino, :fecha, :tipo, :tipo, :piso, :cantidad, :total, :cai, :limite, :inicio, :fin, :documento, :usuario)", p);
+                        "(:numero, :sucursal, :origen, :destino, :fecha, :tipo, :piso, :cantidad, :total, :cai, :limite, :inicio, :fin, :documento, :usuario)", p);
                 else if (estado == EstadoRegistro.Borrado)
                     Datos.Ejecutar(pscConnection, "DELETE FROM public.transferencias WHERE numerotransferencia = :numero AND sucursal = :sucursal", p);
                 else

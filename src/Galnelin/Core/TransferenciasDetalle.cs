@@ -98,6 +98,12 @@ namespace Galnelin.Core
 
         internal void Escribir()
         {
+            // a blank line (the grid's empty new row) is not written
+            if (estado == EstadoRegistro.Nuevo && !pProducto.Recuperado && iCantidad == 0)
+            {
+                estado = EstadoRegistro.Ninguno;
+                return;
+            }
             if (estado == EstadoRegistro.Nuevo || estado == EstadoRegistro.Modificado)
             {
                 if (!pProducto.Recuperado)

@@ -265,7 +265,10 @@ namespace Infragistics.Win.UltraWinGrid
 			try
 			{
 				if (cancel) { view.CancelEdit(); view.EndEdit(); return true; }
-				return view.EndEdit() && !view.IsCurrentCellInEditMode;
+				bool ended = view.EndEdit();
+				// Mono's DataGridView stays in edit mode when nothing was typed; there is nothing to keep.
+				if (ended && view.IsCurrentCellInEditMode && !view.IsCurrentCellDirty) { view.CancelEdit(); view.EndEdit(); }
+				return ended && !view.IsCurrentCellInEditMode;
 			}
 			catch (InvalidOperationException) { return false; }
 		}
@@ -335,6 +338,13 @@ namespace Infragistics.Win.UltraWinGrid
 		{
 			base.OnGotFocus(e);
 			view.Focus();
+		}
+
+		// Focus leaving the grid commits the row being edited (the grid's default update mode).
+		protected override void OnLeave(EventArgs e)
+		{
+			base.OnLeave(e);
+			if (!IsDisposed) CommitRow(ActiveRow);
 		}
 
 		protected override void OnHandleCreated(EventArgs e)

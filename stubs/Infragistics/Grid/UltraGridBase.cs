@@ -615,6 +615,9 @@ namespace Infragistics.Win.UltraWinGrid
 					RefreshView();
 					return true;
 				}
+				// Leaving an untouched cell of the add row adds no row.
+				object shown = row.GetCellValue(cell.Column);
+				if ((value == null || value is DBNull || value as string == "") && (shown == null || shown is DBNull)) return true;
 				UltraGridRow added = AddNewRow(row.Band, row);
 				if (added == null) return false;
 				return SetCellValue(added.Cells[cell.Column], value, true);
@@ -627,9 +630,9 @@ namespace Infragistics.Win.UltraWinGrid
 				RaiseCellDataError(ex.Message);
 				return false;
 			}
-			if (fromUser)
+			// Leaving an editor without a change, or code setting the value a cell already has, does not update the cell
+			// (handlers that set their own cell again, as frmFacturasVencidas does, rely on this).
 			{
-				// Leaving an editor without a change does not update the cell.
 				object old = row.GetCellValue(cell.Column);
 				bool oldEmpty = old == null || old is DBNull, newEmpty = v == null || v is DBNull;
 				bool same = oldEmpty ? newEmpty : !newEmpty && (old.Equals(v)

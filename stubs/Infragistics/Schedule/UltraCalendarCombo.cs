@@ -20,7 +20,12 @@ namespace Infragistics.Win.UltraWinSchedule
 
         public object Value { get { return box.Value; } set { box.Value = value; } }
 
-        public override string Text { get { return box.Text; } set { box.Text = value; } }
+        // Without a date the combo shows (and its Text gives) NullDateLabel.
+        public override string Text
+        {
+            get { return box.Value is DBNull && box.Text.Length == 0 && NullDateLabel != null ? NullDateLabel : box.Text; }
+            set { box.Text = value == NullDateLabel ? "" : value; }
+        }
 
         public DateButtonsCollection DateButtons { get { return dateButtons; } }
         public int NonAutoSizeHeight { get { return Height; } set { Height = value; } }

@@ -49,10 +49,11 @@ namespace Galnelin.Bodega.DataSets {
             this.Prefix = "";
             this.EnforceConstraints = true;
             this.SchemaSerializationMode = global::System.Data.SchemaSerializationMode.IncludeSchema;
-            this.tableclasificacion = new clasificacionDataTable();
-            base.Tables.Add(this.tableclasificacion);
+            // marcas first: the brands grid is bound to the DataSet without a DataMember.
             this.tablemarcas = new marcasDataTable();
             base.Tables.Add(this.tablemarcas);
+            this.tableclasificacion = new clasificacionDataTable();
+            base.Tables.Add(this.tableclasificacion);
         }
         
         public partial class clasificacionDataTable : global::System.Data.DataTable, global::System.Collections.Generic.IEnumerable<clasificacionRow> {
@@ -187,6 +188,10 @@ namespace Galnelin.Bodega.DataSets {
                 this.clasificacion_calidadColumn = new global::System.Data.DataColumn("clasificacion_calidad", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.clasificacion_calidadColumn);
                 this.marcaidColumn = new global::System.Data.DataColumn("marcaid", typeof(int), null, global::System.Data.MappingType.Element);
+                // New brands get negative ids until saved (the screen inserts rows whose id is not positive).
+                this.marcaidColumn.AutoIncrement = true;
+                this.marcaidColumn.AutoIncrementSeed = -1;
+                this.marcaidColumn.AutoIncrementStep = -1;
                 base.Columns.Add(this.marcaidColumn);
                 this.colorColumn = new global::System.Data.DataColumn("color", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.colorColumn);

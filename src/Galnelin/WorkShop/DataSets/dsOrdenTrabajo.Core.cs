@@ -660,6 +660,8 @@ namespace Galnelin.WorkShop.DataSets {
             
             public global::System.Data.DataColumn porcentaje_descuento_obligatorioColumn { get; private set; }
             
+            public global::System.Data.DataColumn pre_autorizadoColumn { get; private set; }
+            
             public int Count {
                 get {
                     return this.Rows.Count;
@@ -720,6 +722,7 @@ namespace Galnelin.WorkShop.DataSets {
                 this.permitir_cambio_descuentoColumn = base.Columns["permitir_cambio_descuento"];
                 this.unidadventaColumn = base.Columns["unidadventa"];
                 this.porcentaje_descuento_obligatorioColumn = base.Columns["porcentaje_descuento_obligatorio"];
+                this.pre_autorizadoColumn = base.Columns["pre_autorizado"];
             }
             
             private void InitClass() {
@@ -769,6 +772,8 @@ namespace Galnelin.WorkShop.DataSets {
                 base.Columns.Add(this.unidadventaColumn);
                 this.porcentaje_descuento_obligatorioColumn = new global::System.Data.DataColumn("porcentaje_descuento_obligatorio", typeof(decimal), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.porcentaje_descuento_obligatorioColumn);
+                this.pre_autorizadoColumn = new global::System.Data.DataColumn("pre_autorizado", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.pre_autorizadoColumn);
             }
             
             public ordentrabajodetalleRow NewordentrabajodetalleRow() {

@@ -200,8 +200,9 @@ namespace Devart.Data.PostgreSql
             var s = v as string;
             if (s == null)
                 return v is DateTimeOffset ? ((DateTimeOffset)v).DateTime : Convert.ToDateTime(v, CultureInfo.InvariantCulture);
+            // Date text comes from the program's editors, written day-first (dd/MM/yyyy) as on the es-HN machines it ran on.
             DateTime d;
-            if (DateTime.TryParse(s, CultureInfo.CurrentCulture, DateTimeStyles.None, out d))
+            if (DateTime.TryParse(s, CultureInfo.GetCultureInfo("es-HN"), DateTimeStyles.None, out d))
                 return d;
             return DateTime.Parse(s, CultureInfo.InvariantCulture);
         }

@@ -493,7 +493,8 @@ namespace Galnelin.Bodega.V2.ExcelTable.DataSets {
             public string descripcion {
                 get {
                     try {
-                        return ((string)(this[this.tableproducto.descripcionColumn]));
+                        // An empty text for a product without it (the equivalents screen shows these as read).
+                        return this.IsNull(this.tableproducto.descripcionColumn) ? "" : ((string)(this[this.tableproducto.descripcionColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("El valor de la columna \'descripcion\' de la tabla \'producto\' es DBNull.", e);
@@ -507,7 +508,7 @@ namespace Galnelin.Bodega.V2.ExcelTable.DataSets {
             public string marca {
                 get {
                     try {
-                        return ((string)(this[this.tableproducto.marcaColumn]));
+                        return this.IsNull(this.tableproducto.marcaColumn) ? "" : ((string)(this[this.tableproducto.marcaColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("El valor de la columna \'marca\' de la tabla \'producto\' es DBNull.", e);
@@ -521,7 +522,7 @@ namespace Galnelin.Bodega.V2.ExcelTable.DataSets {
             public string oem {
                 get {
                     try {
-                        return ((string)(this[this.tableproducto.oemColumn]));
+                        return this.IsNull(this.tableproducto.oemColumn) ? "" : ((string)(this[this.tableproducto.oemColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("El valor de la columna \'oem\' de la tabla \'producto\' es DBNull.", e);

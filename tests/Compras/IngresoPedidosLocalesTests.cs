@@ -1,0 +1,36 @@
+// Compras > Pedidos > Pedidos locales: the supplier's products loaded, quantities typed for a branch, and the total order and the branch's order created.
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinGrid;
+using Xunit;
+
+namespace Galnelin.Bodega.Tests.Compras
+{
+	public class IngresoPedidosLocalesTests
+	{
+		[Fact]
+		public void CreatesTheTotalOrderAndTheBranchOrder()
+		{
+			using (var cn = Db.Open())
+			using (var form = new frmIngresoPedidosLocales(cn))
+			using (var dialogs = new Dialogs(DialogResult.Yes))
+			{
+				string proveedor = Datos.Proveedor(cn), producto = Filas.Producto(cn, "01", 2, 5), pedido = "PL" + Filas.Clave();
+				Db.Scalar(cn, "update producto set codigoproveedor = :p0, oem = 'OEM' where codigoproducto = :p1", proveedor, producto);
+				form.Show();
+				Ui.Type(form, "txtCodigoProveedor", proveedor);
+				Ui.Type(form, "txtNumeroPedido", pedido);
+				Ui.Click(form, "cmdCargarDatos");
+				var fila = Ui.Get<UltraGrid>(form, "grdDetalle").Rows.Single();
+				Assert.Equal(2, Convert.ToInt32(fila.Cells["i01"].Value));
+				fila.Cells["p01"].Value = 5;
+				fila.Cells["pedido_total"].Value = 5;
+				Ui.Click(form, "cmdGuardar");
+				Assert.Contains("Pedidos Creados Satisfactoriamente!!!", dialogs.Said);
+				Assert.Equal(5, Convert.ToInt32(Db.Scalar(cn, "select cantidadpedido from pedidosdetalle where numeropedido = :p0 and codigoproducto = :p1", pedido + "-01", producto)));
+				Assert.Equal(5, Convert.ToInt32(Db.Scalar(cn, "select cantidadpedido from pedidosdetalle where numeropedido = :p0 and codigoproducto = :p1", pedido, producto)));
+			}
+		}
+	}
+}

@@ -1,0 +1,51 @@
+// Cuentas por pagar > Facturas de proveedores: an overdue invoice given a bank account and saved as an authorised payment once the boss's password is accepted.
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Galnelin.Bodega.CuentasPorPagar;
+using Infragistics.Win.UltraWinGrid;
+using Xunit;
+
+namespace Galnelin.Bodega.Tests.CuentasPorPagar
+{
+	public class FacturasVencidasTests
+	{
+		[Fact]
+		public void AuthorisesThePaymentFromTheChosenAccount()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs(DialogResult.Yes))
+			{
+				string k = Filas.Clave(), proveedor = "PV" + k, factura = "F" + k, cuenta = "C" + k, jefe = "J" + k;
+				int banco = new Random().Next(100000, 999999);
+				Db.Scalar(cn, "insert into b_banco (codigobanco, bancodescripcion) values (:p0, 'Banco de prueba')", banco);
+				Db.Scalar(cn, "insert into b_cuentasbancarias (codigobanco, numerocuenta, codigomoneda, inactiva, saldo) values (:p0, :p1, 1, false, 1000)", banco, cuenta);
+				Db.Scalar(cn, "insert into proveedores (codigoproveedor, nombre, moneda) values (:p0, 'Proveedor de prueba', 1)", proveedor);
+				Db.Scalar(cn, "insert into movimientocxp (codigoproveedor, sucursal, numerodocumento, tipodocumento, fechaemision, fechavencimiento, cargo, credito) " +
+					"values (:p0, '01', :p1, 'FAC', current_date - 40, current_date - 5, 300, 0)", proveedor, factura);
+				Db.Scalar(cn, "insert into planilla.empleados (codigoempleado, codigopublico, primernombre, primerapellido, sucursal, clave) values (:p0, :p0, 'Jefe', 'Pagos', '01', 'secreta')", jefe);
+				Db.Scalar(cn, "insert into autorizaciones_sistema (username, sucursal, nivelautorizacion) values (:p0, '01', 6)", jefe);
+				var form = new frmFacturasVencidas(cn, "01", "admin") { MdiParent = main };
+				main.Show();
+				form.Show();
+
+				Ui.Get<Infragistics.Win.UltraWinSchedule.UltraCalendarCombo>(form, "cmbFecha").Value = DateTime.Today;
+				Ui.Click(form, "cmdLoadData");
+				UltraGridRow row = Ui.Get<UltraGrid>(form, "grDetalle").Rows.SelectMany(t => t.ChildBands[0].Rows).SelectMany(p => p.ChildBands[0].Rows)
+					.Single(r => r.Cells["numerodocumento"].Value.ToString() == factura);
+				Ui.Get<UltraCombo>(form, "cmbcodigobanco").Value = banco;
+				row.Cells["nombrebanco"].Value = cuenta;
+				Assert.Equal("true|" + banco + "|" + cuenta, Db.Scalar(cn, "select pagar || '|' || codigobanco || '|' || numerocuenta from movimientocxp where numerodocumento = :p0", factura));
+				Ui.Get<UltraCombo>(form, "cmbAutorizado").Value = jefe;
+				Ui.Type(form, "txtClave", "secreta");
+				Ui.Key(form, "txtClave", Keys.Return);
+				Ui.Click(form, "cmdEfectuarTransaccionPago");
+
+				Assert.Equal(new[] { "Esta seguro de guardar los siguientes cambios?", "Guardado Satisfactorio!" }, dialogs.Said);
+				Assert.Equal(proveedor + "|300|" + cuenta + "|" + banco + "|" + jefe, Db.Scalar(cn, "select codigoproveedor || '|' || round(monto) || '|' || numerocuenta || '|' || codigobanco || '|' || autorizadopor " +
+					"from b_pagosautorizados where numerodocumento = :p0 and fechaautorizado = current_date", factura));
+			}
+		}
+	}
+}

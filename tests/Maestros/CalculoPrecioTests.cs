@@ -1,0 +1,39 @@
+// Maestros > Productos > Cálculo de precio: a product's branch price built from its cost and the margin of the level that configures it.
+using System;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinEditors;
+using Xunit;
+
+namespace Galnelin.Bodega.Tests.Maestros
+{
+	public class CalculoPrecioTests
+	{
+		[Fact]
+		public void ShowsThePriceFromTheFamilyBranchMargin()
+		{
+			string s = Guid.NewGuid().ToString("N").Substring(0, 6), familia = "F" + s, codigo = "CP" + s;
+			using (var cn = Db.Open())
+			using (var form = new frmCalculoPrecio(cn, "01"))
+			using (var dialogs = new Dialogs())
+			{
+				Db.Scalar(cn, "insert into familia (codigofamilia, descripcion) values (:p0, 'Motor')", familia);
+				Db.Scalar(cn, "insert into familiasucursal (sucursal, familia, utilidad) values ('01', :p0, 40)", familia);
+				Db.Scalar(cn, "insert into producto (codigoproducto, descripcion, codigofamilia, oem) values (:p0, 'Empaque', :p1, 'OEM-1')", codigo, familia);
+				Db.Scalar(cn, "insert into inventario (codigoproducto, sucursal, costo) values (:p0, '01', 100)", codigo);
+				form.Show();
+
+				Ui.Type(form, "txtCodigoProducto", "NO" + s);
+				Assert.True(Ui.Validate(form, "txtCodigoProducto"));
+				Assert.Equal(new[] { "Este producto no existe" }, dialogs.Said);
+
+				Ui.Type(form, "txtCodigoProducto", codigo);
+				Assert.False(Ui.Validate(form, "txtCodigoProducto"));
+				Assert.Equal("Empaque", Ui.Get<Control>(form, "txtDescripcion").Text);
+				Assert.Equal("FAMILIA SUCURSAL", Ui.Get<Control>(form, "txtPrecioConfiguradoEn").Text);
+				decimal costo = Convert.ToDecimal(Ui.Get<UltraNumericEditor>(form, "txtCostoLempiras").Value);
+				Assert.True(costo > 0);
+				Assert.Equal(Math.Round(costo * 1.4m, 2), Convert.ToDecimal(Ui.Get<UltraNumericEditor>(form, "txtPrecioVentaDetalle").Value));
+			}
+		}
+	}
+}

@@ -1,0 +1,39 @@
+// Maestros > Por sucursal > Clase por sucursal: a class's branch margin and discount period saved.
+using System;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinSchedule;
+using Xunit;
+
+namespace Galnelin.Bodega.Tests.Maestros
+{
+	public class ClaseSucursalTests
+	{
+		[Fact]
+		public void SavesTheBranchMarginAndDiscountPeriod()
+		{
+			string familia = "F" + Guid.NewGuid().ToString("N").Substring(0, 5);
+			using (var cn = Db.Open())
+			using (var form = new frmMantenimientoClaseSucursal(cn, "01"))
+			using (var dialogs = new Dialogs(DialogResult.Yes))
+			{
+				Db.Scalar(cn, "insert into clase (codigofamilia, codigocategoria, codigoclase, descripcion) values (:p0, 'C1', 'K1', 'Frenos')", familia);
+				form.Show();
+				Ui.Type(form, "txtfamilia", familia);
+				Ui.Type(form, "txtcategoria", "C1");
+				Ui.Type(form, "txtclase", "K1");
+				Ui.Exit(form, "txtclase");
+				Ui.Get<UltraCalendarCombo>(form, "cmbfechainiciodescuento").Value = new DateTime(2026, 3, 1);
+				Ui.Get<UltraCalendarCombo>(form, "cmbfechafinaldescuento").Value = new DateTime(2026, 3, 31);
+				Ui.Get<UltraNumericEditor>(form, "txtutilidaddetalle").Value = 28;
+				Ui.Get<UltraNumericEditor>(form, "txtdescuentodetallecredito").Value = 2;
+				Ui.Click(form, "cmdguardar");
+				Assert.Equal("Clase Frenos Registrada Satisfactoriamente!!!", dialogs.Said[1]);
+				string where = " from clasesucursal where sucursal = '01' and familia = :p0 and categoria = 'C1' and clase = 'K1'";
+				Assert.Equal(28m, Convert.ToDecimal(Db.Scalar(cn, "select utilidad" + where, familia)));
+				Assert.Equal(2m, Convert.ToDecimal(Db.Scalar(cn, "select ddc" + where, familia)));
+				Assert.Equal(new DateTime(2026, 3, 31), Convert.ToDateTime(Db.Scalar(cn, "select f_final_descuento" + where, familia)));
+			}
+		}
+	}
+}

@@ -1,0 +1,33 @@
+// Maestros > Códigos de producto > Clases: a new class of a family/category saved with its margin and cash discount.
+using System;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinEditors;
+using Xunit;
+
+namespace Galnelin.Bodega.Tests.Maestros
+{
+	public class ClaseTests
+	{
+		[Fact]
+		public void SavesANewClassWithItsMarginAndDiscount()
+		{
+			string familia = "F" + Guid.NewGuid().ToString("N").Substring(0, 5);
+			using (var cn = Db.Open())
+			using (var form = new frmMantenimientoClase(cn))
+			using (var dialogs = new Dialogs(DialogResult.Yes))
+			{
+				form.Show();
+				Ui.Type(form, "txtCodigoFamilia", familia);
+				Ui.Type(form, "txtCodigoCategoria", "C1");
+				Ui.Type(form, "txtCodigoClase", "K1");
+				Ui.Key(form, "txtCodigoClase", Keys.Return);
+				Ui.Get<UltraNumericEditor>(form, "txtDetalle").Value = 30;
+				Ui.Get<UltraNumericEditor>(form, "txtdd").Value = 4;
+				Ui.Click(form, "cmdSalvar");
+				Assert.Equal(new[] { "La Clase no se ha encontrado, desea agregar esta como una clase nueva.", "Los cambios se han guardado." }, dialogs.Said);
+				Assert.Equal(30m, Convert.ToDecimal(Db.Scalar(cn, "select utilidad from clase where codigofamilia = :p0 and codigocategoria = 'C1' and codigoclase = 'K1'", familia)));
+				Assert.Equal(4m, Convert.ToDecimal(Db.Scalar(cn, "select dd from clase where codigofamilia = :p0 and codigocategoria = 'C1' and codigoclase = 'K1'", familia)));
+			}
+		}
+	}
+}

@@ -1,0 +1,43 @@
+// Maestros > Productos > Administración avanzada de productos: the products of a code range listed with their branch stock and disabled state.
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Galnelin.Bodega.AdminProductos;
+using Galnelin.Core.Users_Login;
+using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.UltraWinTabControl;
+using Xunit;
+
+namespace Galnelin.Bodega.Tests.Maestros
+{
+	public class ConsultaAdministracionProductoAvanzadaTests
+	{
+		[Fact]
+		public void ListsTheProductsOfACodeRange()
+		{
+			string s = Guid.NewGuid().ToString("N").Substring(0, 8);
+			var cn = Db.Open();
+			var ul = new UsersLogin(ref cn);
+			ul.BuscarPass("admin");
+			using (cn)
+			using (var form = new frmConsultaAdministracionProductoAvanzada(cn, "01", "admin", ul))
+			using (var dialogs = new Dialogs())
+			{
+				Db.Scalar(cn, "insert into producto (codigoproducto, descripcion, inhabilitado) values (:p0, 'Uno', false), (:p1, 'Dos', true), (:p2, 'Tres', false)", "RA" + s + "1", "RA" + s + "2", "RA" + s + "3");
+				Db.Scalar(cn, "insert into inventario (codigoproducto, sucursal, cantidad) values (:p0, '01', 6)", "RA" + s + "1");
+				form.Show();
+				var tabs = Ui.Get<UltraTabControl>(form, "uTabArriba");
+				tabs.SelectedTab = tabs.Tabs["Rango de Productos"];
+				Ui.Get<UltraCombo>(form, "cmbSucursal").Value = "01";
+				Ui.Type(form, "txtCodigoproductoDesde", "RA" + s + "1");
+				Ui.Type(form, "txtCodigoProductoHasta", "RA" + s + "2");
+				Ui.Click(form, "cmdRealizarBusqueda");
+				Assert.Empty(dialogs.Said);
+				var filas = Ui.Get<UltraGrid>(form, "grdDetalle").Rows.Cast<UltraGridRow>().ToList();
+				Assert.Equal(new[] { "RA" + s + "1", "RA" + s + "2" }, filas.Select(r => (string)r.Cells["codigoproducto"].Value));
+				Assert.Equal(6, Convert.ToInt32(filas[0].Cells["cantidad"].Value));
+				Assert.Equal("INHABILITADO", filas[1].Cells["estado_inhabilitacion"].Value);
+			}
+		}
+	}
+}

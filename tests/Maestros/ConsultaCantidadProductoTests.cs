@@ -1,0 +1,32 @@
+// Maestros > Productos > Cambio de cantidad: products found by code prefix, a quantity edited in the grid and saved.
+using System;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinGrid;
+using Xunit;
+
+namespace Galnelin.Bodega.Tests.Maestros
+{
+	public class ConsultaCantidadProductoTests
+	{
+		[Fact]
+		public void ChangesTheQuantityOfAProductFoundByPrefix()
+		{
+			string codigo = "CC" + Guid.NewGuid().ToString("N").Substring(0, 8);
+			using (var cn = Db.Open())
+			using (var form = new frmConsultaCantidadProducto(cn))
+			using (var dialogs = new Dialogs())
+			{
+				Db.Scalar(cn, "insert into producto (codigoproducto, descripcion, cantidadproducto) values (:p0, 'Filtro', 1)", codigo);
+				form.Show();
+				Ui.Type(form, "ultraTextEditor1", codigo.Substring(0, 9));
+				Ui.Key(form, "ultraTextEditor1", Keys.Return);
+				var grid = Ui.Get<UltraGrid>(form, "grdDetalle");
+				Assert.Equal(codigo, grid.Rows[0].Cells["CodigoProducto"].Value);
+				grid.Rows[0].Cells["CantPorVehiculo"].Value = "4";
+				grid.Rows[0].Update();
+				Assert.Empty(dialogs.Said);
+				Assert.Equal(4, Convert.ToInt32(Db.Scalar(cn, "select cantidadproducto from producto where codigoproducto = :p0", codigo)));
+			}
+		}
+	}
+}

@@ -1,0 +1,34 @@
+// Maestros > Generales > Cambio de moneda por familia: an exchange factor added for a family and currency pair.
+using System;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinGrid;
+using Xunit;
+
+namespace Galnelin.Bodega.Tests.Maestros
+{
+	public class FamiliaCambioMonedaTests
+	{
+		[Fact]
+		public void AddsAnExchangeFactorForAFamily()
+		{
+			string familia = "F" + Guid.NewGuid().ToString("N").Substring(0, 5);
+			using (var cn = Db.Open())
+			using (var form = new frmMantenimientoFamiliaCambioMoneda(cn))
+			using (var dialogs = new Dialogs())
+			{
+				Db.Scalar(cn, "insert into familia (codigofamilia, descripcion) values (:p0, 'Motor')", familia);
+				form.Show();
+				Ui.Click(form, "cmdAgregarNuevo");
+				var grid = Ui.Get<UltraGrid>(form, "grdDetalle");
+				grid.DisplayLayout.Bands[0].AddNew();
+				grid.ActiveRow.Cells["codigomonedaoriginal"].Value = 1;
+				grid.ActiveRow.Cells["codigomonedacambio"].Value = 1;
+				grid.ActiveRow.Cells["familia"].Value = familia;
+				grid.ActiveRow.Cells["tasacambio"].Value = 1.35m;
+				Ui.Exit(form, "grdDetalle");
+				Assert.Equal(new[] { "Los cambios se han guardado." }, dialogs.Said);
+				Assert.Equal(1.35m, Convert.ToDecimal(Db.Scalar(cn, "select tasacambio from monedastasacambio where familia = :p0 and codigomonedaoriginal = 1 and codigomonedacambio = 1", familia)));
+			}
+		}
+	}
+}

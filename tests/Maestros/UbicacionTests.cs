@@ -1,0 +1,68 @@
+// Maestros > Productos > Ubicación / datos de inventario: a product's branch location, quantity, margin and offer saved; margin and offer locked without permission.
+using System;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinEditors;
+using Xunit;
+
+namespace Galnelin.Bodega.Tests.Maestros
+{
+	public class UbicacionTests
+	{
+		[Fact]
+		public void SavesTheLocationAndOfferOfAProduct()
+		{
+			string codigo = "UB" + Guid.NewGuid().ToString("N").Substring(0, 8);
+			using (var cn = Db.Open())
+			using (var form = new frmMantenimientoUbicacion(cn, "01", "admin"))
+			using (var dialogs = new Dialogs())
+			{
+				Db.Scalar(cn, "insert into producto (codigoproducto, descripcion) values (:p0, 'Amortiguador')", codigo);
+				Db.Scalar(cn, "insert into inventario (codigoproducto, sucursal, cantidad, utilidad, bodega, estante) values (:p0, '01', 2, 30, 'B1', 'E1')", codigo);
+				form.Show();
+				Ui.Type(form, "txtCodigoProducto", codigo);
+				Ui.Leave(form, "txtCodigoProducto");
+				Assert.Equal("E1", Ui.Get<Control>(form, "txtEstante").Text);
+				Ui.Type(form, "txtBodega", "B7");
+				Ui.Type(form, "txtEstante", "E12");
+				Ui.Get<UltraNumericEditor>(form, "txtCantidad").Value = 9;
+				Ui.Get<UltraNumericEditor>(form, "txtUtilidad").Value = 32;
+				Ui.Get<UltraNumericEditor>(form, "txtDescuento").Value = 5;
+				Ui.Get<UltraDateTimeEditor>(form, "txtFinOferta").Value = new DateTime(2026, 7, 31);
+				Ui.Click(form, "cmdSalvar");
+				Assert.Equal(new[] { "Los cambios en el inventario se realizaron con exito." }, dialogs.Said);
+				string where = " from inventario where sucursal = '01' and codigoproducto = :p0";
+				Assert.Equal("B7/E12", Db.Scalar(cn, "select bodega || '/' || estante" + where, codigo));
+				Assert.Equal(9, Convert.ToInt32(Db.Scalar(cn, "select cantidad" + where, codigo)));
+				Assert.Equal(32m, Convert.ToDecimal(Db.Scalar(cn, "select utilidad" + where, codigo)));
+				Assert.Equal(5m, Convert.ToDecimal(Db.Scalar(cn, "select oferta" + where, codigo)));
+				Assert.Equal(new DateTime(2026, 7, 31), Convert.ToDateTime(Db.Scalar(cn, "select finpreciooferta" + where, codigo)));
+			}
+		}
+
+		[Fact]
+		public void APurchasingUserOnlyChangesTheLocation()
+		{
+			string s = Guid.NewGuid().ToString("N").Substring(0, 8), codigo = "UB" + s, usuario = "bod" + s;
+			using (var cn = Db.Open())
+			using (var dialogs = new Dialogs())
+			{
+				Db.Scalar(cn, "insert into users (login, numeropermiso, tipo) values (:p0, '00010000', 1)", usuario);
+				Db.Scalar(cn, "insert into producto (codigoproducto, descripcion) values (:p0, 'Amortiguador')", codigo);
+				Db.Scalar(cn, "insert into inventario (codigoproducto, sucursal, cantidad, utilidad, bodega, estante) values (:p0, '01', 2, 30, 'B1', 'E1')", codigo);
+				using (var form = new frmMantenimientoUbicacion(cn, "01", usuario))
+				{
+					form.Show();
+					Ui.Type(form, "txtCodigoProducto", codigo);
+					Ui.Leave(form, "txtCodigoProducto");
+					Assert.False(Ui.Get<Control>(form, "txtUtilidad").Enabled);
+					Assert.False(Ui.Get<Control>(form, "txtDescuento").Enabled);
+					Ui.Type(form, "txtEstante", "E3");
+					Ui.Click(form, "cmdSalvar");
+					Assert.Equal(new[] { "Los cambios en el inventario se realizaron con exito." }, dialogs.Said);
+					Assert.Equal("E3", Db.Scalar(cn, "select estante from inventario where sucursal = '01' and codigoproducto = :p0", codigo));
+					Assert.Equal(30m, Convert.ToDecimal(Db.Scalar(cn, "select utilidad from inventario where sucursal = '01' and codigoproducto = :p0", codigo)));
+				}
+			}
+		}
+	}
+}

@@ -1,0 +1,47 @@
+// Maestros > Por sucursal > Utilidad y descuento por sucursal: margin and offer applied to the listed products in the listed branch.
+using System;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinEditors;
+using Xunit;
+
+namespace Galnelin.Bodega.Tests.Maestros
+{
+	public class UtilidadSucursalTests
+	{
+		[Fact]
+		public void AppliesMarginAndOfferToListedProducts()
+		{
+			string s = Guid.NewGuid().ToString("N").Substring(0, 8), a = "UA" + s, b = "UB" + s;
+			using (var cn = Db.Open())
+			using (var form = new frmUtilidadSucursal(cn))
+			using (var dialogs = new Dialogs())
+			{
+				foreach (string codigo in new[] { a, b })
+				{
+					Db.Scalar(cn, "insert into producto (codigoproducto, descripcion) values (:p0, 'Faro')", codigo);
+					Db.Scalar(cn, "insert into inventario (codigoproducto, sucursal, utilidad) values (:p0, '01', 30)", codigo);
+				}
+				form.Show();
+				foreach (string codigo in new[] { a, b })
+				{
+					Ui.Type(form, "txtProducto", codigo);
+					Ui.Key(form, "txtProducto", Keys.Return);
+				}
+				Ui.Type(form, "txtSucursal", "01");
+				Ui.Key(form, "txtSucursal", Keys.Return);
+				Ui.Type(form, "txtUtilidad", "45");
+				Ui.Type(form, "txtDescuento", "10");
+				Ui.Get<UltraDateTimeEditor>(form, "cbxFechaInicioDescuento").Value = new DateTime(2026, 5, 1);
+				Ui.Get<UltraDateTimeEditor>(form, "cbxFecha").Value = new DateTime(2026, 5, 15);
+				Ui.Click(form, "cmdAplicar");
+				Assert.Equal(new[] { "Se han actualizado los inventarios." }, dialogs.Said);
+				foreach (string codigo in new[] { a, b })
+				{
+					Assert.Equal(45m, Convert.ToDecimal(Db.Scalar(cn, "select utilidad from inventario where sucursal = '01' and codigoproducto = :p0", codigo)));
+					Assert.Equal(10m, Convert.ToDecimal(Db.Scalar(cn, "select oferta from inventario where sucursal = '01' and codigoproducto = :p0", codigo)));
+					Assert.Equal(new DateTime(2026, 5, 15), Convert.ToDateTime(Db.Scalar(cn, "select finpreciooferta from inventario where sucursal = '01' and codigoproducto = :p0", codigo)));
+				}
+			}
+		}
+	}
+}

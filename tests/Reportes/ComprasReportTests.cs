@@ -1,0 +1,104 @@
+// Compras > Reportes: a purchase found by supplier document, a purchase order shown and sent to its printer, and the products on offer.
+using System;
+using System.Linq;
+using Galnelin.Reportes;
+using Xunit;
+
+namespace Galnelin.Bodega.Tests.Reportes
+{
+	public class ComprasReportTests
+	{
+		[Fact]
+		public void CompraFoundByDocumentAndSupplierShowsItsLinesOfTheBranch()
+		{
+			string compra = Visor.Nuevo("CO"), otra = Visor.Nuevo("CO"), documento = Visor.Nuevo("FA"), proveedor = Visor.Nuevo("PR");
+			using (var cn = Db.Open())
+			using (var main = Visor.Principal())
+			{
+				Db.Scalar(cn, "insert into proveedores (codigoproveedor, nombre) values (:p0, :p1)", proveedor, "Repuestos " + proveedor);
+				Db.Scalar(cn, "insert into compras (numerocompra, sucursal, codigoproveedor, numerodocumento, fecha) values (:p0, '01', :p1, :p2, current_date)", compra, proveedor, documento);
+				Db.Scalar(cn, "insert into comprasdetalle (numerocompra, sucursal, numerotransaccion, codigoproducto, descripcion, cantidad, costoproducto) values (:p0, '01', '1', :p1, 'Faja', 5, 12)", compra, compra + "A");
+				Db.Scalar(cn, "insert into comprasdetalle (numerocompra, sucursal, numerotransaccion, codigoproducto, descripcion, cantidad, costoproducto) values (:p0, '01', '2', :p1, 'Polea', 2, 40)", compra, compra + "B");
+				Db.Scalar(cn, "insert into compras (numerocompra, sucursal, codigoproveedor, numerodocumento, fecha) values (:p0, '02', :p1, :p2, current_date)", otra, proveedor, documento);
+				Db.Scalar(cn, "insert into comprasdetalle (numerocompra, sucursal, numerotransaccion, codigoproducto, descripcion, cantidad, costoproducto) values (:p0, '02', '1', :p1, 'Manguera', 1, 9)", otra, otra + "C");
+
+				var form = Visor.Abrir(main, new frmRptCompras(cn, "01"));
+				using (var dialogs = new Dialogs())
+				{
+					Ui.Type(form, "txtNumeroCompra", otra);
+					Ui.Click(form, "cmdImprimir");
+					Assert.Contains("Debe ingresar un numero de compra valido", dialogs.Said.Single());
+					Assert.Empty(main.MdiChildren.OfType<frmReporteador>());
+				}
+
+				Ui.Type(form, "txtNumeroCompra", "");
+				Ui.Type(form, "txtNumeroDoc", documento);
+				Ui.Type(form, "txtCodigoProveedor", proveedor);
+				Ui.Click(form, "cmdImprimir");
+
+				string textos = Visor.Textos(main);
+				Assert.Contains(compra, textos);
+				Assert.Contains("Repuestos " + proveedor, textos);
+				Assert.Contains(compra + "A\nFaja", textos);
+				Assert.Contains("5\n" + 12m.ToString("N2") + "\n" + 60m.ToString("N2"), textos);
+				Assert.Contains("2\n" + 40m.ToString("N2") + "\n" + 80m.ToString("N2"), textos);
+				Assert.DoesNotContain("Manguera", textos);
+				Assert.Contains("7\n" + 140m.ToString("N2"), textos);
+			}
+		}
+
+		[Fact]
+		public void PedidoShowsItsLinesAndItsPrintGoesToThePrinter()
+		{
+			string pedido = Visor.Nuevo("PE"), proveedor = Visor.Nuevo("PR");
+			DateTime inicio = DateTime.Now.AddSeconds(-1);
+			using (var cn = Db.Open())
+			using (var main = Visor.Principal())
+			{
+				Db.Scalar(cn, "insert into proveedores (codigoproveedor, nombre) values (:p0, :p1)", proveedor, "Importadora " + proveedor);
+				Db.Scalar(cn, "insert into pedidos (numeropedido, codigoproveedor, fecha) values (:p0, :p1, current_date)", pedido, proveedor);
+				Db.Scalar(cn, "insert into pedidosdetalle (numeropedido, codigoproveedor, codigoproducto, descripcion, cantidadpedido, preciopedido) values (:p0, :p1, :p2, 'Radiador', 3, 150)", pedido, proveedor, pedido + "R");
+				Db.Scalar(cn, "insert into pedidosdetalle (numeropedido, codigoproveedor, codigoproducto, descripcion, cantidadpedido, preciopedido, borrar) values (:p0, :p1, :p2, 'Borrado', 1, 99, true)", pedido, proveedor, pedido + "X");
+
+				var form = Visor.Abrir(main, new frmRptPedido(cn));
+				Ui.Type(form, "txtPedido", pedido);
+				Ui.Type(form, "txtCodigoProveedor", proveedor);
+				Ui.Click(form, "cmdImprimir");
+
+				string textos = Visor.Textos(main);
+				Assert.Contains("Pedido No. " + pedido, textos);
+				Assert.Contains("Radiador", textos);
+				Assert.Contains("3\n" + 150m.ToString("N2") + "\n" + 450m.ToString("N2"), textos);
+				Assert.DoesNotContain("Borrado", textos);
+
+				var visor = main.MdiChildren.OfType<frmReporteador>().Single();
+				Ui.Click(visor, "cmdImprimir");
+				Assert.True(Visor.Impreso(inicio));
+			}
+		}
+			[Fact]
+		public void ProductosOfertaShowsOnlyTheOffersInForce()
+		{
+			string producto = Visor.Nuevo("OF");
+			using (var cn = Db.Open())
+			using (var main = Visor.Principal())
+			{
+				foreach (var oferta in new[] { new { Sufijo = "A", Oferta = 50, Dias = 5 }, new { Sufijo = "B", Oferta = 40, Dias = -1 }, new { Sufijo = "C", Oferta = 0, Dias = 5 } })
+				{
+					Db.Scalar(cn, "insert into producto (codigoproducto, descripcion, precio) values (:p0, :p1, 70)", producto + oferta.Sufijo, "Oferta " + producto + oferta.Sufijo);
+					Db.Scalar(cn, "insert into inventario (codigoproducto, sucursal, cantidad, oferta, finpreciooferta) values (:p0, '01', 8, :p1, current_date + :p2)", producto + oferta.Sufijo, oferta.Oferta, oferta.Dias);
+				}
+
+				var form = Visor.Abrir(main, new frmRptProductosOferta(cn));
+				Ui.Type(form, "txtCodigoProducto", producto);
+				Ui.Type(form, "txtSucursal", "01");
+				Ui.Click(form, "cmdImprimir");
+
+				string textos = Visor.Textos(main);
+				Assert.Contains(producto + "A\nOferta " + producto + "A\n" + 70m.ToString("N2") + "\n" + 50m.ToString("N2"), textos);
+				Assert.DoesNotContain(producto + "B", textos);
+				Assert.DoesNotContain(producto + "C", textos);
+			}
+		}
+	}
+}

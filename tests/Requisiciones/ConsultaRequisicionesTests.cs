@@ -1,0 +1,43 @@
+// Requisiciones > Consulta de requisiciones: a requisition looked up with the pro-forma transfer made from it and its lines.
+using System;
+using System.Linq;
+using Infragistics.Win.UltraWinGrid;
+using Xunit;
+
+namespace Galnelin.Bodega.Tests.Requisiciones
+{
+	public class ConsultaRequisicionesTests
+	{
+		[Fact]
+		public void FindsTheRequisitionAndItsProFormaTransfer()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs())
+			{
+				string destino = Filas.Sucursal(cn);
+				string producto = Filas.Producto(cn, "01", 10, 5);
+				int numero = Convert.ToInt32(Db.Scalar(cn, "insert into requisiciones (numerorequisicion, sucursalsolicitante, sucursalsolicitada, estado, fechasolicitada) " +
+					"select coalesce(max(numerorequisicion), 0) + 1, :p0, '01', 1, current_date from requisiciones returning numerorequisicion", destino));
+				string transferencia = "TP" + Filas.Clave();
+				Db.Scalar(cn, "insert into transferencias_p (numerotransferencia, origen, destino, fecha, numerorequisicion) values (:p0, '01', :p1, current_date, :p2)", transferencia, destino, numero);
+				Db.Scalar(cn, "insert into transferenciasdetalle_p (numerotransferencia, codigoproducto, cantidad, costo) values (:p0, :p1, 4, 5)", transferencia, producto);
+				var form = new frmConsultaRequisiciones(cn, "01") { MdiParent = main };
+				main.Show();
+				form.Show();
+
+				Ui.Type(form, "txtNumeroRequisicion", numero.ToString());
+				Ui.Click(form, "cmbBuscar");
+
+				UltraGridRow requisicion = Ui.Get<UltraGrid>(form, "grDetalle").Rows.Single();
+				Assert.Equal("01", requisicion.Cells["origen"].Value);
+				Assert.Equal(destino, requisicion.Cells["destino"].Value);
+				UltraGridRow hecha = requisicion.ChildBands[0].Rows.Single();
+				Assert.Equal(transferencia + "|P", hecha.Cells["numerotransferencia"].Value + "|" + hecha.Cells["tipo"].Value);
+				UltraGridRow linea = hecha.ChildBands[0].Rows.Single();
+				Assert.Equal(producto + "|4", linea.Cells["codigoproducto"].Value + "|" + linea.Cells["cantidad"].Value);
+				Assert.Empty(dialogs.Said);
+			}
+		}
+	}
+}

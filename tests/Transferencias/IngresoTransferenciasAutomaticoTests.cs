@@ -1,0 +1,43 @@
+// Transferencias > Transferencia - entrada: a transfer another branch sent to this one received, its lines entered into this branch's stock.
+using System;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Galnelin.Bodega.Tests.Transferencias
+{
+	public class IngresoTransferenciasAutomaticoTests
+	{
+		[Fact]
+		public void ReceivesTheSentTransferIntoStock()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs(DialogResult.No))
+			{
+				string origen = Filas.Sucursal(cn);
+				string producto = Filas.Producto(cn, "01", 2, 10);
+				string numero = "T" + Filas.Clave();
+				Db.Scalar(cn, "insert into talonarios_fiscales (sucursal, talonario, cai, fecha_limite_autorizacion, rango_autorizado_inicio, rango_autorizado_fin, correlativo_actual, activo) " +
+					"select '01', 2, 'CAI-PRUEBA', current_date + 365, 1, 99999999, 0, true where not exists (select 1 from talonarios_fiscales where sucursal = '01' and talonario = 2 and activo)");
+				Db.Scalar(cn, "insert into transferencias (numerotransferencia, sucursal, origen, destino, fecha, tipo, cantidadtotal, total) values (:p0, :p1, :p1, '01', current_date, 2, 5, 50)", numero, origen);
+				Db.Scalar(cn, "insert into transferenciasdetalle (numerotransaccion, numerotransferencia, sucursal, tipotransferencia, codigoproducto, cantidad, costo, total) " +
+					"values (nextval('public.core_numerotransaccion_seq')::varchar, :p0, :p1, 2, :p2, 5, 10, 50)", numero, origen, producto);
+				var form = new frmIngresoTransferenciasAutomatico(cn, "01") { MdiParent = main };
+				main.Show();
+				form.Show();
+
+				Ui.Type(form, "txtNumeroTransferencia", numero);
+				Ui.Key(form, "txtNumeroTransferencia", Keys.Return);
+				Ui.Type(form, "txtOrigen", origen);
+				Ui.Get<Control>(form, "cmdGuardar").Focus(); // leaving the origin looks the sent transfer up
+				Ui.Click(form, "cmdGuardar");
+
+				Assert.Equal("La transferencia se ha guardado con exito, Desea imprimir el reporte?", Assert.Single(dialogs.Said));
+				Assert.Equal(origen + "|01|1|5|50|CAI-PRUEBA", Db.Scalar(cn, "select origen || '|' || destino || '|' || tipo || '|' || cantidadtotal || '|' || round(total) || '|' || cai " +
+					"from transferencias where numerotransferencia = :p0 and sucursal = '01'", numero));
+				Assert.Equal("5|1", Db.Scalar(cn, "select cantidad || '|' || tipotransferencia from transferenciasdetalle where numerotransferencia = :p0 and sucursal = '01' and codigoproducto = :p1", numero, producto));
+				Assert.Equal(7, Convert.ToInt32(Db.Scalar(cn, "select cantidad from inventario where codigoproducto = :p0 and sucursal = '01'", producto)));
+			}
+		}
+	}
+}
