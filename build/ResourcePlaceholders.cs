@@ -14,8 +14,8 @@ using System.Windows.Forms;
 
 static class ResourcePlaceholders
 {
-	static readonly Regex Manager = new Regex(@"new\s+(?:global::)?(?:System\.(?:ComponentModel\.|Resources\.))?(?:Component)?ResourceManager\(\s*typeof\((?:global::)?([\w.]+)\)\)");
-	static readonly Regex Key = new Regex(@"(?:\(\(?([\w.]+)\)\(?)?(?:resources|resourceManager|componentResourceManager|manager)\.GetObject\(""([^""]+)""\)");
+	static readonly Regex Manager = new Regex(@"new\s+(?:global::)?(?:System\.(?:ComponentModel\.|Resources\.))?(?:Component)?ResourceManager\(\s*typeof\(\s*(?:global::)?([\w.]+)\s*\)\s*\)");
+	static readonly Regex Key = new Regex(@"(?:\(\(?([\w.]+)\)\(?)?(?:resources|resourceManager|componentResourceManager|manager)\.GetObject\(\s*""([^""]+)""\s*\)");
 	static readonly Regex Index = new Regex(@"(?:Image(?:Index)?\s*=\s*|Images\[|SetKeyName\()(\d+)");
 	static readonly Regex Namespace = new Regex(@"^\s*namespace\s+([\w.]+)", RegexOptions.Multiline);
 

@@ -135,11 +135,16 @@ namespace Galnelin.Bodega.Tests
 			return Guid.NewGuid().ToString("N").Substring(0, 6).ToUpper();
 		}
 
+		// A new branch; its code is five characters at most, as the fiscal books (talonarios_fiscales) take.
 		public static string Sucursal(Devart.Data.PostgreSql.PgSqlConnection cn)
 		{
-			string codigo = "T" + Clave();
-			Db.Scalar(cn, "insert into localidades (sucursal, descripcion, nombrecorto, moneda) values (:p0, :p1, :p0, 1)", codigo, "Sucursal " + codigo);
-			return codigo;
+			while (true)
+			{
+				string codigo = "T" + Clave().Substring(0, 4);
+				if (Db.Scalar(cn, "insert into localidades (sucursal, descripcion, nombrecorto, moneda) values (:p0, :p1, :p0, 1) on conflict do nothing returning sucursal",
+					codigo, "Sucursal " + codigo) != null)
+					return codigo;
+			}
 		}
 
 		// A product with its stock and cost in a branch; the code has the screens' product mask shape (99-999999-9999aa).

@@ -147,8 +147,9 @@ namespace Infragistics.Win.UltraWinGrid
 		{
 			SortIndicator = sortIndicator;
 		}
-		public UltraGridColumn(string key, int visiblePosition, object valueList, int a, int b, int c) : this(key) { }
-		public UltraGridColumn(string key, int visiblePosition, string valueList, int a, int b, int c) : this(key) { }
+		// The designer's (key, index, valueList, groupId, originX, originY): the column belongs to the band's group of that id.
+		public UltraGridColumn(string key, int visiblePosition, object valueList, int a, int b, int c) : this(key) { groupId = a; }
+		public UltraGridColumn(string key, int visiblePosition, string valueList, int a, int b, int c) : this(key) { groupId = a; }
 		public UltraGridColumn(string key, int visiblePosition, object valueList, int a, int b, int c, int d, SortIndicator sortIndicator, bool hiddenWhenGroupBy) : this(key)
 		{
 			SortIndicator = sortIndicator;
@@ -211,7 +212,13 @@ namespace Infragistics.Win.UltraWinGrid
 		public ColumnAutoSizeMode AutoSizeMode { get; set; }
 		public FilterOperandStyle FilterOperandStyle { get; set; }
 		public FilterOperatorLocation FilterOperatorLocation { get; set; }
-		public UltraGridGroup Group { get; set; }
+		private readonly int groupId;
+		private UltraGridGroup group;
+		public UltraGridGroup Group
+		{
+			get { return group ?? (groupId == 0 || Band == null ? null : Band.Groups.ById(groupId)); }
+			set { group = value; }
+		}
 
 		public Type DataType
 		{
@@ -314,8 +321,10 @@ namespace Infragistics.Win.UltraWinGrid
 	public class UltraGridGroup : KeyedSubObjectBase
 	{
 		private Appearance cellAppearance;
+		internal readonly int Id;
 		public UltraGridGroup(string key, int index) : base(key)
 		{
+			Id = index;
 			RowLayoutGroupInfo = new RowLayoutColumnInfo(RowLayoutColumnInfoContext.Group, key, -1, DefaultableBoolean.Default);
 			Columns = new GroupColumnsCollection(this);
 		}
@@ -347,6 +356,7 @@ namespace Infragistics.Win.UltraWinGrid
 		private readonly UltraGridBand band;
 		private readonly List<UltraGridGroup> list = new List<UltraGridGroup>();
 		internal GroupsCollection(UltraGridBand band) { this.band = band; }
+		internal UltraGridGroup ById(int id) { return list.Find(x => x.Id == id); }
 
 		public UltraGridGroup this[string key]
 		{

@@ -498,7 +498,7 @@ namespace Galnelin.Bodega.V2.Catalogo.Formas
 				case "especificacion":
 					try
 					{
-						String sMarca = cWizardPage11.Marca;
+						var sMarca = cWizardPage11.Marca;
 						int iAnio = cWizardPage11.Anio;
 					}
 					catch (NullReferenceException)
