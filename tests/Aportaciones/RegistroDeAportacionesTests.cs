@@ -30,11 +30,9 @@ namespace Galnelin.Bodega.Tests.Aportaciones
 					// the folder the user picks in the folder dialog of "Agregar"
 					Ui.Get<UltraGrid>(form, "grdDirectorio").DisplayLayout.Bands[0].AddNew().Cells["directorio_raiz"].Value = carpeta;
 
-					Ui.Click(form, "cmdIniciar");
-					Esperar(form, "backgroundWorker1");
+					Trabajar(form, "cmdIniciar", "backgroundWorker1");
 					Assert.Single(Ui.Get<UltraGrid>(form, "grdArchivosProcesados").Rows);
-					Ui.Click(form, "cmdProcesarArchivo");
-					Esperar(form, "backgroundWorker2");
+					Trabajar(form, "cmdProcesarArchivo", "backgroundWorker2");
 
 					int archivo = Convert.ToInt32(Db.Scalar(cn, "select archivoid from aportaciones.aportaciones where aportante = :p0 and sucursal = '01'", aportante));
 					Assert.Equal("BOSCH|OEM-" + k + "|Filtro de aceite|admin,DENSO|BUJ-" + k + "|Bujia|admin", Db.Scalar(cn, "select string_agg(marca || '|' || numero_parte || '|' || descripcion || '|' || codigo_empleado, ',' order by aportacion_detalle_id) " +
@@ -50,15 +48,20 @@ namespace Galnelin.Bodega.Tests.Aportaciones
 		}
 
 		// The search and the processing run on a background worker that fills the screen's grids from its thread; the screen is
-		// left alone (not repainted) until the worker ends, then its completion runs.
-		private static void Esperar(Form form, string trabajador)
+		// left alone (not repainted) until the worker's job ends, then its completion runs.
+		private static void Trabajar(Form form, string boton, string trabajador)
 		{
 			var worker = Ui.Get<System.ComponentModel.BackgroundWorker>(form, trabajador);
-			DateTime limite = DateTime.Now.AddSeconds(20);
-			while (worker.IsBusy && DateTime.Now < limite)
-				System.Threading.Thread.Sleep(20);
-			Application.DoEvents();
-			Assert.False(worker.IsBusy);
+			using (var hecho = new System.Threading.ManualResetEventSlim())
+			{
+				System.ComponentModel.DoWorkEventHandler fin = (s, e) => hecho.Set();
+				worker.DoWork += fin;
+				Ui.Click(form, boton);
+				Assert.True(hecho.Wait(20000));
+				worker.DoWork -= fin;
+			}
+			while (worker.IsBusy)
+				Application.DoEvents();
 		}
 	}
 }

@@ -1,5 +1,6 @@
 // Maestros > Generales > Clave de costo: a letter-to-digit pair added in the grid and saved.
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using Xunit;
@@ -13,10 +14,12 @@ namespace Galnelin.Bodega.Tests.Maestros
 		{
 			string letra = "L" + Guid.NewGuid().ToString("N").Substring(0, 6);
 			using (var cn = Db.Open())
-			using (var form = new frmClaveCosto(cn))
+			using (var main = new frmPrincipal(cn, "admin", "01"))
 			using (var dialogs = new Dialogs())
 			{
-				form.Show();
+				main.Show();
+				Ui.Menu(main, "mmMaestros_ClaveCostos");
+				var form = main.MdiChildren.OfType<frmClaveCosto>().Single();
 				var grid = Ui.Get<UltraGrid>(form, "grdClave");
 				grid.DisplayLayout.Bands[0].AddNew();
 				grid.ActiveRow.Cells["letra"].Value = letra;

@@ -1,5 +1,6 @@
 // Maestros > Códigos de producto > Código (alta rápida): a sub-class code created on its tab under an existing class.
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinTabControl;
 using Xunit;
@@ -13,11 +14,13 @@ namespace Galnelin.Bodega.Tests.Maestros
 		{
 			string familia = "F" + Guid.NewGuid().ToString("N").Substring(0, 5);
 			using (var cn = Db.Open())
-			using (var form = new frmMantenimientoCodigo(cn))
+			using (var main = new frmPrincipal(cn, "admin", "01"))
 			using (var dialogs = new Dialogs())
 			{
 				Db.Scalar(cn, "insert into clase (codigofamilia, codigocategoria, codigoclase, descripcion) values (:p0, 'C1', 'K1', 'Frenos')", familia);
-				form.Show();
+				main.Show();
+				Ui.Menu(main, "mMaestros_Codigo");
+				var form = main.MdiChildren.OfType<frmMantenimientoCodigo>().Single();
 				var tabs = Ui.Get<UltraTabControl>(form, "utTab");
 				tabs.SelectedTab = tabs.Tabs["t_subclase"];
 				Ui.Type(form, "txtCodigoFamilia", familia);

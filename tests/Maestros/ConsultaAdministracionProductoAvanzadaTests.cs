@@ -33,10 +33,10 @@ namespace Galnelin.Bodega.Tests.Maestros
 				Ui.Type(form, "txtCodigoProductoHasta", "RA" + s + "2");
 				Ui.Click(form, "cmdRealizarBusqueda");
 				Assert.Empty(dialogs.Said);
-				var filas = Ui.Get<UltraGrid>(form, "grdDetalle").Rows.Cast<UltraGridRow>().ToList();
-				Assert.Equal(new[] { "RA" + s + "1", "RA" + s + "2" }, filas.Select(r => (string)r.Cells["codigoproducto"].Value));
-				Assert.Equal(6, Convert.ToInt32(filas[0].Cells["cantidad"].Value));
-				Assert.Equal("INHABILITADO", filas[1].Cells["estado_inhabilitacion"].Value);
+				var filas = Ui.Get<UltraGrid>(form, "grdDetalle").Rows.Cast<UltraGridRow>().ToDictionary(r => (string)r.Cells["codigoproducto"].Value);
+				Assert.Equal(new[] { "RA" + s + "1", "RA" + s + "2" }, filas.Keys.OrderBy(k => k));
+				Assert.Equal(6, Convert.ToInt32(filas["RA" + s + "1"].Cells["cantidad"].Value));
+				Assert.Equal("INHABILITADO", filas["RA" + s + "2"].Cells["estado_inhabilitacion"].Value);
 			}
 		}
 	}

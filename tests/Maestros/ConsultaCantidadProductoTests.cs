@@ -1,5 +1,6 @@
 // Maestros > Productos > Cambio de cantidad: products found by code prefix, a quantity edited in the grid and saved.
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using Xunit;
@@ -13,17 +14,19 @@ namespace Galnelin.Bodega.Tests.Maestros
 		{
 			string codigo = "CC" + Guid.NewGuid().ToString("N").Substring(0, 8);
 			using (var cn = Db.Open())
-			using (var form = new frmConsultaCantidadProducto(cn))
+			using (var main = new frmPrincipal(cn, "admin", "01"))
 			using (var dialogs = new Dialogs())
 			{
 				Db.Scalar(cn, "insert into producto (codigoproducto, descripcion, cantidadproducto) values (:p0, 'Filtro', 1)", codigo);
-				form.Show();
+				main.Show();
+				Ui.Menu(main, "mMaestros_CambioCantidad");
+				var form = main.MdiChildren.OfType<frmConsultaCantidadProducto>().Single();
 				Ui.Type(form, "ultraTextEditor1", codigo.Substring(0, 9));
 				Ui.Key(form, "ultraTextEditor1", Keys.Return);
 				var grid = Ui.Get<UltraGrid>(form, "grdDetalle");
 				Assert.Equal(codigo, grid.Rows[0].Cells["CodigoProducto"].Value);
 				grid.Rows[0].Cells["CantPorVehiculo"].Value = "4";
-				grid.Rows[0].Update();
+				Ui.Exit(form, "grdDetalle");
 				Assert.Empty(dialogs.Said);
 				Assert.Equal(4, Convert.ToInt32(Db.Scalar(cn, "select cantidadproducto from producto where codigoproducto = :p0", codigo)));
 			}

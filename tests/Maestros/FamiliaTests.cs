@@ -1,5 +1,6 @@
 // Maestros > Códigos de producto > Familias: a new family saved with its tax and margins, then found again.
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinEditors;
 using Xunit;
@@ -13,10 +14,12 @@ namespace Galnelin.Bodega.Tests.Maestros
 		{
 			string codigo = "F" + Guid.NewGuid().ToString("N").Substring(0, 5);
 			using (var cn = Db.Open())
-			using (var form = new frmMantenimientoFamilia(cn))
+			using (var main = new frmPrincipal(cn, "admin", "01"))
 			using (var dialogs = new Dialogs(DialogResult.Yes))
 			{
-				form.Show();
+				main.Show();
+				Ui.Menu(main, "mmMaestros_Familia");
+				var form = main.MdiChildren.OfType<frmMantenimientoFamilia>().Single();
 				Ui.Type(form, "txtCodigoFamilia", codigo);
 				Ui.Leave(form, "txtCodigoFamilia");
 				Ui.Type(form, "txtDescripcion", "Frenos " + codigo);

@@ -1,5 +1,6 @@
 // Maestros > Productos > Ubicación / datos de inventario: a product's branch location, quantity, margin and offer saved; margin and offer locked without permission.
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinEditors;
 using Xunit;
@@ -13,12 +14,14 @@ namespace Galnelin.Bodega.Tests.Maestros
 		{
 			string codigo = "UB" + Guid.NewGuid().ToString("N").Substring(0, 8);
 			using (var cn = Db.Open())
-			using (var form = new frmMantenimientoUbicacion(cn, "01", "admin"))
+			using (var main = new frmPrincipal(cn, "admin", "01"))
 			using (var dialogs = new Dialogs())
 			{
 				Db.Scalar(cn, "insert into producto (codigoproducto, descripcion) values (:p0, 'Amortiguador')", codigo);
 				Db.Scalar(cn, "insert into inventario (codigoproducto, sucursal, cantidad, utilidad, bodega, estante) values (:p0, '01', 2, 30, 'B1', 'E1')", codigo);
-				form.Show();
+				main.Show();
+				Ui.Menu(main, "mMaestros_ModificarUbicacion");
+				var form = main.MdiChildren.OfType<frmMantenimientoUbicacion>().Single();
 				Ui.Type(form, "txtCodigoProducto", codigo);
 				Ui.Leave(form, "txtCodigoProducto");
 				Assert.Equal("E1", Ui.Get<Control>(form, "txtEstante").Text);
@@ -49,9 +52,11 @@ namespace Galnelin.Bodega.Tests.Maestros
 				Db.Scalar(cn, "insert into users (login, numeropermiso, tipo) values (:p0, '00010000', 1)", usuario);
 				Db.Scalar(cn, "insert into producto (codigoproducto, descripcion) values (:p0, 'Amortiguador')", codigo);
 				Db.Scalar(cn, "insert into inventario (codigoproducto, sucursal, cantidad, utilidad, bodega, estante) values (:p0, '01', 2, 30, 'B1', 'E1')", codigo);
-				using (var form = new frmMantenimientoUbicacion(cn, "01", usuario))
+				using (var main = new frmPrincipal(cn, usuario, "01"))
 				{
-					form.Show();
+					main.Show();
+					Ui.Menu(main, "mMaestros_ModificarUbicacion");
+					var form = main.MdiChildren.OfType<frmMantenimientoUbicacion>().Single();
 					Ui.Type(form, "txtCodigoProducto", codigo);
 					Ui.Leave(form, "txtCodigoProducto");
 					Assert.False(Ui.Get<Control>(form, "txtUtilidad").Enabled);

@@ -1,4 +1,4 @@
-// Requisiciones > Cerrar requisiciones: a requisition made to this branch marked and closed (estado 3, pending lines cleared).
+// Requisiciones > Cerrar requisiciones: a requisition made to this branch marked in the list and closed (estado 3), then gone from the list.
 using System;
 using System.Linq;
 using System.Windows.Forms;

@@ -1,4 +1,4 @@
-// Transferencias > Transferencia - entrada: a transfer another branch sent to this one received, its lines entered into this branch's stock.
+// Transferencias > Transferencia - entrada: a transfer another branch sent to this one received, its lines entered into this branch's stock; it cannot be received twice.
 using System;
 using System.Windows.Forms;
 using Xunit;
@@ -33,7 +33,10 @@ namespace Galnelin.Bodega.Tests.Transferencias
 				Ui.Click(form, "cmdGuardar");
 
 				Assert.Equal("La transferencia se ha guardado con exito, Desea imprimir el reporte?", Assert.Single(dialogs.Said));
-				Assert.Equal(origen + "|01|1|5|50|CAI-PRUEBA", Db.Scalar(cn, "select origen || '|' || destino || '|' || tipo || '|' || cantidadtotal || '|' || round(total) || '|' || cai " +
+				Ui.Type(form, "txtNumeroTransferencia", numero);
+				Ui.Key(form, "txtNumeroTransferencia", Keys.Return);
+				Assert.Equal("Ya existe una transferencia de Entrada con el Numero de Transferencia: " + numero, dialogs.Said[1]);
+				Assert.Equal(origen + "|01|1|5|50|true", Db.Scalar(cn, "select origen || '|' || destino || '|' || tipo || '|' || cantidadtotal || '|' || round(total) || '|' || (cai = (select cai from talonarios_fiscales where sucursal = '01' and talonario = 2 and activo limit 1)) " +
 					"from transferencias where numerotransferencia = :p0 and sucursal = '01'", numero));
 				Assert.Equal("5|1", Db.Scalar(cn, "select cantidad || '|' || tipotransferencia from transferenciasdetalle where numerotransferencia = :p0 and sucursal = '01' and codigoproducto = :p1", numero, producto));
 				Assert.Equal(7, Convert.ToInt32(Db.Scalar(cn, "select cantidad from inventario where codigoproducto = :p0 and sucursal = '01'", producto)));

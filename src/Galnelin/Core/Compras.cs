@@ -13,13 +13,11 @@ namespace Galnelin.Core
         private decimal dTasaCambio, dCostoActualTMP, dTotalCosto;
         private DateTime dtFecha = DateTime.Today, dtFechaContable = DateTime.Today;
         private ComprasDetalleCollection cdcDetalle;
-        private readonly UsersLogin ulUsuario;
 
         public Compras(PgSqlConnection pConnection, string sucursal, UsersLogin usuario)
             : base(pConnection)
         {
             sSucursal = (sucursal ?? "").Trim();
-            ulUsuario = usuario;
             cdcDetalle = new ComprasDetalleCollection(pConnection, sSucursal);
         }
 

@@ -1,0 +1,36 @@
+// Requisiciones > Mantenimiento de requisición: a requisition loaded by number, one line marked to delete and another's quantity changed, then saved.
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinGrid;
+using Xunit;
+
+namespace Galnelin.Bodega.Tests.Compras
+{
+	public class MantenimientoRequisicionTests
+	{
+		[Fact]
+		public void RewritesTheLinesOfARequisition()
+		{
+			using (var cn = Db.Open())
+			using (var form = new frmMantenimientoRequisicion(cn, "01"))
+			using (var dialogs = new Dialogs())
+			{
+				string quitar = Filas.Producto(cn, "01", 0, 5), cambiar = Filas.Producto(cn, "01", 0, 5);
+				int numero = Convert.ToInt32(Db.Scalar(cn, "insert into requisiciones (sucursalsolicitante, sucursalsolicitada, estado, fechasolicitada) values ('01', '02', 1, current_date) returning numerorequisicion"));
+				foreach (string producto in new[] { quitar, cambiar })
+					Db.Scalar(cn, "insert into requisicionesdetalle (numerorequisicion, codigoproducto, descripcion, cantidad, pendiente) values (:p0, :p1, 'x', 3, 3)", numero, producto);
+				form.Show();
+				Ui.Type(form, "txtClave", numero.ToString());
+				Ui.Key(form, "txtClave", Keys.Enter);
+				var grid = Ui.Get<UltraGrid>(form, "grdDetalle");
+				grid.Rows.Single(r => r.Cells["CodigoProducto"].Text.Trim() == quitar).Cells["Borrar"].Value = true;
+				grid.Rows.Single(r => r.Cells["CodigoProducto"].Text.Trim() == cambiar).Cells["Cantidad"].Value = 6;
+				Ui.Click(form, "cmdSalvar");
+				Assert.Empty(dialogs.Said);
+				Assert.Equal(6L, Db.Scalar(cn, "select sum(cantidad) from requisicionesdetalle where numerorequisicion = :p0", numero));
+				Assert.Equal(cambiar, Db.Scalar(cn, "select string_agg(codigoproducto, ',') from requisicionesdetalle where numerorequisicion = :p0", numero));
+			}
+		}
+	}
+}

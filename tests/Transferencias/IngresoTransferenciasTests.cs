@@ -1,0 +1,46 @@
+// Transferencias > Transferencia - salida: a transfer of one product to another branch saved with its fiscal number; the receiving side is entered at once (without one).
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinGrid;
+using Xunit;
+
+namespace Galnelin.Bodega.Tests.Transferencias
+{
+	public class IngresoTransferenciasTests
+	{
+		[Fact]
+		public void SendsTheLineAndEntersItAtTheDestination()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs(DialogResult.No, DialogResult.No))
+			{
+				string destino = Filas.Sucursal(cn);
+				string producto = Filas.Producto(cn, "01", 20, 10);
+				string numero = "T" + Filas.Clave();
+				Db.Scalar(cn, "insert into talonarios_fiscales (sucursal, talonario, cai, fecha_limite_autorizacion, rango_autorizado_inicio, rango_autorizado_fin, correlativo_actual, activo) " +
+					"select '01', 1, 'CAI-PRUEBA', current_date + 365, 1, 99999999, 0, true where not exists (select 1 from talonarios_fiscales where sucursal = '01' and talonario = 1 and activo)");
+				var form = new frmIngresoTransferencias(cn, 2, "01") { MdiParent = main };
+				main.Show();
+				form.Show();
+
+				Ui.Type(form, "txtNumeroTransferencia", numero);
+				Ui.Key(form, "txtNumeroTransferencia", Keys.Return);
+				Ui.Type(form, "txtDestino", destino);
+				Ui.Key(form, "txtDestino", Keys.Return);
+				UltraGridRow row = Ui.Get<UltraGrid>(form, "grdDetalle").Rows.Single();
+				row.Cells["codigoproducto"].Value = producto;
+				row.Cells["cantidad"].Value = 5;
+				Assert.Equal(50m, Convert.ToDecimal(row.Cells["subtotal"].Value));
+				Ui.Click(form, "cmdGuardar");
+
+				Assert.Equal(new[] { "La transferencia se ha guardado con exito, Desea imprimir el reporte?", "La transferencia se ha guardado con exito, Desea imprimir el reporte?" }, dialogs.Said);
+				Assert.Equal("01|2|01|" + destino + "|5|true," + destino + "|1|01|" + destino + "|5|false", Db.Scalar(cn,
+					"select string_agg(sucursal || '|' || tipo || '|' || origen || '|' || destino || '|' || cantidadtotal || '|' || (coalesce(cai, '') <> ''), ',' order by tipo desc) from transferencias where numerotransferencia = :p0", numero));
+				Assert.Equal("01:15," + destino + ":5", Db.Scalar(cn, "select string_agg(sucursal || ':' || cantidad, ',' order by sucursal) from inventario where codigoproducto = :p0", producto));
+				Assert.Single(main.MdiChildren.OfType<frmIngresoTransferenciasAutomatico>());
+			}
+		}
+	}
+}
