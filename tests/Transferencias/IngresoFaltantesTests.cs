@@ -15,11 +15,11 @@ namespace Galnelin.Bodega.Tests.Transferencias
 			using (var main = new frmPrincipal(cn, "admin", "01"))
 			using (var dialogs = new Dialogs())
 			{
-				new frmIngresoFaltantes(cn, "01").Dispose();
+				string tienda = Filas.Sucursal(cn), bodega = Filas.Sucursal(cn);
+				Db.Scalar(cn, "update localidades set tipo = case sucursal when :p0 then 'T' else 'B' end where sucursal in (:p0, :p1)", tienda, bodega);
+				new frmIngresoFaltantes(cn, tienda).Dispose();
 				Assert.Equal("Los faltantes de enviar deben ser ingresados en Bodega.", Assert.Single(dialogs.Said));
 
-				string bodega = Filas.Sucursal(cn);
-				Db.Scalar(cn, "update localidades set tipo = 'B' where sucursal = :p0", bodega);
 				string producto = Filas.Producto(cn, bodega, 40, 10);
 				var form = new frmIngresoFaltantes(cn, bodega) { MdiParent = main };
 				main.Show();

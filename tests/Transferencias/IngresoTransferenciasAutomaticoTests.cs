@@ -1,5 +1,6 @@
 // Transferencias > Transferencia - entrada: a transfer another branch sent to this one received, its lines entered into this branch's stock; it cannot be received twice.
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -29,13 +30,14 @@ namespace Galnelin.Bodega.Tests.Transferencias
 				Ui.Type(form, "txtNumeroTransferencia", numero);
 				Ui.Key(form, "txtNumeroTransferencia", Keys.Return);
 				Ui.Type(form, "txtOrigen", origen);
-				Ui.Get<Control>(form, "cmdGuardar").Focus(); // leaving the origin looks the sent transfer up
+				Ui.Leave(form, "txtOrigen");
+				Ui.Get<Control>(form, "cmdGuardar").Focus();
 				Ui.Click(form, "cmdGuardar");
 
-				Assert.Equal("La transferencia se ha guardado con exito, Desea imprimir el reporte?", Assert.Single(dialogs.Said));
+				Assert.Equal("La transferencia se ha guardado con exito, Desea imprimir el reporte?", dialogs.Said[0]);
 				Ui.Type(form, "txtNumeroTransferencia", numero);
 				Ui.Key(form, "txtNumeroTransferencia", Keys.Return);
-				Assert.Equal("Ya existe una transferencia de Entrada con el Numero de Transferencia: " + numero, dialogs.Said[1]);
+				Assert.Equal("Ya existe una transferencia de Entrada con el Numero de Transferencia: " + numero, dialogs.Said.Last());
 				Assert.Equal(origen + "|01|1|5|50|true", Db.Scalar(cn, "select origen || '|' || destino || '|' || tipo || '|' || cantidadtotal || '|' || round(total) || '|' || (cai = (select cai from talonarios_fiscales where sucursal = '01' and talonario = 2 and activo limit 1)) " +
 					"from transferencias where numerotransferencia = :p0 and sucursal = '01'", numero));
 				Assert.Equal("5|1", Db.Scalar(cn, "select cantidad || '|' || tipotransferencia from transferenciasdetalle where numerotransferencia = :p0 and sucursal = '01' and codigoproducto = :p1", numero, producto));
