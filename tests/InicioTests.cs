@@ -164,6 +164,14 @@ namespace Galnelin.Bodega.Tests
 			{ "mSistema_Usuarios", "frmMantenimientoUsuarios" },
 		};
 
+		// Screens that refuse to open for this session (the seed branch "01" is a store, type "T"),
+		// after saying why.
+		private static readonly Dictionary<string, string> Rehusos = new Dictionary<string, string>
+		{
+			{ "mEntregas_Entregas", "NO PUEDE USAR ESTA VENTANA" },
+			{ "mTransferencias_Faltantes", "Los faltantes de enviar deben ser ingresados en Bodega." },
+		};
+
 		[Fact]
 		public void EveryMenuKeyOpensItsScreen()
 		{
@@ -191,6 +199,7 @@ namespace Galnelin.Bodega.Tests
 					Assert.True(Pantallas.ContainsKey(key), "Menu key without an expected screen: " + key);
 					using (var dialogs = new Dialogs())
 					{
+						Form[] antes = main.MdiChildren;
 						try
 						{
 							Ui.Menu(main, key);
@@ -199,12 +208,11 @@ namespace Galnelin.Bodega.Tests
 						{
 							fallas.Add(key + ": " + ex.ToString());
 						}
-						Form[] abiertas = main.MdiChildren;
+						Form[] abiertas = main.MdiChildren.Except(antes).ToArray();
 						string esperada = Pantallas[key];
 						if (!compiladas.Contains(esperada))
 							esperada = null;
-						// frmEntregas refuses (after saying why) when its window is disabled for the user.
-						bool rehusada = key == "mEntregas_Entregas" && dialogs.Said.Any(t => t.StartsWith("NO PUEDE USAR ESTA VENTANA"));
+						bool rehusada = Rehusos.ContainsKey(key) && dialogs.Said.Any(t => t.StartsWith(Rehusos[key]));
 						if (esperada == null || rehusada)
 						{
 							if (abiertas.Length != 0)
@@ -215,7 +223,7 @@ namespace Galnelin.Bodega.Tests
 							fallas.Add(key + ": expected one " + esperada + ", MDI children: " + string.Join(", ", abiertas.Select(f => f.GetType().Name))
 								+ "; said: " + string.Join(" | ", dialogs.Said));
 						}
-						foreach (Form f in abiertas)
+						foreach (Form f in abiertas.Where(f => !f.IsDisposed))
 						{
 							f.Close();
 							f.Dispose();
