@@ -65,8 +65,9 @@ namespace Galnelin.Bodega.MenuBuilder
         {
             Form formulario = null;
 
-            // "Mantenimiento de Clientes" has no screen (no customer form exists in the module), so
-            // it and the keys of the other menus leave formulario null when it reaches LoadForm.
+            // "Mantenimiento de Clientes" has no screen (no customer form exists in the module) and
+            // "Producto" waits for frmMantenimientoProductos to compile; they and the keys of the
+            // other menus leave formulario null when it reaches LoadForm.
             switch (e.Tool.Key)
             {
                 case "mMaestros_Codigo":

@@ -18,8 +18,10 @@ namespace Infragistics.Win.UltraWinEditors
         public Color Color
         {
             get { return color; }
-            set { color = value; Invalidate(); }
+            set { color = value; Invalidate(); ColorChanged?.Invoke(this, EventArgs.Empty); }
         }
+
+        public event EventHandler ColorChanged;
 
         internal override bool ShowButton { get { return true; } }
 

@@ -56,6 +56,7 @@ namespace Infragistics.Win.UltraWinGrid
 				if (value && !Grid.RaiseBeforeRowExpanded(this)) return;
 				expanded = value;
 				Grid.RowsVisibilityChanged();
+				if (value) Grid.RaiseAfterRowExpanded(this);
 			}
 		}
 		public bool Selected

@@ -50,6 +50,7 @@ namespace Infragistics.Win.UltraWinGrid
 		public event BeforeRowsDeletedEventHandler BeforeRowsDeleted;
 		public event CancelEventHandler BeforeCellDeactivate, BeforeRowDeactivate, BeforeEnterEditMode, SelectionDrag;
 		public event CancelableRowEventHandler BeforeRowUpdate, BeforeRowCancelUpdate, BeforeRowExpanded;
+		public event RowEventHandler AfterRowExpanded;
 		public event CancelableCellEventHandler BeforeCellActivate;
 		public event DoubleClickCellEventHandler DoubleClickCell;
 		public event ClickCellEventHandler ClickCell;
@@ -1219,6 +1220,10 @@ namespace Infragistics.Win.UltraWinGrid
 		internal override void RaiseAfterCellActivate()
 		{
 			if (AfterCellActivate != null && On(GridEventIds.AfterCellActivate)) AfterCellActivate(this, EventArgs.Empty);
+		}
+		internal override void RaiseAfterRowExpanded(UltraGridRow row)
+		{
+			if (AfterRowExpanded != null && On()) AfterRowExpanded(this, new RowEventArgs(row));
 		}
 		internal override bool RaiseBeforeRowExpanded(UltraGridRow row)
 		{

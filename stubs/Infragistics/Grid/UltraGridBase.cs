@@ -779,6 +779,7 @@ namespace Infragistics.Win.UltraWinGrid
 		internal virtual bool RaiseBeforeCellActivate(UltraGridCell cell) { return true; }
 		internal virtual void RaiseAfterCellActivate() { }
 		internal virtual bool RaiseBeforeRowExpanded(UltraGridRow row) { return true; }
+		internal virtual void RaiseAfterRowExpanded(UltraGridRow row) { }
 		internal virtual void RaiseInitializeGroupByRow(UltraGridGroupByRow row) { }
 		internal virtual void RaiseInitializeTemplateAddRow(UltraGridRow row) { }
 		internal virtual void RaiseSummaryValueChanged(SummarySettings s) { }

@@ -10,4 +10,6 @@ namespace Infragistics.Win.UltraWinMaskedEdit
     public class MaskChangedEventArgs : EventArgs
     {
     }
+
+    public delegate void MaskChangedEventHandler(object sender, MaskChangedEventArgs e);
 }

@@ -39,8 +39,10 @@ namespace Infragistics.Win.UltraWinMaskedEdit
         public string InputMask
         {
             get { return inputMask; }
-            set { inputMask = value; ApplyMask(); }
+            set { inputMask = value; ApplyMask(); MaskChanged?.Invoke(this, new MaskChangedEventArgs()); }
         }
+
+        public event MaskChangedEventHandler MaskChanged;
 
         public bool ReadOnly { get { return box.ReadOnly; } set { box.ReadOnly = value; ApplyAppearance(); } }
 

@@ -95,8 +95,19 @@ namespace Infragistics.Win.Misc
             base.OnClick(e);
         }
 
-        protected override void OnMouseEnter(EventArgs e) { hot = true; Invalidate(); base.OnMouseEnter(e); }
-        protected override void OnMouseLeave(EventArgs e) { hot = false; pressed = false; Invalidate(); base.OnMouseLeave(e); }
+        public event UIElementEventHandler MouseEnterElement, MouseLeaveElement;
+
+        protected override void OnMouseEnter(EventArgs e)
+        {
+            hot = true; Invalidate(); base.OnMouseEnter(e);
+            MouseEnterElement?.Invoke(this, new UIElementEventArgs(new UIElement(null, this, ClientRectangle, null)));
+        }
+
+        protected override void OnMouseLeave(EventArgs e)
+        {
+            hot = false; pressed = false; Invalidate(); base.OnMouseLeave(e);
+            MouseLeaveElement?.Invoke(this, new UIElementEventArgs(new UIElement(null, this, ClientRectangle, null)));
+        }
 
         protected override void OnMouseDown(MouseEventArgs e)
         {

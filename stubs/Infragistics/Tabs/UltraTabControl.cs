@@ -27,6 +27,8 @@ namespace Infragistics.Win.UltraWinTabControl
 
     public delegate void SelectedTabChangedEventHandler(object sender, SelectedTabChangedEventArgs e);
 
+    public delegate void ActiveTabChangedEventHandler(object sender, ActiveTabChangedEventArgs e);
+
     public class SelectedTabChangingEventArgs : CancelEventArgs
     {
         public SelectedTabChangingEventArgs(UltraTab tab)
@@ -382,6 +384,8 @@ namespace Infragistics.Win.UltraWinTabControl
 
         public event SelectedTabChangedEventHandler SelectedTabChanged;
 
+        public event ActiveTabChangedEventHandler ActiveTabChanged;
+
         public UltraTab SelectedTab
         {
             get { return selectedTab; }
@@ -439,6 +443,8 @@ namespace Infragistics.Win.UltraWinTabControl
             Invalidate();
             if (raiseEvents && EventManager.IsEnabled(UltraTabControlEventId.SelectedTabChanged) && EventManager.IsEnabled(UltraTabControlEventId.AfterSelectedTabChange))
                 OnSelectedTabChanged(new SelectedTabChangedEventArgs(tab, previous));
+            if (raiseEvents)
+                ActiveTabChanged?.Invoke(this, new ActiveTabChangedEventArgs(tab));
             return true;
         }
 
