@@ -36,6 +36,12 @@ namespace Galnelin.Bodega
 
 			// One line per menu.
 			new MaestrosMenuBuilder(pConnection, cs, pUser, pSucursal, ul, this).Build(toolbarsManager, menu);
+			new MaestrosGeneralesMenuBuilder(pConnection, cs, pUser, pSucursal, ul, this).Build(toolbarsManager, menu);
+			new ComprasMenuBuilder(pConnection, cs, pUser, pSucursal, ul, this).Build(toolbarsManager, menu);
+			new RequisicionesMenuBuilder(pConnection, cs, pUser, pSucursal, ul, this).Build(toolbarsManager, menu);
+			new TransferenciasMenuBuilder(pConnection, cs, pUser, pSucursal, this).Build(toolbarsManager, menu);
+			new InventarioMenuBuilder(pConnection, cs, pUser, pSucursal, ul, this).Build(toolbarsManager, menu);
+			new EntregasMenuBuilder(pConnection, cs, pUser, pSucursal, ul, this).Build(toolbarsManager, menu);
 			new CuentasPorPagarMenuBuilder(pConnection, cs, pUser, pSucursal, sucObj, this).Build(toolbarsManager, menu);
 			new AportacionesMenuBuilder(pConnection, cs, pUser, pSucursal, ul, this).Build(toolbarsManager, menu);
 			new SistemaMenuBuilder(pConnection, cs, pUser, this).Build(toolbarsManager, menu);

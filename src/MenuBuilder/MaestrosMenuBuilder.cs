@@ -65,9 +65,8 @@ namespace Galnelin.Bodega.MenuBuilder
         {
             Form formulario = null;
 
-            // "Mantenimiento de Clientes" has no screen (no customer form exists in the module) and
-            // "Producto" waits for frmMantenimientoProductos to compile; they and the keys of the
-            // other menus leave formulario null when it reaches LoadForm.
+            // "Mantenimiento de Clientes" has no screen (no customer form exists in the module), so
+            // it and the keys of the other menus leave formulario null when it reaches LoadForm.
             switch (e.Tool.Key)
             {
                 case "mMaestros_Codigo":
@@ -134,6 +133,18 @@ namespace Galnelin.Bodega.MenuBuilder
                     }
                     break;
 
+
+                case "mMaestros_Producto":
+                    ValidacionFormulario.ValidarUsuario(pscConnection, "frmMantenimientoProductos", sUser);
+                    if (pscConnection.State.ToString() == "Open")
+                    {
+                        formulario = new frmMantenimientoProductos(pscConnection, sUser, ulUsuario);
+                    }
+                    else
+                    {
+                        formulario = new frmMantenimientoProductos(sConnectionString, sUser, ulUsuario);
+                    }
+                    break;
 
                 case "mmMaestros_ClaveCostos":
                     ValidacionFormulario.ValidarUsuario(pscConnection, "frmClaveCosto", sUser);

@@ -228,6 +228,10 @@ namespace Infragistics.Win.UltraWinEditors
             try
             {
                 int i = value == null || value is DBNull ? -1 : items.IndexOfValue(value);
+                // A text that is no item's data value selects the item it is the display text of.
+                for (int t = 0; i < 0 && value is string && t < items.Count; t++)
+                    if (string.Equals(items[t].DisplayText, (string)value, StringComparison.OrdinalIgnoreCase))
+                        i = t;
                 combo.SelectedIndex = i;
                 unmatchedValue = i >= 0 ? null : value;
                 if (i < 0)

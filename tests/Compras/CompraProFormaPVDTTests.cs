@@ -1,0 +1,45 @@
+// Compras > Compras > Compra pro forma PVDT: a pro forma with sale prices generated into a purchase (Ingreso de compras)
+// and saved there: the stock rises and the average cost is recalculated.
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinGrid;
+using Xunit;
+
+namespace Galnelin.Bodega.Tests.Compras
+{
+	public class CompraProFormaPVDTTests
+	{
+		[Fact]
+		public void GeneratesAPurchaseAndRecalculatesTheAverageCost()
+		{
+			using (var cn = Db.Open())
+			{
+				Datos.Dolar(cn);
+				string proveedor = Datos.Proveedor(cn), producto = Filas.Producto(cn, "01", 10, 5), documento = "F" + Filas.Clave();
+				Datos.LineaProForma(cn, documento, proveedor, producto, 10, 7m);
+				using (var form = new Galnelin.Bodega.V2.Compra.Pantallas.frmCompraProFormaPVDT(cn, "01", "admin", Sesion.Admin(cn)))
+				using (var dialogs = new Dialogs(DialogResult.OK, DialogResult.Yes, DialogResult.Yes, DialogResult.OK, DialogResult.No))
+				{
+					form.Show();
+					Ui.Type(form, "txtNoDoc", documento);
+					Ui.Type(form, "txtCodigoProveedor", proveedor);
+					Assert.False(Validacion.Validating(form, "txtCodigoProveedor"));
+					Ui.Type(form, "txtGastosImportacion", "0");
+					Ui.Type(form, "txtValorCambiarioMonedaSucursal", "1");
+					Ui.Get<UltraCombo>(form, "cbxMonedaSucursal").Value = 1;
+					Ui.Click(form, "cmdSalvar");
+					Assert.Equal(1, Ui.Get<UltraGrid>(Ui.Get<Control>(form, "cCompra_DetallePVDT1"), "grdDetalle").Rows.Count);
+
+					Ui.Click(form, "cmdGenerar");
+					var factura = Application.OpenForms.OfType<frmIngresoFactura>().Single();
+					Ui.Click(factura, "cmdSalvar");
+					factura.Close();
+					Assert.Contains("La compra se ha salvado con exito.", dialogs.Said);
+				}
+				Assert.Equal(20, Convert.ToInt32(Db.Scalar(cn, "select cantidad from inventario where codigoproducto = :p0 and sucursal = '01'", producto)));
+				Assert.Equal(6m, Convert.ToDecimal(Db.Scalar(cn, "select costo from inventario where codigoproducto = :p0 and sucursal = '01'", producto)));
+			}
+		}
+	}
+}
