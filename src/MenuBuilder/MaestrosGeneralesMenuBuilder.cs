@@ -297,15 +297,11 @@ namespace Galnelin.Bodega.MenuBuilder
 
                 case "mMaestrosG_ConsultaProducto":
                     ValidacionFormulario.ValidarUsuario(pscConnection, "frmConsultaProducto", sUser);
-                    // Opened from the menu as a cash sale look-up.
-                    if (pscConnection.State.ToString() == "Open")
-                    {
-                        formulario = new frmConsultaProducto(pscConnection, sSucursal, Tools.TipoFacturacion.Contado, ulUsuario);
-                    }
-                    else
-                    {
-                        formulario = new frmConsultaProducto(sConnectionString, sSucursal, Tools.TipoFacturacion.Contado, sUser);
-                    }
+                    // Opened from the menu as a cash sale look-up. Its finalizer closes the
+                    // connection it was given, so it gets one of its own.
+                    PgSqlConnection cnPropia = Program.Conectar();
+                    cnPropia.Open();
+                    formulario = new frmConsultaProducto(cnPropia, sSucursal, Tools.TipoFacturacion.Contado, ulUsuario);
                     break;
 
                 case "mMaestrosG_CambioMonedaFamilia":

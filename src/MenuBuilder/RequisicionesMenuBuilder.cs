@@ -58,14 +58,11 @@ namespace Galnelin.Bodega.MenuBuilder
             {
                 case "mRequisiciones_Ingreso":
                     ValidacionFormulario.ValidarUsuario(pscConnection, "frmIngresoRequisiciones", sUser);
-                    if (pscConnection.State.ToString() == "Open")
-                    {
-                        formulario = new frmIngresoRequisiciones(pscConnection, sSucursal, sUser, ulUsuario);
-                    }
-                    else
-                    {
-                        formulario = new frmIngresoRequisiciones(sConnectionString, sSucursal, sUser, ulUsuario);
-                    }
+                    // Its inventory panel (cConsultaProducto_Inventario) closes the connection it
+                    // was given when the screen closes, so the screen gets one of its own.
+                    PgSqlConnection cnPropia = Program.Conectar();
+                    cnPropia.Open();
+                    formulario = new frmIngresoRequisiciones(cnPropia, sSucursal, sUser, ulUsuario);
                     break;
 
                 case "mRequisiciones_Crear":
