@@ -18,7 +18,7 @@ namespace Infragistics.Win.UltraWinEditors
 
         protected UltraEditorBase()
         {
-            SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.UserPaint, true);
+            SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.UserPaint | ControlStyles.SupportsTransparentBackColor, true);
             // The inner control takes the focus; tab navigation goes straight to it.
             SetStyle(ControlStyles.Selectable, false);
             BackColor = SystemColors.Window;
