@@ -76,7 +76,8 @@ namespace Infragistics.Win.UltraWinEditors
             if (inner != null)
             {
                 Color back = appearance?.EffectiveBackColor(true) ?? Color.Empty;
-                inner.BackColor = back.IsEmpty || back.A < 255 ? BackColor : back;
+                back = back.IsEmpty || back.A < 255 ? BackColor : back;
+                inner.BackColor = back.A < 255 ? SystemColors.Window : back;
                 Color fore = appearance?.ForeColor ?? Color.Empty;
                 inner.ForeColor = fore.IsEmpty ? ForeColor : fore;
                 Font f = appearance?.ResolveFont(Font);
