@@ -801,6 +801,7 @@ namespace Galnelin.Bodega.V2.Compra.Pantallas
             this.ultraButton1.TabIndex = 13;
             this.ultraButton1.Text = "Realizar Requisicion";
             this.ultraButton1.Visible = false;
+            this.ultraButton1.Click += new System.EventHandler(this.ultraButton1_Click);
             // 
             // cRequisicion_Pedido1
             // 
