@@ -332,6 +332,7 @@ namespace Galnelin.Bodega
             this.txtDescripcion.Size = new System.Drawing.Size(188, 21);
             this.txtDescripcion.TabIndex = 4;
             this.txtDescripcion.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtDescripcion_KeyDown);
+            this.txtDescripcion.ValueChanged += new System.EventHandler(this.txtDescripcion_ValueChanged);
             // 
             // txtCodigoCategoria
             // 
@@ -779,10 +780,10 @@ namespace Galnelin.Bodega
                 if (rs.Read())
                 {
                   // The raw description is kept apart from the text box because the box shows
-                  // "family category description" joined together. Save sends only this stored
-                  // value, so edits typed into the description box are not what gets written.
-                  this.sDescripcion = rs.GetString(0);
+                  // "family category description" joined together. Save sends this value, which
+                  // the text typed into the description box replaces.
                   this.txtDescripcion.Text = ltf + " " + ltCategoria + " " + rs.GetString(0);
+                  this.sDescripcion = rs.GetString(0);
                     // Column 1 (utilidad) goes to the retail box and column 2 (utilidadmayorista)
                     // to the wholesale box, so the index order differs from the select order of
                     // the boxes. Keep the indexes matched to the select list if columns are added.
@@ -870,8 +871,8 @@ namespace Galnelin.Bodega
 
             comando.Parameters.Add("codigoclase", PgSqlType.Char).Value = this.txtCodigoClase.Text.Trim();
             comando.Parameters.Add("codigocategoria", PgSqlType.Char).Value = this.txtCodigoCategoria.Text.Trim();
-            // This is the description last loaded from the database, or an empty string on a form
-            // that has not loaded a record yet.
+            // This is the description last loaded from the database, or the text last typed into
+            // the description box.
             comando.Parameters.Add("descripcion", PgSqlType.Char).Value = this.sDescripcion;
             comando.Parameters.Add("codigofamilia", PgSqlType.Char).Value = this.txtCodigoFamilia.Text.Trim();
             comando.Parameters.Add("utilidad", PgSqlType.Numeric).Value = Convert.ToDecimal(this.txtDetalle.Value);
@@ -1001,6 +1002,11 @@ namespace Galnelin.Bodega
             {
                 this.txtCodigoClase.Focus();
             }
+        }
+
+        private void txtDescripcion_ValueChanged(object sender, EventArgs e)
+        {
+            this.sDescripcion = this.txtDescripcion.Text;
         }
 
         private void txtDescripcion_KeyDown(object sender, KeyEventArgs e)
