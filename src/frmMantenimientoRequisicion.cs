@@ -672,6 +672,7 @@ namespace Galnelin.Bodega
 				if( oRequisicion.RecuperarRegistro( sNumReq ) && sNumReq > 0 )
 				{
 					this.cmbEstado.Value = oRequisicion.EstadoRequisicion;
+					this.textBox1.Value = sNumReq;
 					this.cmdSalvar.Enabled = true;
 					this.txtClave.Enabled = false;
 					this.cmbEstado.Enabled = true;

@@ -1,4 +1,5 @@
-// Requisiciones > Mantenimiento de requisición: a requisition loaded by number, one line marked to delete and another's quantity changed, then saved.
+// Requisiciones > Mantenimiento de requisición: a requisition loaded by number, one line marked to delete and another's quantity changed, then saved;
+// a requisition's pending lines transferred to another requisition.
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -30,6 +31,31 @@ namespace Galnelin.Bodega.Tests.Compras
 				Assert.Empty(dialogs.Said);
 				Assert.Equal(6L, Db.Scalar(cn, "select sum(cantidad) from requisicionesdetalle where numerorequisicion = :p0", numero));
 				Assert.Equal(cambiar, Db.Scalar(cn, "select string_agg(codigoproducto, ',') from requisicionesdetalle where numerorequisicion = :p0", numero));
+			}
+		}
+
+		[Fact]
+		public void TransfersThePendingLinesToAnotherRequisition()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs(DialogResult.Yes))
+			{
+				string producto = Filas.Producto(cn, "01", 0, 5);
+				int origen = Convert.ToInt32(Db.Scalar(cn, "insert into requisiciones (sucursalsolicitante, sucursalsolicitada, estado, fechasolicitada) values ('01', '02', 1, current_date) returning numerorequisicion"));
+				int destino = Convert.ToInt32(Db.Scalar(cn, "insert into requisiciones (sucursalsolicitante, sucursalsolicitada, estado, fechasolicitada) values ('01', '02', 1, current_date) returning numerorequisicion"));
+				Db.Scalar(cn, "insert into requisicionesdetalle (numerorequisicion, codigoproducto, descripcion, cantidad, pendiente) values (:p0, :p1, 'x', 5, 4)", origen, producto);
+				main.Show();
+				Ui.Menu(main, "mRequisiciones_Mantenimiento");
+				var form = main.MdiChildren.OfType<frmMantenimientoRequisicion>().Single();
+				Ui.Type(form, "txtClave", origen.ToString());
+				Ui.Key(form, "txtClave", Keys.Enter);
+				Ui.Get<Infragistics.Win.UltraWinEditors.UltraCheckEditor>(form, "chkTransferir").Checked = true;
+				Ui.Type(form, "transferir", destino.ToString());
+				Ui.Click(form, "cmdTransferir");
+				Assert.Contains("Transferencia Realizada satisfactoriamente!!!", dialogs.Said);
+				Assert.Equal(0, Convert.ToInt32(Db.Scalar(cn, "select pendiente from requisicionesdetalle where numerorequisicion = :p0", origen)));
+				Assert.Equal(4, Convert.ToInt32(Db.Scalar(cn, "select pendiente from requisicionesdetalle where numerorequisicion = :p0 and codigoproducto = :p1", destino, producto)));
 			}
 		}
 	}
