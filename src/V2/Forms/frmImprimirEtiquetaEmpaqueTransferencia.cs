@@ -256,7 +256,7 @@ namespace Galnelin.Bodega.V2.Forms
 					Galnelin.Core.Transferencias transferencia = new Galnelin.Core.Transferencias(psConnection, 2, Sucursal);
 					if (transferencia.RecuperarRegistro(row.Cells["transferencia"].Value.ToString(), Sucursal))
 					{
-						rptEmpaqueEtiquetasParaCajasNuevo reporte = new rptEmpaqueEtiquetasParaCajasNuevo(psConnection, row.Cells["transferencia"].Value.ToString(), row.Cells["cajaid"].Value.ToString(), row.Cells["orden_numerico_caja"].Value.ToString(), transferencia.Destino);
+						rptEmpaqueEtiquetasParaCajasNuevo reporte = new rptEmpaqueEtiquetasParaCajasNuevo(psConnection, row.Cells["transferencia"].Value.ToString(), row.Cells["orden_numerico_caja"].Value.ToString(), row.Cells["cajaid"].Value.ToString(), transferencia.Destino);
 						reporte.Document.Printer.PrinterName = ConfigurationSettings.AppSettings["ImpresoraEtiquetas4X6"];
 						reporte.Run();
 						GrapeCity.ActiveReports.PrintExtension.Print(reporte.Document, false, false);

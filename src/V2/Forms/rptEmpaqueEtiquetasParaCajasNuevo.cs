@@ -42,8 +42,9 @@ namespace Galnelin.Bodega.V2.Forms {
             TipoImpresionActual = TipoImpresion.Transferencias;
             NumeroTransferenciaActual = pNumeroTransferencia;
             NumCaja = pNumCaja;
-            // Text set here is overwritten only if ReportStart assigns it again; with this
-            // constructor CajaId stays 0 and NumCaja keeps the raw number.
+            CajaId = System.Convert.ToInt32(pcaja_id);
+            // Text set here is overwritten when ReportStart assigns it again from CajaId and
+            // NumCaja, which keeps the raw number.
             txtNumeroCaja.Text = "CAJA-" + NumCaja;
             barcode1.Text = pcaja_id;
             SucursalDestinoTransferencia = pSucursalDestino;
