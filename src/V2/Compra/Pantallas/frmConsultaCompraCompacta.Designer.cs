@@ -1123,7 +1123,7 @@ namespace Galnelin.Bodega.V2.Compra.Pantallas {
 				sCodigoProducto = this.utTab.SelectedTab.Text;
 			}
 			this.cConsulta_DatosProducto1.CodigoProducto = this.cConsulta_Inventario1.CodigoProducto = this.cConsulta_Transito1.CodigoProducto
-			= this.cConsulta_Proveedores1.CodigoProducto = sCodigoProducto;
+			= this.cConsulta_Proveedores1.CodigoProducto = this.cConsulta_Pedido1.CodigoProducto = sCodigoProducto;
 			//Recuperando datos de en cada pestaña
 			this.cConsulta_DatosProducto1.LoadData(sCodigoProducto);
 			this.cConsulta_Inventario1.LoadData(sCodigoProducto);
