@@ -324,6 +324,8 @@ namespace Galnelin.Bodega {
         }
 
         private void cmdSalvar_Click(object sender, System.EventArgs e) {
+            cCiudad.Nombre = this.txtNombre.Text;
+            cCiudad.Impuesto = Convert.ToDecimal(this.txtImpuesto.Value);
             // The transaction is opened on the same connection the Ciudad object was built with,
             // so its save runs inside it. The database transaction and the object's own Commit or
             // Rollback always happen together, keeping both in the same state.

@@ -1,6 +1,8 @@
-// Maestros > Generales > Ciudades: a new city code accepted and saved.
+// Maestros > Generales > Ciudades: a new city code accepted and saved with its name and tax.
 using System;
+using System.Linq;
 using System.Windows.Forms;
+using Infragistics.Win.UltraWinEditors;
 using Xunit;
 
 namespace Galnelin.Bodega.Tests.Maestros
@@ -12,16 +14,19 @@ namespace Galnelin.Bodega.Tests.Maestros
 		{
 			int codigo = new Random().Next(100000, 999999);
 			using (var cn = Db.Open())
-			using (var form = new frmMantenimientoCiudad(cn))
+			using (var main = new frmPrincipal(cn, "admin", "01"))
 			using (var dialogs = new Dialogs(DialogResult.Yes))
 			{
-				form.Show();
+				main.Show();
+				Ui.Menu(main, "mMaestrosG_Ciudades");
+				var form = main.MdiChildren.OfType<frmMantenimientoCiudad>().Single();
 				Ui.Type(form, "txtCodigo", codigo.ToString());
 				Ui.Exit(form, "txtCodigo");
 				Ui.Type(form, "txtNombre", "Ciudad " + codigo);
+				Ui.Get<UltraNumericEditor>(form, "txtImpuesto").Value = 15m;
 				Ui.Click(form, "cmdSalvar");
 				Assert.Contains("La ciudad se ha guardado con exito.", dialogs.Said);
-				Assert.Equal(1, Convert.ToInt32(Db.Scalar(cn, "select count(*) from ciudades where codigociudad = :p0", codigo)));
+				Assert.Equal("Ciudad " + codigo + "|15", Db.Scalar(cn, "select btrim(nombre) || '|' || impuesto::float8 from ciudades where codigociudad = :p0", codigo));
 			}
 		}
 	}

@@ -16,8 +16,8 @@ namespace Galnelin.Core
         }
 
         internal int CodigoCiudad { get { return iCodigoCiudad; } }
-        public string Nombre { get { return sNombre; } }
-        public decimal Impuesto { get { return dImpuesto; } }
+        public string Nombre { get { return sNombre; } set { sNombre = value; } }
+        public decimal Impuesto { get { return dImpuesto; } set { dImpuesto = value; } }
 
         public bool RecuperarRegistro(int codigoCiudad)
         {
