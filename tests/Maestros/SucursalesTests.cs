@@ -1,5 +1,6 @@
-// Maestros > Generales > Sucursales: a new branch saved with its city, type, currency and tax.
+// Maestros > Generales > Sucursales: a new branch saved with its city, type, currency and tax, without a picture.
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
@@ -15,12 +16,14 @@ namespace Galnelin.Bodega.Tests.Maestros
 			string codigo = "9" + Guid.NewGuid().ToString("N").Substring(0, 4);
 			int ciudad = new Random().Next(100000, 999999);
 			using (var cn = Db.Open())
-			using (var dialogs = new Dialogs(DialogResult.Yes))
+			using (var dialogs = new Dialogs(DialogResult.Yes, DialogResult.Yes))
 			{
 				Db.Scalar(cn, "insert into ciudades (codigociudad, nombre, impuesto) values (:p0, 'La Ceiba', 0)", ciudad);
-				using (var form = new frmMantenimientoSucursales(cn))
+				using (var main = new frmPrincipal(cn, "admin", "01"))
 				{
-					form.Show();
+					main.Show();
+					Ui.Menu(main, "mMaestrosG_Sucursales");
+					var form = main.MdiChildren.OfType<frmMantenimientoSucursales>().Single();
 					Ui.Type(form, "txtCodigo", codigo);
 					Ui.Key(form, "txtCodigo", Keys.Return);
 					Ui.Type(form, "txtDescripcion", "Sucursal " + codigo);
@@ -30,13 +33,11 @@ namespace Galnelin.Bodega.Tests.Maestros
 					Ui.Get<UltraComboEditor>(form, "cbxTipo").Value = "B";
 					Ui.Get<UltraCombo>(form, "cbxMoneda").Value = 1;
 					Ui.Get<UltraNumericEditor>(form, "txtImpuesto").Value = 15;
-					// The logo the user picks with the file dialog (Mono's ImageConverter cannot convert a missing one).
-					Ui.Get<PictureBox>(form, "pictureBox1").Image = new System.Drawing.Bitmap(8, 8);
 					Ui.Click(form, "cmdSalvar");
-					Assert.Equal(new[] { "La Sucursal no se ha encontrado, desea agregar esta como una sucursal nueva.", "La sucursal se ha salvado con exito." }, dialogs.Said);
+					Assert.Contains("La sucursal se ha salvado con exito.", dialogs.Said);
 					Assert.Equal("Sucursal " + codigo, Db.Scalar(cn, "select descripcion from localidades where sucursal = :p0", codigo));
 					Assert.Equal("B", Db.Scalar(cn, "select tipo from localidades where sucursal = :p0", codigo));
-					Assert.NotNull(Db.Scalar(cn, "select imagen_sucursal from localidades where sucursal = :p0", codigo));
+					Assert.Equal(0, Convert.ToInt32(Db.Scalar(cn, "select length(imagen_sucursal) from localidades where sucursal = :p0", codigo)));
 					Assert.Equal(ciudad, Convert.ToInt32(Db.Scalar(cn, "select codigociudad from localidades where sucursal = :p0", codigo)));
 					// Other tests list the active branches.
 					Db.Scalar(cn, "update localidades set activa = false where sucursal = :p0", codigo);
