@@ -211,6 +211,7 @@ namespace Galnelin.Bodega
 			// grdDetalle
 			// 
 			this.grdDetalle.DisplayLayout.AddNewBox.BorderStyle = Infragistics.Win.UIElementBorderStyle.Dotted;
+			this.grdDetalle.DisplayLayout.AddNewBox.Hidden = false;
 			this.grdDetalle.DisplayLayout.AddNewBox.Prompt = "Agregar";
 			this.grdDetalle.DisplayLayout.AddNewBox.Style = Infragistics.Win.UltraWinGrid.AddNewBoxStyle.Compact;
 			this.grdDetalle.Dock = System.Windows.Forms.DockStyle.Fill;

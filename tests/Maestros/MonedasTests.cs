@@ -1,4 +1,4 @@
-// Maestros > Maestros Generados > Monedas: a currency added, then its exchange rate added and edited.
+// Maestros > Maestros Generados > Monedas: a currency added, then its first exchange rate typed into the grid's add row and edited.
 using System;
 using System.Data;
 using System.Linq;
@@ -35,9 +35,8 @@ namespace Galnelin.Bodega.Tests.Maestros
 					combo.Value = codigo;
 					Ui.Leave(form, "cbxCodigo");
 					var grid = Ui.Get<UltraGrid>(form, "grdDetalle");
-					grid.DisplayLayout.Bands[0].AddNew();
-					grid.Rows[0].Cells["codigomonedacambio"].Value = 1;
-					grid.Rows[0].Cells["tasacambio"].Value = 24.5m;
+					Teclear(grid, grid.Rows.TemplateAddRow.Cells["codigomonedacambio"], Convert.ToString(Db.Scalar(cn, "select descripcion from monedas where codigomoneda = 1")));
+					Teclear(grid, grid.Rows[0].Cells["tasacambio"], "24.5");
 					Ui.Click(form, "cmdGuardar");
 					Assert.Equal(24.5m, Convert.ToDecimal(Db.Scalar(cn, "select tasacambio from monedascambio where codigomonedaoriginal = :p0 and codigomonedacambio = 1", codigo)));
 
@@ -49,6 +48,18 @@ namespace Galnelin.Bodega.Tests.Maestros
 					Assert.Equal(2, dialogs.Said.Count(t => t == "Se han salvado los cambios en moneda."));
 				}
 			}
+		}
+
+		// The user clicking a cell of the grid, typing its text and leaving it.
+		private static void Teclear(UltraGrid grid, UltraGridCell cell, string texto)
+		{
+			grid.Focus();
+			grid.ActiveCell = cell;
+			grid.PerformAction(UltraGridAction.EnterEditMode);
+			var view = Ui.Get<DataGridView>(grid, "view");
+			view.EditingControl.Text = texto;
+			view.NotifyCurrentCellDirty(true);
+			grid.PerformAction(UltraGridAction.ExitEditMode);
 		}
 	}
 }

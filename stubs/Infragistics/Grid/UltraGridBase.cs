@@ -389,7 +389,7 @@ namespace Infragistics.Win.UltraWinGrid
 		{
 			AllowAddNew a = EffectiveAllowAddNew(rc.Band);
 			bool show = a == AllowAddNew.TemplateOnBottom || a == AllowAddNew.TemplateOnTop || a == AllowAddNew.FixedAddRowOnTop
-				|| (a == AllowAddNew.Yes && !DisplayLayout.AddNewBox.Hidden);
+				|| ((a == AllowAddNew.Yes || a == AllowAddNew.Default) && !DisplayLayout.AddNewBox.Hidden);
 			return show && RootList != null ? GetTemplateRow(rc) : null;
 		}
 
