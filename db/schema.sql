@@ -1156,7 +1156,7 @@ create table taller.ordentrabajo (
     contactoid integer,
     mecanicoid integer,
     vehiculoid integer,
-    vendedorid integer,
+    vendedorid varchar,
     sucursal varchar,
     primary key (ordentrabajoid)
 );

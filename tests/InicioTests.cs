@@ -234,6 +234,37 @@ namespace Galnelin.Bodega.Tests
 			Assert.True(fallas.Count == 0, string.Join("\n", fallas));
 		}
 
+		// The main window's request-status panel: "(Todas)" counts the transfers of every branch; TNR counts each transfer still to
+		// receive once, TRCP only transfers received with a difference.
+		[Fact]
+		public void RequestStatusPanelCountsTransfersToReceiveAndReceivedWithProblems()
+		{
+			using (var cn = Db.Open())
+			{
+				string destino = Filas.Sucursal(cn), clave = Filas.Clave();
+				Db.Scalar(cn, "update localidades set tipo = 'T', activa = true where sucursal = :p0", destino);
+				foreach (string n in new[] { "P", "C", "D" })
+					Db.Scalar(cn, "insert into transferencias (numerotransferencia, sucursal, origen, destino, fecha, tipo) values (:p0, '01', '01', :p1, current_date, 2), (:p0, :p1, '01', :p1, current_date, 1)", n + clave, destino);
+				foreach (string n in new[] { "C", "D" })
+					Db.Scalar(cn, "insert into pocketpc.recibo_mercaderias (reciboid, numerotransferencia, sucursal, fecha_hora) select coalesce(max(reciboid), 0) + 1, :p0, :p1, now() from pocketpc.recibo_mercaderias", n + clave, destino);
+				Db.Scalar(cn, "insert into pocketpc.recibo_detalle_mercaderias (reciboid, codigoproducto, cantidad_transferida, cantidad_recibida) select reciboid, 'X', 4, 4 from pocketpc.recibo_mercaderias where numerotransferencia = :p0", "C" + clave);
+				Db.Scalar(cn, "insert into pocketpc.recibo_detalle_mercaderias (reciboid, codigoproducto, cantidad_transferida, cantidad_recibida) select reciboid, 'X', 3, 2 from pocketpc.recibo_mercaderias where numerotransferencia = :p0", "D" + clave);
+
+				using (var main = new frmPrincipal(cn, "admin", "01"))
+				{
+					main.Show();
+					var panel = main.Controls.OfType<Galnelin.Bodega.V2.ResumenSolicitudes.cConsultaRapidoEstadoPrestamos>().Single();
+					Ui.Click(panel, "cmdConsultar");
+					Assert.True(panel.Cantidad_Transferencias_NO_Recibidas > 0 && panel.Cantidad_Transferido_Recibido_Con_Problemas > 0, Ui.Get<Control>(panel, "lblTransferenciasNoRecibidas").Text);
+
+					Ui.Get<Infragistics.Win.UltraWinGrid.UltraCombo>(panel, "cmbSucursal").Value = destino;
+					Ui.Click(panel, "cmdConsultar");
+					Assert.Equal("1 TNR", Ui.Get<Control>(panel, "lblTransferenciasNoRecibidas").Text);
+					Assert.Equal("1 TRCP", Ui.Get<Control>(panel, "lblTranferenciaRecibidaConProblemas").Text);
+				}
+			}
+		}
+
 		// The keys of the menu items that open something (items without a submenu).
 		private static IEnumerable<string> Hojas(ToolStripItemCollection items)
 		{

@@ -89,7 +89,7 @@ begin
     return n;
 end $$;
 
--- tipo 1 changes a line pair's product and quantity (Modificar), tipo 2 deletes it (Borrar); the origin's stock is corrected. p_numtransfs/p_numtransfe are the
+-- tipo 1 changes a line pair's product and quantity (Modificar), tipo 2 deletes it (Borrar); the stock of both branches follows their lines. p_numtransfs/p_numtransfe are the
 -- numerotransaccion of the outgoing and incoming lines.
 create or replace function funciones.modificar_transferencia_sp(p_numtransfs varchar, p_numtransfe varchar, p_origen varchar, p_nuevoproducto varchar,
     p_cantidadnueva numeric, p_codigomonedacambio integer, p_tipo integer)
@@ -113,6 +113,7 @@ begin
         raise exception 'La transferencia % ya fue recibida y no puede modificarse', s.numerotransferencia;
     end if;
     update public.inventario set cantidad = cantidad + s.cantidad where codigoproducto = btrim(s.codigoproducto) and sucursal = s.sucursal;
+    update public.inventario set cantidad = cantidad - e.cantidad where codigoproducto = btrim(e.codigoproducto) and sucursal = e.sucursal;
     update public.transferencias t set cantidadtotal = coalesce(t.cantidadtotal, 0) - s.cantidad, total = coalesce(t.total, 0) - coalesce(s.total, 0)
     where t.numerotransferencia = s.numerotransferencia and t.sucursal in (s.sucursal, e.sucursal);
     if p_tipo = 2 then
@@ -134,6 +135,8 @@ begin
     if not found then
         insert into public.inventario (codigoproducto, sucursal, cantidad, costo) values (btrim(p_nuevoproducto), s.sucursal, -v_cant, v_costo);
     end if;
+    insert into public.inventario (codigoproducto, sucursal, cantidad, costo) values (btrim(p_nuevoproducto), e.sucursal, v_cant, v_costo)
+    on conflict (codigoproducto, sucursal) do update set cantidad = inventario.cantidad + excluded.cantidad;
     update public.transferencias t set cantidadtotal = coalesce(t.cantidadtotal, 0) + v_cant, total = coalesce(t.total, 0) + v_costo * v_cant
     where t.numerotransferencia = s.numerotransferencia and t.sucursal in (s.sucursal, e.sucursal);
     return true;

@@ -53,18 +53,18 @@ returns table (numerotransferencia varchar, sucursalorigen varchar, fecha date, 
            coalesce(t.cantidadtotal, (select sum(d.cantidad) from public.transferenciasdetalle d
                                       where d.numerotransferencia = t.numerotransferencia and d.sucursal = t.sucursal))::integer
     from public.transferencias t
-    where t.destino = $1
-      and not exists (select 1 from pocketpc.recibo_mercaderias r where r.numerotransferencia = t.numerotransferencia and r.sucursal = $1)
+    where t.sucursal <> t.destino and (coalesce(btrim($1), '') = '' or t.destino = $1)
+      and not exists (select 1 from pocketpc.recibo_mercaderias r where r.numerotransferencia = t.numerotransferencia and r.sucursal = t.destino)
     order by t.fecha;
 $$;
 
--- transfer lines received at a branch on a date (one row per product and transfer)
+-- transfer lines received with a difference at a branch (null or '': every branch) on a date (one row per product and transfer)
 create or replace function public.sp_devuelve_resumen_productos_transferidos_recibidos(sucursal varchar, fecha date)
 returns table (numerotransferencia varchar, codigoproducto varchar, cantidad_transferida integer, cantidad_recibida integer)
 language sql stable as $$
     select r.numerotransferencia, d.codigoproducto, d.cantidad_transferida, d.cantidad_recibida
     from pocketpc.recibo_mercaderias r join pocketpc.recibo_detalle_mercaderias d on d.reciboid = r.reciboid
-    where r.sucursal = $1 and r.fecha_hora::date = $2
+    where (coalesce(btrim($1), '') = '' or r.sucursal = $1) and r.fecha_hora::date = $2 and d.cantidad_transferida is distinct from d.cantidad_recibida
     order by r.numerotransferencia, d.codigoproducto;
 $$;
 

@@ -263,8 +263,7 @@ $$;
 
 create or replace function public.ft_verifica_factura_aplica_puntos_cliente_lealtad(p_numerofactura varchar)
 returns boolean language sql stable as $$
-    select coalesce((select bool_or(f.cliente_exclusivo_id is not null and not f.nula and coalesce(f.factor_multiplicador_puntos, 1) > 0
-                                    and not f.puntos_acreditados)
+    select coalesce((select bool_or(f.cliente_exclusivo_id is not null and not f.nula and not f.puntos_acreditados)
                      from public.facturas f where btrim(f.numerofactura) = btrim(p_numerofactura)), false);
 $$;
 

@@ -1,6 +1,8 @@
-// Entregas > Entregas (ventana anterior): a paid invoice scanned at the counter, its parts read and the document released as delivered.
+// Entregas > Entregas (ventana anterior): a paid invoice scanned at the counter, its parts read and the document released as delivered;
+// the workshop tab lists the branch's cones with their order's client, vehicle and salesperson.
 using System;
 using System.ComponentModel;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Galnelin.Bodega.Entregas;
@@ -34,6 +36,38 @@ namespace Galnelin.Bodega.Tests.Entregas
 					Assert.Empty(dialogs.Said);
 				}
 				Assert.Equal("admin", Db.Scalar(cn, "select codigoempleadoentregas from facturas where numerofactura = :p0 and entregadocompletamente", factura));
+			}
+		}
+
+		// A branch of its own (its code a number, as the window's permission check takes it) with one open work order on a cone.
+		[Fact]
+		public void WorkshopTabListsTheConesWithTheirSalesperson()
+		{
+			string clave = Filas.Clave(), sucursal = "7" + new Random().Next(1000, 9999), vendedor = "V" + clave;
+			using (var cn = Db.Open())
+			{
+				Db.Scalar(cn, "insert into localidades (sucursal, descripcion, nombrecorto, moneda) values (:p0, :p0, :p0, 1) on conflict do nothing", sucursal);
+				Db.Scalar(cn, "insert into autorizaciones_sistema (username, sucursal, nivelautorizacion) values ('admin', :p0, 1)", sucursal);
+				Db.Scalar(cn, "insert into vendedores (codigovendedor, nombre) values (:p0, 'Vendedor ' || :p0)", vendedor);
+				int cliente = Convert.ToInt32(Db.Scalar(cn, "insert into taller.cliente (nombre1, nombre2, apellido1, apellido2) values ('Ana', 'Maria', 'Lopez', 'Diaz') returning clienteid"));
+				int vehiculo = Convert.ToInt32(Db.Scalar(cn, "insert into taller.vehiculo (full_espec) values ('Pickup 2.4') returning vehiculoid"));
+				Db.Scalar(cn, "insert into taller.ordentrabajo (sucursal, cono, clienteid, vehiculoid, vendedorid) values (:p0, :p1, :p2, :p3, :p4)", sucursal, "C" + clave, cliente, vehiculo, vendedor);
+
+				using (var main = new frmPrincipal(cn, "admin", sucursal))
+				using (var dialogs = new Dialogs())
+				{
+					main.Show();
+					Ui.Menu(main, "mEntregas_Entregas");
+					var form = main.MdiChildren.OfType<frmEntregas>().Single();
+					var uTab = Ui.Get<Infragistics.Win.UltraWinTabControl.UltraTabControl>(form, "uTab");
+					uTab.SelectedTab = uTab.Tabs["ORDENES DE TRABAJO"];
+
+					Assert.Empty(dialogs.Said);
+					var conos = Ui.Get<Infragistics.Win.UltraWinExplorerBar.UltraExplorerBar>(Ui.Get<cBarraTallerListadoConos>(form, "cBarraTallerListadoConos1"), "ExplorerTaller").Groups[0].Items;
+					var cono = Assert.Single(conos.Cast<Infragistics.Win.UltraWinExplorerBar.UltraExplorerBarItem>());
+					Assert.Equal("C" + clave, cono.Text);
+					Assert.EndsWith("\nCliente: Ana Maria Lopez Diaz\nVehiculo: Pickup 2.4\nVendedor: VENDEDOR " + vendedor, cono.ToolTipText);
+				}
 			}
 		}
 

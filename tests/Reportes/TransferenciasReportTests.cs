@@ -1,5 +1,9 @@
-// Transferencias > Reportes: a transfer printed as the receiver's copy.
+// Transferencias > Reportes: a transfer printed as the receiver's copy; the lines a branch received with a difference (no resueltas).
+using System.Data;
+using System.Linq;
 using Infragistics.Win.UltraWinEditors;
+using GrapeCity.ActiveReports;
+using Galnelin.Reportes;
 using Xunit;
 
 namespace Galnelin.Bodega.Tests.Reportes
@@ -33,6 +37,32 @@ namespace Galnelin.Bodega.Tests.Reportes
 				Assert.Contains("6\n" + 25m.ToString("N2") + "\n" + 150m.ToString("N2"), textos);
 				Assert.Contains("2\n" + 30m.ToString("N2") + "\n" + 60m.ToString("N2"), textos);
 				Assert.Contains("8\n" + 210m.ToString("N2"), textos);
+			}
+		}
+
+		// Lines of 3 and 1 units sent, 2 and 0 received, and a line of 4 received in full: one row per line with a difference.
+		[Fact]
+		public void TransferenciasNoResueltasShowsEachLineWithADifferenceOnce()
+		{
+			string numero = Visor.Nuevo("TR");
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			{
+				string destino = Filas.Sucursal(cn);
+				Db.Scalar(cn, "insert into transferencias (numerotransferencia, sucursal, origen, destino, fecha, tipo) values (:p0, '01', '01', :p1, current_date, 2), (:p0, :p1, '01', :p1, current_date, 1)", numero, destino);
+				foreach (string sucursal in new[] { "01", destino })
+					Db.Scalar(cn, "insert into transferenciasdetalle (numerotransferencia, sucursal, numerotransaccion, codigoproducto, cantidad) values (:p0, :p1, :p2, :p0 || 'A', 3), (:p0, :p1, :p2 || 'B', :p0 || 'B', 1), (:p0, :p1, :p2 || 'C', :p0 || 'C', 4)", numero, sucursal, sucursal + numero);
+				Db.Scalar(cn, "insert into pocketpc.recibo_mercaderias (reciboid, numerotransferencia, sucursal) select coalesce(max(reciboid), 0) + 1, :p0, :p1 from pocketpc.recibo_mercaderias", numero, destino);
+				Db.Scalar(cn, "insert into pocketpc.recibo_detalle_mercaderias (reciboid, codigoproducto, cantidad_transferida, cantidad_recibida) select reciboid, :p0 || x.c, x.t, x.r from pocketpc.recibo_mercaderias, (values ('A', 3, 2), ('C', 4, 4)) x(c, t, r) where numerotransferencia = :p0", numero);
+
+				main.Show();
+				Ui.Menu(main, "mTransferencias_RptResolver");
+				var form = main.MdiChildren.OfType<frmRptTransferenciasResolver>().Single();
+				Ui.Type(form, "txtSucursal", destino);
+				Ui.Click(form, "cmdImprimir");
+
+				var filas = (DataTable)Ui.Get<SectionReport>(main.MdiChildren.OfType<frmReporteador>().Single(), "rptReporte").DataSource;
+				Assert.Equal(new[] { numero + "A 3/2/1", numero + "B 1/0/1" }, filas.Rows.Cast<DataRow>().Select(f => f["codigoproducto"] + " " + f["transferido"] + "/" + f["recibido"] + "/" + f["diferencia"]));
 			}
 		}
 	}

@@ -1,5 +1,6 @@
-// Transferencias > Modificar transferencia (salida y entrada): a line's quantity changed, or the line deleted, in both sides of a transfer; the sender's stock corrected.
+// Transferencias > Modificar transferencia (salida y entrada): a line's quantity changed, or the line deleted, in both sides of a transfer; the stock of both branches corrected.
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinEditors;
 using Xunit;
@@ -23,6 +24,7 @@ namespace Galnelin.Bodega.Tests.Transferencias
 				Assert.Equal("Los cambios se han guardado.", Assert.Single(dialogs.Said));
 				Assert.Equal("3|3", Db.Scalar(cn, "select string_agg(cantidad::varchar, '|') from transferenciasdetalle where numerotransferencia = :p0", numero));
 				Assert.Equal(17, Convert.ToInt32(Db.Scalar(cn, "select cantidad from inventario where codigoproducto = :p0 and sucursal = '01'", producto)));
+				Assert.Equal(3, Convert.ToInt32(Db.Scalar(cn, "select cantidad from inventario where codigoproducto = :p0 and sucursal <> '01'", producto)));
 				Assert.Equal("3|3", Db.Scalar(cn, "select string_agg(cantidadtotal::varchar, '|') from transferencias where numerotransferencia = :p0", numero));
 			}
 		}
@@ -41,24 +43,26 @@ namespace Galnelin.Bodega.Tests.Transferencias
 				Assert.Equal("Los cambios se han guardado.", Assert.Single(dialogs.Said));
 				Assert.Equal(0L, Db.Scalar(cn, "select count(*) from transferenciasdetalle where numerotransferencia = :p0", numero));
 				Assert.Equal(20, Convert.ToInt32(Db.Scalar(cn, "select cantidad from inventario where codigoproducto = :p0 and sucursal = '01'", producto)));
+				Assert.Equal(0, Convert.ToInt32(Db.Scalar(cn, "select cantidad from inventario where codigoproducto = :p0 and sucursal <> '01'", producto)));
 				Assert.Equal("0|0", Db.Scalar(cn, "select string_agg(cantidadtotal::varchar, '|') from transferencias where numerotransferencia = :p0", numero));
 			}
 		}
 
-		// A transfer of 5 units from 01 (15 left there) to a new branch, its outgoing and incoming lines typed into the screen.
+		// A transfer of 5 units from 01 (15 left there) to a new branch (5 entered there), its outgoing and incoming lines typed into the screen.
 		private static Form Abrir(Devart.Data.PostgreSql.PgSqlConnection cn, Form main, out string producto, out string numero)
 		{
 			string destino = Filas.Sucursal(cn);
 			producto = Filas.Producto(cn, "01", 15, 10);
+			Db.Scalar(cn, "insert into inventario (codigoproducto, sucursal, cantidad, costo) values (:p0, :p1, 5, 10)", producto, destino);
 			numero = "T" + Filas.Clave();
 			int salida = new Random().Next(100000000, 999999999), entrada = salida + 1;
 			Db.Scalar(cn, "insert into transferencias (numerotransferencia, sucursal, origen, destino, fecha, tipo, cantidadtotal, total) " +
 				"values (:p0, '01', '01', :p1, current_date, 2, 5, 50), (:p0, :p1, '01', :p1, current_date, 1, 5, 50)", numero, destino);
 			Db.Scalar(cn, "insert into transferenciasdetalle (numerotransaccion, numerotransferencia, sucursal, tipotransferencia, codigoproducto, cantidad, costo, total) " +
 				"values (:p0, :p2, '01', 2, :p3, 5, 10, 50), (:p1, :p2, :p4, 1, :p3, 5, 10, 50)", salida.ToString(), entrada.ToString(), numero, producto, destino);
-			var form = new frmModificarTransferencia(cn, "01") { MdiParent = main };
 			main.Show();
-			form.Show();
+			Ui.Menu(main, "mTransferencias_Modificar");
+			var form = main.MdiChildren.OfType<frmModificarTransferencia>().Single();
 			Ui.Type(form, "txtNumeroTransaccionS", salida.ToString());
 			Ui.Key(form, "txtNumeroTransaccionS", Keys.Return);
 			Assert.Equal(numero, Ui.Get<Control>(form, "txtNumeroTransferencia").Text);

@@ -25,8 +25,8 @@ namespace Galnelin.Core
         }
 
         private string sNumeroFactura = "", sSucursal = "", sEmpleadoPreanulo = "", sCajero = "";
-        private int iOrdenTrabajo, iClienteExclusivo, iFactorPuntos, iTicketId, iTipoDocumento;
-        private decimal dSubTotal, dDescuento;
+        private int iOrdenTrabajo, iClienteExclusivo, iTicketId, iTipoDocumento;
+        private decimal dSubTotal, dDescuento, dFactorPuntos;
         private bool bEntregado, bRefactura, bRefacturaCerrada, bRefacturaDevolucion, bPreanulada, bPreanuladaRecibida, bLiberada, bAutoservicio, bDomicilio, bRequisicion;
         private Tipo_Factura_ tTipoFactura = Tipo_Factura_._Contado;
 
@@ -39,7 +39,7 @@ namespace Galnelin.Core
         public string Sucursal { get { return sSucursal; } }
         public int OrdenTrabajoId { get { return iOrdenTrabajo; } }
         public int Cliente_Exclusivo_ID { get { return iClienteExclusivo; } }
-        public int Factor_Multiplicador_Puntos { get { return iFactorPuntos; } }
+        public decimal Factor_Multiplicador_Puntos { get { return dFactorPuntos; } }
         public int TicketID { get { return iTicketId; } }
         public TicketTeleventas TicketTeleventasAsociado { get { return iTicketId > 0 ? new TicketTeleventas(iTicketId) : null; } }
         // 1: cash invoice, 2: credit invoice (the delivery screens' TiposDocumentos).
@@ -85,7 +85,7 @@ namespace Galnelin.Core
             sCajero = Datos.Texto(f, "codigocajero");
             iOrdenTrabajo = Datos.Entero(f, "ordentrabajoid");
             iClienteExclusivo = Datos.Entero(f, "cliente_exclusivo_id");
-            iFactorPuntos = (int)Datos.Numero(f, "factor_multiplicador_puntos");
+            dFactorPuntos = Datos.Numero(f, "factor_multiplicador_puntos");
             iTicketId = Datos.Entero(f, "ticketid");
             dSubTotal = Datos.Numero(f, "subtotal");
             dDescuento = Datos.Numero(f, "descuento");

@@ -27,7 +27,7 @@ namespace Galnelin.Reportes
             left join producto p on p.codigoproducto = d.codigoproducto
             join pocketpc.recibo_mercaderias rm on rm.numerotransferencia = t.numerotransferencia and rm.sucursal = t.destino
             left join pocketpc.recibo_detalle_mercaderias r on r.reciboid = rm.reciboid and r.codigoproducto = d.codigoproducto
-            where t.destino = :sucursal
+            where t.destino = :sucursal and t.sucursal <> t.destino
             group by t.numerotransferencia, t.fecha, t.origen, d.codigoproducto, p.descripcion, d.cantidad
             having d.cantidad <> coalesce(sum(r.cantidad_recibida), 0)
             order by t.fecha, t.numerotransferencia, d.codigoproducto", psConnection);

@@ -26,7 +26,7 @@ namespace Galnelin.Bodega.Entregas.Carretilla
             DataTable dt = DatosReporte.Llenar(comm);
             PgSqlCommand encabezado = new PgSqlCommand(@"select to_char(k.fecha_hora_creacion, 'DD/MM/YYYY HH24:MI') as creada, k.sucursal,
                    coalesce(trim(e.primernombre || ' ' || coalesce(e.primerapellido, '')), k.codigoempleado_responsable, '') as responsable,
-                   case when coalesce(k.nula, false) then 'Nula' when coalesce(k.estado, 1) = 1 then 'Abierta' else 'Cerrada' end as estado
+                   case when coalesce(k.nula, false) then 'Nula' when coalesce(k.estado, 1) <> 0 then 'Abierta' else 'Cerrada' end as estado
             from taller.entregas_carretilla k left join planilla.empleados e on e.codigoempleado = k.codigoempleado_responsable
             where k.carretillaid = :carretillaid", psConnection);
             encabezado.Parameters.Add("carretillaid", PgSqlType.Int).Value = iCarretillaId;
