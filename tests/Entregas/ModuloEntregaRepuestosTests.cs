@@ -1,5 +1,7 @@
-// Entregas > Módulo de entrega de repuestos: a paid invoice scanned at the counter, refused for release while parts are unread, then released as delivered.
+// Entregas > Módulo de entrega de repuestos: a paid invoice scanned at the counter, refused for release while parts are unread, then released as delivered;
+// a loyalty card handed to the invoice's exclusive client credits the invoice's points times its factor (0: the points alone).
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using Galnelin.Bodega.Entregas.Entregas_V2.Componentes;
 using Galnelin.Bodega.Entregas.Entregas_V2.Pantallas;
@@ -38,6 +40,54 @@ namespace Galnelin.Bodega.Tests.Entregas
 				Assert.Equal(2, Convert.ToInt32(Db.Scalar(cn, "select cantidadentregada from facturasdetalle where numerofactura = :p0", factura)));
 				Assert.True(Convert.ToBoolean(Db.Scalar(cn, "select entregadocompletamente from facturas where numerofactura = :p0", factura)));
 				form.Close();
+			}
+		}
+
+		[Fact]
+		public void HandingTheLoyaltyCardCreditsThePointsTimesTheFactor()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			{
+				main.Show();
+				Ui.Menu(main, "mEntregas_ModuloEntregaRepuestos");
+				var form = main.MdiChildren.OfType<frmModuloEntregaRepuestos>().Single();
+				var contenedor = Ui.Get<ctlContenedorPrincipal>(form, "ctlContenedorPrincipal1");
+				Assert.Equal("Tarjeta asociada con éxito al cliente, Se acreditaron 1725 puntos lealtad.", EntregarTarjeta(cn, contenedor, 1.5m));
+				Assert.Equal("Tarjeta asociada con éxito al cliente, Se acreditaron 1150 puntos lealtad.", EntregarTarjeta(cn, contenedor, 0m));
+				form.Close();
+			}
+		}
+
+		// An invoice of 1150 (subtotal less discount) with the given points factor for a new exclusive client, scanned; the client's
+		// identity typed and a new card swiped. Returns what the screen said, once the invoice is marked as credited.
+		private static string EntregarTarjeta(Devart.Data.PostgreSql.PgSqlConnection cn, ctlContenedorPrincipal contenedor, decimal factor)
+		{
+			string clave = Filas.Clave(), factura = "FL" + clave, identidad = "0801" + clave;
+			int tarjeta = new Random().Next(100000000, 999999999);
+			int cliente = Convert.ToInt32(Db.Scalar(cn, "insert into lealtad.clientes (nombres, identificacion, perfil) values ('Cliente ' || :p0, :p0, 'EXCLUSIVO') returning clienteid", identidad));
+			Db.Scalar(cn, "insert into facturas (numerofactura, sucursal, fechaemision, nombrecliente, subtotal, descuento, total, nula, liberadaencaja, entregadocompletamente, entrego_tarjeta_lealtad, puntos_acreditados, id_contacto_lealtad, cliente_exclusivo_id, factor_multiplicador_puntos) " +
+				"values (:p0, '01', current_date, 'Cliente lealtad', 1200, 50, 1150, false, true, false, false, false, :p1, :p1, :p2::numeric)", factura, cliente, factor.ToString(System.Globalization.CultureInfo.InvariantCulture));
+			Db.Scalar(cn, "insert into facturasdetalle (numerofactura, sucursal, codigoproducto, descripcion, cantidad, cantidadentregada) values (:p0, '01', 'LT' || :p0, 'Aceite', 1, 0)", factura);
+
+			using (var dialogs = new Dialogs())
+			using (var lector = new Timer { Interval = 50 })
+			{
+				lector.Tick += delegate
+				{
+					foreach (var f in Application.OpenForms.OfType<global::Core.Formas.LectorTarjetaCliente.frmLectorTarjetaCliente>().ToList())
+					{
+						f.txtNumeroTarjeta.Text = ";" + tarjeta + "=0000?";
+						Ui.Key(f, "txtNumeroTarjeta", Keys.Enter);
+					}
+				};
+				lector.Start();
+				Escanear(contenedor.ctlLecturas_Notificaciones1, "FA$$" + factura);
+				var detalle = Ui.Get<ctlDetalleDocumentos>(contenedor, "ctlDetalleDocumentos1");
+				Ui.Type(detalle, "txtNumeroIdentidadAfiliado", identidad);
+				Ui.Key(detalle, "txtNumeroIdentidadAfiliado", Keys.Enter);
+				Assert.True(Convert.ToBoolean(Db.Scalar(cn, "select puntos_acreditados from facturas where numerofactura = :p0", factura)), string.Join(" | ", dialogs.Said));
+				return dialogs.Said.Last();
 			}
 		}
 

@@ -430,7 +430,7 @@ namespace Galnelin.WorkShop.DataSets {
                 base.Columns.Add(this.codigolistaprecioColumn);
                 this.vinColumn = new global::System.Data.DataColumn("vin", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.vinColumn);
-                this.vendedoridColumn = new global::System.Data.DataColumn("vendedorid", typeof(int), null, global::System.Data.MappingType.Element);
+                this.vendedoridColumn = new global::System.Data.DataColumn("vendedorid", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.vendedoridColumn);
                 this.nombremecanicoColumn = new global::System.Data.DataColumn("nombremecanico", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.nombremecanicoColumn);
