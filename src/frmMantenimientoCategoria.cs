@@ -769,8 +769,8 @@ namespace Galnelin.Bodega
                         // The discount columns and dates are read with a separate query on the
                         // same two keys, because the Categoria object does not expose them here.
                         PgSqlCommand consulta = new PgSqlCommand("select dd,ddc,df,dfc,dm,dmc,f_inicio_descuento,f_final_descuento from categoria where codigocategoria = :codigocategoria and codigofamilia = :codigofamilia", pscConnection);
-                        consulta.Parameters.Add("codigocategoria", PgSqlType.Char).Value = txtcodigocategoria.Text.Trim();
-                        consulta.Parameters.Add("codigofamilia", PgSqlType.Char).Value = txtCodigoFamilia.Text.Trim();
+                        consulta.Parameters.Add("codigocategoria", PgSqlType.Char).Value = txtCodigoFamilia.Text.Trim();
+                        consulta.Parameters.Add("codigofamilia", PgSqlType.Char).Value = txtcodigocategoria.Text.Trim();
                         PgSqlDataReader dr = consulta.ExecuteReader();
                         // The keys identify a single row. If more rows came back, the last one
                         // read would win.

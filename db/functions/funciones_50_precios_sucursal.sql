@@ -138,7 +138,8 @@ begin
 end $$;
 
 -- discount period and the six discounts (dd/ddc detalle, df/dfc flota, dm/dmc mayorista; c = credit) of a category, class, subclass or product
-create or replace function funciones.update_categoria_descuentos(p_categoria varchar, p_familia varchar, p_f_inicio timestamp, p_f_final timestamp, p_dd numeric, p_ddc numeric, p_df numeric, p_dfc numeric, p_dm numeric, p_dmc numeric)
+-- (the category screen passes its "No. Familia" box first and its "No. Categoría" box second)
+create or replace function funciones.update_categoria_descuentos(p_familia varchar, p_categoria varchar, p_f_inicio timestamp, p_f_final timestamp, p_dd numeric, p_ddc numeric, p_df numeric, p_dfc numeric, p_dm numeric, p_dmc numeric)
 returns void language plpgsql as $$
 begin
     if p_f_inicio is not null and p_f_final is not null and p_f_final < p_f_inicio then

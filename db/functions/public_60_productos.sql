@@ -5,15 +5,15 @@ alter table public.categoria add column if not exists utilidadmayorista numeric;
 alter table public.categoria add column if not exists utilidadflota numeric;
 alter table public.categoria add column if not exists impuesto numeric;
 
--- The category screen (its only caller) passes the family code first and the category code second.
+-- The category screen (its only caller) passes the category code ("No. Categoría") first and the family code ("No. Familia") second.
 create or replace function public.borrar_categoria(cod_cat varchar, cod_fam varchar)
 returns void language plpgsql as $$
 begin
-    if exists (select 1 from public.producto where codigofamilia = btrim(cod_cat) and codigocategoria = btrim(cod_fam))
-       or exists (select 1 from public.clase where codigofamilia = btrim(cod_cat) and codigocategoria = btrim(cod_fam)) then
-        raise exception 'La categoría % tiene clases o productos; no se puede borrar', cod_fam;
+    if exists (select 1 from public.producto where codigofamilia = btrim(cod_fam) and codigocategoria = btrim(cod_cat))
+       or exists (select 1 from public.clase where codigofamilia = btrim(cod_fam) and codigocategoria = btrim(cod_cat)) then
+        raise exception 'La categoría % tiene clases o productos; no se puede borrar', cod_cat;
     end if;
-    delete from public.categoria where codigofamilia = btrim(cod_cat) and codigocategoria = btrim(cod_fam);
+    delete from public.categoria where codigofamilia = btrim(cod_fam) and codigocategoria = btrim(cod_cat);
 end $$;
 
 create or replace function public.borrar_clase(codigocategoria varchar, codigofamilia varchar, codigoclase varchar)
@@ -55,11 +55,11 @@ begin
     delete from public.producto p where p.codigoproducto = btrim($1);
 end $$;
 
--- The category screen (its only caller) passes the family code first and the category code third.
+-- The category screen (its only caller) passes the category code ("No. Categoría") first and the family code ("No. Familia") third.
 create or replace function public.insertar_categorias(cod_cat varchar, des varchar, cod_fam varchar, ut numeric, ut_may numeric, ut_fl numeric, impto numeric)
 returns void language sql as $$
     insert into public.categoria (codigocategoria, codigofamilia, descripcion, utilidad, utilidadmayorista, utilidadflota, impuesto)
-    values (btrim(cod_fam), btrim(cod_cat), btrim(des), ut, ut_may, ut_fl, impto)
+    values (btrim(cod_cat), btrim(cod_fam), btrim(des), ut, ut_may, ut_fl, impto)
     on conflict (codigofamilia, codigocategoria) do update
     set descripcion = excluded.descripcion, utilidad = excluded.utilidad, utilidadmayorista = excluded.utilidadmayorista,
         utilidadflota = excluded.utilidadflota, impuesto = excluded.impuesto;

@@ -1,5 +1,6 @@
 // Maestros > Códigos de producto > Categorías: a new category of a family saved with its margins and cash discount; one without classes deleted.
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinEditors;
 using Xunit;
@@ -8,27 +9,38 @@ namespace Galnelin.Bodega.Tests.Maestros
 {
 	public class CategoriaTests
 	{
+		// The box under "No. Familia" (txtcodigocategoria) takes the family, the one under "No. Categoría" (txtCodigoFamilia) the category.
 		[Fact]
 		public void SavesANewCategoryWithItsDiscount()
 		{
 			string familia = "F" + Guid.NewGuid().ToString("N").Substring(0, 5);
 			using (var cn = Db.Open())
-			using (var form = new frmMantenimientoCategoria(cn, "01"))
+			using (var main = new frmPrincipal(cn, "admin", "01"))
 			using (var dialogs = new Dialogs(DialogResult.Yes))
 			{
-				form.Show();
-				Ui.Type(form, "txtcodigocategoria", "C1");
-				Ui.Type(form, "txtCodigoFamilia", familia);
+				main.Show();
+				Ui.Menu(main, "mMaestrosG_Categorias");
+				var form = main.MdiChildren.OfType<frmMantenimientoCategoria>().Single();
+				Ui.Type(form, "txtcodigocategoria", familia);
+				Ui.Type(form, "txtCodigoFamilia", "C1");
 				Ui.Key(form, "txtCodigoFamilia", Keys.Return);
 				Assert.Contains("La Familia no se ha encontrado, desea agregar esta como una familia nueva.", dialogs.Said);
 				Ui.Type(form, "txtDescripcion", "Pastillas");
 				Ui.Get<UltraNumericEditor>(form, "txtDetalle").Value = 35;
 				Ui.Get<UltraNumericEditor>(form, "txtdd").Value = 5;
+				Ui.Get<Infragistics.Win.UltraWinSchedule.UltraCalendarCombo>(form, "cmbfechainicio").Value = DateTime.Today;
+				Ui.Get<Infragistics.Win.UltraWinSchedule.UltraCalendarCombo>(form, "cmbfechafinal").Value = DateTime.Today.AddDays(30);
 				Ui.Click(form, "cmdSalvar");
 				Assert.Equal(new[] { "La Familia no se ha encontrado, desea agregar esta como una familia nueva." }, dialogs.Said);
 				Assert.Equal("Pastillas", Db.Scalar(cn, "select descripcion from categoria where codigofamilia = :p0 and codigocategoria = 'C1'", familia));
 				Assert.Equal(35m, Convert.ToDecimal(Db.Scalar(cn, "select utilidad from categoria where codigofamilia = :p0 and codigocategoria = 'C1'", familia)));
 				Assert.Equal(5m, Convert.ToDecimal(Db.Scalar(cn, "select dd from categoria where codigofamilia = :p0 and codigocategoria = 'C1'", familia)));
+
+				Ui.Type(form, "txtcodigocategoria", familia);
+				Ui.Type(form, "txtCodigoFamilia", "C1");
+				Ui.Key(form, "txtCodigoFamilia", Keys.Return);
+				Assert.Equal("Pastillas", Ui.Get<Control>(form, "txtDescripcion").Text);
+				Assert.Equal(5m, Convert.ToDecimal(Ui.Get<UltraNumericEditor>(form, "txtdd").Value));
 			}
 		}
 
@@ -46,8 +58,8 @@ namespace Galnelin.Bodega.Tests.Maestros
 				foreach (string categoria in new[] { "C1", "C2" })
 				{
 					Ui.Click(form, "cmdNuevo");
-					Ui.Type(form, "txtcodigocategoria", categoria);
-					Ui.Type(form, "txtCodigoFamilia", familia);
+					Ui.Type(form, "txtcodigocategoria", familia);
+					Ui.Type(form, "txtCodigoFamilia", categoria);
 					Ui.Key(form, "txtCodigoFamilia", Keys.Return);
 					Assert.Equal("Filtros", Ui.Get<Control>(form, "txtDescripcion").Text);
 					Ui.Click(form, "cmdBorrar");

@@ -23,13 +23,7 @@ namespace Galnelin.Core
         public string sFlota { get { return sFlotaTexto; } }
         public string sMayorista { get { return sMayoristaTexto; } }
 
-        // Screens pass the two keys in either order (category, family) or (family, category): both are tried.
         public bool RecuperarRegistro(string codigoCategoria, string codigoFamilia)
-        {
-            return Recuperar(codigoCategoria, codigoFamilia) || Recuperar(codigoFamilia, codigoCategoria);
-        }
-
-        private bool Recuperar(string codigoCategoria, string codigoFamilia)
         {
             DataRow f = Datos.Fila(pscConnection, "SELECT * FROM public.categoria WHERE codigocategoria = :categoria AND codigofamilia = :familia",
                 "categoria", (codigoCategoria ?? "").Trim(), "familia", (codigoFamilia ?? "").Trim());
