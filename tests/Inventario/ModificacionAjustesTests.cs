@@ -1,5 +1,6 @@
-// Inventario > Modificar ajustes: a surplus line turned into a smaller shortage, the stock moved back and forth accordingly.
+// Inventario > Modificar ajustes: a surplus line turned into a smaller shortage, the stock moved back and forth accordingly and the adjustment's totals brought up to date.
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
@@ -18,12 +19,12 @@ namespace Galnelin.Bodega.Tests.Inventario
 			{
 				string producto = Filas.Producto(cn, "01", 13, 8);
 				string numero = "A" + Filas.Clave();
-				Db.Scalar(cn, "insert into ajustes (numeroajuste, sucursal, fecha) values (:p0, '01', current_date)", numero);
+				Db.Scalar(cn, "insert into ajustes (numeroajuste, sucursal, fecha, cantidadfaltante, cantidadsobrante, totalfaltante, totalsobrante) values (:p0, '01', current_date, 0, 3, 0, 24)", numero);
 				int transaccion = Convert.ToInt32(Db.Scalar(cn, "insert into ajustesdetalle (numeroajuste, sucursal, codigoproducto, cantidad, costo, tipoajuste, total, inventario, inventarioactual, inventarionuevo) " +
 					"values (:p0, '01', :p1, 3, 8, 1, 24, 10, 10, 13) returning numerotransaccion", numero, producto));
-				var form = new frmModificacionAjustes(cn, "01") { MdiParent = main };
 				main.Show();
-				form.Show();
+				Ui.Menu(main, "mInventario_ModificarAjustes");
+				var form = main.MdiChildren.OfType<frmModificacionAjustes>().Single();
 
 				Ui.Type(form, "txtNumeroTransaccion", transaccion.ToString());
 				Ui.Key(form, "txtNumeroTransaccion", Keys.Return);
@@ -34,6 +35,7 @@ namespace Galnelin.Bodega.Tests.Inventario
 
 				Assert.Equal("0|2|16", Db.Scalar(cn, "select tipoajuste || '|' || cantidad || '|' || round(total) from ajustesdetalle where numerotransaccion = :p0", transaccion));
 				Assert.Equal(8, Convert.ToInt32(Db.Scalar(cn, "select cantidad from inventario where codigoproducto = :p0 and sucursal = '01'", producto)));
+				Assert.Equal("2|0|16|0", Db.Scalar(cn, "select cantidadfaltante || '|' || cantidadsobrante || '|' || round(totalfaltante) || '|' || round(totalsobrante) from ajustes where numeroajuste = :p0", numero));
 				Assert.Equal(8, Convert.ToInt32(Ui.Get<UltraNumericEditor>(form, "txtInvNuevo").Value));
 				Assert.Empty(dialogs.Said);
 			}

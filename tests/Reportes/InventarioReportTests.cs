@@ -15,14 +15,16 @@ namespace Galnelin.Bodega.Tests.Reportes
 		{
 			string numero = Visor.Nuevo("AJ"), producto = Visor.Nuevo("PA");
 			using (var cn = Db.Open())
-			using (var main = Visor.Principal())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
 			{
 				Db.Scalar(cn, "insert into producto (codigoproducto, descripcion) values (:p0, :p1)", producto, "Filtro " + producto);
 				Db.Scalar(cn, "insert into ajustes (numeroajuste, sucursal, fecha, observaciones, cantidadfaltante, cantidadsobrante, totalfaltante, totalsobrante) values (:p0, '01', current_date, :p1, :p2, :p3, :p4, :p5)", numero, "Conteo anual", 3, 2, 30, 24);
-				Db.Scalar(cn, "insert into ajustesdetalle (numeroajuste, sucursal, codigoproducto, tipoajuste, inventarioactual, cantidad, inventarionuevo, costo, total) values (:p0, '01', :p1, 1, 10, 3, 7, 10, 30)", numero, producto);
-				Db.Scalar(cn, "insert into ajustesdetalle (numeroajuste, sucursal, codigoproducto, tipoajuste, inventarioactual, cantidad, inventarionuevo, costo, total) values (:p0, '01', :p1, 2, 7, 2, 9, 12, 24)", numero, producto + "X");
+				Db.Scalar(cn, "insert into ajustesdetalle (numeroajuste, sucursal, codigoproducto, tipoajuste, inventarioactual, cantidad, inventarionuevo, costo, total) values (:p0, '01', :p1, 0, 10, 3, 7, 10, 30)", numero, producto);
+				Db.Scalar(cn, "insert into ajustesdetalle (numeroajuste, sucursal, codigoproducto, tipoajuste, inventarioactual, cantidad, inventarionuevo, costo, total) values (:p0, '01', :p1, 1, 7, 2, 9, 12, 24)", numero, producto + "X");
 
-				var form = Visor.Abrir(main, new frmRptAjustes(cn, "01"));
+				main.Show();
+				Ui.Menu(main, "mInventario_RptAjustes");
+				var form = main.MdiChildren.OfType<frmRptAjustes>().Single();
 				Ui.Type(form, "txtNumeroAjuste", numero);
 				Ui.Click(form, "cmdImprimir");
 

@@ -167,6 +167,11 @@ namespace Galnelin.Core
             else if (estado == EstadoRegistro.Borrado)
                 Datos.Ejecutar(pscConnection, "DELETE FROM " + Tabla + " WHERE numerotransaccion = :numero AND sucursal = :sucursal",
                     "numero", iNumeroTransaccion, "sucursal", sSucursal);
+            // the adjustment's faltante/sobrante totals follow its lines (public.ajustes or public.ajustes_p)
+            Datos.Ejecutar(pscConnection, "UPDATE " + Tabla.Replace("detalle", "") + " a SET cantidadfaltante = t.cf, cantidadsobrante = t.cs, totalfaltante = t.tf, totalsobrante = t.ts " +
+                "FROM (SELECT coalesce(sum(cantidad) FILTER (WHERE tipoajuste <> 1), 0) cf, coalesce(sum(cantidad) FILTER (WHERE tipoajuste = 1), 0) cs, " +
+                "coalesce(sum(total) FILTER (WHERE tipoajuste <> 1), 0) tf, coalesce(sum(total) FILTER (WHERE tipoajuste = 1), 0) ts FROM " + Tabla +
+                " WHERE numeroajuste = :ajuste AND sucursal = :sucursal) t WHERE a.numeroajuste = :ajuste AND a.sucursal = :sucursal", "ajuste", sNumeroAjuste, "sucursal", sSucursal);
         }
     }
 }

@@ -22,7 +22,7 @@ namespace Galnelin.Reportes
         private void frpIngresoAjustes_ReportStart(object sender, EventArgs e)
         {
             PgSqlCommand comm = new PgSqlCommand(@"select d.codigoproducto, coalesce(p.descripcion, '') as descripcion,
-                   case d.tipoajuste when 1 then 'Faltante' when 2 then 'Sobrante' else 'Otro' end as tipo,
+                   case d.tipoajuste when 1 then 'Sobrante' when 0 then 'Faltante' else 'Otro' end as tipo,
                    d.inventarioactual, d.cantidad, d.inventarionuevo, round(d.costo, 2) as costo, round(d.total, 2) as total,
                    coalesce(d.observacion, '') as observacion,
                    a.fecha, coalesce(a.observaciones, '') as observaciones, l.descripcion as nombresucursal,
