@@ -37,7 +37,7 @@ declare
     v_prod varchar;
 begin
     if coalesce(btrim(p_oem), '') = '' or coalesce(btrim(p_marca), '') = '' then
-        raise exception 'El número de parte necesita OEM y marca';
+        return null; -- no OEM or no brand chosen: the product has no part to link
     end if;
     select id_parte, codigoproducto into v, v_prod from punto_reorden.partes
     where upper(numero_parte) = upper(btrim(p_oem)) and upper(marca) = upper(btrim(p_marca)) for update;
