@@ -1,13 +1,16 @@
--- First-run rows of Galnelin.Bodega: branch 01, its login user/employee "admin" (password "admin") and the catalogue rows screens read by key.
+-- First-run rows of Galnelin.Bodega: branch 01, its login user/employee "admin" (password "admin") and the catalogue rows screens read by key
+-- (the main warehouse "00" and the wholesale branch "80" that requisitions come from, the currency 'Dolar', branch "04"'s photo folder).
 -- users.password holds SHA-256 of the UTF-8 password (Galnelin.Core.ValidacionFormulario.Password); planilla.empleados.clave holds it as plain text.
 
-insert into public.monedas (codigomoneda, descripcion, cultureinfo) values (1, 'Lempira', 'es-HN');
+insert into public.monedas (codigomoneda, descripcion, cultureinfo) values (1, 'Lempira', 'es-HN'), (2, 'Dolar', 'en-US');
 insert into public.monedasconfig (monedaref) values (1);
 insert into contabilidad.monedas (codigomoneda, descripcion) values (1, 'Lempira');
 
 insert into public.localidades (sucursal, descripcion, nombrecorto, activa, tipo, pais, moneda, impuesto)
-values ('01', 'Sucursal 01', '01', true, 'T', 'Honduras', 1, 15);
-insert into planilla.configuracionciudades (sucursal, directoriofoto) values ('01', '/tmp/bodega_fotos/');
+values ('01', 'Sucursal 01', '01', true, 'T', 'Honduras', 1, 15),
+       ('00', 'Bodega Central', '00', true, 'T', 'Honduras', 1, 15),
+       ('80', 'Mayoreo', '80', true, 'T', 'Honduras', 1, 15);
+insert into planilla.configuracionciudades (sucursal, directoriofoto) values ('01', '/tmp/bodega_fotos/'), ('04', '/tmp/bodega_fotos/');
 
 insert into public.requisicion (sucursal, numerorequisicion, pedido) values ('01', 1, '1');
 insert into funciones.tabla_ids (nombretabla, idsiguiente) values ('productos_fotos', 1);

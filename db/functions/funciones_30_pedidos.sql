@@ -196,7 +196,7 @@ begin
     )
     update public.pedidosdetalle d
     set cantidad = greatest(l.pedido - greatest(l.disponible, 0), 0),
-        ingresado = case when greatest(l.pedido - greatest(l.disponible, 0), 0) = 0 then 'S' else null end
+        ingresado = greatest(l.pedido - greatest(l.disponible, 0), 0) = 0
     from lineas l where d.detalleid = l.detalleid;
     get diagnostics n = row_count;
     return n;

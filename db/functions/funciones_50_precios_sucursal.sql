@@ -54,7 +54,7 @@ begin
         raise exception 'La sucursal % ya tiene configurada esta clase', p_sucursal;
     end if;
     insert into public.clasesucursal (sucursal, familia, categoria, clase, f_inicio_descuento, f_final_descuento, impuesto, utilidad, utilidadflota, utilidadmayorista, dd, df, dm, ddc, dfc, dmc)
-    values (btrim(p_sucursal), btrim(p_familia), btrim(p_categoria), btrim(p_clase), p_f_inicio_descuento::date, p_f_final_descuento::date, coalesce(p_impuesto, 0), coalesce(p_utilidad_detalle, 0), coalesce(p_utilidad_flota, 0),
+    values (btrim(p_sucursal), btrim(p_familia), btrim(p_categoria), btrim(p_clase), coalesce(p_f_inicio_descuento::date, current_date), coalesce(p_f_final_descuento::date, current_date), coalesce(p_impuesto, 0), coalesce(p_utilidad_detalle, 0), coalesce(p_utilidad_flota, 0),
             coalesce(p_utilidad_mayorista, 0), coalesce(p_dd, 0), coalesce(p_df, 0), coalesce(p_dm, 0), coalesce(p_ddc, 0), coalesce(p_dfc, 0), coalesce(p_dmc, 0));
 end $$;
 
@@ -67,7 +67,7 @@ begin
         raise exception 'La fecha final del descuento es anterior a la inicial';
     end if;
     update public.clasesucursal
-    set f_inicio_descuento = p_f_inicio_descuento::date, f_final_descuento = p_f_final_descuento::date, impuesto = coalesce(p_impuesto, 0),
+    set f_inicio_descuento = coalesce(p_f_inicio_descuento::date, current_date), f_final_descuento = coalesce(p_f_final_descuento::date, current_date), impuesto = coalesce(p_impuesto, 0),
         utilidad = coalesce(p_utilidad_detalle, 0), utilidadflota = coalesce(p_utilidad_flota, 0), utilidadmayorista = coalesce(p_utilidad_mayorista, 0),
         dd = coalesce(p_dd, 0), df = coalesce(p_df, 0), dm = coalesce(p_dm, 0), ddc = coalesce(p_ddc, 0), dfc = coalesce(p_dfc, 0), dmc = coalesce(p_dmc, 0)
     where sucursal = btrim(p_sucursal) and familia = btrim(p_familia) and categoria = btrim(p_categoria) and clase = btrim(p_clase);
@@ -91,7 +91,7 @@ begin
         raise exception 'La sucursal % ya tiene configurada esta subclase', p_sucursal;
     end if;
     insert into public.subclasesucursal (sucursal, familia, categoria, clase, subclase, f_inicio_descuento, f_final_descuento, impuesto, utilidad, utilidadflota, utilidadmayorista, dd, df, dm, ddc, dfc, dmc)
-    values (btrim(p_sucursal), btrim(p_familia), btrim(p_categoria), btrim(p_clase), btrim(p_subclase), p_f_inicio_descuento::date, p_f_final_descuento::date, coalesce(p_impuesto, 0), coalesce(p_utilidad_detalle, 0), coalesce(p_utilidad_flota, 0),
+    values (btrim(p_sucursal), btrim(p_familia), btrim(p_categoria), btrim(p_clase), btrim(p_subclase), coalesce(p_f_inicio_descuento::date, current_date), coalesce(p_f_final_descuento::date, current_date), coalesce(p_impuesto, 0), coalesce(p_utilidad_detalle, 0), coalesce(p_utilidad_flota, 0),
             coalesce(p_utilidad_mayorista, 0), coalesce(p_dd, 0), coalesce(p_df, 0), coalesce(p_dm, 0), coalesce(p_ddc, 0), coalesce(p_dfc, 0), coalesce(p_dmc, 0));
 end $$;
 
@@ -104,7 +104,7 @@ begin
         raise exception 'La fecha final del descuento es anterior a la inicial';
     end if;
     update public.subclasesucursal
-    set f_inicio_descuento = p_f_inicio_descuento::date, f_final_descuento = p_f_final_descuento::date, impuesto = coalesce(p_impuesto, 0),
+    set f_inicio_descuento = coalesce(p_f_inicio_descuento::date, current_date), f_final_descuento = coalesce(p_f_final_descuento::date, current_date), impuesto = coalesce(p_impuesto, 0),
         utilidad = coalesce(p_utilidad_detalle, 0), utilidadflota = coalesce(p_utilidad_flota, 0), utilidadmayorista = coalesce(p_utilidad_mayorista, 0),
         dd = coalesce(p_dd, 0), df = coalesce(p_df, 0), dm = coalesce(p_dm, 0), ddc = coalesce(p_ddc, 0), dfc = coalesce(p_dfc, 0), dmc = coalesce(p_dmc, 0)
     where sucursal = btrim(p_sucursal) and familia = btrim(p_familia) and categoria = btrim(p_categoria) and clase = btrim(p_clase) and subclase = btrim(p_subclase);
@@ -160,7 +160,7 @@ begin
         raise exception 'La fecha final del descuento es anterior a la inicial';
     end if;
     update public.clase
-    set f_inicio_descuento = p_f_inicio::date, f_final_descuento = p_f_final::date, dd = coalesce(p_dd, 0), ddc = coalesce(p_ddc, 0),
+    set f_inicio_descuento = coalesce(p_f_inicio::date, current_date), f_final_descuento = coalesce(p_f_final::date, current_date), dd = coalesce(p_dd, 0), ddc = coalesce(p_ddc, 0),
         df = coalesce(p_df, 0), dfc = coalesce(p_dfc, 0), dm = coalesce(p_dm, 0), dmc = coalesce(p_dmc, 0)
     where codigoclase = btrim(p_clase) and codigocategoria = btrim(p_categoria) and codigofamilia = btrim(p_familia);
     if not found then

@@ -113,7 +113,7 @@ begin
         exit when v_resto <= 0;
         v_baja := least(r.cantidad, v_resto);
         update public.pedidosdetalle set cantidad = cantidad - v_baja,
-               ingresado = case when cantidad - v_baja = 0 then 'S' else ingresado end
+               ingresado = case when cantidad - v_baja = 0 then true else ingresado end
         where detalleid = r.detalleid;
         v_resto := v_resto - v_baja;
     end loop;

@@ -76,7 +76,8 @@ namespace Galnelin.Core
             sEstado = "e";
             sPreFactura = "";
             dtFecha = DateTime.Today;
-            dtFechaPedido = dtFechaConfirmado = dtFechaIngresado = DateTime.MinValue;
+            // not yet ordered, confirmed or received: the 01/01/1800 that frmCrearPedido writes (the order screens read these dates)
+            dtFechaPedido = dtFechaConfirmado = dtFechaIngresado = new DateTime(1800, 1, 1);
             dtPFechaIngreso = DateTime.Today;
             bConseguidoPedido = false;
             pdcDetalle.Clear();

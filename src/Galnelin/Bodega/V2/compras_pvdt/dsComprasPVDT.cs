@@ -343,7 +343,7 @@ namespace Galnelin.Bodega.V2.compras_pvdt {
                 this.Columns.Add("utilidad_detalle_normal", typeof(decimal));
                 this.Columns.Add("utilidad_detalle_calculada", typeof(decimal));
                 this.Columns.Add("preciodetalle", typeof(decimal));
-                this.Columns.Add("pvdt", typeof(decimal));
+                this.Columns.Add("pvdt", typeof(decimal)).DefaultValue = 0m;
                 this.Columns.Add("moneda_sucursal", typeof(int));
                 this.Columns.Add("tasa_cambio", typeof(decimal));
                 this.Columns.Add("fecha_contable", typeof(global::System.DateTime));

@@ -708,14 +708,13 @@ namespace Galnelin.Bodega.V2.Compra.DataSets {
                 }
             }
 
+            // nullValue _empty: a product with no country of origin reads as "".
             public string paisorigenid {
                 get {
-                    try {
-                        return ((string)(this[this.tablecomprasdetalle_p.paisorigenidColumn]));
+                    if (this.IsNull(this.tablecomprasdetalle_p.paisorigenidColumn)) {
+                        return string.Empty;
                     }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("El valor de la columna \'paisorigenid\' de la tabla \'comprasdetalle_p\' es DBNull.", e);
-                    }
+                    return ((string)(this[this.tablecomprasdetalle_p.paisorigenidColumn]));
                 }
                 set {
                     this[this.tablecomprasdetalle_p.paisorigenidColumn] = value;
@@ -1131,8 +1130,8 @@ namespace Galnelin.Bodega.V2.Compra.DataSets {
                 this.Columns.Add("descripcion", typeof(string));
                 this.Columns.Add("cantidadpedido", typeof(int));
                 this.Columns.Add("preciopedido", typeof(decimal));
-                this.Columns.Add("ingresado", typeof(string));
-                this.Columns.Add("borrar", typeof(bool));
+                this.Columns.Add("ingresado", typeof(bool)).DefaultValue = false;
+                this.Columns.Add("borrar", typeof(bool)).DefaultValue = false;
                 this.Columns.Add("paisorigenid", typeof(string));
                 this.Columns.Add("marca", typeof(string));
                 this.Columns.Add("cantidadcuadre", typeof(int));
