@@ -138,6 +138,9 @@ namespace Devart.Data.PostgreSql
         {
             if (inner == null || inner.State != ConnectionState.Open)
                 throw new InvalidOperationException("Connection is not opened.");
+            // A transaction begun while one is open joins it: its Commit or Rollback ends the work of both.
+            if (ActiveTransaction != null)
+                return ActiveTransaction;
             try
             {
                 ActiveTransaction = new PgSqlTransaction(this, inner.BeginTransaction(isolationLevel));
