@@ -2,6 +2,7 @@
 // the main window.
 using System;
 using System.Configuration;
+using System.Reflection;
 using System.Windows.Forms;
 using Devart.Data.PostgreSql;
 
@@ -26,6 +27,7 @@ namespace Galnelin.Bodega
 			Application.EnableVisualStyles();
 			// A refused permission or a failed query reaches the user as a message, not a crash.
 			Application.ThreadException += (sender, e) => Galnelin.Core.AlertasSistema.Error(e.Exception.Message);
+			Application.AddMessageFilter(new TeclasPreprocesadas());
 			PgSqlConnection pscConnection = Conectar();
 			pscConnection.Open();
 			string sUser;
@@ -40,6 +42,36 @@ namespace Galnelin.Bodega
 			}
 			Application.Run(new frmPrincipal(pscConnection, sUser, ConfigurationManager.AppSettings["sucursal"]));
 			pscConnection.Close();
+		}
+
+		// Mono pre-processes a key (ProcessCmdKey, ProcessDialogKey/Char and the focus moves they make) in its message
+		// loop outside the part that raises Application.ThreadException, so an error there ended the program. The key is
+		// pre-processed here first, where its error gets the same message; the loop then dispatches the key as it came.
+		private class TeclasPreprocesadas : IMessageFilter
+		{
+			// While a menu holds the keyboard, Mono hands the keys to that menu: they are left to it.
+			private static readonly PropertyInfo Captura = typeof(Application).GetProperty("KeyboardCapture", BindingFlags.Static | BindingFlags.NonPublic);
+
+			public bool PreFilterMessage(ref Message m)
+			{
+				const int WM_NULL = 0, WM_KEYDOWN = 0x100, WM_SYSCHAR = 0x106;
+				Control control = m.Msg < WM_KEYDOWN || m.Msg > WM_SYSCHAR ? null : Control.FromHandle(m.HWnd);
+				if (control == null || Captura.GetValue(null) != null)
+					return false;
+				try
+				{
+					if (control.PreProcessControlMessage(ref m) == PreProcessControlState.MessageProcessed)
+						return true;
+				}
+				catch (Exception e)
+				{
+					Galnelin.Core.AlertasSistema.Error(e.Message);
+					return true;
+				}
+				// The loop's own pre-processing passes a WM_NULL by; the key it dispatches is the one that came.
+				m.Msg = WM_NULL;
+				return false;
+			}
 		}
 	}
 }

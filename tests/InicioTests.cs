@@ -234,6 +234,45 @@ namespace Galnelin.Bodega.Tests
 			Assert.True(fallas.Count == 0, string.Join("\n", fallas));
 		}
 
+		// The program run from its start (login, main window, message loop): a key whose handling fails (Return in the
+		// empty grid of Ajustes Pro Forma, whose KeyDown reads the active cell) shows the error, and the main window stays.
+		[Fact]
+		public void AnErrorWhileAKeyIsHandledIsShownAndTheProgramGoesOn()
+		{
+			int paso = 0;
+			bool abierta = false;
+			using (var dialogs = new Dialogs())
+			using (var pasos = new Timer { Interval = 300 })
+			{
+				pasos.Tick += delegate
+				{
+					Form login = Application.OpenForms.OfType<frmValidarUsuario>().FirstOrDefault();
+					frmPrincipal main = Application.OpenForms.OfType<frmPrincipal>().FirstOrDefault();
+					if (login != null)
+					{
+						Ui.Type(login, "txtUsuario", "admin");
+						Ui.Type(login, "txtPassword", "admin");
+						Ui.Click(login, "cmdValidar");
+					}
+					else if (main != null && paso++ == 0)
+					{
+						Ui.Menu(main, "mInventario_AjustesP");
+						Ui.Get<Control>(main.MdiChildren.OfType<frmIngresoAjustesP>().Single(), "grdDetalle").Focus();
+						Ui.Press(Keys.Return);
+					}
+					else if (main != null && (dialogs.Said.Count > 0 || paso > 20))
+					{
+						abierta = main.Visible;
+						main.Close();
+					}
+				};
+				pasos.Start();
+				Program.Main();
+				Assert.Equal("Object reference not set to an instance of an object", dialogs.Said.Single());
+				Assert.True(abierta);
+			}
+		}
+
 		// The keys of the menu items that open something (items without a submenu).
 		private static IEnumerable<string> Hojas(ToolStripItemCollection items)
 		{

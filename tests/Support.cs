@@ -103,6 +103,17 @@ namespace Galnelin.Bodega.Tests
 			typeof(Control).GetMethod("OnKeyDown", Flags).Invoke(Get<Control>(owner, field), new object[] { new KeyEventArgs(key) });
 		}
 
+		// A key pressed as the user presses it: posted to the running message loop, which pre-processes it
+		// (ProcessCmdKey, ProcessDialogKey) before the control with the focus gets it.
+		public static void Press(Keys key)
+		{
+			Type xplatUI = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI");
+			object focus = xplatUI.GetMethod("GetFocus", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
+			Type msg = typeof(Control).Assembly.GetType("System.Windows.Forms.Msg");
+			xplatUI.GetMethod("PostMessage", BindingFlags.Static | BindingFlags.NonPublic, null, new[] { typeof(IntPtr), msg, typeof(IntPtr), typeof(IntPtr) }, null)
+				.Invoke(null, new object[] { focus, Enum.ToObject(msg, 0x100), (IntPtr)(int)key, IntPtr.Zero });
+		}
+
 		// Focus moving off a control (its Leave handlers).
 		public static void Exit(object owner, string field)
 		{
