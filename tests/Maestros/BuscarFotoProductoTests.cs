@@ -2,6 +2,7 @@
 using System;
 using System.IO;
 using System.Windows.Forms;
+using System.Linq;
 using Galnelin.Bodega.V2.Busqueda;
 using Xunit;
 
@@ -28,6 +29,20 @@ namespace Galnelin.Bodega.Tests.Maestros
 				Assert.Empty(dialogs.Said);
 				Assert.Equal(true, Db.Scalar(cn, "select foto from producto where codigoproducto = :p0", con));
 				Assert.Equal(false, Db.Scalar(cn, "select foto from producto where codigoproducto = :p0", sin));
+			}
+		}
+
+		// Its only button is placed without a Size and takes the button's default size.
+		[Fact]
+		public void SearchButtonHasTheButtonSize()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			{
+				main.Show();
+				Ui.Menu(main, "mMaestrosG_BuscarFotos");
+				var boton = Ui.Get<Control>(main.MdiChildren.OfType<frmBuscarFotoProducto>().Single(), "ultraButton1");
+				Assert.True(boton.Width >= 75 && boton.Height >= 23, boton.Size.ToString());
 			}
 		}
 	}

@@ -34,5 +34,26 @@ namespace Galnelin.Bodega.Tests.Maestros
 				Assert.Equal("Traseras", Db.Scalar(cn, "select descripcion from subclase where codigofamilia = :p0 and codigocategoria = 'C1' and codigoclase = 'K1' and codigosubclase = 'S1'", familia));
 			}
 		}
+
+		// The category tab is the first one shown; leaving its code right after opening loads the category.
+		[Fact]
+		public void LeavingTheCategoryCodeLoadsTheCategory()
+		{
+			string familia = "F" + Guid.NewGuid().ToString("N").Substring(0, 5);
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs())
+			{
+				Db.Scalar(cn, "insert into categoria (codigofamilia, codigocategoria, descripcion) values (:p0, 'C1', 'Suspension')", familia);
+				main.Show();
+				Ui.Menu(main, "mMaestros_Codigo");
+				var form = main.MdiChildren.OfType<frmMantenimientoCodigo>().Single();
+				Ui.Type(form, "txtCodigoFamilia", familia);
+				Ui.Type(form, "txtCodigoCategoria", "C1");
+				Ui.Exit(form, "txtCodigoCategoria");
+				Assert.Empty(dialogs.Said);
+				Assert.Equal("Suspension", Ui.Get<Control>(form, "txtDescripcion").Text);
+			}
+		}
 	}
 }

@@ -39,5 +39,25 @@ namespace Galnelin.Bodega.Tests.Maestros
 				Assert.Equal("INHABILITADO", filas["RA" + s + "2"].Cells["estado_inhabilitacion"].Value);
 			}
 		}
+
+		// An empty code range is refused before any search.
+		[Fact]
+		public void AnEmptyRangeIsRefused()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs())
+			{
+				main.Show();
+				Ui.Menu(main, "mMaestrosG_AdministracionAvanzada");
+				var form = main.MdiChildren.OfType<frmConsultaAdministracionProductoAvanzada>().Single();
+				var tabs = Ui.Get<UltraTabControl>(form, "uTabArriba");
+				tabs.SelectedTab = tabs.Tabs["Rango de Productos"];
+				Ui.Get<UltraCombo>(form, "cmbSucursal").Value = "01";
+				Ui.Click(form, "cmdRealizarBusqueda");
+				Assert.Equal(new[] { "Debe de ingresar un codigo de producto desde y un hasta" }, dialogs.Said);
+				Assert.Equal(0, Ui.Get<UltraGrid>(form, "grdDetalle").Rows.Count);
+			}
+		}
 	}
 }

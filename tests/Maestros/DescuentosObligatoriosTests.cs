@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinSchedule;
+using System.Linq;
 using Galnelin.Bodega.AdminProductos;
 using Xunit;
 
@@ -33,6 +34,24 @@ namespace Galnelin.Bodega.Tests.Maestros
 				Assert.Equal(0.05m, Convert.ToDecimal(Db.Scalar(cn, "select maximodescuento from familia where codigofamilia = :p0", familia)));
 				Assert.Equal(true, Db.Scalar(cn, "select descuento_obligatorio_contado from familia where codigofamilia = :p0", familia));
 				Assert.Equal(new DateTime(2026, 8, 31), Convert.ToDateTime(Db.Scalar(cn, "select f_final_descuento from familia where codigofamilia = :p0", familia)));
+			}
+		}
+
+		// With no family picked the expression is refused for want of the family.
+		[Fact]
+		public void AnExpressionWithoutFamilyIsRefused()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs())
+			{
+				main.Show();
+				Ui.Menu(main, "mMaestrosG_DescuentosObligatorios");
+				var form = main.MdiChildren.OfType<frmMantenimientoProductosDescuentosObligatorios>().Single();
+				Ui.Get<UltraNumericEditor>(form, "txtDescuentoContado").Value = 5.0;
+				Ui.Click(form, "cmdAgregarexpresion");
+				Assert.Equal(new[] { "¡Debe seleccionar la familia!" }, dialogs.Said);
+				Assert.Equal(0, Ui.Get<UltraGrid>(form, "grdDetalle").Rows.Count);
 			}
 		}
 	}

@@ -13,7 +13,6 @@ namespace Infragistics.Win.UltraWinEditors
         private Control inner;
         private bool hasButton;
         private bool buttonPressed;
-        private Font ownFont;
         private bool redirectingFocus, enterDuringRedirect;
 
         protected UltraEditorBase()
@@ -42,6 +41,9 @@ namespace Infragistics.Win.UltraWinEditors
                 ApplyAppearance();
             }
         }
+
+        // An editor its designer places without a Size gets the library's default size.
+        protected override Size DefaultSize { get { return new Size(100, 21); } }
 
         public EmbeddableElementDisplayStyle DisplayStyle { get; set; }
 
@@ -79,11 +81,10 @@ namespace Infragistics.Win.UltraWinEditors
                 back = back.IsEmpty || back.A < 255 ? BackColor : back;
                 inner.BackColor = back.A < 255 ? SystemColors.Window : back;
                 Color fore = appearance?.ForeColor ?? Color.Empty;
-                inner.ForeColor = fore.IsEmpty ? ForeColor : fore;
+                // Typed text takes the Appearance's colour or the window text colour, not the container's ForeColor.
+                inner.ForeColor = !fore.IsEmpty ? fore : inner is TextBoxBase || inner is ComboBox ? SystemColors.WindowText : ForeColor;
                 Font f = appearance?.ResolveFont(Font);
                 inner.Font = f ?? Font;
-                ownFont?.Dispose();
-                ownFont = f;
                 if (inner is TextBox tb && appearance?.TextHAlignSet != null)
                     tb.TextAlign = Appearance.ToHorizontalAlignment(appearance.TextHAlign);
                 inner.Visible = !PaintsDisabledText;
@@ -123,6 +124,8 @@ namespace Infragistics.Win.UltraWinEditors
             control.KeyPress += (s, e) => OnKeyPress(e);
             control.Click += (s, e) => OnClick(e);
             control.DoubleClick += (s, e) => OnDoubleClick(e);
+            // A disabled editor draws its text itself (PaintDisabledText); a new value is drawn again.
+            control.TextChanged += (s, e) => Invalidate();
             control.MouseDown += (s, e) => OnMouseDown(Translate(e));
             control.MouseUp += (s, e) => OnMouseUp(Translate(e));
             control.MouseMove += (s, e) => OnMouseMove(Translate(e));

@@ -10,7 +10,7 @@ namespace Infragistics.Win.UltraWinEditors
     public abstract class TextEditorControlBase : UltraEditorBase
     {
         internal readonly TextBox textBox = new TextBox();
-        private object value;
+        private object value = DBNull.Value;
         private bool valueFromText;
         private bool settingText;
         private string nullText;
@@ -31,7 +31,7 @@ namespace Infragistics.Win.UltraWinEditors
         public event EventHandler ValueChanged;
         public event BeforeExitEditModeEventHandler BeforeExitEditMode;
 
-        // The assigned object until the text is edited; then the text. Null before anything is set.
+        // The assigned object until the text is edited; then the text. DBNull before anything is set, as the screens' checks expect.
         public object Value
         {
             get { return valueFromText ? (object)Text : value; }
@@ -146,7 +146,8 @@ namespace Infragistics.Win.UltraWinEditors
                 return;
             if (!settingText)
             {
-                object old = Value;
+                // Once the value is the text, each edit of the text changes it.
+                object old = valueFromText ? null : Value;
                 valueFromText = true;
                 if (!Equals(old, Value))
                     OnValueChanged(EventArgs.Empty);

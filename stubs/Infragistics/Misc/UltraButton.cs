@@ -39,6 +39,9 @@ namespace Infragistics.Win.Misc
             }
         }
 
+        // A button its designer places without a Size gets the library's default size.
+        protected override Size DefaultSize { get { return new Size(75, 23); } }
+
         public Appearance HotTrackAppearance
         {
             get { return hotTrackAppearance ?? (hotTrackAppearance = new Appearance()); }

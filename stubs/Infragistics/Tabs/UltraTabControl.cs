@@ -417,6 +417,18 @@ namespace Infragistics.Win.UltraWinTabControl
         {
             initializing = false;
             TabsChanged(false);
+            firstTabUnreported = selectedTab != null;
+        }
+
+        // The tab selected at EndInit is reported once the control is created, after the form's constructor.
+        private bool firstTabUnreported;
+
+        protected override void OnCreateControl()
+        {
+            base.OnCreateControl();
+            if (firstTabUnreported && EventManager.IsEnabled(UltraTabControlEventId.SelectedTabChanged) && EventManager.IsEnabled(UltraTabControlEventId.AfterSelectedTabChange))
+                OnSelectedTabChanged(new SelectedTabChangedEventArgs(selectedTab, null));
+            firstTabUnreported = false;
         }
 
         internal virtual void PrepareNewTab(UltraTab tab)
@@ -439,6 +451,7 @@ namespace Infragistics.Win.UltraWinTabControl
             }
             var previous = selectedTab;
             selectedTab = tab;
+            firstTabUnreported &= !raiseEvents;
             ShowSelectedPage();
             Invalidate();
             if (raiseEvents && EventManager.IsEnabled(UltraTabControlEventId.SelectedTabChanged) && EventManager.IsEnabled(UltraTabControlEventId.AfterSelectedTabChange))

@@ -145,8 +145,15 @@ namespace DevExpress.XtraGrid.Views.Grid
             grid.DataSource = null;
             expanded = null;
             source.DataMember = string.Empty;
+            // A member of a BindingSource is taken from the BindingSource's own data source (Mono resolves no member of a BindingSource).
+            var outer = dataSource as BindingSource;
+            if (outer != null && !string.IsNullOrEmpty(dataMember))
+            {
+                dataMember = string.IsNullOrEmpty(outer.DataMember) ? dataMember : outer.DataMember + "." + dataMember;
+                dataSource = outer.DataSource;
+            }
             source.DataSource = dataSource;
-            if (!string.IsNullOrEmpty(dataMember) && !(dataSource is BindingSource)) source.DataMember = dataMember;
+            if (!string.IsNullOrEmpty(dataMember)) source.DataMember = dataMember;
             bound = true;
             if (Initializing) return;
             Rebuild();
