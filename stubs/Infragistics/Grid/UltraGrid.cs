@@ -21,7 +21,7 @@ namespace Infragistics.Win.UltraWinGrid
 		private string colSignature;
 		private readonly List<Point> customCells = new List<Point>();
 		private readonly Dictionary<string, Font> fonts = new Dictionary<string, Font>();
-		private bool viewDirty = true, flushPosted, syncing, wantEdit, leaving, pushing;
+		private bool viewDirty = true, flushPosted, syncing, wantEdit, leaving, pushing, storedOnValidating;
 		private int eventDepth;
 		private RowScrollRegion scrollRegion;
 
@@ -248,6 +248,9 @@ namespace Infragistics.Win.UltraWinGrid
 		}
 
 		internal override bool EditDirty() { return view.IsCurrentCellDirty; }
+
+		// Mono's text editor marks its own change (EditingControlValueChanged) without making the cell dirty.
+		private bool EditChanged() { return view.IsCurrentCellDirty || (view.EditingControl is IDataGridViewEditingControl ec && ec.EditingControlValueChanged); }
 
 		internal override string EditText()
 		{
@@ -667,6 +670,7 @@ namespace Infragistics.Win.UltraWinGrid
 		private void OnCellValuePushed(object sender, DataGridViewCellValueEventArgs e)
 		{
 			if (syncing) return;
+			if (storedOnValidating) { storedOnValidating = false; return; }
 			UltraGridCell cell = CellAt(e.RowIndex, e.ColumnIndex);
 			if (cell == null) return;
 			object v = e.Value;
@@ -772,6 +776,7 @@ namespace Infragistics.Win.UltraWinGrid
 		private void OnCellValidating(object sender, DataGridViewCellValidatingEventArgs e)
 		{
 			if (syncing) return;
+			storedOnValidating = false;
 			UltraGridCell cell = CellAt(e.RowIndex, e.ColumnIndex);
 			if (cell == null) return;
 			eventDepth++;
@@ -785,7 +790,7 @@ namespace Infragistics.Win.UltraWinGrid
 						BeforeExitEditMode(this, be);
 						if (be.Cancel) { e.Cancel = true; return; }
 					}
-					if (view.IsCurrentCellDirty && !(view.CurrentCell is DataGridViewCheckBoxCell) && !(view.CurrentCell is ValueListCell))
+					if (EditChanged() && !(view.CurrentCell is DataGridViewCheckBoxCell) && !(view.CurrentCell is ValueListCell))
 					{
 						try { ConvertForColumn(cell.Column, e.FormattedValue); }
 						catch (Exception ex) when (ex is FormatException || ex is InvalidCastException || ex is OverflowException)
@@ -794,6 +799,12 @@ namespace Infragistics.Win.UltraWinGrid
 							e.Cancel = true;
 							return;
 						}
+					}
+					// The typed value is in the cell when BeforeCellDeactivate is raised (the view would store it only after validating).
+					if (EditChanged())
+					{
+						OnCellValuePushed(sender, new DataGridViewCellValueEventArgs(e.ColumnIndex, e.RowIndex) { Value = e.FormattedValue });
+						storedOnValidating = true;
 					}
 				}
 				if (!leaving && BeforeCellDeactivate != null && On())

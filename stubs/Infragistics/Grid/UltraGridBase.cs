@@ -630,11 +630,11 @@ namespace Infragistics.Win.UltraWinGrid
 				RaiseCellDataError(ex.Message);
 				return false;
 			}
-			// Leaving an editor without a change, or code setting the value a cell already has, does not update the cell
+			// Leaving an editor without a change (nothing typed into an empty cell), or code setting the value a cell already has, does not update the cell
 			// (handlers that set their own cell again, as frmFacturasVencidas does, rely on this).
 			{
 				object old = row.GetCellValue(cell.Column);
-				bool oldEmpty = old == null || old is DBNull, newEmpty = v == null || v is DBNull;
+				bool oldEmpty = old == null || old is DBNull, newEmpty = v == null || v is DBNull || (fromUser && v as string == "");
 				bool same = oldEmpty ? newEmpty : !newEmpty && (old.Equals(v)
 					|| (ValueCompare.IsNumeric(old) && ValueCompare.IsNumeric(v) && Convert.ToDecimal(old) == Convert.ToDecimal(v)));
 				if (same) return true;

@@ -1,0 +1,40 @@
+// Inventario > Ajustes > Ajustes: a line typed into the grid (its product code confirmed with Return) and the adjustment saved.
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinGrid;
+using Xunit;
+
+namespace Galnelin.Bodega.Tests.Inventario
+{
+	public class IngresoAjustesTests
+	{
+		[Fact]
+		public void SavesALineWhoseCodeWasTypedAndConfirmedWithReturn()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs(DialogResult.Yes, DialogResult.No))
+			{
+				string producto = Filas.Producto(cn, "01", 13, 8);
+				string numero = "A" + Filas.Clave();
+				main.Show();
+				Ui.Menu(main, "mInventario_Ajustes");
+				var form = main.MdiChildren.OfType<frmIngresoAjustes>().Single();
+				Ui.Type(form, "txtNumeroAjuste", numero);
+				Ui.Key(form, "txtNumeroAjuste", Keys.Return);
+				var grid = Ui.Get<UltraGrid>(form, "grdDetalle");
+
+				Teclado.Type(grid, producto, Keys.Return);
+				Assert.Equal("descripcion", grid.ActiveCell.Column.Key);
+				Assert.Equal("Producto " + producto, grid.Rows[0].Cells["descripcion"].Value);
+				grid.Rows[0].Cells["cantidad"].Value = 2;
+				grid.Rows[0].Cells["tipoajuste"].Value = true;
+				Ui.Click(form, "cmdGuardar");
+
+				Assert.Equal(new[] { "¿Desea generar el ajuste?", "El Ajuste se ha guardado con exito, Desea imprimir el reporte?" }, dialogs.Said);
+				Assert.Equal(15, Convert.ToInt32(Db.Scalar(cn, "select cantidad from inventario where codigoproducto = :p0 and sucursal = '01'", producto)));
+			}
+		}
+	}
+}
