@@ -32,5 +32,32 @@ namespace Galnelin.Bodega.Tests.Compras
 				Assert.Equal(cambiar, Db.Scalar(cn, "select string_agg(codigoproducto, ',') from requisicionesdetalle where numerorequisicion = :p0", numero));
 			}
 		}
+
+		// The quantity typed in the grid and the row left with an arrow key; the empty trailing row stays empty and is not saved.
+		[Fact]
+		public void SavesAQuantityTypedInTheGrid()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs())
+			{
+				string producto = Filas.Producto(cn, "01", 0, 5);
+				int numero = Convert.ToInt32(Db.Scalar(cn, "insert into requisiciones (sucursalsolicitante, sucursalsolicitada, estado, fechasolicitada) values ('01', '02', 1, current_date) returning numerorequisicion"));
+				Db.Scalar(cn, "insert into requisicionesdetalle (numerorequisicion, codigoproducto, descripcion, cantidad, pendiente) values (:p0, :p1, 'x', 3, 3)", numero, producto);
+				main.Show();
+				Ui.Menu(main, "mRequisiciones_Mantenimiento");
+				var form = main.MdiChildren.OfType<frmMantenimientoRequisicion>().Single();
+				Ui.Type(form, "txtClave", numero.ToString());
+				Ui.Key(form, "txtClave", Keys.Enter);
+				var grid = Ui.Get<UltraGrid>(form, "grdDetalle");
+				grid.ActiveCell = grid.Rows[0].Cells["Cantidad"];
+				Teclado.Type(grid, "6", Keys.Down);
+				grid.PerformAction(UltraGridAction.EnterEditMode);
+				Ui.Get<Control>(form, "cmdSalvar").Focus();
+				Ui.Click(form, "cmdSalvar");
+				Assert.Empty(dialogs.Said);
+				Assert.Equal(producto + "|6", Db.Scalar(cn, "select string_agg(codigoproducto || '|' || cantidad, ',') from requisicionesdetalle where numerorequisicion = :p0", numero));
+			}
+		}
 	}
 }

@@ -111,7 +111,7 @@ namespace Infragistics.Win.UltraWinGrid
 			object v;
 			if (Unbound != null && Unbound.TryGetValue(column, out v)) return v;
 			if (IsTemplate && column.DefaultCellValue != null) return column.DefaultCellValue;
-			return null;
+			return IsTemplate && column.IsBound ? DBNull.Value : null;
 		}
 
 		internal void StoreCellValue(UltraGridColumn column, object value)

@@ -1,0 +1,30 @@
+// Requisiciones > Ingreso de requisiciones: the screen opens without a box and Return in "Tipo Requisición" starts the first line.
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinGrid;
+using Xunit;
+
+namespace Galnelin.Bodega.Tests.Requisiciones
+{
+	public class IngresoRequisicionesTests
+	{
+		[Fact]
+		public void ReturnInTheRequisitionTypeStartsTheFirstLine()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs())
+			{
+				main.Show();
+				Ui.Menu(main, "mRequisiciones_Ingreso");
+				var form = main.MdiChildren.OfType<frmIngresoRequisiciones>().Single();
+				Ui.Key(form, "cmbSeleccionarRazon", Keys.Return);
+				var grid = Ui.Get<UltraGrid>(form, "grdDetalle");
+				Assert.Equal(1, grid.Rows.Count);
+				Assert.Equal("codigoproducto", grid.ActiveCell.Column.Key);
+				Assert.Empty(dialogs.Said);
+			}
+		}
+	}
+}
