@@ -1,8 +1,12 @@
 // Helpers of the report tests: a main window that hosts a report screen, and the texts of the report its viewer shows.
 using System;
+using System.Collections.Generic;
 using System.Configuration;
 using System.IO;
+using System.IO.Compression;
 using System.Linq;
+using System.Text;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Devart.Data.PostgreSql;
 using Galnelin.Core.Users_Login;
@@ -38,6 +42,34 @@ namespace Galnelin.Bodega.Tests.Reportes
 		public static bool Impreso(DateTime desde)
 		{
 			return Directory.GetFiles(ConfigurationManager.AppSettings["CarpetaImpresiones"], "*.pdf").Any(f => File.GetLastWriteTime(f) >= desde);
+		}
+
+		// The texts of each printout that reached the printer's stand-in folder since then, oldest first (the strings
+		// its PDF's pages show).
+		public static List<List<string>> Impresos(DateTime desde)
+		{
+			Encoding latin1 = Encoding.GetEncoding(28591);
+			var impresos = new List<List<string>>();
+			foreach (string archivo in Directory.GetFiles(ConfigurationManager.AppSettings["CarpetaImpresiones"], "*.pdf")
+				.Where(f => File.GetLastWriteTime(f) >= desde).OrderBy(f => File.GetLastWriteTime(f)))
+			{
+				byte[] pdf = File.ReadAllBytes(archivo);
+				var textos = new List<string>();
+				foreach (Match m in Regex.Matches(latin1.GetString(pdf), @"/Length (\d+)/Filter/FlateDecode>>\s*stream\r?\n"))
+				{
+					string contenido;
+					try
+					{
+						using (var z = new DeflateStream(new MemoryStream(pdf, m.Index + m.Length + 2, int.Parse(m.Groups[1].Value) - 2), CompressionMode.Decompress))
+						using (var lector = new StreamReader(z, latin1))
+							contenido = lector.ReadToEnd();
+					}
+					catch (InvalidDataException) { continue; }
+					textos.AddRange(Regex.Matches(contenido, @"\((.*?)\) Tj").Cast<Match>().Select(t => t.Groups[1].Value));
+				}
+				impresos.Add(textos);
+			}
+			return impresos;
 		}
 
 		public static T Abrir<T>(Form main, T screen) where T : Form
