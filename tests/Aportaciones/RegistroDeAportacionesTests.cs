@@ -48,7 +48,8 @@ namespace Galnelin.Bodega.Tests.Aportaciones
 		}
 
 		// The search and the processing run on a background worker that fills the screen's grids from its thread; the screen is
-		// left alone (not repainted) until the worker's job ends, then its completion runs.
+		// left alone (not repainted) until the worker's job ends, then its completion runs. A slow run (as the first after a machine
+		// is installed may be) gets up to two minutes, the screen's queued messages handled every 20 s.
 		private static void Trabajar(Form form, string boton, string trabajador)
 		{
 			var worker = Ui.Get<System.ComponentModel.BackgroundWorker>(form, trabajador);
@@ -57,7 +58,9 @@ namespace Galnelin.Bodega.Tests.Aportaciones
 				System.ComponentModel.DoWorkEventHandler fin = (s, e) => hecho.Set();
 				worker.DoWork += fin;
 				Ui.Click(form, boton);
-				Assert.True(hecho.Wait(20000));
+				for (int i = 0; i < 6 && !hecho.Wait(20000); i++)
+					Application.DoEvents();
+				Assert.True(hecho.IsSet);
 				worker.DoWork -= fin;
 			}
 			while (worker.IsBusy)
