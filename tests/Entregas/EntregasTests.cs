@@ -43,10 +43,11 @@ namespace Galnelin.Bodega.Tests.Entregas
 		[Fact]
 		public void WorkshopTabListsTheConesWithTheirSalesperson()
 		{
-			string clave = Filas.Clave(), sucursal = "7" + new Random().Next(1000, 9999), vendedor = "V" + clave;
+			string clave = Filas.Clave(), sucursal, vendedor = "V" + clave;
 			using (var cn = Db.Open())
 			{
-				Db.Scalar(cn, "insert into localidades (sucursal, descripcion, nombrecorto, moneda) values (:p0, :p0, :p0, 1) on conflict do nothing", sucursal);
+				do sucursal = "7" + new Random().Next(1000, 9999);
+				while (Db.Scalar(cn, "insert into localidades (sucursal, descripcion, nombrecorto, moneda) values (:p0, :p0, :p0, 1) on conflict do nothing returning sucursal", sucursal) == null);
 				Db.Scalar(cn, "insert into autorizaciones_sistema (username, sucursal, nivelautorizacion) values ('admin', :p0, 1)", sucursal);
 				Db.Scalar(cn, "insert into vendedores (codigovendedor, nombre) values (:p0, 'Vendedor ' || :p0)", vendedor);
 				int cliente = Convert.ToInt32(Db.Scalar(cn, "insert into taller.cliente (nombre1, nombre2, apellido1, apellido2) values ('Ana', 'Maria', 'Lopez', 'Diaz') returning clienteid"));

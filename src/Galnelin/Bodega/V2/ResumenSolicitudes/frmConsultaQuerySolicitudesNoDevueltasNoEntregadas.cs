@@ -1,7 +1,7 @@
 // Galnelin.Bodega.V2.ResumenSolicitudes.frmConsultaQuerySolicitudesNoDevueltasNoEntregadas: the rows behind one count of
 // cConsultaRapidoEstadoPrestamos: "ENTREGADO" handheld requests of the day not delivered, "DEVUELTO" not returned (pocketpc.solicitudes),
 // "TRANSFERENCIAS NO RECIBIDAS" transfers still to receive at the branch, "TRANSFERENCIAS CON PROBLEMAS DE RECIBO" the lines of the
-// transfers received that day.
+// transfers received that day with a difference; an empty branch is every branch.
 using System;
 using System.Data;
 using System.Windows.Forms;
