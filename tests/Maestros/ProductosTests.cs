@@ -1,0 +1,55 @@
+// Maestros generados > Productos > Producto: a new product saved by the screen opens again, here and in Maestros > Productos > Item.
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Galnelin.Bodega.Tests.Maestros
+{
+	public class ProductosTests
+	{
+		[Fact]
+		public void ANewProductOpensAgainHereAndInItem()
+		{
+			string familia = "F" + Guid.NewGuid().ToString("N").Substring(0, 5), id = "1234";
+			string codigo = familia + "-C1K1S1-" + id;
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs(DialogResult.Yes))
+			{
+				Db.Scalar(cn, "insert into familia (codigofamilia, descripcion, impuesto, porcentajedetalle) values (:p0, 'Frenos', 15, 30)", familia);
+				Db.Scalar(cn, "insert into categoria (codigofamilia, codigocategoria, descripcion) values (:p0, 'C1', 'Discos')", familia);
+				Db.Scalar(cn, "insert into clase (codigofamilia, codigocategoria, codigoclase, descripcion) values (:p0, 'C1', 'K1', 'Delanteros')", familia);
+				Db.Scalar(cn, "insert into subclase (codigofamilia, codigocategoria, codigoclase, codigosubclase, descripcion) values (:p0, 'C1', 'K1', 'S1', 'Ventilados')", familia);
+				main.Show();
+				Ui.Menu(main, "mMaestros_Producto");
+				var form = main.MdiChildren.OfType<frmMantenimientoProductos>().Single();
+				Ui.Type(form, "txtFamilia", familia);
+				Ui.Type(form, "txtCategoria", "C1");
+				Ui.Type(form, "txtClase", "K1");
+				Ui.Type(form, "txtSubClase", "S1");
+				Ui.Type(form, "txtIdProducto", id);
+				Ui.Key(form, "txtIdProducto", Keys.Return);
+				Ui.Type(form, "txtDescripcion", "Disco ventilado");
+				Ui.Type(form, "txtOem", "OEM" + id);
+				Ui.Click(form, "cmdSalvar");
+				Assert.Contains("El producto se ha Guardado/Modificado con exito.", dialogs.Said);
+				Assert.Equal("Disco ventilado", Db.Scalar(cn, "select descripcion from producto where codigoproducto = :p0", codigo));
+
+				Ui.Type(form, "txtFamilia", familia);
+				Ui.Type(form, "txtCategoria", "C1");
+				Ui.Type(form, "txtClase", "K1");
+				Ui.Type(form, "txtSubClase", "S1");
+				Ui.Type(form, "txtIdProducto", id);
+				Ui.Key(form, "txtIdProducto", Keys.Return);
+				Assert.Equal("0", Ui.Get<Control>(form, "txtcantprod").Text);
+
+				Ui.Menu(main, "mMaestrosG_Item");
+				var item = main.MdiChildren.OfType<frmMantenimientoItem>().Single();
+				Ui.Type(item, "txtCodigoProducto", codigo);
+				Ui.Key(item, "txtCodigoProducto", Keys.Return);
+				Assert.Equal("Disco ventilado", Ui.Get<Control>(item, "txtDescripcion").Text);
+			}
+		}
+	}
+}
