@@ -15,7 +15,6 @@ namespace Galnelin.Bodega.Tests.Compras
 		{
 			using (var cn = Db.Open())
 			{
-				Datos.Dolar(cn);
 				string proveedor = Datos.Proveedor(cn), producto = Filas.Producto(cn, "01", 10, 5), documento = "F" + Filas.Clave();
 				Datos.LineaProForma(cn, documento, proveedor, producto, 10, 7m);
 				using (var form = new Galnelin.Bodega.V2.Compra.Pantallas.frmCompraProFormaPVDT(cn, "01", "admin", Sesion.Admin(cn)))

@@ -1,5 +1,5 @@
-// Compras > Compras > Compra pro forma: a supplier's invoice entered as a pro forma, generated into a purchase (Ingreso de compras)
-// and saved there: the stock rises and the average cost is recalculated.
+// Compras > Compras > Compra pro forma: a supplier's invoice entered as a pro forma (a product with no country of origin, a supplier
+// as Proveedores makes it), generated into a purchase (Ingreso de compras) and saved there: the stock rises and the average cost is recalculated.
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -15,9 +15,8 @@ namespace Galnelin.Bodega.Tests.Compras
 		{
 			using (var cn = Db.Open())
 			{
-				Datos.Dolar(cn);
 				string proveedor = Datos.Proveedor(cn), producto = Filas.Producto(cn, "01", 10, 5), documento = "F" + Filas.Clave();
-				Datos.LineaProForma(cn, documento, proveedor, producto, 10, 7m);
+				Datos.LineaProForma(cn, documento, proveedor, producto, 10, 7m, false);
 				using (var form = new Galnelin.Bodega.V2.Compra.Pantallas.frmCompraProForma(cn, "01", "admin", Sesion.Admin(cn)))
 				using (var dialogs = new Dialogs(DialogResult.OK, DialogResult.Yes, DialogResult.Yes, DialogResult.OK, DialogResult.No))
 				{

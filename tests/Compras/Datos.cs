@@ -6,10 +6,11 @@ namespace Galnelin.Bodega.Tests.Compras
 {
 	public static class Datos
 	{
+		// A supplier with the columns Maestros > Generales > Proveedores writes (no invoice counter).
 		public static string Proveedor(PgSqlConnection cn)
 		{
 			string codigo = "V" + Filas.Clave();
-			Db.Scalar(cn, "insert into proveedores (codigoproveedor, nombre, nombreempresa, moneda, pais, numerofactura) values (:p0, :p1, :p1, 1, 'HN', 0)", codigo, "Proveedor " + codigo);
+			Db.Scalar(cn, "insert into proveedores (codigoproveedor, nombre, nombreempresa, moneda, pais) values (:p0, :p1, :p1, 1, 'HN')", codigo, "Proveedor " + codigo);
 			return codigo;
 		}
 
@@ -31,14 +32,8 @@ namespace Galnelin.Bodega.Tests.Compras
 			return documento;
 		}
 	
-		// The currency named exactly 'Dolar' that the pro-forma screens default to.
-		public static void Dolar(PgSqlConnection cn)
-		{
-			Db.Scalar(cn, "insert into monedas (codigomoneda, descripcion) select max(codigomoneda) + 1, 'Dolar' from monedas having not exists (select 1 from monedas where descripcion = 'Dolar')");
-		}
-	
-		// A line of a pro-forma purchase of branch 01, with the brand and country of origin the pro-forma screens check.
-		public static void LineaProForma(PgSqlConnection cn, string documento, string proveedor, string producto, int cantidad, decimal precio)
+		// A line of a pro-forma purchase of branch 01, with the brand and (unless conPais is false) the country of origin the pro-forma screens check.
+		public static void LineaProForma(PgSqlConnection cn, string documento, string proveedor, string producto, int cantidad, decimal precio, bool conPais = true)
 		{
 			Db.Scalar(cn, "update producto set oem = :p0, marca = 'ACME' where codigoproducto = :p0", producto);
 			Db.Scalar(cn, "insert into producto_marcas (marca) select 'ACME' where not exists (select 1 from producto_marcas where marca = 'ACME')");
@@ -50,7 +45,7 @@ namespace Galnelin.Bodega.Tests.Compras
 			insertar.Parameters.Add("p2", PgSqlType.VarChar).Value = producto;
 			insertar.Parameters.Add("p3", PgSqlType.Int).Value = cantidad;
 			insertar.Parameters.Add("p4", PgSqlType.Numeric).Value = precio;
-			insertar.Parameters.Add("p5", PgSqlType.Int).Value = Convert.ToInt32(pais);
+			insertar.Parameters.Add("p5", PgSqlType.Int).Value = conPais ? (object)Convert.ToInt32(pais) : DBNull.Value;
 			insertar.ExecuteNonQuery();
 		}
 	}

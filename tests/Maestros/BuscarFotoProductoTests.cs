@@ -17,8 +17,7 @@ namespace Galnelin.Bodega.Tests.Maestros
 			using (var form = new frmBuscarFotoProducto(cn, "01"))
 			using (var dialogs = new Dialogs())
 			{
-				// The screen looks in the photo folder of branch 04 whatever the session's branch.
-				Db.Scalar(cn, "insert into planilla.configuracionciudades (sucursal, directoriofoto) select '04', '/tmp/bodega_fotos/' where not exists (select 1 from planilla.configuracionciudades where sucursal = '04')");
+				// The screen looks in the photo folder of branch 04 (a first-run row) whatever the session's branch.
 				string carpeta = (string)Db.Scalar(cn, "select directoriofoto from planilla.configuracionciudades where sucursal = '04'");
 				Directory.CreateDirectory(carpeta);
 				File.WriteAllBytes(carpeta + con + ".jpg", new byte[] { 0xFF, 0xD8, 0xFF, 0xD9 });
