@@ -1,4 +1,5 @@
-// Maestros generados > Productos > Producto: a new product saved by the screen opens again, here and in Maestros > Productos > Item.
+// Maestros generados > Productos > Producto (it reads the main warehouse, branch 00): a new product saved by the screen opens again,
+// here and in Maestros > Productos > Item.
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -33,7 +34,7 @@ namespace Galnelin.Bodega.Tests.Maestros
 				Ui.Type(form, "txtDescripcion", "Disco ventilado");
 				Ui.Type(form, "txtOem", "OEM" + id);
 				Ui.Click(form, "cmdSalvar");
-				Assert.Contains("El producto se ha Guardado/Modificado con exito.", dialogs.Said);
+				Assert.Equal(new[] { "El producto no se ha encontrado, desea agregar este como un producto nuevo.", "El producto se ha Guardado/Modificado con exito." }, dialogs.Said);
 				Assert.Equal("Disco ventilado", Db.Scalar(cn, "select descripcion from producto where codigoproducto = :p0", codigo));
 
 				Ui.Type(form, "txtFamilia", familia);
