@@ -1,5 +1,6 @@
 // Compras > Pedidos > Pedidos locales: the supplier's products loaded, quantities typed for a branch, and the total order and the branch's order created.
 using System;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
@@ -30,6 +31,25 @@ namespace Galnelin.Bodega.Tests.Compras
 				Assert.Contains("Pedidos Creados Satisfactoriamente!!!", dialogs.Said);
 				Assert.Equal(5, Convert.ToInt32(Db.Scalar(cn, "select cantidadpedido from pedidosdetalle where numeropedido = :p0 and codigoproducto = :p1", pedido + "-01", producto)));
 				Assert.Equal(5, Convert.ToInt32(Db.Scalar(cn, "select cantidadpedido from pedidosdetalle where numeropedido = :p0 and codigoproducto = :p1", pedido, producto)));
+			}
+		}
+
+		// Opened from the menu, the screen waits in the supplier code without a message; the code is typed in the window's text colour.
+		[Fact]
+		public void OpensReadyForTheSupplierCode()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs())
+			{
+				main.Show();
+				Ui.Menu(main, "mCompras_PedidosLocales");
+				var form = main.MdiChildren.OfType<frmIngresoPedidosLocales>().Single();
+				Application.DoEvents();
+				Assert.Empty(dialogs.Said);
+				Control codigo = Ui.Get<Control>(form, "txtCodigoProveedor");
+				Assert.True(codigo.ContainsFocus);
+				Assert.Equal(SystemColors.WindowText, codigo.Controls[0].ForeColor);
 			}
 		}
 	}

@@ -269,7 +269,26 @@ namespace Infragistics.Win.UltraWinEditors
         protected override void OnLeave(EventArgs e)
         {
             enterDuringRedirect = false;
-            base.OnLeave(e);
+            // When a tool click opens a window, Mono's activation of the new MDI child makes the field its Load focused
+            // leave and validate while the focus stays in it; that leave and its validation are not reported.
+            LeaveWithheld = UltraWinToolbars.UltraToolbarsManager.ToolClicks > 0 && inner != null && inner.Focused;
+            if (!LeaveWithheld)
+                base.OnLeave(e);
+        }
+
+        internal bool LeaveWithheld { get; private set; }
+
+        protected override void OnValidating(CancelEventArgs e)
+        {
+            if (!LeaveWithheld)
+                base.OnValidating(e);
+        }
+
+        protected override void OnValidated(EventArgs e)
+        {
+            if (!LeaveWithheld)
+                base.OnValidated(e);
+            LeaveWithheld = false;
         }
 
         protected override void Select(bool directed, bool forward)

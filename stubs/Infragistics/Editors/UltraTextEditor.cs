@@ -157,6 +157,8 @@ namespace Infragistics.Win.UltraWinEditors
 
         private void TextBoxValidating(object sender, CancelEventArgs e)
         {
+            if (LeaveWithheld)
+                return;
             var args = new BeforeExitEditModeEventArgs();
             BeforeExitEditMode?.Invoke(this, args);
             if (args.Cancel)

@@ -27,6 +27,13 @@ namespace Infragistics.Win.UltraWinMaskedEdit
                     assigned = null;
                 OnTextChanged(e);
             };
+            // A click past the typed characters puts the caret after them, where typing goes on (Mono leaves it where
+            // the click was and the characters typed there do not fit the mask).
+            box.MouseUp += (s, e) =>
+            {
+                if (box.SelectionLength == 0 && box.MaskedTextProvider != null)
+                    box.SelectionStart = Math.Min(box.SelectionStart, box.MaskedTextProvider.LastAssignedPosition + 1);
+            };
             Host(box, false);
         }
 

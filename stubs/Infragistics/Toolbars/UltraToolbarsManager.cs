@@ -50,9 +50,20 @@ namespace Infragistics.Win.UltraWinToolbars
             ToolClick?.Invoke(this, e);
         }
 
+        // Tool clicks being handled (see UltraEditorBase.OnLeave).
+        internal static int ToolClicks;
+
         internal void RaiseToolClick(ToolBase tool)
         {
-            OnToolClick(new ToolClickEventArgs(tool));
+            ToolClicks++;
+            try
+            {
+                OnToolClick(new ToolClickEventArgs(tool));
+            }
+            finally
+            {
+                ToolClicks--;
+            }
         }
 
         internal void Attach(UltraToolbar toolbar)
