@@ -1,6 +1,8 @@
 // Transferencias > Transferencia - salida: a transfer of one product to another branch saved with its fiscal number; the receiving side is entered at once (without one).
 using System;
+using System.Collections.Generic;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using Xunit;
@@ -40,6 +42,43 @@ namespace Galnelin.Bodega.Tests.Transferencias
 					"select string_agg(sucursal || '|' || tipo || '|' || origen || '|' || destino || '|' || cantidadtotal || '|' || (coalesce(cai, '') <> ''), ',' order by tipo desc) from transferencias where numerotransferencia = :p0", numero));
 				Assert.Equal("01:15," + destino + ":5", Db.Scalar(cn, "select string_agg(sucursal || ':' || cantidad, ',' order by sucursal) from inventario where codigoproducto = :p0", producto));
 				Assert.Single(main.MdiChildren.OfType<frmIngresoTransferenciasAutomatico>());
+			}
+		}
+
+		// Transferencia pro forma > Transferir (F5): the saved pro forma opens as an outgoing transfer with its number locked.
+		[Fact]
+		public void TransfersASavedProForma()
+		{
+			var errores = new List<Exception>();
+			ThreadExceptionEventHandler anotar = (s, e) => errores.Add(e.Exception);
+			Application.ThreadException += anotar;
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs())
+			try
+			{
+				string destino = Filas.Sucursal(cn);
+				string producto = Filas.Producto(cn, "01", 10, 4);
+				string numero = "TP" + Filas.Clave();
+				Db.Scalar(cn, "insert into transferencias_p (numerotransferencia, origen, destino, fecha) values (:p0, '01', :p1, current_date)", numero, destino);
+				Db.Scalar(cn, "insert into transferenciasdetalle_p (numerotransferencia, codigoproducto, cantidad, costo) values (:p0, :p1, 3, 4)", numero, producto);
+				main.Show();
+				Ui.Menu(main, "mTransferencias_ProForma");
+				var proForma = main.MdiChildren.OfType<frmIngresoPreTransferencia>().Single();
+				Ui.Type(proForma, "txtNumeroTransferencia", numero);
+				Ui.Exit(proForma, "txtNumeroTransferencia");
+				Ui.Click(proForma, "cmdTransferencia");
+
+				Assert.Empty(errores);
+				Assert.Empty(dialogs.Said);
+				var salida = main.MdiChildren.OfType<frmIngresoTransferencias>().Single();
+				Assert.False(Ui.Get<Control>(salida, "txtNumeroTransferencia").Enabled);
+				Assert.Equal(numero, Ui.Get<Control>(salida, "txtNumeroTransferencia").Text);
+				Assert.Equal(producto, Ui.Get<UltraGrid>(salida, "grdDetalle").Rows.Single().Cells["codigoproducto"].Value.ToString().Trim());
+			}
+			finally
+			{
+				Application.ThreadException -= anotar;
 			}
 		}
 	}
