@@ -1,5 +1,6 @@
-// Compras > Pedidos > Pedidos (anterior): lines typed into an existing order, saved, and read back by loading the order again.
+// Compras > Pedidos > Pedidos (anterior): lines typed into an existing order, saved, read back by loading the order again and shown by its printout.
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using Xunit;
@@ -12,31 +13,37 @@ namespace Galnelin.Bodega.Tests.Compras
 		public void SavesTheLinesOfAnOrderAndReadsThemBack()
 		{
 			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
 			using (var dialogs = new Dialogs())
 			{
 				string proveedor = Datos.Proveedor(cn), pedido = Datos.Pedido(cn, proveedor, "c");
 				string producto = Filas.Producto(cn, "01", 0, 10);
-				using (var form = new frmIngresoPedidos(cn))
-				{
-					Cargar(form, proveedor, pedido);
-					var fila = Ui.Get<UltraGrid>(form, "grdDetalle").Rows[0];
-					fila.Cells["oem"].Value = "OEM-" + producto;
-					fila.Cells["codigoproducto"].Value = producto;
-					fila.Cells["cantidad"].Value = 7;
-					fila.Cells["precio"].Value = 12m;
-					Ui.Click(form, "cmdSalvar");
-				}
+				main.Show();
+				Ui.Menu(main, "mCompras_IngresoPedidos");
+				var form = main.MdiChildren.OfType<frmIngresoPedidos>().Single();
+				Cargar(form, proveedor, pedido);
+				var fila = Ui.Get<UltraGrid>(form, "grdDetalle").Rows[0];
+				fila.Cells["oem"].Value = "OEM-" + producto;
+				fila.Cells["codigoproducto"].Value = producto;
+				fila.Cells["cantidad"].Value = 7;
+				fila.Cells["precio"].Value = 12m;
+				Ui.Click(form, "cmdSalvar");
 				Assert.Contains("El pedido se guardo con exito.", dialogs.Said);
 				Assert.Equal(7, Convert.ToInt32(Db.Scalar(cn, "select cantidad from pedidosdetalle where numeropedido = :p0 and codigoproducto = :p1", pedido, producto)));
 
-				using (var form = new frmIngresoPedidos(cn))
-				{
-					Cargar(form, proveedor, pedido);
-					var fila = Ui.Get<UltraGrid>(form, "grdDetalle").Rows[0];
-					Assert.Equal(producto, fila.Cells["codigoproducto"].Text.Trim());
-					Assert.Equal(7, Convert.ToInt32(fila.Cells["cantidad"].Value));
-					Assert.Equal(84m, Convert.ToDecimal(Ui.Get<Infragistics.Win.UltraWinEditors.UltraNumericEditor>(form, "txtTotal").Value));
-				}
+				Cargar(form, proveedor, pedido);
+				fila = Ui.Get<UltraGrid>(form, "grdDetalle").Rows[0];
+				Assert.Equal(producto, fila.Cells["codigoproducto"].Text.Trim());
+				Assert.Equal(7, Convert.ToInt32(fila.Cells["cantidad"].Value));
+				Assert.Equal(84m, Convert.ToDecimal(Ui.Get<Infragistics.Win.UltraWinEditors.UltraNumericEditor>(form, "txtTotal").Value));
+
+				// the order's printout shows the quantity and price typed
+				Ui.Menu(main, "mCompras_RptPedido");
+				var reporte = main.MdiChildren.OfType<frmRptPedido>().Single();
+				Ui.Type(reporte, "txtPedido", pedido);
+				Ui.Type(reporte, "txtCodigoProveedor", proveedor);
+				Ui.Click(reporte, "cmdImprimir");
+				Assert.Contains("7\n" + 12m.ToString("N2") + "\n" + 84m.ToString("N2"), Reportes.Visor.Textos(main));
 			}
 		}
 
