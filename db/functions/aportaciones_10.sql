@@ -109,7 +109,7 @@ language sql stable as $$
     order by 2;
 $$;
 
--- new temporary product: code T + 6 digits
+-- new temporary product: code 99-999999- + a 4-digit (or longer) number, the shape the contributions screen knows
 create or replace function aportaciones.sp_crear_producto_temporal(oem varchar, descripcion varchar, marca varchar, minimo integer, maximo integer, unidad_venta integer,
     cantidad_producto_por_vehiculo integer)
 returns varchar language plpgsql as $$
@@ -120,8 +120,8 @@ begin
         raise exception 'El producto temporal necesita OEM y descripción';
     end if;
     perform pg_advisory_xact_lock(hashtext('aportaciones.producto_temporal'));
-    select 'T' || lpad((coalesce(max(substr(p.codigoproducto, 2)::integer), 0) + 1)::text, 6, '0') into v_codigo
-    from public.producto p where p.codigoproducto ~ '^T[0-9]{6}$';
+    select '99-999999-' || lpad(n::text, greatest(4, length(n::text)), '0') into v_codigo
+    from (select coalesce(max(substr(p.codigoproducto, 11)::integer), 0) + 1 as n from public.producto p where p.codigoproducto ~ '^99-999999-[0-9]+$') t;
     insert into public.producto (codigoproducto, oem, descripcion, marca, minimo, maximo, unidad_venta, cantidadunidadesporvehiculo, es_temporal, inhabilitado)
     values (v_codigo, upper(btrim($1)), btrim($2), btrim($3), $4, $5, coalesce($6, 1), $7, true, false);
     return v_codigo;
