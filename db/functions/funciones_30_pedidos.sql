@@ -132,7 +132,7 @@ declare
     v varchar;
 begin
     select coalesce(nullif(btrim(p.sucursal_entrega), ''),
-                    case when btrim(p.numeropedido) ~ '-[0-9]+$' then substring(btrim(p.numeropedido) from '-([0-9]+)$') end)
+                    (select l.sucursal from public.localidades l where l.sucursal = substring(btrim(p.numeropedido) from '-([^-]+)$')))
     into v
     from public.pedidos p where btrim(p.numeropedido) = btrim(p_numeropedido) and btrim(p.codigoproveedor) = btrim(p_codigoproveedor);
     if v is null then

@@ -375,10 +375,9 @@ language sql stable as $$
            (case when p.inhabilitado then 'INHABILITADO'
                  when coalesce(p.marcado_para_inhabilitar, false)
                       or exists (select 1 from public.productos_para_inhabilitar m where m.codigoproducto = p.codigoproducto) then 'MARCADO'
-                 else '' end)::varchar,
+                 end)::varchar,
            exists (select 1 from aportaciones.aportaciones_detalle a where upper(btrim(a.numero_parte)) = upper(btrim(p.oem)))
     from x join public.producto p on p.codigoproducto = x.cod
-    where coalesce(btrim($10), '') = '' or $1 = 6 or p.codigoproducto >= btrim($10)
     group by p.codigoproducto, p.oem, p.descripcion, p.inhabilitado, p.marcado_para_inhabilitar
     order by 1;
 $$;

@@ -1,4 +1,4 @@
-// Maestros > Productos > Administración avanzada de productos: the products of a code range listed with their branch stock and disabled state.
+// Maestros > Productos > Administración avanzada de productos: the products of a code range listed with their branch stock and disabled state, then those of a brand.
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -13,19 +13,18 @@ namespace Galnelin.Bodega.Tests.Maestros
 	public class ConsultaAdministracionProductoAvanzadaTests
 	{
 		[Fact]
-		public void ListsTheProductsOfACodeRange()
+		public void ListsTheProductsOfACodeRangeThenOfABrand()
 		{
-			string s = Guid.NewGuid().ToString("N").Substring(0, 8);
-			var cn = Db.Open();
-			var ul = new UsersLogin(ref cn);
-			ul.BuscarPass("admin");
-			using (cn)
-			using (var form = new frmConsultaAdministracionProductoAvanzada(cn, "01", "admin", ul))
+			string s = Guid.NewGuid().ToString("N").Substring(0, 8), marca = "M" + s;
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
 			using (var dialogs = new Dialogs())
 			{
-				Db.Scalar(cn, "insert into producto (codigoproducto, descripcion, inhabilitado) values (:p0, 'Uno', false), (:p1, 'Dos', true), (:p2, 'Tres', false)", "RA" + s + "1", "RA" + s + "2", "RA" + s + "3");
+				Db.Scalar(cn, "insert into producto (codigoproducto, descripcion, inhabilitado, marca) values (:p0, 'Cero', false, :p4), (:p1, 'Uno', false, :p4), (:p2, 'Dos', true, :p4), (:p3, 'Tres', false, :p4)", "RA" + s + "0", "RA" + s + "1", "RA" + s + "2", "RA" + s + "3", marca);
 				Db.Scalar(cn, "insert into inventario (codigoproducto, sucursal, cantidad) values (:p0, '01', 6)", "RA" + s + "1");
-				form.Show();
+				main.Show();
+				Ui.Menu(main, "mMaestrosG_AdministracionAvanzada");
+				var form = main.MdiChildren.OfType<frmConsultaAdministracionProductoAvanzada>().Single();
 				var tabs = Ui.Get<UltraTabControl>(form, "uTabArriba");
 				tabs.SelectedTab = tabs.Tabs["Rango de Productos"];
 				Ui.Get<UltraCombo>(form, "cmbSucursal").Value = "01";
@@ -36,7 +35,17 @@ namespace Galnelin.Bodega.Tests.Maestros
 				var filas = Ui.Get<UltraGrid>(form, "grdDetalle").Rows.Cast<UltraGridRow>().ToDictionary(r => (string)r.Cells["codigoproducto"].Value);
 				Assert.Equal(new[] { "RA" + s + "1", "RA" + s + "2" }, filas.Keys.OrderBy(k => k));
 				Assert.Equal(6, Convert.ToInt32(filas["RA" + s + "1"].Cells["cantidad"].Value));
+				Assert.Equal(DBNull.Value, filas["RA" + s + "1"].Cells["estado_inhabilitacion"].Value);
 				Assert.Equal("INHABILITADO", filas["RA" + s + "2"].Cells["estado_inhabilitacion"].Value);
+
+				// a brand search after it finds the brand's products outside the range too
+				Ui.Get<Infragistics.Win.Misc.UltraExpandableGroupBox>(form, "ExpandableBoxMain").Expanded = true;
+				tabs.SelectedTab = tabs.Tabs["Marca del Producto"];
+				Ui.Type(form, "txtMarcaProducto", marca);
+				Ui.Click(form, "cmdRealizarBusqueda");
+				Assert.Empty(dialogs.Said);
+				Assert.Equal(new[] { "RA" + s + "0", "RA" + s + "1", "RA" + s + "2", "RA" + s + "3" },
+					Ui.Get<UltraGrid>(form, "grdDetalle").Rows.Cast<UltraGridRow>().Select(r => (string)r.Cells["codigoproducto"].Value).OrderBy(k => k));
 			}
 		}
 	}

@@ -59,6 +59,8 @@ namespace Galnelin.Bodega.V2.OrdenCompra
             this.txtRegistros = new GrapeCity.ActiveReports.SectionReportModel.TextBox();
             this.txtTotal_cantidad = new GrapeCity.ActiveReports.SectionReportModel.TextBox();
             this.txtTotal_total = new GrapeCity.ActiveReports.SectionReportModel.TextBox();
+            this.txtTotal_impuesto = new GrapeCity.ActiveReports.SectionReportModel.TextBox();
+            this.txtTotal_orden = new GrapeCity.ActiveReports.SectionReportModel.TextBox();
             this.lblPie1 = new GrapeCity.ActiveReports.SectionReportModel.Label();
             this.lblPie2 = new GrapeCity.ActiveReports.SectionReportModel.Label();
             this.picFirma = new GrapeCity.ActiveReports.SectionReportModel.Picture();
@@ -123,6 +125,8 @@ namespace Galnelin.Bodega.V2.OrdenCompra
             this.txtRegistros,
             this.txtTotal_cantidad,
             this.txtTotal_total,
+            this.txtTotal_impuesto,
+            this.txtTotal_orden,
             this.lblPie1,
             this.lblPie2,
             this.picFirma});
@@ -605,6 +609,26 @@ namespace Galnelin.Bodega.V2.OrdenCompra
             this.txtTotal_total.Top = 0.05F;
             this.txtTotal_total.Width = 0.8766F;
             // 
+            // txtTotal_impuesto
+            // 
+            this.txtTotal_impuesto.Height = 0.18F;
+            this.txtTotal_impuesto.Left = 6F;
+            this.txtTotal_impuesto.Name = "txtTotal_impuesto";
+            this.txtTotal_impuesto.Style = "font-family: Arial; font-size: 8pt; font-weight: bold; text-align: right";
+            this.txtTotal_impuesto.Text = "";
+            this.txtTotal_impuesto.Top = 0.23F;
+            this.txtTotal_impuesto.Width = 1.5F;
+            // 
+            // txtTotal_orden
+            // 
+            this.txtTotal_orden.Height = 0.18F;
+            this.txtTotal_orden.Left = 6F;
+            this.txtTotal_orden.Name = "txtTotal_orden";
+            this.txtTotal_orden.Style = "font-family: Arial; font-size: 8pt; font-weight: bold; text-align: right";
+            this.txtTotal_orden.Text = "";
+            this.txtTotal_orden.Top = 0.41F;
+            this.txtTotal_orden.Width = 1.5F;
+            // 
             // lblPie1
             // 
             this.lblPie1.Height = 0.2F;
@@ -700,6 +724,8 @@ namespace Galnelin.Bodega.V2.OrdenCompra
         private GrapeCity.ActiveReports.SectionReportModel.TextBox txtRegistros;
         private GrapeCity.ActiveReports.SectionReportModel.TextBox txtTotal_cantidad;
         private GrapeCity.ActiveReports.SectionReportModel.TextBox txtTotal_total;
+        private GrapeCity.ActiveReports.SectionReportModel.TextBox txtTotal_impuesto;
+        private GrapeCity.ActiveReports.SectionReportModel.TextBox txtTotal_orden;
         private GrapeCity.ActiveReports.SectionReportModel.Label lblPie1;
         private GrapeCity.ActiveReports.SectionReportModel.Label lblPie2;
         private GrapeCity.ActiveReports.SectionReportModel.Picture picFirma;

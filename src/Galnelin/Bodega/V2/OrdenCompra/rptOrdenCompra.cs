@@ -41,7 +41,7 @@ namespace Galnelin.Bodega.V2.OrdenCompra
                    o.codigoproveedor || ' ' || coalesce(pr.nombre, '') as proveedor, coalesce(pr.direccion, '') as direccion, coalesce(pr.telefono, '') as telefono,
                    o.fecha, coalesce(o.numeropedido, '') as numeropedido, coalesce(o.condicionpago, '') as condicionpago, coalesce(o.diasplazo::text, '') as diasplazo,
                    coalesce(o.lugarentrega, '') as lugarentrega, coalesce(m.descripcion, o.moneda::text, '') as moneda, coalesce(o.observaciones, '') as observaciones,
-                   case when coalesce(o.nula, false) then 'ANULADA' else '' end as nula
+                   case when coalesce(o.nula, false) then 'ANULADA' else '' end as nula, coalesce(o.impuestosobreventas, 0) as impuestosobreventas
             from ordencompra o
             join ordencompradetalle d on d.ordencompraid = o.ordencompraid
             left join producto p on p.codigoproducto = d.codigoproducto
@@ -71,6 +71,10 @@ namespace Galnelin.Bodega.V2.OrdenCompra
             txtRegistros.Text = dt.Rows.Count.ToString();
             txtTotal_cantidad.Text = DatosReporte.Suma(dt, "cantidad");
             txtTotal_total.Text = DatosReporte.Suma(dt, "total");
+            // sales tax (the order's impuestosobreventas, a percentage) on the subtotal, and the order's total
+            decimal subtotal = Convert.ToDecimal(DatosReporte.Suma(dt, "total")), impuesto = Math.Round(subtotal * (dt.Rows.Count == 0 ? 0m : Convert.ToDecimal(dt.Rows[0]["impuestosobreventas"])) / 100m, 2);
+            txtTotal_impuesto.Text = "ISV: " + impuesto.ToString("N2");
+            txtTotal_orden.Text = "Total: " + (subtotal + impuesto).ToString("N2");
         }
     }
 }

@@ -93,8 +93,8 @@ namespace Galnelin.Core.Bodega.Base
             if (estado == EstadoRegistro.Nuevo)
                 iOrdenCompraId = Convert.ToInt32(Datos.Escalar(pscConnection, "INSERT INTO public.ordencompra_p (codigoproveedor, numeropedido, condicionpago, " +
                     "diasplazo, moneda, fecha, fechaelaboracion, lugarentrega, sucursal, observaciones, impuestosobreventas, monedatasacambio, observacionmotivo, " +
-                    "motivocompra, codigoempleado, lista_para_enviar_autorizacion) VALUES (:proveedor, :pedido, :condicion, :dias, :moneda, current_date, :fecha, " +
-                    ":lugar, :sucursal, :observaciones, :isv, :tasa, :motivo, :motivocompra, :empleado, :lista) RETURNING ordencompraid", p));
+                    "motivocompra, codigoempleado, usuario_creo, lista_para_enviar_autorizacion) VALUES (:proveedor, :pedido, :condicion, :dias, :moneda, current_date, :fecha, " +
+                    ":lugar, :sucursal, :observaciones, :isv, :tasa, :motivo, :motivocompra, :empleado, :empleado, :lista) RETURNING ordencompraid", p));
             else if (estado == EstadoRegistro.Modificado)
             {
                 if (Datos.Ejecutar(pscConnection, "UPDATE public.ordencompra_p SET codigoproveedor = :proveedor, numeropedido = :pedido, condicionpago = :condicion, " +
