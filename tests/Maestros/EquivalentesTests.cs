@@ -1,5 +1,6 @@
-// Maestros > Productos > Combos de productos: a combo of a base product with two units of another saved.
+// Maestros > Productos > Combos de productos: unknown codes refused, then a combo of a base product with two units of another saved.
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using Galnelin.Bodega.V2.Forms;
 using Infragistics.Win.UltraWinGrid;
@@ -14,19 +15,29 @@ namespace Galnelin.Bodega.Tests.Maestros
 		{
 			string s = Guid.NewGuid().ToString("N").Substring(0, 8), kit = "KT" + s, pieza = "PZ" + s;
 			using (var cn = Db.Open())
-			using (var form = new frmMantenimientoEquivalentes(cn, "C"))
+			using (var main = new frmPrincipal(cn, "admin", "01"))
 			using (var dialogs = new Dialogs())
 			{
 				Db.Scalar(cn, "insert into producto (codigoproducto, descripcion, oem) values (:p0, 'Kit de frenos', 'K-1')", kit);
 				Db.Scalar(cn, "insert into producto (codigoproducto, descripcion, oem) values (:p0, 'Pastilla', 'P-1')", pieza);
-				form.Show();
+				main.Show();
+				Ui.Menu(main, "mMaestrosG_Combos");
+				var form = main.MdiChildren.OfType<frmMantenimientoEquivalentes>().Single();
 				Ui.Click(form, "cmdNuevo");
+				// an unknown code is refused, as the base product and in a line
+				Ui.Type(form, "txtCodigo", "NO" + s);
+				Assert.True(Ui.Validate(form, "txtCodigo"));
+				Assert.Equal(new[] { "El codigo ingresado no es valido." }, dialogs.Said);
+				dialogs.Said.Clear();
 				Ui.Type(form, "txtCodigo", kit);
 				Assert.False(Ui.Validate(form, "txtCodigo"));
 				Ui.Leave(form, "txtCodigo");
 				Ui.Exit(form, "txtCodigo");
 				Ui.Key(form, "txtCodigo", Keys.Return);
 				var grid = Ui.Get<UltraGrid>(form, "grdDetalle");
+				grid.ActiveRow.Cells["codigoproducto_r"].Value = "NO" + s;
+				Assert.Equal(new[] { "El codigo de producto ingresado no es correcto." }, dialogs.Said);
+				dialogs.Said.Clear();
 				grid.ActiveRow.Cells["codigoproducto_r"].Value = pieza;
 				grid.ActiveRow.Cells["cantidad"].Value = 2;
 				grid.ActiveRow.Cells["descuento"].Value = 0m;

@@ -15,7 +15,7 @@ namespace Galnelin.Core.Cache
             pscConnection = pConnection;
         }
 
-        // refrescar reads the product again; a code that is not found is returned unread and not kept.
+        // refrescar reads the product again; a code that is not found is dropped and refused (GalnelinException), as the screens expect.
         public Producto Get(string codigoProducto, bool refrescar)
         {
             string codigo = (codigoProducto ?? "").Trim();
@@ -24,10 +24,12 @@ namespace Galnelin.Core.Cache
                 return producto;
 
             producto = new Producto(pscConnection);
-            if (producto.RecuperarRegistro(codigo))
-                productos[codigo] = producto;
-            else
+            if (!producto.RecuperarRegistro(codigo))
+            {
                 productos.Remove(codigo);
+                throw new GalnelinException("El producto " + codigo + " no existe.");
+            }
+            productos[codigo] = producto;
             return producto;
         }
     }
