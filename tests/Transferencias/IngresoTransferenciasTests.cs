@@ -1,4 +1,4 @@
-// Transferencias > Transferencia - salida: a transfer of one product to another branch saved with its fiscal number; the receiving side is entered at once (without one).
+// Transferencias > Transferencia - salida: an unknown code refused naming the branch; a transfer of one product to another branch saved with its fiscal number; the receiving side is entered at once (without one).
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -14,22 +14,25 @@ namespace Galnelin.Bodega.Tests.Transferencias
 		{
 			using (var cn = Db.Open())
 			using (var main = new frmPrincipal(cn, "admin", "01"))
-			using (var dialogs = new Dialogs(DialogResult.No, DialogResult.No))
+			using (var dialogs = new Dialogs(DialogResult.OK, DialogResult.No, DialogResult.No))
 			{
 				string destino = Filas.Sucursal(cn);
 				string producto = Filas.Producto(cn, "01", 20, 10);
 				string numero = "T" + Filas.Clave();
 				Db.Scalar(cn, "insert into talonarios_fiscales (sucursal, talonario, cai, fecha_limite_autorizacion, rango_autorizado_inicio, rango_autorizado_fin, correlativo_actual, activo) " +
 					"select '01', 1, 'CAI-PRUEBA', current_date + 365, 1, 99999999, 0, true where not exists (select 1 from talonarios_fiscales where sucursal = '01' and talonario = 1 and activo)");
-				var form = new frmIngresoTransferencias(cn, 2, "01") { MdiParent = main };
 				main.Show();
-				form.Show();
+				Ui.Menu(main, "mTransferencias_Salida");
+				var form = main.MdiChildren.OfType<frmIngresoTransferencias>().Single();
 
 				Ui.Type(form, "txtNumeroTransferencia", numero);
 				Ui.Key(form, "txtNumeroTransferencia", Keys.Return);
 				Ui.Type(form, "txtDestino", destino);
 				Ui.Key(form, "txtDestino", Keys.Return);
 				UltraGridRow row = Ui.Get<UltraGrid>(form, "grdDetalle").Rows.Single();
+				row.Cells["codigoproducto"].Value = "NO" + numero;
+				Assert.Equal(new[] { "El producto con codigo: NO" + numero + " no fue encontrado en la Sucursal: 01." }, dialogs.Said);
+				dialogs.Said.Clear();
 				row.Cells["codigoproducto"].Value = producto;
 				row.Cells["cantidad"].Value = 5;
 				Assert.Equal(50m, Convert.ToDecimal(row.Cells["subtotal"].Value));

@@ -39,6 +39,12 @@ namespace Galnelin.Core
         // Clears the logo before a new one is assigned through Imagen_Sucursal.
         public byte[] Imagen { set { bImagen = value; } }
 
+        // The branch code, as the messages that name the branch show it ("... en la Sucursal: 01.").
+        public override string ToString()
+        {
+            return sNumSucursal;
+        }
+
         public bool RecuperarRegistro(string sucursal)
         {
             DataRow f = Datos.Fila(pscConnection, "SELECT * FROM public.localidades WHERE sucursal = :sucursal", "sucursal", (sucursal ?? "").Trim());
