@@ -28,6 +28,26 @@ namespace Galnelin.Bodega.Tests
 			}
 		}
 
+		// A click of the mouse's left button at a point of a control.
+		public static void Click(Control control, System.Drawing.Point p)
+		{
+			IntPtr at = (IntPtr)((p.Y << 16) | (p.X & 0xFFFF));
+			foreach (int m in new[] { 0x201, 0x202 })
+			{
+				object[] args = { Message.Create(control.Handle, m, (IntPtr)(m == 0x201 ? 1 : 0), at) };
+				typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, args);
+			}
+			Application.DoEvents();
+		}
+
+		// A click on a cell of a grid (the rows as the grid shows them, the add row last).
+		public static void Click(UltraGrid grid, int row, string column)
+		{
+			DataGridView view = View(grid);
+			System.Drawing.Rectangle r = view.GetCellDisplayRectangle(view.Columns[column].Index, row, false);
+			Click(view, new System.Drawing.Point(r.X + r.Width / 2, r.Y + r.Height / 2));
+		}
+
 		// The grid's inner view (the control that has the focus inside the grid).
 		public static DataGridView View(UltraGrid grid)
 		{

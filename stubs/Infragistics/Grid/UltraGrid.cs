@@ -21,8 +21,9 @@ namespace Infragistics.Win.UltraWinGrid
 		private string colSignature;
 		private readonly List<Point> customCells = new List<Point>();
 		private readonly Dictionary<string, Font> fonts = new Dictionary<string, Font>();
-		private bool viewDirty = true, flushPosted, syncing, wantEdit, leaving, pushing, storedOnValidating;
+		private bool viewDirty = true, flushPosted, syncing, wantEdit, leaving, pushing, storedOnValidating, rowValidated;
 		private int eventDepth;
+		private readonly Timer deferred = new Timer { Interval = 20 };
 		private RowScrollRegion scrollRegion;
 
 		public UltraGrid()
@@ -35,6 +36,7 @@ namespace Infragistics.Win.UltraWinGrid
 			Controls.Add(caption);
 			Size = new Size(300, 200);
 			EventManager = new GridEventManager();
+			deferred.Tick += (s, e) => { deferred.Stop(); if (!IsDisposed) Flush(); };
 		}
 
 		public GridEventManager EventManager { get; }
@@ -361,7 +363,8 @@ namespace Infragistics.Win.UltraWinGrid
 		internal void Flush()
 		{
 			if (view == null || syncing) return;
-			if (eventDepth > 0) { PostFlush(); return; }
+			// Inside one of the view's events (a message box a handler opened may be showing): again a little later, letting the box paint and answer.
+			if (eventDepth > 0) { deferred.Start(); return; }
 			if (viewDirty) SyncView();
 			if (activeDirty) { activeDirty = false; ApplyActiveToView(); }
 			if (wantEdit && IsHandleCreated) BeginEditNow();
@@ -589,6 +592,7 @@ namespace Infragistics.Win.UltraWinGrid
 			{
 				foreach (Font f in fonts.Values) f.Dispose();
 				fonts.Clear();
+				deferred.Dispose();
 			}
 			base.Dispose(disposing);
 		}
@@ -831,6 +835,7 @@ namespace Infragistics.Win.UltraWinGrid
 			eventDepth++;
 			try
 			{
+				rowValidated = true;
 				if (!leaving && !RaiseBeforeRowDeactivate()) { e.Cancel = true; return; }
 				if (!CommitRow(row)) e.Cancel = true;
 			}
@@ -840,6 +845,8 @@ namespace Infragistics.Win.UltraWinGrid
 		private void OnCurrentCellChanged(object sender, EventArgs e)
 		{
 			if (syncing || view.CurrentCell == null) return;
+			bool rowValidated = this.rowValidated;
+			this.rowValidated = false;
 			UltraGridRow row = RowAt(view.CurrentCell.RowIndex);
 			if (row is BandHeaderRow) return;
 			UltraGridCell cell = CellAt(view.CurrentCell.RowIndex, view.CurrentCell.ColumnIndex);
@@ -849,6 +856,8 @@ namespace Infragistics.Win.UltraWinGrid
 			{
 				if (row != ActiveRow)
 				{
+					// Mono's view moves to another row without RowValidating: the row left is committed here (back to it when refused).
+					if (!rowValidated && ActiveRow != null && (!RaiseBeforeRowDeactivate() || !CommitRow(ActiveRow))) { activeDirty = true; PostFlush(); return; }
 					if (row != null) RaiseBeforeRowActivate(row);
 					SetActiveSilently(row, null);
 					RaiseAfterRowActivate();
