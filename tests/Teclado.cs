@@ -51,7 +51,7 @@ namespace Galnelin.Bodega.Tests
 		// The grid's inner view (the control that has the focus inside the grid).
 		public static DataGridView View(UltraGrid grid)
 		{
-			grid.Focus();
+			if (!grid.ContainsFocus) grid.Focus();
 			return (DataGridView)grid.Controls[0];
 		}
 

@@ -21,7 +21,7 @@ namespace Infragistics.Win.UltraWinGrid
 		private string colSignature;
 		private readonly List<Point> customCells = new List<Point>();
 		private readonly Dictionary<string, Font> fonts = new Dictionary<string, Font>();
-		private bool viewDirty = true, flushPosted, syncing, wantEdit, leaving, pushing, storedOnValidating, rowValidated;
+		private bool viewDirty = true, flushPosted, syncing, wantEdit, leaving, pushing, storedOnValidating, rowValidated, flushRetry;
 		private int eventDepth;
 		private readonly Timer deferred = new Timer { Interval = 20 };
 		private RowScrollRegion scrollRegion;
@@ -336,7 +336,7 @@ namespace Infragistics.Win.UltraWinGrid
 			if (!flushPosted && IsHandleCreated && !IsDisposed)
 			{
 				flushPosted = true;
-				BeginInvoke(new Action(() => { flushPosted = false; if (!IsDisposed) Flush(); }));
+				BeginInvoke(new Action(() => { flushPosted = false; flushRetry = true; try { if (!IsDisposed) Flush(); } finally { flushRetry = false; } }));
 			}
 		}
 
@@ -363,8 +363,9 @@ namespace Infragistics.Win.UltraWinGrid
 		internal void Flush()
 		{
 			if (view == null || syncing) return;
-			// Inside one of the view's events (a message box a handler opened may be showing): again a little later, letting the box paint and answer.
-			if (eventDepth > 0) { deferred.Start(); return; }
+			// Inside one of the view's events: again once it has ended; still inside (a message box a handler opened is showing),
+			// again a little later, letting the box paint and answer.
+			if (eventDepth > 0) { if (flushRetry) deferred.Start(); else PostFlush(); return; }
 			if (viewDirty) SyncView();
 			if (activeDirty) { activeDirty = false; ApplyActiveToView(); }
 			if (wantEdit && IsHandleCreated) BeginEditNow();
@@ -781,6 +782,9 @@ namespace Infragistics.Win.UltraWinGrid
 		{
 			if (syncing) return;
 			storedOnValidating = false;
+			// The focus goes to the view before Mono's view drops its editor (dropping the focused editor would make the
+			// focus re-enter the grid, raising the grid's Leave and Enter).
+			if (view.EditingControl != null && view.EditingControl.ContainsFocus) view.Focus();
 			UltraGridCell cell = CellAt(e.RowIndex, e.ColumnIndex);
 			if (cell == null) return;
 			eventDepth++;
