@@ -21,8 +21,9 @@ namespace Infragistics.Win.UltraWinGrid
 		private string colSignature;
 		private readonly List<Point> customCells = new List<Point>();
 		private readonly Dictionary<string, Font> fonts = new Dictionary<string, Font>();
-		private bool viewDirty = true, flushPosted, syncing, wantEdit, leaving, pushing, storedOnValidating;
+		private bool viewDirty = true, flushPosted, syncing, wantEdit, leaving, pushing, storedOnValidating, rowValidated, flushRetry;
 		private int eventDepth;
+		private readonly Timer deferred = new Timer { Interval = 20 };
 		private RowScrollRegion scrollRegion;
 
 		public UltraGrid()
@@ -35,6 +36,7 @@ namespace Infragistics.Win.UltraWinGrid
 			Controls.Add(caption);
 			Size = new Size(300, 200);
 			EventManager = new GridEventManager();
+			deferred.Tick += (s, e) => { deferred.Stop(); if (!IsDisposed) Flush(); };
 		}
 
 		public GridEventManager EventManager { get; }
@@ -334,7 +336,7 @@ namespace Infragistics.Win.UltraWinGrid
 			if (!flushPosted && IsHandleCreated && !IsDisposed)
 			{
 				flushPosted = true;
-				BeginInvoke(new Action(() => { flushPosted = false; if (!IsDisposed) Flush(); }));
+				BeginInvoke(new Action(() => { flushPosted = false; flushRetry = true; try { if (!IsDisposed) Flush(); } finally { flushRetry = false; } }));
 			}
 		}
 
@@ -361,7 +363,9 @@ namespace Infragistics.Win.UltraWinGrid
 		internal void Flush()
 		{
 			if (view == null || syncing) return;
-			if (eventDepth > 0) { PostFlush(); return; }
+			// Inside one of the view's events: again once it has ended; still inside (a message box a handler opened is showing),
+			// again a little later, letting the box paint and answer.
+			if (eventDepth > 0) { if (flushRetry) deferred.Start(); else PostFlush(); return; }
 			if (viewDirty) SyncView();
 			if (activeDirty) { activeDirty = false; ApplyActiveToView(); }
 			if (wantEdit && IsHandleCreated) BeginEditNow();
@@ -589,6 +593,7 @@ namespace Infragistics.Win.UltraWinGrid
 			{
 				foreach (Font f in fonts.Values) f.Dispose();
 				fonts.Clear();
+				deferred.Dispose();
 			}
 			base.Dispose(disposing);
 		}
@@ -777,6 +782,9 @@ namespace Infragistics.Win.UltraWinGrid
 		{
 			if (syncing) return;
 			storedOnValidating = false;
+			// The focus goes to the view before Mono's view drops its editor (dropping the focused editor would make the
+			// focus re-enter the grid, raising the grid's Leave and Enter).
+			if (view.EditingControl != null && view.EditingControl.ContainsFocus) view.Focus();
 			UltraGridCell cell = CellAt(e.RowIndex, e.ColumnIndex);
 			if (cell == null) return;
 			eventDepth++;
@@ -831,6 +839,7 @@ namespace Infragistics.Win.UltraWinGrid
 			eventDepth++;
 			try
 			{
+				rowValidated = true;
 				if (!leaving && !RaiseBeforeRowDeactivate()) { e.Cancel = true; return; }
 				if (!CommitRow(row)) e.Cancel = true;
 			}
@@ -840,6 +849,8 @@ namespace Infragistics.Win.UltraWinGrid
 		private void OnCurrentCellChanged(object sender, EventArgs e)
 		{
 			if (syncing || view.CurrentCell == null) return;
+			bool rowValidated = this.rowValidated;
+			this.rowValidated = false;
 			UltraGridRow row = RowAt(view.CurrentCell.RowIndex);
 			if (row is BandHeaderRow) return;
 			UltraGridCell cell = CellAt(view.CurrentCell.RowIndex, view.CurrentCell.ColumnIndex);
@@ -849,6 +860,8 @@ namespace Infragistics.Win.UltraWinGrid
 			{
 				if (row != ActiveRow)
 				{
+					// Mono's view moves to another row without RowValidating: the row left is committed here (back to it when refused).
+					if (!rowValidated && ActiveRow != null && (!RaiseBeforeRowDeactivate() || !CommitRow(ActiveRow))) { activeDirty = true; PostFlush(); return; }
 					if (row != null) RaiseBeforeRowActivate(row);
 					SetActiveSilently(row, null);
 					RaiseAfterRowActivate();
