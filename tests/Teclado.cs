@@ -40,18 +40,19 @@ namespace Galnelin.Bodega.Tests
 			Application.DoEvents();
 		}
 
-		// A click on a cell of a grid (the rows as the grid shows them, the add row last).
+		// A click on a cell of a grid (the rows as the grid shows them, the add row last); no column: on the row's expander [+].
 		public static void Click(UltraGrid grid, int row, string column)
 		{
 			DataGridView view = View(grid);
-			System.Drawing.Rectangle r = view.GetCellDisplayRectangle(view.Columns[column].Index, row, false);
-			Click(view, new System.Drawing.Point(r.X + r.Width / 2, r.Y + r.Height / 2));
+			System.Drawing.Rectangle r = view.GetCellDisplayRectangle(column == null ? -1 : view.Columns[column].Index, row, false);
+			Click(view, new System.Drawing.Point(column == null ? r.X + 8 : r.X + r.Width / 2, r.Y + r.Height / 2));
 		}
 
 		// The grid's inner view (the control that has the focus inside the grid).
 		public static DataGridView View(UltraGrid grid)
 		{
 			if (!grid.ContainsFocus) grid.Focus();
+			Application.DoEvents();
 			return (DataGridView)grid.Controls[0];
 		}
 

@@ -1139,6 +1139,16 @@ namespace Infragistics.Win.UltraWinGrid
 					view.InvalidateCell(chk);
 					RaiseCellChange();
 					return true;
+				case Keys.Add:
+				case Keys.Subtract:
+				case Keys.Right:
+				case Keys.Left:
+					// + and - open and close the active row's child rows (or a group-by row's rows); the arrows do so on a group-by row.
+					UltraGridRow ar = ActiveRow;
+					if (editing || ar == null || !(ar.IsGroupByRow || (ar.ListObject != null && HasChildBands(ar.Band)))) return false;
+					if (!ar.IsGroupByRow && (key == Keys.Right || key == Keys.Left)) return false;
+					ar.Expanded = key == Keys.Add || key == Keys.Right;
+					return true;
 				case Keys.F4:
 					if (ActiveCell != null && (colKinds.Count > 0)) { PerformAction(UltraGridAction.ToggleDropdown, false, false); return true; }
 					return false;
@@ -1305,7 +1315,13 @@ namespace Infragistics.Win.UltraWinGrid
 				CellDoubleClick += owner.OnCellDoubleClick;
 				ColumnHeaderMouseClick += owner.OnColumnHeaderClick;
 				RowPostPaint += owner.OnRowPostPaint;
-				RowHeaderMouseClick += owner.OnRowHeaderClick;
+				// Mono's view raises no RowHeaderMouseClick: a press on a row selector is found by hit test.
+				MouseDown += (s, e) =>
+				{
+					HitTestInfo h = HitTest(e.X, e.Y);
+					if (h.Type == DataGridViewHitTestType.RowHeader && e.Button == MouseButtons.Left)
+						owner.OnRowHeaderClick(this, new DataGridViewCellMouseEventArgs(-1, h.RowIndex, e.X, e.Y - h.RowY, e));
+				};
 				RowHeaderMouseDoubleClick += (s, e) => owner.OnCellDoubleClick(s, new DataGridViewCellEventArgs(-1, e.RowIndex));
 				EditingControlShowing += owner.OnEditingControlShowing;
 				SelectionChanged += owner.OnSelectionChanged;
