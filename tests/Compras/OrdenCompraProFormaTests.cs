@@ -1,10 +1,12 @@
-// Compras > Pedidos > Orden de compra pro forma: the supplier code typed key by key loads its orders; the "Correos PARA" list shows the recipients.
+// Compras > Pedidos > Orden de compra pro forma: the supplier code typed key by key loads its orders; the "Correos PARA" list shows the recipients;
+// a new order from a pedido is stored with who made it and the branch of the pedido's suffix, and loads again.
 using System;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Grid;
 using Galnelin.Bodega.V2.OrdenCompra;
+using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using Xunit;
 
@@ -35,6 +37,41 @@ namespace Galnelin.Bodega.Tests.Compras
 				var para = Ui.Get<GridView>(form, "gridView1");
 				Assert.Equal(Db.Scalar(cn, "select string_agg(correo, ',' order by correo) from ft_devuelve_correos_administrativos(:p0, '', '01')", proveedor),
 					string.Join(",", Enumerable.Range(0, para.DataRowCount).Select(i => para.GetRowCellValue(i, "correo"))));
+			}
+		}
+
+		[Fact]
+		public void NewOrderFromAPedidoStoresItsCreatorAndDeliveryBranchAndLoadsAgain()
+		{
+			string proveedor = "P" + Filas.Clave();
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs(DialogResult.Yes, DialogResult.Yes))
+			{
+				string sucursal = Filas.Sucursal(cn), pedido = "PED-" + sucursal, producto = Filas.Producto(cn, "01", 0, 10);
+				Db.Scalar(cn, "insert into proveedores (codigoproveedor, nombreempresa, moneda) values (:p0, 'Repuestos del Norte', 1)", proveedor);
+				Db.Scalar(cn, "insert into pedidos (codigoproveedor, numeropedido, fecha, estado) values (:p0, :p1, current_date, 'c')", proveedor, pedido);
+				Db.Scalar(cn, "insert into pedidosdetalle (codigoproveedor, numeropedido, codigoproducto, cantidad, precio) values (:p0, :p1, :p2, 3, 12.5)", proveedor, pedido, producto);
+				main.Show();
+				Ui.Menu(main, "mCompras_OrdenCompraProForma");
+				var form = main.MdiChildren.OfType<frmOrdenCompraProForma>().Single();
+				Ui.Get<Control>(form, "txtCodigoProveedor").Focus();
+				Ui.Type(form, "txtCodigoProveedor", proveedor);
+				Ui.Key(form, "txtCodigoProveedor", Keys.Return);
+				Ui.Get<UltraCombo>(form, "cmbNumeroPedido").Value = pedido;
+				Ui.Get<UltraComboEditor>(form, "cmbCondicionPago").Value = 1;
+				Ui.Type(form, "txtMotivoCompra", "Reponer existencias");
+				Ui.Click(form, "cmdGuardar");
+
+				object id = Db.Scalar(cn, "select ordencompraid from ordencompra_p where codigoproveedor = :p0", proveedor);
+				Assert.True(id != null, string.Join(" | ", dialogs.Said));
+				Assert.Equal(sucursal, Db.Scalar(cn, "select lugarentrega from ordencompra_p where ordencompraid = :p0", id));
+				Assert.Equal(Sesion.Admin(cn).CodigoEmpleado, Db.Scalar(cn, "select usuario_creo from ordencompra_p where ordencompraid = :p0", id));
+
+				Ui.Get<UltraNumericEditor>(form, "txtNumeroOrdenCompra").Value = Convert.ToInt32(id);
+				Ui.Validate(form, "txtNumeroOrdenCompra");
+				Assert.Equal(1, Ui.Get<UltraComboEditor>(form, "cmbCondicionPago").Value);
+				Assert.DoesNotContain(dialogs.Said, s => s.StartsWith("Ocurri"));
 			}
 		}
 	}

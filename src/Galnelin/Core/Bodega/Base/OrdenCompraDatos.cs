@@ -7,8 +7,8 @@ namespace Galnelin.Core.Bodega.Base
 {
     public abstract class OrdenCompraDatos : Entidad
     {
-        protected int iOrdenCompraId, iDiasPlazo, iMoneda = 1;
-        protected string sCodigoProveedor = "", sNumeroPedido = "", sCondicionPago = "", sLugarEntrega = "", sObservaciones = "";
+        protected int iOrdenCompraId, iCondicionPago, iDiasPlazo, iMoneda = 1;
+        protected string sCodigoProveedor = "", sNumeroPedido = "", sLugarEntrega = "", sObservaciones = "";
         protected decimal dImpuesto, dTasaCambio = 1m;
         protected DateTime dtFechaElaboracion = DateTime.Today;
         protected bool bNula;
@@ -21,7 +21,7 @@ namespace Galnelin.Core.Bodega.Base
         public int OrdenCompraID { get { return iOrdenCompraId; } }
         public string CodigoProveedor { get { return sCodigoProveedor; } }
         public string NumeroPedido { get { return sNumeroPedido; } }
-        public string CondicionPago { get { return sCondicionPago; } }
+        public int CondicionPago { get { return iCondicionPago; } }
         public int DiasPlazo { get { return iDiasPlazo; } }
         public int Moneda { get { return iMoneda; } }
         public DateTime FechaElaboracion { get { return dtFechaElaboracion; } }
@@ -44,7 +44,7 @@ namespace Galnelin.Core.Bodega.Base
             iOrdenCompraId = ordenCompraId;
             sCodigoProveedor = Datos.Texto(f, "codigoproveedor");
             sNumeroPedido = Datos.Texto(f, "numeropedido");
-            sCondicionPago = Datos.Texto(f, "condicionpago");
+            iCondicionPago = Datos.Entero(f, "condicionpago");
             iDiasPlazo = Datos.Entero(f, "diasplazo");
             iMoneda = f["moneda"] == DBNull.Value ? 1 : Datos.Entero(f, "moneda");
             dtFechaElaboracion = f["fechaelaboracion"] == DBNull.Value ? Datos.Fecha(f, "fecha") : Datos.Fecha(f, "fechaelaboracion");

@@ -65,7 +65,7 @@ namespace Galnelin.Core.Bodega.Base
         {
             sCodigoProveedor = (codigoProveedor ?? "").Trim();
             sNumeroPedido = Texto(numeroPedido);
-            sCondicionPago = Texto(condicionPago);
+            iCondicionPago = Texto(condicionPago) == "" ? 0 : Convert.ToInt32(condicionPago);
             iDiasPlazo = Texto(diasPlazo) == "" ? 0 : Convert.ToInt32(diasPlazo);
             iMoneda = Texto(moneda) == "" ? 1 : Convert.ToInt32(moneda);
             dtFechaElaboracion = Texto(fechaElaboracion) == "" ? DateTime.Today : Convert.ToDateTime(fechaElaboracion);
@@ -86,7 +86,7 @@ namespace Galnelin.Core.Bodega.Base
             if (sCodigoProveedor == "" || Datos.Escalar(pscConnection, "SELECT 1 FROM public.proveedores WHERE btrim(codigoproveedor) = :proveedor",
                 "proveedor", sCodigoProveedor) == null)
                 throw new GalnelinException("El proveedor " + sCodigoProveedor + " no existe.");
-            object[] p = { "id", iOrdenCompraId, "proveedor", sCodigoProveedor, "pedido", sNumeroPedido, "condicion", sCondicionPago, "dias", iDiasPlazo,
+            object[] p = { "id", iOrdenCompraId, "proveedor", sCodigoProveedor, "pedido", sNumeroPedido, "condicion", iCondicionPago, "dias", iDiasPlazo,
                 "moneda", iMoneda, "fecha", dtFechaElaboracion.Date, "lugar", sLugarEntrega, "sucursal", sSucursal, "observaciones", sObservaciones,
                 "isv", dImpuesto, "tasa", dTasaCambio, "motivo", sObservacionMotivo, "motivocompra", sMotivoCompra, "empleado", sCodigoEmpleado,
                 "lista", bListaParaAutorizar };
