@@ -120,8 +120,8 @@ namespace Galnelin.Core
                 throw new GalnelinException("La linea del pedido necesita un OEM o un codigo de producto.");
             object pais = oPaisOrigen == null || oPaisOrigen == DBNull.Value || Convert.ToString(oPaisOrigen) == "" ? null : (object)Convert.ToInt32(oPaisOrigen);
             object[] p = { "id", iDetalleId, "numero", sNumeroPedido, "proveedor", sCodigoProveedor, "codigo", sCodigoProducto == "" ? null : sCodigoProducto,
-                "oem", sOem, "descripcion", sDescripcion, "marca", sMarca, "cantidad", iCantidad, "cantidadpedido", iCantidadPedido == 0 ? null : (object)iCantidadPedido, "precio", dPrecio,
-                "preciopedido", dPrecioPedido == 0 ? null : (object)dPrecioPedido, "reemplazo", bEsReemplazo, "pais", pais,
+                "oem", sOem, "descripcion", sDescripcion, "marca", sMarca, "cantidad", iCantidad, "cantidadpedido", iCantidadPedido, "precio", dPrecio,
+                "preciopedido", dPrecioPedido, "reemplazo", bEsReemplazo, "pais", pais,
                 "oemanterior", pdBackup != null && pdBackup.sOem != "" ? pdBackup.sOem : sOem };
             // a line read or backed up by its OEM is found again by supplier, order and that OEM
             const string llave = " WHERE (detalleid = :id OR (:id = 0 AND btrim(codigoproveedor) = :proveedor AND btrim(numeropedido) = :numero AND btrim(oem) = :oemanterior))";
