@@ -254,16 +254,19 @@ namespace Galnelin.Bodega.Tests
 						Ui.Type(login, "txtPassword", "admin");
 						Ui.Click(login, "cmdValidar");
 					}
-					else if (main != null && paso++ == 0)
+					else if (main != null && !Application.OpenForms.Cast<Form>().Any(f => f.Modal))
 					{
-						Ui.Menu(main, "mInventario_AjustesP");
-						Ui.Get<Control>(main.MdiChildren.OfType<frmIngresoAjustesP>().Single(), "grdDetalle").Focus();
-						Ui.Press(Keys.Return);
-					}
-					else if (main != null && (dialogs.Said.Count > 0 || paso > 20))
-					{
-						abierta = main.Visible;
-						main.Close();
+						if (paso++ == 0)
+						{
+							Ui.Menu(main, "mInventario_AjustesP");
+							Ui.Get<Control>(main.MdiChildren.OfType<frmIngresoAjustesP>().Single(), "grdDetalle").Focus();
+							Ui.Press(Keys.Return);
+						}
+						else if (dialogs.Said.Count > 0 || paso > 30)
+						{
+							abierta = main.Visible;
+							main.Close();
+						}
 					}
 				};
 				pasos.Start();
