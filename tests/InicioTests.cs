@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Configuration;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -270,7 +271,16 @@ namespace Galnelin.Bodega.Tests
 					}
 				};
 				pasos.Start();
-				Program.Main();
+				try
+				{
+					Program.Main();
+				}
+				finally
+				{
+					// The start's error message and key filter would otherwise stay on for the tests that follow.
+					typeof(Application).GetField("ThreadException", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+					((System.Collections.IList)typeof(Application).GetField("message_filters", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null)).Clear();
+				}
 				Assert.Equal("Object reference not set to an instance of an object", dialogs.Said.Single());
 				Assert.True(abierta);
 			}
