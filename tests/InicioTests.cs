@@ -273,20 +273,22 @@ namespace Galnelin.Bodega.Tests
 		{
 			int paso = 0;
 			bool abierta = false;
+			// Windows that earlier tests left open are not the program's.
+			var antes = Application.OpenForms.Cast<Form>().ToList();
 			using (var dialogs = new Dialogs())
 			using (var pasos = new Timer { Interval = 300 })
 			{
 				pasos.Tick += delegate
 				{
-					Form login = Application.OpenForms.OfType<frmValidarUsuario>().FirstOrDefault();
-					frmPrincipal main = Application.OpenForms.OfType<frmPrincipal>().FirstOrDefault();
+					Form login = Application.OpenForms.OfType<frmValidarUsuario>().Except(antes).FirstOrDefault();
+					frmPrincipal main = Application.OpenForms.OfType<frmPrincipal>().Except(antes.OfType<frmPrincipal>()).FirstOrDefault();
 					if (login != null)
 					{
 						Ui.Type(login, "txtUsuario", "admin");
 						Ui.Type(login, "txtPassword", "admin");
 						Ui.Click(login, "cmdValidar");
 					}
-					else if (main != null && !Application.OpenForms.Cast<Form>().Any(f => f.Modal))
+					else if (main != null && !Application.OpenForms.Cast<Form>().Except(antes).Any(f => f.Modal))
 					{
 						if (paso++ == 0)
 						{
