@@ -1,5 +1,5 @@
-// Maestros generados > Productos > Producto (it reads the main warehouse, branch 00): a new product saved by the screen opens again,
-// here and in Maestros > Productos > Item.
+// Maestros generados > Productos > Producto (it reads the main warehouse, branch 00): a new product saved by the screen (no brand, so no
+// part is linked) opens again, here and in Maestros > Productos > Item.
 using System;
 using System.Linq;
 using System.Windows.Forms;
