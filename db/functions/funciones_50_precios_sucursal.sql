@@ -146,7 +146,7 @@ begin
         raise exception 'La fecha final del descuento es anterior a la inicial';
     end if;
     update public.categoria
-    set f_inicio_descuento = p_f_inicio::date, f_final_descuento = p_f_final::date, dd = coalesce(p_dd, 0), ddc = coalesce(p_ddc, 0),
+    set f_inicio_descuento = coalesce(p_f_inicio::date, current_date), f_final_descuento = coalesce(p_f_final::date, current_date), dd = coalesce(p_dd, 0), ddc = coalesce(p_ddc, 0),
         df = coalesce(p_df, 0), dfc = coalesce(p_dfc, 0), dm = coalesce(p_dm, 0), dmc = coalesce(p_dmc, 0)
     where codigocategoria = btrim(p_categoria) and codigofamilia = btrim(p_familia);
     if not found then
