@@ -36,5 +36,33 @@ namespace Galnelin.Bodega.Tests.Inventario
 				Assert.Equal(15, Convert.ToInt32(Db.Scalar(cn, "select cantidad from inventario where codigoproducto = :p0 and sucursal = '01'", producto)));
 			}
 		}
+
+		// Inventario > Ajustes > Ajustes Pro Forma: a code typed in the only line and confirmed with Return (no row below) is stored, the line filled and saved.
+		[Fact]
+		public void ProFormaSavesALineWhoseCodeWasTypedAndConfirmedWithReturn()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs(DialogResult.Yes, DialogResult.No))
+			{
+				string producto = Filas.Producto(cn, "01", 13, 8);
+				string numero = "AP" + Filas.Clave();
+				main.Show();
+				Ui.Menu(main, "mInventario_AjustesP");
+				var form = main.MdiChildren.OfType<frmIngresoAjustesP>().Single();
+				Ui.Type(form, "txtNumeroAjuste", numero);
+				Ui.Key(form, "txtNumeroAjuste", Keys.Return);
+				var grid = Ui.Get<UltraGrid>(form, "grdDetalle");
+
+				Teclado.Type(grid, producto, Keys.Return);
+				Assert.Equal("Producto " + producto, grid.Rows[0].Cells["descripcion"].Value);
+				grid.Rows[0].Cells["cantidad"].Value = 2;
+				grid.Rows[0].Cells["tipoajuste"].Value = true;
+				Ui.Click(form, "cmdGuardar");
+
+				Assert.Equal("El Ajuste se ha guardado con exito, Desea imprimir el reporte?", Assert.Single(dialogs.Said));
+				Assert.Equal(producto + "|2", Db.Scalar(cn, "select codigoproducto || '|' || cantidad from ajustesdetalle_p where numeroajuste = :p0 and sucursal = '01'", numero));
+			}
+		}
 	}
 }

@@ -193,7 +193,8 @@ namespace Infragistics.Win.UltraWinGrid
 			int n = r + dir;
 			if (ActiveRow == null) n = 0;
 			while (n >= 0 && n < displayRows.Count && displayRows[n] is BandHeaderRow) n += dir;
-			if (n < 0 || n >= displayRows.Count) return;
+			// No row there: the cell in edit keeps its place, its typed value is stored.
+			if (n < 0 || n >= displayRows.Count) { if (keepEditing) ExitEditMode(false); return; }
 			UltraGridRow row = displayRows[n];
 			if (SetActive(row, CellInColumn(row, ActiveCell == null ? null : ActiveCell.Column), true) && keepEditing) EnterEditMode(false);
 		}
