@@ -58,10 +58,11 @@ namespace Galnelin.Bodega.Tests.Transferencias
 
 				Assert.Equal("Impresion Exitosa!", dialogs.Said.Last());
 				var cajas = Db.Scalar(cn, "select string_agg(cajaid || '|' || orden_numerico_caja, ',' order by cajaid) from pocketpc.cajas_transferencia where transferencia = :p0 and sucursal = '01'", numero).ToString().Split(',');
-				var etiquetas = Reportes.Visor.Impresos(inicio);
+				// Only this transfer's labels: a printout of the test before may fall within the same second.
+				var etiquetas = Reportes.Visor.Impresos(inicio).Where(textos => textos.Contains(destino + " Sucursal " + destino)).ToList();
 				Assert.Equal(2, etiquetas.Count);
 				foreach (string[] caja in cajas.Select(c => c.Split('|')))
-					Assert.Contains(etiquetas, textos => textos.Contains(caja[0]) && textos.Contains(caja[1]) && textos.Contains(destino + " Sucursal " + destino));
+					Assert.Contains(etiquetas, textos => textos.Contains(caja[0]) && textos.Contains(caja[1]));
 			}
 		}
 	}
