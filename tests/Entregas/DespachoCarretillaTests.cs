@@ -1,12 +1,7 @@
 // Taller > Despacho de carretilla: parts pending for a work order scanned onto a trolley for a mechanic and saved, its list printed as open;
 // a mechanic whose last trolley is not released yet cannot take another one.
 using System;
-using System.Configuration;
-using System.IO;
-using System.IO.Compression;
 using System.Linq;
-using System.Text;
-using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Galnelin.WorkShop.EntregasCarretilla;
 using Xunit;
@@ -41,7 +36,8 @@ namespace Galnelin.Bodega.Tests.Entregas
 					Ui.Click(form, "cmdGuardar");
 					Assert.Contains("Carretilla Autorizada con exito!", dialogs.Said);
 				}
-				Assert.Contains("(Estado:) Tj\n/F1 7 Tf\n79.2 0 Td\n(Abierta) Tj", Impresion(inicio, "(Mecanico " + mecanico + ") Tj"));
+				var lista = Reportes.Visor.Impresos(inicio).Single(textos => textos.Contains("Mecanico " + mecanico));
+				Assert.Equal("Abierta", lista[lista.IndexOf("Estado:") + 1]);
 				Assert.Equal(2, Convert.ToInt32(Db.Scalar(cn, "select d.cantidad_en_carretilla from taller.entregas_carretilla_detalle d join taller.entregas_carretilla k on k.carretillaid = d.carretillaid where d.ordentrabajoid = :p0 and k.codigoempleado_responsable = :p1 and k.codigoempleado_autorizo = 'admin'", orden, mecanico)));
 			}
 		}
@@ -72,24 +68,6 @@ namespace Galnelin.Bodega.Tests.Entregas
 					Assert.Equal("Mecanico " + mecanico, Ui.Get<Control>(form, "lblresponsable").Text);
 				}
 			}
-		}
-
-		// The text drawing operators of the printout (a PDF in the printer stand-in's folder) written since then that shows a text.
-		private static string Impresion(DateTime desde, string texto)
-		{
-			foreach (string archivo in Directory.GetFiles(ConfigurationManager.AppSettings["CarpetaImpresiones"], "*.pdf").Where(f => File.GetLastWriteTime(f) >= desde))
-			{
-				Encoding latin1 = Encoding.GetEncoding(28591);
-				string pdf = latin1.GetString(File.ReadAllBytes(archivo));
-				var paginas = new StringBuilder();
-				foreach (Match m in Regex.Matches(pdf, "/FlateDecode>>\r?\nstream\r?\n"))
-					using (var z = new DeflateStream(new MemoryStream(latin1.GetBytes(pdf.Substring(m.Index + m.Length + 2))), CompressionMode.Decompress))
-					using (var r = new StreamReader(z, latin1))
-						try { paginas.Append(r.ReadToEnd()); } catch (InvalidDataException) { }
-				if (paginas.ToString().Contains(texto))
-					return paginas.ToString();
-			}
-			return null;
 		}
 	}
 }
