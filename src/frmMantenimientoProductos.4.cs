@@ -199,19 +199,6 @@ namespace Galnelin.Bodega
 
         private void cmdSalvar_Click(object sender, EventArgs e)
         {
-            #region Codigo Conexion e Instaciar Comando
-
-            // Copies the screen's connection but with no command timeout, so the long save
-            // (product, audit log, properties, restock flags, combo link) is not cut off at ten
-            // seconds. The replace only takes effect if the connection string holds exactly
-            // "Default Command Timeout=10"; any other spelling leaves the original timeout in
-            // place.
-            PgSqlConnection conn = new Devart.Data.PostgreSql.PgSqlConnection(pscConnection.ConnectionString.Replace("Default Command Timeout=10", "Default Command Timeout=0"));
-            // The password is set again by hand because the copied connection string is not relied
-            // on to carry it.
-            conn.Password = pscConnection.Password;
-            conn.Open();
-            #endregion
 
             #region Validaciones
 
@@ -220,7 +207,6 @@ namespace Galnelin.Bodega
                 AlertasSistema.Error("El codigo de Categoria ingresado no existe.");
                 this.txtCategoria.SelectAll();
                 this.txtCategoria.Focus();
-                conn.Close();
                 return;
             }
             if (!ValidarClase())
@@ -228,7 +214,6 @@ namespace Galnelin.Bodega
                 AlertasSistema.Error("El codigo de Clase ingresado no existe.");
                 this.txtClase.SelectAll();
                 this.txtClase.Focus();
-                conn.Close();
                 return;
             }
             if (!ValidarSubClase())
@@ -236,7 +221,6 @@ namespace Galnelin.Bodega
                 AlertasSistema.Error("El codigo de SubClase ingresado no existe.");
                 this.txtSubClase.SelectAll();
                 this.txtSubClase.Focus();
-                conn.Close();
                 return;
             }
 
@@ -270,7 +254,7 @@ namespace Galnelin.Bodega
             // The audit log takes its old values from pProducto before the form fields are copied
             // onto it below. Moving this block after those assignments would log the new values as
             // the old ones.
-            ProductoBitacora pBitacora = new ProductoBitacora(conn);
+            ProductoBitacora pBitacora = new ProductoBitacora(pscConnection);
             pBitacora.CodigoEmpleado = UsuarioLogueado.EmpleadoObj.CodigoEmpleado;
             pBitacora.CodigoProducto = pProducto.CodigoProducto;
             pBitacora.DescripcionNew = this.txtDescripcion.Text;
@@ -320,10 +304,10 @@ namespace Galnelin.Bodega
                 pProducto.CodigoProveedor = this.txtCodigoProveedor.Value.ToString();
             }
             pProducto.CodigoEmpleadoCreacion = UsuarioLogueado.EmpleadoObj.CodigoEmpleado;
-            // The transaction is opened on the new connection only. ActualizarPropiedadesProducto
-            // and ActualizarProductoAResurtir run their commands on pscConnection, so their writes
-            // are not covered by this commit or rollback.
-            PgSqlTransaction tran = conn.BeginTransaction();
+            // The transaction is opened on pscConnection, where the product, the audit log and
+            // ActualizarPropiedadesProducto, ActualizarProductoAResurtir and CrearParteVinculacionProducto
+            // write, so the save is all or nothing.
+            PgSqlTransaction tran = pscConnection.BeginTransaction();
             try
             {
                 // The operation is read before SalvarBaseDatos runs, because saving may change it.
@@ -335,7 +319,7 @@ namespace Galnelin.Bodega
                 {
                     pBitacora.SalvarBitacora();
                     pProducto.LlamarFuncionInsertarHistoriaDescripcionProducto(operacionSql , this.UsuarioLogueado);
-                    PgSqlCommand com = new PgSqlCommand("update producto set cantidadproducto = :cantprod, foto =:ft, especial =:es  where codigoproducto= :cp", conn);
+                    PgSqlCommand com = new PgSqlCommand("update producto set cantidadproducto = :cantprod, foto =:ft, especial =:es  where codigoproducto= :cp", pscConnection);
 
                     // By default this is the current product code. When the new-code fields are
                     // visible, a product is being created and the code is built as
@@ -413,7 +397,6 @@ namespace Galnelin.Bodega
                 tran.Rollback();
                 AlertasSistema.Exclamation("No se ha podido guardar el producto." + "\n" + ex.Message);
             }
-            conn.Close();
         }
 
         /// <summary>

@@ -1,5 +1,5 @@
 // Maestros generados > Productos > Producto (it reads the main warehouse, branch 00): a new product saved by the screen (no brand, so no
-// part is linked) opens again, here and in Maestros > Productos > Item.
+// part is linked) opens again, here and in Maestros > Productos > Item; one whose OEM and brand are another product's part is refused whole.
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -16,12 +16,14 @@ namespace Galnelin.Bodega.Tests.Maestros
 			string codigo = familia + "-C1K1S1-" + id;
 			using (var cn = Db.Open())
 			using (var main = new frmPrincipal(cn, "admin", "01"))
-			using (var dialogs = new Dialogs(DialogResult.Yes))
+			using (var dialogs = new Dialogs(DialogResult.Yes, DialogResult.OK, DialogResult.Yes))
 			{
 				Db.Scalar(cn, "insert into familia (codigofamilia, descripcion, impuesto, porcentajedetalle) values (:p0, 'Frenos', 15, 30)", familia);
 				Db.Scalar(cn, "insert into categoria (codigofamilia, codigocategoria, descripcion) values (:p0, 'C1', 'Discos')", familia);
 				Db.Scalar(cn, "insert into clase (codigofamilia, codigocategoria, codigoclase, descripcion) values (:p0, 'C1', 'K1', 'Delanteros')", familia);
 				Db.Scalar(cn, "insert into subclase (codigofamilia, codigocategoria, codigoclase, codigosubclase, descripcion) values (:p0, 'C1', 'K1', 'S1', 'Ventilados')", familia);
+				Db.Scalar(cn, "insert into producto_marcas (marca) values (:p0)", familia);
+				Db.Scalar(cn, "insert into punto_reorden.partes (numero_parte, marca, codigoproducto) values (:p0, :p1, 'OTRO')", "PARTE" + id, familia);
 				main.Show();
 				Ui.Menu(main, "mMaestros_Producto");
 				var form = main.MdiChildren.OfType<frmMantenimientoProductos>().Single();
@@ -44,6 +46,20 @@ namespace Galnelin.Bodega.Tests.Maestros
 				Ui.Type(form, "txtIdProducto", id);
 				Ui.Key(form, "txtIdProducto", Keys.Return);
 				Assert.Equal("0", Ui.Get<Control>(form, "txtcantprod").Text);
+
+				Ui.Type(form, "txtFamilia", familia);
+				Ui.Type(form, "txtCategoria", "C1");
+				Ui.Type(form, "txtClase", "K1");
+				Ui.Type(form, "txtSubClase", "S1");
+				Ui.Type(form, "txtIdProducto", "1235");
+				Ui.Key(form, "txtIdProducto", Keys.Return);
+				Ui.Type(form, "txtDescripcion", "Disco ranurado");
+				Ui.Type(form, "txtOem", "PARTE" + id);
+				Ui.Get<Infragistics.Win.UltraWinGrid.UltraCombo>(form, "cmbMarcas").Value = familia;
+				Ui.Click(form, "cmdSalvar");
+				Assert.StartsWith("No se ha podido guardar el producto.", dialogs.Said.Last());
+				Assert.Equal(0L, Db.Scalar(cn, "select count(*) from producto where codigoproducto = :p0", familia + "-C1K1S1-1235"));
+				Assert.Equal(0L, Db.Scalar(cn, "select count(*) from inventario where codigoproducto = :p0", familia + "-C1K1S1-1235"));
 
 				Ui.Menu(main, "mMaestrosG_Item");
 				var item = main.MdiChildren.OfType<frmMantenimientoItem>().Single();
