@@ -1,5 +1,6 @@
 // Compras > Pedidos > Orden de compra pro forma: the supplier code typed key by key loads its orders; the "Correos PARA" list shows the recipients;
-// a new order from a pedido is stored with who made it and the branch of the pedido's suffix, and loads again.
+// a new order from a pedido is stored with who made it and the branch of the pedido's suffix, and loads again; a final order's printout shows
+// its tax and total.
 using System;
 using System.Linq;
 using System.Reflection;
@@ -72,6 +73,28 @@ namespace Galnelin.Bodega.Tests.Compras
 				Ui.Validate(form, "txtNumeroOrdenCompra");
 				Assert.Equal(1, Ui.Get<UltraComboEditor>(form, "cmbCondicionPago").Value);
 				Assert.DoesNotContain(dialogs.Said, s => s.StartsWith("Ocurri"));
+			}
+		}
+
+		[Fact]
+		public void FinalOrderPrintoutShowsItsTaxAndTotal()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs())
+			{
+				int id = Convert.ToInt32(Db.Scalar(cn, "insert into ordencompra (ordencompraid, codigoproveedor, fecha, fechaelaboracion, impuestosobreventas, moneda) " +
+					"values ((select greatest(max(o.ordencompraid), (select max(p.ordencompraid) from ordencompra_p p), 0) + 1000 from ordencompra o), 'P1', current_date, current_date, 15, 1) returning ordencompraid"));
+				Db.Scalar(cn, "insert into ordencompradetalle (ordencompraid, codigoproducto, cantidad, preciounitario, descuento) values (:p0, 'X', 2, 50, 0)", id);
+				main.Show();
+				Ui.Menu(main, "mCompras_OrdenCompraProForma");
+				var form = main.MdiChildren.OfType<frmOrdenCompraProForma>().Single();
+				Ui.Get<UltraNumericEditor>(form, "txtNumeroOrdenCompra").Value = id;
+				Ui.Validate(form, "txtNumeroOrdenCompra");
+				Ui.Click(form, "cmdImprimirOC");
+				string textos = Reportes.Visor.Textos(main);
+				Assert.Contains("ISV: 15.00", textos);
+				Assert.Contains("Total: 115.00", textos);
 			}
 		}
 	}
