@@ -26,16 +26,26 @@ namespace Galnelin.Bodega.Tests.CuentasPorPagar
 					"values (:p0, '01', :p1, 'FAC', current_date - 40, current_date - 5, 300, 0)", proveedor, factura);
 				Db.Scalar(cn, "insert into planilla.empleados (codigoempleado, codigopublico, primernombre, primerapellido, sucursal, clave) values (:p0, :p0, 'Jefe', 'Pagos', '01', 'secreta')", jefe);
 				Db.Scalar(cn, "insert into autorizaciones_sistema (username, sucursal, nivelautorizacion) values (:p0, '01', 6)", jefe);
-				var form = new frmFacturasVencidas(cn, "01", "admin") { MdiParent = main };
 				main.Show();
-				form.Show();
-
+				Ui.Menu(main, "mCxP_FacturasVencidas");
+				var form = main.MdiChildren.OfType<frmFacturasVencidas>().Single();
 				Ui.Get<Infragistics.Win.UltraWinSchedule.UltraCalendarCombo>(form, "cmbFecha").Value = DateTime.Today;
 				Ui.Click(form, "cmdLoadData");
-				UltraGridRow row = Ui.Get<UltraGrid>(form, "grDetalle").Rows.SelectMany(t => t.ChildBands[0].Rows).SelectMany(p => p.ChildBands[0].Rows)
-					.Single(r => r.Cells["numerodocumento"].Value.ToString() == factura);
-				Ui.Get<UltraCombo>(form, "cmbcodigobanco").Value = banco;
-				row.Cells["nombrebanco"].Value = cuenta;
+				var grid = Ui.Get<UltraGrid>(form, "grDetalle");
+
+				// The Right arrow activates the first due-date row, opens it, goes to its first supplier row and opens that.
+				DataGridView view = Teclado.View(grid);
+				for (int i = 0; i < 4; i++) Teclado.Press(view, Keys.Right);
+				Assert.True(grid.Rows[0].ChildBands[0].Rows[0].Expanded);
+
+				// The invoice's rows opened by clicks on their [+]; the account typed in its Nombre Banco cell ticks it.
+				Ui.Click(form, "cmdLoadData");
+				UltraGridRow fecha = grid.Rows.Single(t => t.ChildBands[0].Rows.Any(p => p.ChildBands[0].Rows.Any(r => r.Cells["numerodocumento"].Value.ToString() == factura)));
+				UltraGridRow tipo = fecha.ChildBands[0].Rows.Single(p => p.ChildBands[0].Rows.Any(r => r.Cells["numerodocumento"].Value.ToString() == factura));
+				Teclado.Click(grid, fecha.Index, null);
+				Teclado.Click(grid, fecha.Index + 2 + tipo.Index, null);
+				grid.ActiveCell = tipo.ChildBands[0].Rows.Single(r => r.Cells["numerodocumento"].Value.ToString() == factura).Cells["nombrebanco"];
+				Teclado.Type(grid, cuenta, Keys.Return);
 				Assert.Equal("true|" + banco + "|" + cuenta, Db.Scalar(cn, "select pagar || '|' || codigobanco || '|' || numerocuenta from movimientocxp where numerodocumento = :p0", factura));
 				Ui.Get<UltraCombo>(form, "cmbAutorizado").Value = jefe;
 				Ui.Type(form, "txtClave", "secreta");

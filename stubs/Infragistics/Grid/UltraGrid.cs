@@ -435,16 +435,19 @@ namespace Infragistics.Win.UltraWinGrid
 				UltraGridBand band = layout.Bands[0];
 				List<UltraGridColumn> cols = Ordered(band);
 				List<string> kinds = cols.Select(c => KindOf(c)).ToList();
-				string sig = string.Join("|", cols.Select((c, i) => c.Key + ":" + kinds[i]));
+				// A child band with more columns than band 0 gets blank view columns for the rest of its cells.
+				int wide = layout.Bands.List.Where(b => b != band).Select(b => Ordered(b).Count).DefaultIfEmpty(0).Max();
+				for (int i = cols.Count; i < wide; i++) kinds.Add("txt");
+				string sig = string.Join("|", cols.Select((c, i) => c.Key + ":" + kinds[i])) + "|" + kinds.Count;
 				if (sig != colSignature)
 				{
 					if (view.IsCurrentCellInEditMode) { view.CancelEdit(); view.EndEdit(); }
 					view.RowCount = 0;
 					view.Columns.Clear();
 					customCells.Clear();
-					for (int i = 0; i < cols.Count; i++)
+					for (int i = 0; i < kinds.Count; i++)
 					{
-						DataGridViewColumn dc = new DataGridViewColumn(CellFor(kinds[i])) { Name = cols[i].Key, SortMode = DataGridViewColumnSortMode.Programmatic };
+						DataGridViewColumn dc = new DataGridViewColumn(CellFor(kinds[i])) { Name = i < cols.Count ? cols[i].Key : "", SortMode = DataGridViewColumnSortMode.Programmatic };
 						view.Columns.Add(dc);
 					}
 					colSignature = sig;
@@ -502,7 +505,7 @@ namespace Infragistics.Win.UltraWinGrid
 					{
 						// Rows of child bands use the cell kinds of their own columns; caption rows show text.
 						List<UltraGridColumn> own = ColsOf(row);
-						for (int i = 0; i < cols.Count; i++)
+						for (int i = 0; i < colKinds.Count; i++)
 						{
 							string k = row is BandHeaderRow || row.IsGroupByRow || i >= own.Count ? "txt" : KindOf(row.Cells[own[i]]);
 							if (k == colKinds[i]) continue;
@@ -690,6 +693,8 @@ namespace Infragistics.Win.UltraWinGrid
 				if (ed != null && ed.SelectedIndex >= 0 && ed.Text == Convert.ToString(e.Value)) v = ed.SelectedDataValue;
 				else if (list != null && list.TryGetValue(Convert.ToString(e.Value), out data)) v = data;
 				else if (ListOnlyAt(e.RowIndex, e.ColumnIndex) && !string.IsNullOrEmpty(Convert.ToString(e.Value))) return;
+				// An UltraCombo that is the column's editor control has the row picked in the cell as its selected row.
+				if (list is UltraCombo uc) uc.SelectRow(uc.FindByText(Convert.ToString(e.Value), false), false);
 			}
 			eventDepth++;
 			pushing = true;
@@ -1092,7 +1097,10 @@ namespace Infragistics.Win.UltraWinGrid
 			const int WM_KEYDOWN = 0x100, WM_SYSKEYDOWN = 0x104;
 			if ((msg.Msg == WM_KEYDOWN || msg.Msg == WM_SYSKEYDOWN) && view.ContainsFocus)
 			{
-				if (ActiveCell == null && view.CurrentCell != null)
+				// A row active with no active cell stays so for the arrows that open and close it (below).
+				Keys arrow = keyData & Keys.KeyCode;
+				bool rowMode = (arrow == Keys.Right || arrow == Keys.Left) && ActiveRow != null && ActiveRow.ListObject != null && HasChildBands(ActiveRow.Band);
+				if (ActiveCell == null && view.CurrentCell != null && !rowMode)
 				{
 					UltraGridCell shown = CellAt(view.CurrentCell.RowIndex, view.CurrentCell.ColumnIndex);
 					if (shown != null && shown.Row == ActiveRow) SetActiveSilently(shown.Row, shown);
@@ -1144,10 +1152,14 @@ namespace Infragistics.Win.UltraWinGrid
 				case Keys.Subtract:
 				case Keys.Right:
 				case Keys.Left:
-					// + and - open and close the active row's child rows (or a group-by row's rows); the arrows do so on a group-by row.
+					// + and - open and close the active row's child rows (or a group-by row's rows); the arrows do so on a group-by row
+					// and on a row active with no active cell, where Right on an open row goes to the next row; with no row active,
+					// Right activates the first row.
 					UltraGridRow ar = ActiveRow;
+					if (!editing && ar == null && key == Keys.Right && FirstVisible() != null) { SetActive(FirstVisible(), null, true); return true; }
 					if (editing || ar == null || !(ar.IsGroupByRow || (ar.ListObject != null && HasChildBands(ar.Band)))) return false;
-					if (!ar.IsGroupByRow && (key == Keys.Right || key == Keys.Left)) return false;
+					if (!ar.IsGroupByRow && (key == Keys.Right || key == Keys.Left) && ActiveCell != null) return false;
+					if (key == Keys.Right && ar.Expanded && !ar.IsGroupByRow) { PerformAction(UltraGridAction.NextRow, false, false); return true; }
 					ar.Expanded = key == Keys.Add || key == Keys.Right;
 					return true;
 				case Keys.F4:
