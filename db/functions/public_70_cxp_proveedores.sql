@@ -112,15 +112,18 @@ language sql stable as $$
     order by d.fechavencimiento nulls last, d.numerodocumento;
 $$;
 
--- open supplier documents due by a date at a branch; tipo groups them by days overdue: 1 up to 30, 2 up to 60, 3 up to 90, 4 more
+-- open supplier documents of a branch; tipo groups them by due date against the date as the screen names the groups: 0 overdue,
+-- 1 due that day, 2 within the week, 3 the next week, 4 in two weeks, 5 later
 create or replace function public.sp_devuelve_compras_vencidas(fecha date, sucursal varchar)
 returns table (tipo integer, numerodocumento varchar, fechaemision date, codigoproveedor varchar, nombreproveedor varchar, monto numeric,
                diascredito integer, diastransacurridos integer, pagar boolean, codigobanco integer, numerocuenta varchar,
                fechavencimiento date, codigomoneda integer)
 language sql stable as $$
-    select case when $1 - coalesce(d.fechavencimiento, d.fechaemision) <= 30 then 1
-                when $1 - coalesce(d.fechavencimiento, d.fechaemision) <= 60 then 2
-                when $1 - coalesce(d.fechavencimiento, d.fechaemision) <= 90 then 3 else 4 end,
+    select case when coalesce(d.fechavencimiento, d.fechaemision) < $1 then 0
+                when coalesce(d.fechavencimiento, d.fechaemision) = $1 then 1
+                when coalesce(d.fechavencimiento, d.fechaemision) - $1 < 7 then 2
+                when coalesce(d.fechavencimiento, d.fechaemision) - $1 < 14 then 3
+                when coalesce(d.fechavencimiento, d.fechaemision) - $1 < 21 then 4 else 5 end,
            d.numerodocumento, d.fechaemision, d.codigoproveedor, p.nombre, s.saldo,
            coalesce(d.fechavencimiento - d.fechaemision, p.diasplazo, 0), ($1 - d.fechaemision)::integer,
            coalesce(d.pagar, false), d.codigobanco, d.numerocuenta, d.fechavencimiento, coalesce(p.moneda, 1)
@@ -131,7 +134,6 @@ language sql stable as $$
                         where m.codigoproveedor = d.codigoproveedor
                           and (m.numerodocumento = d.numerodocumento or m.numerodocumentoref = d.numerodocumento)) s
     where d.sucursal = $2 and coalesce(d.cargo, 0) > 0 and coalesce(d.numerodocumentoref, d.numerodocumento) = d.numerodocumento and s.saldo > 0
-      and coalesce(d.fechavencimiento, d.fechaemision) <= $1
     order by 1, d.codigoproveedor, d.fechavencimiento;
 $$;
 

@@ -1,4 +1,4 @@
-// Cuentas por pagar > Facturas de proveedores: an overdue invoice given a bank account and saved as an authorised payment once the boss's password is accepted.
+// Cuentas por pagar > Facturas de proveedores: an overdue invoice, under VENCIDAS, given a bank account and saved as an authorised payment once the boss's password is accepted.
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -41,6 +41,7 @@ namespace Galnelin.Bodega.Tests.CuentasPorPagar
 				// The invoice's rows opened by clicks on their [+]; the account typed in its Nombre Banco cell ticks it.
 				Ui.Click(form, "cmdLoadData");
 				UltraGridRow fecha = grid.Rows.Single(t => t.ChildBands[0].Rows.Any(p => p.ChildBands[0].Rows.Any(r => r.Cells["numerodocumento"].Value.ToString() == factura)));
+				Assert.Equal("VENCIDAS", fecha.Cells["descripcion"].Value);
 				UltraGridRow tipo = fecha.ChildBands[0].Rows.Single(p => p.ChildBands[0].Rows.Any(r => r.Cells["numerodocumento"].Value.ToString() == factura));
 				Teclado.Click(grid, fecha.Index, null);
 				Teclado.Click(grid, fecha.Index + 2 + tipo.Index, null);
