@@ -41,5 +41,37 @@ namespace Galnelin.Bodega.Tests.Compras
 				Assert.Equal(6m, Convert.ToDecimal(Db.Scalar(cn, "select costo from inventario where codigoproducto = :p0 and sucursal = '01'", producto)));
 			}
 		}
+
+		// A code typed in the new-line row and confirmed with Return fills the line (the boxes the screen then shows for its zero
+		// quantity and cost are answered), the price and quantity typed, and the line saved as it is left (issue 24, items 2 and 7).
+		[Fact]
+		public void SavesALineTypedInTheNewLineRow()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs())
+			{
+				string proveedor = Datos.Proveedor(cn), producto = Filas.Producto(cn, "01", 10, 5), documento = "F" + Filas.Clave();
+				Db.Scalar(cn, "update producto set oem = :p0 where codigoproducto = :p0", producto);
+				main.Show();
+				Ui.Menu(main, "mCompras_CompraProForma");
+				var form = main.MdiChildren.OfType<Galnelin.Bodega.V2.Compra.Pantallas.frmCompraProForma>().Single();
+				Ui.Type(form, "txtNoDoc", documento);
+				Ui.Type(form, "txtCodigoProveedor", proveedor);
+				Assert.False(Validacion.Validating(form, "txtCodigoProveedor"));
+				var grid = Ui.Get<UltraGrid>(Ui.Get<Control>(form, "cCompra_Detalle1"), "grdDetalle");
+
+				Teclado.Click(grid, 0, "codigoproducto");
+				Teclado.Type(grid, producto, Keys.Return);
+				Assert.Equal(new[] { "La cantidad no puede ser vacio o cero.", "El Costo no puede ser vacio o cero." }, dialogs.Said);
+				Assert.Equal("Producto " + producto, grid.Rows[0].Cells["descripcion"].Value);
+				Teclado.Type(grid, "7", Keys.Return);
+				Teclado.Click(grid, 1, "cantidad");
+				Teclado.Type(grid, "10", Keys.Return);
+				Teclado.Click(grid, 0, "codigoproducto");
+
+				Assert.Equal(producto + "|10|7", Db.Scalar(cn, "select codigoproducto || '|' || cantidad || '|' || round(preciocosto, 2)::float from comprasdetalle_p where numerodocumento = :p0", documento));
+			}
+		}
 	}
 }

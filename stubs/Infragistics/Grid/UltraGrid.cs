@@ -21,7 +21,7 @@ namespace Infragistics.Win.UltraWinGrid
 		private string colSignature;
 		private readonly List<Point> customCells = new List<Point>();
 		private readonly Dictionary<string, Font> fonts = new Dictionary<string, Font>();
-		private bool viewDirty = true, flushPosted, syncing, wantEdit, leaving, pushing, storedOnValidating, rowValidated, flushRetry;
+		private bool viewDirty = true, flushPosted, syncing, wantEdit, leaving, pushing, storedOnValidating, rowValidated, flushRetry, deactivating;
 		private int eventDepth;
 		private readonly Timer deferred = new Timer { Interval = 20 };
 		private RowScrollRegion scrollRegion;
@@ -816,12 +816,7 @@ namespace Infragistics.Win.UltraWinGrid
 						storedOnValidating = true;
 					}
 				}
-				if (!leaving && BeforeCellDeactivate != null && On())
-				{
-					CancelEventArgs ce = new CancelEventArgs();
-					BeforeCellDeactivate(this, ce);
-					if (ce.Cancel) e.Cancel = true;
-				}
+				if (!leaving && !RaiseBeforeCellDeactivate()) e.Cancel = true;
 			}
 			finally { eventDepth--; }
 		}
@@ -1223,11 +1218,13 @@ namespace Infragistics.Win.UltraWinGrid
 		{
 			if (AfterRowsDeleted != null && On()) AfterRowsDeleted(this, EventArgs.Empty);
 		}
+		// Not raised again while its handler runs (a handler that moves the active cell leaves the cell once).
 		internal override bool RaiseBeforeCellDeactivate()
 		{
-			if (BeforeCellDeactivate == null || !On()) return true;
+			if (BeforeCellDeactivate == null || !On() || deactivating) return true;
 			CancelEventArgs e = new CancelEventArgs();
-			BeforeCellDeactivate(this, e);
+			deactivating = true;
+			try { BeforeCellDeactivate(this, e); } finally { deactivating = false; }
 			return !e.Cancel;
 		}
 		internal override bool RaiseBeforeRowDeactivate()

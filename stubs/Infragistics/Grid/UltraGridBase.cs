@@ -684,7 +684,8 @@ namespace Infragistics.Win.UltraWinGrid
 				row = row.ConvertedTo;
 				if (row == activeRow && cell == activeCell) { ShowActive(); return true; }
 			}
-			if (activeCell != null && activeCell != cell && !RaiseBeforeCellDeactivate()) return false;
+			// The add row's cell being typed in stays active in the row the add row became: it is not left.
+			if (activeCell != null && activeCell != cell && activeCell.Row.ConvertedTo != row && !RaiseBeforeCellDeactivate()) return false;
 			if (row != activeRow)
 			{
 				if (activeRow != null)
