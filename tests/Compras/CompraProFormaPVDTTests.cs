@@ -40,5 +40,38 @@ namespace Galnelin.Bodega.Tests.Compras
 				Assert.Equal(6m, Convert.ToDecimal(Db.Scalar(cn, "select costo from inventario where codigoproducto = :p0 and sucursal = '01'", producto)));
 			}
 		}
+
+		// A line typed in the new-line row: every character raises the screen's CellChange, which reads the row's profit cells;
+		// the OEM confirmed with Return fills the code, then the quantity and price are typed and the line is left (issue 24).
+		[Fact]
+		public void TakesALineTypedInTheNewLineRow()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs())
+			{
+				string proveedor = Datos.Proveedor(cn), producto = Filas.Producto(cn, "01", 10, 5), documento = "F" + Filas.Clave();
+				Db.Scalar(cn, "update producto set oem = :p0 where codigoproducto = :p0", producto);
+				main.Show();
+				Ui.Menu(main, "mCompras_CompraProFormaPVDT");
+				var form = main.MdiChildren.OfType<Galnelin.Bodega.V2.Compra.Pantallas.frmCompraProFormaPVDT>().Single();
+				Ui.Type(form, "txtNoDoc", documento);
+				Ui.Type(form, "txtCodigoProveedor", proveedor);
+				Assert.False(Validacion.Validating(form, "txtCodigoProveedor"));
+				var grid = Ui.Get<UltraGrid>(Ui.Get<Control>(form, "cCompra_DetallePVDT1"), "grdDetalle");
+
+				Teclado.Click(grid, 0, "oem");
+				Teclado.Type(grid, producto, Keys.Return);
+				Teclado.Click(grid, 0, "cantidad");
+				Teclado.Type(grid, "10", Keys.Return);
+				Teclado.Click(grid, 0, "preciocosto");
+				Teclado.Type(grid, "7", Keys.Return);
+				Teclado.Click(grid, 1, "oem");
+
+				Assert.Empty(dialogs.Said);
+				UltraGridRow linea = grid.Rows.Single();
+				Assert.Equal(new object[] { producto, "Producto " + producto, 10, 70m }, new[] { linea.Cells["codigoproducto"].Value, linea.Cells["descripcion"].Value, linea.Cells["cantidad"].Value, linea.Cells["subtotal"].Value });
+			}
+		}
 	}
 }

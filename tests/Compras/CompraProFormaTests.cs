@@ -43,7 +43,7 @@ namespace Galnelin.Bodega.Tests.Compras
 		}
 
 		// A code typed in the new-line row and confirmed with Return fills the line (the boxes the screen then shows for its zero
-		// quantity and cost are answered), the price and quantity typed, and the line saved as it is left (issue 24, items 2 and 7).
+		// quantity and cost are answered), the price and quantity typed, the line saved as it is left, and the pro forma saved (issue 24, items 2 and 7).
 		[Fact]
 		public void SavesALineTypedInTheNewLineRow()
 		{
@@ -69,7 +69,9 @@ namespace Galnelin.Bodega.Tests.Compras
 				Teclado.Click(grid, 1, "cantidad");
 				Teclado.Type(grid, "10", Keys.Return);
 				Teclado.Click(grid, 0, "codigoproducto");
+				Ui.Click(form, "cmdSalvar");
 
+				Assert.Equal(1, grid.Rows.Count);
 				Assert.Equal(producto + "|10|7", Db.Scalar(cn, "select codigoproducto || '|' || cantidad || '|' || round(preciocosto, 2)::float from comprasdetalle_p where numerodocumento = :p0", documento));
 			}
 		}

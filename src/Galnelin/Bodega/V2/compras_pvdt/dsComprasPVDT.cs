@@ -340,14 +340,14 @@ namespace Galnelin.Bodega.V2.compras_pvdt {
                 this.Columns.Add("codigobarra", typeof(string));
                 this.Columns.Add("cantidadcodigobarra", typeof(int));
                 this.Columns.Add("utilidad_adicional", typeof(decimal));
-                this.Columns.Add("utilidad_detalle_normal", typeof(decimal));
-                this.Columns.Add("utilidad_detalle_calculada", typeof(decimal));
-                this.Columns.Add("preciodetalle", typeof(decimal));
+                this.Columns.Add("utilidad_detalle_normal", typeof(decimal)).DefaultValue = 0m;
+                this.Columns.Add("utilidad_detalle_calculada", typeof(decimal)).DefaultValue = 0m;
+                this.Columns.Add("preciodetalle", typeof(decimal)).DefaultValue = 0m;
                 this.Columns.Add("pvdt", typeof(decimal)).DefaultValue = 0m;
                 this.Columns.Add("moneda_sucursal", typeof(int));
                 this.Columns.Add("tasa_cambio", typeof(decimal));
                 this.Columns.Add("fecha_contable", typeof(global::System.DateTime));
-                this.Columns.Add("borrar", typeof(bool));
+                this.Columns.Add("borrar", typeof(bool)).DefaultValue = false;
                 this.Columns.Add("mover", typeof(bool));
                 this.Columns.Add("operado", typeof(bool));
             }

@@ -364,7 +364,7 @@ namespace Galnelin.Bodega.V2.Compra.DataSets {
                 this.Columns.Add("moneda_sucursal", typeof(int));
                 this.Columns.Add("tasa_cambio", typeof(decimal));
                 this.Columns.Add("fecha_contable", typeof(global::System.DateTime));
-                this.Columns.Add("borrar", typeof(bool));
+                this.Columns.Add("borrar", typeof(bool)).DefaultValue = false;
                 this.Columns.Add("mover", typeof(bool));
                 this.Columns.Add("operado", typeof(bool));
             }
