@@ -42,7 +42,7 @@ namespace Galnelin.Bodega.Tests.Compras
 		}
 
 		// A line typed in the new-line row: every character raises the screen's CellChange, which reads the row's profit cells;
-		// the OEM confirmed with Return fills the code, then the quantity and price are typed and the line is left (issue 24).
+		// the OEM confirmed with Return fills the code, then the quantity and price are typed and the line left is stored (issue 24).
 		[Fact]
 		public void TakesALineTypedInTheNewLineRow()
 		{
@@ -71,6 +71,7 @@ namespace Galnelin.Bodega.Tests.Compras
 				Assert.Empty(dialogs.Said);
 				UltraGridRow linea = grid.Rows.Single();
 				Assert.Equal(new object[] { producto, "Producto " + producto, 10, 70m }, new[] { linea.Cells["codigoproducto"].Value, linea.Cells["descripcion"].Value, linea.Cells["cantidad"].Value, linea.Cells["subtotal"].Value });
+				Assert.Equal(producto + "|10|7", Db.Scalar(cn, "select codigoproducto || '|' || cantidad || '|' || round(preciocosto, 2)::float from comprasdetalle_p where numerodocumento = :p0", documento));
 			}
 		}
 	}

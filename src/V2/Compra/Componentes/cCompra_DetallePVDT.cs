@@ -1766,7 +1766,7 @@ namespace Galnelin.Bodega.V2.Compra.Componentes
             {
                 UpdateProductoUtilidad(trans);
 
-                trans.Rollback();
+                trans.Commit();
                 if (grdDetalle.ActiveRow != null)
                     grdDetalle.ActiveRow.Appearance.BackColor = System.Drawing.Color.Lavender;
 
