@@ -14,5 +14,7 @@ fi
 mono stubs/FotoServer/bin/Debug/net48/FotoServer.exe /tmp/bodega_fotos/ 8089 >/dev/null 2>&1 &
 mono stubs/MisPuntos/bin/Debug/net48/MisPuntos.exe /tmp/bodega_mispuntos.jsonl 8090 >/dev/null 2>&1 &
 trap 'kill $(jobs -p) 2>/dev/null || true' EXIT
+# With no sound card Mono's SoundPlayer never ends a sound: ALSA's default device discards it (README, "Build and test").
+[ -e /proc/asound/card0 ] || [ -e ~/.asoundrc ] || echo 'pcm.!default { type null }' > ~/.asoundrc
 cd src/bin/Debug/net48
 MONO_IOMAP=all mono Galnelin.Bodega.exe
