@@ -539,7 +539,8 @@ namespace Infragistics.Win.UltraWinGrid
 
 		private static List<UltraGridColumn> Ordered(UltraGridBand band)
 		{
-			List<UltraGridColumn> cols = band.Columns.List.Where(c => !c.IsHiddenNow).ToList();
+			// A column standing for a child band (the relation its rows open) shows no cell.
+			List<UltraGridColumn> cols = band.Columns.List.Where(c => !c.IsHiddenNow && !(band.Layout != null && band.Layout.Bands.List.Any(b => b.ParentBand == band && b.Key == c.Key))).ToList();
 			bool useOrigins = band.UseRowLayout && cols.Any(c => c.RowLayoutColumnInfo.OriginSet && c.RowLayoutColumnInfo.OriginX >= 0);
 			return cols.Select((c, i) => new { c, i }).OrderBy(x => useOrigins ? (x.c.RowLayoutColumnInfo.OriginY < 0 ? int.MaxValue : x.c.RowLayoutColumnInfo.OriginY) : 0)
 				.ThenBy(x => useOrigins ? (x.c.RowLayoutColumnInfo.OriginX < 0 ? int.MaxValue : x.c.RowLayoutColumnInfo.OriginX) : (x.c.Header.DeclaredPosition < 0 ? int.MaxValue : x.c.Header.DeclaredPosition))
