@@ -574,7 +574,7 @@ create table public.oemsecundario (
 create table public.ordencompra (
     ordencompraid serial,
     codigoproveedor varchar,
-    condicionpago varchar,
+    condicionpago integer,
     fecha date,
     numeropedido varchar,
     diasplazo integer,
@@ -591,7 +591,7 @@ create table public.ordencompra (
 create table public.ordencompra_p (
     ordencompraid serial,
     codigoproveedor varchar,
-    condicionpago varchar,
+    condicionpago integer,
     fecha date,
     numeropedido varchar,
     diasplazo integer,

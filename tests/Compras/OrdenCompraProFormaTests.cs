@@ -1,6 +1,6 @@
 // Compras > Pedidos > Orden de compra pro forma: the supplier code typed key by key loads its orders; the "Correos PARA" list shows the recipients;
 // a new order from a pedido is stored with who made it and the branch of the pedido's suffix, and loads again; a final order's printout shows
-// its tax and total.
+// its tax and total; F2's search lists an order with its payment terms.
 using System;
 using System.Linq;
 using System.Reflection;
@@ -95,6 +95,40 @@ namespace Galnelin.Bodega.Tests.Compras
 				string textos = Reportes.Visor.Textos(main);
 				Assert.Contains("ISV: 15.00", textos);
 				Assert.Contains("Total: 115.00", textos);
+			}
+		}
+
+		[Fact]
+		public void SearchListsAnOrderWithItsPaymentTerms()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs())
+			using (var timer = new Timer { Interval = 50 })
+			{
+				string proveedor = "P" + Filas.Clave(), condicion = null;
+				Db.Scalar(cn, "insert into proveedores (codigoproveedor, nombre, moneda) values (:p0, 'Repuestos del Sur', 1)", proveedor);
+				object id = Db.Scalar(cn, "insert into ordencompra_p (codigoproveedor, fecha, condicionpago) values (:p0, current_date, 2) returning ordencompraid", proveedor);
+				main.Show();
+				Ui.Menu(main, "mCompras_OrdenCompraProForma");
+				var form = main.MdiChildren.OfType<frmOrdenCompraProForma>().Single();
+				timer.Tick += delegate
+				{
+					foreach (frmBuscarOrdenCompra buscar in Application.OpenForms.OfType<frmBuscarOrdenCompra>().ToList())
+					{
+						timer.Stop();
+						Ui.Get<Infragistics.Win.UltraWinSchedule.UltraCalendarCombo>(buscar, "cmbDesde").Value = DateTime.Today;
+						Ui.Get<Infragistics.Win.UltraWinSchedule.UltraCalendarCombo>(buscar, "cmbHasta").Value = DateTime.Today;
+						Ui.Click(buscar, "cmdBuscar");
+						condicion = Ui.Get<UltraGrid>(buscar, "grdDetalle").Rows.Where(r => r.Cells["tipo"].Value.ToString() == "PROFORMA" && r.Cells["ordencompraid"].Value.ToString() == id.ToString())
+							.Select(r => r.Cells["condicionpago"].Value.ToString()).SingleOrDefault();
+						buscar.Close();
+					}
+				};
+				timer.Start();
+				Ui.Key(form, "txtNumeroOrdenCompra", Keys.F2);
+				Assert.Equal("CREDITO", condicion);
+				Assert.Empty(dialogs.Said);
 			}
 		}
 	}
