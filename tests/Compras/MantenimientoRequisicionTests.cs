@@ -11,30 +11,6 @@ namespace Galnelin.Bodega.Tests.Compras
 	public class MantenimientoRequisicionTests
 	{
 		[Fact]
-		public void RewritesTheLinesOfARequisition()
-		{
-			using (var cn = Db.Open())
-			using (var form = new frmMantenimientoRequisicion(cn, "01"))
-			using (var dialogs = new Dialogs())
-			{
-				string quitar = Filas.Producto(cn, "01", 0, 5), cambiar = Filas.Producto(cn, "01", 0, 5);
-				int numero = Convert.ToInt32(Db.Scalar(cn, "insert into requisiciones (sucursalsolicitante, sucursalsolicitada, estado, fechasolicitada) values ('01', '02', 1, current_date) returning numerorequisicion"));
-				foreach (string producto in new[] { quitar, cambiar })
-					Db.Scalar(cn, "insert into requisicionesdetalle (numerorequisicion, codigoproducto, descripcion, cantidad, pendiente) values (:p0, :p1, 'x', 3, 3)", numero, producto);
-				form.Show();
-				Ui.Type(form, "txtClave", numero.ToString());
-				Ui.Key(form, "txtClave", Keys.Enter);
-				var grid = Ui.Get<UltraGrid>(form, "grdDetalle");
-				grid.Rows.Single(r => r.Cells["CodigoProducto"].Text.Trim() == quitar).Cells["Borrar"].Value = true;
-				grid.Rows.Single(r => r.Cells["CodigoProducto"].Text.Trim() == cambiar).Cells["Cantidad"].Value = 6;
-				Ui.Click(form, "cmdSalvar");
-				Assert.Empty(dialogs.Said);
-				Assert.Equal(6L, Db.Scalar(cn, "select sum(cantidad) from requisicionesdetalle where numerorequisicion = :p0", numero));
-				Assert.Equal(cambiar, Db.Scalar(cn, "select string_agg(codigoproducto, ',') from requisicionesdetalle where numerorequisicion = :p0", numero));
-			}
-		}
-
-		[Fact]
 		public void TransfersThePendingLinesToAnotherRequisition()
 		{
 			using (var cn = Db.Open())
@@ -59,7 +35,8 @@ namespace Galnelin.Bodega.Tests.Compras
 			}
 		}
 
-		// The quantity typed in the grid and the row left with an arrow key; the empty trailing row stays empty and is not saved.
+		// One line marked to delete, the quantity of another typed in the grid and its row left with an arrow key; the empty trailing
+		// row stays empty and is not saved.
 		[Fact]
 		public void SavesAQuantityTypedInTheGrid()
 		{
@@ -67,16 +44,18 @@ namespace Galnelin.Bodega.Tests.Compras
 			using (var main = new frmPrincipal(cn, "admin", "01"))
 			using (var dialogs = new Dialogs())
 			{
-				string producto = Filas.Producto(cn, "01", 0, 5);
+				string producto = Filas.Producto(cn, "01", 0, 5), quitar = Filas.Producto(cn, "01", 0, 5);
 				int numero = Convert.ToInt32(Db.Scalar(cn, "insert into requisiciones (sucursalsolicitante, sucursalsolicitada, estado, fechasolicitada) values ('01', '02', 1, current_date) returning numerorequisicion"));
-				Db.Scalar(cn, "insert into requisicionesdetalle (numerorequisicion, codigoproducto, descripcion, cantidad, pendiente) values (:p0, :p1, 'x', 3, 3)", numero, producto);
+				foreach (string linea in new[] { producto, quitar })
+					Db.Scalar(cn, "insert into requisicionesdetalle (numerorequisicion, codigoproducto, descripcion, cantidad, pendiente) values (:p0, :p1, 'x', 3, 3)", numero, linea);
 				main.Show();
 				Ui.Menu(main, "mRequisiciones_Mantenimiento");
 				var form = main.MdiChildren.OfType<frmMantenimientoRequisicion>().Single();
 				Ui.Type(form, "txtClave", numero.ToString());
 				Ui.Key(form, "txtClave", Keys.Enter);
 				var grid = Ui.Get<UltraGrid>(form, "grdDetalle");
-				grid.ActiveCell = grid.Rows[0].Cells["Cantidad"];
+				grid.Rows.Single(r => r.Cells["CodigoProducto"].Text.Trim() == quitar).Cells["Borrar"].Value = true;
+				grid.ActiveCell = grid.Rows.Single(r => r.Cells["CodigoProducto"].Text.Trim() == producto).Cells["Cantidad"];
 				Teclado.Type(grid, "6", Keys.Down);
 				grid.PerformAction(UltraGridAction.EnterEditMode);
 				Ui.Get<Control>(form, "cmdSalvar").Focus();

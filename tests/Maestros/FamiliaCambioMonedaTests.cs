@@ -1,4 +1,4 @@
-// Maestros > Generales > Cambio de moneda por familia: an exchange factor added for a family and currency pair.
+// Maestros > Generales > Cambio de moneda por familia: an exchange factor added for a family and currency pair, saved when its row is left.
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -9,29 +9,6 @@ namespace Galnelin.Bodega.Tests.Maestros
 {
 	public class FamiliaCambioMonedaTests
 	{
-		[Fact]
-		public void AddsAnExchangeFactorForAFamily()
-		{
-			string familia = "F" + Guid.NewGuid().ToString("N").Substring(0, 5);
-			using (var cn = Db.Open())
-			using (var form = new frmMantenimientoFamiliaCambioMoneda(cn))
-			using (var dialogs = new Dialogs())
-			{
-				Db.Scalar(cn, "insert into familia (codigofamilia, descripcion) values (:p0, 'Motor')", familia);
-				form.Show();
-				Ui.Click(form, "cmdAgregarNuevo");
-				var grid = Ui.Get<UltraGrid>(form, "grdDetalle");
-				grid.DisplayLayout.Bands[0].AddNew();
-				grid.ActiveRow.Cells["codigomonedaoriginal"].Value = 1;
-				grid.ActiveRow.Cells["codigomonedacambio"].Value = 1;
-				grid.ActiveRow.Cells["familia"].Value = familia;
-				grid.ActiveRow.Cells["tasacambio"].Value = 1.35m;
-				Ui.Exit(form, "grdDetalle");
-				Assert.Equal(new[] { "Los cambios se han guardado." }, dialogs.Said);
-				Assert.Equal(1.35m, Convert.ToDecimal(Db.Scalar(cn, "select tasacambio from monedastasacambio where familia = :p0 and codigomonedaoriginal = 1 and codigomonedacambio = 1", familia)));
-			}
-		}
-
 		// A complete new row left by a click on the add row is saved.
 		[Fact]
 		public void SavesANewRowLeftByAClickOnTheAddRow()
