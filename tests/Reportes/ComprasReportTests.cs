@@ -1,4 +1,5 @@
-// Compras > Reportes: a purchase found by supplier document, a purchase order shown and sent to its printer, and the products on offer.
+// Compras > Reportes: a purchase found by supplier document, the day's purchases of a branch without an annulled one, a purchase order shown and sent
+// to its printer, and the products on offer.
 using System;
 using System.Linq;
 using Galnelin.Reportes;
@@ -44,6 +45,36 @@ namespace Galnelin.Bodega.Tests.Reportes
 				Assert.Contains("2\n" + 40m.ToString("N2") + "\n" + 80m.ToString("N2"), textos);
 				Assert.DoesNotContain("Manguera", textos);
 				Assert.Contains("7\n" + 140m.ToString("N2"), textos);
+			}
+		}
+
+		// Compras > Reportes > Compras por Fecha: an annulled purchase of the day is not an entry.
+		[Fact]
+		public void ComprasPorFechaLeavesOutAnAnnulledPurchase()
+		{
+			string compra = Visor.Nuevo("CO"), nula = Visor.Nuevo("CN"), proveedor = Visor.Nuevo("PR");
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			{
+				string sucursal = Filas.Sucursal(cn);
+				Db.Scalar(cn, "insert into proveedores (codigoproveedor, nombre) values (:p0, :p1)", proveedor, "Repuestos " + proveedor);
+				foreach (string numero in new[] { compra, nula })
+				{
+					Db.Scalar(cn, "insert into compras (numerocompra, sucursal, codigoproveedor, numerodocumento, fecha, nula) values (:p0, :p1, :p2, :p0, current_date, :p0 = :p3)", numero, sucursal, proveedor, nula);
+					Db.Scalar(cn, "insert into comprasdetalle (numerocompra, sucursal, numerotransaccion, codigoproducto, cantidad, costoproducto) values (:p0, :p1, '1', :p0, 5, 12)", numero, sucursal);
+				}
+				main.Show();
+				Ui.Menu(main, "mCompras_RptComprasFecha");
+				var form = main.MdiChildren.OfType<frmRptComprasFecha>().Single();
+				Ui.Type(form, "txtSucursal", sucursal);
+				Ui.Get<Infragistics.Win.UltraWinEditors.UltraDateTimeEditor>(form, "cbxFecha").Value = DateTime.Today;
+				Ui.Get<Infragistics.Win.UltraWinEditors.UltraDateTimeEditor>(form, "cbxFecha1").Value = DateTime.Today;
+				Ui.Click(form, "cmdImprimir");
+
+				string textos = Visor.Textos(main);
+				Assert.Contains(compra, textos);
+				Assert.DoesNotContain(nula, textos);
+				Assert.Contains("Registros:\n1\n5\n" + 60m.ToString("N2"), textos);
 			}
 		}
 
