@@ -107,7 +107,7 @@ language plpgsql stable as $$
 begin
     return query
     select d.detalleid, d.numeropedido, d.codigoproveedor, d.codigoproducto, d.oem, d.marca, d.cantidad,
-           coalesce(nullif(d.preciopedido, 0), d.precio), case when pe.estado = 'c' then 1 else 0 end, coalesce(d.es_reemplazo, false), coalesce(d.borrar, false),
+           d.precio, case when pe.estado = 'c' then 1 else 0 end, coalesce(d.es_reemplazo, false), coalesce(d.borrar, false),
            coalesce(q.color, 'White')
     from public.pedidosdetalle d
     join public.pedidos pe on pe.numeropedido = d.numeropedido and pe.codigoproveedor = d.codigoproveedor
