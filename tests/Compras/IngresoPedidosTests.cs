@@ -1,4 +1,5 @@
-// Compras > Pedidos > Pedidos (anterior): lines typed into an existing order, saved, read back by loading the order again and shown by its printout.
+// Compras > Pedidos > Pedidos (anterior): lines typed into an existing order, saved, read back by loading the order again, shown by its printout
+// and totalled as ordered by Mantenimiento de Pedidos.
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -44,6 +45,18 @@ namespace Galnelin.Bodega.Tests.Compras
 				Ui.Type(reporte, "txtCodigoProveedor", proveedor);
 				Ui.Click(reporte, "cmdImprimir");
 				Assert.Contains("7\n" + 12m.ToString("N2") + "\n" + 84m.ToString("N2"), Reportes.Visor.Textos(main));
+
+				// Mantenimiento de Pedidos totals it as ordered
+				Ui.Menu(main, "mCompras_MantenimientoPedido");
+				var mantenimiento = main.MdiChildren.OfType<Galnelin.Bodega.V2.Pedidos.Pantallas.frmMantenimientoPedido>().Single();
+				var header = Ui.Get<Control>(mantenimiento, "cPedido_Header1");
+				Ui.Type(header, "txtCodigoProveedor", proveedor);
+				Assert.False(Validacion.Validating(header, "txtCodigoProveedor"));
+				Ui.Type(header, "txtNumeroPedido", pedido);
+				Assert.False(Validacion.Validating(header, "txtNumeroPedido"));
+				var detalle = Ui.Get<Control>(mantenimiento, "cPedido_Detalle1");
+				Assert.Equal(7, Convert.ToInt32(Ui.Get<Infragistics.Win.UltraWinEditors.UltraNumericEditor>(detalle, "txtCantidad").Value));
+				Assert.Equal(84m, Convert.ToDecimal(Ui.Get<Infragistics.Win.UltraWinEditors.UltraCurrencyEditor>(detalle, "txtTotal").Value));
 			}
 		}
 

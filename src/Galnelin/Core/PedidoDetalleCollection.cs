@@ -73,6 +73,9 @@ namespace Galnelin.Core
                 {
                     detalle.NumeroPedido = numeroPedido;
                     detalle.CodigoProveedor = codigoProveedor;
+                    // the order's own screen (Pedidos) types the ordered quantity and price as Cantidad and Precio
+                    detalle.CantidadPedido = detalle.Cantidad;
+                    detalle.PrecioPedido = detalle.Precio;
                 }
                 if (!detalle.SalvarBaseDatos(null))
                     throw new GalnelinException(detalle.Message);

@@ -24,8 +24,8 @@ namespace Galnelin.Reportes
         private void rptPedidos_ReportStart(object sender, EventArgs e)
         {
             PgSqlCommand comm = new PgSqlCommand(@"select coalesce(d.oem, '') as oem, coalesce(d.descripcion, p.descripcion, '') as descripcion, coalesce(d.marca, '') as marca, d.codigoproducto,
-                   coalesce(nullif(d.cantidadpedido, 0), d.cantidad, 0) as cantidad, round(coalesce(nullif(d.preciopedido, 0), d.precio, 0), 2) as precio,
-                   round(coalesce(nullif(d.cantidadpedido, 0), d.cantidad, 0) * coalesce(nullif(d.preciopedido, 0), d.precio, 0), 2) as total,
+                   coalesce(d.cantidadpedido, d.cantidad, 0) as cantidad, round(coalesce(d.preciopedido, d.precio, 0), 2) as precio,
+                   round(coalesce(d.cantidadpedido, d.cantidad, 0) * coalesce(d.preciopedido, d.precio, 0), 2) as total,
                    coalesce(pr.nombre, '') as nombreproveedor, coalesce(pr.email, '') as email, coalesce(pe.fechapedido, pe.fecha) as fecha, coalesce(pt.descripcion, pe.estado, '') as estado
             from pedidos pe
             join pedidosdetalle d on d.numeropedido = pe.numeropedido and d.codigoproveedor = pe.codigoproveedor
