@@ -32,7 +32,7 @@ language sql stable as $$
            coalesce(btrim(coalesce(cl.nombre1, '') || ' ' || coalesce(cl.apellido1, '')), ''), current_date,
            not exists (select 1 from taller.ordentrabajodetalle d where d.ordentrabajoid = o.ordentrabajoid
                        and coalesce(d.cantidadentregada, 0) < coalesce(d.cantidad, 0)),
-           ''::varchar, '', coalesce(v.full_espec, ''), '',
+           ''::varchar, '', coalesce(v.full_espec, ''), coalesce(o.cono, ''),
            coalesce((select vd.nombre from public.vendedores vd where vd.codigovendedor = o.vendedorid::varchar), '')
     from taller.ordentrabajo o
     left join taller.cliente cl on cl.clienteid = o.clienteid

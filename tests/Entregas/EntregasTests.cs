@@ -1,5 +1,6 @@
 // Entregas > Entregas (ventana anterior): a paid invoice scanned at the counter, its parts read and the document released as delivered;
-// the workshop tab lists the branch's cones with their order's client, vehicle and salesperson.
+// the workshop tab lists the branch's cones with their order's client, vehicle and salesperson, and a cone's order handed over
+// shows its cone in the hand-over dialog.
 using System;
 using System.ComponentModel;
 using System.Linq;
@@ -39,9 +40,10 @@ namespace Galnelin.Bodega.Tests.Entregas
 			}
 		}
 
-		// A branch of its own (its code a number, as the window's permission check takes it) with one open work order on a cone.
+		// A branch of its own (its code a number, as the window's permission check takes it) with one open work order on a cone, its mechanic
+		// assigned and the control tower's approval for the hand-over.
 		[Fact]
-		public void WorkshopTabListsTheConesWithTheirSalesperson()
+		public void WorkshopTabListsTheConesAndTheHandOverShowsTheCone()
 		{
 			string clave = Filas.Clave(), sucursal, vendedor = "V" + clave;
 			using (var cn = Db.Open())
@@ -52,7 +54,9 @@ namespace Galnelin.Bodega.Tests.Entregas
 				Db.Scalar(cn, "insert into vendedores (codigovendedor, nombre) values (:p0, 'Vendedor ' || :p0)", vendedor);
 				int cliente = Convert.ToInt32(Db.Scalar(cn, "insert into taller.cliente (nombre1, nombre2, apellido1, apellido2) values ('Ana', 'Maria', 'Lopez', 'Diaz') returning clienteid"));
 				int vehiculo = Convert.ToInt32(Db.Scalar(cn, "insert into taller.vehiculo (full_espec) values ('Pickup 2.4') returning vehiculoid"));
-				Db.Scalar(cn, "insert into taller.ordentrabajo (sucursal, cono, clienteid, vehiculoid, vendedorid) values (:p0, :p1, :p2, :p3, :p4)", sucursal, "C" + clave, cliente, vehiculo, vendedor);
+				int mecanico = Convert.ToInt32(Db.Scalar(cn, "insert into taller.mecanico (nombre, sucursal) values ('Mecanico', :p0) returning mecanicoid", sucursal));
+				int orden = Convert.ToInt32(Db.Scalar(cn, "insert into taller.ordentrabajo (sucursal, cono, clienteid, vehiculoid, vendedorid, mecanicoid, visto_bueno_torre) values (:p0, :p1, :p2, :p3, :p4, :p5, true) returning ordentrabajoid",
+					sucursal, "C" + clave, cliente, vehiculo, vendedor, mecanico));
 
 				using (var main = new frmPrincipal(cn, "admin", sucursal))
 				using (var dialogs = new Dialogs())
@@ -68,6 +72,24 @@ namespace Galnelin.Bodega.Tests.Entregas
 					var cono = Assert.Single(conos.Cast<Infragistics.Win.UltraWinExplorerBar.UltraExplorerBarItem>());
 					Assert.Equal("C" + clave, cono.Text);
 					Assert.EndsWith("\nCliente: Ana Maria Lopez Diaz\nVehiculo: Pickup 2.4\nVendedor: VENDEDOR " + vendedor, cono.ToolTipText);
+
+					// the order scanned and Entregar vehículo: the hand-over dialog shows its cone
+					string visto = null;
+					using (var entrega = new Timer { Interval = 50 })
+					{
+						entrega.Tick += delegate
+						{
+							foreach (Form dialogo in Application.OpenForms.OfType<Galnelin.WorkShop.frmEntregarVehiculoOT>().ToList())
+							{
+								visto = Ui.Get<Control>(dialogo, "txtCono").Text;
+								dialogo.Close();
+							}
+						};
+						entrega.Start();
+						Escanear(form, "OT$$" + orden);
+						Ui.Click(form, "cmdEntregarVehiculo");
+					}
+					Assert.Equal("C" + clave, visto);
 				}
 			}
 		}
