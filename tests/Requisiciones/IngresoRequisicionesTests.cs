@@ -1,4 +1,5 @@
-// Requisiciones > Ingreso de requisiciones: the screen opens without a box and Return in "Tipo Requisición" starts the first line.
+// Requisiciones > Ingreso de requisiciones: the screen opens without a box and Return in "Tipo Requisición" starts the first line;
+// a product code typed in Código fills the line.
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -23,6 +24,26 @@ namespace Galnelin.Bodega.Tests.Requisiciones
 				var grid = Ui.Get<UltraGrid>(form, "grdDetalle");
 				Assert.Equal(1, grid.Rows.Count);
 				Assert.Equal("codigoproducto", grid.ActiveCell.Column.Key);
+				Assert.Empty(dialogs.Said);
+			}
+		}
+
+		// A product code typed in Código and Return leave the cell and fill the line (issue 37 item 1).
+		[Fact]
+		public void AProductCodeTypedInCodigoFillsTheLine()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs())
+			{
+				string producto = Filas.Producto(cn, "01", 10, 5);
+				main.Show();
+				Ui.Menu(main, "mRequisiciones_Ingreso");
+				var form = main.MdiChildren.OfType<frmIngresoRequisiciones>().Single();
+				Ui.Key(form, "cmbSeleccionarRazon", Keys.Return);
+				var grid = Ui.Get<UltraGrid>(form, "grdDetalle");
+				Teclado.Type(grid, producto, Keys.Return);
+				Assert.Equal("Producto " + producto, grid.ActiveRow.Cells["descripcion"].Value);
 				Assert.Empty(dialogs.Said);
 			}
 		}

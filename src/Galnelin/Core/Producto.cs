@@ -300,12 +300,12 @@ namespace Galnelin.Core
                 "codigo", (codigoProducto ?? "").Trim()) != null;
         }
 
-        // The product code behind a typed code: the code itself, a barcode, or an OEM; "" when nothing matches.
+        // The product code behind an alternative code (a barcode or an OEM); "" for a product's own code or when nothing matches.
         public static string BusquedaProductoConCodigoAlternativo(PgSqlConnection pConnection, string codigo)
         {
-            object valor = Datos.Escalar(pConnection, "SELECT codigoproducto FROM public.producto WHERE codigoproducto = :codigo " +
-                "UNION ALL SELECT codigoproducto FROM public.productos_codigobarra WHERE btrim(codigobarra) = :codigo " +
-                "UNION ALL SELECT codigoproducto FROM public.producto WHERE btrim(upper(oem)) = upper(:codigo) LIMIT 1", "codigo", (codigo ?? "").Trim());
+            object valor = Datos.Escalar(pConnection, "SELECT a.codigoproducto FROM (SELECT codigoproducto FROM public.productos_codigobarra WHERE btrim(codigobarra) = :codigo " +
+                "UNION ALL SELECT codigoproducto FROM public.producto WHERE btrim(upper(oem)) = upper(:codigo)) a " +
+                "WHERE NOT EXISTS (SELECT 1 FROM public.producto WHERE codigoproducto = :codigo) LIMIT 1", "codigo", (codigo ?? "").Trim());
             return valor == null ? "" : Convert.ToString(valor).Trim();
         }
     }
