@@ -1,4 +1,5 @@
-// Maestros > Códigos de producto > Categorías: a new category of a family saved with its margins and cash discount; one without classes deleted.
+// Maestros > Códigos de producto > Categorías: a new category of a family saved with its margins and cash discount; one made by Código opened;
+// one without classes deleted.
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -41,6 +42,37 @@ namespace Galnelin.Bodega.Tests.Maestros
 				Ui.Key(form, "txtCodigoFamilia", Keys.Return);
 				Assert.Equal("Pastillas", Ui.Get<Control>(form, "txtDescripcion").Text);
 				Assert.Equal(5m, Convert.ToDecimal(Ui.Get<UltraNumericEditor>(form, "txtdd").Value));
+			}
+		}
+
+		// A category made by Código (alta rápida) opens here with no discounts and today's dates (issue 37 item 2).
+		[Fact]
+		public void OpensACategoryMadeByCodigo()
+		{
+			string familia = "F" + Guid.NewGuid().ToString("N").Substring(0, 5);
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs())
+			{
+				Db.Scalar(cn, "insert into familia (codigofamilia, descripcion) values (:p0, 'Frenos')", familia);
+				main.Show();
+				Ui.Menu(main, "mMaestros_Codigo");
+				var codigo = main.MdiChildren.OfType<frmMantenimientoCodigo>().Single();
+				Ui.Type(codigo, "txtCodigoFamilia", familia);
+				Ui.Type(codigo, "txtCodigoCategoria", "C1");
+				Ui.Exit(codigo, "txtCodigoCategoria");
+				Ui.Type(codigo, "txtDescripcion", "Discos");
+				Ui.Click(codigo, "cmdSalvar");
+				Assert.Equal(new[] { "Se ha guardado la categoria con exito." }, dialogs.Said);
+
+				Ui.Menu(main, "mMaestrosG_Categorias");
+				var form = main.MdiChildren.OfType<frmMantenimientoCategoria>().Single();
+				Ui.Type(form, "txtcodigocategoria", familia);
+				Ui.Type(form, "txtCodigoFamilia", "C1");
+				Ui.Key(form, "txtCodigoFamilia", Keys.Return);
+				Assert.Equal("Discos", Ui.Get<Control>(form, "txtDescripcion").Text);
+				Assert.Equal(0m, Convert.ToDecimal(Ui.Get<UltraNumericEditor>(form, "txtdd").Value));
+				Assert.Equal(DateTime.Today, Convert.ToDateTime(Ui.Get<Infragistics.Win.UltraWinSchedule.UltraCalendarCombo>(form, "cmbfechafinal").Value));
 			}
 		}
 
