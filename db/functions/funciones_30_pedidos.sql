@@ -167,9 +167,6 @@ create or replace function funciones.ft_actualiza_generador_pedidos_locales(p_co
 returns boolean language plpgsql as $$
 begin
     update public.producto set genera_pedidos_locales = coalesce(p_opcion, false) where codigoproducto = btrim(p_codigoproducto);
-    if not found then
-        raise exception 'El producto % no existe', p_codigoproducto;
-    end if;
     return coalesce(p_opcion, false);
 end $$;
 

@@ -1,5 +1,6 @@
 // Maestros generados > Productos > Producto (it reads the main warehouse, branch 00): a new product saved by the screen (no brand, so no
-// part is linked) opens again, here and in Maestros > Productos > Item; one whose OEM and brand are another product's part is refused whole.
+// part is linked) opens again, here and in Maestros > Productos > Item; one whose OEM and brand are another product's part is refused whole;
+// Nuevo says nothing.
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -66,6 +67,22 @@ namespace Galnelin.Bodega.Tests.Maestros
 				Ui.Type(item, "txtCodigoProducto", codigo);
 				Ui.Key(item, "txtCodigoProducto", Keys.Return);
 				Assert.Equal("Disco ventilado", Ui.Get<Control>(item, "txtDescripcion").Text);
+			}
+		}
+
+		// Nuevo resets "genera pedidos locales" for a product not yet saved, with nothing to say (issue 37 item 3).
+		[Fact]
+		public void NuevoSaysNothing()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs())
+			{
+				main.Show();
+				Ui.Menu(main, "mMaestros_Producto");
+				var form = main.MdiChildren.OfType<frmMantenimientoProductos>().Single();
+				Ui.Click(form, "cmdNuevo");
+				Assert.Empty(dialogs.Said);
 			}
 		}
 	}
