@@ -132,7 +132,7 @@ returns void language sql as $$
     where btrim(d.numerotransaccion) = p_numerotransaccion::varchar and btrim(d.codigoproducto) = btrim(p_codigoproducto);
 $$;
 
--- applies the costs, margins and origins of a pro-forma purchase to the products and the branch stock rows
+-- applies the costs, margins and origins of a pro-forma purchase to the products and its margins to the branch stock rows, whose average cost the purchase sets
 create or replace function public.ft_mant_actualizar_costos_y_margenes_v3(p_numerodocumento varchar, p_codigoproveedor varchar, p_codigoempleado varchar)
 returns void language plpgsql as $$
 declare
@@ -154,8 +154,7 @@ begin
     where btrim(d.numerodocumento) = btrim(p_numerodocumento) and btrim(d.codigoproveedor) = btrim(p_codigoproveedor)
       and p.codigoproducto = btrim(d.codigoproducto) and not coalesce(d.borrar, false);
     update public.inventario i
-    set costo = coalesce(nullif(d.costoproducto, 0), i.costo),
-        utilidad = case when coalesce(d.utilidad_adicional, 0) <> 0 then i.utilidad + d.utilidad_adicional else i.utilidad end,
+    set utilidad = case when coalesce(d.utilidad_adicional, 0) <> 0 then i.utilidad + d.utilidad_adicional else i.utilidad end,
         utilidadflota = coalesce(d.margen_flota, i.utilidadflota),
         utilidadmayorista = coalesce(d.margen_mayorista, i.utilidadmayorista)
     from public.comprasdetalle_p d

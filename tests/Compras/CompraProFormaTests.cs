@@ -1,5 +1,6 @@
 // Compras > Compras > Compra pro forma: a supplier's invoice entered as a pro forma (a product with no country of origin, a supplier
-// as Proveedores makes it), generated into a purchase (Ingreso de compras) and saved there: the stock rises and the average cost is recalculated.
+// as Proveedores makes it), its costs and margins updated, generated into a purchase (Ingreso de compras) and saved there: the stock rises
+// and the average cost is recalculated from the previous average.
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -15,12 +16,15 @@ namespace Galnelin.Bodega.Tests.Compras
 		{
 			using (var cn = Db.Open())
 			{
-				string proveedor = Datos.Proveedor(cn), producto = Filas.Producto(cn, "01", 10, 5), documento = "F" + Filas.Clave();
-				Datos.LineaProForma(cn, documento, proveedor, producto, 10, 7m, false);
-				using (var form = new Galnelin.Bodega.V2.Compra.Pantallas.frmCompraProForma(cn, "01", "admin", Sesion.Admin(cn)))
-				using (var dialogs = new Dialogs(DialogResult.OK, DialogResult.Yes, DialogResult.Yes, DialogResult.OK, DialogResult.No))
+				string proveedor = Datos.Proveedor(cn), producto = Filas.Producto(cn, "01", 11, 99), otro = Filas.Producto(cn, "01", 12, 40), documento = "F" + Filas.Clave();
+				Datos.LineaProForma(cn, documento, proveedor, producto, 12, 95.50m, false);
+				Datos.LineaProForma(cn, documento, proveedor, otro, 24, 38.25m, false);
+				using (var main = new frmPrincipal(cn, "admin", "01"))
+				using (var dialogs = new Dialogs(DialogResult.OK, DialogResult.OK, DialogResult.Yes, DialogResult.Yes, DialogResult.OK, DialogResult.No))
 				{
-					form.Show();
+					main.Show();
+					Ui.Menu(main, "mCompras_CompraProForma");
+					var form = main.MdiChildren.OfType<Galnelin.Bodega.V2.Compra.Pantallas.frmCompraProForma>().Single();
 					Ui.Type(form, "txtNoDoc", documento);
 					Ui.Type(form, "txtCodigoProveedor", proveedor);
 					Assert.False(Validacion.Validating(form, "txtCodigoProveedor"));
@@ -28,17 +32,18 @@ namespace Galnelin.Bodega.Tests.Compras
 					Ui.Type(form, "txtValorCambiarioMonedaSucursal", "1");
 					Ui.Get<UltraCombo>(form, "cbxMonedaSucursal").Value = 1;
 					Ui.Click(form, "cmdSalvar");
-					Assert.Equal(1, Ui.Get<UltraGrid>(Ui.Get<Control>(form, "cCompra_Detalle1"), "grdDetalle").Rows.Count);
-					Db.Scalar(cn, "update compras_p set costos_actualizados = true where numerodocumento = :p0", documento);
+					Assert.Equal(2, Ui.Get<UltraGrid>(Ui.Get<Control>(form, "cCompra_Detalle1"), "grdDetalle").Rows.Count);
+					Ui.Click(form, "cmdActualizarCostosMargenes");
 
 					Ui.Click(form, "cmdGenerar");
-					var factura = Application.OpenForms.OfType<frmIngresoFactura>().Single();
+					var factura = main.MdiChildren.OfType<frmIngresoFactura>().Single();
 					Ui.Click(factura, "cmdSalvar");
 					factura.Close();
 					Assert.Contains("La compra se ha salvado con exito.", dialogs.Said);
 				}
-				Assert.Equal(20, Convert.ToInt32(Db.Scalar(cn, "select cantidad from inventario where codigoproducto = :p0 and sucursal = '01'", producto)));
-				Assert.Equal(6m, Convert.ToDecimal(Db.Scalar(cn, "select costo from inventario where codigoproducto = :p0 and sucursal = '01'", producto)));
+				Assert.Equal(23, Convert.ToInt32(Db.Scalar(cn, "select cantidad from inventario where codigoproducto = :p0 and sucursal = '01'", producto)));
+				Assert.Equal(97.17m, Convert.ToDecimal(Db.Scalar(cn, "select round(costo, 2) from inventario where codigoproducto = :p0 and sucursal = '01'", producto)));
+				Assert.Equal(38.83m, Convert.ToDecimal(Db.Scalar(cn, "select round(costo, 2) from inventario where codigoproducto = :p0 and sucursal = '01'", otro)));
 			}
 		}
 
