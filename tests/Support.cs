@@ -114,6 +114,18 @@ namespace Galnelin.Bodega.Tests
 				.Invoke(null, new object[] { focus, Enum.ToObject(msg, 0x100), (IntPtr)(int)key, IntPtr.Zero });
 		}
 
+		// Characters typed as the user types them: posted to the running message loop for the control that has the focus.
+		public static void Write(string text)
+		{
+			Type xplatUI = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI");
+			object focus = xplatUI.GetMethod("GetFocus", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
+			Type msg = typeof(Control).Assembly.GetType("System.Windows.Forms.Msg");
+			foreach (char c in text)
+				xplatUI.GetMethod("PostMessage", BindingFlags.Static | BindingFlags.NonPublic, null, new[] { typeof(IntPtr), msg, typeof(IntPtr), typeof(IntPtr) }, null)
+					.Invoke(null, new object[] { focus, Enum.ToObject(msg, 0x102), (IntPtr)c, IntPtr.Zero });
+			Application.DoEvents();
+		}
+
 		// Focus moving off a control (its Leave handlers).
 		public static void Exit(object owner, string field)
 		{

@@ -1,6 +1,7 @@
 // Stand-in for Infragistics.Win.Misc.UltraButton (commercial, not available here): a push button drawing its Appearance (colours, font, ImageList or direct image, alignment), with hot tracking and DialogResult.
 using System;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using System.Windows.Forms.VisualStyles;
 
@@ -96,6 +97,11 @@ namespace Infragistics.Win.Misc
             if (f != null && DialogResult != DialogResult.None)
                 f.DialogResult = DialogResult;
             base.OnClick(e);
+            // A message box the click showed took the keyboard focus; once it closes, Mono (with no window manager to activate
+            // this window again) leaves the focus nowhere and no click gives a field the focus. It comes back to the window's
+            // active control, as on Windows.
+            if (f != null && f.Visible && f.ActiveControl != null && !Application.OpenForms.Cast<Form>().Any(o => o.ContainsFocus))
+                f.ActiveControl.Focus();
         }
 
         public event UIElementEventHandler MouseEnterElement, MouseLeaveElement;
