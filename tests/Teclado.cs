@@ -40,6 +40,23 @@ namespace Galnelin.Bodega.Tests
 			Application.DoEvents();
 		}
 
+		// The left button pressed at a point of a control (its release goes elsewhere).
+		public static void MouseDown(Control control, System.Drawing.Point p)
+		{
+			object[] args = { Message.Create(control.Handle, 0x201, (IntPtr)1, (IntPtr)((p.Y << 16) | (p.X & 0xFFFF))) };
+			typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, args);
+			Application.DoEvents();
+		}
+
+		// A click at a point of a control as Mono delivers it: to the control that holds the mouse, when one does.
+		public static void ClickDelivered(Control control, System.Drawing.Point p)
+		{
+			object[] grab = { IntPtr.Zero, false, System.Drawing.Rectangle.Empty };
+			typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI").GetMethod("GrabInfo", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, grab);
+			Control target = Control.FromHandle((IntPtr)grab[0]) ?? control;
+			Click(target, target.PointToClient(control.PointToScreen(p)));
+		}
+
 		// A click on a cell of a grid (the rows as the grid shows them, the add row last); no column: on the row's expander [+].
 		public static void Click(UltraGrid grid, int row, string column)
 		{

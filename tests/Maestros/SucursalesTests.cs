@@ -44,5 +44,24 @@ namespace Galnelin.Bodega.Tests.Maestros
 				}
 			}
 		}
+
+		// A press on Cerrar while the empty code's check shows its message (the release goes to the message box), then a
+		// click in Descripción: the form stays open.
+		[Fact]
+		public void AClickAfterTheCodeCheckDoesNotClose()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs())
+			{
+				main.Show();
+				Ui.Menu(main, "mMaestrosG_Sucursales");
+				var form = main.MdiChildren.OfType<frmMantenimientoSucursales>().Single();
+				Teclado.MouseDown(Ui.Get<Control>(form, "cmdCerrar"), new System.Drawing.Point(10, 10));
+				Assert.Equal(new[] { "No ha ingresado ningun codigo de sucursal, ingrese uno para continuar." }, dialogs.Said);
+				Teclado.ClickDelivered(Ui.Get<Control>(form, "txtDescripcion").Controls[0], new System.Drawing.Point(5, 5));
+				Assert.False(form.IsDisposed);
+			}
+		}
 	}
 }

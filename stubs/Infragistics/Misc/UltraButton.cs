@@ -97,9 +97,15 @@ namespace Infragistics.Win.Misc
             if (f != null && DialogResult != DialogResult.None)
                 f.DialogResult = DialogResult;
             base.OnClick(e);
-            // A message box the click showed took the keyboard focus; once it closes, Mono (with no window manager to activate
-            // this window again) leaves the focus nowhere and no click gives a field the focus. It comes back to the window's
-            // active control, as on Windows.
+            FocusAfterBox();
+        }
+
+        // A message box the click showed took the keyboard focus; once it closes, Mono (with no window manager to activate
+        // this window again) leaves the focus nowhere and no click gives a field the focus. It comes back to the window's
+        // active control, as on Windows.
+        private void FocusAfterBox()
+        {
+            Form f = FindForm();
             if (f != null && f.Visible && f.ActiveControl != null && !Application.OpenForms.Cast<Form>().Any(o => o.ContainsFocus))
                 f.ActiveControl.Focus();
         }
@@ -122,10 +128,19 @@ namespace Infragistics.Win.Misc
         {
             if (e.Button == MouseButtons.Left)
             {
-                pressed = true;
-                if (acceptsFocus)
-                    Focus();
-                Invalidate();
+                // Mono's click has already given the button the focus. When it has not (a field's check refused it, or showed a
+                // message box that took the button's release), the press ends: the button does not hold the mouse, so the next
+                // click elsewhere does not click it.
+                if (acceptsFocus && !Focused)
+                {
+                    Capture = false;
+                    FocusAfterBox();
+                }
+                else
+                {
+                    pressed = true;
+                    Invalidate();
+                }
             }
             base.OnMouseDown(e);
         }
