@@ -159,7 +159,14 @@ namespace Infragistics.Win.Misc
                 PerformClick();
         }
 
-        // Enter reaches KeyDown (the screens handle it there) instead of clicking; Space clicks.
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            base.OnKeyDown(e);
+            if (!e.Handled && e.KeyCode == Keys.Enter)
+                PerformClick();
+        }
+
+        // Enter reaches KeyDown, where the screens handle it first; then it clicks, as Space does.
         protected override bool IsInputKey(Keys keyData)
         {
             return keyData == Keys.Enter || base.IsInputKey(keyData);
