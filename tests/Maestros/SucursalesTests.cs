@@ -1,4 +1,4 @@
-// Maestros > Generales > Sucursales: a new branch saved with its city, type, currency and tax, without a picture.
+// Maestros > Generales > Sucursales: a new branch saved with its city, type, currency, tax and typed ISR withholding, without a picture.
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -33,12 +33,16 @@ namespace Galnelin.Bodega.Tests.Maestros
 					Ui.Get<UltraComboEditor>(form, "cbxTipo").Value = "B";
 					Ui.Get<UltraCombo>(form, "cbxMoneda").Value = 1;
 					Ui.Get<UltraNumericEditor>(form, "txtImpuesto").Value = 15;
+					// The withholding typed into its box, which the focus enters with its text selected (its mask is "{double:8.1}").
+					Ui.Get<Control>(form, "txtPorcentajeRetencionISR").Focus();
+					Ui.Write("2.5");
 					Ui.Click(form, "cmdSalvar");
 					Assert.Contains("La sucursal se ha salvado con exito.", dialogs.Said);
 					Assert.Equal("Sucursal " + codigo, Db.Scalar(cn, "select descripcion from localidades where sucursal = :p0", codigo));
 					Assert.Equal("B", Db.Scalar(cn, "select tipo from localidades where sucursal = :p0", codigo));
 					Assert.Equal(0, Convert.ToInt32(Db.Scalar(cn, "select length(imagen_sucursal) from localidades where sucursal = :p0", codigo)));
 					Assert.Equal(ciudad, Convert.ToInt32(Db.Scalar(cn, "select codigociudad from localidades where sucursal = :p0", codigo)));
+					Assert.Equal(2.5m, Convert.ToDecimal(Db.Scalar(cn, "select porcentaje_retencion_isr_proveedores from localidades where sucursal = :p0", codigo)));
 					// Other tests list the active branches.
 					Db.Scalar(cn, "update localidades set activa = false where sucursal = :p0", codigo);
 				}

@@ -48,6 +48,10 @@ namespace Infragistics.Win.UltraWinEditors
                 string m = value.Replace(",", "");
                 maskAllowsMinus = m.Contains("-");
                 m = m.Replace("-", "").Replace("+", "");
+                // "{double:8.1}": 8 integer digits and 1 decimal.
+                var d = System.Text.RegularExpressions.Regex.Match(m, @"^\{double:(\d+)\.(\d+)\}$");
+                if (d.Success)
+                    m = new string('n', int.Parse(d.Groups[1].Value)) + "." + new string('n', int.Parse(d.Groups[2].Value));
                 int dot = m.IndexOf('.');
                 intDigits = CountDigits(dot < 0 ? m : m.Substring(0, dot));
                 decimals = dot < 0 ? 0 : CountDigits(m.Substring(dot + 1));
