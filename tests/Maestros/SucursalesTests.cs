@@ -1,4 +1,4 @@
-// Maestros > Generales > Sucursales: a new branch saved with its city, type, currency and tax, without a picture.
+// Maestros > Generales > Sucursales: a new branch saved with its city, type, currency, tax and typed ISR withholding, without a picture.
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -33,15 +33,38 @@ namespace Galnelin.Bodega.Tests.Maestros
 					Ui.Get<UltraComboEditor>(form, "cbxTipo").Value = "B";
 					Ui.Get<UltraCombo>(form, "cbxMoneda").Value = 1;
 					Ui.Get<UltraNumericEditor>(form, "txtImpuesto").Value = 15;
+					// The withholding typed into its box, which the focus enters with its text selected (its mask is "{double:8.1}").
+					Ui.Get<Control>(form, "txtPorcentajeRetencionISR").Focus();
+					Ui.Write("2.5");
 					Ui.Click(form, "cmdSalvar");
 					Assert.Contains("La sucursal se ha salvado con exito.", dialogs.Said);
 					Assert.Equal("Sucursal " + codigo, Db.Scalar(cn, "select descripcion from localidades where sucursal = :p0", codigo));
 					Assert.Equal("B", Db.Scalar(cn, "select tipo from localidades where sucursal = :p0", codigo));
 					Assert.Equal(0, Convert.ToInt32(Db.Scalar(cn, "select length(imagen_sucursal) from localidades where sucursal = :p0", codigo)));
 					Assert.Equal(ciudad, Convert.ToInt32(Db.Scalar(cn, "select codigociudad from localidades where sucursal = :p0", codigo)));
+					Assert.Equal(2.5m, Convert.ToDecimal(Db.Scalar(cn, "select porcentaje_retencion_isr_proveedores from localidades where sucursal = :p0", codigo)));
 					// Other tests list the active branches.
 					Db.Scalar(cn, "update localidades set activa = false where sucursal = :p0", codigo);
 				}
+			}
+		}
+
+		// A press on Cerrar while the empty code's check shows its message (the release goes to the message box), then a
+		// click in Descripción: the form stays open.
+		[Fact]
+		public void AClickAfterTheCodeCheckDoesNotClose()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs())
+			{
+				main.Show();
+				Ui.Menu(main, "mMaestrosG_Sucursales");
+				var form = main.MdiChildren.OfType<frmMantenimientoSucursales>().Single();
+				Teclado.MouseDown(Ui.Get<Control>(form, "cmdCerrar"), new System.Drawing.Point(10, 10));
+				Assert.Equal(new[] { "No ha ingresado ningun codigo de sucursal, ingrese uno para continuar." }, dialogs.Said);
+				Teclado.ClickDelivered(Ui.Get<Control>(form, "txtDescripcion").Controls[0], new System.Drawing.Point(5, 5));
+				Assert.False(form.IsDisposed);
 			}
 		}
 	}

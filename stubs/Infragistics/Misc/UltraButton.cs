@@ -1,6 +1,7 @@
 // Stand-in for Infragistics.Win.Misc.UltraButton (commercial, not available here): a push button drawing its Appearance (colours, font, ImageList or direct image, alignment), with hot tracking and DialogResult.
 using System;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using System.Windows.Forms.VisualStyles;
 
@@ -96,6 +97,17 @@ namespace Infragistics.Win.Misc
             if (f != null && DialogResult != DialogResult.None)
                 f.DialogResult = DialogResult;
             base.OnClick(e);
+            FocusAfterBox();
+        }
+
+        // A message box the click showed took the keyboard focus; once it closes, Mono (with no window manager to activate
+        // this window again) leaves the focus nowhere and no click gives a field the focus. It comes back to the window's
+        // active control, as on Windows.
+        private void FocusAfterBox()
+        {
+            Form f = FindForm();
+            if (f != null && f.Visible && f.ActiveControl != null && !Application.OpenForms.Cast<Form>().Any(o => o.ContainsFocus))
+                f.ActiveControl.Focus();
         }
 
         public event UIElementEventHandler MouseEnterElement, MouseLeaveElement;
@@ -116,10 +128,19 @@ namespace Infragistics.Win.Misc
         {
             if (e.Button == MouseButtons.Left)
             {
-                pressed = true;
-                if (acceptsFocus)
-                    Focus();
-                Invalidate();
+                // Mono's click has already given the button the focus. When it has not (a field's check refused it, or showed a
+                // message box that took the button's release), the press ends: the button does not hold the mouse, so the next
+                // click elsewhere does not click it.
+                if (acceptsFocus && !Focused)
+                {
+                    Capture = false;
+                    FocusAfterBox();
+                }
+                else
+                {
+                    pressed = true;
+                    Invalidate();
+                }
             }
             base.OnMouseDown(e);
         }
@@ -138,7 +159,14 @@ namespace Infragistics.Win.Misc
                 PerformClick();
         }
 
-        // Enter reaches KeyDown (the screens handle it there) instead of clicking; Space clicks.
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            base.OnKeyDown(e);
+            if (!e.Handled && e.KeyCode == Keys.Enter)
+                PerformClick();
+        }
+
+        // Enter reaches KeyDown, where the screens handle it first; then it clicks, as Space does.
         protected override bool IsInputKey(Keys keyData)
         {
             return keyData == Keys.Enter || base.IsInputKey(keyData);
