@@ -19,9 +19,9 @@ namespace Galnelin.Bodega.ModuloAportaciones
 
         public frmRegistroDeAportaciones(PgSqlConnection pConnection, string pSucursalActual, UsersLogin pUserLogin)
         {
-            // Both background workers write to txtLog, the labels and the grids directly from
-            // their own threads. With this set to false, WinForms does not throw on those
-            // cross-thread calls.
+            // Both background workers write to lblArchivosEncontrados and the grids directly from
+            // their own threads (WriteLog hands its text to the UI thread). With this set to false,
+            // WinForms does not throw on those cross-thread calls.
             CheckForIllegalCrossThreadCalls = false;
             InitializeComponent();
 
@@ -191,12 +191,18 @@ namespace Galnelin.Bodega.ModuloAportaciones
 
         /// <summary>
         /// Appends a timestamped line to the log and shows it as the current step. Every exception
-        /// is swallowed so that logging never stops a worker.
+        /// is swallowed so that logging never stops a worker. From a worker the line is posted to the
+        /// UI thread without waiting for it.
         /// </summary>
         private void WriteLog(string p)
         {
             try
             {
+                if (InvokeRequired)
+                {
+                    BeginInvoke(new Action<string>(WriteLog), p);
+                    return;
+                }
                 if (txtLog.Text == null)
                 {
                     txtLog.Text = "";

@@ -1,4 +1,4 @@
-// Aportaciones > Registro de aportaciones: a contributions file found in a folder (with its configuracion.txt) registered with its lines.
+// Aportaciones > Registro de aportaciones: the contribution files found in a folder (with its configuracion.txt) registered with their lines, the log showing both.
 using System;
 using System.IO;
 using System.Linq;
@@ -12,32 +12,48 @@ namespace Galnelin.Bodega.Tests.Aportaciones
 	public class RegistroDeAportacionesTests
 	{
 		[Fact]
-		public void RegistersTheFileFoundInTheFolder()
+		public void RegistersTheFilesFoundInTheFolder()
 		{
 			string k = Filas.Clave(), carpeta = Path.Combine(Path.GetTempPath(), "aportaciones_" + k), aportante = "Vendedor " + k;
+			string uno = Path.Combine(carpeta, "uno.csv"), dos = Path.Combine(carpeta, "dos.csv");
 			Directory.CreateDirectory(carpeta);
 			File.WriteAllLines(Path.Combine(carpeta, "configuracion.txt"), new[] { "sucursal: 01", "aportante: " + aportante });
-			File.WriteAllLines(Path.Combine(carpeta, "lista.csv"), new[] { "\"BOSCH\",\"OEM-" + k + "\",\"Filtro de aceite\"", "DENSO,BUJ-" + k + ",Bujia" });
+			File.WriteAllLines(uno, new[] { "\"BOSCH\",\"OEM-" + k + "\",\"Filtro de aceite\"", "DENSO,BUJ-" + k + ",Bujia" });
+			// a line with only two fields ends the parsing of its file
+			File.WriteAllLines(dos, new[] { "NGK,NGK-" + k + ",Bujia de iridio", "SOLO,DOS" });
 			try
 			{
 				using (var cn = Db.Open())
 				using (var main = new frmPrincipal(cn, "admin", "01"))
 				using (var dialogs = new Dialogs())
 				{
-					var form = new frmRegistroDeAportaciones(cn, "01", Sesion.Admin(cn)) { MdiParent = main };
 					main.Show();
-					form.Show();
+					// maximised as a window manager would show it (Xvfb has none), so the log is on screen and painted
+					main.Size = Screen.PrimaryScreen.Bounds.Size;
+					Ui.Menu(main, "mAportaciones_Registro");
+					var form = main.MdiChildren.OfType<frmRegistroDeAportaciones>().Single();
+					// the log is written on the screen's own thread only (a worker writing it hangs Mono's X11 layer while the screen paints it)
+					int pantalla = System.Threading.Thread.CurrentThread.ManagedThreadId, escritoDesdeOtroHilo = 0;
+					Ui.Get<Control>(form, "txtLog").TextChanged += (s, e) => { if (System.Threading.Thread.CurrentThread.ManagedThreadId != pantalla) escritoDesdeOtroHilo++; };
 					// the folder the user picks in the folder dialog of "Agregar"
 					Ui.Get<UltraGrid>(form, "grdDirectorio").DisplayLayout.Bands[0].AddNew().Cells["directorio_raiz"].Value = carpeta;
 
 					Trabajar(form, "cmdIniciar", "backgroundWorker1");
-					Assert.Single(Ui.Get<UltraGrid>(form, "grdArchivosProcesados").Rows);
+					Assert.Equal(2, Ui.Get<UltraGrid>(form, "grdArchivosProcesados").Rows.Count);
 					Trabajar(form, "cmdProcesarArchivo", "backgroundWorker2");
 
-					int archivo = Convert.ToInt32(Db.Scalar(cn, "select archivoid from aportaciones.aportaciones where aportante = :p0 and sucursal = '01'", aportante));
-					Assert.Equal("BOSCH|OEM-" + k + "|Filtro de aceite|admin,DENSO|BUJ-" + k + "|Bujia|admin", Db.Scalar(cn, "select string_agg(marca || '|' || numero_parte || '|' || descripcion || '|' || codigo_empleado, ',' order by aportacion_detalle_id) " +
-						"from aportaciones.aportaciones_detalle where archivoid = :p0", archivo));
-					Assert.Equal(2, Ui.Get<UltraGrid>(form, "grdDetalleAportaciones").Rows.Count);
+					string[] log = Ui.Get<Control>(form, "txtLog").Text.Split('\n');
+					foreach (string archivo in new[] { uno, dos })
+					{
+						Assert.Contains(log, l => l.EndsWith(" - Agregando nuevo archivo a listado de procesamiento: " + archivo));
+						Assert.Contains(log, l => l.Contains(" - Moviendo archivo a carpeta a carpeta respaldo ") && l.EndsWith(archivo));
+					}
+					Assert.Contains(log, l => l.EndsWith(" - Trabajo de busqueda de archivos realizo."));
+					Assert.Equal(0, escritoDesdeOtroHilo);
+					Assert.Equal("uno.csv|BOSCH|OEM-" + k + "|Filtro de aceite|admin,uno.csv|DENSO|BUJ-" + k + "|Bujia|admin,dos.csv|NGK|NGK-" + k + "|Bujia de iridio|admin", Db.Scalar(cn,
+						"select string_agg(right(ap.nombre_archivo, 7) || '|' || marca || '|' || numero_parte || '|' || descripcion || '|' || codigo_empleado, ',' order by aportacion_detalle_id) " +
+						"from aportaciones.aportaciones ap join aportaciones.aportaciones_detalle det on ap.archivoid = det.archivoid where aportante = :p0 and sucursal = '01'", aportante));
+					Assert.Equal(3, Ui.Get<UltraGrid>(form, "grdDetalleAportaciones").Rows.Count);
 					Assert.Empty(dialogs.Said);
 				}
 			}
@@ -47,24 +63,20 @@ namespace Galnelin.Bodega.Tests.Aportaciones
 			}
 		}
 
-		// The search and the processing run on a background worker that fills the screen's grids from its thread; the screen is
-		// left alone (not repainted) until the worker's job ends, then its completion runs. A slow run (as the first after a machine
-		// is installed may be) gets up to two minutes, the screen's queued messages handled every 20 s.
+		// The search and the processing run on a background worker while the screen goes on handling its messages (painting the
+		// log as it grows), as in the running program, until the worker's completion has run. A slow run (as the first after a
+		// machine is installed may be) gets up to two minutes.
 		private static void Trabajar(Form form, string boton, string trabajador)
 		{
 			var worker = Ui.Get<System.ComponentModel.BackgroundWorker>(form, trabajador);
-			using (var hecho = new System.Threading.ManualResetEventSlim())
-			{
-				System.ComponentModel.DoWorkEventHandler fin = (s, e) => hecho.Set();
-				worker.DoWork += fin;
-				Ui.Click(form, boton);
-				for (int i = 0; i < 6 && !hecho.Wait(20000); i++)
-					Application.DoEvents();
-				Assert.True(hecho.IsSet);
-				worker.DoWork -= fin;
-			}
-			while (worker.IsBusy)
+			bool hecho = false;
+			System.ComponentModel.RunWorkerCompletedEventHandler fin = (s, e) => hecho = true;
+			worker.RunWorkerCompleted += fin;
+			Ui.Click(form, boton);
+			for (DateTime limite = DateTime.Now.AddMinutes(2); !hecho && DateTime.Now < limite; )
 				Application.DoEvents();
+			worker.RunWorkerCompleted -= fin;
+			Assert.True(hecho);
 		}
 	}
 }
