@@ -466,7 +466,8 @@ namespace Infragistics.Win.UltraWinGrid
 				rc.List.Add(row);
 			}
 			OnRowsChanged();
-			SetActive(row, CellInColumn(row, activeCell == null ? null : activeCell.Column), false);
+			// The new row has no active cell before AfterRowInsert (whose handlers set it); the add row's cell being typed in stays active.
+			SetActive(row, template == null || activeCell == null ? null : CellInColumn(row, activeCell.Column), false);
 			RaiseAfterRowInsert(row);
 			return row;
 		}
