@@ -1,4 +1,5 @@
-// Requisiciones > Ingreso de requisiciones: the screen opens without a box and Return in "Tipo Requisición" starts the first line.
+// Requisiciones > Ingreso de requisiciones: the screen opens without a box and Return in "Tipo Requisición" starts the first line,
+// into which the first code typed goes.
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -16,6 +17,7 @@ namespace Galnelin.Bodega.Tests.Requisiciones
 			using (var main = new frmPrincipal(cn, "admin", "01"))
 			using (var dialogs = new Dialogs())
 			{
+				string producto = Filas.Producto(cn, "01", 0, 5);
 				main.Show();
 				Ui.Menu(main, "mRequisiciones_Ingreso");
 				var form = main.MdiChildren.OfType<frmIngresoRequisiciones>().Single();
@@ -23,6 +25,9 @@ namespace Galnelin.Bodega.Tests.Requisiciones
 				var grid = Ui.Get<UltraGrid>(form, "grdDetalle");
 				Assert.Equal(1, grid.Rows.Count);
 				Assert.Equal("codigoproducto", grid.ActiveCell.Column.Key);
+				Teclado.Type(grid, producto, Keys.Return);
+				Assert.Equal(1, grid.Rows.Count);
+				Assert.Equal("Producto " + producto, grid.Rows[0].Cells["descripcion"].Text);
 				Assert.Empty(dialogs.Said);
 			}
 		}

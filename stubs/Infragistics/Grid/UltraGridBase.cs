@@ -467,7 +467,10 @@ namespace Infragistics.Win.UltraWinGrid
 			}
 			OnRowsChanged();
 			// The new row has no active cell before AfterRowInsert (whose handlers set it); the add row's cell being typed in stays active.
-			SetActive(row, template == null || activeCell == null ? null : CellInColumn(row, activeCell.Column), false);
+			UltraGridCell cell = template == null || activeCell == null ? null : CellInColumn(row, activeCell.Column);
+			// AddNew makes the row it adds active: an add row left active is not left through its cell.
+			if (template == null && activeRow != null && activeRow.IsTemplate) { activeRow = null; activeCell = null; }
+			SetActive(row, cell, false);
 			RaiseAfterRowInsert(row);
 			return row;
 		}
