@@ -35,6 +35,52 @@ namespace Galnelin.Bodega.Tests.Requisiciones
 			}
 		}
 
+		// Statistics dialog of a marked requisition with a pending line: an observation's quantity typed with the keys (the
+		// screen's KeyDown handles every key) and Return, which starts the next observation, is stored.
+		[Fact]
+		public void StoresAQuantityTypedInTheObservations()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs())
+			using (var estadisticas = new Timer { Interval = 50 })
+			{
+				string destino = Filas.Sucursal(cn), producto = Filas.Producto(cn, "01", 5, 3), codigo = "O" + Filas.Clave();
+				Db.Scalar(cn, "insert into requisiciones_codigos_estadisiticos (codigoobservacion, descripcion) values (:p0, :p0)", codigo);
+				int numero = Convert.ToInt32(Db.Scalar(cn, "insert into requisiciones (numerorequisicion, sucursalsolicitante, sucursalsolicitada, estado, fechasolicitada, numpedido) " +
+					"select coalesce(max(numerorequisicion), 0) + 1, :p0, '01', 1, current_date, '1' from requisiciones returning numerorequisicion", destino));
+				int linea = Convert.ToInt32(Db.Scalar(cn, "insert into requisicionesdetalle (numerorequisicion, codigoproducto, descripcion, cantidad, pendiente, pendiente_trans) values (:p0, :p1, 'Pieza', 5, 5, 0) returning requisiciondetalleid", numero, producto));
+				Db.Scalar(cn, "insert into requisiciones_detalle_estadisiticas (requisiciondetalleid, codigoobservacion, cantidad) values (:p0, :p1, 1)", linea, codigo);
+
+				int paso = 0, filas = 0;
+				estadisticas.Tick += delegate
+				{
+					var dialogo = Application.OpenForms.OfType<frmMantenimientoRequisicionesDetalle>().FirstOrDefault(f => f.Visible);
+					if (dialogo == null) return;
+					var observaciones = Ui.Get<UltraGrid>(dialogo, "grdObservaciones");
+					// one key a tick, through the dialog's message loop as the keyboard sends it
+					switch (paso++)
+					{
+						case 0: observaciones.Focus(); Teclado.Click(observaciones, 1, "cantidad"); break;
+						case 1: Ui.Press(Keys.D3); break;
+						case 2: Ui.Press(Keys.Return); break;
+						default: filas = observaciones.Rows.Count; dialogo.Close(); break;
+					}
+				};
+				estadisticas.Start();
+				main.Show();
+				Ui.Menu(main, "mRequisiciones_Cerrar");
+				var form = main.MdiChildren.OfType<frmCerrarRequisicion>().Single();
+				var grid = Ui.Get<UltraGrid>(form, "grDetalle");
+				grid.ActiveCell = grid.Rows.Single(r => Convert.ToInt32(r.Cells["numerorequisicion"].Value) == numero).Cells["quitar"];
+				grid.ActiveCell.Value = true;
+				typeof(UltraGrid).GetMethod("RaiseCellChange", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(grid, null);
+
+				Assert.Equal(2, filas);
+				Assert.Equal(codigo + "|3", Db.Scalar(cn, "select string_agg(codigoobservacion || '|' || cantidad, ',') from requisiciones_detalle_estadisiticas where requisiciondetalleid = :p0", linea));
+			}
+		}
+
 		// A requisition made by Crear Requisición with a line still pending opens the statistics dialog when marked.
 		[Fact]
 		public void MarkingARequisitionWithPendingsOpensItsStatistics()

@@ -1106,11 +1106,20 @@ namespace Infragistics.Win.UltraWinGrid
 				int countBefore = Rows.Count;
 				KeyEventArgs ke = new KeyEventArgs(keyData);
 				OnKeyDown(ke);
-				if (ke.Handled || ke.SuppressKeyPress || IsDisposed) return true;
+				if (ke.SuppressKeyPress || IsDisposed) return true;
+				// Handled stops the grid's own action for the key, not the character the key types (only SuppressKeyPress does).
+				if (ke.Handled) return !TypesChar(keyData) || base.ProcessCmdKey(ref msg, keyData);
 				if (ActiveCell != cellBefore || ActiveRow != rowBefore || Rows.Count != countBefore) return true;
 				if (DefaultKeyAction(keyData)) return true;
 			}
 			return base.ProcessCmdKey(ref msg, keyData);
+		}
+
+		private static bool TypesChar(Keys keyData)
+		{
+			Keys k = keyData & Keys.KeyCode;
+			if ((keyData & (Keys.Control | Keys.Alt)) != 0) return false;
+			return (k >= Keys.D0 && k <= Keys.Z) || (k >= Keys.NumPad0 && k <= Keys.Divide) || (k >= Keys.OemSemicolon && k <= Keys.OemBackslash);
 		}
 
 		private bool DefaultKeyAction(Keys keyData)
