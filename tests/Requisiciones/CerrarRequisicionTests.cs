@@ -81,6 +81,42 @@ namespace Galnelin.Bodega.Tests.Requisiciones
 			}
 		}
 
+		// A requisition with a pending line ticked with a click: its statistics dialog closed with Salir, the tick is taken back,
+		// so Cancelar leaves it open with its pending quantity.
+		[Fact]
+		public void LeavesARequisitionWithPendingsOpenAfterItsStatisticsAreLeft()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs(DialogResult.Yes))
+			using (var estadisticas = new Timer { Interval = 50 })
+			{
+				string destino = Filas.Sucursal(cn), producto = Filas.Producto(cn, "01", 5, 3);
+				int numero = Convert.ToInt32(Db.Scalar(cn, "insert into requisiciones (numerorequisicion, sucursalsolicitante, sucursalsolicitada, estado, fechasolicitada, numpedido) " +
+					"select coalesce(max(numerorequisicion), 0) + 1, :p0, '01', 1, current_date, '1' from requisiciones returning numerorequisicion", destino));
+				Db.Scalar(cn, "insert into requisicionesdetalle (numerorequisicion, codigoproducto, descripcion, cantidad, pendiente, pendiente_trans) values (:p0, :p1, 'Pieza', 5, 5, 0)", numero, producto);
+				bool salio = false;
+				estadisticas.Tick += delegate
+				{
+					var dialogo = Application.OpenForms.OfType<frmMantenimientoRequisicionesDetalle>().FirstOrDefault(f => f.Visible);
+					if (dialogo == null) return;
+					Ui.Click(dialogo, "cmdSalir");
+					salio = true;
+				};
+				estadisticas.Start();
+				main.Show();
+				Ui.Menu(main, "mRequisiciones_Cerrar");
+				var form = main.MdiChildren.OfType<frmCerrarRequisicion>().Single();
+				var grid = Ui.Get<UltraGrid>(form, "grDetalle");
+				Teclado.Click(grid, grid.Rows.Single(r => Convert.ToInt32(r.Cells["numerorequisicion"].Value) == numero).Index, "quitar");
+				Assert.True(salio);
+				Ui.Get<Control>(form, "cmdCancelarRequisiciones").Focus();
+				Ui.Click(form, "cmdCancelarRequisiciones");
+
+				Assert.Equal("1|5", Db.Scalar(cn, "select r.estado || '|' || d.pendiente from requisiciones r join requisicionesdetalle d using (numerorequisicion) where numerorequisicion = :p0", numero));
+			}
+		}
+
 		// A requisition made by Crear Requisición with a line still pending opens the statistics dialog when marked.
 		[Fact]
 		public void MarkingARequisitionWithPendingsOpensItsStatistics()

@@ -291,6 +291,8 @@ namespace Infragistics.Win.UltraWinGrid
 		internal override void ValueSetByCode(UltraGridCell cell)
 		{
 			if (!IsEditing(cell)) return;
+			// A check box's pending edit (a click not yet committed) is dropped: the cell keeps the value set.
+			if (view.CurrentCell is DataGridViewCheckBoxCell) { CancelEditSilently(); return; }
 			syncing = true;
 			try { view.RefreshEdit(); } catch (InvalidOperationException) { }
 			finally { syncing = false; }

@@ -635,13 +635,13 @@ namespace Infragistics.Win.UltraWinGrid
 				return false;
 			}
 			// Leaving an editor without a change (nothing typed into an empty cell), or code setting the value a cell already has, does not update the cell
-			// (handlers that set their own cell again, as frmFacturasVencidas does, rely on this).
+			// (handlers that set their own cell again, as frmFacturasVencidas does, rely on this); the cell's pending edit still gives way to the value set.
 			{
 				object old = row.GetCellValue(cell.Column);
 				bool oldEmpty = old == null || old is DBNull, newEmpty = v == null || v is DBNull || (fromUser && v as string == "");
 				bool same = oldEmpty ? newEmpty : !newEmpty && (old.Equals(v)
 					|| (ValueCompare.IsNumeric(old) && ValueCompare.IsNumeric(v) && Convert.ToDecimal(old) == Convert.ToDecimal(v)));
-				if (same) return true;
+				if (same) { if (!fromUser) ValueSetByCode(cell); return true; }
 			}
 			if (!RaiseBeforeCellUpdate(new BeforeCellUpdateEventArgs(cell, v))) { RefreshView(); return false; }
 			syncingList = true;
