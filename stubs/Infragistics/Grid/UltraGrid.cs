@@ -792,8 +792,9 @@ namespace Infragistics.Win.UltraWinGrid
 			if (syncing) return;
 			storedOnValidating = false;
 			// The focus goes to the view before Mono's view drops its editor (dropping the focused editor would make the
-			// focus re-enter the grid, raising the grid's Leave and Enter).
-			if (view.EditingControl != null && view.EditingControl.ContainsFocus) view.Focus();
+			// focus re-enter the grid, raising the grid's Leave and Enter); not while the focus leaves the grid, where that move
+			// itself would raise the grid's Enter again.
+			if (!leaving && view.EditingControl != null && view.EditingControl.ContainsFocus) view.Focus();
 			UltraGridCell cell = CellAt(e.RowIndex, e.ColumnIndex);
 			if (cell == null) return;
 			eventDepth++;
