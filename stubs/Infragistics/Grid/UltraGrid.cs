@@ -291,6 +291,8 @@ namespace Infragistics.Win.UltraWinGrid
 		internal override void ValueSetByCode(UltraGridCell cell)
 		{
 			if (!IsEditing(cell)) return;
+			// A check box's pending edit (a click not yet committed) is dropped: the cell keeps the value set.
+			if (view.CurrentCell is DataGridViewCheckBoxCell) { CancelEditSilently(); return; }
 			syncing = true;
 			try { view.RefreshEdit(); } catch (InvalidOperationException) { }
 			finally { syncing = false; }
@@ -790,8 +792,9 @@ namespace Infragistics.Win.UltraWinGrid
 			if (syncing) return;
 			storedOnValidating = false;
 			// The focus goes to the view before Mono's view drops its editor (dropping the focused editor would make the
-			// focus re-enter the grid, raising the grid's Leave and Enter).
-			if (view.EditingControl != null && view.EditingControl.ContainsFocus) view.Focus();
+			// focus re-enter the grid, raising the grid's Leave and Enter); not while the focus leaves the grid, where that move
+			// itself would raise the grid's Enter again.
+			if (!leaving && view.EditingControl != null && view.EditingControl.ContainsFocus) view.Focus();
 			UltraGridCell cell = CellAt(e.RowIndex, e.ColumnIndex);
 			if (cell == null) return;
 			eventDepth++;
@@ -1106,11 +1109,20 @@ namespace Infragistics.Win.UltraWinGrid
 				int countBefore = Rows.Count;
 				KeyEventArgs ke = new KeyEventArgs(keyData);
 				OnKeyDown(ke);
-				if (ke.Handled || ke.SuppressKeyPress || IsDisposed) return true;
+				if (ke.SuppressKeyPress || IsDisposed) return true;
+				// Handled stops the grid's own action for the key, not the character the key types (only SuppressKeyPress does).
+				if (ke.Handled) return !TypesChar(keyData) || base.ProcessCmdKey(ref msg, keyData);
 				if (ActiveCell != cellBefore || ActiveRow != rowBefore || Rows.Count != countBefore) return true;
 				if (DefaultKeyAction(keyData)) return true;
 			}
 			return base.ProcessCmdKey(ref msg, keyData);
+		}
+
+		private static bool TypesChar(Keys keyData)
+		{
+			Keys k = keyData & Keys.KeyCode;
+			if ((keyData & (Keys.Control | Keys.Alt)) != 0) return false;
+			return (k >= Keys.D0 && k <= Keys.Z) || (k >= Keys.NumPad0 && k <= Keys.Divide) || (k >= Keys.OemSemicolon && k <= Keys.OemBackslash);
 		}
 
 		private bool DefaultKeyAction(Keys keyData)
