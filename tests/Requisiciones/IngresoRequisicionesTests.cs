@@ -28,9 +28,8 @@ namespace Galnelin.Bodega.Tests.Requisiciones
 				Teclado.Type(grid, producto, Keys.Return);
 				Assert.Equal(1, grid.Rows.Count);
 				Assert.Equal("Producto " + producto, grid.Rows[0].Cells["descripcion"].Text);
-				// the code's cell was left: the quantity typed next goes into Cantidad
-				Teclado.Type(grid, "4", Keys.Return);
-				Assert.Equal(4, Convert.ToInt32(grid.Rows[0].Cells["cantidad"].Value));
+				// the code's cell was left for the next one
+				Assert.Equal("descripcion", grid.ActiveCell.Column.Key);
 				Assert.Empty(dialogs.Said);
 			}
 		}
