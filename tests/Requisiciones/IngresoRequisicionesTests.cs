@@ -1,5 +1,6 @@
 // Requisiciones > Ingreso de requisiciones: the screen opens without a box and Return in "Tipo Requisición" starts the first line,
-// into which the first code typed goes: the code fills the line and its cell is left.
+// into which the first code typed goes: the code fills the line and its cell is left. Another product's OEM typed in the add
+// row's code and Return: the product code behind it takes the OEM's place and fills the next line.
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -11,13 +12,15 @@ namespace Galnelin.Bodega.Tests.Requisiciones
 	public class IngresoRequisicionesTests
 	{
 		[Fact]
-		public void ReturnInTheRequisitionTypeStartsTheFirstLine()
+		public void ReturnInTheRequisitionTypeStartsTheFirstLineAndAnOemInTheAddRowMakesTheNext()
 		{
 			using (var cn = Db.Open())
 			using (var main = new frmPrincipal(cn, "admin", "01"))
 			using (var dialogs = new Dialogs())
 			{
-				string producto = Filas.Producto(cn, "01", 0, 5);
+				string producto = Filas.Producto(cn, "01", 0, 5), otro = Filas.Producto(cn, "01", 0, 5), oem = "OEM" + Filas.Clave();
+				// line 1 is committed when left (BeforeRowUpdate divides by its sale unit)
+				Db.Scalar(cn, "update producto set unidad_venta = 1, oem = (case when codigoproducto = :p1 then :p2 end) where codigoproducto in (:p0, :p1)", producto, otro, oem);
 				main.Show();
 				Ui.Menu(main, "mRequisiciones_Ingreso");
 				var form = main.MdiChildren.OfType<frmIngresoRequisiciones>().Single();
@@ -30,6 +33,11 @@ namespace Galnelin.Bodega.Tests.Requisiciones
 				Assert.Equal("Producto " + producto, grid.Rows[0].Cells["descripcion"].Text);
 				// the code's cell was left for the next one
 				Assert.Equal("descripcion", grid.ActiveCell.Column.Key);
+				Teclado.Click(grid, 1, "codigoproducto");
+				Teclado.Type(grid, oem, Keys.Return);
+				Assert.Equal(2, grid.Rows.Count);
+				Assert.Equal(otro, grid.Rows[1].Cells["codigoproducto"].Text);
+				Assert.Equal("Producto " + otro, grid.Rows[1].Cells["descripcion"].Text);
 				Assert.Empty(dialogs.Said);
 			}
 		}

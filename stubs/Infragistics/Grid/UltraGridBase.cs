@@ -617,11 +617,14 @@ namespace Infragistics.Win.UltraWinGrid
 					if (row.Unbound == null) row.Unbound = new Dictionary<UltraGridColumn, object>();
 					row.Unbound[cell.Column] = value;
 					RefreshView();
+					ValueSetByCode(cell);   // the cell in edit shows it in its editor
 					return true;
 				}
 				// Leaving an untouched cell of the add row adds no row.
 				object shown = row.GetCellValue(cell.Column);
 				if ((value == null || value is DBNull || value as string == "") && (shown == null || shown is DBNull)) return true;
+				// The value leaving the editor replaces one set by code: the added row's cell takes it through BeforeCellUpdate.
+				if (row.Unbound != null) row.Unbound.Remove(cell.Column);
 				UltraGridRow added = AddNewRow(row.Band, row);
 				if (added == null) return false;
 				return SetCellValue(added.Cells[cell.Column], value, true);
