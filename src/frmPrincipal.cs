@@ -1,5 +1,7 @@
 // The main window: an MDI parent whose menu bar the menu builders of src/MenuBuilder fill, with the
 // request-status panel at its foot.
+using System;
+using System.Linq;
 using System.Windows.Forms;
 using Devart.Data.PostgreSql;
 using Galnelin.Bodega.MenuBuilder;
@@ -54,6 +56,22 @@ namespace Galnelin.Bodega
 			panel.Sucursal = pSucursal;
 			panel.StartTimer();
 			panel.Disposed += (sender, e) => panel.Conexion.Close();
+		}
+
+		// A message box (or other modal window) disables the open windows and enables them again as it closes; Mono,
+		// with no window manager to activate this window again, then leaves the focus nowhere, so no typing arrives
+		// and a click gives few controls the focus. Once the box is gone the focus comes back to the active control of
+		// the active screen, as on Windows.
+		protected override void OnEnabledChanged(EventArgs e)
+		{
+			base.OnEnabledChanged(e);
+			if (Enabled && IsHandleCreated)
+				BeginInvoke((MethodInvoker)delegate
+				{
+					Form f = ActiveMdiChild;
+					if (f != null && f.ActiveControl != null && !Application.OpenForms.Cast<Form>().Any(o => o.ContainsFocus))
+						f.ActiveControl.Focus();
+				});
 		}
 
 		protected override void Dispose(bool disposing)

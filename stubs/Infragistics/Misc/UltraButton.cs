@@ -1,7 +1,6 @@
 // Stand-in for Infragistics.Win.Misc.UltraButton (commercial, not available here): a push button drawing its Appearance (colours, font, ImageList or direct image, alignment), with hot tracking and DialogResult.
 using System;
 using System.Drawing;
-using System.Linq;
 using System.Windows.Forms;
 using System.Windows.Forms.VisualStyles;
 
@@ -11,7 +10,7 @@ namespace Infragistics.Win.Misc
     {
         private Appearance appearance, hotTrackAppearance;
         private ImageList imageList;
-        private bool hot, pressed, isDefault;
+        private bool hot, pressed, isDefault, boxInFocusMove;
         private bool acceptsFocus = true;
 
         public UltraButton()
@@ -97,17 +96,13 @@ namespace Infragistics.Win.Misc
             if (f != null && DialogResult != DialogResult.None)
                 f.DialogResult = DialogResult;
             base.OnClick(e);
-            FocusAfterBox();
         }
 
-        // A message box the click showed took the keyboard focus; once it closes, Mono (with no window manager to activate
-        // this window again) leaves the focus nowhere and no click gives a field the focus. It comes back to the window's
-        // active control, as on Windows.
-        private void FocusAfterBox()
+        // Mono's click moves the focus here first; a message box shown meanwhile (a field's check) disables the button and enables it again.
+        protected override void Select(bool directed, bool forward)
         {
-            Form f = FindForm();
-            if (f != null && f.Visible && f.ActiveControl != null && !Application.OpenForms.Cast<Form>().Any(o => o.ContainsFocus))
-                f.ActiveControl.Focus();
+            boxInFocusMove = false;
+            base.Select(directed, forward);
         }
 
         public event UIElementEventHandler MouseEnterElement, MouseLeaveElement;
@@ -128,14 +123,11 @@ namespace Infragistics.Win.Misc
         {
             if (e.Button == MouseButtons.Left)
             {
-                // Mono's click has already given the button the focus. When it has not (a field's check refused it, or showed a
-                // message box that took the button's release), the press ends: the button does not hold the mouse, so the next
-                // click elsewhere does not click it.
-                if (acceptsFocus && !Focused)
-                {
+                // Mono's click has already given the button the focus. When it has not (a field's check refused it), or a field's
+                // check showed a message box that took the button's release, the press ends: the button does not hold the mouse,
+                // so the next click elsewhere does not click it.
+                if (acceptsFocus && (!Focused || boxInFocusMove))
                     Capture = false;
-                    FocusAfterBox();
-                }
                 else
                 {
                     pressed = true;
@@ -184,7 +176,7 @@ namespace Infragistics.Win.Misc
 
         protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); Invalidate(); }
         protected override void OnLostFocus(EventArgs e) { base.OnLostFocus(e); Invalidate(); }
-        protected override void OnEnabledChanged(EventArgs e) { base.OnEnabledChanged(e); Invalidate(); }
+        protected override void OnEnabledChanged(EventArgs e) { base.OnEnabledChanged(e); boxInFocusMove = true; Invalidate(); }
         protected override void OnTextChanged(EventArgs e) { base.OnTextChanged(e); Invalidate(); }
 
         protected override void OnPaint(PaintEventArgs e)
