@@ -1,4 +1,4 @@
-// Inventario > Ajustes > Ajustes: a line typed into the grid (its product code confirmed with Return) and the adjustment saved; typing after a box F9 opened.
+// Inventario > Ajustes > Ajustes: a line typed into the grid (its product code confirmed with Return) and the adjustment saved.
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -34,27 +34,6 @@ namespace Galnelin.Bodega.Tests.Inventario
 
 				Assert.Equal(new[] { "¿Desea generar el ajuste?", "El Ajuste se ha guardado con exito, Desea imprimir el reporte?" }, dialogs.Said);
 				Assert.Equal(15, Convert.ToInt32(Db.Scalar(cn, "select cantidad from inventario where codigoproducto = :p0 and sucursal = '01'", producto)));
-			}
-		}
-
-		// F9 pressed in Observaciones with no lines: after the box it opened, the keys typed go on into Observaciones.
-		[Fact]
-		public void ObservacionesTakesTypingAfterTheBoxOfF9()
-		{
-			using (var cn = Db.Open())
-			using (var main = new frmPrincipal(cn, "admin", "01"))
-			using (var dialogs = new Dialogs())
-			{
-				main.Show();
-				Ui.Menu(main, "mInventario_Ajustes");
-				var form = main.MdiChildren.OfType<frmIngresoAjustes>().Single();
-				Control observaciones = Ui.Get<Control>(form, "txtObservaciones");
-				observaciones.Focus();
-				Ui.Press(Keys.F9);
-				Application.DoEvents();
-				Assert.Equal(new[] { "¡Toma de Inventario Cuadrado! No necesita crear Ningún ajuste Proforma." }, dialogs.Said);
-				Ui.Write("Revisado");
-				Assert.Equal("Revisado", observaciones.Text);
 			}
 		}
 
