@@ -1,6 +1,7 @@
 // Requisiciones > Ingreso de requisiciones: the screen opens without a box and Return in "Tipo Requisición" starts the first line,
-// into which the first code typed goes: the code fills the line and its cell is left. Another product's OEM typed in the add
-// row's code and Return: the product code behind it takes the OEM's place and fills the next line.
+// into which the first code typed goes: the code fills the line and its cell is left. Return in Descripción goes on to Cantidad,
+// whose 0 the screen refuses with its box. Another product's OEM typed in the add row's code and Return: the product code
+// behind it takes the OEM's place and fills the next line.
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -33,12 +34,18 @@ namespace Galnelin.Bodega.Tests.Requisiciones
 				Assert.Equal("Producto " + producto, grid.Rows[0].Cells["descripcion"].Text);
 				// the code's cell was left for the next one
 				Assert.Equal("descripcion", grid.ActiveCell.Column.Key);
+				// Return goes on to Cantidad, where the screen refuses 0 and takes a quantity
+				Teclado.Press(Teclado.View(grid), Keys.Return);
+				Teclado.Type(grid, "0", Keys.Return);
+				Assert.Equal(new[] { "La cantidad no puede ser cero..." }, dialogs.Said);
+				Teclado.Type(grid, "1", Keys.Return);
+				Assert.Equal("1", grid.Rows[0].Cells["cantidad"].Text);
 				Teclado.Click(grid, 1, "codigoproducto");
 				Teclado.Type(grid, oem, Keys.Return);
 				Assert.Equal(2, grid.Rows.Count);
 				Assert.Equal(otro, grid.Rows[1].Cells["codigoproducto"].Text);
 				Assert.Equal("Producto " + otro, grid.Rows[1].Cells["descripcion"].Text);
-				Assert.Empty(dialogs.Said);
+				Assert.Single(dialogs.Said);
 			}
 		}
 	}

@@ -167,6 +167,12 @@ namespace Infragistics.Win.UltraWinGrid
 					c = new UltraGridColumn(p.Name) { FromBinding = true };
 					band.Columns.Adopt(c);
 				}
+				else if (c.Key != p.Name)
+				{
+					// A bound column takes its field's name as key (the screens' code compares that spelling); the header keeps the declared one.
+					c.Header.Caption = c.Header.Caption;
+					c.Key = p.Name;
+				}
 				c.Property = p;
 				bound.Add(c);
 			}
