@@ -60,7 +60,7 @@ returns void language sql as $$
     update public.pedidosdetalle
     set cantidad_sugerida_sistema = p_sugerido_sistema, base_denominador = p_base_denominador,
         porcentaje_incremento = p_porcentaje_incremento, analizado = true,
-        cantidad = ceil(coalesce(p_sugerido_sistema, 0) * (1 + coalesce(p_porcentaje_incremento, 0) / 100.0))::integer
+        cantidadpedido = ceil(coalesce(p_sugerido_sistema, 0) * (1 + coalesce(p_porcentaje_incremento, 0) / 100.0))::integer
     where detalleid = p_detalle_id;
 $$;
 
@@ -171,10 +171,10 @@ returns table (detalleid integer, codigoproducto varchar, oem varchar, descripci
                cant_sistema integer, base_denominador numeric, tipo_sugerido varchar, porcentaje_diferencia numeric,
                clasificacion_r varchar, analizado boolean, seleccionar boolean, es_reemplazo boolean, utilidad_adicional numeric)
 language sql stable as $$
-    select d.detalleid, d.codigoproducto, d.oem, d.descripcion, d.marca, coalesce(d.cantidad, d.cantidadpedido, 0),
+    select d.detalleid, d.codigoproducto, d.oem, d.descripcion, d.marca, coalesce(d.cantidadpedido, d.cantidad, 0),
            coalesce(d.cantidad_sugerida_sistema, 0), coalesce(d.base_denominador, 1), d.tipo_sugerido,
            case when coalesce(d.cantidad_sugerida_sistema, 0) = 0 then 0
-                else round(100.0 * (coalesce(d.cantidad, 0) - d.cantidad_sugerida_sistema) / d.cantidad_sugerida_sistema, 2) end,
+                else round(100.0 * (coalesce(d.cantidadpedido, d.cantidad, 0) - d.cantidad_sugerida_sistema) / d.cantidad_sugerida_sistema, 2) end,
            coalesce(d.clasificacion_r, m.clasificacion_calidad), d.analizado, d.seleccionar, coalesce(d.es_reemplazo, false),
            coalesce(d.utilidad_adicional, 0)
     from public.pedidosdetalle d

@@ -283,7 +283,8 @@ returns boolean language sql stable as $$
                      from public.proveedores p where btrim(p.codigoproveedor) = btrim(p_codigoproveedor)), false);
 $$;
 
--- voids a purchase: takes its units back out of the branch stock and marks it void; returns a message
+-- voids a purchase: takes its units back out of the branch stock, marks it void and gives its order back what the purchase took
+-- (its lines' pending quantities and, with no other live purchase of it, the confirmed state); returns a message
 create or replace function public.borrar_compra(compra varchar, sucursal varchar)
 returns varchar language plpgsql as $$
 declare
@@ -301,5 +302,11 @@ begin
           where btrim(d.numerocompra) = btrim(compra) and d.sucursal = $2 group by d.codigoproducto) x
     where i.codigoproducto = btrim(x.codigoproducto) and i.sucursal = $2;
     update public.compras c set nula = true where btrim(c.numerocompra) = btrim(compra) and c.sucursal = $2;
+    perform funciones.sp_actualizar_pendientes_en_pedido_segun_comprav2(compra, $2);
+    update public.pedidos p set estado = 'c' from public.compras c
+    where btrim(c.numerocompra) = btrim(compra) and c.sucursal = $2 and btrim(p.numeropedido) = btrim(c.numeropedido)
+      and btrim(p.codigoproveedor) = btrim(c.codigoproveedor) and p.estado = 'i'
+      and not exists (select 1 from public.compras o where btrim(o.numeropedido) = btrim(p.numeropedido)
+                      and btrim(o.codigoproveedor) = btrim(p.codigoproveedor) and not o.nula);
     return 'Compra ' || btrim(compra) || ' anulada';
 end $$;

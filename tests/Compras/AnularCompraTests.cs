@@ -1,5 +1,7 @@
 // Compras > Compras > Anular compra: a purchase found by document and supplier is voided and its quantities leave the stock; a second void is refused.
+// A purchase entered from an order gives the order back what it took: the order confirmed again, its line pending again.
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -27,6 +29,33 @@ namespace Galnelin.Bodega.Tests.Compras
 					}
 				Assert.Equal(true, Db.Scalar(cn, "select nula from compras where numerodocumento = :p0", documento));
 				Assert.Equal(6, Convert.ToInt32(Db.Scalar(cn, "select cantidad from inventario where codigoproducto = :p0 and sucursal = '01'", producto)));
+			}
+		}
+
+		[Fact]
+		public void GivesTheOrderBackItsPendingLines()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs(DialogResult.Yes))
+			{
+				string proveedor = Datos.Proveedor(cn), pedido = Datos.Pedido(cn, proveedor, "c"), producto = Filas.Producto(cn, "01", 10, 5);
+				Db.Scalar(cn, "insert into pedidosdetalle (numeropedido, codigoproveedor, codigoproducto, oem, descripcion, cantidadpedido, cantidad, precio) values (:p0, :p1, :p2, 'OEM', 'Filtro', 4, 4, 5)", pedido, proveedor, producto);
+				string documento = Datos.Compra(cn, proveedor, producto, 4);
+				// what Ingreso de compras writes for a purchase of the order: its number, the order entered, the pending lines recalculated
+				Db.Scalar(cn, "update compras set numeropedido = :p0 where numerodocumento = :p1", pedido, documento);
+				Db.Scalar(cn, "update pedidos set estado = 'i', fechaingresado = current_date where numeropedido = :p0", pedido);
+				Db.Scalar(cn, "select funciones.sp_actualizar_pendientes_en_pedido_segun_comprav2(numerocompra, '01') from compras where numerodocumento = :p0", documento);
+				Assert.Equal("0|true", Db.Scalar(cn, "select cantidad || '|' || ingresado from pedidosdetalle where numeropedido = :p0", pedido));
+				main.Show();
+				Ui.Menu(main, "mCompras_AnularCompra");
+				var form = main.MdiChildren.OfType<Galnelin.Bodega.V2.Compra.Pantallas.frmAnularCompra>().Single();
+				Ui.Type(form, "txtnumdoc", documento);
+				Ui.Type(form, "txtcodproveedor", proveedor);
+				Ui.Key(form, "txtcodproveedor", Keys.Enter);
+				Ui.Click(form, "cmdanular");
+				Assert.Contains("Compra anulada satisfactoriamente!!", dialogs.Said);
+				Assert.Equal("c|4|false", Db.Scalar(cn, "select p.estado || '|' || d.cantidad || '|' || d.ingresado from pedidos p join pedidosdetalle d using (numeropedido, codigoproveedor) where p.numeropedido = :p0", pedido));
 			}
 		}
 	}
