@@ -1,5 +1,5 @@
 // Compras > Pedidos > Pedidos (anterior): lines typed into an existing order, saved, read back by loading the order again, shown by its printout
-// and totalled as ordered by Mantenimiento de Pedidos.
+// and totalled as ordered by Mantenimiento de Pedidos; a local order opens with its ordered quantities.
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -57,6 +57,29 @@ namespace Galnelin.Bodega.Tests.Compras
 				var detalle = Ui.Get<Control>(mantenimiento, "cPedido_Detalle1");
 				Assert.Equal(7, Convert.ToInt32(Ui.Get<Infragistics.Win.UltraWinEditors.UltraNumericEditor>(detalle, "txtCantidad").Value));
 				Assert.Equal(84m, Convert.ToDecimal(Ui.Get<Infragistics.Win.UltraWinEditors.UltraCurrencyEditor>(detalle, "txtTotal").Value));
+			}
+		}
+
+		// A local order (Pedidos Locales stores only the ordered quantity, cantidad 0) opens with its ordered quantities.
+		[Fact]
+		public void OpensALocalOrderWithItsOrderedQuantities()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs())
+			{
+				string proveedor = Datos.Proveedor(cn), pedido = Datos.Pedido(cn, proveedor, "e");
+				string uno = Filas.Producto(cn, "01", 0, 10), dos = Filas.Producto(cn, "01", 0, 10);
+				foreach (var linea in new[] { new object[] { uno, 19 }, new object[] { dos, 4 } })
+					Db.Scalar(cn, "insert into pedidosdetalle (numeropedido, codigoproveedor, codigoproducto, oem, descripcion, marca, cantidad, cantidadpedido, precio, preciopedido, es_reemplazo) " +
+						"values (:p0, :p1, :p2, 'OEM-' || :p2, 'LOCAL', '', 0, :p3, 0, 0, false)", pedido, proveedor, linea[0], linea[1]);
+				main.Show();
+				Ui.Menu(main, "mCompras_IngresoPedidos");
+				var form = main.MdiChildren.OfType<frmIngresoPedidos>().Single();
+				Cargar(form, proveedor, pedido);
+				var filas = Ui.Get<UltraGrid>(form, "grdDetalle").Rows;
+				Assert.Equal(19, Convert.ToInt32(filas[0].Cells["cantidad"].Value));
+				Assert.Equal(4, Convert.ToInt32(filas[1].Cells["cantidad"].Value));
 			}
 		}
 

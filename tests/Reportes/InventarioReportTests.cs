@@ -96,9 +96,35 @@ namespace Galnelin.Bodega.Tests.Reportes
 				string textos = Visor.Textos(main);
 				Assert.Contains("Compra\n" + compra + "\n10\n0\n20", textos);
 				Assert.Contains("Salida\n" + salida + "\n0\n4\n16", textos);
+				Assert.Contains("Saldo inicial:\n10\n", textos);
 
 				Ui.Click(form, "cmdPrint");
 				Assert.True(Visor.Impreso(inicio));
+			}
+		}
+
+		// A product without movements in the range opens with its stock at the range's start: 25 now, less a later purchase of 10.
+		[Fact]
+		public void KardexWithoutMovementsInTheRangeShowsTheOpeningBalance()
+		{
+			string producto = Visor.Nuevo("PK"), compra = Visor.Nuevo("CK");
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			{
+				Db.Scalar(cn, "insert into producto (codigoproducto, descripcion) values (:p0, :p1)", producto, "Rotula " + producto);
+				Db.Scalar(cn, "insert into inventario (codigoproducto, sucursal, cantidad) values (:p0, '01', 25)", producto);
+				Db.Scalar(cn, "insert into compras (numerocompra, sucursal, fecha) values (:p0, '01', current_date)", compra);
+				Db.Scalar(cn, "insert into comprasdetalle (numerocompra, sucursal, codigoproducto, cantidad) values (:p0, '01', :p1, 10)", compra, producto);
+
+				main.Show();
+				Ui.Menu(main, "mInventario_RptHojaKardex");
+				var form = main.MdiChildren.OfType<frmRptHojaKardex>().Single();
+				Ui.Type(form, "txtCodigoProducto", producto);
+				Ui.Get<UltraDateTimeEditor>(form, "cbxFecha").Value = DateTime.Today.AddDays(-9);
+				Ui.Get<UltraDateTimeEditor>(form, "cbxFecha1").Value = DateTime.Today.AddDays(-2);
+				Ui.Type(form, "txtSucursal", "01");
+				Ui.Click(form, "cmdImprimir");
+				Assert.Contains("Saldo inicial:\n15\n", Visor.Textos(main));
 			}
 		}
 			[Fact]

@@ -32,7 +32,13 @@ namespace Galnelin.Core
             Clear();
             foreach (DataRow fila in Datos.Tabla(pscConnection, "SELECT * FROM public.pedidosdetalle WHERE btrim(codigoproveedor) = :proveedor " +
                 "AND btrim(numeropedido) = :numero ORDER BY detalleid", "proveedor", codigoProveedor, "numero", numeroPedido).Rows)
-                Add(new PedidoDetalle(pscConnection, fila));
+            {
+                PedidoDetalle detalle = new PedidoDetalle(pscConnection, fila);
+                // the order's Cantidad and Precio are its ordered quantity and price, as Escribir stores them
+                detalle.Cantidad = detalle.CantidadPedido;
+                detalle.Precio = detalle.PrecioPedido;
+                Add(detalle);
+            }
         }
 
         public PedidoDetalle NewDetalle(string numeroPedido, string codigoProveedor)

@@ -25,7 +25,7 @@ namespace Galnelin.Reportes
 
         private void rptHojaKardex_ReportStart(object sender, EventArgs e)
         {
-            PgSqlCommand comm = new PgSqlCommand(@"with mov as (select * from (
+            string movimientos = @"with mov as (select * from (
             select d.codigoproducto, c.fecha, 1 as orden, 'Compra' as tipo, c.numerocompra as documento, d.cantidad
             from compras c join comprasdetalle d on d.numerocompra = c.numerocompra and d.sucursal = c.sucursal where c.sucursal = :sucursal
             union all
@@ -48,11 +48,11 @@ namespace Galnelin.Reportes
             from cambiosdevoluciones c join cambiosdevolucionesdetalle d on d.numerodocumento = c.numerodocumento and d.sucursal = c.sucursal where c.sucursal = :sucursal and not coalesce(c.nulo, false)
             ) m where m.codigoproducto = :codigoproducto),
             inicial as (select coalesce((select i.cantidad from inventario i where i.codigoproducto = :codigoproducto and i.sucursal = :sucursal), 0)
-                               - coalesce((select sum(m.cantidad) from mov m where m.fecha >= :desde), 0) as saldo)
+                               - coalesce((select sum(m.cantidad) from mov m where m.fecha >= :desde), 0) as saldo)";
+            PgSqlCommand comm = new PgSqlCommand(movimientos + @"
             select to_char(m.fecha, 'DD/MM/YYYY') as fecha, m.tipo, m.documento,
                    case when m.cantidad > 0 then m.cantidad else 0 end as entradas, case when m.cantidad < 0 then -m.cantidad else 0 end as salidas,
-                   (inicial.saldo + sum(m.cantidad) over (order by m.fecha, m.orden, m.documento rows unbounded preceding))::integer as saldo,
-                   inicial.saldo::integer as saldoinicial
+                   (inicial.saldo + sum(m.cantidad) over (order by m.fecha, m.orden, m.documento rows unbounded preceding))::integer as saldo
             from mov m, inicial
             where m.fecha between :desde and :hasta
             order by m.fecha, m.orden, m.documento", psConnection);
@@ -61,16 +61,17 @@ namespace Galnelin.Reportes
             comm.Parameters.Add("desde", PgSqlType.Date).Value = dDesde.Date;
             comm.Parameters.Add("hasta", PgSqlType.Date).Value = dHasta.Date;
             DataTable dt = DatosReporte.Llenar(comm);
-            PgSqlCommand producto = new PgSqlCommand("select p.descripcion, coalesce(p.oem, '') as oem, coalesce(i.cantidad, 0) as existencia from producto p left join inventario i on i.codigoproducto = p.codigoproducto and i.sucursal = :sucursal where p.codigoproducto = :codigoproducto", psConnection);
+            PgSqlCommand producto = new PgSqlCommand(movimientos + " select p.descripcion, coalesce(p.oem, '') as oem, coalesce(i.cantidad, 0) as existencia, inicial.saldo::integer as saldoinicial from inicial, producto p left join inventario i on i.codigoproducto = p.codigoproducto and i.sucursal = :sucursal where p.codigoproducto = :codigoproducto", psConnection);
             producto.Parameters.Add("sucursal", PgSqlType.VarChar).Value = sSucursal.Trim();
             producto.Parameters.Add("codigoproducto", PgSqlType.VarChar).Value = sCodigoProducto.Trim();
+            producto.Parameters.Add("desde", PgSqlType.Date).Value = dDesde.Date;
             DataTable dtProducto = DatosReporte.Llenar(producto);
             DataSource = dt;
             txtFechaImpresion.Text = DateTime.Now.ToString("dd/MM/yyyy HH:mm");
             txtSubtitulo.Text = "Sucursal " + sSucursal.Trim() + ", del " + DatosReporte.Fecha(dDesde) + " al " + DatosReporte.Fecha(dHasta);
             txtInfo1.Text = sCodigoProducto.Trim() + " " + DatosReporte.Valor(dtProducto, "descripcion");
             txtInfo2.Text = DatosReporte.Valor(dtProducto, "oem");
-            txtInfo3.Text = DatosReporte.Valor(dt, "saldoinicial");
+            txtInfo3.Text = DatosReporte.Valor(dtProducto, "saldoinicial");
             txtInfo4.Text = DatosReporte.Valor(dtProducto, "existencia");
             txtRegistros.Text = dt.Rows.Count.ToString();
             txtTotal_entradas.Text = DatosReporte.Suma(dt, "entradas");
