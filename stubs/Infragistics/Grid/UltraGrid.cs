@@ -1090,12 +1090,20 @@ namespace Infragistics.Win.UltraWinGrid
 		private void OnDataError(object sender, DataGridViewDataErrorEventArgs e) { e.ThrowException = false; }
 
 		// Keys reach the grid's KeyDown first (as with the real control); when the handler moved the
-		// active cell or added rows, the key is treated as handled.
+		// active cell or added rows, the key is treated as handled. A form with KeyPreview gets a key typed
+		// into a cell editor before that (as on Windows): Mono's view ends the preview of the keys its editor
+		// claims and never hands them on to the form.
 		protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
 		{
 			const int WM_KEYDOWN = 0x100, WM_SYSKEYDOWN = 0x104;
+			if (msg.Msg == WM_KEYDOWN) keyPreviewed = false;
 			if ((msg.Msg == WM_KEYDOWN || msg.Msg == WM_SYSKEYDOWN) && view.ContainsFocus)
 			{
+				if (msg.Msg == WM_KEYDOWN && view.IsCurrentCellInEditMode && view.EditingControl != null && view.EditingControl.ContainsFocus)
+				{
+					keyPreviewed = true;
+					if (base.ProcessKeyPreview(ref msg) || IsDisposed) return true;
+				}
 				// A row active with no active cell stays so for the arrows that open and close it (below).
 				Keys arrow = keyData & Keys.KeyCode;
 				bool rowMode = (arrow == Keys.Right || arrow == Keys.Left) && ActiveRow != null && ActiveRow.ListObject != null && HasChildBands(ActiveRow.Band);
@@ -1116,6 +1124,14 @@ namespace Infragistics.Win.UltraWinGrid
 				if (DefaultKeyAction(keyData)) return true;
 			}
 			return base.ProcessCmdKey(ref msg, keyData);
+		}
+
+		private bool keyPreviewed;
+
+		// The form saw that key above: it is not handed to it again when Mono's view passes it on after all.
+		protected override bool ProcessKeyPreview(ref Message m)
+		{
+			return !(m.Msg == 0x100 && keyPreviewed) && base.ProcessKeyPreview(ref m);
 		}
 
 		private static bool TypesChar(Keys keyData)
