@@ -81,6 +81,59 @@ namespace Galnelin.Bodega.Tests.Requisiciones
 			}
 		}
 
+		// Statistics dialog of a marked requisition with a pending line: a first observation picked and typed in the add row and
+		// Return, then a second in the row that Return opens and Return: both are stored for the line.
+		[Fact]
+		public void StoresEachObservationTypedInOneDialog()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs())
+			using (var estadisticas = new Timer { Interval = 50 })
+			{
+				string destino = Filas.Sucursal(cn), producto = Filas.Producto(cn, "01", 5, 3), clave = Filas.Clave();
+				// codes picked by their first letter typed in the list, so earlier runs' ones are dropped
+				Db.Scalar(cn, "delete from requisiciones_codigos_estadisiticos where descripcion ~ '^[XY]'");
+				foreach (string letra in new[] { "X", "Y" })
+					Db.Scalar(cn, "insert into requisiciones_codigos_estadisiticos (codigoobservacion, descripcion) values (:p0, :p0)", letra + clave);
+				int numero = Convert.ToInt32(Db.Scalar(cn, "insert into requisiciones (numerorequisicion, sucursalsolicitante, sucursalsolicitada, estado, fechasolicitada, numpedido) " +
+					"select coalesce(max(numerorequisicion), 0) + 1, :p0, '01', 1, current_date, '1' from requisiciones returning numerorequisicion", destino));
+				int linea = Convert.ToInt32(Db.Scalar(cn, "insert into requisicionesdetalle (numerorequisicion, codigoproducto, descripcion, cantidad, pendiente, pendiente_trans) values (:p0, :p1, 'Pieza', 5, 5, 0) returning requisiciondetalleid", numero, producto));
+
+				int paso = 0;
+				estadisticas.Tick += delegate
+				{
+					var dialogo = Application.OpenForms.OfType<frmMantenimientoRequisicionesDetalle>().FirstOrDefault(f => f.Visible);
+					if (dialogo == null) return;
+					var observaciones = Ui.Get<UltraGrid>(dialogo, "grdObservaciones");
+					// one key or click a tick, through the dialog's message loop as the user gives them (the add row is row 0)
+					switch (paso++)
+					{
+						case 0: observaciones.Focus(); break;
+						case 1: Ui.Write("X"); break;
+						case 2: Teclado.Click(observaciones, 0, "cantidad"); break;
+						case 3: Teclado.Click(observaciones, 1, "cantidad"); break;
+						case 4: Ui.Press(Keys.D2); break;
+						case 5: Ui.Press(Keys.Return); break;
+						case 6: Teclado.Click(observaciones, 2, "codigoobservacion"); break;
+						case 7: Ui.Write("Y"); break;
+						case 8: Teclado.Click(observaciones, 2, "cantidad"); break;
+						case 9: Ui.Press(Keys.D1); break;
+						case 10: Ui.Press(Keys.Return); break;
+						default: dialogo.Close(); break;
+					}
+				};
+				estadisticas.Start();
+				main.Show();
+				Ui.Menu(main, "mRequisiciones_Cerrar");
+				var form = main.MdiChildren.OfType<frmCerrarRequisicion>().Single();
+				var grid = Ui.Get<UltraGrid>(form, "grDetalle");
+				Teclado.Click(grid, grid.Rows.Single(r => Convert.ToInt32(r.Cells["numerorequisicion"].Value) == numero).Index, "quitar");
+
+				Assert.Equal("X" + clave + "|2,Y" + clave + "|1", Db.Scalar(cn, "select string_agg(codigoobservacion || '|' || cantidad, ',' order by codigoobservacion) from requisiciones_detalle_estadisiticas where requisiciondetalleid = :p0", linea));
+			}
+		}
+
 		// A requisition with a pending line ticked with a click: its statistics dialog closed with Salir, the tick is taken back,
 		// so Cancelar leaves it open with its pending quantity.
 		[Fact]

@@ -284,6 +284,8 @@ namespace Infragistics.Win.UltraWinGrid
 		{
 			if (view == null || !view.IsCurrentCellInEditMode) return;
 			syncing = true;
+			// Mono's check box cell draws its pending click (not the cell's value) until its change mark is taken back.
+			if (view.CurrentCell is DataGridViewCheckBoxCell box) box.EditingCellValueChanged = false;
 			try { view.CancelEdit(); view.EndEdit(); } catch (InvalidOperationException) { }
 			finally { syncing = false; }
 		}

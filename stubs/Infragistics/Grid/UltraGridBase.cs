@@ -446,19 +446,28 @@ namespace Infragistics.Win.UltraWinGrid
 			finally { syncingList = false; }
 
 			UltraGridRow row = new UltraGridRow(this, band, rc.ParentRow, item) { IsPendingNew = item is IEditableObject };
+			// The values code set on the add row go to every row it makes, and to the rows AddNew makes.
+			UltraGridRow values = template;
+			if (values == null) templates.TryGetValue(rc, out values);
 			syncingList = true;
 			try
 			{
 				foreach (UltraGridColumn c in band.Columns)
 				{
 					object v = null;
-					if (template != null && template.Unbound != null && template.Unbound.TryGetValue(c, out v)) { }
+					if (values != null && values.Unbound != null && values.Unbound.TryGetValue(c, out v)) { }
 					else v = c.DefaultCellValue;
 					if (v != null) row.StoreCellValue(c, ConvertForColumn(c, v));
 				}
 			}
 			finally { syncingList = false; }
-			if (template != null) { templates.Remove(rc); template.ConvertedTo = row; }
+			if (template != null)
+			{
+				template.ConvertedTo = row;
+				// The add row that takes its place keeps them.
+				templates[rc] = new UltraGridRow(this, rc.Band, rc.ParentRow, null) { IsTemplate = true, ParentCollection = null, Unbound = template.Unbound == null ? null : new Dictionary<UltraGridColumn, object>(template.Unbound) };
+				RaiseInitializeTemplateAddRow(templates[rc]);
+			}
 
 			if (rc.ParentRow == null)
 			{
