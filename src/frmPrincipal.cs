@@ -2,6 +2,7 @@
 // request-status panel at its foot.
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Devart.Data.PostgreSql;
 using Galnelin.Bodega.MenuBuilder;
@@ -60,18 +61,49 @@ namespace Galnelin.Bodega
 
 		// A message box (or other modal window) disables the open windows and enables them again as it closes; Mono,
 		// with no window manager to activate this window again, then leaves the focus nowhere, so no typing arrives
-		// and a click gives few controls the focus. Once the box is gone the focus comes back to the active control of
-		// the active screen, as on Windows.
+		// and a click gives few controls the focus. As the box closes the focus goes back, as on Windows, to the control
+		// of the active screen that had it when the box opened (with none, to the screen's active control), or to the
+		// next one when that control is disabled. A field whose check refused a move keeps it: while the check runs,
+		// Mono has already made the move's target the active control, so the focus goes back without a selection,
+		// which would leave that target and run its checks.
+		private static readonly MethodInfo SetFocus = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI").GetMethod("SetFocus", BindingFlags.Static | BindingFlags.NonPublic);
+		private Control focusBeforeBox;
+
 		protected override void OnEnabledChanged(EventArgs e)
 		{
+			if (!Enabled)
+				focusBeforeBox = ActiveMdiChild == null ? null : FindFocused(ActiveMdiChild);
 			base.OnEnabledChanged(e);
 			if (Enabled && IsHandleCreated)
 				BeginInvoke((MethodInvoker)delegate
 				{
 					Form f = ActiveMdiChild;
-					if (f != null && f.ActiveControl != null && !Application.OpenForms.Cast<Form>().Any(o => o.ContainsFocus))
-						f.ActiveControl.Focus();
+					Control c = focusBeforeBox;
+					if (f == null || Application.OpenForms.Cast<Form>().Any(o => o.ContainsFocus))
+						return;
+					if (c == null || !f.Contains(c))
+						c = f.ActiveControl;
+					if (c != null && !c.CanFocus && f.SelectNextControl(c, true, true, true, true))
+						c = f.ActiveControl;
+					Control a = f.ActiveControl;
+					if (c != null && a != null && a != c && !a.Contains(c))
+						SetFocus.Invoke(null, new object[] { c.Handle });
+					else if (c != null)
+						c.Focus();
 				});
+		}
+
+		private static Control FindFocused(Control c)
+		{
+			if (c.Focused)
+				return c;
+			foreach (Control child in c.Controls)
+			{
+				Control found = FindFocused(child);
+				if (found != null)
+					return found;
+			}
+			return null;
 		}
 
 		protected override void Dispose(bool disposing)

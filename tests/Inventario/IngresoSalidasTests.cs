@@ -1,5 +1,6 @@
-// Inventario > Salidas: an issue of goods with one line saved, the product's stock lowered by its quantity.
+// Inventario > Salidas: an issue of goods with one line saved, the product's stock lowered by its quantity; after the saved box F12 closes the screen.
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using Xunit;
@@ -17,9 +18,9 @@ namespace Galnelin.Bodega.Tests.Inventario
 			{
 				string producto = Filas.Producto(cn, "01", 10, 8);
 				string numero = "S" + Filas.Clave();
-				var form = new frmIngresoSalidas(cn, "01") { MdiParent = main };
 				main.Show();
-				form.Show();
+				Ui.Menu(main, "mInventario_Salidas");
+				var form = main.MdiChildren.OfType<frmIngresoSalidas>().Single();
 
 				Ui.Type(form, "txtNumeroSalida", numero);
 				Ui.Key(form, "txtNumeroSalida", Keys.Return);
@@ -27,12 +28,16 @@ namespace Galnelin.Bodega.Tests.Inventario
 				row.Cells["codigoproducto"].Value = producto;
 				row.Cells["cantidad"].Value = 4;
 				Assert.Equal(32m, Convert.ToDecimal(row.Cells["subtotal"].Value));
-				Ui.Click(form, "cmdGuardar");
+				Teclado.Click(Ui.Get<Control>(form, "cmdGuardar"), new System.Drawing.Point(10, 10));
 
 				Assert.Equal("La salida se ha guardado con exito.", Assert.Single(dialogs.Said));
 				Assert.Equal(DateTime.Today, Convert.ToDateTime(Db.Scalar(cn, "select fecha from salidas where numerosalida = :p0 and sucursal = '01'", numero)));
 				Assert.Equal(producto + "|4|32", Db.Scalar(cn, "select codigoproducto || '|' || cantidad || '|' || round(total) from salidasdetalle where numerosalida = :p0 and sucursal = '01'", numero));
 				Assert.Equal(6, Convert.ToInt32(Db.Scalar(cn, "select cantidad from inventario where codigoproducto = :p0 and sucursal = '01'", producto)));
+				// The screen disabled Guardar (and the fields) before its box; after the box the keys reach the screen: F12 closes it (issue 41, item 2).
+				Ui.Press(Keys.F12);
+				Application.DoEvents();
+				Assert.True(form.IsDisposed);
 			}
 		}
 	}
