@@ -80,5 +80,28 @@ namespace Galnelin.Bodega.Tests.Compras
 				Assert.Equal(producto + "|10|7", Db.Scalar(cn, "select codigoproducto || '|' || cantidad || '|' || round(preciocosto, 2)::float from comprasdetalle_p where numerodocumento = :p0", documento));
 			}
 		}
+
+		// Código Proveedor empty, a click on No. Doc: the supplier's check refuses the move with its box, shown once, and the keys
+		// then go on into Código Proveedor (issue 41, item 2).
+		[Fact]
+		public void TheSupplierBoxOfAClickOnNoDocIsShownOnce()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs())
+			{
+				main.Show();
+				Ui.Menu(main, "mCompras_CompraProForma");
+				var form = main.MdiChildren.OfType<Galnelin.Bodega.V2.Compra.Pantallas.frmCompraProForma>().Single();
+				Control proveedor = Ui.Get<Control>(form, "txtCodigoProveedor");
+				Teclado.Click(proveedor.Controls[0], new System.Drawing.Point(5, 5));
+				Teclado.Click(Ui.Get<Control>(form, "txtNoDoc").Controls[0], new System.Drawing.Point(5, 5));
+				for (int i = 0; i < 10; i++)
+					Application.DoEvents();
+				Assert.Equal(new[] { "El codigo de proveedor no es valido, debe corregir este valor para continuar." }, dialogs.Said);
+				Ui.Write("X");
+				Assert.Equal("X", proveedor.Text);
+			}
+		}
 	}
 }

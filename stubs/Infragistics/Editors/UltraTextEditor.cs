@@ -9,7 +9,7 @@ namespace Infragistics.Win.UltraWinEditors
 {
     public abstract class TextEditorControlBase : UltraEditorBase
     {
-        internal readonly TextBox textBox = new TextBox();
+        internal readonly TextBox textBox = new PressTextBox();
         private object value = DBNull.Value;
         private bool valueFromText;
         private bool settingText;
@@ -194,6 +194,19 @@ namespace Infragistics.Win.UltraWinEditors
             textBox.Text = string.Empty;
             togglingNullText = false;
             ApplyAppearance();
+        }
+
+        // Mono's text box takes the focus on a left press, and the press's own handling then selects it again: when a field's
+        // check refused the first move with its box, the second ran the check and showed the box once more. A press whose
+        // focus move was refused ends there, as Mono's press handling does after a refused selection.
+        private sealed class PressTextBox : TextBox
+        {
+            protected override void WndProc(ref Message m)
+            {
+                if (m.Msg == 0x0201 && !Focused && !Focus())
+                    return;
+                base.WndProc(ref m);
+            }
         }
     }
 
