@@ -1,4 +1,4 @@
-// Maestros > Generales > Proveedores: the RTN typed into its box after a click in it.
+// Maestros > Generales > Proveedores: the RTN typed into its box after a click in it; the RTN's check and Ciudad's drop-down.
 using System;
 using System.Linq;
 using System.Reflection;
@@ -29,6 +29,37 @@ namespace Galnelin.Bodega.Tests.Maestros
 				foreach (char c in "08011999123456")
 					caja.GetType().GetMethod("OnKeyPress", flags).Invoke(caja, new object[] { new KeyPressEventArgs(c) });
 				Assert.Equal("08011999123456", rtn.Text);
+				Assert.Empty(dialogs.Said);
+			}
+		}
+
+		// A short RTN, then a click on Ciudad: the RTN's check keeps the focus, so the list does not drop and the RTN takes the rest
+		// of the digits; then the list dropped and closed with Escape, and F12 closes the screen.
+		[Fact]
+		public void AfterCiudadsDropDownF12Closes()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs())
+			{
+				main.Show();
+				Ui.Menu(main, "mMaestrosG_Proveedores");
+				var form = main.MdiChildren.OfType<frmMantenimientoProveedor>().Single();
+				Control rtn = Ui.Get<Control>(form, "txtRtn"), ciudad = Ui.Get<Control>(form, "cmbCiudad").Controls[0];
+				// Mono's message loop hands the keys to an open drop-down.
+				PropertyInfo lista = typeof(Application).GetProperty("KeyboardCapture", BindingFlags.Static | BindingFlags.NonPublic);
+				Teclado.Click(rtn.Controls[0], new System.Drawing.Point(5, 5));
+				Ui.Write("0801");
+				Teclado.Click(ciudad, new System.Drawing.Point(5, 5));
+				Assert.Null(lista.GetValue(null));
+				string resto = new Random().Next(1000000, 9999999) + "123";
+				Ui.Write(resto);
+				Assert.Equal("0801" + resto, rtn.Text);
+				Teclado.Click(ciudad, new System.Drawing.Point(5, 5));
+				Teclado.Press((Control)lista.GetValue(null), Keys.Escape);
+				Ui.Press(Keys.F12);
+				Application.DoEvents();
+				Assert.True(form.IsDisposed);
 				Assert.Empty(dialogs.Said);
 			}
 		}

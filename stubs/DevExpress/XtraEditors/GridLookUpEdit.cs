@@ -62,9 +62,10 @@ namespace DevExpress.XtraEditors
             }
         }
 
+        // As a combo box, the list drops only when the editor got the focus: when a field's check kept it (a short RTN), the keys stay there.
         private void ShowPopup()
         {
-            if (Properties.ReadOnly || Properties.DataSource == null) return;
+            if (Properties.ReadOnly || Properties.DataSource == null || !ContainsFocus) return;
             if (dropDown == null)
             {
                 GridView view = Properties.PopupView ?? new GridView();
@@ -74,6 +75,8 @@ namespace DevExpress.XtraEditors
                 view.Grid.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) { Pick(view.FocusedRowHandle); e.Handled = true; } };
                 ToolStripControlHost host = new ToolStripControlHost(popupGrid) { Margin = Padding.Empty, Padding = Padding.Empty, AutoSize = false, Size = popupGrid.Size };
                 dropDown = new ToolStripDropDown { Padding = Padding.Empty };
+                // Escape closes the list; the keys go back to the editor, not to the hidden list.
+                dropDown.Closed += (s, e) => { if (e.CloseReason == ToolStripDropDownCloseReason.Keyboard) box.Focus(); };
                 dropDown.Items.Add(host);
             }
             popupGrid.DataSource = Properties.DataSource;
