@@ -1,4 +1,5 @@
-// Maestros > Generales > Proveedores: the RTN typed into its box after a click in it; the RTN's check and Ciudad's drop-down.
+// Maestros > Generales > Proveedores: the RTN typed into its box after a click in it; the RTN's check and Ciudad's drop-down;
+// a click after the new supplier's question.
 using System;
 using System.Linq;
 using System.Reflection;
@@ -61,6 +62,31 @@ namespace Galnelin.Bodega.Tests.Maestros
 				Application.DoEvents();
 				Assert.True(form.IsDisposed);
 				Assert.Empty(dialogs.Said);
+			}
+		}
+
+		// A press in Nombre while the empty code has the focus: its check asks "¿Desea crear un nuevo proveedor?" (the box takes
+		// the release), Yes; the typing goes to Nombre, and after a click in Dirección to Dirección.
+		[Fact]
+		public void AClickAfterTheNewSupplierQuestionMovesTheTyping()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs(DialogResult.Yes))
+			{
+				main.Show();
+				Ui.Menu(main, "mMaestrosG_Proveedores");
+				var form = main.MdiChildren.OfType<frmMantenimientoProveedor>().Single();
+				Control nombre = Ui.Get<Control>(form, "txtNombre"), direccion = Ui.Get<Control>(form, "txtDireccion");
+				Teclado.Click(Ui.Get<Control>(form, "cbxCodigo").Controls[0], new System.Drawing.Point(5, 5));
+				Teclado.MouseDown(nombre.Controls[0], new System.Drawing.Point(5, 5));
+				Assert.Equal(new[] { "¿Desea crear un nuevo proveedor?" }, dialogs.Said);
+				Application.DoEvents();
+				Ui.Write("NOMBRE DOS");
+				Teclado.ClickDelivered(direccion.Controls[0], new System.Drawing.Point(5, 5));
+				Ui.Write("DIRECCION DOS");
+				Assert.Equal("NOMBRE DOS", nombre.Text);
+				Assert.Equal("DIRECCION DOS", direccion.Text);
 			}
 		}
 	}

@@ -126,7 +126,9 @@ namespace Infragistics.Win.UltraWinEditors
             control.DoubleClick += (s, e) => OnDoubleClick(e);
             // A disabled editor draws its text itself (PaintDisabledText); a new value is drawn again.
             control.TextChanged += (s, e) => Invalidate();
-            control.MouseDown += (s, e) => OnMouseDown(Translate(e));
+            // A message box the click's focus move showed (a field's check) took the button's release: the editor lets go of
+            // the mouse, so the next click goes where it is made.
+            control.MouseDown += (s, e) => { if ((MouseButtons & e.Button) == 0) control.Capture = false; OnMouseDown(Translate(e)); };
             control.MouseUp += (s, e) => OnMouseUp(Translate(e));
             control.MouseMove += (s, e) => OnMouseMove(Translate(e));
             control.MouseEnter += (s, e) => OnMouseEnter(e);
