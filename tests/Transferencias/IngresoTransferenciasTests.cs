@@ -111,6 +111,39 @@ namespace Galnelin.Bodega.Tests.Transferencias
 			}
 		}
 
+		// Transferencia pro forma: Guardar, Yes (print) and the report viewer closed with its Cerrar: the screen, reset for a new
+		// transfer, gets the keys back in No. Transferencia without its "Debe ingresar..." box (issue 41, item 2).
+		[Fact]
+		public void ClosingThePrintedProFormaShowsNoNumberBox()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs(DialogResult.Yes))
+			{
+				string destino = Filas.Sucursal(cn);
+				string producto = Filas.Producto(cn, "01", 10, 4);
+				main.Show();
+				Ui.Menu(main, "mTransferencias_ProForma");
+				var form = main.MdiChildren.OfType<frmIngresoPreTransferencia>().Single();
+				Ui.Type(form, "txtNumeroTransferencia", "TP" + Filas.Clave());
+				Ui.Exit(form, "txtNumeroTransferencia");
+				Ui.Type(form, "txtDestino", destino);
+				Ui.Key(form, "txtDestino", Keys.Return);
+				var grid = Ui.Get<UltraGrid>(form, "grdDetalle");
+				Teclado.Type(grid, producto, Keys.Return);
+				Teclado.Type(grid, "2", Keys.Return);
+				Teclado.Click(Ui.Get<Control>(form, "cmdGuardar"), new System.Drawing.Point(10, 10));
+				Form visor = main.MdiChildren.Single(f => f.GetType().Name == "frmReporteador");
+				Teclado.Click(Ui.Get<Control>(visor, "cmdCerrar"), new System.Drawing.Point(10, 10));
+				for (int i = 0; i < 10; i++)
+					Application.DoEvents();
+
+				Assert.Equal(new[] { "La transferencia se ha guardado con exito, Desea imprimir el reporte?" }, dialogs.Said);
+				Ui.Write("X");
+				Assert.Equal("X", Ui.Get<Control>(form, "txtNumeroTransferencia").Text);
+			}
+		}
+
 		// Transferencia pro forma > Transferir (F5): the saved pro forma opens as an outgoing transfer with its number locked.
 		[Fact]
 		public void TransfersASavedProForma()

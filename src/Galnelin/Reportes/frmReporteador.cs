@@ -228,6 +228,15 @@ namespace Galnelin.Reportes
             else if (e.Control && e.KeyCode == Keys.P) cmdImprimir_Click(sender, EventArgs.Empty);
         }
 
+        // As on Windows, the window under the viewer is activated, with the focus on its own active control, before the
+        // viewer goes; Mono would select that window's first control, which leaves (and checks) the field that had the focus.
+        protected override void OnClosed(EventArgs e)
+        {
+            if (Parent != null && Parent.Controls.Count > 1 && Parent.Controls[0] == this)
+                ((Form)Parent.Controls[1]).Activate();
+            base.OnClosed(e);
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing)

@@ -13,7 +13,7 @@ namespace Infragistics.Win.UltraWinEditors
         private Control inner;
         private bool hasButton;
         private bool buttonPressed;
-        private bool redirectingFocus, enterDuringRedirect;
+        private bool redirectingFocus, enterDuringRedirect, focusReturned, leftOnReturn;
 
         protected UltraEditorBase()
         {
@@ -130,6 +130,9 @@ namespace Infragistics.Win.UltraWinEditors
             // the mouse, so the next click goes where it is made.
             control.MouseDown += (s, e) => { if ((MouseButtons & e.Button) == 0) control.Capture = false; OnMouseDown(Translate(e)); };
             control.MouseUp += (s, e) => OnMouseUp(Translate(e));
+            // Whether the inner control leaves in the same message that gave it the focus (back) (see OnLeave).
+            control.GotFocus += (s, e) => { focusReturned = true; BeginInvoke((MethodInvoker)delegate { focusReturned = false; }); };
+            control.Leave += (s, e) => leftOnReturn = focusReturned;
             control.MouseMove += (s, e) => OnMouseMove(Translate(e));
             control.MouseEnter += (s, e) => OnMouseEnter(e);
             control.MouseLeave += (s, e) => OnMouseLeave(e);
@@ -272,13 +275,25 @@ namespace Infragistics.Win.UltraWinEditors
         {
             enterDuringRedirect = false;
             // When a tool click opens a window, Mono's activation of the new MDI child makes the field its Load focused
-            // leave and validate while the focus stays in it; that leave and its validation are not reported.
-            LeaveWithheld = UltraWinToolbars.UltraToolbarsManager.ToolClicks > 0 && inner != null && inner.Focused;
+            // leave and validate while the focus stays in it; that leave and its validation are not reported. Nor are those
+            // of any MDI child Mono activates (e.g. as the window over it closes): it focuses the window, which gives the focus
+            // back to this field, and then makes the window its parent's active control again, which leaves the field
+            // although every container's active control still leads to it.
+            LeaveWithheld = UltraWinToolbars.UltraToolbarsManager.ToolClicks > 0 && inner != null && inner.Focused || leftOnReturn && StaysActive();
+            leftOnReturn = false;
             if (!LeaveWithheld)
                 base.OnLeave(e);
         }
 
         internal bool LeaveWithheld { get; private set; }
+
+        private bool StaysActive()
+        {
+            for (Control p = Parent; p != null; p = p.Parent)
+                if (p is ContainerControl c && (c.ActiveControl == null || c.ActiveControl != this && !c.ActiveControl.Contains(this) && !Contains(c.ActiveControl)))
+                    return false;
+            return true;
+        }
 
         protected override void OnValidating(CancelEventArgs e)
         {
