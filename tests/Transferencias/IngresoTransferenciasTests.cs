@@ -49,7 +49,7 @@ namespace Galnelin.Bodega.Tests.Transferencias
 		}
 
 		// Transferencia pro forma: two lines typed as the user does (code, Return, quantity, Return, ...): after each line's Return
-		// the new line's code cell is in edit, and the pro forma is saved with both lines.
+		// the new line's code cell is in edit, and F9 there reaches the screen's own keys (KeyPreview): the pro forma is saved with both lines.
 		[Fact]
 		public void SavesTwoLinesTypedWithReturn()
 		{
@@ -72,42 +72,13 @@ namespace Galnelin.Bodega.Tests.Transferencias
 				Teclado.Type(grid, "2", Keys.Return);
 				Teclado.Type(grid, dos, Keys.Return);
 				Teclado.Type(grid, "3", Keys.Return);
-				Ui.Click(form, "cmdGuardar");
-
-				Assert.Equal(new[] { "La transferencia se ha guardado con exito, Desea imprimir el reporte?" }, dialogs.Said);
-				Assert.Equal(uno + "|2," + dos + "|3", Db.Scalar(cn,
-					"select string_agg(trim(codigoproducto) || '|' || cantidad, ',' order by cantidad) from transferenciasdetalle_p where numerotransferencia = :p0", numero));
-			}
-		}
-
-		// Transferencia pro forma: F9 with the new line's code cell in edit reaches the screen's own keys (KeyPreview) and saves the line typed.
-		[Fact]
-		public void F9InTheNewLinesCodeSavesTheLine()
-		{
-			using (var cn = Db.Open())
-			using (var main = new frmPrincipal(cn, "admin", "01"))
-			using (var dialogs = new Dialogs())
-			{
-				string destino = Filas.Sucursal(cn);
-				string producto = Filas.Producto(cn, "01", 10, 4);
-				string numero = "TP" + Filas.Clave();
-				main.Show();
-				Ui.Menu(main, "mTransferencias_ProForma");
-				var form = main.MdiChildren.OfType<frmIngresoPreTransferencia>().Single();
-				Ui.Type(form, "txtNumeroTransferencia", numero);
-				Ui.Exit(form, "txtNumeroTransferencia");
-				Ui.Type(form, "txtDestino", destino);
-				Ui.Key(form, "txtDestino", Keys.Return);
-				var grid = Ui.Get<UltraGrid>(form, "grdDetalle");
-				Teclado.Type(grid, producto, Keys.Return);
-				Teclado.Type(grid, "4", Keys.Return);
 				DataGridView view = Teclado.View(grid);
 				Assert.True(view.IsCurrentCellInEditMode);
 				Teclado.Press(view.EditingControl, Keys.F9);
 
 				Assert.Equal(new[] { "La transferencia se ha guardado con exito, Desea imprimir el reporte?" }, dialogs.Said);
-				Assert.Equal(producto + "|4", Db.Scalar(cn,
-					"select string_agg(trim(codigoproducto) || '|' || cantidad, ',') from transferenciasdetalle_p where numerotransferencia = :p0", numero));
+				Assert.Equal(uno + "|2," + dos + "|3", Db.Scalar(cn,
+					"select string_agg(trim(codigoproducto) || '|' || cantidad, ',' order by cantidad) from transferenciasdetalle_p where numerotransferencia = :p0", numero));
 			}
 		}
 
