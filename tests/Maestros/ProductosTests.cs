@@ -1,9 +1,10 @@
 // Maestros generados > Productos > Producto (it reads the main warehouse, branch 00): a new product saved by the screen (no brand, so no
 // part is linked) opens again, here and in Maestros > Productos > Item; one whose OEM and brand are another product's part is refused whole;
-// Nuevo says nothing.
+// two secondary OEMs stored from the grid and one removed; Nuevo says nothing.
 using System;
 using System.Linq;
 using System.Windows.Forms;
+using Infragistics.Win.UltraWinGrid;
 using Xunit;
 
 namespace Galnelin.Bodega.Tests.Maestros
@@ -67,6 +68,48 @@ namespace Galnelin.Bodega.Tests.Maestros
 				Ui.Type(item, "txtCodigoProducto", codigo);
 				Ui.Key(item, "txtCodigoProducto", Keys.Return);
 				Assert.Equal("Disco ventilado", Ui.Get<Control>(item, "txtDescripcion").Text);
+			}
+		}
+
+		// Two secondary OEMs typed into the OEM Secundarios grid, each stored when Tab leaves its line; one removed again with Delete (issue 47).
+		[Fact]
+		public void StoresAndRemovesSecondaryOems()
+		{
+			string familia = "F" + Guid.NewGuid().ToString("N").Substring(0, 5), marca = "M" + familia;
+			string codigo = familia + "-C1K1S1-1234";
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs())
+			{
+				Db.Scalar(cn, "insert into familia (codigofamilia, descripcion, impuesto, porcentajedetalle) values (:p0, 'Filtros', 15, 30)", familia);
+				Db.Scalar(cn, "insert into producto_marcas (marca) values (:p0)", marca);
+				Db.Scalar(cn, "insert into producto (codigoproducto, codigofamilia, codigocategoria, codigoclase, codigosubclase, descripcion, oem) values (:p0, :p1, 'C1', 'K1', 'S1', 'Filtro de aceite', 'PH3614')", codigo, familia);
+				Db.Scalar(cn, "insert into inventario (codigoproducto, sucursal, cantidad, costo) values (:p0, '00', 3, 10)", codigo);
+				main.Show();
+				Ui.Menu(main, "mMaestros_Producto");
+				var form = main.MdiChildren.OfType<frmMantenimientoProductos>().Single();
+				Ui.Type(form, "txtFamilia", familia);
+				Ui.Type(form, "txtCategoria", "C1");
+				Ui.Type(form, "txtClase", "K1");
+				Ui.Type(form, "txtSubClase", "S1");
+				Ui.Type(form, "txtIdProducto", "1234");
+				Ui.Key(form, "txtIdProducto", Keys.Return);
+				var tabs = Ui.Get<Infragistics.Win.UltraWinTabControl.UltraTabControl>(form, "ultraTabControl1");
+				tabs.SelectedTab = tabs.Tabs["OEM Secundarios"];
+				var grid = Ui.Get<UltraGrid>(form, "grdOemSecundarios");
+				Teclado.Click(grid, 0, "oem");
+				Teclado.Type(grid, "PF2232X", Keys.Tab);
+				Teclado.Type(grid, marca, Keys.Tab);
+				Teclado.Click(grid, 1, "oem");
+				Teclado.Type(grid, "51348", Keys.Tab);
+				Teclado.Type(grid, marca, Keys.Tab);
+				Assert.Empty(dialogs.Said);
+				Assert.Equal("51348,PF2232X", Db.Scalar(cn, "select string_agg(oem, ',' order by oem) from oemsecundario where codigoproducto = :p0 and marca = :p1", codigo, marca));
+
+				Teclado.Click(grid, grid.Rows.Single(r => r.Cells["oem"].Text == "PF2232X").Index, null);
+				Teclado.Press(Teclado.View(grid), Keys.Delete);
+				Assert.Empty(dialogs.Said);
+				Assert.Equal("51348", Db.Scalar(cn, "select string_agg(oem, ',') from oemsecundario where codigoproducto = :p0", codigo));
 			}
 		}
 

@@ -292,7 +292,7 @@ namespace Galnelin.Bodega.V2.ExcelTable.DataSets {
                 this.Columns.Add("codigoproducto", typeof(string));
                 this.Columns.Add("oem", typeof(string));
                 this.Columns.Add("marca", typeof(string));
-                this.Columns.Add("oemsecundarioid", typeof(int));
+                this.Columns.Add(new global::System.Data.DataColumn("oemsecundarioid", typeof(int)) { AutoIncrement = true, AutoIncrementSeed = -1, AutoIncrementStep = -1 });
                 this.Columns.Add("codigoproducto_origen", typeof(string));
             }
 
