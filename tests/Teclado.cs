@@ -57,6 +57,14 @@ namespace Galnelin.Bodega.Tests
 			Click(target, target.PointToClient(control.PointToScreen(p)));
 		}
 
+		// A key as Mono delivers it: to the control that has the focus (none: the key is lost).
+		public static void PressDelivered(Keys key)
+		{
+			object focus = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI").GetMethod("GetFocus", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
+			Control target = Control.FromHandle((IntPtr)focus);
+			if (target != null) Press(target, key);
+		}
+
 		// A click on a cell of a grid (the rows as the grid shows them, the add row last); no column: on the row's expander [+].
 		public static void Click(UltraGrid grid, int row, string column)
 		{

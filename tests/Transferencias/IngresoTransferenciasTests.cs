@@ -82,6 +82,36 @@ namespace Galnelin.Bodega.Tests.Transferencias
 			}
 		}
 
+		// Transferencia pro forma: "5" typed into the new line's code and Escape: the keys still reach the screen, F9 saves the line
+		// (issue 46, item 1).
+		[Fact]
+		public void F9AfterEscapeInTheNewLineSaves()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs())
+			{
+				string destino = Filas.Sucursal(cn);
+				string producto = Filas.Producto(cn, "01", 10, 4);
+				string numero = "TP" + Filas.Clave();
+				main.Show();
+				Ui.Menu(main, "mTransferencias_ProForma");
+				var form = main.MdiChildren.OfType<frmIngresoPreTransferencia>().Single();
+				Ui.Type(form, "txtNumeroTransferencia", numero);
+				Ui.Exit(form, "txtNumeroTransferencia");
+				Ui.Type(form, "txtDestino", destino);
+				Ui.Key(form, "txtDestino", Keys.Return);
+				var grid = Ui.Get<UltraGrid>(form, "grdDetalle");
+				Teclado.Type(grid, producto, Keys.Return);
+				Teclado.Type(grid, "2", Keys.Return);
+				Teclado.Type(grid, "5", Keys.Escape);
+				Teclado.PressDelivered(Keys.F9);
+
+				Assert.Equal(new[] { "La transferencia se ha guardado con exito, Desea imprimir el reporte?" }, dialogs.Said);
+				Assert.Equal(producto + "|2", Db.Scalar(cn, "select string_agg(trim(codigoproducto) || '|' || cantidad, ',') from transferenciasdetalle_p where numerotransferencia = :p0", numero));
+			}
+		}
+
 		// Transferencia pro forma: Guardar, Yes (print) and the report viewer closed with its Cerrar: the screen, reset for a new
 		// transfer, gets the keys back in No. Transferencia without its "Debe ingresar..." box (issue 41, item 2).
 		[Fact]

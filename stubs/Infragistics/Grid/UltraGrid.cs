@@ -1371,7 +1371,9 @@ namespace Infragistics.Win.UltraWinGrid
 				CellMouseLeave += owner.OnCellMouseLeave;
 				KeyPress += (s, e) => owner.OnKeyPress(e);
 				KeyUp += (s, e) => owner.OnKeyUp(e);
-				MouseDown += (s, e) => owner.OnMouseDown(Translate(e));
+				// A message box the press's focus move or row change showed took the button's release: the view lets go of the mouse,
+				// so the next click goes where it is made.
+				MouseDown += (s, e) => { if ((MouseButtons & e.Button) == 0) Capture = false; owner.OnMouseDown(Translate(e)); };
 				MouseUp += (s, e) => owner.OnMouseUp(Translate(e));
 				MouseMove += (s, e) => owner.OnMouseMove(Translate(e));
 				Click += (s, e) => owner.OnClick(e);
@@ -1384,6 +1386,13 @@ namespace Infragistics.Win.UltraWinGrid
 			{
 				Point p = owner.PointToClient(PointToScreen(e.Location));
 				return new MouseEventArgs(e.Button, e.Clicks, p.X, p.Y, e.Delta);
+			}
+
+			// Mono's Escape (CancelEdit) drops the editor that has the focus: the view takes it first, as the grid keeps it on Windows.
+			protected override bool ProcessDataGridViewKey(KeyEventArgs e)
+			{
+				if (e.KeyCode == Keys.Escape && IsCurrentCellInEditMode && EditingControl != null && EditingControl.ContainsFocus) Focus();
+				return base.ProcessDataGridViewKey(e);
 			}
 
 			protected override void OnLeave(EventArgs e)
