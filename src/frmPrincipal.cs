@@ -18,6 +18,7 @@ namespace Galnelin.Bodega
 		private System.ComponentModel.IContainer components = new System.ComponentModel.Container();
 		private UltraToolbarsManager toolbarsManager;
 		private PgSqlConnection pscConnection;
+		private static readonly FieldInfo ActiveControlField = typeof(ContainerControl).GetField("active_control", BindingFlags.Instance | BindingFlags.NonPublic);
 
 		public frmPrincipal(PgSqlConnection pConnection, string pUser, string pSucursal)
 		{
@@ -57,32 +58,48 @@ namespace Galnelin.Bodega
 			panel.Sucursal = pSucursal;
 			panel.StartTimer();
 			panel.Disposed += (sender, e) => panel.Conexion.Close();
+
+			// A closed screen is taken out of the window; Mono's window then selects another control starting from the
+			// screen's active control, whose check ran once the screen was gone and, when it refused, left that control
+			// the window's active one, checked again at every later activation (Pedidos Locales: an unknown Prov. and the
+			// X). The screen's active control is dropped as it goes, so a closed screen's control is never checked or
+			// given the focus again.
+			Controls.OfType<MdiClient>().Single().ControlRemoved += (sender, e) => ActiveControlField.SetValue(e.Control, null);
 		}
 
 		// A message box (or other modal window) disables the open windows and enables them again as it closes; Mono,
 		// with no window manager to activate this window again, then leaves the focus nowhere, so no typing arrives
-		// and a click gives few controls the focus. As the box closes the focus goes back, as on Windows, to the control
-		// of the active screen that had it when the box opened (with none, to the screen's active control), or to the
-		// next one when that control is disabled. A field whose check refused a move keeps it: while the check runs,
-		// Mono has already made the move's target the active control, so the focus goes back without a selection,
-		// which would leave that target and run its checks.
+		// and a click gives few controls the focus. As the box goes, before the code after it goes on, the focus goes
+		// back, as on Windows, to the control of the active screen that had it when the box opened (with none, to the
+		// screen's active control), or to the next one when that control is disabled; a focus move the screen's code
+		// makes after the box stands. Once that code has run, a focus left nowhere is given back the same way: the
+		// control that had it may have been taken off the screen meanwhile (Salidas binds its grid again after its
+		// box, taking away the cell editor), and then the control that held it (the grid) takes it. A field whose check
+		// refused a move keeps it: while the check runs, Mono has already made the move's target the active control,
+		// so the focus goes back without a selection, which would leave that target and run its checks.
 		private static readonly MethodInfo SetFocus = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI").GetMethod("SetFocus", BindingFlags.Static | BindingFlags.NonPublic);
-		private Control focusBeforeBox;
+		private static readonly System.Collections.IList ModalDialogs = (System.Collections.IList)typeof(Form).GetField("modal_dialogs", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+		private Control focusBeforeBox, parentBeforeBox;
 
 		protected override void OnEnabledChanged(EventArgs e)
 		{
 			if (!Enabled)
+			{
 				focusBeforeBox = ActiveMdiChild == null ? null : FindFocused(ActiveMdiChild);
+				parentBeforeBox = focusBeforeBox == null ? null : focusBeforeBox.Parent;
+			}
 			base.OnEnabledChanged(e);
-			if (Enabled && IsHandleCreated)
-				BeginInvoke((MethodInvoker)delegate
+			Form box = ModalDialogs.Cast<Form>().LastOrDefault();
+			if (Enabled && IsHandleCreated && box != null)
+			{
+				MethodInvoker returnFocus = delegate
 				{
 					Form f = ActiveMdiChild;
 					Control c = focusBeforeBox;
 					if (f == null || Application.OpenForms.Cast<Form>().Any(o => o.ContainsFocus))
 						return;
 					if (c == null || !f.Contains(c))
-						c = f.ActiveControl;
+						c = f.Contains(parentBeforeBox) ? parentBeforeBox : f.ActiveControl;
 					if (c != null && !c.CanFocus && f.SelectNextControl(c, true, true, true, true))
 						c = f.ActiveControl;
 					Control a = f.ActiveControl;
@@ -90,7 +107,13 @@ namespace Galnelin.Bodega
 						SetFocus.Invoke(null, new object[] { c.Handle });
 					else if (c != null)
 						c.Focus();
-				});
+				};
+				box.HandleDestroyed += delegate
+				{
+					returnFocus();
+					BeginInvoke(returnFocus);
+				};
+			}
 		}
 
 		private static Control FindFocused(Control c)

@@ -52,5 +52,31 @@ namespace Galnelin.Bodega.Tests.Compras
 				Assert.Equal(SystemColors.WindowText, codigo.Controls[0].ForeColor);
 			}
 		}
+
+		// An unknown code in Prov. and the window's X: once the screen is gone its Prov. is never checked again, so neither the close
+		// nor the next screen's opening shows "El codigo de proveedor ingresado no existe!" (issue 45, item 3).
+		[Fact]
+		public void AfterClosingWithAnUnknownSupplierTheNextScreenOpensWithoutTheBox()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs())
+			{
+				main.Show();
+				Ui.Menu(main, "mCompras_PedidosLocales");
+				var form = main.MdiChildren.OfType<frmIngresoPedidosLocales>().Single();
+				Teclado.Click(Ui.Get<Control>(form, "txtCodigoProveedor").Controls[0], new Point(5, 5));
+				Ui.Write("Q");
+				form.Close();
+				for (int i = 0; i < 10; i++)
+					Application.DoEvents();
+				Assert.True(form.IsDisposed);
+				Ui.Menu(main, "mCompras_CrearPedido");
+				for (int i = 0; i < 10; i++)
+					Application.DoEvents();
+				Assert.Single(main.MdiChildren.OfType<frmCrearPedido>());
+				Assert.Empty(dialogs.Said);
+			}
+		}
 	}
 }

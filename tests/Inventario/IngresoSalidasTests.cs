@@ -40,5 +40,37 @@ namespace Galnelin.Bodega.Tests.Inventario
 				Assert.True(form.IsDisposed);
 			}
 		}
+
+		// F9 while a line's quantity is still in edit: the save is refused with the screen's box, and the screen rebinds its grid
+		// (the cell editor that had the focus is gone); after OK the keys go on to the grid: F12 there closes the screen (issue 45, item 2).
+		[Fact]
+		public void AfterTheRefusedSaveF12Closes()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs())
+			{
+				string producto = Filas.Producto(cn, "01", 10, 8);
+				main.Show();
+				Ui.Menu(main, "mInventario_Salidas");
+				var form = main.MdiChildren.OfType<frmIngresoSalidas>().Single();
+				Ui.Type(form, "txtNumeroSalida", "S" + Filas.Clave());
+				Ui.Key(form, "txtNumeroSalida", Keys.Return);
+				var grid = Ui.Get<UltraGrid>(form, "grdDetalle");
+				grid.Rows[0].Cells["codigoproducto"].Value = producto;
+				grid.ActiveCell = grid.Rows[0].Cells["cantidad"];
+				DataGridView view = Teclado.View(grid);
+				grid.PerformAction(UltraGridAction.EnterEditMode);
+				view.BeginEdit(true);
+				Teclado.Write(view.EditingControl, "4");
+				Teclado.Press(view.EditingControl, Keys.F9);
+				for (int i = 0; i < 10; i++)
+					Application.DoEvents();
+				Assert.StartsWith("Se ha producido un error al intentar guardar la salida.", Assert.Single(dialogs.Said));
+				Assert.True(grid.ContainsFocus);
+				Teclado.Press(grid.Controls[0], Keys.F12);
+				Assert.True(form.IsDisposed);
+			}
+		}
 	}
 }

@@ -50,6 +50,31 @@ namespace Galnelin.Bodega.Tests.Maestros
 			}
 		}
 
+		// A new currency's name typed in Moneda and Tab: its question, No; the question is shown once and the typing goes on into
+		// Moneda, where the screen put the focus after the box (issue 45, item 1).
+		[Fact]
+		public void NoToTheNewCurrencyQuestionKeepsMoneda()
+		{
+			string nombre = "Peso " + Guid.NewGuid().ToString("N").Substring(0, 6);
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs(DialogResult.No))
+			{
+				main.Show();
+				Ui.Menu(main, "mmMaestros_Monedas");
+				var form = main.MdiChildren.OfType<frmMantenimientoMonedas>().Single();
+				Control moneda = Ui.Get<Control>(form, "cbxCodigo");
+				Teclado.Click(moneda.Controls[0], new System.Drawing.Point(5, 5));
+				Ui.Write(nombre);
+				Teclado.Press(moneda.Controls[0], Keys.Tab);
+				for (int i = 0; i < 10; i++)
+					Application.DoEvents();
+				Assert.Equal(new[] { "La moneda: " + nombre + ", no se ha encontrado, Desea agregar una nueva moneda?" }, dialogs.Said);
+				Ui.Write("X");
+				Assert.Equal(nombre + "X", moneda.Text);
+			}
+		}
+
 		// The user clicking a cell of the grid, typing its text and leaving it.
 		private static void Teclear(UltraGrid grid, UltraGridCell cell, string texto)
 		{

@@ -207,8 +207,13 @@ namespace Infragistics.Win.UltraWinGrid
 			{
 				if (key == Keys.Enter && IsDroppedDown) { PickRow(ListRowAtCurrent() ?? SelectedRow, true); return true; }
 				KeyEventArgs ke = new KeyEventArgs(keyData);
+				bool left = false;
+				EventHandler leave = (s, e) => left = true;
+				Leave += leave;
 				OnKeyDown(ke);
-				if (ke.Handled || !ContainsFocus) return true;
+				Leave -= leave;
+				// A handler that moved the focus took the key, also when the screen's code gave the focus back after a box.
+				if (ke.Handled || left || !ContainsFocus) return true;
 			}
 			return base.ProcessCmdKey(ref msg, keyData);
 		}
