@@ -1,5 +1,5 @@
 // Compras > Compras > Compra pro forma PVDT: a pro forma with sale prices generated into a purchase (Ingreso de compras)
-// and saved there: the stock rises and the average cost is recalculated.
+// and saved there: the stock rises and the average cost is recalculated; a pro forma of an order loaded again closes with F12.
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -72,6 +72,34 @@ namespace Galnelin.Bodega.Tests.Compras
 				UltraGridRow linea = grid.Rows.Single();
 				Assert.Equal(new object[] { producto, "Producto " + producto, 10, 70m }, new[] { linea.Cells["codigoproducto"].Value, linea.Cells["descripcion"].Value, linea.Cells["cantidad"].Value, linea.Cells["subtotal"].Value });
 				Assert.Equal(producto + "|10|7", Db.Scalar(cn, "select codigoproducto || '|' || cantidad || '|' || round(preciocosto, 2)::float from comprasdetalle_p where numerodocumento = :p0", documento));
+			}
+		}
+
+		// A saved pro forma made from an order, loaded again by typing its No. Doc and supplier and Tab: the supplier's check loads it
+		// and disables No. Pedido, so the focus goes on past it; No. Pedido's check does not run and F12 closes the screen (issue 45, item 4).
+		[Fact]
+		public void F12ClosesAProFormaOfAnOrderLoadedAgain()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs())
+			{
+				string proveedor = Datos.Proveedor(cn), pedido = Datos.Pedido(cn, proveedor, "C"), documento = "F" + Filas.Clave();
+				Db.Scalar(cn, "insert into compras_p (numerodocumento, codigoproveedor, numeropedido, sucursal, codigomoneda, tipocompra, diasplazo, fecha, fecha_contable) " +
+					"values (:p0, :p1, :p2, '01', 1, 1, 30, current_date, current_date)", documento, proveedor, pedido);
+				main.Show();
+				Ui.Menu(main, "mCompras_CompraProFormaPVDT");
+				var form = main.MdiChildren.OfType<Galnelin.Bodega.V2.Compra.Pantallas.frmCompraProFormaPVDT>().Single();
+				Ui.Write(documento);
+				Teclado.Press(Ui.Get<Control>(form, "txtNoDoc").Controls[0], Keys.Tab);
+				Ui.Write(proveedor);
+				Teclado.Press(Ui.Get<Control>(form, "txtCodigoProveedor").Controls[0], Keys.Tab);
+				Assert.False(Ui.Get<Control>(form, "cbxPedido").Enabled);
+				Assert.True(Ui.Get<Control>(form, "cbxMoneda").ContainsFocus);
+				Ui.Press(Keys.F12);
+				Application.DoEvents();
+				Assert.True(form.IsDisposed);
+				Assert.Empty(dialogs.Said);
 			}
 		}
 	}

@@ -1,5 +1,5 @@
 // Compras > Pedidos > Pedidos (anterior): lines typed into an existing order, saved, read back by loading the order again, shown by its printout
-// and totalled as ordered by Mantenimiento de Pedidos; a local order opens with its ordered quantities.
+// and totalled as ordered by Mantenimiento de Pedidos; a local order opens with its ordered quantities; F12 closes the print dialog after its viewer.
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -80,6 +80,46 @@ namespace Galnelin.Bodega.Tests.Compras
 				var filas = Ui.Get<UltraGrid>(form, "grdDetalle").Rows;
 				Assert.Equal(19, Convert.ToInt32(filas[0].Cells["cantidad"].Value));
 				Assert.Equal(4, Convert.ToInt32(filas[1].Cells["cantidad"].Value));
+			}
+		}
+
+		// Imprimir opens the modal "Imprimir Pedido" dialog; its Imprimir shows the order in a viewer of its own (the dialog is no
+		// MDI child). After the viewer's Cerrar the keys go back to the dialog: F12 closes it (issue 45, item 5).
+		[Fact]
+		public void F12ClosesThePrintDialogAfterItsViewer()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs())
+			using (var timer = new Timer { Interval = 50 })
+			{
+				string proveedor = Datos.Proveedor(cn), pedido = Datos.Pedido(cn, proveedor, "c");
+				bool impreso = false, cerradoAMano = false;
+				main.Show();
+				Ui.Menu(main, "mCompras_IngresoPedidos");
+				var form = main.MdiChildren.OfType<frmIngresoPedidos>().Single();
+				Cargar(form, proveedor, pedido);
+				// In the dialog's modal loop: its Imprimir, the viewer's Cerrar, F12; a dialog still open on a later tick is closed here.
+				timer.Tick += delegate
+				{
+					frmRptPedido dialogo = Application.OpenForms.OfType<frmRptPedido>().SingleOrDefault(f => f.Modal);
+					if (dialogo == null)
+						return;
+					if (impreso)
+					{
+						cerradoAMano = true;
+						dialogo.Close();
+						return;
+					}
+					impreso = true;
+					Ui.Click(dialogo, "cmdImprimir");
+					Ui.Click(Application.OpenForms.OfType<Galnelin.Reportes.frmReporteador>().Single(), "cmdCerrar");
+					Ui.Press(Keys.F12);
+				};
+				timer.Start();
+				Ui.Click(form, "cmdImprimir");
+				Assert.False(cerradoAMano);
+				Assert.Empty(dialogs.Said);
 			}
 		}
 

@@ -1,6 +1,7 @@
 // Report viewer of the program (Galnelin.Reportes.frmReporteador): runs a SectionReport if it has not been run, shows its pages one under the other in a scrollable window (an MDI child when the caller sets MdiParent) and prints or exports them to PDF.
 using System;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using GrapeCity.ActiveReports;
 using GrapeCity.ActiveReports.Export.Pdf.Section;
@@ -12,6 +13,8 @@ namespace Galnelin.Reportes
         private readonly SectionReport rptReporte;
         private readonly string sImpresora;
         private float fZoom = 1f;
+        // The window the viewer is opened from: the one with the focus as it is made.
+        private readonly Form fOrigen = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.ContainsFocus);
 
         private Panel pnlBotones;
         private Button cmdImprimir;
@@ -230,10 +233,20 @@ namespace Galnelin.Reportes
 
         // As on Windows, the window under the viewer is activated, with the focus on its own active control, before the
         // viewer goes; Mono would select that window's first control, which leaves (and checks) the field that had the focus.
+        // A viewer of its own (no MDI child, not modal) gives the keys back to the window it was opened from, to the control
+        // its active controls lead to (no field is left); Mono, with no window manager to activate that window, would leave
+        // them nowhere.
         protected override void OnClosed(EventArgs e)
         {
             if (Parent != null && Parent.Controls.Count > 1 && Parent.Controls[0] == this)
                 ((Form)Parent.Controls[1]).Activate();
+            else if (Parent == null && !Modal && fOrigen != null)
+            {
+                Control c = fOrigen.ActiveControl;
+                while (c is ContainerControl && ((ContainerControl)c).ActiveControl != null)
+                    c = ((ContainerControl)c).ActiveControl;
+                c?.Focus();
+            }
             base.OnClosed(e);
         }
 

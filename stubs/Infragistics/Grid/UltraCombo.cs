@@ -219,6 +219,18 @@ namespace Infragistics.Win.UltraWinGrid
 			box.Focus();
 		}
 
+		// A combo disabled while the focus moved to it (the check of the field left disabled it) does not take the focus, as on
+		// Windows: the move goes on to the next enabled control. Nor does a disabled combo's check run.
+		protected override void OnEnter(EventArgs e)
+		{
+			if (!Enabled) { ((Control)Parent.GetContainerControl()).SelectNextControl(this, true, true, true, true); return; }
+			base.OnEnter(e);
+		}
+
+		protected override void OnValidating(CancelEventArgs e) { if (Enabled) base.OnValidating(e); }
+
+		protected override void OnValidated(EventArgs e) { if (Enabled) base.OnValidated(e); }
+
 		protected override void OnEnabledChanged(EventArgs e)
 		{
 			base.OnEnabledChanged(e);
