@@ -18,6 +18,14 @@ namespace Galnelin.Bodega.Tests
 			Application.DoEvents();
 		}
 
+		// A key let go over a control (WM_KEYUP: its KeyUp handlers).
+		public static void Release(Control control, Keys key)
+		{
+			object[] args = { Message.Create(control.Handle, 0x101, (IntPtr)(int)(key & Keys.KeyCode), IntPtr.Zero) };
+			typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, args);
+			Application.DoEvents();
+		}
+
 		// Characters typed into a control (WM_CHAR, as the keyboard sends them).
 		public static void Write(Control control, string text)
 		{

@@ -69,6 +69,8 @@ namespace Galnelin.Bodega.Tests.Compras
 				Teclado.Click(grid, 0, "codigoproducto");
 				Teclado.Type(grid, producto, Keys.Return);
 				Assert.Equal(new[] { "La cantidad no puede ser vacio o cero.", "El Costo no puede ser vacio o cero." }, dialogs.Said);
+				// Return let go: the screen goes to the cell its check refused
+				Teclado.Release(Teclado.View(grid), Keys.Return);
 				Assert.Equal("Producto " + producto, grid.Rows[0].Cells["descripcion"].Value);
 				Teclado.Type(grid, "7", Keys.Return);
 				Teclado.Click(grid, 1, "cantidad");

@@ -83,6 +83,33 @@ namespace Galnelin.Bodega.Tests.Compras
 			}
 		}
 
+		// Right after the save box the second line's Oem (a drop-down cell) is active, not in edit: F4 is the screen's (Conf. Pedido),
+		// which asks and marks the order as waiting for confirmation.
+		[Fact]
+		public void F4OnTheOemCellConfirmsTheOrder()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs(DialogResult.OK, DialogResult.Yes))
+			{
+				string proveedor = Datos.Proveedor(cn), pedido = Datos.Pedido(cn, proveedor, "e");
+				foreach (string producto in new[] { Filas.Producto(cn, "01", 0, 10), Filas.Producto(cn, "01", 0, 10) })
+					Db.Scalar(cn, "insert into pedidosdetalle (numeropedido, codigoproveedor, codigoproducto, oem, descripcion, marca, cantidad, cantidadpedido, precio, preciopedido, es_reemplazo) " +
+						"values (:p0, :p1, :p2, 'OEM-' || :p2, 'Pieza', '', 3, 3, 0, 0, false)", pedido, proveedor, producto);
+				main.Show();
+				Ui.Menu(main, "mCompras_IngresoPedidos");
+				var form = main.MdiChildren.OfType<frmIngresoPedidos>().Single();
+				Cargar(form, proveedor, pedido);
+				var grid = Ui.Get<UltraGrid>(form, "grdDetalle");
+				Ui.Click(form, "cmdSalvar");
+				Assert.Equal(new[] { "El pedido se guardo con exito." }, dialogs.Said);
+				Assert.Equal(grid.Rows[1].Cells["oem"], grid.ActiveCell);
+				Teclado.Press(Teclado.View(grid), Keys.F4);
+				Assert.Equal(new[] { "El pedido se guardo con exito.", "Este procedimiento marcara el pedido como en espera de confirmacion, Desea Continuar?", "El pedido se guardo con exito." }, dialogs.Said);
+				Assert.Equal("p", Db.Scalar(cn, "select estado from pedidos where numeropedido = :p0", pedido));
+			}
+		}
+
 		private static void Cargar(Form form, string proveedor, string pedido)
 		{
 			form.Show();

@@ -31,5 +31,58 @@ namespace Galnelin.Bodega.Tests.Compras
 				Assert.Equal(2, Convert.ToInt32(filas.Single(r => r.Cells["codigoproducto"].Text.Trim() == topado).Cells["cantidad"].Value));
 			}
 		}
+
+		// A quantity typed and F5 while its cell is still in edit, Yes: the requisition is written and the list emptied, the edit going
+		// with its row; the keys still reach the screen (F12 closes it).
+		[Fact]
+		public void F5WithAQuantityInEditThenF12Closes()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var si = new Timer { Interval = 50 })
+			{
+				string producto = Filas.Producto(cn, "01", 2, 5), factura = "FA" + Filas.Clave();
+				Db.Scalar(cn, "update inventario set maximo = 10 where codigoproducto = :p0 and sucursal = '01'", producto);
+				Db.Scalar(cn, "insert into facturas (numerofactura, sucursal, fechaemision, nula) values (:p0, '01', current_date, false)", factura);
+				Db.Scalar(cn, "insert into facturasdetalle (numerotransaccion, numerofactura, sucursal, codigoproducto, cantidad) values ((random() * 1000000000)::integer, :p0, '01', :p1, 5)", factura, producto);
+				// on a floor of the branch: its requisition is written
+				Db.Scalar(cn, "insert into pisos_sucursal (sucursal, piso, codigoproducto) values ('01', '1', :p0)", producto);
+				main.Show();
+				Ui.Menu(main, "mRequisiciones_Resurtido");
+				var form = main.MdiChildren.OfType<frmResurtidoProductoReport>().Single();
+				Ui.Get<UltraCombo>(form, "cmbSucursal").Value = "01";
+				Ui.Get<Infragistics.Win.UltraWinSchedule.UltraCalendarCombo>(form, "cmbFecha").Value = DateTime.Today.AddDays(-1);
+				Ui.Click(form, "cmdCargarResurtido");
+				Ui.Type(form, "cbxSolicitante", "admin");
+				Ui.Type(form, "cbxJefe", "admin");
+				Ui.Type(form, "txtClaveSolicitante", "admin");
+				Ui.Type(form, "txtClave", "admin");
+				var grid = Ui.Get<UltraGrid>(form, "grdDetalleResurtido");
+				Teclado.Click(grid, grid.Rows.Single(r => r.Cells["codigoproducto"].Text.Trim() == producto).Index, "cantidad");
+				Ui.Write("4");
+				// the box's Yes chosen with the keyboard through the box's message loop, as the user's key comes (the loop then ends
+				// before the main window gives the focus back); any other box is answered and counted
+				Form pregunta = null;
+				int otras = 0;
+				si.Tick += delegate
+				{
+					Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+					if (box == null || box == pregunta) return;
+					if (pregunta != null) { otras++; box.DialogResult = DialogResult.OK; return; }
+					pregunta = box;
+					box.Controls.OfType<Button>().Single(b => b.Text == "Yes").Select();
+					Ui.Press(Keys.Return);
+				};
+				si.Start();
+				Teclado.Press(Teclado.View(grid).EditingControl, Keys.F5);
+				Assert.Equal(DialogResult.Yes, pregunta.DialogResult);
+				Assert.Equal(0, otras);
+				Assert.Equal(1, Convert.ToInt32(Db.Scalar(cn, "select count(*) from requisicionesdetalle where codigoproducto = :p0", producto)));
+				Assert.Equal(0, grid.Rows.Count);
+				Ui.Press(Keys.F12);
+				Application.DoEvents();
+				Assert.True(form.IsDisposed);
+			}
+		}
 	}
 }

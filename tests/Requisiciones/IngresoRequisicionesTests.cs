@@ -1,7 +1,7 @@
 // Requisiciones > Ingreso de requisiciones: the screen opens without a box and Return in "Tipo Requisición" starts the first line,
 // into which the first code typed goes: the code fills the line and its cell is left. Return in Descripción goes on to Cantidad,
-// whose 0 the screen refuses with its box. Another product's OEM typed in the add row's code and Return: the product code
-// behind it takes the OEM's place and fills the next line.
+// whose 0 the screen refuses with its box when Tab leaves the cell. Another product's OEM typed in the add row's code and
+// Return: the product code behind it takes the OEM's place and fills the next line.
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -34,9 +34,9 @@ namespace Galnelin.Bodega.Tests.Requisiciones
 				Assert.Equal("Producto " + producto, grid.Rows[0].Cells["descripcion"].Text);
 				// the code's cell was left for the next one
 				Assert.Equal("descripcion", grid.ActiveCell.Column.Key);
-				// Return goes on to Cantidad, where the screen refuses 0 and takes a quantity
+				// Return goes on to Cantidad, where the screen refuses 0 as the cell is left and takes a quantity
 				Teclado.Press(Teclado.View(grid), Keys.Return);
-				Teclado.Type(grid, "0", Keys.Return);
+				Teclado.Type(grid, "0", Keys.Tab);
 				Assert.Equal(new[] { "La cantidad no puede ser cero..." }, dialogs.Said);
 				Teclado.Type(grid, "1", Keys.Return);
 				Assert.Equal("1", grid.Rows[0].Cells["cantidad"].Text);
@@ -46,6 +46,28 @@ namespace Galnelin.Bodega.Tests.Requisiciones
 				Assert.Equal(otro, grid.Rows[1].Cells["codigoproducto"].Text);
 				Assert.Equal("Producto " + otro, grid.Rows[1].Cells["descripcion"].Text);
 				Assert.Single(dialogs.Said);
+			}
+		}
+
+		// 3 in Cantidad of a product sold in 2s and Return: the screen refuses it with its box, once.
+		[Fact]
+		public void AQuantityNotInTheSaleUnitIsRefusedOnce()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs())
+			{
+				string producto = Filas.Producto(cn, "01", 0, 5);
+				Db.Scalar(cn, "update producto set unidad_venta = 2 where codigoproducto = :p0", producto);
+				main.Show();
+				Ui.Menu(main, "mRequisiciones_Ingreso");
+				var form = main.MdiChildren.OfType<frmIngresoRequisiciones>().Single();
+				Ui.Key(form, "cmbSeleccionarRazon", Keys.Return);
+				var grid = Ui.Get<UltraGrid>(form, "grdDetalle");
+				Teclado.Type(grid, producto, Keys.Return);
+				Teclado.Press(Teclado.View(grid), Keys.Return);
+				Teclado.Type(grid, "3", Keys.Return);
+				Assert.StartsWith("Solo puede pedir producto en multiplos de la unidad de venta.", Assert.Single(dialogs.Said));
 			}
 		}
 	}

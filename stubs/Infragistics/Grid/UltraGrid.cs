@@ -266,11 +266,15 @@ namespace Infragistics.Win.UltraWinGrid
 			return base.EditText();
 		}
 
+		// Set while ExitEditMode ends the edit where it is: the view's validation it raises leaves no cell.
+		private bool ending;
+
 		internal override bool ExitEditMode(bool cancel)
 		{
 			if (!view.IsCurrentCellInEditMode || pushing) return true;
 			try
 			{
+				ending = true;
 				if (cancel) { view.CancelEdit(); view.EndEdit(); return true; }
 				bool ended = view.EndEdit();
 				// Mono's DataGridView stays in edit mode when nothing was typed; there is nothing to keep.
@@ -278,6 +282,7 @@ namespace Infragistics.Win.UltraWinGrid
 				return ended && !view.IsCurrentCellInEditMode;
 			}
 			catch (InvalidOperationException) { return false; }
+			finally { ending = false; }
 		}
 
 		internal override void CancelEditSilently()
@@ -686,7 +691,8 @@ namespace Infragistics.Win.UltraWinGrid
 			if (syncing) return;
 			if (storedOnValidating) { storedOnValidating = false; return; }
 			UltraGridCell cell = CellAt(e.RowIndex, e.ColumnIndex);
-			if (cell == null) return;
+			// An edit whose row has left the list (its table emptied while the cell was in edit) is dropped, not committed.
+			if (cell == null || (cell.Row.ParentRow == null && cell.Row.ListObject != null && RootList.IndexOf(cell.Row.ListObject) < 0)) return;
 			object v = e.Value;
 			DataGridViewCell vc = view[e.ColumnIndex, e.RowIndex];
 			if (vc is DataGridViewCheckBoxCell) v = ToBool(v);
@@ -827,7 +833,8 @@ namespace Infragistics.Win.UltraWinGrid
 						storedOnValidating = true;
 					}
 				}
-				if (!leaving && !RaiseBeforeCellDeactivate()) e.Cancel = true;
+				// Only a move of the view's current cell leaves the cell; an edit ended where it is (ExitEditMode) does not.
+				if (!leaving && !ending && !RaiseBeforeCellDeactivate()) e.Cancel = true;
 			}
 			finally { eventDepth--; }
 		}
@@ -1092,16 +1099,16 @@ namespace Infragistics.Win.UltraWinGrid
 		private void OnDataError(object sender, DataGridViewDataErrorEventArgs e) { e.ThrowException = false; }
 
 		// Keys reach the grid's KeyDown first (as with the real control); when the handler moved the
-		// active cell or added rows, the key is treated as handled. A form with KeyPreview gets a key typed
-		// into a cell editor before that (as on Windows): Mono's view ends the preview of the keys its editor
-		// claims and never hands them on to the form.
+		// active cell or added rows, the key is treated as handled. A form with KeyPreview gets the key
+		// before that, in a cell editor or not (as on Windows): Mono's view ends the preview of the keys its
+		// editor claims and never hands them on to the form, and the grid's own key actions (F4) run here.
 		protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
 		{
 			const int WM_KEYDOWN = 0x100, WM_SYSKEYDOWN = 0x104;
 			if (msg.Msg == WM_KEYDOWN) keyPreviewed = false;
 			if ((msg.Msg == WM_KEYDOWN || msg.Msg == WM_SYSKEYDOWN) && view.ContainsFocus)
 			{
-				if (msg.Msg == WM_KEYDOWN && view.IsCurrentCellInEditMode && view.EditingControl != null && view.EditingControl.ContainsFocus)
+				if (msg.Msg == WM_KEYDOWN)
 				{
 					keyPreviewed = true;
 					if (base.ProcessKeyPreview(ref msg) || IsDisposed) return true;
