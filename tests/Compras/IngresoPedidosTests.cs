@@ -84,7 +84,7 @@ namespace Galnelin.Bodega.Tests.Compras
 		}
 
 		// Right after the save box the second line's Oem (a drop-down cell) is active, not in edit: F4 is the screen's (Conf. Pedido),
-		// which asks and marks the order as waiting for confirmation.
+		// which asks and marks the order as waiting for confirmation; that second save keeps both lines (the Oem's editor leaves the value it shows).
 		[Fact]
 		public void F4OnTheOemCellConfirmsTheOrder()
 		{
@@ -107,6 +107,7 @@ namespace Galnelin.Bodega.Tests.Compras
 				Teclado.Press(Teclado.View(grid), Keys.F4);
 				Assert.Equal(new[] { "El pedido se guardo con exito.", "Este procedimiento marcara el pedido como en espera de confirmacion, Desea Continuar?", "El pedido se guardo con exito." }, dialogs.Said);
 				Assert.Equal("p", Db.Scalar(cn, "select estado from pedidos where numeropedido = :p0", pedido));
+				Assert.Equal(2L, Db.Scalar(cn, "select count(*) from pedidosdetalle where numeropedido = :p0", pedido));
 			}
 		}
 

@@ -433,6 +433,14 @@ namespace Infragistics.Win.UltraWinGrid
 			}
 		}
 
+		// Mono's cell collection inserts a cell set at a column (moving the row's later cells one column on): the cell there is replaced.
+		private void SetViewCell(int r, int c, string kind)
+		{
+			DataGridViewCellCollection cells = view.Rows[r].Cells;
+			((System.Collections.IList)cells).RemoveAt(c);
+			cells.Insert(c, CellFor(kind));
+		}
+
 		private void SyncView()
 		{
 			if (syncing) return;
@@ -505,7 +513,7 @@ namespace Infragistics.Win.UltraWinGrid
 				}
 
 				foreach (Point p in customCells)
-					if (p.Y < view.RowCount && p.X < view.ColumnCount) view.Rows[p.Y].Cells[p.X] = CellFor(colKinds[p.X]);
+					if (p.Y < view.RowCount && p.X < view.ColumnCount) SetViewCell(p.Y, p.X, colKinds[p.X]);
 				customCells.Clear();
 				for (int r = 0; r < count; r++)
 				{
@@ -518,7 +526,7 @@ namespace Infragistics.Win.UltraWinGrid
 						{
 							string k = row is BandHeaderRow || row.IsGroupByRow || i >= own.Count ? "txt" : KindOf(row.Cells[own[i]]);
 							if (k == colKinds[i]) continue;
-							view.Rows[r].Cells[i] = CellFor(k);
+							SetViewCell(r, i, k);
 							customCells.Add(new Point(i, r));
 						}
 						continue;
@@ -531,7 +539,7 @@ namespace Infragistics.Win.UltraWinGrid
 						if (cell == null || (!cell.StyleSet && cell.OwnValueList == null)) continue;
 						string k = KindOf(cell);
 						if (k == colKinds[i]) continue;
-						view.Rows[r].Cells[i] = CellFor(k);
+						SetViewCell(r, i, k);
 						customCells.Add(new Point(i, r));
 					}
 				}
