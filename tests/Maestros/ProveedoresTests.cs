@@ -1,5 +1,5 @@
 // Maestros > Generales > Proveedores: the RTN typed into its box after a click in it; the RTN's check and Ciudad's drop-down;
-// a click after the new supplier's question.
+// a click after the new supplier's question; a new supplier given another's RTN.
 using System;
 using System.Linq;
 using System.Reflection;
@@ -87,6 +87,32 @@ namespace Galnelin.Bodega.Tests.Maestros
 				Ui.Write("DIRECCION DOS");
 				Assert.Equal("NOMBRE DOS", nombre.Text);
 				Assert.Equal("DIRECCION DOS", direccion.Text);
+			}
+		}
+
+		// A new supplier given the RTN another supplier has, then Tab: the question names that supplier, and Yes loads it.
+		[Fact]
+		public void AnotherSuppliersRtnIsFound()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs(DialogResult.Yes, DialogResult.Yes))
+			{
+				string codigo = "PR" + Filas.Clave(), rtnOtro = "0801" + new Random().Next(100000000, 999999999) + "1";
+				Db.Scalar(cn, "insert into proveedores (codigoproveedor, nombre, nombreempresa, moneda, pais, rtn) values (:p0, 'Otro', 'Otro', 1, 'HN', :p1)", codigo, rtnOtro);
+				main.Show();
+				Ui.Menu(main, "mMaestrosG_Proveedores");
+				var form = main.MdiChildren.OfType<frmMantenimientoProveedor>().Single();
+				Ui.Press(Keys.F5);
+				Application.DoEvents();
+				Control rtn = Ui.Get<Control>(form, "txtRtn").Controls[0];
+				Teclado.Click(rtn, new System.Drawing.Point(5, 5));
+				Ui.Write(rtnOtro);
+				Teclado.Press(rtn, Keys.Tab);
+				Application.DoEvents();
+				Assert.Contains(dialogs.Said, s => s.StartsWith("El RTN que usted ingreso pertenece al proveedor " + codigo + ", Otro."));
+				Assert.Equal(codigo, Ui.Get<Control>(form, "cbxCodigo").Text);
+				Assert.Equal("Otro", Ui.Get<Control>(form, "txtNombre").Text);
 			}
 		}
 	}

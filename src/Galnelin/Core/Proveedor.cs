@@ -35,9 +35,10 @@ namespace Galnelin.Core
         public bool proTieneCorreo { get { return bTieneCorreo; } set { bTieneCorreo = value; } }
         public DateTime FechaVencimientoRetencion { get { return dtVencimientoRetencion; } set { dtVencimientoRetencion = value; } }
 
+        // By its code, or by its RTN (the supplier screen's RTN check); a code match comes first.
         public bool RecuperarRegistro(string codigoProveedor)
         {
-            DataRow f = Datos.Fila(pscConnection, "SELECT * FROM public.proveedores WHERE btrim(codigoproveedor) = :codigo", "codigo", (codigoProveedor ?? "").Trim());
+            DataRow f = Datos.Fila(pscConnection, "SELECT * FROM public.proveedores WHERE :codigo IN (btrim(codigoproveedor), btrim(rtn)) ORDER BY btrim(codigoproveedor) = :codigo DESC", "codigo", (codigoProveedor ?? "").Trim());
             if (f == null)
             {
                 estado = EstadoRegistro.Ninguno;
