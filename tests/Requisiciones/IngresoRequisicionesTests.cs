@@ -49,6 +49,38 @@ namespace Galnelin.Bodega.Tests.Requisiciones
 			}
 		}
 
+		// Tab in a new line's Cantidad, which is 0: the screen refuses the move with its box, once (issue 50, item 1). After OK the
+		// cell is still Cantidad: a digit typed as the keyboard sends it (its key, then its character) goes into Cantidad, and UV
+		// keeps its value.
+		[Fact]
+		public void ADigitTypedAfterTheRefusedTabGoesIntoCantidad()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs())
+			{
+				string producto = Filas.Producto(cn, "01", 0, 5);
+				Db.Scalar(cn, "update producto set unidad_venta = 1 where codigoproducto = :p0", producto);
+				main.Show();
+				Ui.Menu(main, "mRequisiciones_Ingreso");
+				var form = main.MdiChildren.OfType<frmIngresoRequisiciones>().Single();
+				Ui.Key(form, "cmbSeleccionarRazon", Keys.Return);
+				var grid = Ui.Get<UltraGrid>(form, "grdDetalle");
+				Teclado.Type(grid, producto, Keys.Return);
+				DataGridView view = Teclado.View(grid);
+				Teclado.Press(view, Keys.Return);
+				Assert.Equal("0", grid.Rows[0].Cells["cantidad"].Text);
+				Teclado.Press(view, Keys.Tab);
+				Assert.Equal(new[] { "La cantidad no puede ser cero..." }, dialogs.Said);
+				Teclado.PressDelivered(Keys.D2);
+				Teclado.Write(view.EditingControl, "2");
+				Teclado.PressDelivered(Keys.Return);
+				Assert.Equal("2", grid.Rows[0].Cells["cantidad"].Text);
+				Assert.Equal("1", grid.Rows[0].Cells["unidad_venta"].Text);
+				Assert.Single(dialogs.Said);
+			}
+		}
+
 		// 3 in Cantidad of a product sold in 2s and Return: the screen refuses it with its box, once.
 		[Fact]
 		public void AQuantityNotInTheSaleUnitIsRefusedOnce()

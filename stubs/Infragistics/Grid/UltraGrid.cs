@@ -155,6 +155,7 @@ namespace Infragistics.Win.UltraWinGrid
 			SetActive(row, CellInColumn(row, col), true);
 		}
 
+		private bool moveTarget; // MoveCell found a cell to go to, whether or not an event refused the move
 		private void MoveCell(int dir, bool byTab, bool keepEditing)
 		{
 			if (displayRows.Count == 0 || displayCols.Count == 0) return;
@@ -181,6 +182,7 @@ namespace Infragistics.Win.UltraWinGrid
 				if (byTab && !col.TabStop) continue;
 				UltraGridCell cell = row.Cells[col];
 				if (EffectiveActivation(cell) == Activation.Disabled) continue;
+				moveTarget = true;
 				if (SetActive(row, cell, true) && keepEditing) EnterEditMode(false);
 				return;
 			}
@@ -1168,9 +1170,10 @@ namespace Infragistics.Win.UltraWinGrid
 					if ((keyData & Keys.Control) != 0 || DisplayLayout.TabNavigationSet == TabNavigation.NextControl) return false;
 					if (displayRows.Count == 0) return false;
 					UltraGridCell before = ActiveCell;
+					moveTarget = false;
 					PerformAction((keyData & Keys.Shift) != 0 ? UltraGridAction.PrevCellByTab : UltraGridAction.NextCellByTab, false, false);
-					if (ActiveCell == before) return false;
-					return true;
+					// A move an event refused is done; only a Tab with no next cell goes on to the next control.
+					return ActiveCell != before || moveTarget;
 				case Keys.Enter:
 					if (editing) ExitEditMode(false);
 					return true;
