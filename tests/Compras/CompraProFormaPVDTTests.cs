@@ -75,6 +75,42 @@ namespace Galnelin.Bodega.Tests.Compras
 			}
 		}
 
+		// An order loaded, an unknown code typed into the new line's Código and Return: the box once; the refused line stays the
+		// line being added, the first Escape ends its edit and the second takes the line out, and F9 saves the order's line (issue 50, item 2).
+		[Fact]
+		public void EscapeTakesOutARefusedNewLineAndF9SavesTheOrder()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs())
+			{
+				string proveedor = Datos.Proveedor(cn), producto = Filas.Producto(cn, "01", 10, 5), pedido = Datos.Pedido(cn, proveedor, "C"), documento = "F" + Filas.Clave();
+				Db.Scalar(cn, "insert into pedidosdetalle (numeropedido, codigoproveedor, codigoproducto, oem, descripcion, cantidadpedido, preciopedido, cantidad, precio) " +
+					"values (:p0, :p1, :p2, :p2, 'Filtro', 4, 7, 4, 7)", pedido, proveedor, producto);
+				main.Show();
+				Ui.Menu(main, "mCompras_CompraProFormaPVDT");
+				var form = main.MdiChildren.OfType<Galnelin.Bodega.V2.Compra.Pantallas.frmCompraProFormaPVDT>().Single();
+				Ui.Write(documento);
+				Teclado.Press(Ui.Get<Control>(form, "txtNoDoc").Controls[0], Keys.Tab);
+				Ui.Write(proveedor);
+				Teclado.Press(Ui.Get<Control>(form, "txtCodigoProveedor").Controls[0], Keys.Tab);
+				Ui.Write(pedido);
+				Teclado.PressDelivered(Keys.Tab);
+				var grid = Ui.Get<UltraGrid>(Ui.Get<Control>(form, "cCompra_DetallePVDT1"), "grdDetalle");
+				Assert.Equal(1, grid.Rows.Count);
+
+				Teclado.Click(grid, 1, "codigoproducto");
+				Teclado.Type(grid, "ZZZ999", Keys.Return);
+				Teclado.PressDelivered(Keys.Escape);
+				Teclado.PressDelivered(Keys.Escape);
+				Assert.Equal(1, grid.Rows.Count);
+				Teclado.PressDelivered(Keys.F9);
+
+				Assert.Equal(new[] { "El producto ZZZ999 no existe.", "Los cambios se han guardado." }, dialogs.Said);
+				Assert.Equal(producto + "|4", Db.Scalar(cn, "select string_agg(codigoproducto || '|' || cantidad, ',') from comprasdetalle_p where numerodocumento = :p0", documento));
+			}
+		}
+
 		// A saved pro forma made from an order, loaded again by typing its No. Doc and supplier and Tab: the supplier's check loads it
 		// and disables No. Pedido, so the focus goes on past it; No. Pedido's check does not run and F12 closes the screen (issue 45, item 4).
 		[Fact]

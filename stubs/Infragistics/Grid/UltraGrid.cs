@@ -1206,6 +1206,11 @@ namespace Infragistics.Win.UltraWinGrid
 				case Keys.F4:
 					if (ActiveCell != null && (colKinds.Count > 0)) { PerformAction(UltraGridAction.ToggleDropdown, false, false); return true; }
 					return false;
+				case Keys.Escape:
+					// With no cell in edit, Escape undoes the active row's pending changes (UndoRow): a row being added is taken out again.
+					if (editing || ActiveRow == null || !(ActiveRow.IsPendingNew || ActiveRow.DataChanged)) return false;
+					ActiveRow.CancelUpdate();
+					return true;
 			}
 			return false;
 		}
