@@ -37,6 +37,49 @@ namespace Galnelin.Bodega.Tests.Inventario
 			}
 		}
 
+		// Inventario > Ajustes > Ajustes, two lines typed: F4 in the first line's Tipo Ajuste opens its list, Down and Return pick the
+		// list's next item there (the list closes, the line stays), and the adjustment is saved with it (issue 50, item 3).
+		[Fact]
+		public void DownAndReturnInTheOpenListOfTipoAjustePickTheNextItem()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs(DialogResult.Yes, DialogResult.No))
+			{
+				string uno = Filas.Producto(cn, "01", 13, 8), dos = Filas.Producto(cn, "01", 20, 5);
+				main.Show();
+				Ui.Menu(main, "mInventario_Ajustes");
+				var form = main.MdiChildren.OfType<frmIngresoAjustes>().Single();
+				Ui.Type(form, "txtNumeroAjuste", "A" + Filas.Clave());
+				Ui.Key(form, "txtNumeroAjuste", Keys.Return);
+				var grid = Ui.Get<UltraGrid>(form, "grdDetalle");
+				foreach (string producto in new[] { uno, dos })
+				{
+					Teclado.Type(grid, producto, Keys.Return);
+					Teclado.PressDelivered(Keys.Return);
+					Teclado.Type(grid, "2", Keys.Return);
+					for (int i = 0; i < 4 && producto == uno; i++) Teclado.PressDelivered(Keys.Return);
+				}
+				Assert.Equal(2, grid.Rows.Count);
+
+				Teclado.Click(grid, 0, "tipoajuste");
+				Teclado.PressDelivered(Keys.F4);
+				var lista = (ComboBox)Teclado.View(grid).EditingControl;
+				Assert.True(lista.DroppedDown);
+				Teclado.PressDelivered(Keys.Down);
+				Teclado.PressDelivered(Keys.Return);
+				Assert.False(lista.DroppedDown);
+				Assert.Equal(grid.Rows[0].Cells["tipoajuste"], grid.ActiveCell);
+				Assert.Equal("Sobrante", lista.Text);
+				Teclado.PressDelivered(Keys.Return);
+				Teclado.PressDelivered(Keys.F9);
+
+				Assert.Equal(new[] { "¿Desea generar el ajuste?", "El Ajuste se ha guardado con exito, Desea imprimir el reporte?" }, dialogs.Said);
+				Assert.Equal(15, Convert.ToInt32(Db.Scalar(cn, "select cantidad from inventario where codigoproducto = :p0 and sucursal = '01'", uno)));
+				Assert.Equal(18, Convert.ToInt32(Db.Scalar(cn, "select cantidad from inventario where codigoproducto = :p0 and sucursal = '01'", dos)));
+			}
+		}
+
 		// Inventario > Ajustes > Ajustes Pro Forma: a code typed in the only line and confirmed with Return (no row below) is stored, the line filled and saved.
 		[Fact]
 		public void ProFormaSavesALineWhoseCodeWasTypedAndConfirmedWithReturn()

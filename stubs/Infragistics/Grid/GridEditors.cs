@@ -130,6 +130,15 @@ namespace Infragistics.Win.UltraWinGrid
 			EditingControlValueChanged = false;
 		}
 
+		// A key of the open list: Up and Down move in it, Return picks the item and Escape closes it; the edit stays (the combo box's own keys).
+		internal bool ListKey(Keys keyData)
+		{
+			Keys k = keyData & Keys.KeyCode;
+			if (!DroppedDown || (keyData & (Keys.Control | Keys.Alt)) != 0 || (k != Keys.Escape && k != Keys.Up && k != Keys.Down && k != Keys.Enter)) return false;
+			OnKeyDown(new KeyEventArgs(keyData));
+			return true;
+		}
+
 		internal object SelectedDataValue { get { return SelectedIndex >= 0 && SelectedIndex < values.Count ? values[SelectedIndex] : null; } }
 
 		public DataGridView EditingControlDataGridView { get; set; }

@@ -1121,6 +1121,8 @@ namespace Infragistics.Win.UltraWinGrid
 					keyPreviewed = true;
 					if (base.ProcessKeyPreview(ref msg) || IsDisposed) return true;
 				}
+				// While the cell editor's list is open, the editor takes Escape, Up, Down and Return (as on Windows).
+				if (view.EditingControl is ValueListEditor list && list.ListKey(keyData)) return true;
 				// A row active with no active cell stays so for the arrows that open and close it (below).
 				Keys arrow = keyData & Keys.KeyCode;
 				bool rowMode = (arrow == Keys.Right || arrow == Keys.Left) && ActiveRow != null && ActiveRow.ListObject != null && HasChildBands(ActiveRow.Band);
