@@ -77,8 +77,11 @@ namespace Galnelin.Bodega.Tests.Compras
 
 		// An order loaded, an unknown code typed into the new line's Código and Return: the box once; the refused line stays the
 		// line being added, the first Escape ends its edit and the second takes the line out, and F9 saves the order's line (issue 50, item 2).
-		[Fact]
-		public void EscapeTakesOutARefusedNewLineAndF9SavesTheOrder()
+		// Or a click on the order's line instead: the refused line, stamped as a new line when it was inserted, saves too.
+		[Theory]
+		[InlineData(true)]
+		[InlineData(false)]
+		public void EscapeTakesOutARefusedNewLineAndF9SavesTheOrder(bool escape)
 		{
 			using (var cn = Db.Open())
 			using (var main = new frmPrincipal(cn, "admin", "01"))
@@ -101,9 +104,14 @@ namespace Galnelin.Bodega.Tests.Compras
 
 				Teclado.Click(grid, 1, "codigoproducto");
 				Teclado.Type(grid, "ZZZ999", Keys.Return);
-				Teclado.PressDelivered(Keys.Escape);
-				Teclado.PressDelivered(Keys.Escape);
-				Assert.Equal(1, grid.Rows.Count);
+				if (escape)
+				{
+					Teclado.PressDelivered(Keys.Escape);
+					Teclado.PressDelivered(Keys.Escape);
+					Assert.Equal(1, grid.Rows.Count);
+				}
+				else
+					Teclado.Click(grid, 0, "oem");
 				Teclado.PressDelivered(Keys.F9);
 
 				Assert.Equal(new[] { "El producto ZZZ999 no existe.", "Los cambios se han guardado." }, dialogs.Said);
