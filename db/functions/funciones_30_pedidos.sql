@@ -270,7 +270,6 @@ create or replace function funciones.core_sp_convertir_pedido_v2(p_numeropedido 
 returns integer language plpgsql as $$
 declare
     n integer;
-    v_base bigint;
 begin
     if not exists (select 1 from public.pedidos p where btrim(p.numeropedido) = btrim(p_numeropedido) and btrim(p.codigoproveedor) = btrim(p_codigoproveedor)) then
         raise exception 'El pedido % del proveedor % no existe', p_numeropedido, p_codigoproveedor;
@@ -281,12 +280,10 @@ begin
     end if;
     update public.compras_p set numeropedido = btrim(p_numeropedido)
     where btrim(numerodocumento) = btrim(p_numerodocumento) and btrim(codigoproveedor) = btrim(p_codigoproveedor);
-    lock table public.comprasdetalle_p in share row exclusive mode;
-    select coalesce(max(btrim(numerotransaccion)::bigint), 0) into v_base from public.comprasdetalle_p where btrim(numerotransaccion) ~ '^[0-9]+$';
     insert into public.comprasdetalle_p (numerotransaccion, numerodocumento, codigoproveedor, sucursal, codigoproducto, oem, descripcion, marca,
         cantidad, cantidadpedido, costopedido, preciocosto, costoproducto, costoviejo, costo_actual, inventario, paisorigenid, unidad_venta,
         utilidad_adicional, pvdt, borrar, mover, operado)
-    select (v_base + row_number() over (order by d.detalleid))::varchar, btrim(p_numerodocumento), btrim(p_codigoproveedor), btrim(p_sucursal),
+    select nextval('public.core_numerotransaccion_seq')::varchar, btrim(p_numerodocumento), btrim(p_codigoproveedor), btrim(p_sucursal),
            p.codigoproducto, coalesce(d.oem, p.oem), coalesce(d.descripcion, p.descripcion), coalesce(d.marca, p.marca),
            d.cantidad, d.cantidadpedido, coalesce(d.preciopedido, d.precio), coalesce(d.preciopedido, d.precio), coalesce(d.preciopedido, d.precio),
            coalesce(i.costo, p.costo), coalesce(i.costo, p.costo), coalesce(i.cantidad, 0), coalesce(d.paisorigenid, p.origenproductoid), p.unidad_venta,
@@ -297,7 +294,8 @@ begin
     where btrim(d.numeropedido) = btrim(p_numeropedido) and btrim(d.codigoproveedor) = btrim(p_codigoproveedor) and coalesce(d.cantidad, 0) > 0
       and not coalesce(d.borrar, false)
       and not exists (select 1 from public.comprasdetalle_p x where btrim(x.numerodocumento) = btrim(p_numerodocumento)
-                      and btrim(x.codigoproveedor) = btrim(p_codigoproveedor) and btrim(x.codigoproducto) = p.codigoproducto);
+                      and btrim(x.codigoproveedor) = btrim(p_codigoproveedor) and btrim(x.codigoproducto) = p.codigoproducto)
+    order by d.detalleid;
     get diagnostics n = row_count;
     return n;
 end $$;

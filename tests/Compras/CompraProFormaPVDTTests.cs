@@ -119,6 +119,46 @@ namespace Galnelin.Bodega.Tests.Compras
 			}
 		}
 
+		// An order loaded just after another pro forma's line was stored, then a line of another product typed in the new-line row
+		// and left: it is stored as a line of its own, and the order's line stays (the order's line took the number the next stored
+		// line then took too, and that line's save wrote itself over the order's line as well).
+		[Fact]
+		public void ALineTypedAfterTheOrderIsLoadedKeepsTheOrdersLine()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs())
+			{
+				string proveedor = Datos.Proveedor(cn), producto = Filas.Producto(cn, "01", 10, 5), otro = Filas.Producto(cn, "01", 10, 5), pedido = Datos.Pedido(cn, proveedor, "C"), documento = "F" + Filas.Clave();
+				Db.Scalar(cn, "insert into pedidosdetalle (numeropedido, codigoproveedor, codigoproducto, oem, descripcion, cantidadpedido, preciopedido, cantidad, precio) " +
+					"values (:p0, :p1, :p2, :p2, 'Filtro', 4, 7, 4, 7)", pedido, proveedor, producto);
+				Db.Scalar(cn, "update producto set oem = :p0 where codigoproducto = :p0", otro);
+				Datos.LineaProForma(cn, "F" + Filas.Clave(), Datos.Proveedor(cn), Filas.Producto(cn, "01", 1, 5), 1, 5m);
+				main.Show();
+				Ui.Menu(main, "mCompras_CompraProFormaPVDT");
+				var form = main.MdiChildren.OfType<Galnelin.Bodega.V2.Compra.Pantallas.frmCompraProFormaPVDT>().Single();
+				Ui.Write(documento);
+				Teclado.Press(Ui.Get<Control>(form, "txtNoDoc").Controls[0], Keys.Tab);
+				Ui.Write(proveedor);
+				Teclado.Press(Ui.Get<Control>(form, "txtCodigoProveedor").Controls[0], Keys.Tab);
+				Ui.Write(pedido);
+				Teclado.PressDelivered(Keys.Tab);
+				var grid = Ui.Get<UltraGrid>(Ui.Get<Control>(form, "cCompra_DetallePVDT1"), "grdDetalle");
+				Assert.Equal(1, grid.Rows.Count);
+
+				Teclado.Click(grid, 1, "oem");
+				Teclado.Type(grid, otro, Keys.Return);
+				Teclado.Click(grid, 1, "cantidad");
+				Teclado.Type(grid, "10", Keys.Return);
+				Teclado.Click(grid, 1, "preciocosto");
+				Teclado.Type(grid, "7", Keys.Return);
+				Teclado.Click(grid, 0, "oem");
+
+				Assert.Empty(dialogs.Said);
+				Assert.Equal(producto + "|4," + otro + "|10", Db.Scalar(cn, "select string_agg(codigoproducto || '|' || cantidad, ',' order by cantidad) from comprasdetalle_p where numerodocumento = :p0", documento));
+			}
+		}
+
 		// A saved pro forma made from an order, loaded again by typing its No. Doc and supplier and Tab: the supplier's check loads it
 		// and disables No. Pedido, so the focus goes on past it; No. Pedido's check does not run and F12 closes the screen (issue 45, item 4).
 		[Fact]
