@@ -84,7 +84,7 @@ namespace Infragistics.Win.UltraWinGrid
 				case UltraGridAction.EnterEditModeAndDropdown:
 				case UltraGridAction.DropDown: EnterEditMode(true); break;
 				case UltraGridAction.ToggleDropdown:
-					if (view.EditingControl is ComboBox cb) cb.DroppedDown = !cb.DroppedDown; else EnterEditMode(true);
+					if (editing && view.EditingControl is ComboBox cb) cb.DroppedDown = !cb.DroppedDown; else EnterEditMode(true);
 					break;
 				case UltraGridAction.ExitEditMode: ExitEditMode(false); break;
 				case UltraGridAction.ToggleEditMode: if (editing) ExitEditMode(false); else EnterEditMode(false); break;
@@ -213,7 +213,7 @@ namespace Infragistics.Win.UltraWinGrid
 
 		private bool CanEdit(UltraGridCell cell)
 		{
-			if (cell == null || cell.Row.IsGroupByRow) return false;
+			if (cell == null || cell.Row.IsGroupByRow || (cell.Column.IsBound && cell.Column.Property.IsReadOnly)) return false;
 			if (EffectiveActivation(cell) != Activation.AllowEdit) return false;
 			if (cell.Row.IsTemplate) return true;
 			return EffectiveAllow(cell.Row.Band, true);
@@ -394,7 +394,8 @@ namespace Infragistics.Win.UltraWinGrid
 				if (c < 0) c = view.CurrentCell != null && view.CurrentCell.ColumnIndex < view.ColumnCount ? view.CurrentCell.ColumnIndex : 0;
 				if (view.ColumnCount == 0 || r >= view.RowCount) return;
 				if (!view.Columns[c].Visible) return;
-				if (view.CurrentCell == null || view.CurrentCell.RowIndex != r || view.CurrentCell.ColumnIndex != c)
+				// A cell SetViewCell replaced stays Mono's current cell (its editor and keys are the old kind's) until the view is put on the new one.
+				if (view.CurrentCell == null || view.CurrentCell.RowIndex != r || view.CurrentCell.ColumnIndex != c || (!view.IsCurrentCellInEditMode && view.CurrentCell != view[c, r]))
 					view.CurrentCell = view[c, r];
 			}
 			catch (InvalidOperationException) { }
@@ -1174,8 +1175,9 @@ namespace Infragistics.Win.UltraWinGrid
 					UltraGridCell before = ActiveCell;
 					moveTarget = false;
 					PerformAction((keyData & Keys.Shift) != 0 ? UltraGridAction.PrevCellByTab : UltraGridAction.NextCellByTab, false, false);
-					// A move an event refused is done; only a Tab with no next cell goes on to the next control.
-					return ActiveCell != before || moveTarget;
+					// A move an event refused is done; a Tab with no next cell goes on to the form's next control.
+					if (ActiveCell != before || moveTarget || !ExitEditMode(false)) return true;
+					return FindForm().SelectNextControl((keyData & Keys.Shift) != 0 ? this : view, (keyData & Keys.Shift) == 0, true, true, true);
 				case Keys.Enter:
 					if (editing) ExitEditMode(false);
 					return true;
