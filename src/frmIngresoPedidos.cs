@@ -1579,6 +1579,7 @@ namespace Galnelin.Bodega
                 {
                     //mientras se lee la consulta, se imprime el codigo de producto a la lista
                     this.grdDetalle.DisplayLayout.ValueLists["producto"].ValueListItems.Add(pscDataReader.GetString(0));
+                    sCodigoProducto = pscDataReader.GetString(0);
                     //incrementamos el contador
                     iContador++;
                 }

@@ -1,5 +1,6 @@
 // Compras > Pedidos > Pedidos (anterior): lines typed into an existing order, saved, read back by loading the order again, shown by its printout
-// and totalled as ordered by Mantenimiento de Pedidos; a local order opens with its ordered quantities; F4 on the Oem cell confirms it; F12 closes the print dialog after its viewer.
+// and totalled as ordered by Mantenimiento de Pedidos; a local order opens with its ordered quantities; F4 on the Oem cell confirms it; F12 closes the print dialog after its viewer;
+// a secondary Oem gives its product's code.
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -147,6 +148,29 @@ namespace Galnelin.Bodega.Tests.Compras
 				timer.Start();
 				Ui.Click(form, "cmdImprimir");
 				Assert.False(cerradoAMano);
+				Assert.Empty(dialogs.Said);
+			}
+		}
+
+		// An Oem only oemsecundario holds, for one product, typed into the Oem cell and Tab: Codigo Producto takes that product.
+		[Fact]
+		public void ASecondaryOemFillsItsProductsCode()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs())
+			{
+				string proveedor = Datos.Proveedor(cn), pedido = Datos.Pedido(cn, proveedor, "c");
+				string producto = Filas.Producto(cn, "01", 0, 10), oem = "SEC" + Filas.Clave();
+				Db.Scalar(cn, "insert into oemsecundario (codigoproducto, oem, marca) values (:p0, :p1, '')", producto, oem);
+				main.Show();
+				Ui.Menu(main, "mCompras_IngresoPedidos");
+				var form = main.MdiChildren.OfType<frmIngresoPedidos>().Single();
+				Cargar(form, proveedor, pedido);
+				var grid = Ui.Get<UltraGrid>(form, "grdDetalle");
+				Teclado.Click(grid, 0, "oem");
+				Teclado.Type(grid, oem, Keys.Tab);
+				Assert.Equal(producto, grid.Rows[0].Cells["codigoproducto"].Text.Trim());
 				Assert.Empty(dialogs.Said);
 			}
 		}

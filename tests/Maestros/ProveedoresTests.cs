@@ -1,5 +1,5 @@
 // Maestros > Generales > Proveedores: the RTN typed into its box after a click in it; the RTN's check and Ciudad's drop-down;
-// a click after the new supplier's question; a new supplier given another's RTN.
+// a click after the new supplier's question; a new supplier given another's RTN, Yes or No; an unknown code.
 using System;
 using System.Linq;
 using System.Reflection;
@@ -113,6 +113,51 @@ namespace Galnelin.Bodega.Tests.Maestros
 				Assert.Contains(dialogs.Said, s => s.StartsWith("El RTN que usted ingreso pertenece al proveedor " + codigo + ", Otro."));
 				Assert.Equal(codigo, Ui.Get<Control>(form, "cbxCodigo").Text);
 				Assert.Equal("Otro", Ui.Get<Control>(form, "txtNombre").Text);
+			}
+		}
+
+		// No to that question empties the RTN and keeps the focus there: the digits typed then fill it.
+		[Fact]
+		public void AfterNoToAnotherSuppliersRtnTheRtnTakesTheTyping()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs(DialogResult.Yes, DialogResult.No))
+			{
+				string rtnOtro = "0801" + new Random().Next(100000000, 999999999) + "1";
+				Db.Scalar(cn, "insert into proveedores (codigoproveedor, nombre, nombreempresa, moneda, pais, rtn) values (:p0, 'Otro', 'Otro', 1, 'HN', :p1)", "PR" + Filas.Clave(), rtnOtro);
+				main.Show();
+				Ui.Menu(main, "mMaestrosG_Proveedores");
+				var form = main.MdiChildren.OfType<frmMantenimientoProveedor>().Single();
+				Ui.Press(Keys.F5);
+				Application.DoEvents();
+				Control rtn = Ui.Get<Control>(form, "txtRtn");
+				Teclado.Click(rtn.Controls[0], new System.Drawing.Point(5, 5));
+				Ui.Write(rtnOtro);
+				Teclado.Press(rtn.Controls[0], Keys.Tab);
+				Application.DoEvents();
+				Assert.Contains(dialogs.Said, s => s.StartsWith("El RTN que usted ingreso pertenece al proveedor "));
+				Ui.Write("08011999123456");
+				Assert.Equal("08011999123456", rtn.Text);
+			}
+		}
+
+		// An unknown code and Tab: the screen's own message.
+		[Fact]
+		public void AnUnknownCodeGivesTheScreensMessage()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs())
+			{
+				main.Show();
+				Ui.Menu(main, "mMaestrosG_Proveedores");
+				var form = main.MdiChildren.OfType<frmMantenimientoProveedor>().Single();
+				Control codigo = Ui.Get<Control>(form, "cbxCodigo").Controls[0];
+				Teclado.Click(codigo, new System.Drawing.Point(5, 5));
+				Ui.Write("ZZ9");
+				Teclado.Press(codigo, Keys.Tab);
+				Assert.Equal(new[] { "El proveedor 'ZZ9, no existe..." }, dialogs.Said);
 			}
 		}
 	}

@@ -55,7 +55,7 @@ namespace Infragistics.Win.UltraWinGrid
 
 		public object Value
 		{
-			get { return SelectedRow != null ? ValueOf(SelectedRow) : explicitValue; }
+			get { return SelectedRow != null ? ValueOf(SelectedRow) : explicitValue ?? (box.Text.Length > 0 ? box.Text : null); }
 			set
 			{
 				UltraGridRow r = FindByValue(value);

@@ -97,7 +97,10 @@ namespace Infragistics.Win.UltraWinMaskedEdit
                 {
                     assigned = value;
                     if (value == null || value is DBNull)
+                    {
                         box.Text = string.Empty;
+                        box.SelectionStart = 0;
+                    }
                     else if (value is DateTime d)
                         box.Text = d.ToString(editAs == EditAsType.Time ? TimeFormat : DateFormat, CultureInfo.InvariantCulture);
                     else
