@@ -72,5 +72,38 @@ namespace Galnelin.Bodega.Tests.Inventario
 				Assert.True(form.IsDisposed);
 			}
 		}
+
+		// A new line taken out with Escape twice leaves a cell active in its column, the line above's, with the keyboard in the grid
+		// (issue 54, item 3): a code typed and Return go on to Cantidad with no error, and Return there starts the next line.
+		[Fact]
+		public void AfterANewLineIsTakenOutACodeAndReturnGoOn()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs())
+			{
+				string producto = Filas.Producto(cn, "01", 10, 8), otro = Filas.Producto(cn, "01", 10, 8);
+				main.Show();
+				Ui.Menu(main, "mInventario_Salidas");
+				var form = main.MdiChildren.OfType<frmIngresoSalidas>().Single();
+				Ui.Type(form, "txtNumeroSalida", "S" + Filas.Clave());
+				Ui.Key(form, "txtNumeroSalida", Keys.Return);
+				var grid = Ui.Get<UltraGrid>(form, "grdDetalle");
+				Teclado.Type(grid, producto, Keys.Return);
+				Teclado.Type(grid, "2", Keys.Return);
+				Assert.Equal(2, grid.Rows.Count);
+				Teclado.PressDelivered(Keys.Escape);
+				Teclado.PressDelivered(Keys.Escape);
+				Assert.Equal(1, grid.Rows.Count);
+				Teclado.PressDelivered(Keys.D9);
+				Teclado.Write(Teclado.View(grid).EditingControl, otro);
+				Teclado.PressDelivered(Keys.Return);
+				Assert.Equal("cantidad", grid.ActiveCell.Column.Key);
+				Teclado.PressDelivered(Keys.Return);
+				Assert.Equal(2, grid.Rows.Count);
+				Assert.Equal(otro, grid.Rows[0].Cells["codigoproducto"].Text);
+				Assert.Empty(dialogs.Said);
+			}
+		}
 	}
 }

@@ -102,5 +102,40 @@ namespace Galnelin.Bodega.Tests.Requisiciones
 				Assert.StartsWith("Solo puede pedir producto en multiplos de la unidad de venta.", Assert.Single(dialogs.Said));
 			}
 		}
+
+		// A saved line's Cantidad 6, 4 typed and Escape (the screen's own CancelUpdate): the 6 comes back and the keys still act in
+		// the grid (issue 54, item 4): Down goes to the add row, where a digit typed goes into Cantidad.
+		[Fact]
+		public void AfterEscapeInCantidadTheKeysActInTheGrid()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs())
+			{
+				string producto = Filas.Producto(cn, "01", 0, 5);
+				Db.Scalar(cn, "update producto set unidad_venta = 1 where codigoproducto = :p0", producto);
+				main.Show();
+				Ui.Menu(main, "mRequisiciones_Ingreso");
+				var form = main.MdiChildren.OfType<frmIngresoRequisiciones>().Single();
+				Ui.Key(form, "cmbSeleccionarRazon", Keys.Return);
+				var grid = Ui.Get<UltraGrid>(form, "grdDetalle");
+				Teclado.Type(grid, producto, Keys.Return);
+				DataGridView view = Teclado.View(grid);
+				Teclado.Press(view, Keys.Return);
+				Teclado.Type(grid, "6", Keys.Return);
+				Teclado.PressDelivered(Keys.Down);
+				Teclado.PressDelivered(Keys.Up);
+				Teclado.PressDelivered(Keys.D4);
+				Teclado.Write(view.EditingControl, "4");
+				Teclado.PressDelivered(Keys.Escape);
+				Assert.Equal("6", grid.Rows[0].Cells["cantidad"].Text);
+				Teclado.PressDelivered(Keys.Down);
+				Assert.True(grid.ActiveRow.IsAddRow);
+				Teclado.PressDelivered(Keys.D9);
+				Teclado.Write(view.EditingControl, "9");
+				Assert.Equal("9", view.EditingControl.Text);
+				Assert.Empty(dialogs.Said);
+			}
+		}
 	}
 }

@@ -291,6 +291,8 @@ namespace Infragistics.Win.UltraWinGrid
 		{
 			if (view == null || !view.IsCurrentCellInEditMode) return;
 			syncing = true;
+			// The view takes the focus before its editor that has it is dropped, as OnCellValidating gives it (not while syncing).
+			if (!leaving && view.EditingControl != null && view.EditingControl.ContainsFocus) view.Focus();
 			// Mono's check box cell draws its pending click (not the cell's value) until its change mark is taken back.
 			if (view.CurrentCell is DataGridViewCheckBoxCell box) box.EditingCellValueChanged = false;
 			try { view.CancelEdit(); view.EndEdit(); } catch (InvalidOperationException) { }

@@ -528,9 +528,14 @@ namespace Infragistics.Win.UltraWinGrid
 				syncingList = true;
 				try { ((IEditableObject)row.ListObject).CancelEdit(); }
 				finally { syncingList = false; }
-				if (row == activeRow) { activeRow = null; activeCell = null; }
+				bool wasActive = row == activeRow;
+				UltraGridColumn column = activeCell == null ? null : activeCell.Column;
+				if (wasActive) { activeRow = null; activeCell = null; }
 				if (row.ParentRow == null) SyncRows();
 				else { row.ParentCollection.List.Remove(row); OnRowsChanged(); }
+				// The add row (or, where the grid shows none, the last row) takes the place of the row taken out, in the same column.
+				UltraGridRow next = wasActive ? TemplateIfShown(row.ParentCollection) ?? row.ParentCollection.List.LastOrDefault() : null;
+				if (next != null) SetActive(next, CellInColumn(next, column), true);
 			}
 			else if (row.Originals != null)
 			{
