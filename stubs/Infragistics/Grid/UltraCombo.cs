@@ -55,7 +55,8 @@ namespace Infragistics.Win.UltraWinGrid
 
 		public object Value
 		{
-			get { return SelectedRow != null ? ValueOf(SelectedRow) : explicitValue ?? (box.Text.Length > 0 ? box.Text : null); }
+			// Text that matches no item is the value where the value column holds text (a code); a numeric key has no such value.
+			get { return SelectedRow != null ? ValueOf(SelectedRow) : explicitValue ?? (box.Text.Length > 0 && ValueColumn != null && ValueColumn.DataType == typeof(string) ? box.Text : null); }
 			set
 			{
 				UltraGridRow r = FindByValue(value);
