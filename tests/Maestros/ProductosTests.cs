@@ -1,6 +1,6 @@
 // Maestros generados > Productos > Producto (it reads the main warehouse, branch 00): a new product saved by the screen (no brand, so no
 // part is linked) opens again, here and in Maestros > Productos > Item; one whose OEM and brand are another product's part is refused whole;
-// two secondary OEMs stored from the grid and one removed; Nuevo says nothing.
+// two secondary OEMs stored from the grid and one removed; Escape on Marca in edit keeps the OEM; Nuevo says nothing.
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -110,6 +110,44 @@ namespace Galnelin.Bodega.Tests.Maestros
 				Teclado.Press(Teclado.View(grid), Keys.Delete);
 				Assert.Empty(dialogs.Said);
 				Assert.Equal("51348", Db.Scalar(cn, "select string_agg(oem, ',') from oemsecundario where codigoproducto = :p0", codigo));
+			}
+		}
+
+		// An OEM typed and committed with Tab, then Escape with Marca in edit: only Marca's edit is undone, the OEM stays and is
+		// stored with the brand typed next (issue 54, item 2).
+		[Fact]
+		public void EscapeOnMarcaKeepsTheOem()
+		{
+			string familia = "F" + Guid.NewGuid().ToString("N").Substring(0, 5), marca = "M" + familia;
+			string codigo = familia + "-C1K1S1-1234";
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs())
+			{
+				Db.Scalar(cn, "insert into familia (codigofamilia, descripcion, impuesto, porcentajedetalle) values (:p0, 'Filtros', 15, 30)", familia);
+				Db.Scalar(cn, "insert into producto_marcas (marca) values (:p0)", marca);
+				Db.Scalar(cn, "insert into producto (codigoproducto, codigofamilia, codigocategoria, codigoclase, codigosubclase, descripcion, oem) values (:p0, :p1, 'C1', 'K1', 'S1', 'Filtro de aceite', 'PH3614')", codigo, familia);
+				Db.Scalar(cn, "insert into inventario (codigoproducto, sucursal, cantidad, costo) values (:p0, '00', 3, 10)", codigo);
+				main.Show();
+				Ui.Menu(main, "mMaestros_Producto");
+				var form = main.MdiChildren.OfType<frmMantenimientoProductos>().Single();
+				Ui.Type(form, "txtFamilia", familia);
+				Ui.Type(form, "txtCategoria", "C1");
+				Ui.Type(form, "txtClase", "K1");
+				Ui.Type(form, "txtSubClase", "S1");
+				Ui.Type(form, "txtIdProducto", "1234");
+				Ui.Key(form, "txtIdProducto", Keys.Return);
+				var tabs = Ui.Get<Infragistics.Win.UltraWinTabControl.UltraTabControl>(form, "ultraTabControl1");
+				tabs.SelectedTab = tabs.Tabs["OEM Secundarios"];
+				var grid = Ui.Get<UltraGrid>(form, "grdOemSecundarios");
+				Teclado.Click(grid, 0, "oem");
+				Teclado.Type(grid, "PF2232X", Keys.Tab);
+				grid.PerformAction(UltraGridAction.EnterEditMode);
+				Teclado.Press(Teclado.View(grid).EditingControl, Keys.Escape);
+				Assert.Equal("PF2232X", grid.Rows[0].Cells["oem"].Text);
+				Teclado.Type(grid, marca, Keys.Tab);
+				Assert.Empty(dialogs.Said);
+				Assert.Equal("PF2232X", Db.Scalar(cn, "select string_agg(oem, ',') from oemsecundario where codigoproducto = :p0", codigo));
 			}
 		}
 

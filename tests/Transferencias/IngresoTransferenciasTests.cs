@@ -112,6 +112,42 @@ namespace Galnelin.Bodega.Tests.Transferencias
 			}
 		}
 
+		// Transferencia pro forma: a loaded line's Cantidad 2 changed to 7, a click on its Descripción, Escape twice and F9: every line
+		// is saved with the value the grid shows (issue 54, item 1).
+		[Fact]
+		public void EscapeOnAChangedLoadedLineKeepsItAndF9SavesIt()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs())
+			{
+				string destino = Filas.Sucursal(cn);
+				string uno = Filas.Producto(cn, "01", 10, 4), dos = Filas.Producto(cn, "01", 10, 4);
+				string numero = "TP" + Filas.Clave();
+				Db.Scalar(cn, "insert into transferencias_p (numerotransferencia, origen, destino, fecha) values (:p0, '01', :p1, current_date)", numero, destino);
+				Db.Scalar(cn, "insert into transferenciasdetalle_p (numerotransferencia, codigoproducto, cantidad, costo) values (:p0, :p1, 2, 4), (:p0, :p2, 3, 4)", numero, uno, dos);
+				main.Show();
+				Ui.Menu(main, "mTransferencias_ProForma");
+				var form = main.MdiChildren.OfType<frmIngresoPreTransferencia>().Single();
+				Ui.Type(form, "txtNumeroTransferencia", numero);
+				Ui.Exit(form, "txtNumeroTransferencia");
+				var grid = Ui.Get<UltraGrid>(form, "grdDetalle");
+				int fila = grid.Rows.Single(r => r.Cells["codigoproducto"].Text.Trim() == uno).Index;
+				Teclado.Click(grid, fila, "cantidad");
+				DataGridView view = Teclado.View(grid);
+				view.BeginEdit(true);
+				Teclado.Write(view.EditingControl, "7");
+				Teclado.Click(grid, fila, "descripcion");
+				Teclado.PressDelivered(Keys.Escape);
+				Teclado.PressDelivered(Keys.Escape);
+				Assert.Equal("7", grid.Rows[fila].Cells["cantidad"].Text);
+				Teclado.PressDelivered(Keys.F9);
+
+				Assert.Equal(new[] { "La transferencia se ha guardado con exito, Desea imprimir el reporte?" }, dialogs.Said);
+				Assert.Equal(uno + "|7," + dos + "|3", Db.Scalar(cn, "select string_agg(trim(codigoproducto) || '|' || cantidad, ',' order by cantidad desc) from transferenciasdetalle_p where numerotransferencia = :p0", numero));
+			}
+		}
+
 		// Transferencia pro forma: Guardar, Yes (print) and the report viewer closed with its Cerrar: the screen, reset for a new
 		// transfer, gets the keys back in No. Transferencia without its "Debe ingresar..." box (issue 41, item 2).
 		[Fact]

@@ -1136,13 +1136,14 @@ namespace Infragistics.Win.UltraWinGrid
 				UltraGridCell cellBefore = ActiveCell;
 				UltraGridRow rowBefore = ActiveRow;
 				int countBefore = Rows.Count;
+				bool editBefore = view.IsCurrentCellInEditMode;
 				KeyEventArgs ke = new KeyEventArgs(keyData);
 				OnKeyDown(ke);
 				if (ke.SuppressKeyPress || IsDisposed) return true;
 				// Handled stops the grid's own action for the key, not the character the key types (only SuppressKeyPress does).
 				if (ke.Handled) return !TypesChar(keyData) || base.ProcessCmdKey(ref msg, keyData);
 				if (ActiveCell != cellBefore || ActiveRow != rowBefore || Rows.Count != countBefore) return true;
-				if (DefaultKeyAction(keyData)) return true;
+				if (DefaultKeyAction(keyData, editBefore)) return true;
 			}
 			return base.ProcessCmdKey(ref msg, keyData);
 		}
@@ -1162,7 +1163,7 @@ namespace Infragistics.Win.UltraWinGrid
 			return (k >= Keys.D0 && k <= Keys.Z) || (k >= Keys.NumPad0 && k <= Keys.Divide) || (k >= Keys.OemSemicolon && k <= Keys.OemBackslash);
 		}
 
-		private bool DefaultKeyAction(Keys keyData)
+		private bool DefaultKeyAction(Keys keyData, bool editBefore)
 		{
 			Keys key = keyData & Keys.KeyCode;
 			bool editing = view.IsCurrentCellInEditMode;
@@ -1212,8 +1213,10 @@ namespace Infragistics.Win.UltraWinGrid
 					if (ActiveCell != null && (colKinds.Count > 0)) { PerformAction(UltraGridAction.ToggleDropdown, false, false); return true; }
 					return false;
 				case Keys.Escape:
-					// With no cell in edit, Escape undoes the active row's pending changes (UndoRow): a row being added is taken out again.
-					if (editing || ActiveRow == null || !(ActiveRow.IsPendingNew || ActiveRow.DataChanged)) return false;
+					// With a cell in edit, Escape undoes that cell only (ended here when the KeyDown handler undid it). With no cell in edit,
+					// a row being added is taken out again; a changed stored row stays as it is, as the screens save what the grid shows.
+					if (editBefore) return !editing;
+					if (ActiveRow == null || !ActiveRow.IsPendingNew) return false;
 					ActiveRow.CancelUpdate();
 					return true;
 			}

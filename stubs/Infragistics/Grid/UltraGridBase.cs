@@ -520,8 +520,10 @@ namespace Infragistics.Win.UltraWinGrid
 		internal void CancelRowUpdate(UltraGridRow row)
 		{
 			if (row == null || row.IsTemplate) return;
+			// With a cell of the row in edit, only that cell's edit is undone (as the first Escape does).
+			bool cellOnly = IsEditing(null) && activeCell != null && activeCell.Row == row;
 			CancelEditSilently();
-			if (!row.IsPendingNew && !row.DataChanged) return;
+			if (cellOnly || (!row.IsPendingNew && !row.DataChanged)) return;
 			if (!RaiseBeforeRowCancelUpdate(row)) return;
 			if (row.IsPendingNew)
 			{
