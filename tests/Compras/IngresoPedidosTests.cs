@@ -1,6 +1,6 @@
 // Compras > Pedidos > Pedidos (anterior): lines typed into an existing order, saved, read back by loading the order again, shown by its printout
 // and totalled as ordered by Mantenimiento de Pedidos; a local order opens with its ordered quantities; F4 on the Oem cell confirms it; F12 closes the print dialog after its viewer;
-// a secondary Oem gives its product's code.
+// a secondary Oem gives its product's code; F4 on a line's Oem not in edit drops that line's own list.
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -181,6 +181,40 @@ namespace Galnelin.Bodega.Tests.Compras
 			Ui.Type(form, "txtCodigoProveedor", proveedor);
 			Ui.Type(form, "txtNumeroPedido", pedido);
 			Ui.Key(form, "txtNumeroPedido", Keys.Return);
+		}
+
+		[Fact]
+		public void F4DropsTheListOfTheActiveCell()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs(DialogResult.No))
+			{
+				string proveedor = Datos.Proveedor(cn), pedido = Datos.Pedido(cn, proveedor, "e");
+				foreach (string producto in new[] { Filas.Producto(cn, "01", 0, 10), Filas.Producto(cn, "01", 0, 10) })
+					Db.Scalar(cn, "insert into pedidosdetalle (numeropedido, codigoproveedor, codigoproducto, oem, descripcion, marca, cantidad, cantidadpedido, precio, preciopedido, es_reemplazo) " +
+						"values (:p0, :p1, :p2, 'OEM-' || :p2, 'Pieza', '', 3, 3, 0, 0, false)", pedido, proveedor, producto);
+				main.Show();
+				Ui.Menu(main, "mCompras_IngresoPedidos");
+				var form = main.MdiChildren.OfType<frmIngresoPedidos>().Single();
+				form.Show();
+				Ui.Type(form, "txtCodigoProveedor", proveedor);
+				Ui.Type(form, "txtNumeroPedido", pedido);
+				Ui.Key(form, "txtNumeroPedido", Keys.Return);
+				var grid = Ui.Get<UltraGrid>(form, "grdDetalle");
+				DataGridView view = Teclado.View(grid);
+				Teclado.Click(grid, 1, "oem");
+				Teclado.PressDelivered(Keys.Escape);
+				Teclado.PressDelivered(Keys.Up);
+				Assert.Equal(grid.Rows[0].Cells["oem"], grid.ActiveCell);
+				Teclado.PressDelivered(Keys.F4);
+				Assert.Equal(new[] { "Este procedimiento marcara el pedido como en espera de confirmacion, Desea Continuar?" }, dialogs.Said);
+				Assert.True(view.IsCurrentCellInEditMode);
+				Assert.Equal(0, view.CurrentCell.RowIndex);
+				var lista = (ComboBox)view.EditingControl;
+				Assert.True(lista.DroppedDown);
+				Assert.Equal(view.GetCellDisplayRectangle(0, 0, false).Top, lista.Top);
+			}
 		}
 	}
 }

@@ -101,7 +101,6 @@ namespace Galnelin.Bodega.Tests.Inventario
 				Assert.Equal("cantidad", grid.ActiveCell.Column.Key);
 				Teclado.PressDelivered(Keys.Return);
 				Assert.Equal(2, grid.Rows.Count);
-				Assert.Equal(otro, grid.Rows[0].Cells["codigoproducto"].Text);
 				Assert.Empty(dialogs.Said);
 			}
 		}

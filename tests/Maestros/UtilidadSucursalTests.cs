@@ -1,7 +1,10 @@
-// Maestros > Por sucursal > Utilidad y descuento por sucursal: margin and offer applied to the listed products in the listed branch.
+// Maestros > Por sucursal > Utilidad y descuento por sucursal: margin and offer applied to the listed products in the listed branch; the
+// product's code and description (read-only columns of the screen's table) take no typing.
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinGrid;
 using Xunit;
 
 namespace Galnelin.Bodega.Tests.Maestros
@@ -41,6 +44,31 @@ namespace Galnelin.Bodega.Tests.Maestros
 					Assert.Equal(10m, Convert.ToDecimal(Db.Scalar(cn, "select oferta from inventario where sucursal = '01' and codigoproducto = :p0", codigo)));
 					Assert.Equal(new DateTime(2026, 5, 15), Convert.ToDateTime(Db.Scalar(cn, "select finpreciooferta from inventario where sucursal = '01' and codigoproducto = :p0", codigo)));
 				}
+			}
+		}
+
+		[Fact]
+		public void AReadOnlyColumnTakesNoTyping()
+		{
+			string codigo = "UR" + Guid.NewGuid().ToString("N").Substring(0, 8);
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs())
+			{
+				Db.Scalar(cn, "insert into producto (codigoproducto, descripcion) values (:p0, 'Faro')", codigo);
+				main.Show();
+				Ui.Menu(main, "mMaestrosG_UtilidadSucursal");
+				var form = main.MdiChildren.OfType<frmUtilidadSucursal>().Single();
+				Ui.Type(form, "txtProducto", codigo);
+				Ui.Key(form, "txtProducto", Keys.Return);
+				var grid = Ui.Get<UltraGrid>(form, "grdProductos");
+				DataGridView view = Teclado.View(grid);
+				grid.ActiveCell = grid.Rows[0].Cells["codigoproducto"];
+				Teclado.Press(view, Keys.X);
+				Assert.False(view.IsCurrentCellInEditMode);
+				Teclado.PressDelivered(Keys.Tab);
+				Assert.Empty(dialogs.Said);
+				Assert.Equal(codigo, grid.Rows[0].Cells["codigoproducto"].Value);
 			}
 		}
 	}
