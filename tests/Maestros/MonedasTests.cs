@@ -75,6 +75,39 @@ namespace Galnelin.Bodega.Tests.Maestros
 			}
 		}
 
+		// "abc" typed as the rate of the last line and Tab: the data error is shown once, the cell stays in edit and no line is added (issue 58, item 2).
+		[Fact]
+		public void TextInTheLastRateShowsTheDataErrorOnce()
+		{
+			string nombre = "Euro " + Guid.NewGuid().ToString("N").Substring(0, 6);
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			{
+				main.Show();
+				Ui.Menu(main, "mmMaestros_Monedas");
+				var form = main.MdiChildren.OfType<frmMantenimientoMonedas>().Single();
+				using (var dialogs = new Dialogs(DialogResult.Yes))
+				{
+					Ui.Type(form, "cbxCodigo", nombre);
+					Ui.Leave(form, "cbxCodigo");
+				}
+				using (var dialogs = new Dialogs())
+				{
+					Ui.Get<UltraCombo>(form, "cbxCodigo").Value = Convert.ToInt32(Db.Scalar(cn, "select codigomoneda from monedas where descripcion = :p0", nombre));
+					Ui.Leave(form, "cbxCodigo");
+					var grid = Ui.Get<UltraGrid>(form, "grdDetalle");
+					Teclear(grid, grid.Rows.TemplateAddRow.Cells["codigomonedacambio"], "Lempira");
+					grid.ActiveCell = grid.Rows[0].Cells["tasacambio"];
+					Teclado.Type(grid, "abc", Keys.Tab);
+					for (int i = 0; i < 10; i++)
+						Application.DoEvents();
+					Assert.Single(dialogs.Said, t => t.StartsWith("Unable to update the data value:"));
+					Assert.Equal(1, grid.Rows.Count);
+					Assert.True(grid.Rows[0].Cells["tasacambio"].IsInEditMode);
+				}
+			}
+		}
+
 		// The user clicking a cell of the grid, typing its text and leaving it.
 		private static void Teclear(UltraGrid grid, UltraGridCell cell, string texto)
 		{

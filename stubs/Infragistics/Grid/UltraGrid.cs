@@ -1112,7 +1112,7 @@ namespace Infragistics.Win.UltraWinGrid
 		private void OnDataError(object sender, DataGridViewDataErrorEventArgs e) { e.ThrowException = false; }
 
 		// Keys reach the grid's KeyDown first (as with the real control); when the handler moved the
-		// active cell or added rows, the key is treated as handled. A form with KeyPreview gets the key
+		// active cell, added rows or showed a data error, the key is treated as handled. A form with KeyPreview gets the key
 		// before that, in a cell editor or not (as on Windows): Mono's view ends the preview of the keys its
 		// editor claims and never hands them on to the form, and the grid's own key actions (F4) run here.
 		protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
@@ -1138,20 +1138,21 @@ namespace Infragistics.Win.UltraWinGrid
 				}
 				UltraGridCell cellBefore = ActiveCell;
 				UltraGridRow rowBefore = ActiveRow;
-				int countBefore = Rows.Count;
+				int countBefore = Rows.Count, errorsBefore = dataErrors;
 				bool editBefore = view.IsCurrentCellInEditMode;
 				KeyEventArgs ke = new KeyEventArgs(keyData);
 				OnKeyDown(ke);
 				if (ke.SuppressKeyPress || IsDisposed) return true;
 				// Handled stops the grid's own action for the key, not the character the key types (only SuppressKeyPress does).
 				if (ke.Handled) return !TypesChar(keyData) || base.ProcessCmdKey(ref msg, keyData);
-				if (ActiveCell != cellBefore || ActiveRow != rowBefore || Rows.Count != countBefore) return true;
+				if (ActiveCell != cellBefore || ActiveRow != rowBefore || Rows.Count != countBefore || dataErrors != errorsBefore) return true;
 				if (DefaultKeyAction(keyData, editBefore)) return true;
 			}
 			return base.ProcessCmdKey(ref msg, keyData);
 		}
 
 		private bool keyPreviewed;
+		private int dataErrors;
 
 		// The form saw that key above: it is not handed to it again when Mono's view passes it on after all.
 		protected override bool ProcessKeyPreview(ref Message m)
@@ -1247,6 +1248,7 @@ namespace Infragistics.Win.UltraWinGrid
 		}
 		internal override void RaiseCellDataError(string message)
 		{
+			dataErrors++;
 			CellDataErrorEventArgs e = new CellDataErrorEventArgs();
 			if (CellDataError != null && On()) CellDataError(this, e);
 			if (e.RaiseErrorEvent) MessageBox.Show(this, "Unable to update the data value: " + message, "Data Error", MessageBoxButtons.OK, MessageBoxIcon.Error);

@@ -415,7 +415,7 @@ namespace Infragistics.Win.UltraWinGrid
 
 		internal UltraGridRow AddNewRow(UltraGridBand band, UltraGridRow template)
 		{
-			ExitEditMode(false);
+			if (!ExitEditMode(false)) return null;
 			RowsCollection rc = Rows;
 			if (band.ParentBand != null)
 			{
