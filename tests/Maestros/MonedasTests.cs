@@ -50,8 +50,8 @@ namespace Galnelin.Bodega.Tests.Maestros
 			}
 		}
 
-		// A new currency's name typed in Moneda and Tab: its question, No; the question is shown once and the typing goes on into
-		// Moneda, where the screen put the focus after the box (issue 45, item 1).
+		// A new currency's name typed in Moneda and Tab: its question, No; the question is shown once and the typing goes into
+		// Moneda, where the screen put the focus after the box (issue 45, item 1), in place of its text, selected as it gets the focus.
 		[Fact]
 		public void NoToTheNewCurrencyQuestionKeepsMoneda()
 		{
@@ -71,7 +71,7 @@ namespace Galnelin.Bodega.Tests.Maestros
 					Application.DoEvents();
 				Assert.Equal(new[] { "La moneda: " + nombre + ", no se ha encontrado, Desea agregar una nueva moneda?" }, dialogs.Said);
 				Ui.Write("X");
-				Assert.Equal(nombre + "X", moneda.Text);
+				Assert.Equal("X", moneda.Text);
 			}
 		}
 

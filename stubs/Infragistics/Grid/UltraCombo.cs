@@ -223,6 +223,7 @@ namespace Infragistics.Win.UltraWinGrid
 		{
 			base.OnGotFocus(e);
 			box.Focus();
+			box.SelectAll();
 		}
 
 		// A combo disabled while the focus moved to it (the check of the field left disabled it) does not take the focus, as on
