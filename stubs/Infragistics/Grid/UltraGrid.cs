@@ -333,7 +333,11 @@ namespace Infragistics.Win.UltraWinGrid
 		{
 			UltraGridRow first = Rows.List.FirstOrDefault(r => r.IsVisible);
 			if (first != null && ActiveRow == null)
+			{
+				if (IsHandleCreated) RaiseBeforeRowActivate(first);
 				SetActiveSilently(first, null);
+				if (IsHandleCreated) RaiseAfterRowActivate();
+			}
 			SummariesChanged(DisplayLayout.Bands[0]);
 			MarkDirty();
 			activeDirty = true;
