@@ -921,7 +921,9 @@ namespace Infragistics.Win.UltraWinGrid
 			finally { eventDepth--; }
 			CellClickAction a = ClickAction();
 			if (a == CellClickAction.Edit || a == CellClickAction.EditAndSelectText || a == CellClickAction.Default)
-				if (cell == ActiveCell && CanEdit(cell) && colKinds[e.ColumnIndex] != "btn" && colKinds[e.ColumnIndex] != "chk") { wantEdit = true; PostFlush(); }
+				// A press on the cell's drop-down arrow (its right end, where the editor shows it) also drops the list.
+				if (cell == ActiveCell && CanEdit(cell) && colKinds[e.ColumnIndex] != "btn" && colKinds[e.ColumnIndex] != "chk")
+				{ wantEdit = true; wantDropDown |= view.Pressed.X >= view.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false).Right - SystemInformation.VerticalScrollBarWidth; PostFlush(); }
 		}
 
 		private void OnCellContentClick(object sender, DataGridViewCellEventArgs e)
@@ -1405,7 +1407,7 @@ namespace Infragistics.Win.UltraWinGrid
 				KeyUp += (s, e) => owner.OnKeyUp(e);
 				// A message box the press's focus move or row change showed took the button's release: the view lets go of the mouse,
 				// so the next click goes where it is made.
-				MouseDown += (s, e) => { if ((MouseButtons & e.Button) == 0) Capture = false; owner.OnMouseDown(Translate(e)); };
+				MouseDown += (s, e) => { Pressed = e.Location; if ((MouseButtons & e.Button) == 0) Capture = false; owner.OnMouseDown(Translate(e)); };
 				MouseUp += (s, e) => owner.OnMouseUp(Translate(e));
 				MouseMove += (s, e) => owner.OnMouseMove(Translate(e));
 				Click += (s, e) => owner.OnClick(e);
@@ -1413,6 +1415,8 @@ namespace Infragistics.Win.UltraWinGrid
 			}
 
 			internal UltraGrid Owner { get { return owner; } }
+			// Where the mouse was last pressed (the view raises CellClick on the press).
+			internal Point Pressed;
 
 			private MouseEventArgs Translate(MouseEventArgs e)
 			{
