@@ -114,8 +114,8 @@ namespace Galnelin.Bodega.Tests.Maestros
 			}
 		}
 
-		// An OEM typed and committed with Tab, then Escape with Marca in edit: only Marca's edit is undone, the OEM stays and is
-		// stored with the brand typed next (issue 54, item 2).
+		// An OEM typed and committed with Tab, then Escape with Marca in edit: only Marca's edit is undone, the OEM stays (issue 54,
+		// item 2); one click on Marca's arrow then puts it in edit and drops its list (issue 58, item 3), and the brand typed is stored.
 		[Fact]
 		public void EscapeOnMarcaKeepsTheOem()
 		{
@@ -144,47 +144,17 @@ namespace Galnelin.Bodega.Tests.Maestros
 				Teclado.Click(grid, 0, "oem");
 				Teclado.Type(grid, "PF2232X", Keys.Tab);
 				grid.PerformAction(UltraGridAction.EnterEditMode);
-				Teclado.Press(Teclado.View(grid).EditingControl, Keys.Escape);
-				Assert.Equal("PF2232X", grid.Rows[0].Cells["oem"].Text);
-				Teclado.Type(grid, marca, Keys.Tab);
-				Assert.Empty(dialogs.Said);
-				Assert.Equal("PF2232X", Db.Scalar(cn, "select string_agg(oem, ',') from oemsecundario where codigoproducto = :p0", codigo));
-			}
-		}
-
-		// Escape on Marca ends its edit; one click on Marca's arrow puts it in edit and drops its list (issue 58, item 3).
-		[Fact]
-		public void OneClickOnMarcasArrowDropsItsList()
-		{
-			string familia = "F" + Guid.NewGuid().ToString("N").Substring(0, 5);
-			using (var cn = Db.Open())
-			using (var main = new frmPrincipal(cn, "admin", "01"))
-			using (var dialogs = new Dialogs())
-			{
-				Db.Scalar(cn, "insert into familia (codigofamilia, descripcion, impuesto, porcentajedetalle) values (:p0, 'Filtros', 15, 30)", familia);
-				Db.Scalar(cn, "insert into producto (codigoproducto, codigofamilia, codigocategoria, codigoclase, codigosubclase, descripcion, oem) values (:p0, :p1, 'C1', 'K1', 'S1', 'Filtro de aceite', 'PH3614')", familia + "-C1K1S1-1234", familia);
-				main.Show();
-				Ui.Menu(main, "mMaestros_Producto");
-				var form = main.MdiChildren.OfType<frmMantenimientoProductos>().Single();
-				Ui.Type(form, "txtFamilia", familia);
-				Ui.Type(form, "txtCategoria", "C1");
-				Ui.Type(form, "txtClase", "K1");
-				Ui.Type(form, "txtSubClase", "S1");
-				Ui.Type(form, "txtIdProducto", "1234");
-				Ui.Key(form, "txtIdProducto", Keys.Return);
-				var tabs = Ui.Get<Infragistics.Win.UltraWinTabControl.UltraTabControl>(form, "ultraTabControl1");
-				tabs.SelectedTab = tabs.Tabs["OEM Secundarios"];
-				var grid = Ui.Get<UltraGrid>(form, "grdOemSecundarios");
 				DataGridView view = Teclado.View(grid);
-				Teclado.Click(grid, 0, "oem");
-				Teclado.Type(grid, "PF2232X", Keys.Tab);
-				grid.PerformAction(UltraGridAction.EnterEditMode);
 				Teclado.Press(view.EditingControl, Keys.Escape);
+				Assert.Equal("PF2232X", grid.Rows[0].Cells["oem"].Text);
 				Assert.False(view.IsCurrentCellInEditMode);
 				System.Drawing.Rectangle r = view.GetCellDisplayRectangle(view.Columns["marca"].Index, 0, false);
 				Teclado.Click(view, new System.Drawing.Point(r.Right - 6, r.Y + r.Height / 2));
-				Assert.True(view.IsCurrentCellInEditMode);
 				Assert.True(((ComboBox)view.EditingControl).DroppedDown);
+				((ComboBox)view.EditingControl).DroppedDown = false;
+				Teclado.Type(grid, marca, Keys.Tab);
+				Assert.Empty(dialogs.Said);
+				Assert.Equal("PF2232X", Db.Scalar(cn, "select string_agg(oem, ',') from oemsecundario where codigoproducto = :p0", codigo));
 			}
 		}
 
