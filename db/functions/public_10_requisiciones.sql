@@ -121,7 +121,7 @@ language sql stable as $$
                            join public.facturas f on f.numerofactura = d.numerofactura and f.sucursal = d.sucursal
                            where btrim(d.codigoproducto) = btrim($1) and d.sucursal = l.sucursal and not f.nula
                              and f.fechaemision >= current_date - make_interval(months => greatest($3, 1))), 0)
-                 / greatest($3, 1), 2)::varchar,
+                 / greatest($3, 1.0), 2)::varchar,
            coalesce((select sum(d.pendiente) from public.requisicionesdetalle d join public.requisiciones r on r.numerorequisicion = d.numerorequisicion
                      where btrim(d.codigoproducto) = btrim($1) and r.sucursalsolicitante = l.sucursal and coalesce(r.estado, 1) in (1, 2)
                        and r.numerorequisicion <> $2), 0)::varchar,
