@@ -112,8 +112,9 @@ returns table (codigoempleado varchar, nombre varchar) language sql stable as $$
 $$;
 
 -- per-branch figures of a product for a requisition, all as text (the caller reads every column with GetString)
+drop function if exists public.transferencia_requisicion;
 create or replace function public.transferencia_requisicion(codigoproducto varchar, numerorequisicion integer, meses integer)
-returns table (sucursal varchar, cantidad varchar, promedio varchar, pendiente varchar, minimo varchar, maximo varchar)
+returns table (sucursal varchar, inventario varchar, promedio varchar, pendiente varchar, minimo varchar, maximo varchar)
 language sql stable as $$
     select l.sucursal,
            coalesce(i.cantidad, 0)::varchar,
