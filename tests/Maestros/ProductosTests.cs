@@ -1,7 +1,7 @@
 // Maestros generados > Productos > Producto (it reads the main warehouse, branch 00): a new product saved by the screen (no brand, so no
 // part is linked) opens again, here and in Maestros > Productos > Item; one whose OEM and brand are another product's part is refused whole;
 // two secondary OEMs stored from the grid and one removed; Escape on Marca in edit keeps the OEM, and then one click on Marca's arrow
-// drops its list; Nuevo says nothing.
+// drops its list; Nuevo says nothing; the Imagen tab shows a product's first photo when the product loads.
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -155,6 +155,49 @@ namespace Galnelin.Bodega.Tests.Maestros
 				Teclado.Type(grid, marca, Keys.Tab);
 				Assert.Empty(dialogs.Said);
 				Assert.Equal("PF2232X", Db.Scalar(cn, "select string_agg(oem, ',') from oemsecundario where codigoproducto = :p0", codigo));
+			}
+		}
+
+		// A product with two photos loaded: the Imagen tab shows the first one without Siguiente (issue 61, item 1).
+		[Fact]
+		public void ImagenShowsTheFirstPhotoWhenTheProductLoads()
+		{
+			string familia = "F" + Guid.NewGuid().ToString("N").Substring(0, 5);
+			string codigo = familia + "-C1K1S1-1234";
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs())
+			using (var primera = new System.Drawing.Bitmap(37, 23))
+			using (var segunda = new System.Drawing.Bitmap(41, 29))
+			{
+				string carpeta = (string)Db.Scalar(cn, "select directoriofoto from planilla.configuracionciudades where sucursal = '01'");
+				System.IO.Directory.CreateDirectory(carpeta);
+				primera.Save(carpeta + codigo + "_1.png", System.Drawing.Imaging.ImageFormat.Png);
+				segunda.Save(carpeta + codigo + "_2.png", System.Drawing.Imaging.ImageFormat.Png);
+				Db.Scalar(cn, "insert into familia (codigofamilia, descripcion, impuesto, porcentajedetalle) values (:p0, 'Filtros', 15, 30)", familia);
+				Db.Scalar(cn, "insert into producto (codigoproducto, codigofamilia, codigocategoria, codigoclase, codigosubclase, descripcion, oem) values (:p0, :p1, 'C1', 'K1', 'S1', 'Filtro de aceite', 'PH3614')", codigo, familia);
+				Db.Scalar(cn, "insert into inventario (codigoproducto, sucursal, cantidad, costo) values (:p0, '00', 3, 10)", codigo);
+				Db.Scalar(cn, "insert into productos_fotos_nuevas (codigoproducto, filename, tiene_marca_agua) values (:p0, :p1, true), (:p0, :p2, true)", codigo, codigo + "_1.png", codigo + "_2.png");
+				try
+				{
+					main.Show();
+					Ui.Menu(main, "mMaestros_Producto");
+					var form = main.MdiChildren.OfType<frmMantenimientoProductos>().Single();
+					Ui.Type(form, "txtFamilia", familia);
+					Ui.Type(form, "txtCategoria", "C1");
+					Ui.Type(form, "txtClase", "K1");
+					Ui.Type(form, "txtSubClase", "S1");
+					Ui.Type(form, "txtIdProducto", "1234");
+					Ui.Key(form, "txtIdProducto", Keys.Return);
+					var fotos = Ui.Get<Galnelin.Bodega.V2.FotografiasProducto.cFotografiasProducto>(form, "cFotografiasProducto1");
+					var imagen = Ui.Get<Infragistics.Win.UltraWinEditors.UltraPictureBox>(fotos, "imImagen").Image as System.Drawing.Image;
+					Assert.Equal(new System.Drawing.Size(37, 23), imagen == null ? System.Drawing.Size.Empty : imagen.Size);
+				}
+				finally
+				{
+					System.IO.File.Delete(carpeta + codigo + "_1.png");
+					System.IO.File.Delete(carpeta + codigo + "_2.png");
+				}
 			}
 		}
 

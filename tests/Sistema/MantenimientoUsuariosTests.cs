@@ -1,4 +1,4 @@
-// Sistema > Usuarios: a system user created (users row with its permission code, PostgreSQL login in the chosen group), then deleted.
+// Sistema > Usuarios: it opens with the first user's details (its row active); Nuevo clears them; a system user created (users row with its permission code, PostgreSQL login in the chosen group), then deleted.
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -23,6 +23,8 @@ namespace Galnelin.Bodega.Tests.Sistema
 					var form = new Galnelin.frmMantenimientoUsuarios(cn) { MdiParent = main };
 					main.Show();
 					form.Show();
+					Assert.Equal(Ui.Get<UltraGrid>(form, "grdUsuarios").Rows[0].Cells["login"].Value.ToString().Trim(), Ui.Get<Control>(form, "txtUser").Text);
+					Ui.Click(form, "cmdNuevo");
 
 					Ui.Type(form, "txtUser", login);
 					Ui.Type(form, "txtPass", "clave1");

@@ -334,13 +334,26 @@ namespace Infragistics.Win.UltraWinGrid
 			UltraGridRow first = Rows.List.FirstOrDefault(r => r.IsVisible);
 			if (first != null && ActiveRow == null)
 			{
-				if (IsHandleCreated) RaiseBeforeRowActivate(first);
 				SetActiveSilently(first, null);
-				if (IsHandleCreated) RaiseAfterRowActivate();
+				ActivateFirstRow(first);
 			}
 			SummariesChanged(DisplayLayout.Bands[0]);
 			MarkDirty();
 			activeDirty = true;
+		}
+
+		// The bound first row's activation (BeforeRowActivate, AfterRowActivate) comes at once when the grid has its window or its form is
+		// shown; bound while the form is built, when the form is shown (once the grid is on it); not when another row became active meanwhile.
+		private void ActivateFirstRow(UltraGridRow first)
+		{
+			if (IsDisposed || ActiveRow != first) return;
+			Form form = FindForm();
+			if (IsHandleCreated || (form != null && form.Visible)) { RaiseBeforeRowActivate(first); RaiseAfterRowActivate(); return; }
+			Control top = this;
+			while (top.Parent != null) top = top.Parent;
+			EventHandler next = null;
+			next = (s, e) => { if (form != null) form.Shown -= next; else top.ParentChanged -= next; ActivateFirstRow(first); };
+			if (form != null) form.Shown += next; else top.ParentChanged += next;
 		}
 
 		private void MarkDirty()
