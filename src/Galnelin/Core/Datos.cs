@@ -10,6 +10,7 @@ namespace Galnelin.Core
         // parametros alternates name and value: "codigo", "A1", "sucursal", "01", ...
         internal static PgSqlCommand Comando(PgSqlConnection pConnection, string sql, object[] parametros)
         {
+            if (pConnection.State != ConnectionState.Open) pConnection.Open();
             PgSqlCommand command = new PgSqlCommand(sql, pConnection);
             for (int i = 0; i + 1 < parametros.Length; i += 2)
             {
