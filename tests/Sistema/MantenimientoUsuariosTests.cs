@@ -23,6 +23,7 @@ namespace Galnelin.Bodega.Tests.Sistema
 					var form = new Galnelin.frmMantenimientoUsuarios(cn) { MdiParent = main };
 					main.Show();
 					form.Show();
+					Application.DoEvents();
 					Assert.Equal(Ui.Get<UltraGrid>(form, "grdUsuarios").Rows[0].Cells["login"].Value.ToString().Trim(), Ui.Get<Control>(form, "txtUser").Text);
 					Ui.Click(form, "cmdNuevo");
 

@@ -342,8 +342,9 @@ namespace Infragistics.Win.UltraWinGrid
 			activeDirty = true;
 		}
 
-		// The bound first row's activation (BeforeRowActivate, AfterRowActivate) comes at once when the grid has its window or its form is
-		// shown; bound while the form is built, when the form is shown (once the grid is on it); not when another row became active meanwhile.
+		// The bound first row's activation (BeforeRowActivate, AfterRowActivate) comes at once when the grid has its window or its form is shown;
+		// bound while the form is built, after the code that showed the form has run (when Windows raises Shown; Mono raises it within Show),
+		// once the grid is on a form; not when another row became active meanwhile.
 		private void ActivateFirstRow(UltraGridRow first)
 		{
 			if (IsDisposed || ActiveRow != first) return;
@@ -352,7 +353,7 @@ namespace Infragistics.Win.UltraWinGrid
 			Control top = this;
 			while (top.Parent != null) top = top.Parent;
 			EventHandler next = null;
-			next = (s, e) => { if (form != null) form.Shown -= next; else top.ParentChanged -= next; ActivateFirstRow(first); };
+			next = (s, e) => { if (form == null) { top.ParentChanged -= next; ActivateFirstRow(first); } else { form.Shown -= next; form.BeginInvoke(new Action(() => ActivateFirstRow(first))); } };
 			if (form != null) form.Shown += next; else top.ParentChanged += next;
 		}
 
