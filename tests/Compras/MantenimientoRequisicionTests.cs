@@ -38,22 +38,27 @@ namespace Galnelin.Bodega.Tests.Compras
 		// One line marked to delete, the quantity of another typed in the grid and its row left with an arrow key; the empty trailing
 		// row stays empty and is not saved.
 		[Fact]
-		public void SavesAQuantityTypedInTheGrid()
+		public void ShowsTheMonthlyAverageWithItsDecimalsAndSavesAQuantityTypedInTheGrid()
 		{
 			using (var cn = Db.Open())
 			using (var main = new frmPrincipal(cn, "admin", "01"))
 			using (var dialogs = new Dialogs())
 			{
-				string producto = Filas.Producto(cn, "01", 0, 5), quitar = Filas.Producto(cn, "01", 0, 5);
+				string producto = Filas.Producto(cn, "01", 0, 5), quitar = Filas.Producto(cn, "01", 0, 5), factura = "FA" + Filas.Clave();
 				int numero = Convert.ToInt32(Db.Scalar(cn, "insert into requisiciones (sucursalsolicitante, sucursalsolicitada, estado, fechasolicitada) values ('01', '02', 1, current_date) returning numerorequisicion"));
 				foreach (string linea in new[] { producto, quitar })
 					Db.Scalar(cn, "insert into requisicionesdetalle (numerorequisicion, codigoproducto, descripcion, cantidad, pendiente) values (:p0, :p1, 'x', 3, 3)", numero, linea);
+				Db.Scalar(cn, "insert into facturas (numerofactura, sucursal, fechaemision) values (:p0, '01', current_date - 40)", factura);
+				Db.Scalar(cn, "insert into facturasdetalle (numerofactura, sucursal, codigoproducto, descripcion, cantidad) values (:p0, '01', :p1, 'x', 7)", factura, producto);
 				main.Show();
 				Ui.Menu(main, "mRequisiciones_Mantenimiento");
 				var form = main.MdiChildren.OfType<frmMantenimientoRequisicion>().Single();
 				Ui.Type(form, "txtClave", numero.ToString());
 				Ui.Key(form, "txtClave", Keys.Enter);
 				var grid = Ui.Get<UltraGrid>(form, "grdDetalle");
+				// Información's Prom of a branch that sold 7 units in the 3 months of Cantidad de Meses keeps its decimals.
+				grid.ActiveRow = grid.Rows.Single(r => r.Cells["CodigoProducto"].Text.Trim() == producto);
+				Assert.Equal("2.33", Ui.Get<UltraGrid>(form, "ultraGrid1").Rows.Single(r => r.Cells["sucursal"].Text == "01").Cells["promedio"].Text);
 				grid.Rows.Single(r => r.Cells["CodigoProducto"].Text.Trim() == quitar).Cells["Borrar"].Value = true;
 				grid.ActiveCell = grid.Rows.Single(r => r.Cells["CodigoProducto"].Text.Trim() == producto).Cells["Cantidad"];
 				Teclado.Type(grid, "6", Keys.Down);
@@ -65,29 +70,5 @@ namespace Galnelin.Bodega.Tests.Compras
 			}
 		}
 
-		// Información's Prom of a branch that sold 7 units in the 3 months of Cantidad de Meses keeps its decimals.
-		[Fact]
-		public void ShowsTheMonthlyAverageWithItsDecimals()
-		{
-			using (var cn = Db.Open())
-			using (var main = new frmPrincipal(cn, "admin", "01"))
-			using (var dialogs = new Dialogs())
-			{
-				string producto = Filas.Producto(cn, "01", 0, 5), factura = "FA" + Filas.Clave();
-				int numero = Convert.ToInt32(Db.Scalar(cn, "insert into requisiciones (sucursalsolicitante, sucursalsolicitada, estado, fechasolicitada) values ('01', '02', 1, current_date) returning numerorequisicion"));
-				Db.Scalar(cn, "insert into requisicionesdetalle (numerorequisicion, codigoproducto, descripcion, cantidad, pendiente) values (:p0, :p1, 'x', 3, 3)", numero, producto);
-				Db.Scalar(cn, "insert into facturas (numerofactura, sucursal, fechaemision) values (:p0, '01', current_date - 40)", factura);
-				Db.Scalar(cn, "insert into facturasdetalle (numerofactura, sucursal, codigoproducto, descripcion, cantidad) values (:p0, '01', :p1, 'x', 7)", factura, producto);
-				main.Show();
-				Ui.Menu(main, "mRequisiciones_Mantenimiento");
-				var form = main.MdiChildren.OfType<frmMantenimientoRequisicion>().Single();
-				Ui.Type(form, "txtClave", numero.ToString());
-				Ui.Key(form, "txtClave", Keys.Enter);
-				var grid = Ui.Get<UltraGrid>(form, "grdDetalle");
-				grid.ActiveRow = grid.Rows.Single(r => r.Cells["CodigoProducto"].Text.Trim() == producto);
-				Assert.Equal("2.33", Ui.Get<UltraGrid>(form, "ultraGrid1").Rows.Single(r => r.Cells["sucursal"].Text == "01").Cells["promedio"].Text);
-				Assert.Empty(dialogs.Said);
-			}
-		}
 	}
 }
