@@ -1,4 +1,5 @@
 // Entregas > Módulo de entrega de repuestos: a paid invoice scanned at the counter, refused for release while parts are unread, then released as delivered;
+// the DEVOLUCIONES tile lists a pending return as its card;
 // a loyalty card handed to the invoice's exclusive client credits the invoice's points times its factor (0: the points alone).
 using System;
 using System.Linq;
@@ -56,6 +57,26 @@ namespace Galnelin.Bodega.Tests.Entregas
 				Assert.Equal("Tarjeta asociada con éxito al cliente, Se acreditaron 1725 puntos lealtad.", EntregarTarjeta(cn, contenedor, 1.5m));
 				Assert.Equal("Tarjeta asociada con éxito al cliente, Se acreditaron 1150 puntos lealtad.", EntregarTarjeta(cn, contenedor, 0m));
 				form.Close();
+			}
+		}
+
+		[Fact]
+		public void TheDevolucionesTileListsAPendingReturn()
+		{
+			string numero = "CD" + Filas.Clave();
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			{
+				Db.Scalar(cn, "insert into cambiosdevoluciones (numerodocumento, sucursal, fecha, liberadoencaja, nombrecliente) values (:p0, '01', current_date, true, 'Cliente cambio')", numero);
+				main.Show();
+				Ui.Menu(main, "mEntregas_ModuloEntregaRepuestos");
+				var contenedor = Ui.Get<ctlContenedorPrincipal>(main.MdiChildren.OfType<frmModuloEntregaRepuestos>().Single(), "ctlContenedorPrincipal1");
+				Ui.Get<Control>(Ui.Get<ctlEncabezadoFusibles>(contenedor, "ctlEncabezadoFusibles1"), "flowFusibles").Controls.OfType<Button>()
+					.Single(b => (ctlEncabezadoFusibles.FILTROS_ENTREGA_REPUESTOS)b.Tag == ctlEncabezadoFusibles.FILTROS_ENTREGA_REPUESTOS.DEVOLUCIONES).PerformClick();
+				var tarjetas = Ui.Get<Control>(Ui.Get<ctlPanelTarjetas>(contenedor, "ctlPanelTarjetas1"), "TileTarjetas").Controls.OfType<ctlTarjeta>().ToList();
+				Assert.Contains(numero, tarjetas.Select(t => t.Pro_NumeroDocumentoUnico));
+				Assert.All(tarjetas, t => Assert.Equal(ctlEncabezadoFusibles.FILTROS_ENTREGA_REPUESTOS.DEVOLUCIONES, t.Pro_Filtro));
+				main.MdiChildren.Single().Close();
 			}
 		}
 

@@ -66,7 +66,7 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
         private void CargarTarjetas()
         {
             if (Pro_Conexion.State != System.Data.ConnectionState.Open) Pro_Conexion.Open();
-            PgSqlCommand cmd = new PgSqlCommand("select * from (" + ConsultaDocumentos(Pro_Filtro) + ") x order by x.fecha nulls last, 2", Pro_Conexion);
+            PgSqlCommand cmd = new PgSqlCommand("select * from (" + ConsultaDocumentos(Pro_Filtro) + ") x order by 4 nulls last, 2", Pro_Conexion);
             cmd.Parameters.Add("p_sucursal", PgSqlType.VarChar).Value = Pro_Sucursal;
             TileTarjetas.SuspendLayout();
             TileTarjetas.Controls.Clear();
