@@ -59,7 +59,7 @@ begin
     from public.comprasdetalle d
     join public.compras c on c.numerocompra = d.numerocompra and c.sucursal = d.sucursal
     left join public.proveedores pv on pv.codigoproveedor = c.codigoproveedor
-    where btrim(d.codigoproducto) = btrim(p_codigoproducto) and not coalesce(c.nula, false)
+    where btrim(d.codigoproducto) = btrim(p_codigoproducto)
     order by c.fecha desc nulls last, c.numerocompra desc
     limit least(greatest(coalesce(p_compras, 10), 1), 100);
 end $$;
@@ -182,7 +182,7 @@ begin
     with recibido as (
         select btrim(d.codigoproducto) as cod, sum(d.cantidad) as cant
         from public.comprasdetalle d join public.compras c on c.numerocompra = d.numerocompra and c.sucursal = d.sucursal
-        where btrim(c.numeropedido) = btrim(p_numeropedido) and btrim(c.codigoproveedor) = btrim(p_proveedor) and not coalesce(c.nula, false)
+        where btrim(c.numeropedido) = btrim(p_numeropedido) and btrim(c.codigoproveedor) = btrim(p_proveedor)
         group by 1
     ), lineas as (
         select d.detalleid, coalesce(d.cantidadpedido, d.cantidad, 0) as pedido,

@@ -4,7 +4,6 @@ alter table public.compras_p add column if not exists costos_actualizados boolea
 alter table public.compras_p add column if not exists codigoempleado_actualizo varchar;
 alter table public.compras_p add column if not exists fecha_actualizo timestamp;
 alter table public.compras_p add column if not exists total_gastos numeric;
-alter table public.compras add column if not exists nula boolean not null default false;
 
 -- lines of a pro-forma purchase with live stock, current cost and the cost difference in percent
 create or replace function public.ft_view_compra_detalle_p_v2(numerodocumento varchar, codigoproveedor varchar, sucursal varchar)
@@ -283,30 +282,26 @@ returns boolean language sql stable as $$
                      from public.proveedores p where btrim(p.codigoproveedor) = btrim(p_codigoproveedor)), false);
 $$;
 
--- voids a purchase: takes its units back out of the branch stock, marks it void and gives its order back what the purchase took
--- (its lines' pending quantities and, with no other live purchase of it, the confirmed state); returns a message
+-- voids a purchase: takes its units back out of the branch stock, removes its lines and gives its order back what the purchase took
+-- (its lines' pending quantities and, with no other purchase of it, the confirmed state), then removes its header; returns a message
 create or replace function public.borrar_compra(compra varchar, sucursal varchar)
 returns varchar language plpgsql as $$
-declare
-    v_nula boolean;
 begin
-    select c.nula into v_nula from public.compras c where btrim(c.numerocompra) = btrim(compra) and c.sucursal = $2 for update;
+    perform 1 from public.compras c where btrim(c.numerocompra) = btrim(compra) and c.sucursal = $2 for update;
     if not found then
         raise exception 'La compra % no existe en la sucursal %', compra, $2;
-    end if;
-    if v_nula then
-        raise exception 'La compra % ya está anulada', compra;
     end if;
     update public.inventario i set cantidad = i.cantidad - x.cant
     from (select d.codigoproducto, sum(d.cantidad) as cant from public.comprasdetalle d
           where btrim(d.numerocompra) = btrim(compra) and d.sucursal = $2 group by d.codigoproducto) x
     where i.codigoproducto = btrim(x.codigoproducto) and i.sucursal = $2;
-    update public.compras c set nula = true where btrim(c.numerocompra) = btrim(compra) and c.sucursal = $2;
+    delete from public.comprasdetalle d where btrim(d.numerocompra) = btrim(compra) and d.sucursal = $2;
     perform funciones.sp_actualizar_pendientes_en_pedido_segun_comprav2(compra, $2);
     update public.pedidos p set estado = 'c' from public.compras c
     where btrim(c.numerocompra) = btrim(compra) and c.sucursal = $2 and btrim(p.numeropedido) = btrim(c.numeropedido)
       and btrim(p.codigoproveedor) = btrim(c.codigoproveedor) and p.estado = 'i'
       and not exists (select 1 from public.compras o where btrim(o.numeropedido) = btrim(p.numeropedido)
-                      and btrim(o.codigoproveedor) = btrim(p.codigoproveedor) and not o.nula);
+                      and btrim(o.codigoproveedor) = btrim(p.codigoproveedor) and (o.numerocompra, o.sucursal) <> (c.numerocompra, c.sucursal));
+    delete from public.compras c where btrim(c.numerocompra) = btrim(compra) and c.sucursal = $2;
     return 'Compra ' || btrim(compra) || ' anulada';
 end $$;

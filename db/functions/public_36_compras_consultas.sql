@@ -60,7 +60,7 @@ language sql stable as $$
     from public.comprasdetalle d
     join public.compras c on c.numerocompra = d.numerocompra and c.sucursal = d.sucursal
     left join public.proveedores p on p.codigoproveedor = c.codigoproveedor
-    where btrim(d.codigoproducto) = btrim($1) and not c.nula
+    where btrim(d.codigoproducto) = btrim($1)
     order by c.codigoproveedor, c.fecha desc, c.numerocompra desc;
 $$;
 
@@ -72,7 +72,7 @@ language sql stable as $$
     from public.comprasdetalle d
     join public.compras c on c.numerocompra = d.numerocompra and c.sucursal = d.sucursal
     left join public.proveedores p on p.codigoproveedor = c.codigoproveedor
-    where btrim(d.codigoproducto) = btrim($1) and not c.nula
+    where btrim(d.codigoproducto) = btrim($1)
     order by c.fecha desc, c.numerocompra desc;
 $$;
 
@@ -86,7 +86,6 @@ language sql stable as $$
     left join public.proveedores p on p.codigoproveedor = c.codigoproveedor
     where (btrim(d.codigoproducto) = btrim($1)
            or upper(btrim(d.oem)) = (select upper(btrim(x.oem)) from public.producto x where x.codigoproducto = btrim($1)))
-      and not c.nula
     order by c.fecha desc, c.numerocompra desc;
 $$;
 

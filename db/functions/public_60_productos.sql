@@ -321,7 +321,7 @@ language sql stable as $$
     select p.codigoproducto, p.descripcion, p.oem, (coalesce(p.oem, '') || ' ' || coalesce(p.marca, ''))::varchar, sum(x.cantidad)::integer
     from (select btrim(d.codigoproducto) as codigoproducto, d.cantidad from public.comprasdetalle d
           join public.compras c on c.numerocompra = d.numerocompra and c.sucursal = d.sucursal
-          where c.sucursal = $1 and c.fecha = current_date and not c.nula
+          where c.sucursal = $1 and c.fecha = current_date
           union all
           select btrim(d.codigoproducto), d.cantidad_recibida from pocketpc.recibo_detalle_mercaderias d
           join pocketpc.recibo_mercaderias r on r.reciboid = d.reciboid
@@ -346,7 +346,7 @@ language sql stable as $$
         union all
         select btrim(d.codigoproducto), d.cantidad from public.comprasdetalle d
         join public.compras c on c.numerocompra = d.numerocompra and c.sucursal = d.sucursal
-        where $1 = 1 and c.sucursal = $4 and btrim(c.codigoproveedor) = btrim($5) and c.fecha between $2 and $3 and not c.nula
+        where $1 = 1 and c.sucursal = $4 and btrim(c.codigoproveedor) = btrim($5) and c.fecha between $2 and $3
         union all
         select p.codigoproducto, coalesce(i.cantidad, 0) from public.producto p
         left join public.inventario i on i.codigoproducto = p.codigoproducto and i.sucursal = $4

@@ -60,9 +60,10 @@ namespace Galnelin.Bodega.Tests.Reportes
 				Db.Scalar(cn, "insert into proveedores (codigoproveedor, nombre) values (:p0, :p1)", proveedor, "Repuestos " + proveedor);
 				foreach (string numero in new[] { compra, nula })
 				{
-					Db.Scalar(cn, "insert into compras (numerocompra, sucursal, codigoproveedor, numerodocumento, fecha, nula) values (:p0, :p1, :p2, :p0, current_date, :p0 = :p3)", numero, sucursal, proveedor, nula);
+					Db.Scalar(cn, "insert into compras (numerocompra, sucursal, codigoproveedor, numerodocumento, fecha) values (:p0, :p1, :p2, :p0, current_date)", numero, sucursal, proveedor);
 					Db.Scalar(cn, "insert into comprasdetalle (numerocompra, sucursal, numerotransaccion, codigoproducto, cantidad, costoproducto) values (:p0, :p1, '1', :p0, 5, 12)", numero, sucursal);
 				}
+				Db.Scalar(cn, "select borrar_compra(:p0, :p1)", nula, sucursal);
 				main.Show();
 				Ui.Menu(main, "mCompras_RptComprasFecha");
 				var form = main.MdiChildren.OfType<frmRptComprasFecha>().Single();

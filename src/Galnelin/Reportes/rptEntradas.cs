@@ -28,7 +28,7 @@ namespace Galnelin.Reportes
             from compras c
             left join comprasdetalle d on d.numerocompra = c.numerocompra and d.sucursal = c.sucursal
             left join proveedores pr on pr.codigoproveedor = c.codigoproveedor
-            where c.sucursal = :sucursal and c.fecha between :desde and :hasta and not c.nula
+            where c.sucursal = :sucursal and c.fecha between :desde and :hasta
             group by c.fecha, c.numerocompra, c.numerodocumento, c.codigoproveedor, pr.nombre
             order by c.fecha, c.numerocompra", psConnection);
             comm.Parameters.Add("sucursal", PgSqlType.VarChar).Value = sSucursal;
