@@ -29,6 +29,7 @@ namespace Galnelin.Bodega.Tests.Aportaciones
 				var form = new frmTrabajarAportaciones(cn, Sesion.Admin(cn)) { MdiParent = main };
 				main.Show();
 				form.Show();
+				Application.DoEvents();
 				// the part sub-class is picked in its own dialog
 				subclases.Tick += delegate
 				{

@@ -37,6 +37,49 @@ namespace Galnelin.Bodega.Tests.Inventario
 			}
 		}
 
+		// Inventario > Ajustes > Ajustes, F2 in a line's code opens the product look-up: the code searched with F4 and Return take the
+		// first product found into the line (issue 64, item 1).
+		[Fact]
+		public void F4AndReturnInTheProductLookUpTakeTheFirstProductFound()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs())
+			using (var timer = new Timer { Interval = 50 })
+			{
+				string producto = Filas.Producto(cn, "01", 13, 8);
+				bool buscado = false;
+				main.Show();
+				Ui.Menu(main, "mInventario_Ajustes");
+				var form = main.MdiChildren.OfType<frmIngresoAjustes>().Single();
+				Ui.Type(form, "txtNumeroAjuste", "A" + Filas.Clave());
+				Ui.Key(form, "txtNumeroAjuste", Keys.Return);
+				var grid = Ui.Get<UltraGrid>(form, "grdDetalle");
+				// In the look-up's modal loop: the code, F4 and Return; a look-up still open on a later tick is closed here.
+				timer.Tick += delegate
+				{
+					var consulta = Application.OpenForms.OfType<Galnelin.Bodega.V2.Busqueda.frmConsultaProducto>().SingleOrDefault(f => f.Modal);
+					if (consulta == null) return;
+					timer.Stop();
+					if (buscado) consulta.Close();
+					else
+					{
+						buscado = true;
+						Ui.Type(consulta, "txtCodigo", producto);
+						Teclado.PressDelivered(Keys.F4);
+						Teclado.PressDelivered(Keys.Return);
+					}
+					timer.Start();
+				};
+				timer.Start();
+				Teclado.View(grid);
+				Teclado.PressDelivered(Keys.F2);
+
+				Assert.Equal(producto, grid.Rows[0].Cells["codigoproducto"].Value);
+				Assert.Equal("Producto " + producto, grid.Rows[0].Cells["descripcion"].Value);
+			}
+		}
+
 		// Inventario > Ajustes > Ajustes, two lines typed: F4 in the first line's Tipo Ajuste opens its list, Down and Return pick the
 		// list's next item there (the list closes, the line stays), and the adjustment is saved with it (issue 50, item 3).
 		[Fact]

@@ -331,15 +331,22 @@ namespace Infragistics.Win.UltraWinGrid
 
 		internal override void OnBound()
 		{
+			OnRowsArrived();
+			SummariesChanged(DisplayLayout.Bands[0]);
+			MarkDirty();
+			activeDirty = true;
+		}
+
+		// A grid without an active row makes the first visible row of its list active, at the bind and when rows arrive later.
+		internal override void OnRowsArrived()
+		{
 			UltraGridRow first = Rows.List.FirstOrDefault(r => r.IsVisible);
 			if (first != null && ActiveRow == null)
 			{
 				SetActiveSilently(first, null);
+				activeDirty = true;
 				ActivateFirstRow(first);
 			}
-			SummariesChanged(DisplayLayout.Bands[0]);
-			MarkDirty();
-			activeDirty = true;
 		}
 
 		// The bound first row's activation (BeforeRowActivate, AfterRowActivate) comes at once when the grid has its window or its form is shown;

@@ -221,6 +221,7 @@ namespace Infragistics.Win.UltraWinGrid
 			// Coalesced: a loop adding rows to a bound table rebuilds the rows once, on next use.
 			rowsDirty = true;
 			OnRowsChanged();
+			if (e.ListChangedType == ListChangedType.Reset || (e.ListChangedType == ListChangedType.ItemAdded && activeRow == null)) OnRowsArrived();
 		}
 
 		// Reconciles the band-0 rows with the bound list (keeping row objects), applies sorting, filters and group-by.
@@ -776,6 +777,7 @@ namespace Infragistics.Win.UltraWinGrid
 		internal virtual void OnBound() { }
 		internal virtual void ValueSetByCode(UltraGridCell cell) { }
 		internal virtual void OnRowsChanged() { }
+		internal virtual void OnRowsArrived() { }
 		internal virtual void LayoutChanged() { }
 		internal virtual void RefreshView() { }
 		internal virtual void RowsVisibilityChanged() { RefreshView(); }
