@@ -114,6 +114,56 @@ namespace Galnelin.Bodega.Tests.Maestros
 			}
 		}
 
+		// A new Equivalencias line (another product's code and Tab, a quantity, a discount, a type, then a click on the next line) is stored
+		// and shown again when the product is opened anew (issue 64, item 3).
+		[Fact]
+		public void StoresANewEquivalenciasLine()
+		{
+			string familia = "F" + Guid.NewGuid().ToString("N").Substring(0, 5);
+			string codigo = familia + "-C1K1S1-1234", otro = familia + "-C1K1S1-1235";
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs())
+			{
+				Db.Scalar(cn, "insert into familia (codigofamilia, descripcion, impuesto, porcentajedetalle) values (:p0, 'Filtros', 15, 30)", familia);
+				Db.Scalar(cn, "insert into producto (codigoproducto, codigofamilia, codigocategoria, codigoclase, codigosubclase, descripcion, oem) values (:p0, :p2, 'C1', 'K1', 'S1', 'Filtro de aceite', 'PH3614'), (:p1, :p2, 'C1', 'K1', 'S1', 'Filtro de aire', 'CA100')", codigo, otro, familia);
+				Db.Scalar(cn, "insert into inventario (codigoproducto, sucursal, cantidad, costo) values (:p0, '00', 3, 10)", codigo);
+				main.Show();
+				Ui.Menu(main, "mMaestros_Producto");
+				var form = main.MdiChildren.OfType<frmMantenimientoProductos>().Single();
+				Ui.Type(form, "txtFamilia", familia);
+				Ui.Type(form, "txtCategoria", "C1");
+				Ui.Type(form, "txtClase", "K1");
+				Ui.Type(form, "txtSubClase", "S1");
+				Ui.Type(form, "txtIdProducto", "1234");
+				Ui.Key(form, "txtIdProducto", Keys.Return);
+				var tabs = Ui.Get<Infragistics.Win.UltraWinTabControl.UltraTabControl>(form, "ultraTabControl1");
+				tabs.SelectedTab = tabs.Tabs["equiv"];
+				var grid = Ui.Get<UltraGrid>(form, "grdEquivalencias");
+				Teclado.Click(grid, 0, "codigoproducto_r");
+				Teclado.Type(grid, otro, Keys.Tab);
+				Assert.Equal("Filtro de aire", grid.Rows[0].Cells["descripcion_r"].Text);
+				Teclado.Click(grid, 0, "cantidad");
+				Teclado.Type(grid, "2", Keys.Tab);
+				Teclado.Click(grid, 0, "descuento");
+				Teclado.Type(grid, "5", Keys.Tab);
+				Teclado.Click(grid, 0, "tipo");
+				Teclado.Type(grid, "Combo", Keys.Tab);
+				Teclado.Click(grid, 1, "codigoproducto_r");
+				Assert.Empty(dialogs.Said);
+				Assert.Equal(otro + ",2,5,C", Db.Scalar(cn, "select string_agg(codigoproducto_r || ',' || cantidad || ',' || descuento || ',' || tipo, ';') from t_producto_producto where codigoproducto_b = :p0", codigo));
+
+				Ui.Click(form, "cmdNuevo");
+				Ui.Type(form, "txtFamilia", familia);
+				Ui.Type(form, "txtCategoria", "C1");
+				Ui.Type(form, "txtClase", "K1");
+				Ui.Type(form, "txtSubClase", "S1");
+				Ui.Type(form, "txtIdProducto", "1234");
+				Ui.Key(form, "txtIdProducto", Keys.Return);
+				Assert.Equal(new[] { otro + " Filtro de aire 2 Combo" }, grid.Rows.Select(r => r.Cells["codigoproducto_r"].Text + " " + r.Cells["descripcion_r"].Text + " " + r.Cells["cantidad"].Text + " " + r.Cells["tipo"].Text));
+			}
+		}
+
 		// An OEM typed and committed with Tab, then Escape with Marca in edit: only Marca's edit is undone, the OEM stays (issue 54,
 		// item 2); one click on Marca's arrow then puts it in edit and drops its list (issue 58, item 3), and the brand typed is stored.
 		[Fact]

@@ -807,7 +807,7 @@ namespace Galnelin.Bodega.V2.ExcelTable.DataSets {
                 this.Columns.Add("oem_r", typeof(string));
                 this.Columns.Add("descuento", typeof(decimal));
                 this.Columns.Add("borrar", typeof(bool));
-                this.Columns.Add("registroid", typeof(int));
+                this.Columns.Add(new global::System.Data.DataColumn("registroid", typeof(int)) { AutoIncrement = true, AutoIncrementSeed = -1, AutoIncrementStep = -1 });
                 this.Columns.Add("tipo_equivalencia", typeof(int));
             }
 
