@@ -52,5 +52,23 @@ namespace Galnelin.Bodega.Tests.Compras
 				Assert.Equal(55.50m, Convert.ToDecimal(transito.Cells["precio"].Value));
 			}
 		}
+
+		// A code no product has, typed in the product code box, and F4 there: the form's F4 searches once and says so once.
+		[Fact]
+		public void F4OnAnUnknownCodeSaysOnceItIsNotFound()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs())
+			{
+				main.Show();
+				Ui.Menu(main, "mCompras_ConsultaCompra");
+				var form = main.MdiChildren.OfType<Galnelin.Bodega.V2.Compra.Pantallas.frmConsultaCompra>().Single();
+				Ui.Get<Control>(form, "txtCodigoProducto").Focus();
+				Ui.Write("ZZZ999");
+				Teclado.PressDelivered(Keys.F4);
+				Assert.StartsWith("No se encontro el producto ingresado", Assert.Single(dialogs.Said));
+			}
+		}
 	}
 }

@@ -11,7 +11,7 @@ namespace Infragistics.Win.UltraWinEditors
     public class UltraComboEditor : UltraEditorBase
     {
         private readonly ValueListItemsCollection items = new ValueListItemsCollection();
-        private readonly ComboBox combo = new ComboBox();
+        private readonly ComboBox combo = new EditorComboBox();
         private readonly CheckedListSettings checkedListSettings;
         private readonly CheckedValueListItemsCollection checkedItems;
         private TextBox checkedText;
@@ -446,6 +446,31 @@ namespace Infragistics.Win.UltraWinEditors
             };
             checkedDropDown = dd;
             dd.Show(this, new Point(0, Height));
+        }
+    }
+
+    // Mono's combo box hands a key it has looked at (the form's preview, its KeyDown) on to its own text box, whose
+    // preview comes back through the combo box: that one is passed by, so the form previews each key once.
+    internal class EditorComboBox : ComboBox
+    {
+        private bool previewed;
+
+        protected override bool ProcessKeyMessage(ref Message m)
+        {
+            bool processed = base.ProcessKeyMessage(ref m);
+            previewed = true;
+            return processed;
+        }
+
+        protected override bool ProcessKeyPreview(ref Message m)
+        {
+            return !previewed && base.ProcessKeyPreview(ref m);
+        }
+
+        protected override void WndProc(ref Message m)
+        {
+            base.WndProc(ref m);
+            previewed = false;
         }
     }
 

@@ -95,7 +95,7 @@ namespace Infragistics.Win.UltraWinGrid
 		}
 	}
 
-	internal sealed class ValueListEditor : ComboBox, IDataGridViewEditingControl
+	internal sealed class ValueListEditor : Infragistics.Win.UltraWinEditors.EditorComboBox, IDataGridViewEditingControl
 	{
 		private readonly List<object> values = new List<object>();
 		private bool filling;
