@@ -1,7 +1,8 @@
 // Maestros generados > Productos > Producto (it reads the main warehouse, branch 00): a new product saved by the screen (no brand, so no
 // part is linked) opens again, here and in Maestros > Productos > Item; one whose OEM and brand are another product's part is refused whole;
 // two secondary OEMs stored from the grid and one removed; Escape on Marca in edit keeps the OEM, and then one click on Marca's arrow
-// drops its list; Nuevo says nothing; the Imagen tab shows a product's first photo when the product loads.
+// drops its list; Nuevo says nothing; the Imagen tab shows a product's first photo when the product loads; a new Equivalencias line is
+// stored and shown again.
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -30,32 +31,17 @@ namespace Galnelin.Bodega.Tests.Maestros
 				main.Show();
 				Ui.Menu(main, "mMaestros_Producto");
 				var form = main.MdiChildren.OfType<frmMantenimientoProductos>().Single();
-				Ui.Type(form, "txtFamilia", familia);
-				Ui.Type(form, "txtCategoria", "C1");
-				Ui.Type(form, "txtClase", "K1");
-				Ui.Type(form, "txtSubClase", "S1");
-				Ui.Type(form, "txtIdProducto", id);
-				Ui.Key(form, "txtIdProducto", Keys.Return);
+				Cargar(form, familia, id);
 				Ui.Type(form, "txtDescripcion", "Disco ventilado");
 				Ui.Type(form, "txtOem", "OEM" + id);
 				Ui.Click(form, "cmdSalvar");
 				Assert.Equal(new[] { "El producto no se ha encontrado, desea agregar este como un producto nuevo.", "El producto se ha Guardado/Modificado con exito." }, dialogs.Said);
 				Assert.Equal("Disco ventilado", Db.Scalar(cn, "select descripcion from producto where codigoproducto = :p0", codigo));
 
-				Ui.Type(form, "txtFamilia", familia);
-				Ui.Type(form, "txtCategoria", "C1");
-				Ui.Type(form, "txtClase", "K1");
-				Ui.Type(form, "txtSubClase", "S1");
-				Ui.Type(form, "txtIdProducto", id);
-				Ui.Key(form, "txtIdProducto", Keys.Return);
+				Cargar(form, familia, id);
 				Assert.Equal("0", Ui.Get<Control>(form, "txtcantprod").Text);
 
-				Ui.Type(form, "txtFamilia", familia);
-				Ui.Type(form, "txtCategoria", "C1");
-				Ui.Type(form, "txtClase", "K1");
-				Ui.Type(form, "txtSubClase", "S1");
-				Ui.Type(form, "txtIdProducto", "1235");
-				Ui.Key(form, "txtIdProducto", Keys.Return);
+				Cargar(form, familia, "1235");
 				Ui.Type(form, "txtDescripcion", "Disco ranurado");
 				Ui.Type(form, "txtOem", "PARTE" + id);
 				Ui.Get<Infragistics.Win.UltraWinGrid.UltraCombo>(form, "cmbMarcas").Value = familia;
@@ -89,12 +75,7 @@ namespace Galnelin.Bodega.Tests.Maestros
 				main.Show();
 				Ui.Menu(main, "mMaestros_Producto");
 				var form = main.MdiChildren.OfType<frmMantenimientoProductos>().Single();
-				Ui.Type(form, "txtFamilia", familia);
-				Ui.Type(form, "txtCategoria", "C1");
-				Ui.Type(form, "txtClase", "K1");
-				Ui.Type(form, "txtSubClase", "S1");
-				Ui.Type(form, "txtIdProducto", "1234");
-				Ui.Key(form, "txtIdProducto", Keys.Return);
+				Cargar(form, familia, "1234");
 				var tabs = Ui.Get<Infragistics.Win.UltraWinTabControl.UltraTabControl>(form, "ultraTabControl1");
 				tabs.SelectedTab = tabs.Tabs["OEM Secundarios"];
 				var grid = Ui.Get<UltraGrid>(form, "grdOemSecundarios");
@@ -131,12 +112,7 @@ namespace Galnelin.Bodega.Tests.Maestros
 				main.Show();
 				Ui.Menu(main, "mMaestros_Producto");
 				var form = main.MdiChildren.OfType<frmMantenimientoProductos>().Single();
-				Ui.Type(form, "txtFamilia", familia);
-				Ui.Type(form, "txtCategoria", "C1");
-				Ui.Type(form, "txtClase", "K1");
-				Ui.Type(form, "txtSubClase", "S1");
-				Ui.Type(form, "txtIdProducto", "1234");
-				Ui.Key(form, "txtIdProducto", Keys.Return);
+				Cargar(form, familia, "1234");
 				var tabs = Ui.Get<Infragistics.Win.UltraWinTabControl.UltraTabControl>(form, "ultraTabControl1");
 				tabs.SelectedTab = tabs.Tabs["equiv"];
 				var grid = Ui.Get<UltraGrid>(form, "grdEquivalencias");
@@ -154,12 +130,7 @@ namespace Galnelin.Bodega.Tests.Maestros
 				Assert.Equal(otro + ",2,5,C", Db.Scalar(cn, "select string_agg(codigoproducto_r || ',' || cantidad || ',' || descuento || ',' || tipo, ';') from t_producto_producto where codigoproducto_b = :p0", codigo));
 
 				Ui.Click(form, "cmdNuevo");
-				Ui.Type(form, "txtFamilia", familia);
-				Ui.Type(form, "txtCategoria", "C1");
-				Ui.Type(form, "txtClase", "K1");
-				Ui.Type(form, "txtSubClase", "S1");
-				Ui.Type(form, "txtIdProducto", "1234");
-				Ui.Key(form, "txtIdProducto", Keys.Return);
+				Cargar(form, familia, "1234");
 				Assert.Equal(new[] { otro + " Filtro de aire 2 Combo" }, grid.Rows.Select(r => r.Cells["codigoproducto_r"].Text + " " + r.Cells["descripcion_r"].Text + " " + r.Cells["cantidad"].Text + " " + r.Cells["tipo"].Text));
 			}
 		}
@@ -182,12 +153,7 @@ namespace Galnelin.Bodega.Tests.Maestros
 				main.Show();
 				Ui.Menu(main, "mMaestros_Producto");
 				var form = main.MdiChildren.OfType<frmMantenimientoProductos>().Single();
-				Ui.Type(form, "txtFamilia", familia);
-				Ui.Type(form, "txtCategoria", "C1");
-				Ui.Type(form, "txtClase", "K1");
-				Ui.Type(form, "txtSubClase", "S1");
-				Ui.Type(form, "txtIdProducto", "1234");
-				Ui.Key(form, "txtIdProducto", Keys.Return);
+				Cargar(form, familia, "1234");
 				var tabs = Ui.Get<Infragistics.Win.UltraWinTabControl.UltraTabControl>(form, "ultraTabControl1");
 				tabs.SelectedTab = tabs.Tabs["OEM Secundarios"];
 				var grid = Ui.Get<UltraGrid>(form, "grdOemSecundarios");
@@ -233,12 +199,7 @@ namespace Galnelin.Bodega.Tests.Maestros
 					main.Show();
 					Ui.Menu(main, "mMaestros_Producto");
 					var form = main.MdiChildren.OfType<frmMantenimientoProductos>().Single();
-					Ui.Type(form, "txtFamilia", familia);
-					Ui.Type(form, "txtCategoria", "C1");
-					Ui.Type(form, "txtClase", "K1");
-					Ui.Type(form, "txtSubClase", "S1");
-					Ui.Type(form, "txtIdProducto", "1234");
-					Ui.Key(form, "txtIdProducto", Keys.Return);
+					Cargar(form, familia, "1234");
 					var fotos = Ui.Get<Galnelin.Bodega.V2.FotografiasProducto.cFotografiasProducto>(form, "cFotografiasProducto1");
 					var imagen = Ui.Get<Infragistics.Win.UltraWinEditors.UltraPictureBox>(fotos, "imImagen").Image as System.Drawing.Image;
 					Assert.Equal(new System.Drawing.Size(37, 23), imagen == null ? System.Drawing.Size.Empty : imagen.Size);
@@ -265,6 +226,17 @@ namespace Galnelin.Bodega.Tests.Maestros
 				Ui.Click(form, "cmdNuevo");
 				Assert.Empty(dialogs.Said);
 			}
+		}
+
+		// The product's family, category, class, sub-class and id typed, then Return loads it (or starts a new one).
+		private static void Cargar(Form form, string familia, string id)
+		{
+			Ui.Type(form, "txtFamilia", familia);
+			Ui.Type(form, "txtCategoria", "C1");
+			Ui.Type(form, "txtClase", "K1");
+			Ui.Type(form, "txtSubClase", "S1");
+			Ui.Type(form, "txtIdProducto", id);
+			Ui.Key(form, "txtIdProducto", Keys.Return);
 		}
 	}
 }
