@@ -1,5 +1,6 @@
 // Maestros > Generales > Proveedores: the RTN typed into its box after a click in it; the RTN's check and Ciudad's drop-down;
-// a click after the new supplier's question; a new supplier given another's RTN, Yes or No; an unknown code.
+// a click after the new supplier's question; a new supplier given another's RTN, Yes or No; an unknown code; País picked
+// with Return in its open list, then the postal code.
 using System;
 using System.Linq;
 using System.Reflection;
@@ -158,6 +159,42 @@ namespace Galnelin.Bodega.Tests.Maestros
 				Ui.Write("ZZ9");
 				Teclado.Press(codigo, Keys.Tab);
 				Assert.Equal(new[] { "El proveedor 'ZZ9, no existe..." }, dialogs.Said);
+			}
+		}
+
+		// A supplier without a country: País dropped with F4, Down, Down and Return pick a country and move on to Código postal,
+		// which takes the postal code typed next; Guardar stores the chosen country.
+		[Fact]
+		public void ReturnInPaisListMovesOnToTheCodigoPostal()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs())
+			{
+				string codigo = "PR" + Filas.Clave();
+				for (int i = 0; i < 3; i++)
+					Db.Scalar(cn, "insert into productopaisorigen (origenid, descripcion, nombrecorto) select coalesce(max(origenid), 0) + 1, :p0, 'AA' from productopaisorigen", "AA" + Filas.Clave());
+				Db.Scalar(cn, "insert into proveedores (codigoproveedor, nombre, nombreempresa, direccion, telefono, moneda, clasificacion_proveedor, activo, fechavencimientoretencion) values (:p0, 'Uno', 'Uno', 'Calle 1', '2222-3333', 1, 'EXTRANJERO', true, current_date)", codigo);
+				main.Show();
+				Ui.Menu(main, "mMaestrosG_Proveedores");
+				var form = main.MdiChildren.OfType<frmMantenimientoProveedor>().Single();
+				Control caja = Ui.Get<Control>(form, "cbxCodigo").Controls[0], pais = Ui.Get<Control>(form, "cbxPais");
+				Teclado.Click(caja, new System.Drawing.Point(5, 5));
+				Ui.Write(codigo);
+				Teclado.Press(caja, Keys.Tab);
+				Teclado.Click(pais.Controls[0], new System.Drawing.Point(5, 5));
+				foreach (Keys key in new[] { Keys.F4, Keys.Down, Keys.Down, Keys.Return })
+				{
+					Ui.Press(key);
+					Application.DoEvents();
+				}
+				string elegido = pais.Text;
+				Ui.Write("11101");
+				Assert.Equal("11101", Ui.Get<Control>(form, "txtCodigoPostal").Text);
+				Assert.Equal(elegido, pais.Text);
+				Ui.Click(form, "cmdSalvar");
+				Assert.StartsWith("AA", elegido);
+				Assert.Equal(elegido, Db.Scalar(cn, "select pais from proveedores where codigoproveedor = :p0", codigo));
 			}
 		}
 	}

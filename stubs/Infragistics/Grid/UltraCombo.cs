@@ -206,7 +206,7 @@ namespace Infragistics.Win.UltraWinGrid
 			Keys key = keyData & Keys.KeyCode;
 			if (msg.Msg == WM_KEYDOWN && (key == Keys.Tab || key == Keys.Enter) && ContainsFocus)
 			{
-				if (key == Keys.Enter && IsDroppedDown) { PickRow(ListRowAtCurrent() ?? SelectedRow, true); return true; }
+				if (key == Keys.Enter && IsDroppedDown) PickRow(ListRowAtCurrent() ?? SelectedRow, true);
 				KeyEventArgs ke = new KeyEventArgs(keyData);
 				bool left = false;
 				EventHandler leave = (s, e) => left = true;
@@ -300,7 +300,7 @@ namespace Infragistics.Win.UltraWinGrid
 				list.CellClick += (s, e) => { if (e.RowIndex >= 0) PickRow(rowsShown[e.RowIndex], true); };
 				list.KeyDown += (s, e) =>
 				{
-					if (e.KeyCode == Keys.Enter) { PickRow(ListRowAtCurrent(), true); e.Handled = true; }
+					if (e.KeyCode == Keys.Enter) { PickRow(ListRowAtCurrent(), true); e.Handled = true; Message m = Message.Create(box.Handle, 0x100, (IntPtr)Keys.Enter, IntPtr.Zero); box.PreProcessMessage(ref m); }
 					else if (e.KeyCode == Keys.Escape) { CloseUp(); e.Handled = true; }
 				};
 				list.Dock = DockStyle.Fill;
