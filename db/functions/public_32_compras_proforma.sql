@@ -258,7 +258,7 @@ returns numeric language sql stable as $$
     select coalesce(
         (select t.tasacambio from public.monedastasacambio t join public.producto p on btrim(t.familia) = btrim(p.codigofamilia)
          where p.codigoproducto = btrim(p_codigoproducto) and t.codigomonedacambio = (select monedaref from public.monedasconfig limit 1)
-         order by t.codigomonedaoriginal desc limit 1),
+         and t.codigomonedaoriginal in (select m.codigomoneda from public.monedas m where m.descripcion = 'Dolar') limit 1),
         (select t.tasacambio from public.monedastasacambio t where coalesce(t.familia, '') = '' order by t.codigomonedaoriginal desc limit 1),
         (select c.tasacambio from public.monedascambio c where c.codigomonedaoriginal <> c.codigomonedacambio order by c.fecha desc nulls last limit 1),
         1);

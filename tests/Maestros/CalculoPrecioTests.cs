@@ -1,5 +1,7 @@
-// Maestros > Productos > Cálculo de precio: a product's branch price built from its cost and the margin of the level that configures it.
+// Maestros > Productos > Cálculo de precio: a product's branch price built from its cost and the margin of the level that configures it;
+// the dollar rate of a family that also has a Euro rate.
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinEditors;
 using Xunit;
@@ -33,6 +35,33 @@ namespace Galnelin.Bodega.Tests.Maestros
 				decimal costo = Convert.ToDecimal(Ui.Get<UltraNumericEditor>(form, "txtCostoLempiras").Value);
 				Assert.True(costo > 0);
 				Assert.Equal(Math.Round(costo * 1.4m, 2), Convert.ToDecimal(Ui.Get<UltraNumericEditor>(form, "txtPrecioVentaDetalle").Value));
+			}
+		}
+
+		// A family with a Dollar rate and a Euro rate to the Lempira: the screen, opened from the menu, shows the family's Dollar rate and prices with it.
+		[Fact]
+		public void TakesTheFamilyDollarRateBesideItsEuroRate()
+		{
+			string s = Guid.NewGuid().ToString("N").Substring(0, 6), familia = "F" + s, codigo = "CP" + s;
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs())
+			{
+				Db.Scalar(cn, "insert into familia (codigofamilia, descripcion) values (:p0, 'Frenos')", familia);
+				Db.Scalar(cn, "insert into producto (codigoproducto, descripcion, codigofamilia, oem) values (:p0, 'Pastilla', :p1, 'OEM-2')", codigo, familia);
+				Db.Scalar(cn, "insert into inventario (codigoproducto, sucursal, costo) values (:p0, '01', 60)", codigo);
+				int euro = Convert.ToInt32(Db.Scalar(cn, "insert into monedas (codigomoneda, descripcion) select max(codigomoneda) + 1, :p0 from monedas returning codigomoneda", "Euro " + s));
+				Db.Scalar(cn, "insert into monedastasacambio (codigomonedaoriginal, codigomonedacambio, familia, tasacambio) " +
+					"values ((select codigomoneda from monedas where descripcion = 'Dolar'), 1, :p0, 25.75), (:p1, 1, :p0, 29.40)", familia, euro);
+				main.Show();
+				Ui.Menu(main, "mMaestrosG_CalculoPrecio");
+				var form = main.MdiChildren.OfType<frmCalculoPrecio>().Single();
+
+				Ui.Type(form, "txtCodigoProducto", codigo);
+				Assert.False(Ui.Validate(form, "txtCodigoProducto"));
+				Assert.Equal(25.75m, Convert.ToDecimal(Ui.Get<UltraNumericEditor>(form, "txtFactorCambio").Value));
+				Assert.Equal(1545m, Convert.ToDecimal(Ui.Get<UltraNumericEditor>(form, "txtPrecioVentaDetalle").Value));
+				Assert.Empty(dialogs.Said);
 			}
 		}
 	}
