@@ -258,8 +258,11 @@ namespace Infragistics.Win.UltraWinEditors
             OnTextChanged(EventArgs.Empty);
         }
 
+        // Return's character stays out of Mono's text box, which would let go of the item picked.
         private void ComboKeyPress(object sender, KeyPressEventArgs e)
         {
+            if (e.KeyChar == '\r')
+                e.Handled = true;
             if (readOnly && !char.IsControl(e.KeyChar))
             {
                 e.Handled = true;
