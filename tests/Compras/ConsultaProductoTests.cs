@@ -1,4 +1,5 @@
-// Maestros > Productos > Consulta de productos: a product searched by its code is listed with its price and stock.
+// Maestros > Productos > Consulta de productos: a product searched by its code is listed with its price and stock; a code typed
+// after a click on a row and one click on Código is searched.
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -25,6 +26,36 @@ namespace Galnelin.Bodega.Tests.Compras
 				Assert.Empty(dialogs.Said);
 				var fila = Ui.Get<UltraGrid>(Ui.Get<Control>(form, "cConsultaProducto1"), "grdDetalle").Rows.Single();
 				Assert.Equal(producto, fila.Cells["codigoproducto"].Text.Trim());
+			}
+		}
+
+		// A click on a row puts its cell in edit mode; the first click on Código then takes the focus there, so the code typed
+		// replaces the old one and F4 lists the new code's row (issue 67, item 3).
+		[Fact]
+		public void SearchesACodeTypedAfterAClickOnARowAndOneClickOnCodigo()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs())
+			{
+				string primero = Filas.Producto(cn, "01", 9, 5), segundo = Filas.Producto(cn, "01", 4, 7);
+				main.Show();
+				Ui.Menu(main, "mMaestrosG_ConsultaProducto");
+				var form = main.MdiChildren.OfType<Galnelin.Bodega.V2.Busqueda.frmConsultaProducto>().Single();
+				var grid = Ui.Get<UltraGrid>(Ui.Get<Control>(form, "cConsultaProducto1"), "grdDetalle");
+				Ui.Type(form, "txtCodigo", primero);
+				Ui.Click(form, "cmdBuscar");
+				Assert.Equal(primero, grid.Rows.Single().Cells["codigoproducto"].Text.Trim());
+
+				Teclado.Click(grid, 0, "descripcion");
+				TextBox codigo = (TextBox)Ui.Get<Control>(form, "txtCodigo").Controls[0];
+				Teclado.Click(codigo, new System.Drawing.Point(5, 5));
+				codigo.SelectAll();
+				Ui.Write(segundo);
+				Teclado.PressDelivered(Keys.F4);
+
+				Assert.Equal(segundo, grid.Rows.Single().Cells["codigoproducto"].Text.Trim());
+				Assert.Empty(dialogs.Said);
 			}
 		}
 	}

@@ -389,7 +389,7 @@ namespace Infragistics.Win.UltraWinGrid
 		protected override void OnLeave(EventArgs e)
 		{
 			base.OnLeave(e);
-			if (!IsDisposed) CommitRow(ActiveRow);
+			if (!IsDisposed && !view.Held) CommitRow(ActiveRow);
 		}
 
 		protected override void OnHandleCreated(EventArgs e)
@@ -1458,8 +1458,13 @@ namespace Infragistics.Win.UltraWinGrid
 				return base.ProcessDataGridViewKey(e);
 			}
 
+			// Mono raises Leave before the focus moves: a user control the grid sits in, still naming the view's editor its active
+			// control, would select its next control when the editor is dropped. The editor then goes once it has lost the focus.
+			internal bool Held;
 			protected override void OnLeave(EventArgs e)
 			{
+				Held = EditingControl != null && GetContainerControl().ActiveControl == EditingControl;
+				if (Held) { EditingControl.LostFocus += (s, a) => { OnLeave(e); owner.CommitRow(owner.ActiveRow); }; return; }
 				owner.leaving = true;
 				try { base.OnLeave(e); } finally { owner.leaving = false; }
 			}
