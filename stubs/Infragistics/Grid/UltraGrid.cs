@@ -1463,8 +1463,15 @@ namespace Infragistics.Win.UltraWinGrid
 			internal bool Held;
 			protected override void OnLeave(EventArgs e)
 			{
-				Held = EditingControl != null && GetContainerControl().ActiveControl == EditingControl;
-				if (Held) { EditingControl.LostFocus += (s, a) => { OnLeave(e); owner.CommitRow(owner.ActiveRow); }; return; }
+				Held = EditingControl != null && EditingControl.Focused && GetContainerControl().ActiveControl == EditingControl;
+				if (Held)
+				{
+					Control editor = EditingControl;
+					EventHandler lost = null;
+					lost = (s, a) => { editor.LostFocus -= lost; OnLeave(e); owner.CommitRow(owner.ActiveRow); };
+					editor.LostFocus += lost;
+					return;
+				}
 				owner.leaving = true;
 				try { base.OnLeave(e); } finally { owner.leaving = false; }
 			}
