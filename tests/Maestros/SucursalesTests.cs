@@ -1,4 +1,4 @@
-// Maestros > Generales > Sucursales: a new branch saved with its city, type, currency, tax and typed ISR withholding, without a picture; a type picked with Return from its open list stores its code.
+// Maestros > Generales > Sucursales: a new branch saved with its city, type, currency, tax and typed ISR withholding, without a picture, its type picked with Return from its open list.
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -30,7 +30,14 @@ namespace Galnelin.Bodega.Tests.Maestros
 					Ui.Type(form, "txtDireccion", "Barrio El Centro");
 					Ui.Get<UltraCombo>(form, "cbxCiudad").Value = ciudad;
 					Ui.Type(form, "cbxPais", "Honduras");
-					Ui.Get<UltraComboEditor>(form, "cbxTipo").Value = "B";
+					// Tipo picked from its open list with Down, Down and Return (the key and its character, as the keyboard sends them).
+					var tipo = (ComboBox)Ui.Get<Control>(form, "cbxTipo").Controls[0];
+					tipo.Focus();
+					tipo.DroppedDown = true;
+					Teclado.Press(tipo, Keys.Down);
+					Teclado.Press(tipo, Keys.Down);
+					Teclado.Press(tipo, Keys.Return);
+					Teclado.Write(tipo, "\r");
 					Ui.Get<UltraCombo>(form, "cbxMoneda").Value = 1;
 					Ui.Get<UltraNumericEditor>(form, "txtImpuesto").Value = 15;
 					// The withholding typed into its box, which the focus enters with its text selected (its mask is "{double:8.1}").
@@ -46,36 +53,6 @@ namespace Galnelin.Bodega.Tests.Maestros
 					// Other tests list the active branches.
 					Db.Scalar(cn, "update localidades set activa = false where sucursal = :p0", codigo);
 				}
-			}
-		}
-
-		// Tipo picked from its open list with Down, Down and Return (the key and its character, as the keyboard sends them) stores the item's code.
-		[Fact]
-		public void StoresTheTypePickedWithReturnFromTheOpenList()
-		{
-			string codigo = "9" + Guid.NewGuid().ToString("N").Substring(0, 4);
-			using (var cn = Db.Open())
-			using (var main = new frmPrincipal(cn, "admin", "01"))
-			using (var dialogs = new Dialogs(DialogResult.Yes, DialogResult.Yes))
-			{
-				main.Show();
-				Ui.Menu(main, "mMaestrosG_Sucursales");
-				var form = main.MdiChildren.OfType<frmMantenimientoSucursales>().Single();
-				Ui.Type(form, "txtCodigo", codigo);
-				Ui.Key(form, "txtCodigo", Keys.Return);
-				Ui.Type(form, "txtDescripcion", "Sucursal " + codigo);
-				Ui.Get<UltraCombo>(form, "cbxMoneda").Value = 1;
-				var tipo = (ComboBox)Ui.Get<Control>(form, "cbxTipo").Controls[0];
-				tipo.Focus();
-				tipo.DroppedDown = true;
-				Teclado.Press(tipo, Keys.Down);
-				Teclado.Press(tipo, Keys.Down);
-				Teclado.Press(tipo, Keys.Return);
-				Teclado.Write(tipo, "\r");
-				Ui.Click(form, "cmdSalvar");
-				Assert.Contains("La sucursal se ha salvado con exito.", dialogs.Said);
-				Assert.Equal("B", Db.Scalar(cn, "select tipo from localidades where sucursal = :p0", codigo));
-				Db.Scalar(cn, "update localidades set activa = false where sucursal = :p0", codigo);
 			}
 		}
 
