@@ -3,7 +3,6 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using Xunit;
 
@@ -11,26 +10,8 @@ namespace Galnelin.Bodega.Tests.Compras
 {
 	public class ConsultaProductoTests
 	{
-		[Fact]
-		public void FindsAProductByCode()
-		{
-			using (var cn = Db.Open())
-			using (var form = new Galnelin.Bodega.V2.Busqueda.frmConsultaProducto(cn, "01", Galnelin.Core.Tools.TipoFacturacion.Contado, Sesion.Admin(cn)))
-			using (var dialogs = new Dialogs())
-			{
-				string producto = Filas.Producto(cn, "01", 9, 5);
-				form.Show();
-				Ui.Get<UltraCheckEditor>(form, "chkCodigo").Checked = true;
-				Ui.Type(form, "txtCodigo", producto);
-				Ui.Click(form, "cmdBuscar");
-				Assert.Empty(dialogs.Said);
-				var fila = Ui.Get<UltraGrid>(Ui.Get<Control>(form, "cConsultaProducto1"), "grdDetalle").Rows.Single();
-				Assert.Equal(producto, fila.Cells["codigoproducto"].Text.Trim());
-			}
-		}
-
-		// A click on a row puts its cell in edit mode; the first click on Código then takes the focus there, so the code typed
-		// replaces the old one and F4 lists the new code's row (issue 67, item 3).
+		// A product searched by its code is listed. A click on a row puts its cell in edit mode; the first click on Código then
+		// takes the focus there, so the code typed replaces the old one and F4 lists the new code's row (issue 67, item 3).
 		[Fact]
 		public void SearchesACodeTypedAfterAClickOnARowAndOneClickOnCodigo()
 		{
