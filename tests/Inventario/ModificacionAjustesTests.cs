@@ -29,7 +29,22 @@ namespace Galnelin.Bodega.Tests.Inventario
 				Ui.Type(form, "txtNumeroTransaccion", transaccion.ToString());
 				Ui.Key(form, "txtNumeroTransaccion", Keys.Return);
 				Assert.Equal(numero, Ui.Get<Control>(form, "txtNumeroAjuste").Text);
-				Ui.Get<UltraCombo>(form, "cbxTipoAjuste").Value = false;
+				// Tipo by the keys, each through a running message loop (which pre-processes it): Alt+Down opens the list as F4 does,
+				// with the focus kept in the combo; Down and Return pick Faltante and go on to the product's code.
+				var tipo = Ui.Get<UltraCombo>(form, "cbxTipoAjuste");
+				Action<Keys> press = key =>
+				{
+					Ui.Press(key);
+					var loop = new ApplicationContext();
+					form.BeginInvoke(new Action(loop.ExitThread));
+					Application.Run(loop);
+				};
+				Teclado.Click(tipo.Controls[0], new System.Drawing.Point(5, 5));
+				press(Keys.Alt | Keys.Down);
+				Assert.True(tipo.IsDroppedDown);
+				press(Keys.Down);
+				press(Keys.Return);
+				Assert.True(Ui.Get<Control>(form, "txtCodigoProducto").ContainsFocus);
 				Ui.Get<UltraNumericEditor>(form, "txtCantidad").Value = 2;
 				Ui.Click(form, "cmdModificar");
 

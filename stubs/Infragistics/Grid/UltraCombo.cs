@@ -202,8 +202,16 @@ namespace Infragistics.Win.UltraWinGrid
 
 		protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
 		{
-			const int WM_KEYDOWN = 0x100;
+			const int WM_KEYDOWN = 0x100, WM_SYSKEYDOWN = 0x104;
 			Keys key = keyData & Keys.KeyCode;
+			// Alt+Down is no input key of the box: Mono would move the focus on as for an arrow key; it goes to the box's keys as F4.
+			if ((msg.Msg == WM_KEYDOWN || msg.Msg == WM_SYSKEYDOWN) && keyData == (Keys.Alt | Keys.Down) && box.Focused)
+			{
+				KeyEventArgs ke = new KeyEventArgs(keyData);
+				OnKeyDown(ke);
+				if (!ke.Handled) BoxKey(ke);
+				return true;
+			}
 			if (msg.Msg == WM_KEYDOWN && (key == Keys.Tab || key == Keys.Enter) && ContainsFocus)
 			{
 				if (key == Keys.Enter && IsDroppedDown) PickRow(ListRowAtCurrent() ?? SelectedRow, true);
