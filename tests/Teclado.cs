@@ -73,6 +73,19 @@ namespace Galnelin.Bodega.Tests
 			if (target != null) Press(target, key);
 		}
 
+		// A key as Mono's message loop delivers it while a drop-down holds the keyboard: first to that drop-down, then, when it
+		// leaves the key, to the control with the focus if that control is on the drop-down (elsewhere the key is lost).
+		public static void PressCaptured(Keys key)
+		{
+			Control capture = (Control)typeof(Application).GetProperty("KeyboardCapture", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+			if (capture == null) { PressDelivered(key); return; }
+			Message msg = Message.Create(capture.Handle, 0x100, (IntPtr)(int)(key & Keys.KeyCode), IntPtr.Zero);
+			if (capture.PreProcessMessage(ref msg)) { Application.DoEvents(); return; }
+			object focus = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI").GetMethod("GetFocus", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
+			Control target = Control.FromHandle((IntPtr)focus);
+			if (target != null && capture.Contains(target)) Press(target, key);
+		}
+
 		// A click on a cell of a grid (the rows as the grid shows them, the add row last); no column: on the row's expander [+].
 		public static void Click(UltraGrid grid, int row, string column)
 		{

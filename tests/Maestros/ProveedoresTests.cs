@@ -1,6 +1,6 @@
 // Maestros > Generales > Proveedores: the RTN typed into its box after a click in it; the RTN's check and Ciudad's drop-down;
 // a click after the new supplier's question; a new supplier given another's RTN, Yes or No; an unknown code; País picked
-// with Return in its open list, then the postal code.
+// with Return in its open list, then the postal code; Ciudad picked with a click, then F4, Down and Return in its list, and F9.
 using System;
 using System.Linq;
 using System.Reflection;
@@ -195,6 +195,44 @@ namespace Galnelin.Bodega.Tests.Maestros
 				Ui.Click(form, "cmdSalvar");
 				Assert.StartsWith("AA", elegido);
 				Assert.Equal(elegido, Db.Scalar(cn, "select pais from proveedores where codigoproveedor = :p0", codigo));
+			}
+		}
+
+		// A supplier from Honduras: a city clicked in Ciudad's open list, then the keys go to the screen: F4 drops the list again,
+		// Down and Return pick the next city, and F9 saves once, with that city.
+		[Fact]
+		public void ReturnInCiudadListAfterAClickedCityIsSaved()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs())
+			{
+				string codigo = "PR" + Filas.Clave();
+				Db.Scalar(cn, "insert into productopaisorigen (origenid, descripcion, nombrecorto) select coalesce(max(origenid), 0) + 1, 'HONDURAS', 'HN' from productopaisorigen having count(*) filter (where descripcion = 'HONDURAS') = 0");
+				for (int i = 0; i < 2; i++)
+					Db.Scalar(cn, "insert into ciudades (nombre) values (:p0)", "CIUDAD " + Filas.Clave());
+				Db.Scalar(cn, "insert into proveedores (codigoproveedor, nombre, nombreempresa, direccion, telefono, moneda, pais, rtn, clasificacion_proveedor, activo, fechavencimientoretencion) values (:p0, 'Uno', 'Uno', 'Calle 1', '2222-3333', 1, 'HONDURAS', '08011999123456', 'LOCAL', true, current_date)", codigo);
+				main.Show();
+				Ui.Menu(main, "mMaestrosG_Proveedores");
+				var form = main.MdiChildren.OfType<frmMantenimientoProveedor>().Single();
+				Control caja = Ui.Get<Control>(form, "cbxCodigo").Controls[0], ciudad = Ui.Get<Control>(form, "cmbCiudad");
+				Teclado.Click(caja, new System.Drawing.Point(5, 5));
+				Ui.Write(codigo);
+				Teclado.Press(caja, Keys.Tab);
+				Teclado.Click(ciudad.Controls[0], new System.Drawing.Point(5, 5));
+				var lista = (ToolStripDropDown)typeof(Application).GetProperty("KeyboardCapture", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+				DataGridView filas = ((ToolStripControlHost)lista.Items[0]).Control.Controls.OfType<DataGridView>().Single();
+				System.Drawing.Rectangle celda = filas.GetCellDisplayRectangle(1, 0, false);
+				Teclado.Click(filas, new System.Drawing.Point(celda.X + 5, celda.Y + 5));
+				Assert.Equal(filas.Rows[0].Cells[1].FormattedValue, ciudad.Text);
+				foreach (Keys key in new[] { Keys.F4, Keys.Down, Keys.Return })
+					Teclado.PressCaptured(key);
+				string elegida = (string)filas.Rows[1].Cells[1].FormattedValue;
+				Assert.Equal(elegida, ciudad.Text);
+				Teclado.PressCaptured(Keys.F9);
+				Application.DoEvents();
+				Assert.Single(dialogs.Said, s => s.StartsWith("Se ha registrado la informacion del Proveedor"));
+				Assert.Equal(elegida, Db.Scalar(cn, "select c.nombre from proveedores p join ciudades c on c.codigociudad = p.idciudad where p.codigoproveedor = :p0", codigo));
 			}
 		}
 	}

@@ -14,6 +14,7 @@ namespace DevExpress.XtraEditors
         private readonly Button dropButton;
         private ToolStripDropDown dropDown;
         private GridControl popupGrid;
+        private static readonly System.Reflection.PropertyInfo KeyboardActive = typeof(ToolStrip).GetProperty("KeyboardActive", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
 
         public GridLookUpEdit() : base(new RepositoryItemGridLookUpEdit())
         {
@@ -74,7 +75,7 @@ namespace DevExpress.XtraEditors
                 view.RowClick += (s, e) => Pick(e.RowHandle);
                 view.Grid.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) { Pick(view.FocusedRowHandle); e.Handled = true; } };
                 ToolStripControlHost host = new ToolStripControlHost(popupGrid) { Margin = Padding.Empty, Padding = Padding.Empty, AutoSize = false, Size = popupGrid.Size };
-                dropDown = new ToolStripDropDown { Padding = Padding.Empty };
+                dropDown = new ListDropDown { Padding = Padding.Empty };
                 // Escape closes the list; the keys go back to the editor, not to the hidden list.
                 dropDown.Closed += (s, e) => { if (e.CloseReason == ToolStripDropDownCloseReason.Keyboard) box.Focus(); };
                 dropDown.Items.Add(host);
@@ -93,8 +94,17 @@ namespace DevExpress.XtraEditors
             GridView pv = (GridView)popupGrid.MainView;
             object item = pv.Item(rowHandle);
             dropDown.Close();
+            // Close() leaves Mono's keyboard capture with the hidden list; the keys go back to the screen.
+            KeyboardActive?.SetValue(dropDown, false);
             if (item != null) ChangeByUser(Properties.GetValue(item));
             box.Focus();
+        }
+
+        // Mono hands the open list's keys to the drop-down first: its arrow keys select the hosted grid as an item and Return then
+        // clicks that item, closing the list with nothing picked. It keeps Escape; the other keys go on to the grid.
+        private class ListDropDown : ToolStripDropDown
+        {
+            protected override bool ProcessDialogKey(Keys keyData) { return keyData == Keys.Escape && base.ProcessDialogKey(keyData); }
         }
 
         protected override void Dispose(bool disposing)
