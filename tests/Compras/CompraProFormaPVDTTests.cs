@@ -43,6 +43,7 @@ namespace Galnelin.Bodega.Tests.Compras
 
 		// A line typed in the new-line row: every character raises the screen's CellChange, which reads the row's profit cells;
 		// the OEM confirmed with Return fills the code, then the quantity and price are typed and the line left is stored (issue 24).
+		// A margin typed into UD Calculada stays and gives the line's PVDT from cost, freight factor and margin, stored with it (issue 70, item 3).
 		[Fact]
 		public void TakesALineTypedInTheNewLineRow()
 		{
@@ -66,12 +67,16 @@ namespace Galnelin.Bodega.Tests.Compras
 				Teclado.Type(grid, "10", Keys.Return);
 				Teclado.Click(grid, 0, "preciocosto");
 				Teclado.Type(grid, "7", Keys.Return);
+				Teclado.Click(grid, 0, "utilidad_detalle_calculada");
+				Teclado.Type(grid, "30", Keys.Return);
 				Teclado.Click(grid, 1, "oem");
 
 				Assert.Empty(dialogs.Said);
 				UltraGridRow linea = grid.Rows.Single();
 				Assert.Equal(new object[] { producto, "Producto " + producto, 10, 70m }, new[] { linea.Cells["codigoproducto"].Value, linea.Cells["descripcion"].Value, linea.Cells["cantidad"].Value, linea.Cells["subtotal"].Value });
-				Assert.Equal(producto + "|10|7", Db.Scalar(cn, "select codigoproducto || '|' || cantidad || '|' || round(preciocosto, 2)::float from comprasdetalle_p where numerodocumento = :p0", documento));
+				// PVDT: cost 7, no freight factor, margin 30 %.
+				Assert.Equal(new[] { 7m, 30m, 9.1m }, new[] { "costoproducto", "utilidad_detalle_calculada", "pvdt" }.Select(c => Convert.ToDecimal(linea.Cells[c].Value)));
+				Assert.Equal(producto + "|10|7|9.1", Db.Scalar(cn, "select codigoproducto || '|' || cantidad || '|' || round(preciocosto, 2)::float || '|' || pvdt::float from comprasdetalle_p where numerodocumento = :p0", documento));
 			}
 		}
 

@@ -304,6 +304,8 @@ namespace Infragistics.Win.UltraWinGrid
 			if (!IsEditing(cell)) return;
 			// A check box's pending edit (a click not yet committed) is dropped: the cell keeps the value set.
 			if (view.CurrentCell is DataGridViewCheckBoxCell) { CancelEditSilently(); return; }
+			// An editor that already shows the value set keeps its text and caret, as a text box given its own text does.
+			if (view.EditingControl != null && view.EditingControl.Text == Convert.ToString(cell.Value)) return;
 			syncing = true;
 			try { view.RefreshEdit(); } catch (InvalidOperationException) { }
 			finally { syncing = false; }
@@ -436,8 +438,7 @@ namespace Infragistics.Win.UltraWinGrid
 			switch (style)
 			{
 				case ColumnStyle.CheckBox: return "chk";
-				case ColumnStyle.Button:
-				case ColumnStyle.TextBoxWithButtons: return "btn";
+				case ColumnStyle.Button: return "btn";
 				case ColumnStyle.Image: return "img";
 				case ColumnStyle.DropDownList: return list != null ? "lst" : "txt";
 				case ColumnStyle.DropDown: return list != null ? "cmb" : "txt";
