@@ -45,9 +45,21 @@ namespace Galnelin.Bodega.Tests.CuentasPorPagar
 				UltraGridRow tipo = fecha.ChildBands[0].Rows.Single(p => p.ChildBands[0].Rows.Any(r => r.Cells["numerodocumento"].Value.ToString() == factura));
 				Teclado.Click(grid, fecha.Index, null);
 				Teclado.Click(grid, fecha.Index + 2 + tipo.Index, null);
-				grid.ActiveCell = tipo.ChildBands[0].Rows.Single(r => r.Cells["numerodocumento"].Value.ToString() == factura).Cells["nombrebanco"];
+				UltraGridRow documento = tipo.ChildBands[0].Rows.Single(r => r.Cells["numerodocumento"].Value.ToString() == factura);
+				grid.ActiveCell = documento.Cells["nombrebanco"];
+				int fila = view.CurrentCell.RowIndex, columna = view.CurrentCell.ColumnIndex - 1;
 				Teclado.Type(grid, cuenta, Keys.Return);
 				Assert.Equal("true|" + banco + "|" + cuenta, Db.Scalar(cn, "select pagar || '|' || codigobanco || '|' || numerocuenta from movimientocxp where numerodocumento = :p0", factura));
+
+				// Its Pagar box (left of Nombre Banco) clicked after the account's edit: the box unticks, the cell reads so and the row turns white;
+				// once the cell is left the row holds no payment, and the account typed again ticks it again.
+				System.Drawing.Rectangle pagar = view.GetCellDisplayRectangle(columna, fila, false);
+				Teclado.Click(view, new System.Drawing.Point(pagar.X + pagar.Width / 2, pagar.Y + pagar.Height / 2));
+				Assert.Equal("False|" + System.Drawing.Color.White, documento.Cells["pagar"].Text + "|" + documento.Appearance.BackColor);
+				grid.ActiveCell = documento.Cells["nombrebanco"];
+				Assert.Equal("false|", Db.Scalar(cn, "select pagar || '|' || coalesce(numerocuenta, '') from movimientocxp where numerodocumento = :p0", factura));
+				Teclado.Type(grid, cuenta, Keys.Return);
+				Assert.Equal("True|" + System.Drawing.Color.LightBlue, documento.Cells["pagar"].Text + "|" + documento.Appearance.BackColor);
 				Ui.Get<UltraCombo>(form, "cmbAutorizado").Value = jefe;
 				Ui.Type(form, "txtClave", "secreta");
 				Ui.Key(form, "txtClave", Keys.Return);

@@ -174,7 +174,12 @@ namespace Infragistics.Win.UltraWinGrid
 			return !dataGridViewWantsInputKey;
 		}
 
-		public object GetEditingControlFormattedValue(DataGridViewDataErrorContexts context) { return Text; }
+		// Mono's view keeps this editor after its cell's edit: a check box cell edited after it is read from the cell, not this text.
+		public object GetEditingControlFormattedValue(DataGridViewDataErrorContexts context)
+		{
+			IDataGridViewEditingCell cell = EditingControlDataGridView == null ? null : EditingControlDataGridView.CurrentCell as IDataGridViewEditingCell;
+			return cell != null ? cell.GetEditingCellFormattedValue(context) : Text;
+		}
 
 		public void PrepareEditingControlForEdit(bool selectAll)
 		{

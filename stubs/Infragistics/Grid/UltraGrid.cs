@@ -259,6 +259,8 @@ namespace Infragistics.Win.UltraWinGrid
 
 		internal override string EditText()
 		{
+			// A check box cell edits without a control: the one Mono's view still holds is the editor of the cell edited before.
+			if (view.CurrentCell is DataGridViewCheckBoxCell box) return ToBool(box.EditingCellFormattedValue).ToString();
 			if (view.EditingControl != null) return view.EditingControl.Text;
 			if (view.CurrentCell != null)
 			{
