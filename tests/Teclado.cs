@@ -65,6 +65,15 @@ namespace Galnelin.Bodega.Tests
 			Click(target, target.PointToClient(control.PointToScreen(p)));
 		}
 
+		// A click at a point of the screen over a window, as X delivers it: to the innermost control shown there (outside the window: none).
+		public static void ClickShown(Control window, System.Drawing.Point screen)
+		{
+			if (!window.ClientRectangle.Contains(window.PointToClient(screen))) return;
+			Control target = window, child;
+			while ((child = target.GetChildAtPoint(target.PointToClient(screen))) != null) target = child;
+			Click(target, target.PointToClient(screen));
+		}
+
 		// A key as Mono delivers it: to the control that has the focus (none: the key is lost).
 		public static void PressDelivered(Keys key)
 		{

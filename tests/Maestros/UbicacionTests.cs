@@ -1,6 +1,8 @@
-// Maestros > Productos > Ubicación / datos de inventario: a product's branch location, quantity, margin and offer saved; margin and offer locked without permission.
+// Maestros > Productos > Ubicación / datos de inventario: a product's branch location, quantity, margin and offer (its end picked in the calendar, F9) saved; margin and offer locked without permission.
 using System;
+using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinEditors;
 using Xunit;
@@ -30,15 +32,33 @@ namespace Galnelin.Bodega.Tests.Maestros
 				Ui.Get<UltraNumericEditor>(form, "txtCantidad").Value = 9;
 				Ui.Get<UltraNumericEditor>(form, "txtUtilidad").Value = 32;
 				Ui.Get<UltraNumericEditor>(form, "txtDescuento").Value = 5;
-				Ui.Get<UltraDateTimeEditor>(form, "txtFinOferta").Value = new DateTime(2026, 7, 31);
-				Ui.Click(form, "cmdSalvar");
+				// The offer's end picked in its open calendar (F4): the 28th clicked where it shows, then F9 through the running message loop
+				// (which ends once the screen has had the key, or after 5 s).
+				var finOferta = Ui.Get<UltraDateTimeEditor>(form, "txtFinOferta");
+				finOferta.Value = new DateTime(2026, 7, 1);
+				finOferta.Controls[0].Focus();
+				Teclado.Press(finOferta.Controls[0], Keys.F4);
+				var calendario = (ToolStripDropDown)typeof(Application).GetProperty("KeyboardCapture", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+				MonthCalendar mes = ((ToolStripControlHost)calendario.Items[0]).Control.Controls.OfType<MonthCalendar>().Single();
+				Point dia = Enumerable.Range(0, mes.Width * mes.Height).Select(i => new Point(i % mes.Width, i / mes.Width))
+					.First(p => mes.HitTest(p).HitArea == MonthCalendar.HitArea.Date && mes.HitTest(p).Time == new DateTime(2026, 7, 28));
+				Teclado.ClickShown(calendario, mes.PointToScreen(dia));
+				Assert.Equal(new DateTime(2026, 7, 28), finOferta.Value);
+				Ui.Press(Keys.F9);
+				var loop = new ApplicationContext();
+				form.KeyDown += (s, e) => loop.ExitThread();
+				using (var plazo = new Timer { Interval = 5000, Enabled = true })
+				{
+					plazo.Tick += (s, e) => loop.ExitThread();
+					Application.Run(loop);
+				}
 				Assert.Equal(new[] { "Los cambios en el inventario se realizaron con exito." }, dialogs.Said);
 				string where = " from inventario where sucursal = '01' and codigoproducto = :p0";
 				Assert.Equal("B7/E12", Db.Scalar(cn, "select bodega || '/' || estante" + where, codigo));
 				Assert.Equal(9, Convert.ToInt32(Db.Scalar(cn, "select cantidad" + where, codigo)));
 				Assert.Equal(32m, Convert.ToDecimal(Db.Scalar(cn, "select utilidad" + where, codigo)));
 				Assert.Equal(5m, Convert.ToDecimal(Db.Scalar(cn, "select oferta" + where, codigo)));
-				Assert.Equal(new DateTime(2026, 7, 31), Convert.ToDateTime(Db.Scalar(cn, "select finpreciooferta" + where, codigo)));
+				Assert.Equal(new DateTime(2026, 7, 28), Convert.ToDateTime(Db.Scalar(cn, "select finpreciooferta" + where, codigo)));
 			}
 		}
 

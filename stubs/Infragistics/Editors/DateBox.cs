@@ -13,6 +13,7 @@ namespace Infragistics.Win.UltraWinEditors
         private bool settingText;
         private readonly object emptyValue;
         private ToolStripDropDown dropDown;
+        private static readonly System.Reflection.PropertyInfo KeyboardActive = typeof(ToolStrip).GetProperty("KeyboardActive", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
 
         public DateBox(object emptyValue)
         {
@@ -131,13 +132,14 @@ namespace Infragistics.Win.UltraWinEditors
         {
             if (ReadOnly || owner == null || dropDown != null)
                 return;
+            var dd = new ToolStripDropDown { Padding = Padding.Empty };
+            dropDown = dd;
             var cal = new MonthCalendar { MaxSelectionCount = 1 };
             if (value is DateTime d)
                 cal.SetDate(d);
-            var panel = new FlowLayoutPanel { FlowDirection = FlowDirection.TopDown, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, Margin = Padding.Empty };
+            // In the drop-down's font from the start, so the size taken below is the one shown; one column, the buttons under the month.
+            var panel = new FlowLayoutPanel { FlowDirection = FlowDirection.TopDown, WrapContents = false, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, Margin = Padding.Empty, Font = dd.Font };
             panel.Controls.Add(cal);
-            var dd = new ToolStripDropDown { Padding = Padding.Empty };
-            dropDown = dd;
             foreach (string caption in ButtonCaptions)
             {
                 var b = new Button { Text = caption, AutoSize = true };
@@ -153,6 +155,7 @@ namespace Infragistics.Win.UltraWinEditors
                 dd.Close();
                 Value = e.Start.Date;
             };
+            panel.Size = panel.PreferredSize;
             var host = new ToolStripControlHost(panel) { Margin = Padding.Empty, Padding = Padding.Empty, AutoSize = true };
             dd.Items.Add(host);
             dd.Closed += (s, e) => DisposeDropDown();
@@ -163,6 +166,10 @@ namespace Infragistics.Win.UltraWinEditors
         {
             var dd = dropDown;
             dropDown = null;
+            // Mono's message loop hands the keys to the drop-down shown last until it is dismissed (Escape, a click outside):
+            // closed by a pick (a day, a button) it lets go of them here, so they go to the screen, not to the disposed drop-down.
+            if (dd != null)
+                KeyboardActive?.SetValue(dd, false);
             if (dd != null && IsHandleCreated && !IsDisposed)
                 BeginInvoke((Action)dd.Dispose);
             else
