@@ -1,4 +1,4 @@
-// Maestros > Productos > Ubicación / datos de inventario: a product's branch location, quantity, margin and offer (its end picked in the calendar, F9) saved; margin and offer locked without permission.
+// Maestros > Productos > Ubicación / datos de inventario: a product's branch location, quantity, margin and offer (its end picked in the calendar opened by Alt+Down, F9) saved; margin and offer locked without permission.
 using System;
 using System.Drawing;
 using System.Linq;
@@ -32,12 +32,16 @@ namespace Galnelin.Bodega.Tests.Maestros
 				Ui.Get<UltraNumericEditor>(form, "txtCantidad").Value = 9;
 				Ui.Get<UltraNumericEditor>(form, "txtUtilidad").Value = 32;
 				Ui.Get<UltraNumericEditor>(form, "txtDescuento").Value = 5;
-				// The offer's end picked in its open calendar (F4): the 28th clicked where it shows, then F9 through the running message loop
-				// (which ends once the screen has had the key, or after 5 s).
+				// The offer's end picked in its calendar, opened by Alt+Down through the running message loop with the focus kept in the field:
+				// the 28th clicked where it shows, then F9 through the loop (which ends once the screen has had the key, or after 5 s).
 				var finOferta = Ui.Get<UltraDateTimeEditor>(form, "txtFinOferta");
 				finOferta.Value = new DateTime(2026, 7, 1);
 				finOferta.Controls[0].Focus();
-				Teclado.Press(finOferta.Controls[0], Keys.F4);
+				Ui.Press(Keys.Alt | Keys.Down);
+				var abrir = new ApplicationContext();
+				form.BeginInvoke(new Action(abrir.ExitThread));
+				Application.Run(abrir);
+				Assert.True(finOferta.ContainsFocus);
 				var calendario = (ToolStripDropDown)typeof(Application).GetProperty("KeyboardCapture", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
 				MonthCalendar mes = ((ToolStripControlHost)calendario.Items[0]).Control.Controls.OfType<MonthCalendar>().Single();
 				Point dia = Enumerable.Range(0, mes.Width * mes.Height).Select(i => new Point(i % mes.Width, i / mes.Width))

@@ -128,6 +128,12 @@ namespace Infragistics.Win.UltraWinEditors
             }
         }
 
+        // Alt+Down goes to the box's keys (the calendar, as F4): Mono would pre-process it as an arrow key and move the focus on.
+        protected override bool IsInputKey(Keys keyData)
+        {
+            return keyData == (Keys.Alt | Keys.Down) || base.IsInputKey(keyData);
+        }
+
         public void ShowDropDown(Control owner)
         {
             if (ReadOnly || owner == null || dropDown != null)
