@@ -124,6 +124,8 @@ namespace Galnelin.Bodega.Tests.Inventario
 		}
 
 		// Inventario > Ajustes > Ajustes Pro Forma: a code typed in the only line and confirmed with Return (no row below) is stored, the line filled and saved.
+		// Loaded again with a second line, the first line's type changed and the second deleted with Borrar, saved and loaded again: the lines
+		// and the header's totals are those shown (issue 75, item 2).
 		[Fact]
 		public void ProFormaSavesALineWhoseCodeWasTypedAndConfirmedWithReturn()
 		{
@@ -131,7 +133,7 @@ namespace Galnelin.Bodega.Tests.Inventario
 			using (var main = new frmPrincipal(cn, "admin", "01"))
 			using (var dialogs = new Dialogs(DialogResult.Yes, DialogResult.No))
 			{
-				string producto = Filas.Producto(cn, "01", 13, 8);
+				string producto = Filas.Producto(cn, "01", 13, 8), otro = Filas.Producto(cn, "01", 20, 5);
 				string numero = "AP" + Filas.Clave();
 				main.Show();
 				Ui.Menu(main, "mInventario_AjustesP");
@@ -148,6 +150,24 @@ namespace Galnelin.Bodega.Tests.Inventario
 
 				Assert.Equal("El Ajuste se ha guardado con exito, Desea imprimir el reporte?", Assert.Single(dialogs.Said));
 				Assert.Equal(producto + "|2", Db.Scalar(cn, "select codigoproducto || '|' || cantidad from ajustesdetalle_p where numeroajuste = :p0 and sucursal = '01'", numero));
+
+				// a second line stored as Toma de Inventario's Crear Ajuste stores its lines (a shortage)
+				Db.Scalar(cn, "insert into ajustesdetalle_p (numeroajuste, sucursal, codigoproducto, cantidad, costo, tipoajuste, total, observacion) values (:p0, '01', :p1, 3, 5, 0, 15, '')", numero, otro);
+				Ui.Type(form, "txtNumeroAjuste", numero);
+				Ui.Key(form, "txtNumeroAjuste", Keys.Return);
+				grid.Rows[0].Cells["tipoajuste"].Value = false;
+				Teclado.Click(grid, 1, "borrar");
+				Teclado.Click(grid, 0, "subtotal");
+				Assert.Equal(true, grid.Rows[1].Cells["borrar"].Value);
+				Teclado.PressDelivered(Keys.F9);
+				Assert.Equal(2, dialogs.Said.Count);
+				Ui.Type(form, "txtNumeroAjuste", numero);
+				Ui.Key(form, "txtNumeroAjuste", Keys.Return);
+
+				Assert.Equal("1|" + producto + "|False", grid.Rows.Count + "|" + grid.Rows[0].Cells["codigoproducto"].Value + "|" + grid.Rows[0].Cells["tipoajuste"].Value);
+				Assert.Equal(producto + "|0", Db.Scalar(cn, "select string_agg(codigoproducto || '|' || tipoajuste, ',') from ajustesdetalle_p where numeroajuste = :p0 and sucursal = '01'", numero));
+				Assert.Equal("2|0|16|0", Db.Scalar(cn, "select concat_ws('|', cantidadfaltante, cantidadsobrante, totalfaltante, totalsobrante) from ajustes_p where numeroajuste = :p0 and sucursal = '01'", numero));
+				Assert.Equal(2, Convert.ToInt32(Ui.Get<Infragistics.Win.UltraWinEditors.UltraNumericEditor>(form, "txtTotalArticulosFaltante").Value));
 			}
 		}
 	}

@@ -56,14 +56,21 @@ namespace Galnelin.Core
         internal int NumeroTransaccion { get { return iNumeroTransaccion; } }
         public Producto Producto { get { return pProducto; } }
         public Inventario Inventario { get { return iInventario; } }
-        public int Cantidad { get { return iCantidad; } set { iCantidad = value; } }
+        public int Cantidad { get { return iCantidad; } set { iCantidad = value; Cambiado(); } }
         public decimal Costo { get { return dCosto; } set { dCosto = value; } }
         // true: surplus (adds stock); false: shortage (takes it away).
-        public bool TipoAjuste { get { return bTipoAjuste; } set { bTipoAjuste = value; } }
-        public string Observaciones { get { return sObservaciones; } set { sObservaciones = value; } }
+        public bool TipoAjuste { get { return bTipoAjuste; } set { bTipoAjuste = value; Cambiado(); } }
+        public string Observaciones { get { return sObservaciones; } set { sObservaciones = value; Cambiado(); } }
         public int InventarioActual { get { return iInventarioActual; } }
         public int InventarioNuevo { get { return iInventarioNuevo; } }
         public decimal Total { get { return dTotal; } }
+
+        // A stored line whose quantity, type or note is set is written again by the next save (a line marked for deletion stays so).
+        private void Cambiado()
+        {
+            if (estado == EstadoRegistro.Recuperado)
+                estado = EstadoRegistro.Modificado;
+        }
 
         public bool RecuperarRegistro(int numeroTransaccion, string sucursal)
         {

@@ -68,7 +68,7 @@ namespace Galnelin.Core
             dTotalFaltante = dTotalSobrante = 0m;
             foreach (AjustesDetalle d in adcDetalle.Items)
             {
-                if (d.Estado == EstadoRegistro.Borrado)
+                if (d.Estado == EstadoRegistro.Borrado || d.Estado == EstadoRegistro.Ninguno)
                     continue;
                 if (d.TipoAjuste)
                 {
