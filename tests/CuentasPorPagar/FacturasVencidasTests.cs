@@ -60,6 +60,9 @@ namespace Galnelin.Bodega.Tests.CuentasPorPagar
 				Assert.Equal("false|", Db.Scalar(cn, "select pagar || '|' || coalesce(numerocuenta, '') from movimientocxp where numerodocumento = :p0", factura));
 				Teclado.Type(grid, cuenta, Keys.Return);
 				Assert.Equal("True|" + System.Drawing.Color.LightBlue, documento.Cells["pagar"].Text + "|" + documento.Appearance.BackColor);
+				// Two clicks on Pagar: the second takes the first back, as Space does; the row keeps its account.
+				for (int i = 0; i < 2; i++) Teclado.Click(view, new System.Drawing.Point(pagar.X + pagar.Width / 2, pagar.Y + pagar.Height / 2));
+				Assert.Equal("True|" + cuenta, documento.Cells["pagar"].Text + "|" + documento.Cells["nombrebanco"].Text);
 				Ui.Get<UltraCombo>(form, "cmbAutorizado").Value = jefe;
 				Ui.Type(form, "txtClave", "secreta");
 				Ui.Key(form, "txtClave", Keys.Return);

@@ -1454,6 +1454,23 @@ namespace Infragistics.Win.UltraWinGrid
 				return new MouseEventArgs(e.Button, e.Clicks, p.X, p.Y, e.Delta);
 			}
 
+			// Mono's view ends the edit on every press: a press on the check box cell in edit keeps its pending click, which the
+			// click then toggles as Space does (committed when the cell is left).
+			private bool pressedBox;
+			protected override void OnMouseDown(MouseEventArgs e)
+			{
+				HitTestInfo h = HitTest(e.X, e.Y);
+				bool box = CurrentCell is DataGridViewCheckBoxCell && IsCurrentCellInEditMode && h.RowIndex == CurrentCellAddress.Y && h.ColumnIndex == CurrentCellAddress.X;
+				pressedBox = box;
+				try { base.OnMouseDown(e); } finally { pressedBox = false; }
+				if (box) OnCellClick(new DataGridViewCellEventArgs(h.ColumnIndex, h.RowIndex));
+			}
+
+			protected override void OnCellValidating(DataGridViewCellValidatingEventArgs e)
+			{
+				if (pressedBox) e.Cancel = true; else base.OnCellValidating(e);
+			}
+
 			// Mono's Escape (CancelEdit) drops the editor that has the focus: the view takes it first, as the grid keeps it on Windows.
 			protected override bool ProcessDataGridViewKey(KeyEventArgs e)
 			{
