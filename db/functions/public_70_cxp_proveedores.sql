@@ -50,6 +50,7 @@ begin
     if coalesce($4, 0) <= 0 then
         raise exception 'El monto a pagar del documento % debe ser mayor que cero', $1;
     end if;
+    delete from public.b_pagosautorizados a where a.numerodocumento = btrim($1) and a.codigoproveedor = btrim($2) and not a.pagado;
     insert into public.b_pagosautorizados (numerodocumento, codigoproveedor, fechaautorizado, monto, numerocuenta, codigobanco, autorizadopor)
     values (btrim($1), btrim($2), $3, $4, btrim($5), $6, $7);
 end $$;
@@ -137,7 +138,7 @@ language sql stable as $$
     order by 1, d.codigoproveedor, d.fechavencimiento;
 $$;
 
--- active bank accounts of a currency with the balance left after the authorised, unpaid payments (grid order kept)
+-- active bank accounts of a currency with the balance left after the authorised, unpaid payments whose documents are not ticked for the account (the screen debits those; grid order kept)
 create or replace function public.sp_devuelve_saldo_(codigomoneda integer)
 returns table (numerocuenta varchar, montodisponible numeric, montodebitar numeric, nuevosaldo numeric, codigobanco integer, banco varchar)
 language sql stable as $$
@@ -146,7 +147,10 @@ language sql stable as $$
     left join public.b_banco b on b.codigobanco = c.codigobanco
     cross join lateral (select c.saldo - coalesce((select sum(a.monto) from public.b_pagosautorizados a
                                                    where a.codigobanco = c.codigobanco and btrim(a.numerocuenta) = btrim(c.numerocuenta)
-                                                     and not a.pagado), 0) as disponible) x
+                                                     and not a.pagado
+                                                     and not exists (select 1 from public.movimientocxp m
+                                                                     where m.codigoproveedor = a.codigoproveedor and m.numerodocumento = a.numerodocumento and m.cargo > 0
+                                                                       and m.pagar and m.codigobanco = a.codigobanco and btrim(m.numerocuenta) = btrim(a.numerocuenta))), 0) as disponible) x
     where c.codigomoneda = $1 and not coalesce(c.inactiva, false)
     order by c.codigobanco, c.numerocuenta;
 $$;
