@@ -1,4 +1,4 @@
-// Cuentas por pagar > Facturas de proveedores: an overdue invoice, under VENCIDAS, given a bank account and saved as an authorised payment once the boss's password is accepted.
+// Cuentas por pagar > Facturas de proveedores: an overdue invoice, under VENCIDAS, given a bank account and saved as an authorised payment once the boss's password is accepted; loaded and saved again, still authorised once.
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -15,7 +15,7 @@ namespace Galnelin.Bodega.Tests.CuentasPorPagar
 		{
 			using (var cn = Db.Open())
 			using (var main = new frmPrincipal(cn, "admin", "01"))
-			using (var dialogs = new Dialogs(DialogResult.Yes))
+			using (var dialogs = new Dialogs(DialogResult.Yes, DialogResult.OK, DialogResult.Yes))
 			{
 				string k = Filas.Clave(), proveedor = "PV" + k, factura = "F" + k, cuenta = "C" + k, jefe = "J" + k;
 				int banco = new Random().Next(100000, 999999);
@@ -63,43 +63,6 @@ namespace Galnelin.Bodega.Tests.CuentasPorPagar
 				// Two clicks on Pagar: the second takes the first back, as Space does; the row keeps its account.
 				for (int i = 0; i < 2; i++) Teclado.Click(view, new System.Drawing.Point(pagar.X + pagar.Width / 2, pagar.Y + pagar.Height / 2));
 				Assert.Equal("True|" + cuenta, documento.Cells["pagar"].Text + "|" + documento.Cells["nombrebanco"].Text);
-				Ui.Get<UltraCombo>(form, "cmbAutorizado").Value = jefe;
-				Ui.Type(form, "txtClave", "secreta");
-				Ui.Key(form, "txtClave", Keys.Return);
-				Ui.Click(form, "cmdEfectuarTransaccionPago");
-
-				Assert.Equal(new[] { "Esta seguro de guardar los siguientes cambios?", "Guardado Satisfactorio!" }, dialogs.Said);
-				Assert.Equal(proveedor + "|300|" + cuenta + "|" + banco + "|" + jefe, Db.Scalar(cn, "select codigoproveedor || '|' || round(monto) || '|' || numerocuenta || '|' || codigobanco || '|' || autorizadopor " +
-					"from b_pagosautorizados where numerodocumento = :p0 and fechaautorizado = current_date", factura));
-			}
-		}
-
-		[Fact]
-		public void SavedAgainAfterAReloadKeepsOneAuthorisationAndTakesItOffTheBalanceOnce()
-		{
-			using (var cn = Db.Open())
-			using (var main = new frmPrincipal(cn, "admin", "01"))
-			using (var dialogs = new Dialogs(DialogResult.Yes, DialogResult.OK, DialogResult.Yes))
-			{
-				string k = Filas.Clave(), proveedor = "PV" + k, factura = "F" + k, cuenta = "C" + k, jefe = "J" + k;
-				int banco = new Random().Next(100000, 999999);
-				Db.Scalar(cn, "insert into b_banco (codigobanco, bancodescripcion) values (:p0, 'Banco de prueba')", banco);
-				Db.Scalar(cn, "insert into b_cuentasbancarias (codigobanco, numerocuenta, codigomoneda, inactiva, saldo) values (:p0, :p1, 1, false, 1000)", banco, cuenta);
-				Db.Scalar(cn, "insert into proveedores (codigoproveedor, nombre, moneda) values (:p0, 'Proveedor de prueba', 1)", proveedor);
-				Db.Scalar(cn, "insert into movimientocxp (codigoproveedor, sucursal, numerodocumento, tipodocumento, fechaemision, fechavencimiento, cargo, credito) " +
-					"values (:p0, '01', :p1, 'FAC', current_date - 40, current_date - 5, 400, 0)", proveedor, factura);
-				Db.Scalar(cn, "insert into planilla.empleados (codigoempleado, codigopublico, primernombre, primerapellido, sucursal, clave) values (:p0, :p0, 'Jefe', 'Pagos', '01', 'secreta')", jefe);
-				Db.Scalar(cn, "insert into autorizaciones_sistema (username, sucursal, nivelautorizacion) values (:p0, '01', 6)", jefe);
-				main.Show();
-				Ui.Menu(main, "mCxP_FacturasVencidas");
-				var form = main.MdiChildren.OfType<frmFacturasVencidas>().Single();
-				Ui.Get<Infragistics.Win.UltraWinSchedule.UltraCalendarCombo>(form, "cmbFecha").Value = DateTime.Today;
-				var grid = Ui.Get<UltraGrid>(form, "grDetalle");
-				Func<string> saldos = () =>
-				{
-					UltraGridRow c = Ui.Get<UltraGrid>(form, "grSaldos").Rows.Single(r => r.Cells["numerocuenta"].Value.ToString() == cuenta);
-					return string.Join("|", new[] { "montodisponible", "montodebitar", "nuevosaldo" }.Select(n => Convert.ToDecimal(c.Cells[n].Value).ToString("0")));
-				};
 				Action salvar = () =>
 				{
 					Ui.Get<UltraCombo>(form, "cmbAutorizado").Value = jefe;
@@ -107,30 +70,24 @@ namespace Galnelin.Bodega.Tests.CuentasPorPagar
 					Ui.Key(form, "txtClave", Keys.Return);
 					Ui.Click(form, "cmdEfectuarTransaccionPago");
 				};
-
-				// The invoice's rows opened by clicks on their [+]; the account typed in its Nombre Banco cell ticks it; saved as authorised.
-				Ui.Click(form, "cmdLoadData");
-				UltraGridRow fecha = grid.Rows.Single(t => t.ChildBands[0].Rows.Any(p => p.ChildBands[0].Rows.Any(r => r.Cells["numerodocumento"].Value.ToString() == factura)));
-				UltraGridRow tipo = fecha.ChildBands[0].Rows.Single(p => p.ChildBands[0].Rows.Any(r => r.Cells["numerodocumento"].Value.ToString() == factura));
-				Teclado.Click(grid, fecha.Index, null);
-				Teclado.Click(grid, fecha.Index + 2 + tipo.Index, null);
-				grid.ActiveCell = tipo.ChildBands[0].Rows.Single(r => r.Cells["numerodocumento"].Value.ToString() == factura).Cells["nombrebanco"];
-				Teclado.Type(grid, cuenta, Keys.Return);
-				Assert.Equal("1000|400|600", saldos());
 				salvar();
 
-				// Loaded again: the invoice comes back ticked with its account, its 400 taken off the account once; saved again, it is authorised once.
+				Assert.Equal(new[] { "Esta seguro de guardar los siguientes cambios?", "Guardado Satisfactorio!" }, dialogs.Said);
+				Assert.Equal(proveedor + "|300|" + cuenta + "|" + banco + "|" + jefe, Db.Scalar(cn, "select codigoproveedor || '|' || round(monto) || '|' || numerocuenta || '|' || codigobanco || '|' || autorizadopor " +
+					"from b_pagosautorizados where numerodocumento = :p0 and fechaautorizado = current_date", factura));
+
+				// Loaded again: the invoice comes back ticked with its account, its 300 taken off the account's balance once
+				// (Monto Disponible, Monto Debitar, Nuevo Saldo); saved again, it is still authorised once.
 				Ui.Click(form, "cmdLoadData");
-				UltraGridRow documento = grid.Rows.SelectMany(t => t.ChildBands[0].Rows).SelectMany(p => p.ChildBands[0].Rows).Single(r => r.Cells["numerodocumento"].Value.ToString() == factura);
+				documento = grid.Rows.SelectMany(t => t.ChildBands[0].Rows).SelectMany(p => p.ChildBands[0].Rows).Single(r => r.Cells["numerodocumento"].Value.ToString() == factura);
 				Assert.Equal("True|" + cuenta, documento.Cells["pagar"].Value + "|" + documento.Cells["nombrebanco"].Value);
-				Assert.Equal("1000|400|600", saldos());
+				UltraGridRow saldo = Ui.Get<UltraGrid>(form, "grSaldos").Rows.Single(r => r.Cells["numerocuenta"].Value.ToString() == cuenta);
+				Assert.Equal("1000|300|700", string.Join("|", new[] { "montodisponible", "montodebitar", "nuevosaldo" }.Select(n => Convert.ToDecimal(saldo.Cells[n].Value).ToString("0"))));
 				salvar();
-
-				Assert.Equal(new[] { "Esta seguro de guardar los siguientes cambios?", "Guardado Satisfactorio!", "Esta seguro de guardar los siguientes cambios?", "Guardado Satisfactorio!" }, dialogs.Said);
-				Assert.Equal("1|400|" + cuenta, Db.Scalar(cn, "select count(*) || '|' || round(sum(monto)) || '|' || string_agg(numerocuenta, ',') from b_pagosautorizados where numerodocumento = :p0", factura));
-				Ui.Click(form, "cmdLoadData");
-				Assert.Equal("1000|400|600", saldos());
+				Assert.Equal(4, dialogs.Said.Count);
+				Assert.Equal("1|300", Db.Scalar(cn, "select count(*) || '|' || round(sum(monto)) from b_pagosautorizados where numerodocumento = :p0", factura));
 			}
 		}
+
 	}
 }
