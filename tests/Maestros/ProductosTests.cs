@@ -1,8 +1,8 @@
 // Maestros generados > Productos > Producto (it reads the main warehouse, branch 00): a new product saved by the screen (no brand, so no
 // part is linked) opens again, here and in Maestros > Productos > Item; one whose OEM and brand are another product's part is refused whole;
-// two secondary OEMs stored from the grid and one removed; Escape on Marca in edit keeps the OEM, and then one click on Marca's arrow
-// drops its list; Nuevo says nothing; the Imagen tab shows a product's first photo when the product loads; a new Equivalencias line is
-// stored and shown again.
+// two secondary OEMs stored from the grid (one brand picked with Alt+Down, Down and Return) and one removed; Escape on Marca in edit keeps
+// the OEM, and then one click on Marca's arrow drops its list; Nuevo says nothing; the Imagen tab shows a product's first photo when the
+// product loads; a new Equivalencias line is stored and shown again.
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -59,6 +59,7 @@ namespace Galnelin.Bodega.Tests.Maestros
 		}
 
 		// Two secondary OEMs typed into the OEM Secundarios grid, each stored when Tab leaves its line; one removed again with Delete (issue 47).
+		// The first one's brand is picked from Marca's list opened by Alt+Down (issue 74, item 1).
 		[Fact]
 		public void StoresAndRemovesSecondaryOems()
 		{
@@ -81,12 +82,32 @@ namespace Galnelin.Bodega.Tests.Maestros
 				var grid = Ui.Get<UltraGrid>(form, "grdOemSecundarios");
 				Teclado.Click(grid, 0, "oem");
 				Teclado.Type(grid, "PF2232X", Keys.Tab);
-				Teclado.Type(grid, marca, Keys.Tab);
+				// Marca entered by Tab, then keys through a running message loop (ended by a timer, also when a message box took
+				// an earlier end): Alt+Down opens its list on the same row, Down and Return pick the first brand and Tab stores the line
+				// (issue 74, item 1).
+				Action<Keys> press = key =>
+				{
+					Ui.Press(key);
+					var loop = new ApplicationContext();
+					using (var stop = new Timer { Interval = 100 })
+					{
+						stop.Tick += delegate { loop.ExitThread(); };
+						stop.Start();
+						Application.Run(loop);
+					}
+				};
+				press(Keys.Alt | Keys.Down);
+				Assert.True(((ComboBox)Teclado.View(grid).EditingControl).DroppedDown);
+				Assert.Equal(0, grid.ActiveRow.Index);
+				press(Keys.Down);
+				press(Keys.Return);
+				string primera = Teclado.View(grid).EditingControl.Text;
+				press(Keys.Tab);
 				Teclado.Click(grid, 1, "oem");
 				Teclado.Type(grid, "51348", Keys.Tab);
 				Teclado.Type(grid, marca, Keys.Tab);
 				Assert.Empty(dialogs.Said);
-				Assert.Equal("51348,PF2232X", Db.Scalar(cn, "select string_agg(oem, ',' order by oem) from oemsecundario where codigoproducto = :p0 and marca = :p1", codigo, marca));
+				Assert.Equal("51348 " + marca + ",PF2232X " + primera, Db.Scalar(cn, "select string_agg(oem || ' ' || marca, ',' order by oem) from oemsecundario where codigoproducto = :p0", codigo));
 
 				Teclado.Click(grid, grid.Rows.Single(r => r.Cells["oem"].Text == "PF2232X").Index, null);
 				Teclado.Press(Teclado.View(grid), Keys.Delete);

@@ -1169,14 +1169,14 @@ namespace Infragistics.Win.UltraWinGrid
 				UltraGridCell cellBefore = ActiveCell;
 				UltraGridRow rowBefore = ActiveRow;
 				int countBefore = Rows.Count, errorsBefore = dataErrors;
-				bool editBefore = view.IsCurrentCellInEditMode;
+				bool editBefore = view.IsCurrentCellInEditMode, listBefore = editBefore && view.EditingControl is ComboBox list0 && list0.DroppedDown;
 				KeyEventArgs ke = new KeyEventArgs(keyData);
 				OnKeyDown(ke);
 				if (ke.SuppressKeyPress || IsDisposed) return true;
 				// Handled stops the grid's own action for the key, not the character the key types (only SuppressKeyPress does).
 				if (ke.Handled) return !TypesChar(keyData) || base.ProcessCmdKey(ref msg, keyData);
 				if (ActiveCell != cellBefore || ActiveRow != rowBefore || Rows.Count != countBefore || dataErrors != errorsBefore) return true;
-				if (DefaultKeyAction(keyData, editBefore)) return true;
+				if (DefaultKeyAction(keyData, editBefore, listBefore)) return true;
 			}
 			return base.ProcessCmdKey(ref msg, keyData);
 		}
@@ -1197,7 +1197,7 @@ namespace Infragistics.Win.UltraWinGrid
 			return (k >= Keys.D0 && k <= Keys.Z) || (k >= Keys.NumPad0 && k <= Keys.Divide) || (k >= Keys.OemSemicolon && k <= Keys.OemBackslash);
 		}
 
-		private bool DefaultKeyAction(Keys keyData, bool editBefore)
+		private bool DefaultKeyAction(Keys keyData, bool editBefore, bool listBefore)
 		{
 			Keys key = keyData & Keys.KeyCode;
 			bool editing = view.IsCurrentCellInEditMode;
@@ -1243,6 +1243,12 @@ namespace Infragistics.Win.UltraWinGrid
 					if (!ar.IsGroupByRow && (key == Keys.Right || key == Keys.Left) && ActiveCell != null) return false;
 					if (key == Keys.Right && ar.Expanded && !ar.IsGroupByRow) { PerformAction(UltraGridAction.NextRow, false, false); return true; }
 					ar.Expanded = key == Keys.Add || key == Keys.Right;
+					return true;
+				case Keys.Down:
+					// Alt+Down opens a list cell's list (closes an open one) as F4 does, in edit or not, also when the KeyDown handler
+					// opened it already; the row stays.
+					if ((keyData & Keys.Alt) == 0 || ActiveCell == null || (KindOf(ActiveCell) != "lst" && KindOf(ActiveCell) != "cmb")) return false;
+					if (listBefore == (editing && view.EditingControl is ComboBox open && open.DroppedDown)) PerformAction(UltraGridAction.ToggleDropdown, false, false);
 					return true;
 				case Keys.F4:
 					if (ActiveCell != null && (colKinds.Count > 0)) { PerformAction(UltraGridAction.ToggleDropdown, false, false); return true; }
