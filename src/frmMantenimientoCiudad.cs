@@ -324,8 +324,11 @@ namespace Galnelin.Bodega {
         }
 
         private void cmdSalvar_Click(object sender, System.EventArgs e) {
-            cCiudad.Nombre = this.txtNombre.Text;
-            cCiudad.Impuesto = Convert.ToDecimal(this.txtImpuesto.Value);
+            // only a city loaded or accepted as new (Salvar enabled) takes the boxes; after Nuevo F9 leaves the loaded one as it is
+            if (this.cmdSalvar.Enabled) {
+                cCiudad.Nombre = this.txtNombre.Text;
+                cCiudad.Impuesto = Convert.ToDecimal(this.txtImpuesto.Value);
+            }
             // The transaction is opened on the same connection the Ciudad object was built with,
             // so its save runs inside it. The database transaction and the object's own Commit or
             // Rollback always happen together, keeping both in the same state.

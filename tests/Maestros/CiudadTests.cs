@@ -1,4 +1,4 @@
-// Maestros > Generales > Ciudades: a new city code accepted and saved with its name and tax.
+// Maestros > Generales > Ciudades: a new city code accepted and saved with its name and tax; loaded again, Nuevo and F9 leave it as stored.
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -26,6 +26,14 @@ namespace Galnelin.Bodega.Tests.Maestros
 				Ui.Get<UltraNumericEditor>(form, "txtImpuesto").Value = 15m;
 				Ui.Click(form, "cmdSalvar");
 				Assert.Contains("La ciudad se ha guardado con exito.", dialogs.Said);
+				Assert.Equal("Ciudad " + codigo + "|15", Db.Scalar(cn, "select btrim(nombre) || '|' || impuesto::float8 from ciudades where codigociudad = :p0", codigo));
+
+				// the city loaded again (the focus moving on from its code), Nuevo and F9: the stored city stays as it is (issue 82, item 11)
+				Ui.Type(form, "txtCodigo", codigo.ToString());
+				Ui.Get<Control>(form, "txtNombre").Focus();
+				Assert.Equal("Ciudad " + codigo, Ui.Get<Control>(form, "txtNombre").Text);
+				Ui.Click(form, "cmdNuevo");
+				typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form, new object[] { new KeyEventArgs(Keys.F9) });
 				Assert.Equal("Ciudad " + codigo + "|15", Db.Scalar(cn, "select btrim(nombre) || '|' || impuesto::float8 from ciudades where codigociudad = :p0", codigo));
 			}
 		}

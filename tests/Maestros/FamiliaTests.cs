@@ -1,4 +1,4 @@
-// Maestros > Códigos de producto > Familias: a new family saved with its tax and margins, then found again.
+// Maestros > Códigos de producto > Familias: a new family saved with its tax and margins, then found again; Borrar refuses it once it has a product.
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -15,7 +15,7 @@ namespace Galnelin.Bodega.Tests.Maestros
 			string codigo = "F" + Guid.NewGuid().ToString("N").Substring(0, 5);
 			using (var cn = Db.Open())
 			using (var main = new frmPrincipal(cn, "admin", "01"))
-			using (var dialogs = new Dialogs(DialogResult.Yes))
+			using (var dialogs = new Dialogs(DialogResult.Yes, DialogResult.Yes, DialogResult.Yes, DialogResult.Yes))
 			{
 				main.Show();
 				Ui.Menu(main, "mmMaestros_Familia");
@@ -33,6 +33,12 @@ namespace Galnelin.Bodega.Tests.Maestros
 				Ui.Type(form, "txtCodigoFamilia", codigo);
 				Ui.Leave(form, "txtCodigoFamilia");
 				Assert.Equal("Frenos " + codigo, Ui.Get<Control>(form, "txtDescripcion").Text);
+
+				// Borrar, Yes, on the family with a product: refused, with the reason (issue 82, item 9)
+				Db.Scalar(cn, "insert into producto (codigoproducto, codigofamilia, descripcion) values (:p0 || '-C1K1S1-0001', :p0, 'Disco')", codigo);
+				Ui.Click(form, "cmdBorrar");
+				Assert.Contains("La familia " + codigo + " tiene productos; no se puede borrar.", dialogs.Said);
+				Assert.Equal(1L, Db.Scalar(cn, "select count(*) from familia where codigofamilia = :p0", codigo));
 			}
 		}
 	}

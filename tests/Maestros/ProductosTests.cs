@@ -2,7 +2,8 @@
 // part is linked) opens again, here and in Maestros > Productos > Item; one whose OEM and brand are another product's part is refused whole;
 // two secondary OEMs stored from the grid (one brand picked with Alt+Down, Down and Return) and one removed; Escape on Marca in edit keeps
 // the OEM, and then one click on Marca's arrow drops its list; Nuevo says nothing; the Imagen tab shows a product's first photo when the
-// product loads; a new Equivalencias line is stored and shown again.
+// product loads; a new Equivalencias line is stored and shown again; properties and the mayoreable date stored and shown; a code changed by
+// Cambiar Código and the product then deleted with every row that names it.
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -230,6 +231,104 @@ namespace Galnelin.Bodega.Tests.Maestros
 					System.IO.File.Delete(carpeta + codigo + "_1.png");
 					System.IO.File.Delete(carpeta + codigo + "_2.png");
 				}
+			}
+		}
+
+		// A product with a stored property opens whole; a property added (a second Altura refused) is stored by Salvar with the stored
+		// one and shown again (issue 80, item 1); Es Mayoreable ticked stores the day, and the label shows it (issue 80, item 3).
+		[Fact]
+		public void PropertiesAndTheMayoreableDateAreStoredAndShownAgain()
+		{
+			string familia = "F" + Guid.NewGuid().ToString("N").Substring(0, 5);
+			string codigo = familia + "-C1K1S1-1234";
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs())
+			{
+				Db.Scalar(cn, "insert into familia (codigofamilia, descripcion, impuesto, porcentajedetalle) values (:p0, 'Suspension', 15, 30)", familia);
+				Db.Scalar(cn, "insert into categoria (codigofamilia, codigocategoria, descripcion) values (:p0, 'C1', 'Amortiguadores')", familia);
+				Db.Scalar(cn, "insert into clase (codigofamilia, codigocategoria, codigoclase, descripcion) values (:p0, 'C1', 'K1', 'Delanteros')", familia);
+				Db.Scalar(cn, "insert into subclase (codigofamilia, codigocategoria, codigoclase, codigosubclase, descripcion) values (:p0, 'C1', 'K1', 'S1', 'Gas')", familia);
+				Db.Scalar(cn, "insert into producto (codigoproducto, codigofamilia, codigocategoria, codigoclase, codigosubclase, descripcion, oem, unidad_venta) values (:p0, :p1, 'C1', 'K1', 'S1', 'Amortiguador', 'KYB339', 1)", codigo, familia);
+				Db.Scalar(cn, "insert into inventario (codigoproducto, sucursal, cantidad, costo) values (:p0, '00', 3, 10)", codigo);
+				int categoria = Convert.ToInt32(Db.Scalar(cn, "insert into propiedades_producto_categorias (descripcion) values ('Dimensiones') returning categoriaid"));
+				int diametro = Convert.ToInt32(Db.Scalar(cn, "insert into propiedades_producto_categorias_detalle (categoriaid, descripcion) values (:p0, 'Diametro') returning propiedadid", categoria));
+				int altura = Convert.ToInt32(Db.Scalar(cn, "insert into propiedades_producto_categorias_detalle (categoriaid, descripcion) values (:p0, 'Altura') returning propiedadid", categoria));
+				Db.Scalar(cn, "insert into propiedades_unidades_medida (unidadid, categoriaid, descripcion) values (:p0 || '1', :p1, 'mm'), (:p0 || '2', :p1, 'cm')", categoria.ToString(), categoria);
+				Db.Scalar(cn, "insert into propiedades_producto (codigoproducto, propiedadid, unidadid, valor) values (:p0, :p1, :p2, '7')", codigo, altura, categoria + "2");
+				main.Show();
+				Ui.Menu(main, "mMaestros_Producto");
+				var form = main.MdiChildren.OfType<frmMantenimientoProductos>().Single();
+				Cargar(form, familia, "1234");
+				Assert.Empty(dialogs.Said);
+				var tabs = Ui.Get<Infragistics.Win.UltraWinTabControl.UltraTabControl>(form, "ultraTabControl1");
+				tabs.SelectedTab = tabs.Tabs[4];
+				Action<int, string, string> agregar = (propiedad, valor, unidad) =>
+				{
+					Ui.Get<UltraCombo>(form, "cmbCategoriaPropiedad").Value = categoria;
+					Ui.Get<UltraCombo>(form, "cmbPropiedad").Value = propiedad;
+					Ui.Get<Control>(form, "txtValorPropiedad").Text = valor;
+					Ui.Get<UltraCombo>(form, "cmbUnidadMedida").Value = unidad;
+					Ui.Click(form, "cmdAgregarPropiedad");
+				};
+				agregar(altura, "9", categoria + "2");
+				Assert.Equal(new[] { "Esta propiedad ya existe para este producto." }, dialogs.Said);
+				agregar(diametro, "12", categoria + "1");
+				Ui.Get<Infragistics.Win.UltraWinEditors.UltraOptionSet>(form, "opEsmayoreable").CheckedIndex = 1;
+				Ui.Click(form, "cmdSalvar");
+				Assert.Equal("El producto se ha Guardado/Modificado con exito.", dialogs.Said.Last());
+				Assert.Equal("Altura 7 cm,Diametro 12 mm", Db.Scalar(cn, "select string_agg(d.descripcion || ' ' || pp.valor || ' ' || u.descripcion, ',' order by d.descripcion) from propiedades_producto pp " +
+					"join propiedades_producto_categorias_detalle d on d.propiedadid = pp.propiedadid join propiedades_unidades_medida u on u.unidadid = pp.unidadid where pp.codigoproducto = :p0", codigo));
+				Assert.Equal(true, Db.Scalar(cn, "select fecha_producto_mayoreable = current_date from producto where codigoproducto = :p0", codigo));
+
+				Ui.Click(form, "cmdNuevo");
+				Cargar(form, familia, "1234");
+				Assert.Equal(new[] { "12 mm", "7 cm" }, Ui.Get<UltraGrid>(form, "grdDetallePropiedades").Rows.Select(r => r.Cells["textoanidado"].Text).OrderBy(t => t));
+				Assert.Equal("Mayoreable desde el " + DateTime.Today.ToShortDateString(), Ui.Get<Control>(form, "lblMayoreableDesde").Text);
+			}
+		}
+
+		// Cambiar Código (F3): the new code typed and F9; the product is found under it with its stock, and not under the old one (issue 80,
+		// item 2). Borrar then leaves no rows that name it: stock, secondary OEMs, bar codes (issue 82, item 9).
+		[Fact]
+		public void CambiarCodigoMovesTheProductAndBorrarLeavesNoRows()
+		{
+			string familia = "F" + Guid.NewGuid().ToString("N").Substring(0, 5);
+			string codigo = familia + "-C1K1S1-1234", nuevo = familia + "-C1K1S1-1299";
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs(DialogResult.OK, DialogResult.OK, DialogResult.Yes))
+			{
+				Db.Scalar(cn, "insert into familia (codigofamilia, descripcion, impuesto, porcentajedetalle) values (:p0, 'Suspension', 15, 30)", familia);
+				Db.Scalar(cn, "insert into categoria (codigofamilia, codigocategoria, descripcion) values (:p0, 'C1', 'Amortiguadores')", familia);
+				Db.Scalar(cn, "insert into clase (codigofamilia, codigocategoria, codigoclase, descripcion) values (:p0, 'C1', 'K1', 'Delanteros')", familia);
+				Db.Scalar(cn, "insert into subclase (codigofamilia, codigocategoria, codigoclase, codigosubclase, descripcion) values (:p0, 'C1', 'K1', 'S1', 'Gas')", familia);
+				Db.Scalar(cn, "insert into producto (codigoproducto, codigofamilia, codigocategoria, codigoclase, codigosubclase, descripcion, oem, unidad_venta) values (:p0, :p1, 'C1', 'K1', 'S1', 'Amortiguador', 'KYB339', 1)", codigo, familia);
+				Db.Scalar(cn, "insert into inventario (codigoproducto, sucursal, cantidad, costo) values (:p0, '00', 3, 10)", codigo);
+				Db.Scalar(cn, "insert into oemsecundario (codigoproducto, oem, marca) values (:p0, 'MON1', 'MONROE')", codigo);
+				Db.Scalar(cn, "insert into productos_codigobarra (codigoproducto, codigobarra) values (:p0, :p0)", codigo);
+				main.Show();
+				Ui.Menu(main, "mMaestros_Producto");
+				var form = main.MdiChildren.OfType<frmMantenimientoProductos>().Single();
+				Cargar(form, familia, "1234");
+				Ui.Click(form, "cmdCodigo");
+				Ui.Type(form, "txtFamiliaN", familia);
+				Ui.Exit(form, "txtFamiliaN");
+				foreach (var parte in new[] { new[] { "txtCategoriaN", "C1" }, new[] { "txtClaseN", "K1" }, new[] { "txtSubClaseN", "S1" }, new[] { "txtIdProductoN", "1299" } })
+				{
+					Ui.Type(form, parte[0], parte[1]);
+					Ui.Exit(form, parte[0]);
+				}
+				Ui.Click(form, "cmdSalvar");
+				Assert.Contains("El producto se ha Guardado/Modificado con exito.", dialogs.Said);
+				Assert.Equal("Amortiguador 3", Db.Scalar(cn, "select p.descripcion || ' ' || i.cantidad from producto p join inventario i on i.codigoproducto = p.codigoproducto where p.codigoproducto = :p0", nuevo));
+				Assert.Equal(0L, Db.Scalar(cn, "select count(*) from producto where codigoproducto = :p0", codigo));
+
+				Cargar(form, familia, "1299");
+				Ui.Click(form, "cmdBorrar");
+				Assert.Equal("Producto Borrado.", dialogs.Said.Last());
+				Assert.Equal(0L, Db.Scalar(cn, "select (select count(*) from producto where codigoproducto = :p0) + (select count(*) from inventario where codigoproducto = :p0) + " +
+					"(select count(*) from oemsecundario where codigoproducto = :p0) + (select count(*) from productos_codigobarra where codigoproducto = :p0)", nuevo));
 			}
 		}
 

@@ -1,4 +1,5 @@
-// Maestros > Productos > Impresión masiva de etiquetas: today's received products listed with their quantities and sent to the label report.
+// Maestros > Productos > Impresión masiva de etiquetas: today's received products listed with their quantities (once again after Recargar
+// Datos) and sent to the label report.
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -27,6 +28,11 @@ namespace Galnelin.Bodega.Tests.Maestros
 				Db.Scalar(cn, "insert into comprasdetalle (numerocompra, sucursal, codigoproducto, cantidad) values (:p0, '01', :p1, 3), (:p0, '01', :p1, 4)", compra, codigo);
 				form.Show();
 				var fila = Ui.Get<UltraGrid>(form, "grdDetalleEtiquetas").Rows.Cast<UltraGridRow>().Single(r => (string)r.Cells["codigoproducto"].Value == codigo);
+				Assert.Equal(7, Convert.ToInt32(fila.Cells["cantidad"].Value));
+				// a quantity edited, then Recargar Datos: each row once, with its stored figures (issue 82, item 12)
+				fila.Cells["cantidad"].Value = 9;
+				Ui.Click(form, "cmdRecargarDatos");
+				fila = Ui.Get<UltraGrid>(form, "grdDetalleEtiquetas").Rows.Cast<UltraGridRow>().Single(r => (string)r.Cells["codigoproducto"].Value == codigo);
 				Assert.Equal(7, Convert.ToInt32(fila.Cells["cantidad"].Value));
 				Ui.Click(form, "cmdImprimir");
 				Assert.Empty(dialogs.Said);

@@ -57,6 +57,12 @@ namespace Galnelin.Core
                         "porcentajeflota = :flota, porcentajemayorista = :mayorista WHERE codigofamilia = :codigo", p);
                 else if (estado == EstadoRegistro.Borrado)
                 {
+                    // a family with products stays (as Clases' borrar_clase refuses one with products); the screen's own box says no more
+                    if (Datos.Escalar(pscConnection, "SELECT 1 FROM public.producto WHERE codigofamilia = :codigo LIMIT 1", "codigo", sCodigoFamilia) != null)
+                    {
+                        AlertasSistema.Error("La familia " + sCodigoFamilia + " tiene productos; no se puede borrar.");
+                        throw new GalnelinException("La familia " + sCodigoFamilia + " tiene productos; no se puede borrar.");
+                    }
                     // the family's branch settings and catalogue levels go with it
                     foreach (string tabla in new[] { "public.familiasucursal WHERE familia", "public.subclase WHERE codigofamilia", "public.clase WHERE codigofamilia", "public.categoria WHERE codigofamilia", "public.familia WHERE codigofamilia" })
                         Datos.Ejecutar(pscConnection, "DELETE FROM " + tabla + " = :codigo", "codigo", sCodigoFamilia);

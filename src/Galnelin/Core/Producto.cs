@@ -8,7 +8,7 @@ namespace Galnelin.Core
 {
     public class Producto : Entidad
     {
-        private string sCodigoProducto = "";
+        private string sCodigoProducto = "", sCodigoCargado = "";
         private string sCodigoFamilia = "", sCodigoCategoria = "", sCodigoClase = "", sCodigoSubClase = "", sCodigo = "";
         private string sDescripcion = "", sDescripcionAlternativa = "", sOem = "", sOemCatalogo = "", sMarca = "", sCodigoProveedor = "";
         private string sCodigoEmpleadoCreacion = "";
@@ -19,6 +19,12 @@ namespace Galnelin.Core
         private object oOrigen = DBNull.Value;
         private byte[] bImagen;
         private Familia fFamilia;
+        // the rows that name a product besides its own: a change of code carries them, a delete takes them (table column)
+        private static readonly string[] Referencias = { "public.inventario codigoproducto", "public.oemsecundario codigoproducto",
+            "public.productos_codigobarra codigoproducto", "public.propiedades_producto codigoproducto", "public.t_producto_producto codigoproducto_b",
+            "public.t_producto_producto codigoproducto_r", "public.productos_para_inhabilitar codigoproducto", "public.productos_fotos codigoproducto",
+            "public.productos_fotos_nuevas codigoproducto", "public.pisos_sucursal codigoproducto", "public.producto_bitacora codigoproducto",
+            "public.producto_historia_descripcion codigoproducto" };
 
         public Producto(PgSqlConnection pConnection)
             : base(pConnection)
@@ -104,7 +110,7 @@ namespace Galnelin.Core
 
         private void Cargar(DataRow f)
         {
-            sCodigoProducto = Datos.Texto(f, "codigoproducto");
+            sCodigoProducto = sCodigoCargado = Datos.Texto(f, "codigoproducto");
             sCodigoFamilia = Datos.Texto(f, "codigofamilia");
             sCodigoCategoria = Datos.Texto(f, "codigocategoria");
             sCodigoClase = Datos.Texto(f, "codigoclase");
@@ -170,7 +176,8 @@ namespace Galnelin.Core
                     "marca", sMarca, "proveedor", sCodigoProveedor, "costo", dCosto, "minimo", iMinimo, "maximo", iMaximo,
                     "uv", iUnidadVenta, "descuento", bPermitirDescuento, "flota", bPermitirFlota, "mayorista", bPermitirMayorista,
                     "mayoreable", bEsMayoreable, "especial", bEspecial, "origen", origen, "oemsec", iOemSecundarioPredeterminado,
-                    "periodo", iPeriodoMuestra, "multiplicador", dMultiplicadorPeriodoMuestra, "empleado", sCodigoEmpleadoCreacion };
+                    "periodo", iPeriodoMuestra, "multiplicador", dMultiplicadorPeriodoMuestra, "empleado", sCodigoEmpleadoCreacion,
+                    "cargado", sCodigoCargado, "codigofamilia", fFamilia.CodigoFamilia == "" ? sCodigoFamilia : fFamilia.CodigoFamilia };
                 switch (estado)
                 {
                     case EstadoRegistro.Nuevo:
@@ -178,9 +185,10 @@ namespace Galnelin.Core
                             throw new GalnelinException("El producto " + sCodigoProducto + " ya existe.");
                         Datos.Ejecutar(pscConnection, "INSERT INTO public.producto (codigoproducto, codigofamilia, codigocategoria, codigoclase, codigosubclase, " +
                             "descripcion, descripcionalternativa, oem, marca, codigoproveedor, costo, minimo, maximo, unidad_venta, permitirdescuento, " +
-                            "permitirflota, permitirmayorista, es_mayoreable, especial, origenproductoid, oemsecundarioidpredeterminado, periodo_muestra, " +
+                            "permitirflota, permitirmayorista, es_mayoreable, fecha_producto_mayoreable, especial, origenproductoid, oemsecundarioidpredeterminado, periodo_muestra, " +
                             "multiplicador_periodo_muestra, codigoempleado_creacion, fecha_creacion) VALUES (:codigo, :familia, :categoria, :clase, :subclase, " +
                             ":descripcion, :descalt, :oem, :marca, :proveedor, :costo, :minimo, :maximo, :uv, :descuento, :flota, :mayorista, :mayoreable, " +
+                            "CASE WHEN :mayoreable THEN current_date END, " +
                             ":especial, :origen, :oemsec, :periodo, :multiplicador, :empleado, now())", valores);
                         // every branch gets its (empty) stock row
                         Datos.Ejecutar(pscConnection, "INSERT INTO public.inventario (codigoproducto, sucursal, cantidad, costo) " +
@@ -190,19 +198,29 @@ namespace Galnelin.Core
                         break;
                     case EstadoRegistro.Recuperado:
                     case EstadoRegistro.Modificado:
-                        Datos.Ejecutar(pscConnection, "UPDATE public.producto SET descripcion = :descripcion, descripcionalternativa = :descalt, oem = :oem, " +
+                        // the loaded code: Cambiar Codigo (F3) has set the new one in CodigoProducto and its parts
+                        Datos.Ejecutar(pscConnection, "UPDATE public.producto SET codigoproducto = :codigo, codigofamilia = :codigofamilia, " +
+                            "codigocategoria = :categoria, codigoclase = :clase, codigosubclase = :subclase, " +
+                            "descripcion = :descripcion, descripcionalternativa = :descalt, oem = :oem, " +
                             "marca = :marca, codigoproveedor = :proveedor, costo = :costo, minimo = :minimo, maximo = :maximo, unidad_venta = :uv, " +
                             "permitirdescuento = :descuento, permitirflota = :flota, permitirmayorista = :mayorista, es_mayoreable = :mayoreable, " +
+                            "fecha_producto_mayoreable = CASE WHEN :mayoreable THEN coalesce(fecha_producto_mayoreable, current_date) END, " +
                             "especial = :especial, origenproductoid = :origen, oemsecundarioidpredeterminado = :oemsec, periodo_muestra = :periodo, " +
-                            "multiplicador_periodo_muestra = :multiplicador WHERE codigoproducto = :codigo", valores);
+                            "multiplicador_periodo_muestra = :multiplicador WHERE codigoproducto = :cargado", valores);
+                        if (sCodigoProducto != sCodigoCargado)
+                            foreach (string referencia in Referencias)
+                                Datos.Ejecutar(pscConnection, "UPDATE " + referencia.Replace(" ", " SET ") + " = :codigo WHERE " + referencia.Split(' ')[1] + " = :cargado",
+                                    "codigo", sCodigoProducto, "cargado", sCodigoCargado);
                         break;
                     case EstadoRegistro.Borrado:
-                        Datos.Ejecutar(pscConnection, "DELETE FROM public.inventario WHERE codigoproducto = :codigo", "codigo", sCodigoProducto);
+                        foreach (string referencia in Referencias)
+                            Datos.Ejecutar(pscConnection, "DELETE FROM " + referencia.Replace(" ", " WHERE ") + " = :codigo", "codigo", sCodigoProducto);
                         Datos.Ejecutar(pscConnection, "DELETE FROM public.producto WHERE codigoproducto = :codigo", "codigo", sCodigoProducto);
                         break;
                     default:
                         throw new GalnelinException("No hay un producto cargado para guardar.");
                 }
+                sCodigoCargado = sCodigoProducto;
                 if (bImagen != null && estado != EstadoRegistro.Borrado)
                     Datos.Ejecutar(pscConnection, "UPDATE public.producto SET imagen = :imagen, foto = true WHERE codigoproducto = :codigo",
                         "imagen", bImagen, "codigo", sCodigoProducto);

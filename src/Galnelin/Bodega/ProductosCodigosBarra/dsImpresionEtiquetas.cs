@@ -89,6 +89,8 @@ namespace Galnelin.Bodega.ProductosCodigosBarra {
                 base.Columns.Add(this.descripcion_oemColumn);
                 this.cantidadColumn = new global::System.Data.DataColumn("cantidad", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.cantidadColumn);
+                // one row a product, so Recargar Datos refreshes the rows instead of adding them again
+                this.PrimaryKey = new global::System.Data.DataColumn[] { this.codigoproductoColumn };
             }
         }
     }

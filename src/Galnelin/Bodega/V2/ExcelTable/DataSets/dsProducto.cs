@@ -596,8 +596,11 @@ namespace Galnelin.Bodega.V2.ExcelTable.DataSets {
                 this.Columns.Add("valor", typeof(string));
                 this.Columns.Add("unidadid", typeof(string));
                 this.Columns.Add("transaccionid", typeof(int));
-                this.Columns.Add("borrar", typeof(bool));
+                // the screens put the button caption "Borrar" here
+                this.Columns.Add("borrar", typeof(string));
                 this.Columns.Add("textoanidado", typeof(string));
+                // a property once per product (the screens' duplicate check)
+                this.Constraints.Add(new global::System.Data.UniqueConstraint(new[] { this.Columns["codigoproducto"], this.Columns["propiedadid"] }));
             }
 
             public global::System.Data.DataColumn propiedadidColumn {
