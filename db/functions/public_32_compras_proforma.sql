@@ -5,13 +5,13 @@ alter table public.compras_p add column if not exists codigoempleado_actualizo v
 alter table public.compras_p add column if not exists fecha_actualizo timestamp;
 alter table public.compras_p add column if not exists total_gastos numeric;
 
--- lines of a pro-forma purchase with live stock, current cost and the cost difference in percent
+-- lines of a pro-forma purchase with live stock, current cost, the cost difference in percent and (as paisorigenid) the name of the country of origin the screens list
 create or replace function public.ft_view_compra_detalle_p_v2(numerodocumento varchar, codigoproveedor varchar, sucursal varchar)
 returns table (numerotransaccion varchar, numerodocumento varchar, codigoproveedor varchar, sucursal varchar, codigoproducto varchar,
                codigoproducto_padre varchar, oem varchar, descripcion varchar, marca varchar, cantidad integer, cantidadpedido integer,
                costopedido numeric, preciocosto numeric, costoproducto numeric, costoviejo numeric, costo_actual numeric,
                diferencial_costo numeric, subtotal numeric, inventario integer, n_inventario varchar, fletesymanejo numeric,
-               impuesto_arancelario numeric, actualiza_impuesto_arancelario numeric, paisorigenid integer, unidad_venta integer,
+               impuesto_arancelario numeric, actualiza_impuesto_arancelario numeric, paisorigenid varchar, unidad_venta integer,
                codigobarra varchar, cantidadcodigobarra integer, color varchar, oportunidad varchar, utilidad_adicional numeric,
                margen_flota numeric, margen_mayorista numeric, moneda_sucursal varchar, tasa_cambio numeric, fecha_contable date,
                borrar boolean, mover boolean, operado boolean)
@@ -23,9 +23,9 @@ language sql stable as $$
            case when coalesce(d.costoviejo, i.costo, p.costo, 0) = 0 then 0
                 else round((coalesce(d.costoproducto, 0) - coalesce(d.costoviejo, i.costo, p.costo)) * 100 / coalesce(d.costoviejo, i.costo, p.costo), 2) end,
            coalesce(d.cantidad, 0) * coalesce(d.preciocosto, 0),
-           coalesce(i.cantidad, 0), coalesce(i.cantidad, 0)::varchar, d.fletesymanejo,
+           coalesce(i.cantidad, 0), coalesce(i.cantidad, 0)::varchar, coalesce(d.fletesymanejo, 0),
            coalesce(d.impuesto_arancelario, o.impuesto_arancelario, 0), d.actualiza_impuesto_arancelario,
-           coalesce(d.paisorigenid, p.origenproductoid), coalesce(d.unidad_venta, p.unidad_venta, 1),
+           pa.descripcion, coalesce(d.unidad_venta, p.unidad_venta, 1),
            coalesce(d.codigobarra, (select b.codigobarra from public.productos_codigobarra b where b.codigoproducto = d.codigoproducto
                                     order by b.es_principal desc nulls last limit 1)),
            coalesce(d.cantidadcodigobarra, (select b.cantidaditems from public.productos_codigobarra b where b.codigoproducto = d.codigoproducto
@@ -37,6 +37,7 @@ language sql stable as $$
     left join public.producto p on p.codigoproducto = btrim(d.codigoproducto)
     left join public.inventario i on i.codigoproducto = p.codigoproducto and i.sucursal = $3
     left join public.productosorigenes o on o.origenproductoid = coalesce(d.paisorigenid, p.origenproductoid)
+    left join public.productopaisorigen pa on pa.origenid = o.origenid
     left join public.producto_marcas m on m.marca = coalesce(d.marca, p.marca)
     left join public.producto_clasificacion_calidad q on q.clasificacion_calidad = m.clasificacion_calidad
     left join lateral (select sum(x.cantidad)::integer as cantidad, max(x.precio) as precio
@@ -54,7 +55,7 @@ returns table (numerotransaccion varchar, numerodocumento varchar, codigoproveed
                codigoproducto_padre varchar, oem varchar, descripcion varchar, marca varchar, cantidad integer, cantidadpedido integer,
                costopedido numeric, preciocosto numeric, costoproducto numeric, costoviejo numeric, costo_actual numeric, costo_promedio numeric,
                diferencial_costo numeric, subtotal numeric, inventario integer, n_inventario varchar, flete_manejo_alanceles numeric,
-               paisorigenid integer, unidad_venta integer, codigobarra varchar, cantidadcodigobarra integer, utilidad_adicional numeric,
+               paisorigenid varchar, unidad_venta integer, codigobarra varchar, cantidadcodigobarra integer, utilidad_adicional numeric,
                utilidad_detalle_normal numeric, utilidad_detalle_calculada numeric, preciodetalle numeric, pvdt numeric,
                moneda_sucursal varchar, tasa_cambio numeric, fecha_contable date, borrar boolean, mover boolean, operado boolean)
 language sql stable as $$
@@ -108,9 +109,9 @@ create or replace function public.ft_aplicar_margen_general(p_color varchar, p_i
 returns table (oportunidad varchar) language sql as $$
     update public.comprasdetalle_p d set utilidad_adicional = coalesce(d.utilidad_adicional, 0) + coalesce(p_incremento_margen, 0)
     where btrim(d.numerodocumento) = btrim(p_numerodocumento)
-      and coalesce(d.color, (select q.color from public.producto p join public.producto_marcas m on m.marca = p.marca
+      and coalesce(d.color, (select q.color from public.producto_marcas m
                               join public.producto_clasificacion_calidad q on q.clasificacion_calidad = m.clasificacion_calidad
-                              where p.codigoproducto = btrim(d.codigoproducto))) = p_color
+                              where m.marca = coalesce(d.marca, (select p.marca from public.producto p where p.codigoproducto = btrim(d.codigoproducto))))) = p_color
     returning d.oportunidad;
 $$;
 

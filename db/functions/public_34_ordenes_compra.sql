@@ -49,8 +49,8 @@ returns table (codigoproducto varchar, oem varchar, descripcion varchar, cantida
                subtotal numeric, impuesto numeric, costoactualcompra numeric, costodolares numeric, porcentajediferenciacosto numeric)
 language sql stable as $$
     select d.codigoproducto, d.oem, d.descripcion, d.cantidad, d.preciounitario, coalesce(d.descuento, 0),
-           coalesce(d.cantidad, 0) * coalesce(d.preciounitario, 0) - coalesce(d.descuento, 0),
-           round((coalesce(d.cantidad, 0) * coalesce(d.preciounitario, 0) - coalesce(d.descuento, 0)) * coalesce(o.impuestosobreventas, 0) / 100, 2),
+           coalesce(d.cantidad, 0) * (coalesce(d.preciounitario, 0) - coalesce(d.descuento, 0)),
+           round(coalesce(d.cantidad, 0) * (coalesce(d.preciounitario, 0) - coalesce(d.descuento, 0)) * coalesce(o.impuestosobreventas, 0) / 100, 2),
            coalesce(p.costo, 0), coalesce(p.costo, 0),
            case when coalesce(p.costo, 0) = 0 then 0 else round((coalesce(d.preciounitario, 0) - p.costo) * 100 / p.costo, 2) end
     from public.ordencompradetalle d
@@ -64,8 +64,8 @@ returns table (codigoproducto varchar, oem varchar, descripcion varchar, cantida
                subtotal numeric, impuesto numeric, costoactualcompra numeric, costodolares numeric, porcentajediferenciacosto numeric)
 language sql stable as $$
     select d.codigoproducto, d.oem, d.descripcion, d.cantidad, d.preciounitario, coalesce(d.descuento, 0),
-           coalesce(d.cantidad, 0) * coalesce(d.preciounitario, 0) - coalesce(d.descuento, 0),
-           round((coalesce(d.cantidad, 0) * coalesce(d.preciounitario, 0) - coalesce(d.descuento, 0)) * coalesce(o.impuestosobreventas, 0) / 100, 2),
+           coalesce(d.cantidad, 0) * (coalesce(d.preciounitario, 0) - coalesce(d.descuento, 0)),
+           round(coalesce(d.cantidad, 0) * (coalesce(d.preciounitario, 0) - coalesce(d.descuento, 0)) * coalesce(o.impuestosobreventas, 0) / 100, 2),
            coalesce(p.costo, 0), coalesce(p.costo, 0),
            case when coalesce(p.costo, 0) = 0 then 0 else round((coalesce(d.preciounitario, 0) - p.costo) * 100 / p.costo, 2) end
     from public.ordencompradetalle_p d

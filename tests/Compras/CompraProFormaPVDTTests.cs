@@ -44,6 +44,7 @@ namespace Galnelin.Bodega.Tests.Compras
 		// A line typed in the new-line row: every character raises the screen's CellChange, which reads the row's profit cells;
 		// the OEM confirmed with Return fills the code, then the quantity and price are typed and the line left is stored (issue 24).
 		// A margin typed into UD Calculada stays and gives the line's PVDT from cost, freight factor and margin, stored with it (issue 70, item 3).
+		// A country picked in País is stored with the line and shown by name when the lines are loaded again (issue 78, item 1).
 		[Fact]
 		public void TakesALineTypedInTheNewLineRow()
 		{
@@ -53,6 +54,8 @@ namespace Galnelin.Bodega.Tests.Compras
 			{
 				string proveedor = Datos.Proveedor(cn), producto = Filas.Producto(cn, "01", 10, 5), documento = "F" + Filas.Clave();
 				Db.Scalar(cn, "update producto set oem = :p0 where codigoproducto = :p0", producto);
+				object origen = Db.Scalar(cn, "with pa as (insert into productopaisorigen (origenid, descripcion) select least(min(origenid), 1) - 1, :p0 from productopaisorigen returning origenid) " +
+					"insert into productosorigenes (impuesto_arancelario, origenid) select 0, origenid from pa returning origenproductoid", "PAIS " + documento);
 				main.Show();
 				Ui.Menu(main, "mCompras_CompraProFormaPVDT");
 				var form = main.MdiChildren.OfType<Galnelin.Bodega.V2.Compra.Pantallas.frmCompraProFormaPVDT>().Single();
@@ -69,6 +72,19 @@ namespace Galnelin.Bodega.Tests.Compras
 				Teclado.Type(grid, "7", Keys.Return);
 				Teclado.Click(grid, 0, "utilidad_detalle_calculada");
 				Teclado.Type(grid, "30", Keys.Return);
+				// País: the first country of the list picked by Alt+Down, Down and Return, each key through a running message loop (issue 78, item 1)
+				Teclado.Click(grid, 0, "paisorigenid");
+				foreach (Keys key in new[] { Keys.Alt | Keys.Down, Keys.Down, Keys.Return })
+				{
+					Ui.Press(key);
+					var loop = new ApplicationContext();
+					using (var stop = new Timer { Interval = 100 })
+					{
+						stop.Tick += delegate { loop.ExitThread(); };
+						stop.Start();
+						Application.Run(loop);
+					}
+				}
 				Teclado.Click(grid, 1, "oem");
 
 				Assert.Empty(dialogs.Said);
@@ -77,6 +93,10 @@ namespace Galnelin.Bodega.Tests.Compras
 				// PVDT: cost 7, no freight factor, margin 30 %.
 				Assert.Equal(new[] { 7m, 30m, 9.1m }, new[] { "costoproducto", "utilidad_detalle_calculada", "pvdt" }.Select(c => Convert.ToDecimal(linea.Cells[c].Value)));
 				Assert.Equal(producto + "|10|7|9.1", Db.Scalar(cn, "select codigoproducto || '|' || cantidad || '|' || round(preciocosto, 2)::float || '|' || pvdt::float from comprasdetalle_p where numerodocumento = :p0", documento));
+				// the picked country stored as its origin and shown by name when the lines are loaded again
+				Assert.Equal(origen, Db.Scalar(cn, "select paisorigenid from comprasdetalle_p where numerodocumento = :p0", documento));
+				Ui.Click(Ui.Get<Control>(form, "cCompra_DetallePVDT1"), "cmdRecargar");
+				Assert.Equal("PAIS " + documento, grid.Rows.Single().Cells["paisorigenid"].Text);
 			}
 		}
 

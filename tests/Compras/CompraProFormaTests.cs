@@ -49,6 +49,7 @@ namespace Galnelin.Bodega.Tests.Compras
 
 		// A code typed in the new-line row and confirmed with Return fills the line (the boxes the screen then shows for its zero
 		// quantity and cost are answered), the price and quantity typed, the line saved as it is left, and the pro forma saved (issue 24, items 2 and 7).
+		// The click into the detail saved the new header first (issue 78, item 2).
 		[Fact]
 		public void SavesALineTypedInTheNewLineRow()
 		{
@@ -64,9 +65,14 @@ namespace Galnelin.Bodega.Tests.Compras
 				Ui.Type(form, "txtNoDoc", documento);
 				Ui.Type(form, "txtCodigoProveedor", proveedor);
 				Assert.False(Validacion.Validating(form, "txtCodigoProveedor"));
+				Db.Scalar(cn, "insert into producto_marcas (marca) values (:p0)", "M" + documento);
 				var grid = Ui.Get<UltraGrid>(Ui.Get<Control>(form, "cCompra_Detalle1"), "grdDetalle");
 
 				Teclado.Click(grid, 0, "codigoproducto");
+				// Entering the detail saved the new header once and filled the Marca list (issue 78, item 2).
+				Assert.Equal(1L, Db.Scalar(cn, "select count(*) from compras_p where numerodocumento = :p0", documento));
+				Assert.True(Ui.Get<Control>(form, "cmdImprimir").Enabled);
+				Assert.Contains(Ui.Get<UltraCombo>(Ui.Get<Control>(form, "cCompra_Detalle1"), "cmbMarca").Rows, r => r.Cells["marca"].Value.ToString() == "M" + documento);
 				Teclado.Type(grid, producto, Keys.Return);
 				Assert.Equal(new[] { "La cantidad no puede ser vacio o cero.", "El Costo no puede ser vacio o cero." }, dialogs.Said);
 				// Return let go: the screen goes to the cell its check refused
@@ -80,6 +86,61 @@ namespace Galnelin.Bodega.Tests.Compras
 
 				Assert.Equal(1, grid.Rows.Count);
 				Assert.Equal(producto + "|10|7", Db.Scalar(cn, "select codigoproducto || '|' || cantidad || '|' || round(preciocosto, 2)::float from comprasdetalle_p where numerodocumento = :p0", documento));
+			}
+		}
+
+		// A line whose own brand is of the colour Bajó (the product's brand is not): Apl. Incremento with Bajó ticked stores the margin on it
+		// (issue 82, item 2); the Margen dialog opens on the line of a pro forma not generated yet and stores the margin typed there
+		// (item 3); a price changed then and saved from the grid keeps that margin and the line's PVDT (item 1).
+		[Fact]
+		public void MarginsAppliedToALineAreStoredAndKept()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs())
+			using (var timer = new Timer { Interval = 50 })
+			{
+				string proveedor = Datos.Proveedor(cn), producto = Filas.Producto(cn, "01", 10, 20), documento = "F" + Filas.Clave();
+				Datos.LineaProForma(cn, documento, proveedor, producto, 20, 28m);
+				Db.Scalar(cn, "insert into producto_clasificacion_calidad (clasificacion_calidad, color) values (:p1, 'Red'), (:p2, 'Green'); " +
+					"insert into producto_marcas (marca, clasificacion_calidad) values (:p0 || 'L', :p1), (:p0 || 'P', :p2)", documento, "Bajó " + documento, "Subió " + documento);
+				Db.Scalar(cn, "update producto set marca = :p0 || 'P' where codigoproducto = :p1", documento, producto);
+				Db.Scalar(cn, "update comprasdetalle_p set marca = :p0 || 'L', pvdt = 50, cantidadpedido = 20, costopedido = 28 where numerodocumento = :p0", documento);
+				main.Show();
+				Ui.Menu(main, "mCompras_CompraProForma");
+				var form = main.MdiChildren.OfType<Galnelin.Bodega.V2.Compra.Pantallas.frmCompraProForma>().Single();
+				Ui.Type(form, "txtNoDoc", documento);
+				Ui.Type(form, "txtCodigoProveedor", proveedor);
+				Assert.False(Validacion.Validating(form, "txtCodigoProveedor"));
+				Ui.Click(form, "cmdSalvar");
+				var detalle = Ui.Get<Control>(form, "cCompra_Detalle1");
+				var grid = Ui.Get<UltraGrid>(detalle, "grdDetalle");
+				Assert.Equal("Red", grid.Rows.Single().Cells["color"].Value);
+
+				Ui.Get<Infragistics.Win.UltraWinEditors.UltraComboEditor>(detalle, "comboFiltros").Value = "ValueListItem1";
+				Ui.Type(detalle, "txtIncrementoMargen", "3");
+				Ui.Click(detalle, "cmdAplicarIncrementoMargen");
+				Assert.Equal(3m, Convert.ToDecimal(Db.Scalar(cn, "select utilidad_adicional from comprasdetalle_p where numerodocumento = :p0", documento)));
+
+				timer.Tick += delegate
+				{
+					foreach (var margen in Application.OpenForms.OfType<Galnelin.Core.UtilidadAdicional.frmConfiguracionUA>().ToList())
+					{
+						timer.Stop();
+						margen.txtUtilidadAdicional.Text = "8";
+						((Button)margen.AcceptButton).PerformClick();
+					}
+				};
+				timer.Start();
+				// the line is the grid's second row, under the new-line row
+				Teclado.Click(grid, 1, "utilidad_adicional");
+				Assert.Equal(new[] { "Los cambios se han guardado." }, dialogs.Said);
+				Assert.Equal(8m, Convert.ToDecimal(Db.Scalar(cn, "select utilidad_adicional from comprasdetalle_p where numerodocumento = :p0", documento)));
+
+				Teclado.Click(grid, 1, "preciocosto");
+				Teclado.Type(grid, "35", Keys.Return);
+				Teclado.Click(grid, 0, "codigoproducto");
+				Assert.Equal("35|8|50", Db.Scalar(cn, "select round(preciocosto, 2)::float || '|' || utilidad_adicional::float || '|' || pvdt::float from comprasdetalle_p where numerodocumento = :p0", documento));
 			}
 		}
 

@@ -32,12 +32,13 @@ namespace Galnelin.Bodega.Tests.Compras
 			return documento;
 		}
 	
-		// A line of a pro-forma purchase of branch 01, with the brand and (unless conPais is false) the country of origin the pro-forma screens check.
+		// A line of a pro-forma purchase of branch 01, with the brand and (unless conPais is false) the origin (country and tariff) the pro-forma screens check.
 		public static void LineaProForma(PgSqlConnection cn, string documento, string proveedor, string producto, int cantidad, decimal precio, bool conPais = true)
 		{
 			Db.Scalar(cn, "update producto set oem = :p0, marca = 'ACME' where codigoproducto = :p0", producto);
 			Db.Scalar(cn, "insert into producto_marcas (marca) select 'ACME' where not exists (select 1 from producto_marcas where marca = 'ACME')");
-			object pais = Db.Scalar(cn, "insert into productopaisorigen (origenid, descripcion, nombrecorto) select coalesce(max(origenid), 0) + 1, 'Pais', 'PA' from productopaisorigen returning origenid");
+			object pais = Db.Scalar(cn, "with pa as (insert into productopaisorigen (origenid, descripcion, nombrecorto) select coalesce(max(origenid), 0) + 1, 'Pais', 'PA' " +
+				"from productopaisorigen returning origenid) insert into productosorigenes (impuesto_arancelario, origenid) select 0, origenid from pa returning origenproductoid");
 			var insertar = new PgSqlCommand("insert into comprasdetalle_p (numerotransaccion, numerodocumento, codigoproveedor, sucursal, codigoproducto, oem, marca, cantidad, " +
 				"preciocosto, costoproducto, paisorigenid) values (nextval('public.core_numerotransaccion_seq')::varchar, :p0, :p1, '01', :p2, :p2, 'ACME', :p3, :p4, :p4, :p5)", cn);
 			insertar.Parameters.Add("p0", PgSqlType.VarChar).Value = documento;

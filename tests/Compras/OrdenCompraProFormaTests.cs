@@ -1,6 +1,7 @@
 // Compras > Pedidos > Orden de compra pro forma: the supplier code typed key by key loads its orders; the "Correos PARA" list shows the recipients;
 // a new order from a pedido is stored with who made it and the branch of the pedido's suffix, and loads again; a final order's printout shows
-// its tax and total; F2's search lists an order with its payment terms.
+// its tax and total; F2's search lists an order with its payment terms; an order's line keeps its per-unit discount when loaded; an annulled
+// order loads as annulled.
 using System;
 using System.Linq;
 using System.Reflection;
@@ -95,6 +96,54 @@ namespace Galnelin.Bodega.Tests.Compras
 				string textos = Reportes.Visor.Textos(main);
 				Assert.Contains("ISV: 15.00", textos);
 				Assert.Contains("Total: 115.00", textos);
+			}
+		}
+
+		// An authorised pro forma with its order generated (same number), a line of 20 x 28.00 with a discount of 2.80 a unit: loaded, the line's
+		// Sub total and ISV take the discount off each unit (issue 78, item 5); Anular OC, Yes, Yes and the password window: loaded again,
+		// the order shows as annulled, with no action offered (issue 84, item 2).
+		[Fact]
+		public void AnAnnulledOrderLoadsAsAnnulledAndItsDiscountCountsPerUnit()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs(DialogResult.Yes, DialogResult.Yes))
+			using (var timer = new Timer { Interval = 50 })
+			{
+				int id = Convert.ToInt32(Db.Scalar(cn, "insert into ordencompra_p (ordencompraid, codigoproveedor, fecha, fechaelaboracion, impuestosobreventas, moneda, condicionpago, autorizada) " +
+					"values ((select greatest(max(o.ordencompraid), (select max(p.ordencompraid) from ordencompra_p p), 0) + 1000 from ordencompra o), 'P1', current_date, current_date, 15, 1, 1, true) returning ordencompraid"));
+				Db.Scalar(cn, "insert into ordencompra (ordencompraid, codigoproveedor, fecha, fechaelaboracion, impuestosobreventas, moneda, condicionpago, ordencompraproformaid) " +
+					"values (:p0, 'P1', current_date, current_date, 15, 1, 1, :p0)", id);
+				Db.Scalar(cn, "insert into ordencompradetalle_p (ordencompraid, codigoproducto, cantidad, preciounitario, descuento) values (:p0, 'X', 20, 28, 2.80); " +
+					"insert into ordencompradetalle (ordencompraid, codigoproducto, cantidad, preciounitario, descuento) values (:p0, 'X', 20, 28, 2.80)", id);
+				main.Show();
+				Ui.Menu(main, "mCompras_OrdenCompraProForma");
+				var form = main.MdiChildren.OfType<frmOrdenCompraProForma>().Single();
+				Ui.Get<UltraNumericEditor>(form, "txtNumeroOrdenCompra").Value = id;
+				Ui.Validate(form, "txtNumeroOrdenCompra");
+				UltraGridRow linea = Ui.Get<UltraGrid>(form, "grdDetalle").Rows.Single();
+				Assert.Equal(new[] { 504m, 75.60m }, new[] { Convert.ToDecimal(linea.Cells["subtotal"].Value), Convert.ToDecimal(linea.Cells["impuesto"].Value) });
+
+				timer.Tick += delegate
+				{
+					foreach (var clave in Application.OpenForms.OfType<Galnelin.Core.Users_Login.frmValidarNivelAutorizacionConClave>().ToList())
+					{
+						timer.Stop();
+						Ui.Type(clave, "txtClave", "admin");
+						((Button)clave.AcceptButton).PerformClick();
+					}
+				};
+				timer.Start();
+				Ui.Click(form, "cmdAnularOC");
+				Assert.Contains(dialogs.Said, s => s.StartsWith("¡Orden de compra anulada satisfactoriamente!"));
+				form.Close();
+
+				Ui.Menu(main, "mCompras_OrdenCompraProForma");
+				form = main.MdiChildren.OfType<frmOrdenCompraProForma>().Single(f => !f.IsDisposed);
+				Ui.Get<UltraNumericEditor>(form, "txtNumeroOrdenCompra").Value = id;
+				Ui.Validate(form, "txtNumeroOrdenCompra");
+				Assert.True(Ui.Get<Control>(form, "lblNula").Visible);
+				Assert.DoesNotContain(new[] { "cmdAnularOC", "cmdImprimirOC", "cmdGuardar", "cmdGenerarOrdenCompra" }, b => Ui.Get<Control>(form, b).Visible);
 			}
 		}
 

@@ -9,11 +9,16 @@ namespace Galnelin.Core
     {
         internal int iNumeroTransaccion;
         internal string sNumeroDocumento = "", sCodigoProveedor = "", sSucursal = "", sCodigoProducto = "", sOem = "", sMarca = "";
-        internal int iCantidad, iCantidadPedido, iCantidadT;
-        internal decimal dCostoPedido, dCostoProducto, dCostoViejo, dPrecioCosto, dTasaCambioPrecioCompra = 1m, dCostoPromedio, dUtilidadAdicional;
-        internal double dPvdt;
-        internal bool bOperado;
-        // values copied from typed DataSet rows whose column types the screens do not fix
+        internal int iCantidad, iCantidadPedido;
+        internal decimal dCostoPedido, dCostoProducto, dCostoViejo, dPrecioCosto;
+        // null until set or loaded: a saved line keeps its stored value (a new line starts from the values its INSERT writes)
+        internal int? iCantidadT;
+        internal decimal? dTasaCambioPrecioCompra, dCostoPromedio, dUtilidadAdicional;
+        internal double? dPvdt;
+        internal bool? bOperado;
+        // values copied from typed DataSet rows whose column types the screens do not fix (null keeps the stored value too);
+        // the country: a country's name (public.productopaisorigen) as the screens' lists give it, stored as one of its origins
+        // (public.productosorigenes: the line's or the product's if it is one of them), or an origin's id
         internal object oCostoActual, oTasaCambio, oMonedaSucursal, oFechaContable, oPrecioCompra, oPaisOrigen;
         private Producto pProducto;
 
@@ -39,8 +44,8 @@ namespace Galnelin.Core
         public decimal CostoViejo { set { dCostoViejo = value; } }
         public decimal PrecioCosto { set { dPrecioCosto = value; } }
         public decimal TasaCambioPrecioCompra { set { dTasaCambioPrecioCompra = value; } }
-        public decimal CostoPromedioConfigurado { get { return dCostoPromedio; } set { dCostoPromedio = value; } }
-        public decimal UtilidadAdicionalConfigurada { get { return dUtilidadAdicional; } set { dUtilidadAdicional = value; } }
+        public decimal CostoPromedioConfigurado { get { return dCostoPromedio ?? 0m; } set { dCostoPromedio = value; } }
+        public decimal UtilidadAdicionalConfigurada { get { return dUtilidadAdicional ?? 0m; } set { dUtilidadAdicional = value; } }
         public double pro_PVDT { set { dPvdt = value; } }
         public bool Operado { set { bOperado = value; } }
         public object CostoActualTMP { set { oCostoActual = value; } }
@@ -142,12 +147,18 @@ namespace Galnelin.Core
                     throw new GalnelinException("El producto " + sCodigoProducto + " no existe.");
             }
             object pais = Valor(oPaisOrigen);
+            int origen;
+            if (pais != null && !int.TryParse(Convert.ToString(pais).Trim(), out origen))
+                pais = Datos.Escalar(pscConnection, "SELECT o.origenproductoid FROM public.productosorigenes o JOIN public.productopaisorigen pa ON pa.origenid = o.origenid " +
+                    "WHERE upper(btrim(pa.descripcion)) = upper(btrim(:pais)) ORDER BY o.origenproductoid IN (SELECT d.paisorigenid FROM public.comprasdetalle_p d " +
+                    "WHERE d.numerotransaccion = :numero UNION SELECT p.origenproductoid FROM public.producto p WHERE p.codigoproducto = :codigo) DESC NULLS LAST, o.origenproductoid LIMIT 1",
+                    "pais", Convert.ToString(pais), "numero", iNumeroTransaccion.ToString(), "codigo", sCodigoProducto);
             object fecha = Valor(oFechaContable);
             object[] p = { "numero", iNumeroTransaccion.ToString(), "documento", sNumeroDocumento, "proveedor", sCodigoProveedor, "sucursal", sSucursal,
                 "codigo", sCodigoProducto == "" ? null : sCodigoProducto, "oem", sOem, "marca", sMarca, "descripcion", pProducto.Descripcion,
                 "cantidad", iCantidad, "cantidadpedido", iCantidadPedido, "cantidadt", iCantidadT, "costopedido", dCostoPedido, "costoproducto", dCostoProducto,
                 "costoviejo", dCostoViejo, "preciocosto", dPrecioCosto, "subtotal", iCantidad * dPrecioCosto, "tasapc", dTasaCambioPrecioCompra,
-                "promedio", dCostoPromedio, "utilidad", dUtilidadAdicional, "pvdt", (decimal)dPvdt, "operado", bOperado,
+                "promedio", dCostoPromedio, "utilidad", dUtilidadAdicional, "pvdt", (decimal?)dPvdt, "operado", bOperado,
                 "costoactual", Valor(oCostoActual) == null ? null : (object)Convert.ToDecimal(oCostoActual),
                 "tasa", Valor(oTasaCambio) == null ? null : (object)Convert.ToDecimal(oTasaCambio),
                 "monedasucursal", Valor(oMonedaSucursal) == null ? null : Convert.ToString(oMonedaSucursal).Trim(),
@@ -155,15 +166,19 @@ namespace Galnelin.Core
                 "preciocompra", Valor(oPrecioCompra) == null ? null : (object)Convert.ToDecimal(oPrecioCompra),
                 "pais", pais == null ? null : (object)Convert.ToInt32(pais) };
             const string columnas = "numerodocumento = :documento, codigoproveedor = :proveedor, sucursal = :sucursal, codigoproducto = :codigo, oem = :oem, " +
-                "marca = :marca, descripcion = :descripcion, cantidad = :cantidad, cantidadpedido = :cantidadpedido, cantidad_t = :cantidadt, costopedido = :costopedido, " +
-                "costoproducto = :costoproducto, costoviejo = :costoviejo, preciocosto = :preciocosto, subtotal = :subtotal, tasa_cambio_precio_compra = :tasapc, " +
-                "costo_promedio_configurado = :promedio, utilidad_adicional = :utilidad, pvdt = :pvdt, operado = :operado, costo_actual = :costoactual, " +
-                "tasa_cambio = :tasa, moneda_sucursal = :monedasucursal, fecha_contable = :fecha, precio_compra = :preciocompra, paisorigenid = :pais";
+                "marca = :marca, descripcion = :descripcion, cantidad = :cantidad, cantidadpedido = :cantidadpedido, costopedido = :costopedido, " +
+                "costoproducto = :costoproducto, costoviejo = :costoviejo, preciocosto = :preciocosto, subtotal = :subtotal, " +
+                "tasa_cambio_precio_compra = coalesce(:tasapc, tasa_cambio_precio_compra), costo_promedio_configurado = coalesce(:promedio, costo_promedio_configurado), " +
+                "utilidad_adicional = coalesce(:utilidad, utilidad_adicional), pvdt = coalesce(:pvdt, pvdt), operado = coalesce(:operado, operado), " +
+                "cantidad_t = coalesce(:cantidadt, cantidad_t), costo_actual = coalesce(:costoactual, costo_actual), tasa_cambio = coalesce(:tasa, tasa_cambio), " +
+                "moneda_sucursal = coalesce(:monedasucursal, moneda_sucursal), fecha_contable = coalesce(:fecha, fecha_contable), " +
+                "precio_compra = coalesce(:preciocompra, precio_compra), paisorigenid = :pais";
             switch (estado)
             {
                 case EstadoRegistro.Nuevo:
-                    iNumeroTransaccion = Convert.ToInt32(Datos.Escalar(pscConnection, "INSERT INTO public.comprasdetalle_p (numerotransaccion) " +
-                        "VALUES (nextval('public.core_numerotransaccion_seq')::varchar) RETURNING numerotransaccion"));
+                    iNumeroTransaccion = Convert.ToInt32(Datos.Escalar(pscConnection, "INSERT INTO public.comprasdetalle_p (numerotransaccion, cantidad_t, " +
+                        "tasa_cambio_precio_compra, costo_promedio_configurado, utilidad_adicional, pvdt, operado) " +
+                        "VALUES (nextval('public.core_numerotransaccion_seq')::varchar, 0, 1, 0, 0, 0, false) RETURNING numerotransaccion"));
                     p[1] = iNumeroTransaccion.ToString();
                     Datos.Ejecutar(pscConnection, "UPDATE public.comprasdetalle_p SET " + columnas + " WHERE numerotransaccion = :numero", p);
                     break;

@@ -859,6 +859,7 @@ namespace Galnelin.Bodega.V2.Compra.Pantallas
             this.cCompra_Detalle1.UlUserLogin = null;
             this.cCompra_Detalle1.User = null;
             this.cCompra_Detalle1.OnCerrarPopupFiltro += new System.EventHandler(this.cCompra_Detalle1_OnCerrarPopupFiltro);
+            this.cCompra_Detalle1.Enter += new System.EventHandler(this.cCompra_Detalle1_Enter);
             // 
             // cbxMonedaSucursal
             // 

@@ -792,6 +792,7 @@ namespace Galnelin.Bodega.V2.Compra.Pantallas
 			this.cCompra_DetallePVDT1.TabIndex = 3;
 			this.cCompra_DetallePVDT1.UlUserLogin = null;
 			this.cCompra_DetallePVDT1.User = null;
+			this.cCompra_DetallePVDT1.Enter += new System.EventHandler(this.cCompra_Detalle1_Enter);
 			// 
 			// cbxMonedaSucursal
 			// 
