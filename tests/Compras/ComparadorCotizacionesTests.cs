@@ -30,9 +30,33 @@ namespace Galnelin.Bodega.Tests.Compras
 				Ui.Type(comparador, "txtNumeroCotizacion", cotizacion.ToString());
 				Ui.Click(comparador, "cmdCargarCotizaciones");
 				while (Ui.Get<BackgroundWorker>(comparador, "Trabajador").IsBusy) Application.DoEvents();
+				// The matched row's Producto Relacionado cell opens the product's equivalents on Alt+Down (keys through a running
+				// message loop); the one picked is stored by Abrir Mega Ventana (issue 78, item 3).
+				string equivalente = Filas.Producto(cn, "01", 1, 5);
+				Db.Scalar(cn, "insert into t_producto_producto (codigoproducto_b, codigoproducto_r, tipo) values (:p0, :p1, 'E')", producto, equivalente);
+				Action<Keys> press = key =>
+				{
+					Ui.Press(key);
+					var teclas = new ApplicationContext();
+					using (var stop = new Timer { Interval = 100 })
+					{
+						stop.Tick += delegate { teclas.ExitThread(); };
+						stop.Start();
+						Application.Run(teclas);
+					}
+				};
+				var grid = Ui.Get<UltraGrid>(comparador, "grdDetalle");
+				Teclado.Click(grid, 0, "codigoproducto");
+				press(Keys.Alt | Keys.Down);
+				var lista = (ComboBox)Teclado.View(grid).EditingControl;
+				Assert.True(lista.DroppedDown);
+				Assert.Equal(new[] { producto, equivalente }, lista.Items.Cast<object>().Select(i => i.ToString()));
+				press(Keys.Down);
+				press(Keys.Return);
 				Ui.Click(comparador, "cmdAbrirMegaVentana");
 				Application.DoEvents();
 				Assert.True(comparador.IsDisposed);
+				Assert.Equal(equivalente, Db.Scalar(cn, "select codigoproducto from bodega.pedidos_cotizacion_detalle where cotizacion_id = :p0", cotizacion));
 
 				var mega = main.MdiChildren.OfType<frmPedidos_MegaVentana>().Single();
 				Assert.Equal(producto, Ui.Get<UltraTabControl>(mega, "uTabPrincipal").Tabs[0].Text);

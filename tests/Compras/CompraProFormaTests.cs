@@ -83,6 +83,49 @@ namespace Galnelin.Bodega.Tests.Compras
 			}
 		}
 
+		// A line's Ar. cell opens its list of origins' tariffs by Alt+Down (keys through a running message loop); the line's own tariff,
+		// which is an origin's, is listed once per origin that has it (issue 81, item 5).
+		[Fact]
+		public void TheArCellListsEachOriginOnce()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs())
+			{
+				string proveedor = Datos.Proveedor(cn), producto = Filas.Producto(cn, "01", 10, 5), documento = "F" + Filas.Clave();
+				Datos.LineaProForma(cn, documento, proveedor, producto, 2, 9m);
+				int arancel = new Random().Next(100, 999);
+				Db.Scalar(cn, "insert into productosorigenes (impuesto_arancelario, origenid) select :p0, paisorigenid from comprasdetalle_p where numerodocumento = :p1", arancel, documento);
+				main.Show();
+				Ui.Menu(main, "mCompras_CompraProForma");
+				var form = main.MdiChildren.OfType<Galnelin.Bodega.V2.Compra.Pantallas.frmCompraProForma>().Single();
+				Ui.Type(form, "txtNoDoc", documento);
+				Ui.Type(form, "txtCodigoProveedor", proveedor);
+				Assert.False(Validacion.Validating(form, "txtCodigoProveedor"));
+				Ui.Type(form, "txtGastosImportacion", "0");
+				Ui.Type(form, "txtValorCambiarioMonedaSucursal", "1");
+				Ui.Get<UltraCombo>(form, "cbxMonedaSucursal").Value = 1;
+				Ui.Click(form, "cmdSalvar");
+				var grid = Ui.Get<UltraGrid>(Ui.Get<Control>(form, "cCompra_Detalle1"), "grdDetalle");
+				// A click at the cell's left end (at its right end the click itself drops the list).
+				var view = Teclado.View(grid);
+				var celda = view.GetCellDisplayRectangle(view.Columns["impuesto_arancelario"].Index, 1, false);
+				Teclado.Click(view, new System.Drawing.Point(celda.X + 4, celda.Y + celda.Height / 2));
+				Ui.Press(Keys.Alt | Keys.Down);
+				var loop = new ApplicationContext();
+				using (var stop = new Timer { Interval = 100 })
+				{
+					stop.Tick += delegate { loop.ExitThread(); };
+					stop.Start();
+					Application.Run(loop);
+				}
+				var lista = (ComboBox)view.EditingControl;
+				Assert.True(lista.DroppedDown);
+				Assert.Equal(Convert.ToInt32(Db.Scalar(cn, "select count(*) from productosorigenes where impuesto_arancelario = :p0", arancel)),
+					lista.Items.Cast<object>().Count(i => i.ToString() == arancel.ToString()));
+			}
+		}
+
 		// Código Proveedor empty, a click on No. Doc: the supplier's check refuses the move with its box, shown once, and the keys
 		// then go on into Código Proveedor (issue 41, item 2).
 		[Fact]

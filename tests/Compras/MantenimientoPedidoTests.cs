@@ -31,6 +31,37 @@ namespace Galnelin.Bodega.Tests.Compras
 			}
 		}
 
+		// With the first line active, a click on the second line's row selector and Delete remove the second line, on the screen
+		// and in the database (issue 85, item 1).
+		[Fact]
+		public void DeleteRemovesTheLineChosenByItsRowSelector()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs(DialogResult.Yes))
+			{
+				string proveedor = Datos.Proveedor(cn), pedido = Datos.Pedido(cn, proveedor, "e");
+				foreach (string oem in new[] { "A100", "A200" })
+					Db.Scalar(cn, "insert into pedidosdetalle (numeropedido, codigoproveedor, codigoproducto, oem, descripcion, cantidadpedido, preciopedido, cantidad, precio) " +
+						"values (:p0, :p1, :p2, :p3, :p3, 2, 5, 0, 0)", pedido, proveedor, Filas.Producto(cn, "01", 1, 5), oem);
+				main.Show();
+				Ui.Menu(main, "mCompras_MantenimientoPedido");
+				var form = main.MdiChildren.OfType<Galnelin.Bodega.V2.Pedidos.Pantallas.frmMantenimientoPedido>().Single();
+				var header = Ui.Get<Control>(form, "cPedido_Header1");
+				Ui.Type(header, "txtCodigoProveedor", proveedor);
+				Assert.False(Validacion.Validating(header, "txtCodigoProveedor"));
+				Ui.Type(header, "txtNumeroPedido", pedido);
+				Assert.False(Validacion.Validating(header, "txtNumeroPedido"));
+				var grid = Ui.Get<UltraGrid>(Ui.Get<Control>(form, "cPedido_Detalle1"), "grdDetalle");
+				Teclado.Click(grid, 1, "descripcion");
+				Teclado.Click(grid, 2, null);
+				Teclado.Press(Teclado.View(grid), Keys.Delete);
+				Assert.Equal(new[] { "Desea borrar la fila seleccionada" }, dialogs.Said);
+				Assert.Equal("A100", Db.Scalar(cn, "select string_agg(oem, ',') from pedidosdetalle where numeropedido = :p0", pedido));
+				Assert.Equal("A100", grid.Rows.Single().Cells["oem"].Value);
+			}
+		}
+
 		// An order with a line made by Pedidos locales is sent, loaded again and saved.
 		[Fact]
 		public void LoadsAndSavesAnOrderWithLinesMadeByPedidosLocales()

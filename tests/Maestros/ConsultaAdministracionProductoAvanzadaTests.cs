@@ -42,10 +42,20 @@ namespace Galnelin.Bodega.Tests.Maestros
 				Ui.Get<Infragistics.Win.Misc.UltraExpandableGroupBox>(form, "ExpandableBoxMain").Expanded = true;
 				tabs.SelectedTab = tabs.Tabs["Marca del Producto"];
 				Ui.Type(form, "txtMarcaProducto", marca);
+				Control campo = Ui.Get<Control>(form, "txtMarcaProducto").Controls[0];
+				Teclado.Press(campo, Keys.Return);
 				Ui.Click(form, "cmdRealizarBusqueda");
 				Assert.Empty(dialogs.Said);
 				Assert.Equal(new[] { "RA" + s + "0", "RA" + s + "1", "RA" + s + "2", "RA" + s + "3" },
 					Ui.Get<UltraGrid>(form, "grdDetalle").Rows.Cast<UltraGridRow>().Select(r => (string)r.Cells["codigoproducto"].Value).OrderBy(k => k));
+
+				// The search folded the options (Return in Marca had taken the focus to the search button); opened again by their
+				// header, one click into Marca takes the keys (issue 81, item 5).
+				Teclado.Click(Ui.Get<Control>(form, "ExpandableBoxMain"), new System.Drawing.Point(50, 5));
+				Teclado.Click(campo, new System.Drawing.Point(5, 5));
+				Application.DoEvents();
+				Ui.Write("X");
+				Assert.Contains("X", Ui.Get<Control>(form, "txtMarcaProducto").Text);
 			}
 		}
 

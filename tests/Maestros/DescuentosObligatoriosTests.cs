@@ -29,6 +29,11 @@ namespace Galnelin.Bodega.Tests.Maestros
 				Ui.Get<UltraCheckEditor>(form, "chkObligatorioContado").Checked = true;
 				Ui.Click(form, "cmdAgregarexpresion");
 				Assert.Equal(1, Ui.Get<UltraGrid>(form, "grdDetalle").Rows.Count);
+				// A click on the Obli box of the grid, which allows no updates, leaves it ticked on the screen (issue 81, item 2).
+				var grid = Ui.Get<UltraGrid>(form, "grdDetalle");
+				Teclado.Click(grid, 0, "obligatoriocontado");
+				var box = (System.Windows.Forms.DataGridViewCheckBoxCell)Teclado.View(grid).Rows[0].Cells["obligatoriocontado"];
+				Assert.Equal(true, box.EditingCellValueChanged ? box.EditingCellFormattedValue : box.Value);
 				Ui.Click(form, "cmdEjecutar");
 				Assert.Equal(new[] { "¿Desea ejecutar el query bajo una transacción?", "Los cambios se han guardado." }, dialogs.Said);
 				Assert.Equal(0.05m, Convert.ToDecimal(Db.Scalar(cn, "select maximodescuento from familia where codigofamilia = :p0", familia)));

@@ -21,7 +21,16 @@ namespace Galnelin.Bodega.Tests.Maestros
 					form.Show();
 					var grid = Ui.Get<UltraGrid>(form, "grdDetalle");
 					grid.DisplayLayout.Bands[0].AddNew();
-					grid.ActiveRow.Cells["marca"].Value = marca;
+					// The name typed key by key, its space too, though the screen's KeyDown marks every key handled (issue 80, item 4).
+					grid.ActiveCell = grid.ActiveRow.Cells["marca"];
+					var view = Teclado.View(grid);
+					grid.PerformAction(UltraGridAction.EnterEditMode);
+					Application.DoEvents();
+					foreach (char c in marca)
+					{
+						Message key = Message.Create(view.EditingControl.Handle, 0x100, (IntPtr)(int)(c == ' ' ? Keys.Space : (Keys)char.ToUpper(c)), IntPtr.Zero);
+						if (!view.EditingControl.PreProcessMessage(ref key)) Teclado.Write(view.EditingControl, c.ToString());
+					}
 					grid.ActiveRow.Cells["clasificacion_calidad"].Value = calidad;
 					Ui.Exit(form, "grdDetalle");
 					Ui.Click(form, "cmdGuardarCambios");

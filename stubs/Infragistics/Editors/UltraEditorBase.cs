@@ -253,6 +253,10 @@ namespace Infragistics.Win.UltraWinEditors
                 {
                     redirectingFocus = false;
                 }
+                // Mono ignores that Focus while the inner control is itself taking the focus (a handler of the Enter its click raised
+                // focused this control, as a tab's Enter focusing the field clicked): the focus goes on to it once that has ended.
+                if (!inner.Focused)
+                    BeginInvoke((MethodInvoker)delegate { if (ContainsFocus && !inner.Focused) inner.Focus(); });
                 return;
             }
             base.WndProc(ref m);

@@ -121,8 +121,9 @@ namespace Infragistics.Win.UltraWinGrid
 						values.Add(kv.Key);
 						Items.Add(kv.Value ?? "");
 					}
-				// A list-only editor shows and keeps a value the list lacks (Mono's BeginEdit writes the editor's text back into it).
-				if (sel < 0 && listOnly && current != null && !(current is DBNull)) { sel = values.Count; values.Add(current); Items.Add(text); }
+				// A list-only editor shows and keeps a value the list lacks (Mono's BeginEdit writes the editor's text back into it); an item
+				// showing that text already stands for it, so the list holds each item once.
+				if (sel < 0 && listOnly && current != null && !(current is DBNull) && (sel = Items.IndexOf(text)) < 0) { sel = values.Count; values.Add(current); Items.Add(text); }
 				SelectedIndex = sel;
 				if (sel < 0 && !listOnly) Text = text;
 			}

@@ -213,7 +213,8 @@ namespace Infragistics.Win.UltraWinGrid
 		internal bool StyleSet { get { return style.HasValue; } }
 		public IValueList ValueList { get { return valueList ?? Column.ValueList; } set { valueList = value; Row.Grid.LayoutChanged(); } }
 		internal IValueList OwnValueList { get { return valueList; } }
-		public System.ComponentModel.Component EditorComponent { get; set; }
+		public System.ComponentModel.Component EditorComponent { get { return editorComponent; } set { editorComponent = value; Row.Grid.LayoutChanged(); } }
+		private System.ComponentModel.Component editorComponent;
 		public string ToolTipText { get; set; }
 		public bool DataChanged { get { return Row.Grid.IsEditing(this) && Row.Grid.EditDirty(); } }
 		public bool IsInEditMode { get { return Row.Grid.IsEditing(this); } }

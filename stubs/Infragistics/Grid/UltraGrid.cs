@@ -434,7 +434,7 @@ namespace Infragistics.Win.UltraWinGrid
 		}
 
 		private string KindOf(UltraGridColumn c) { return KindOf(c, c.Style, c.ValueList ?? EditorLists.For(c.EditorComponent)); }
-		private string KindOf(UltraGridCell cell) { return KindOf(cell.Column, cell.Style, cell.ValueList ?? EditorLists.For(cell.Column.EditorComponent)); }
+		private string KindOf(UltraGridCell cell) { return KindOf(cell.Column, cell.Style, cell.ValueList ?? EditorLists.For(cell.EditorComponent ?? cell.Column.EditorComponent)); }
 		private static string KindOf(UltraGridColumn c, ColumnStyle style, IValueList list)
 		{
 			switch (style)
@@ -569,7 +569,7 @@ namespace Infragistics.Win.UltraWinGrid
 					for (int i = 0; i < cols.Count; i++)
 					{
 						UltraGridCell cell = cc.Existing(cols[i]);
-						if (cell == null || (!cell.StyleSet && cell.OwnValueList == null)) continue;
+						if (cell == null || (!cell.StyleSet && cell.OwnValueList == null && cell.EditorComponent == null)) continue;
 						string k = KindOf(cell);
 						if (k == colKinds[i]) continue;
 						SetViewCell(r, i, k);
@@ -638,8 +638,10 @@ namespace Infragistics.Win.UltraWinGrid
 		private void OnRowHeaderClick(object sender, DataGridViewCellMouseEventArgs e)
 		{
 			UltraGridRow row = RowAt(e.RowIndex);
-			if (row == null || e.X > 16 || row is BandHeaderRow) return;
-			if (row.IsGroupByRow || (row.ListObject != null && HasChildBands(row.Band))) row.Expanded = !row.Expanded;
+			if (row == null || row is BandHeaderRow) return;
+			if (e.X <= 16 && (row.IsGroupByRow || (row.ListObject != null && HasChildBands(row.Band)))) row.Expanded = !row.Expanded;
+			// A click on a row selector makes its row the active row too, as a click in its cells does.
+			else if (row != ActiveRow) SetActive(row, null, false);
 		}
 
 		protected override void Dispose(bool disposing)
@@ -683,7 +685,7 @@ namespace Infragistics.Win.UltraWinGrid
 		internal IValueList ListAt(int r, int c)
 		{
 			UltraGridCell cell = CellAt(r, c);
-			return cell == null ? null : cell.ValueList ?? EditorLists.For(cell.Column.EditorComponent);
+			return cell == null ? null : cell.ValueList ?? EditorLists.For(cell.EditorComponent ?? cell.Column.EditorComponent);
 		}
 
 		internal bool ListOnlyAt(int r, int c)
@@ -965,9 +967,10 @@ namespace Infragistics.Win.UltraWinGrid
 				try { if (ClickCellButton != null && On()) ClickCellButton(this, new CellEventArgs(cell)); }
 				finally { eventDepth--; }
 			}
-			else if (view[e.ColumnIndex, e.RowIndex] is DataGridViewCheckBoxCell)
+			else if (view[e.ColumnIndex, e.RowIndex] is DataGridViewCheckBoxCell box)
 			{
-				if (!CanEdit(cell)) view.CancelEdit();
+				// Mono's cell has toggled what it draws before this event: a cell that can't be edited draws its value again.
+				if (!CanEdit(cell)) { view.CancelEdit(); box.EditingCellValueChanged = false; view.InvalidateCell(box); }
 				else RaiseCellChange();
 			}
 		}
@@ -1190,11 +1193,12 @@ namespace Infragistics.Win.UltraWinGrid
 			return !(m.Msg == 0x100 && keyPreviewed) && base.ProcessKeyPreview(ref m);
 		}
 
-		private static bool TypesChar(Keys keyData)
+		// Keys that type a character into the cell: Space too, except in a check box cell (where it is the box's key).
+		private bool TypesChar(Keys keyData)
 		{
 			Keys k = keyData & Keys.KeyCode;
 			if ((keyData & (Keys.Control | Keys.Alt)) != 0) return false;
-			return (k >= Keys.D0 && k <= Keys.Z) || (k >= Keys.NumPad0 && k <= Keys.Divide) || (k >= Keys.OemSemicolon && k <= Keys.OemBackslash);
+			return (k == Keys.Space && !(view.CurrentCell is DataGridViewCheckBoxCell)) || (k >= Keys.D0 && k <= Keys.Z) || (k >= Keys.NumPad0 && k <= Keys.Divide) || (k >= Keys.OemSemicolon && k <= Keys.OemBackslash);
 		}
 
 		private bool DefaultKeyAction(Keys keyData, bool editBefore, bool listBefore)
