@@ -10,6 +10,14 @@ insert into public.localidades (sucursal, descripcion, nombrecorto, activa, tipo
 values ('01', 'Sucursal 01', '01', true, 'T', 'Honduras', 1, 15),
        ('00', 'Bodega Central', '00', true, 'T', 'Honduras', 1, 15),
        ('80', 'Mayoreo', '80', true, 'T', 'Honduras', 1, 15);
+-- Fiscal books (CambiosFiscales.Talonarios): 1 transfers, 2 transfer notes, one of each per branch.
+insert into public.talonarios_fiscales (sucursal, talonario, cai, fecha_limite_autorizacion, rango_autorizado_inicio, rango_autorizado_fin, correlativo_actual, activo)
+values ('01', 1, 'CAI-01-TRANSFERENCIAS', '2099-12-31', 1, 99999999, 0, true),
+       ('01', 2, 'CAI-01-NOTAS', '2099-12-31', 1, 99999999, 0, true),
+       ('00', 1, 'CAI-00-TRANSFERENCIAS', '2099-12-31', 1, 99999999, 0, true),
+       ('00', 2, 'CAI-00-NOTAS', '2099-12-31', 1, 99999999, 0, true),
+       ('80', 1, 'CAI-80-TRANSFERENCIAS', '2099-12-31', 1, 99999999, 0, true),
+       ('80', 2, 'CAI-80-NOTAS', '2099-12-31', 1, 99999999, 0, true);
 insert into planilla.configuracionciudades (sucursal, directoriofoto) values ('01', '/tmp/bodega_fotos/'), ('04', '/tmp/bodega_fotos/');
 
 insert into public.requisicion (sucursal, numerorequisicion, pedido) values ('01', 1, '1');

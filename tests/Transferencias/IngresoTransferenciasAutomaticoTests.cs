@@ -18,8 +18,6 @@ namespace Galnelin.Bodega.Tests.Transferencias
 				string origen = Filas.Sucursal(cn);
 				string producto = Filas.Producto(cn, "01", 2, 10);
 				string numero = "T" + Filas.Clave();
-				Db.Scalar(cn, "insert into talonarios_fiscales (sucursal, talonario, cai, fecha_limite_autorizacion, rango_autorizado_inicio, rango_autorizado_fin, correlativo_actual, activo) " +
-					"select '01', 2, 'CAI-PRUEBA', current_date + 365, 1, 99999999, 0, true where not exists (select 1 from talonarios_fiscales where sucursal = '01' and talonario = 2 and activo)");
 				Db.Scalar(cn, "insert into transferencias (numerotransferencia, sucursal, origen, destino, fecha, tipo, cantidadtotal, total) values (:p0, :p1, :p1, '01', current_date, 2, 5, 50)", numero, origen);
 				Db.Scalar(cn, "insert into transferenciasdetalle (numerotransaccion, numerotransferencia, sucursal, tipotransferencia, codigoproducto, cantidad, costo, total) " +
 					"values (nextval('public.core_numerotransaccion_seq')::varchar, :p0, :p1, 2, :p2, 5, 10, 50)", numero, origen, producto);

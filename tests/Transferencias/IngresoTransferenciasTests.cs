@@ -1,4 +1,4 @@
-// Transferencias > Transferencia - salida: an unknown code refused naming the branch; a transfer of one product to another branch saved with its fiscal number; the receiving side is entered at once (without one).
+// Transferencias > Transferencia - salida: an unknown code refused naming the branch; a transfer of one product to another branch saved with its fiscal number from the seed's book (db/seed.sql), with no book of its own; the receiving side is entered at once (without one).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -21,8 +21,6 @@ namespace Galnelin.Bodega.Tests.Transferencias
 				string destino = Filas.Sucursal(cn);
 				string producto = Filas.Producto(cn, "01", 20, 10);
 				string numero = "T" + Filas.Clave();
-				Db.Scalar(cn, "insert into talonarios_fiscales (sucursal, talonario, cai, fecha_limite_autorizacion, rango_autorizado_inicio, rango_autorizado_fin, correlativo_actual, activo) " +
-					"select '01', 1, 'CAI-PRUEBA', current_date + 365, 1, 99999999, 0, true where not exists (select 1 from talonarios_fiscales where sucursal = '01' and talonario = 1 and activo)");
 				main.Show();
 				Ui.Menu(main, "mTransferencias_Salida");
 				var form = main.MdiChildren.OfType<frmIngresoTransferencias>().Single();
