@@ -113,8 +113,8 @@ language sql stable as $$
     order by d.fechavencimiento nulls last, d.numerodocumento;
 $$;
 
--- open supplier documents of a branch; tipo groups them by due date against the date as the screen names the groups: 0 overdue,
--- 1 due that day, 2 within the week, 3 the next week, 4 in two weeks, 5 later
+-- open supplier documents of a branch, monto their balance or, ticked with an unpaid authorisation, its amount; tipo groups them by
+-- due date against the date as the screen names the groups: 0 overdue, 1 due that day, 2 within the week, 3 the next week, 4 in two weeks, 5 later
 create or replace function public.sp_devuelve_compras_vencidas(fecha date, sucursal varchar)
 returns table (tipo integer, numerodocumento varchar, fechaemision date, codigoproveedor varchar, nombreproveedor varchar, monto numeric,
                diascredito integer, diastransacurridos integer, pagar boolean, codigobanco integer, numerocuenta varchar,
@@ -125,7 +125,10 @@ language sql stable as $$
                 when coalesce(d.fechavencimiento, d.fechaemision) - $1 < 7 then 2
                 when coalesce(d.fechavencimiento, d.fechaemision) - $1 < 14 then 3
                 when coalesce(d.fechavencimiento, d.fechaemision) - $1 < 21 then 4 else 5 end,
-           d.numerodocumento, d.fechaemision, d.codigoproveedor, p.nombre, s.saldo,
+           d.numerodocumento, d.fechaemision, d.codigoproveedor, p.nombre,
+           coalesce((select a.monto from public.b_pagosautorizados a
+                     where coalesce(d.pagar, false) and not a.pagado and a.numerodocumento = btrim(d.numerodocumento)
+                       and a.codigoproveedor = btrim(d.codigoproveedor) limit 1), s.saldo),
            coalesce(d.fechavencimiento - d.fechaemision, p.diasplazo, 0), ($1 - d.fechaemision)::integer,
            coalesce(d.pagar, false), d.codigobanco, d.numerocuenta, d.fechavencimiento, coalesce(p.moneda, 1)
     from public.movimientocxp d

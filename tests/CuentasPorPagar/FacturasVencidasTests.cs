@@ -1,4 +1,4 @@
-// Cuentas por pagar > Facturas de proveedores: an overdue invoice, under VENCIDAS, given a bank account and saved as an authorised payment once the boss's password is accepted; loaded and saved again, still authorised once.
+// Cuentas por pagar > Facturas de proveedores: an overdue invoice, under VENCIDAS, given a bank account and saved as an authorised payment once the boss's password is accepted; loaded and saved again, still authorised once, for the part of its balance typed in Monto.
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -63,6 +63,9 @@ namespace Galnelin.Bodega.Tests.CuentasPorPagar
 				// Two clicks on Pagar: the second takes the first back, as Space does; the row keeps its account.
 				for (int i = 0; i < 2; i++) Teclado.Click(view, new System.Drawing.Point(pagar.X + pagar.Width / 2, pagar.Y + pagar.Height / 2));
 				Assert.Equal("True|" + cuenta, documento.Cells["pagar"].Text + "|" + documento.Cells["nombrebanco"].Text);
+				// Only part of the balance authorised: 150 typed in its Monto.
+				grid.ActiveCell = documento.Cells["monto"];
+				Teclado.Type(grid, "150", Keys.Return);
 				Action salvar = () =>
 				{
 					Ui.Get<UltraCombo>(form, "cmbAutorizado").Value = jefe;
@@ -73,19 +76,19 @@ namespace Galnelin.Bodega.Tests.CuentasPorPagar
 				salvar();
 
 				Assert.Equal(new[] { "Esta seguro de guardar los siguientes cambios?", "Guardado Satisfactorio!" }, dialogs.Said);
-				Assert.Equal(proveedor + "|300|" + cuenta + "|" + banco + "|" + jefe, Db.Scalar(cn, "select codigoproveedor || '|' || round(monto) || '|' || numerocuenta || '|' || codigobanco || '|' || autorizadopor " +
+				Assert.Equal(proveedor + "|150|" + cuenta + "|" + banco + "|" + jefe, Db.Scalar(cn, "select codigoproveedor || '|' || round(monto) || '|' || numerocuenta || '|' || codigobanco || '|' || autorizadopor " +
 					"from b_pagosautorizados where numerodocumento = :p0 and fechaautorizado = current_date", factura));
 
-				// Loaded again: the invoice comes back ticked with its account, its 300 taken off the account's balance once
+				// Loaded again: the invoice comes back ticked with its account and its authorised 150 as Monto, taken off the account's balance once
 				// (Monto Disponible, Monto Debitar, Nuevo Saldo); saved again, it is still authorised once.
 				Ui.Click(form, "cmdLoadData");
 				documento = grid.Rows.SelectMany(t => t.ChildBands[0].Rows).SelectMany(p => p.ChildBands[0].Rows).Single(r => r.Cells["numerodocumento"].Value.ToString() == factura);
-				Assert.Equal("True|" + cuenta, documento.Cells["pagar"].Value + "|" + documento.Cells["nombrebanco"].Value);
+				Assert.Equal("True|" + cuenta + "|150", documento.Cells["pagar"].Value + "|" + documento.Cells["nombrebanco"].Value + "|" + Convert.ToDecimal(documento.Cells["monto"].Value).ToString("0"));
 				UltraGridRow saldo = Ui.Get<UltraGrid>(form, "grSaldos").Rows.Single(r => r.Cells["numerocuenta"].Value.ToString() == cuenta);
-				Assert.Equal("1000|300|700", string.Join("|", new[] { "montodisponible", "montodebitar", "nuevosaldo" }.Select(n => Convert.ToDecimal(saldo.Cells[n].Value).ToString("0"))));
+				Assert.Equal("1000|150|850", string.Join("|", new[] { "montodisponible", "montodebitar", "nuevosaldo" }.Select(n => Convert.ToDecimal(saldo.Cells[n].Value).ToString("0"))));
 				salvar();
 				Assert.Equal(4, dialogs.Said.Count);
-				Assert.Equal("1|300", Db.Scalar(cn, "select count(*) || '|' || round(sum(monto)) from b_pagosautorizados where numerodocumento = :p0", factura));
+				Assert.Equal("1|150", Db.Scalar(cn, "select count(*) || '|' || round(sum(monto)) from b_pagosautorizados where numerodocumento = :p0", factura));
 			}
 		}
 
