@@ -511,11 +511,14 @@ returns boolean language sql stable as $$
     select exists (select 1 from entregas.ips_autorizadas_vouchers i where i.sucursal = p_sucursal and i.ip_host = btrim(p_ip_host));
 $$;
 
--- true when the invoice still has products to deliver
+-- true when the document (an invoice, a prize redemption or a transfer to receive) still has products to deliver or receive
 create or replace function entregas.ft_proc_verifica_productos_estan_entregados_factura(p_numero_factura varchar, p_id_tipo_entrega integer)
 returns boolean language sql stable as $$
     select exists (select 1 from public.facturasdetalle d join public.facturas f on f.numerofactura = d.numerofactura and f.sucursal = d.sucursal
-                   where btrim(d.numerofactura) = btrim(p_numero_factura) and not f.nula and d.cantidadentregada < d.cantidad);
+                   where btrim(d.numerofactura) = btrim(p_numero_factura) and not f.nula and d.cantidadentregada < d.cantidad)
+        or exists (select 1 from lealtad_premios.canjes k where k.canjeid::varchar = btrim(p_numero_factura) and not k.nulo and k.cantidadentregada < k.cantidad)
+        or exists (select 1 from public.transferencias t where btrim(t.numerotransferencia) = btrim(p_numero_factura)
+                   and not exists (select 1 from pocketpc.recibo_mercaderias m where m.numerotransferencia = btrim(p_numero_factura) and m.sucursal = t.destino));
 $$;
 
 create or replace function entregas.ft_proc_verificar_si_documento_ya_fue_liberado(p_numero_documento varchar, p_sucursal varchar, p_tipo_entrega integer)
@@ -565,7 +568,7 @@ returns table (detalle_id integer, codigoproducto varchar, descripcion varchar, 
                sucursal_requisicion_origen varchar, descripcion_disponibilidad varchar, cantidad_empacada integer)
 language sql stable as $$
     with lineas as (
-        select d.numerotransaccion as id, btrim(d.codigoproducto) as codigo, d.descripcion, d.cantidad as facturada, d.cantidadentregada as entregada,
+        select d.numerotransaccion as id, btrim(d.codigoproducto) as codigo, d.descripcion, d.cantidad - d.cantidadentregada as facturada, d.cantidadentregada as entregada,
                0 as canje, 0 as recibida, 0 as transferida,
                coalesce((select gd.cantidad from entregas.grupos_entrega g join entregas.grupos_entrega_detalle gd on gd.id_grupo_entrega = g.id_grupo_entrega
                          where g.numerofactura = d.numerofactura and g.sucursal = d.sucursal and gd.id_detalle = d.numerotransaccion
@@ -580,18 +583,18 @@ language sql stable as $$
         where btrim(d.numerodocumento) = btrim(p_numero_documento) and d.sucursal = p_sucursal
           and not exists (select 1 from public.facturas f where btrim(f.numerofactura) = btrim(p_numero_documento) and f.sucursal = p_sucursal)
         union all
-        select k.canjeid, btrim(k.codigoproducto), k.descripcion, 0, k.cantidadentregada, k.cantidad, 0, 0, k.cantidad - k.cantidadentregada
+        select k.canjeid, btrim(k.codigoproducto), k.descripcion, k.cantidad - k.cantidadentregada, k.cantidadentregada, k.cantidad, 0, 0, k.cantidad - k.cantidadentregada
         from lealtad_premios.canjes k
         where k.canjeid::varchar = btrim(p_numero_documento) and k.sucursal = p_sucursal and not k.nulo
         union all
-        select (row_number() over (order by x.codigo))::integer, x.codigo, null, 0, 0, 0,
-               coalesce((select sum(rd.cantidad_recibida) from pocketpc.recibo_mercaderias m join pocketpc.recibo_detalle_mercaderias rd on rd.reciboid = m.reciboid
-                         where m.numerotransferencia = btrim(p_numero_documento) and m.sucursal = p_sucursal and rd.codigoproducto = x.codigo), 0)::integer,
-               x.cantidad, x.cantidad
+        select (row_number() over (order by x.codigo))::integer, x.codigo, null, x.cantidad - r.recibida, 0, 0, r.recibida, x.cantidad, x.cantidad
         from (select btrim(d.codigoproducto) as codigo, sum(d.cantidad)::integer as cantidad
               from public.transferencias t join public.transferenciasdetalle d on d.numerotransferencia = t.numerotransferencia and d.sucursal = t.sucursal
               where btrim(t.numerotransferencia) = btrim(p_numero_documento) and t.destino = p_sucursal
-              group by btrim(d.codigoproducto)) x)
+              group by btrim(d.codigoproducto)) x
+        cross join lateral (select coalesce(sum(rd.cantidad_recibida), 0)::integer as recibida from pocketpc.recibo_mercaderias m
+                            join pocketpc.recibo_detalle_mercaderias rd on rd.reciboid = m.reciboid
+                            where m.numerotransferencia = btrim(p_numero_documento) and m.sucursal = p_sucursal and rd.codigoproducto = x.codigo) r)
     select l.id, l.codigo::varchar, coalesce(p.descripcion, l.descripcion, '')::varchar, null::text, l.facturada, l.entregada,
            coalesce((select sum(case b.tipo_lectura when 'RESTA' then -b.cantidad_leida else b.cantidad_leida end) from entregas.bitacora_lecturas b
                      where b.numerodocumento = btrim(p_numero_documento) and b.sucursal = p_sucursal and not b.liberada and b.tipo_control = 0

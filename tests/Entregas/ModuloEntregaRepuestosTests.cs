@@ -1,4 +1,5 @@
-// Entregas > Módulo de entrega de repuestos: a paid invoice scanned at the counter, refused for release while parts are unread, then released as delivered;
+// Entregas > Módulo de entrega de repuestos: a paid invoice with one of its three parts delivered before, scanned at the counter, refused for release while
+// parts are unread, then released as delivered once the two pending are read; a prize redemption delivered and a transfer received the same way;
 // the DEVOLUCIONES tile lists a pending return as its card;
 // a loyalty card handed to the invoice's exclusive client credits the invoice's points times its factor (0: the points alone).
 using System;
@@ -21,7 +22,7 @@ namespace Galnelin.Bodega.Tests.Entregas
 			{
 				Db.Scalar(cn, "insert into producto (codigoproducto, descripcion) values (:p0, 'Bujia')", producto);
 				Db.Scalar(cn, "insert into facturas (numerofactura, sucursal, fechaemision, nombrecliente, total, nula, liberadaencaja, entregadocompletamente, entrego_tarjeta_lealtad, puntos_acreditados) values (:p0, '01', current_date, 'Cliente mostrador', 300, false, true, false, false, false)", factura);
-				Db.Scalar(cn, "insert into facturasdetalle (numerofactura, sucursal, codigoproducto, descripcion, cantidad, cantidadentregada) values (:p0, '01', :p1, 'Bujia', 2, 0)", factura, producto);
+				Db.Scalar(cn, "insert into facturasdetalle (numerofactura, sucursal, codigoproducto, descripcion, cantidad, cantidadentregada) values (:p0, '01', :p1, 'Bujia', 3, 1)", factura, producto);
 				main.Show();
 				var form = new frmModuloEntregaRepuestos(Db.Open(), "01", Sesion.Admin(cn)) { MdiParent = main };
 				form.Show();
@@ -32,15 +33,46 @@ namespace Galnelin.Bodega.Tests.Entregas
 					foreach (string lectura in new[] { "FA$$" + factura, producto, "CX9999" })
 						Escanear(lecturas, lectura);
 					Assert.Equal("Aun existen lecturas pendientes en el documento. ", Ui.Get<Control>(lecturas, "lblMensajeNotificacion").Text);
-					Assert.Equal(0, Convert.ToInt32(Db.Scalar(cn, "select cantidadentregada from facturasdetalle where numerofactura = :p0", factura)));
+					Assert.Equal(1, Convert.ToInt32(Db.Scalar(cn, "select cantidadentregada from facturasdetalle where numerofactura = :p0", factura)));
 
 					Escanear(lecturas, producto);
 					Escanear(lecturas, "CX9999");
 					Assert.Empty(dialogs.Said);
 				}
-				Assert.Equal(2, Convert.ToInt32(Db.Scalar(cn, "select cantidadentregada from facturasdetalle where numerofactura = :p0", factura)));
+				Assert.Equal(3, Convert.ToInt32(Db.Scalar(cn, "select cantidadentregada from facturasdetalle where numerofactura = :p0", factura)));
 				Assert.True(Convert.ToBoolean(Db.Scalar(cn, "select entregadocompletamente from facturas where numerofactura = :p0", factura)));
 				form.Close();
+			}
+		}
+
+		[Fact]
+		public void DeliversARedemptionAndReceivesATransfer()
+		{
+			string clave = Filas.Clave(), producto = "CE" + clave, otro = "CO" + clave, transferencia = "TG" + clave;
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			{
+				Db.Scalar(cn, "insert into producto (codigoproducto, descripcion) values (:p0, 'Bujia'), (:p1, 'Filtro')", producto, otro);
+				string canje = Db.Scalar(cn, "insert into lealtad_premios.canjes (sucursal, fecha, descripcion, nombrecliente, codigoproducto, cantidad) values ('01', current_date, 'Premio', 'Cliente premio', :p0, 2) returning canjeid", producto).ToString();
+				Db.Scalar(cn, "insert into transferencias (numerotransferencia, sucursal, origen, destino, fecha, tipo, cantidadtotal, total) values (:p0, '00', '00', '01', current_date, 2, 3, 30)", transferencia);
+				Db.Scalar(cn, "insert into transferenciasdetalle (numerotransaccion, numerotransferencia, sucursal, tipotransferencia, codigoproducto, cantidad, costo, total) " +
+					"values (nextval('public.core_numerotransaccion_seq')::varchar, :p0, '00', 2, :p1, 2, 10, 20), (nextval('public.core_numerotransaccion_seq')::varchar, :p0, '00', 2, :p2, 1, 10, 10)", transferencia, producto, otro);
+				main.Show();
+				Ui.Menu(main, "mEntregas_ModuloEntregaRepuestos");
+				var contenedor = Ui.Get<ctlContenedorPrincipal>(main.MdiChildren.OfType<frmModuloEntregaRepuestos>().Single(), "ctlContenedorPrincipal1");
+				var lecturas = contenedor.ctlLecturas_Notificaciones1;
+
+				foreach (string lectura in new[] { "CP$$" + canje, producto, producto, "CX9999" })
+					Escanear(lecturas, lectura);
+				Assert.Equal("2|true", Db.Scalar(cn, "select cantidadentregada || '|' || entregado from lealtad_premios.canjes where canjeid = :p0::integer", canje));
+
+				Ui.Get<Control>(Ui.Get<ctlEncabezadoFusibles>(contenedor, "ctlEncabezadoFusibles1"), "flowFusibles").Controls.OfType<Button>()
+					.Single(b => (ctlEncabezadoFusibles.FILTROS_ENTREGA_REPUESTOS)b.Tag == ctlEncabezadoFusibles.FILTROS_ENTREGA_REPUESTOS.RECIBIR_TRANSFERENCIA).PerformClick();
+				foreach (string lectura in new[] { transferencia, producto, otro, producto, "CX9999" })
+					Escanear(lecturas, lectura);
+				Assert.Equal(producto + ":2/2," + otro + ":1/1", Db.Scalar(cn, "select string_agg(d.codigoproducto || ':' || d.cantidad_recibida || '/' || d.cantidad_transferida, ',' order by d.codigoproducto) " +
+					"from pocketpc.recibo_mercaderias m join pocketpc.recibo_detalle_mercaderias d on d.reciboid = m.reciboid where m.numerotransferencia = :p0 and m.sucursal = '01'", transferencia));
+				main.MdiChildren.Single().Close();
 			}
 		}
 
