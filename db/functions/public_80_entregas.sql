@@ -135,13 +135,14 @@ returns table (numerocanje varchar, nombrecliente varchar, fecha date) language 
     order by k.fecha, k.canjeid;
 $$;
 
--- re-invoice: invoiced quantities against the readings made so far
+-- re-invoice: invoiced quantities against the readings made so far; trans_refactura_descripcion is the line's one-letter transaction type
+-- the screen reads with Convert.ToChar: E to deliver, D to return, C complete
 create or replace function public.ft_carga_detalle_entregas_refactura_cantidades(p_numero_factura varchar)
 returns table (codigoproducto varchar, descripcion varchar, cantidadfacturada integer, cantidadentregada integer, diferencia integer,
                ordentrabajodetalleid integer, tipotransaccion varchar, trans_refactura_descripcion varchar)
 language sql stable as $$
     select x.codigoproducto, coalesce(p.descripcion, x.descripcion), x.facturada, x.leida, x.facturada - x.leida, x.id, 'R'::varchar,
-           (case when x.facturada - x.leida > 0 then 'POR ENTREGAR' when x.facturada - x.leida < 0 then 'POR DEVOLVER' else 'COMPLETO' end)::varchar
+           (case when x.facturada - x.leida > 0 then 'E' when x.facturada - x.leida < 0 then 'D' else 'C' end)::varchar
     from (select coalesce(d.codigoproducto, l.codigoproducto) as codigoproducto, d.descripcion, coalesce(d.cantidad, 0)::integer as facturada,
                  coalesce(l.leida, 0)::integer as leida, coalesce(d.id, 0) as id
           from (select btrim(fd.codigoproducto) as codigoproducto, max(fd.descripcion) as descripcion, sum(fd.cantidad) as cantidad,

@@ -1,4 +1,5 @@
-// Entregas > Entregas (ventana anterior): a paid invoice scanned at the counter, its parts read and the document released as delivered;
+// Entregas > Entregas (ventana anterior): a paid invoice scanned at the counter, its parts read and the document released as delivered; a re-invoice
+// read and released the same way;
 // the workshop tab lists the branch's cones with their order's client, vehicle and salesperson, and a cone's order handed over
 // shows its cone in the hand-over dialog.
 using System;
@@ -37,6 +38,33 @@ namespace Galnelin.Bodega.Tests.Entregas
 					Assert.Empty(dialogs.Said);
 				}
 				Assert.Equal("admin", Db.Scalar(cn, "select codigoempleadoentregas from facturas where numerofactura = :p0 and entregadocompletamente", factura));
+			}
+		}
+
+		// A re-invoice: each read is recorded on it (the screen takes its lines' one-letter transaction type), and once read Liberar refactura closes it.
+		[Fact]
+		public void ReleasesARefacturaOnceItsPartsAreRead()
+		{
+			string clave = Filas.Clave(), producto = "CR" + clave, factura = "FR" + clave;
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			{
+				Db.Scalar(cn, "insert into producto (codigoproducto, descripcion) values (:p0, 'Faja de tiempo')", producto);
+				Db.Scalar(cn, "insert into facturas (numerofactura, sucursal, fechaemision, nombrecliente, total, nula, liberadaencaja, entregadocompletamente, entrego_tarjeta_lealtad, puntos_acreditados, es_refactura) values (:p0, '01', current_date, 'Cliente refactura', 300, false, true, false, false, false, true)", factura);
+				Db.Scalar(cn, "insert into facturasdetalle (numerofactura, sucursal, codigoproducto, descripcion, cantidad, cantidadentregada) values (:p0, '01', :p1, 'Faja de tiempo', 2, 0)", factura, producto);
+				main.Show();
+				Ui.Menu(main, "mEntregas_Entregas");
+				var form = main.MdiChildren.OfType<frmEntregas>().Single();
+
+				using (var dialogs = new Dialogs())
+				{
+					foreach (string lectura in new[] { "FA$$" + factura, producto, producto })
+						Escanear(form, lectura);
+					Assert.Equal(2, Convert.ToInt32(Db.Scalar(cn, "select sum(cantidad) from facturas_refactura_lecturas where numerofactura = :p0", factura)));
+					Ui.Click(form, "cmdLiberarRefactura");
+					Assert.Empty(dialogs.Said);
+				}
+				Assert.True(Convert.ToBoolean(Db.Scalar(cn, "select refactura_cerrada from facturas where numerofactura = :p0", factura)));
 			}
 		}
 
