@@ -113,10 +113,11 @@ begin
 end $$;
 
 -- sealed boxes (not inside a master box) of the home deliveries to an address that are on no waybill yet
+-- (imagen is the read icon the screen sets itself, a Bitmap column of dsLecturasCajas, so it comes as a text null, not bytea)
 create or replace function pocketpc.ft_proc_obtener_cajas_sin_guia_transporte_por_id_direccion(p_id_direccion integer)
-returns table (caja integer, leida boolean, imagen bytea, caja_id integer, numero_caja integer, numerodocumento varchar)
+returns table (caja integer, leida boolean, imagen text, caja_id integer, numero_caja integer, numerodocumento varchar)
 language sql stable as $$
-    select c.caja_id, false, null::bytea, c.caja_id, c.numero_caja, c.numerodocumento
+    select c.caja_id, false, null::text, c.caja_id, c.numero_caja, c.numerodocumento
     from entregas.envios_domicilio e
     join pocketpc.cajas_entregas c on c.numerodocumento = e.numero_documento and c.sucursal = e.sucursal
     where e.id_direccion = p_id_direccion and c.terminada and c.caja_maestra_id is null

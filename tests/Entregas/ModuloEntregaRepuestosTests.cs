@@ -1,6 +1,6 @@
 // Entregas > Módulo de entrega de repuestos: a paid invoice with one of its three parts delivered before, scanned at the counter, refused for release while
 // parts are unread, then released as delivered once the two pending are read; a prize redemption delivered and a transfer received the same way;
-// the DEVOLUCIONES tile lists a pending return as its card;
+// the DEVOLUCIONES tile lists a pending return as its card; the Guía de transporte lists an address's box and makes its guide;
 // a loyalty card handed to the invoice's exclusive client credits the invoice's points times its factor (0: the points alone).
 using System;
 using System.Linq;
@@ -72,6 +72,35 @@ namespace Galnelin.Bodega.Tests.Entregas
 					Escanear(lecturas, lectura);
 				Assert.Equal(producto + ":2/2," + otro + ":1/1", Db.Scalar(cn, "select string_agg(d.codigoproducto || ':' || d.cantidad_recibida || '/' || d.cantidad_transferida, ',' order by d.codigoproducto) " +
 					"from pocketpc.recibo_mercaderias m join pocketpc.recibo_detalle_mercaderias d on d.reciboid = m.reciboid where m.numerotransferencia = :p0 and m.sucursal = '01'", transferencia));
+				main.MdiChildren.Single().Close();
+			}
+		}
+
+		// Guía de transporte: an address's sealed box listed, read, and the guide made for it.
+		[Fact]
+		public void MakesATransportGuideForAnAddressBox()
+		{
+			string clave = Filas.Clave(), factura = "FG" + clave;
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			{
+				int direccion = Convert.ToInt32(Db.Scalar(cn, "insert into entregas.envios_domicilio (sucursal, numero_documento, nombre_cliente, direccion_entrega, id_customer) values ('01', :p0, 'Cliente guia', 'Colonia Palmira', 0) returning id_direccion", factura));
+				string caja = Db.Scalar(cn, "insert into pocketpc.cajas_entregas (numerodocumento, sucursal, numero_caja, terminada) values (:p0, '01', 1, true) returning caja_id", factura).ToString();
+				main.Show();
+				Ui.Menu(main, "mEntregas_ModuloEntregaRepuestos");
+				var contenedor = Ui.Get<ctlContenedorPrincipal>(main.MdiChildren.OfType<frmModuloEntregaRepuestos>().Single(), "ctlContenedorPrincipal1");
+				var lecturas = contenedor.ctlLecturas_Notificaciones1;
+				var clic = typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+				clic.Invoke(Ui.Get<Control>(lecturas, "picGuiaTransporte"), new object[] { EventArgs.Empty });
+				var guia = Ui.Get<ctlGuiaDeTransporte>(contenedor, "ctlGuiaDeTransporte1");
+				clic.Invoke(Ui.Get<Control>(guia, "flowLayoutPanel1").Controls.OfType<ctlClienteDireccionEnvioDomicilio>().Single(t => t.Pro_id_direccion == direccion), new object[] { EventArgs.Empty });
+
+				Assert.Equal(caja, string.Join(",", Ui.Get<Galnelin.Bodega.Entregas.Entregas_V2.DataSet.dsLecturasCajas>(guia, "lecturasCajas").dtlecturas.Select(r => r.caja)));
+				Escanear(lecturas, "CAJA$$" + caja);
+				Ui.Type(guia, "txtIdentificacion", "0801199000001");
+				Ui.Type(guia, "txtNombreRecibeGuia", "Rutero guia");
+				Ui.Click(guia, "btnCrearGuia");
+				Assert.Equal("1|Rutero guia", Db.Scalar(cn, "select total_cajas || '|' || nombre_recibio from seguimiento_requisiciones.guias_maestras_entregas_domicilio where id_direccion = :p0", direccion));
 				main.MdiChildren.Single().Close();
 			}
 		}
