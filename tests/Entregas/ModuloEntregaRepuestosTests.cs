@@ -1,6 +1,6 @@
 // Entregas > Módulo de entrega de repuestos: a paid invoice with one of its three parts delivered before, scanned at the counter, refused for release while
 // parts are unread, then released as delivered once the two pending are read; a prize redemption delivered and a transfer received the same way;
-// the DEVOLUCIONES tile lists a pending return as its card; the Guía de transporte lists an address's box and makes its guide;
+// the DEVOLUCIONES tile lists a pending return as its card; the Guía de transporte lists an address's box and makes its guide; a popup of the Módulo closes on a click outside it and with the screen;
 // a loyalty card handed to the invoice's exclusive client credits the invoice's points times its factor (0: the points alone).
 using System;
 using System.Linq;
@@ -102,6 +102,45 @@ namespace Galnelin.Bodega.Tests.Entregas
 				Ui.Click(guia, "btnCrearGuia");
 				Assert.Equal("1|Rutero guia", Db.Scalar(cn, "select total_cajas || '|' || nombre_recibio from seguimiento_requisiciones.guias_maestras_entregas_domicilio where id_direccion = :p0", direccion));
 				main.MdiChildren.Single().Close();
+			}
+		}
+
+		// An invoice waiting for a requisition: its ESPERANDO REQUISICION(ES) popup closes on a click outside it, and, shown again, goes with the Módulo.
+		[Fact]
+		public void TheRequisitionsPopupClosesOnAClickOutsideAndWithTheScreen()
+		{
+			string clave = Filas.Clave(), producto = "CE" + clave, factura = "FQ" + clave;
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			{
+				Db.Scalar(cn, "insert into producto (codigoproducto, descripcion) values (:p0, 'Bujia')", producto);
+				Db.Scalar(cn, "insert into facturas (numerofactura, sucursal, fechaemision, nombrecliente, total, nula, liberadaencaja, entregadocompletamente, entrego_tarjeta_lealtad, puntos_acreditados) values (:p0, '01', current_date, 'Cliente espera', 300, false, true, false, false, false)", factura);
+				Db.Scalar(cn, "insert into facturasdetalle (numerofactura, sucursal, codigoproducto, descripcion, cantidad, cantidadentregada) values (:p0, '01', :p1, 'Bujia', 1, 0)", factura, producto);
+				Db.Scalar(cn, "insert into requisiciones (numerorequisicion, sucursalsolicitante, sucursalsolicitada, numerofactura) values ((select coalesce(max(numerorequisicion), 0) + 1 from requisiciones), '01', '00', :p0)", factura);
+				main.Show();
+				Ui.Menu(main, "mEntregas_ModuloEntregaRepuestos");
+				var form = main.MdiChildren.OfType<frmModuloEntregaRepuestos>().Single();
+				var contenedor = Ui.Get<ctlContenedorPrincipal>(form, "ctlContenedorPrincipal1");
+				var lecturas = contenedor.ctlLecturas_Notificaciones1;
+				var detalle = Ui.Get<ctlDetalleDocumentos>(contenedor, "ctlDetalleDocumentos1");
+				var popup = Ui.Get<DevExpress.Utils.FlyoutPanel>(detalle, "popupRequisicionesEnEspera");
+				var clic = typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+				Escanear(lecturas, "FA$$" + factura);
+				clic.Invoke(Ui.Get<Control>(detalle, "picAdvertencia"), new object[] { EventArgs.Empty });
+				Assert.NotNull(popup.GetCurrentObjectInfo().Form);
+
+				// A click on the reading box, outside the popup, as the message loop gets it.
+				Type xplatUI = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI"), msg = typeof(Control).Assembly.GetType("System.Windows.Forms.Msg");
+				xplatUI.GetMethod("PostMessage", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic, null, new[] { typeof(IntPtr), msg, typeof(IntPtr), typeof(IntPtr) }, null)
+					.Invoke(null, new object[] { Ui.Get<Control>(lecturas, "txtCodigoBarra").Handle, Enum.ToObject(msg, 0x201), (IntPtr)1, (IntPtr)((5 << 16) | 5) });
+				Application.DoEvents();
+				Assert.Null(popup.GetCurrentObjectInfo().Form);
+
+				clic.Invoke(Ui.Get<Control>(detalle, "picAdvertencia"), new object[] { EventArgs.Empty });
+				Form shown = popup.GetCurrentObjectInfo().Form;
+				Assert.True(shown.Visible);
+				form.Close();
+				Assert.True(shown.IsDisposed);
 			}
 		}
 

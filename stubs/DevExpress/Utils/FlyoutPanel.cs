@@ -1,4 +1,5 @@
 // Stand-in for DevExpress.Utils.FlyoutPanel (commercial, not available here): a hidden panel that ShowPopup moves into a borderless window placed on its owner control.
+// The window closes on a click outside it or Escape (CloseOnOuterClick), and when its owner control is hidden (CloseOnHidingOwner) or goes away.
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -19,6 +20,7 @@ namespace DevExpress.Utils
         public PopupToolWindowAnchor AnchorType { get; set; }
         public PopupToolWindowAnimation AnimationType { get; set; }
         public bool CloseOnOuterClick { get; set; }
+        public bool CloseOnHidingOwner { get; set; } = true;
         public Point Location { get; set; }
     }
 
@@ -33,9 +35,26 @@ namespace DevExpress.Utils
         public Form Form { get; }
     }
 
-    public class FlyoutPanel : Panel, ISupportInitialize
+    public class FlyoutPanel : Panel, ISupportInitialize, IMessageFilter
     {
+        // The popup window: Escape on it closes it when clicks outside do (Mono raises no Deactivate without a window manager).
+        private sealed class PopupForm : Form
+        {
+            internal FlyoutPanel Panel;
+
+            protected override bool ProcessDialogKey(Keys keyData)
+            {
+                if (keyData == Keys.Escape && Panel.Options.CloseOnOuterClick)
+                {
+                    Panel.HidePopup();
+                    return true;
+                }
+                return base.ProcessDialogKey(keyData);
+            }
+        }
+
         private Form popup;
+        private Control watched;
         private Control home;
         private Rectangle homeBounds;
         private DockStyle homeDock;
@@ -80,17 +99,23 @@ namespace DevExpress.Utils
             homeIndex = home != null ? home.Controls.GetChildIndex(this) : 0;
             Size size = Size;
             home?.Controls.Remove(this);
-            popup = new Form
+            popup = new PopupForm
             {
-                FormBorderStyle = FormBorderStyle.None, ShowInTaskbar = false, StartPosition = FormStartPosition.Manual,
+                Panel = this, FormBorderStyle = FormBorderStyle.None, ShowInTaskbar = false, StartPosition = FormStartPosition.Manual,
                 ClientSize = size, BackColor = BackColor,
             };
             Dock = DockStyle.Fill;
             Visible = true;
             popup.Controls.Add(this);
             popup.Location = at ?? PopupLocation(size);
-            if (Options.CloseOnOuterClick) popup.Deactivate += (s, e) => BeginInvoke((Action)HidePopup);
+            if (Options.CloseOnOuterClick) Application.AddMessageFilter(this);
             Control owner = OwnerControl ?? home;
+            watched = owner;
+            if (owner != null)
+            {
+                owner.VisibleChanged += OwnerVisibleChanged;
+                owner.Disposed += OwnerGone;
+            }
             Form ownerForm = owner == null ? null : owner.FindForm();
             if (ownerForm != null) popup.Show(ownerForm);
             else popup.Show();
@@ -116,16 +141,40 @@ namespace DevExpress.Utils
             return new Point(r.Left + (r.Width - size.Width) / 2, r.Top + (r.Height - size.Height) / 2);
         }
 
+        private void OwnerVisibleChanged(object sender, EventArgs e)
+        {
+            if (Options.CloseOnHidingOwner && !watched.Visible) HidePopup();
+        }
+
+        private void OwnerGone(object sender, EventArgs e) { HidePopup(); }
+
+        // A mouse button pressed on the owner's window outside the popup closes it; the click goes on to where it was made.
+        public bool PreFilterMessage(ref Message m)
+        {
+            if (popup == null || (m.Msg != 0x201 && m.Msg != 0x204 && m.Msg != 0x207 && m.Msg != 0xA1 && m.Msg != 0xA4)) return false;
+            Control target = Control.FromHandle(m.HWnd);
+            Control owner = OwnerControl ?? home;
+            if (target != null && target.FindForm() != popup && owner != null && target.TopLevelControl == owner.TopLevelControl) HidePopup();
+            return false;
+        }
+
         public void HidePopup()
         {
             if (popup == null) return;
             Form f = popup;
             popup = null;
+            Application.RemoveMessageFilter(this);
+            if (watched != null)
+            {
+                watched.VisibleChanged -= OwnerVisibleChanged;
+                watched.Disposed -= OwnerGone;
+                watched = null;
+            }
             f.Controls.Remove(this);
             Visible = false;
             Dock = homeDock;
             Bounds = homeBounds;
-            if (home != null && !home.IsDisposed)
+            if (home != null && !home.IsDisposed && !home.Disposing)
             {
                 home.Controls.Add(this);
                 home.Controls.SetChildIndex(this, Math.Min(homeIndex, home.Controls.Count - 1));
