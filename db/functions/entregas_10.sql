@@ -559,7 +559,8 @@ language sql stable as $$
 $$;
 
 -- lines of a document to deliver for a delivery group (availability state and origin branch; 0 = the whole document);
--- estado_lectura is the reading icon the control paints itself (a Bitmap column of dsEntregaRepuestos), so it comes as a text null
+-- estado_lectura is the reading icon the control paints itself (a Bitmap column of dsEntregaRepuestos), so it comes as a text null;
+-- cantidad_facturada is what is still to deliver or receive (an invoice's, a canje's or a transfer's), which the screen's reads must equal
 create or replace function entregas.ft_view_detalle_documento_para_entrega_con_grupo_v4(p_numero_documento varchar, p_sucursal varchar, p_filtro integer,
     p_id_estado_disponibilidad integer, p_sucursal_origen varchar)
 returns table (detalle_id integer, codigoproducto varchar, descripcion varchar, estado_lectura text, cantidad_facturada integer, cantidad_entregada integer,
