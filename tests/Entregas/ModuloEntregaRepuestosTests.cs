@@ -1,5 +1,6 @@
-// Entregas > Módulo de entrega de repuestos: a paid invoice scanned at the counter, refused for release while parts are unread, then released as delivered;
-// the DEVOLUCIONES tile lists a pending return as its card;
+// Entregas > Módulo de entrega de repuestos: a paid invoice with one of its three parts delivered before, scanned at the counter, refused for release while
+// parts are unread, then released as delivered once the two pending are read; a prize redemption delivered and a transfer received the same way;
+// the DEVOLUCIONES tile lists a pending return as its card; the Guía de transporte lists an address's box and makes its guide; a popup of the Módulo closes on a click outside it and with the screen;
 // a loyalty card handed to the invoice's exclusive client credits the invoice's points times its factor (0: the points alone).
 using System;
 using System.Linq;
@@ -21,7 +22,7 @@ namespace Galnelin.Bodega.Tests.Entregas
 			{
 				Db.Scalar(cn, "insert into producto (codigoproducto, descripcion) values (:p0, 'Bujia')", producto);
 				Db.Scalar(cn, "insert into facturas (numerofactura, sucursal, fechaemision, nombrecliente, total, nula, liberadaencaja, entregadocompletamente, entrego_tarjeta_lealtad, puntos_acreditados) values (:p0, '01', current_date, 'Cliente mostrador', 300, false, true, false, false, false)", factura);
-				Db.Scalar(cn, "insert into facturasdetalle (numerofactura, sucursal, codigoproducto, descripcion, cantidad, cantidadentregada) values (:p0, '01', :p1, 'Bujia', 2, 0)", factura, producto);
+				Db.Scalar(cn, "insert into facturasdetalle (numerofactura, sucursal, codigoproducto, descripcion, cantidad, cantidadentregada) values (:p0, '01', :p1, 'Bujia', 3, 1)", factura, producto);
 				main.Show();
 				var form = new frmModuloEntregaRepuestos(Db.Open(), "01", Sesion.Admin(cn)) { MdiParent = main };
 				form.Show();
@@ -32,15 +33,114 @@ namespace Galnelin.Bodega.Tests.Entregas
 					foreach (string lectura in new[] { "FA$$" + factura, producto, "CX9999" })
 						Escanear(lecturas, lectura);
 					Assert.Equal("Aun existen lecturas pendientes en el documento. ", Ui.Get<Control>(lecturas, "lblMensajeNotificacion").Text);
-					Assert.Equal(0, Convert.ToInt32(Db.Scalar(cn, "select cantidadentregada from facturasdetalle where numerofactura = :p0", factura)));
+					Assert.Equal(1, Convert.ToInt32(Db.Scalar(cn, "select cantidadentregada from facturasdetalle where numerofactura = :p0", factura)));
 
 					Escanear(lecturas, producto);
 					Escanear(lecturas, "CX9999");
 					Assert.Empty(dialogs.Said);
 				}
-				Assert.Equal(2, Convert.ToInt32(Db.Scalar(cn, "select cantidadentregada from facturasdetalle where numerofactura = :p0", factura)));
+				Assert.Equal(3, Convert.ToInt32(Db.Scalar(cn, "select cantidadentregada from facturasdetalle where numerofactura = :p0", factura)));
 				Assert.True(Convert.ToBoolean(Db.Scalar(cn, "select entregadocompletamente from facturas where numerofactura = :p0", factura)));
 				form.Close();
+			}
+		}
+
+		[Fact]
+		public void DeliversARedemptionAndReceivesATransfer()
+		{
+			string clave = Filas.Clave(), producto = "CE" + clave, otro = "CO" + clave, transferencia = "TG" + clave;
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			{
+				Db.Scalar(cn, "insert into producto (codigoproducto, descripcion) values (:p0, 'Bujia'), (:p1, 'Filtro')", producto, otro);
+				string canje = Db.Scalar(cn, "insert into lealtad_premios.canjes (sucursal, fecha, descripcion, nombrecliente, codigoproducto, cantidad) values ('01', current_date, 'Premio', 'Cliente premio', :p0, 2) returning canjeid", producto).ToString();
+				Db.Scalar(cn, "insert into transferencias (numerotransferencia, sucursal, origen, destino, fecha, tipo, cantidadtotal, total) values (:p0, '00', '00', '01', current_date, 2, 3, 30)", transferencia);
+				Db.Scalar(cn, "insert into transferenciasdetalle (numerotransaccion, numerotransferencia, sucursal, tipotransferencia, codigoproducto, cantidad, costo, total) " +
+					"values (nextval('public.core_numerotransaccion_seq')::varchar, :p0, '00', 2, :p1, 2, 10, 20), (nextval('public.core_numerotransaccion_seq')::varchar, :p0, '00', 2, :p2, 1, 10, 10)", transferencia, producto, otro);
+				main.Show();
+				Ui.Menu(main, "mEntregas_ModuloEntregaRepuestos");
+				var contenedor = Ui.Get<ctlContenedorPrincipal>(main.MdiChildren.OfType<frmModuloEntregaRepuestos>().Single(), "ctlContenedorPrincipal1");
+				var lecturas = contenedor.ctlLecturas_Notificaciones1;
+
+				foreach (string lectura in new[] { "CP$$" + canje, producto, producto, "CX9999" })
+					Escanear(lecturas, lectura);
+				Assert.Equal("2|true", Db.Scalar(cn, "select cantidadentregada || '|' || entregado from lealtad_premios.canjes where canjeid = :p0::integer", canje));
+
+				Ui.Get<Control>(Ui.Get<ctlEncabezadoFusibles>(contenedor, "ctlEncabezadoFusibles1"), "flowFusibles").Controls.OfType<Button>()
+					.Single(b => (ctlEncabezadoFusibles.FILTROS_ENTREGA_REPUESTOS)b.Tag == ctlEncabezadoFusibles.FILTROS_ENTREGA_REPUESTOS.RECIBIR_TRANSFERENCIA).PerformClick();
+				foreach (string lectura in new[] { transferencia, producto, otro, producto, "CX9999" })
+					Escanear(lecturas, lectura);
+				Assert.Equal(producto + ":2/2," + otro + ":1/1", Db.Scalar(cn, "select string_agg(d.codigoproducto || ':' || d.cantidad_recibida || '/' || d.cantidad_transferida, ',' order by d.codigoproducto) " +
+					"from pocketpc.recibo_mercaderias m join pocketpc.recibo_detalle_mercaderias d on d.reciboid = m.reciboid where m.numerotransferencia = :p0 and m.sucursal = '01'", transferencia));
+				main.MdiChildren.Single().Close();
+			}
+		}
+
+		// Guía de transporte: an address's sealed box listed, read, and the guide made for it.
+		[Fact]
+		public void MakesATransportGuideForAnAddressBox()
+		{
+			string clave = Filas.Clave(), factura = "FG" + clave;
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			{
+				int direccion = Convert.ToInt32(Db.Scalar(cn, "insert into entregas.envios_domicilio (sucursal, numero_documento, nombre_cliente, direccion_entrega, id_customer) values ('01', :p0, 'Cliente guia', 'Colonia Palmira', 0) returning id_direccion", factura));
+				string caja = Db.Scalar(cn, "insert into pocketpc.cajas_entregas (numerodocumento, sucursal, numero_caja, terminada) values (:p0, '01', 1, true) returning caja_id", factura).ToString();
+				main.Show();
+				Ui.Menu(main, "mEntregas_ModuloEntregaRepuestos");
+				var contenedor = Ui.Get<ctlContenedorPrincipal>(main.MdiChildren.OfType<frmModuloEntregaRepuestos>().Single(), "ctlContenedorPrincipal1");
+				var lecturas = contenedor.ctlLecturas_Notificaciones1;
+				var clic = typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+				clic.Invoke(Ui.Get<Control>(lecturas, "picGuiaTransporte"), new object[] { EventArgs.Empty });
+				var guia = Ui.Get<ctlGuiaDeTransporte>(contenedor, "ctlGuiaDeTransporte1");
+				clic.Invoke(Ui.Get<Control>(guia, "flowLayoutPanel1").Controls.OfType<ctlClienteDireccionEnvioDomicilio>().Single(t => t.Pro_id_direccion == direccion), new object[] { EventArgs.Empty });
+
+				Assert.Equal(caja, string.Join(",", Ui.Get<Galnelin.Bodega.Entregas.Entregas_V2.DataSet.dsLecturasCajas>(guia, "lecturasCajas").dtlecturas.Select(r => r.caja)));
+				Escanear(lecturas, "CAJA$$" + caja);
+				Ui.Type(guia, "txtIdentificacion", "0801199000001");
+				Ui.Type(guia, "txtNombreRecibeGuia", "Rutero guia");
+				Ui.Click(guia, "btnCrearGuia");
+				Assert.Equal("1|Rutero guia", Db.Scalar(cn, "select total_cajas || '|' || nombre_recibio from seguimiento_requisiciones.guias_maestras_entregas_domicilio where id_direccion = :p0", direccion));
+				main.MdiChildren.Single().Close();
+			}
+		}
+
+		// An invoice waiting for a requisition: its ESPERANDO REQUISICION(ES) popup closes on a click outside it, and, shown again, goes with the Módulo.
+		[Fact]
+		public void TheRequisitionsPopupClosesOnAClickOutsideAndWithTheScreen()
+		{
+			string clave = Filas.Clave(), producto = "CE" + clave, factura = "FQ" + clave;
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			{
+				Db.Scalar(cn, "insert into producto (codigoproducto, descripcion) values (:p0, 'Bujia')", producto);
+				Db.Scalar(cn, "insert into facturas (numerofactura, sucursal, fechaemision, nombrecliente, total, nula, liberadaencaja, entregadocompletamente, entrego_tarjeta_lealtad, puntos_acreditados) values (:p0, '01', current_date, 'Cliente espera', 300, false, true, false, false, false)", factura);
+				Db.Scalar(cn, "insert into facturasdetalle (numerofactura, sucursal, codigoproducto, descripcion, cantidad, cantidadentregada) values (:p0, '01', :p1, 'Bujia', 1, 0)", factura, producto);
+				Db.Scalar(cn, "insert into requisiciones (numerorequisicion, sucursalsolicitante, sucursalsolicitada, numerofactura) values ((select coalesce(max(numerorequisicion), 0) + 1 from requisiciones), '01', '00', :p0)", factura);
+				main.Show();
+				Ui.Menu(main, "mEntregas_ModuloEntregaRepuestos");
+				var form = main.MdiChildren.OfType<frmModuloEntregaRepuestos>().Single();
+				var contenedor = Ui.Get<ctlContenedorPrincipal>(form, "ctlContenedorPrincipal1");
+				var lecturas = contenedor.ctlLecturas_Notificaciones1;
+				var detalle = Ui.Get<ctlDetalleDocumentos>(contenedor, "ctlDetalleDocumentos1");
+				var popup = Ui.Get<DevExpress.Utils.FlyoutPanel>(detalle, "popupRequisicionesEnEspera");
+				var clic = typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+				Escanear(lecturas, "FA$$" + factura);
+				clic.Invoke(Ui.Get<Control>(detalle, "picAdvertencia"), new object[] { EventArgs.Empty });
+				Assert.NotNull(popup.GetCurrentObjectInfo().Form);
+
+				// A click on the reading box, outside the popup, as the message loop gets it.
+				Type xplatUI = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI"), msg = typeof(Control).Assembly.GetType("System.Windows.Forms.Msg");
+				xplatUI.GetMethod("PostMessage", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic, null, new[] { typeof(IntPtr), msg, typeof(IntPtr), typeof(IntPtr) }, null)
+					.Invoke(null, new object[] { Ui.Get<Control>(lecturas, "txtCodigoBarra").Handle, Enum.ToObject(msg, 0x201), (IntPtr)1, (IntPtr)((5 << 16) | 5) });
+				Application.DoEvents();
+				Assert.Null(popup.GetCurrentObjectInfo().Form);
+
+				clic.Invoke(Ui.Get<Control>(detalle, "picAdvertencia"), new object[] { EventArgs.Empty });
+				Form shown = popup.GetCurrentObjectInfo().Form;
+				Assert.True(shown.Visible);
+				form.Close();
+				Assert.True(shown.IsDisposed);
 			}
 		}
 
