@@ -1,5 +1,5 @@
 // Stand-in for DevExpress.Utils.FlyoutPanel (commercial, not available here): a hidden panel that ShowPopup moves into a borderless window placed on its owner control.
-// The window closes on a click outside it or Escape (CloseOnOuterClick), and when its owner control is hidden (CloseOnHidingOwner) or goes away.
+// The window closes on a click outside it or Escape (CloseOnOuterClick), and when its owner control is hidden or goes away.
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -20,7 +20,6 @@ namespace DevExpress.Utils
         public PopupToolWindowAnchor AnchorType { get; set; }
         public PopupToolWindowAnimation AnimationType { get; set; }
         public bool CloseOnOuterClick { get; set; }
-        public bool CloseOnHidingOwner { get; set; } = true;
         public Point Location { get; set; }
     }
 
@@ -143,7 +142,7 @@ namespace DevExpress.Utils
 
         private void OwnerVisibleChanged(object sender, EventArgs e)
         {
-            if (Options.CloseOnHidingOwner && !watched.Visible) HidePopup();
+            if (!watched.Visible) HidePopup();
         }
 
         private void OwnerGone(object sender, EventArgs e) { HidePopup(); }
