@@ -15,8 +15,10 @@ insert into planilla.configuracionciudades (sucursal, directoriofoto) values ('0
 insert into public.requisicion (sucursal, numerorequisicion, pedido) values ('01', 1, '1');
 insert into funciones.tabla_ids (nombretabla, idsiguiente) values ('productos_fotos', 1);
 insert into public.pedidos_tipos (tipo, descripcion, descripcion_corta, orden) values
-    ('c', 'Confirmado', 'Conf.', 1),
-    ('i', 'Ingresado', 'Ingr.', 2);
+    ('e', 'En elaboración', 'Elab.', 1),
+    ('p', 'En espera de confirmación', 'Esp.', 2),
+    ('c', 'Confirmado', 'Conf.', 3),
+    ('i', 'Ingresado', 'Ingr.', 4);
 
 insert into planilla.empleados (codigoempleado, codigopublico, clave, primernombre, primerapellido, sucursal, nivelautorizacion, inhabilitado)
 values ('admin', 'admin', 'admin', 'Administrador', 'Sistema', '01', 1, false);

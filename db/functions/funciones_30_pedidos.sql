@@ -225,7 +225,9 @@ create or replace function funciones.sp_agregar_producto_a_pedido_v5(p_codigopro
 returns integer language plpgsql as $$
 declare
     v integer;
-    v_pais integer := case when btrim(coalesce(p_paisorigenid, '')) ~ '^[0-9]+$' then btrim(p_paisorigenid)::integer end;
+    -- the country's id, or the id of the country the screens send by its description
+    v_pais integer := case when btrim(coalesce(p_paisorigenid, '')) ~ '^[0-9]+$' then btrim(p_paisorigenid)::integer
+                           else (select o.origenid from public.productopaisorigen o where btrim(o.descripcion) = btrim(p_paisorigenid) order by o.origenid limit 1) end;
     v_cod varchar := nullif(btrim(p_codigoproducto), '');
 begin
     if coalesce(btrim(p_codigoproveedor), '') = '' or coalesce(btrim(p_numeropedido), '') = '' then

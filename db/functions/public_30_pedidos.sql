@@ -154,8 +154,9 @@ create or replace function public.v2_sp_moverpedido(prov_d varchar, ped_d varcha
 returns void language plpgsql as $$
 begin
     if not exists (select 1 from public.pedidos where btrim(codigoproveedor) = btrim(prov_d) and btrim(numeropedido) = btrim(ped_d)) then
-        insert into public.pedidos (codigoproveedor, numeropedido, estado, fecha, fechapedido)
-        values (btrim(prov_d), btrim(ped_d), 'p', current_date, current_date);
+        -- with the dates Crear Pedido writes, which the order's header reads
+        insert into public.pedidos (codigoproveedor, numeropedido, estado, fecha, fechapedido, fechaconfirmado, fechaingresado, pfechaingreso)
+        values (btrim(prov_d), btrim(ped_d), 'p', current_date, current_date, date '1800-01-01', date '1800-01-01', current_date);
     end if;
     update public.pedidosdetalle d set codigoproveedor = btrim(prov_d), numeropedido = btrim(ped_d),
            es_reemplazo = coalesce(p_reemplazo, false)
@@ -189,11 +190,12 @@ returns table (oem varchar, codigoproducto varchar, codigoasignado varchar, desc
                costo numeric, cantidadproductoporvehiculo integer, detalleid integer, esmayoriable boolean, unidaddeventa varchar,
                equivalente varchar, oemsecundario varchar, marcaproducto varchar, cantidad integer, es_reemplazo boolean, oem_catalogo varchar)
 language sql stable as $$
-    select d.oem, d.codigoproducto, coalesce(d.codigoasignado, p.codigoproducto), coalesce(d.descripcion, p.descripcion), d.marca,
-           coalesce(d.minimo, p.minimo, 0), coalesce(d.maximo, p.maximo, 0), coalesce(d.costo, d.precio, p.costo, 0),
+    -- the seven text parts the screen's quick search joins with || are never NULL
+    select coalesce(d.oem, ''), coalesce(d.codigoproducto, ''), coalesce(d.codigoasignado, p.codigoproducto, ''), coalesce(d.descripcion, p.descripcion, ''),
+           coalesce(d.marca, ''), coalesce(d.minimo, p.minimo, 0), coalesce(d.maximo, p.maximo, 0), coalesce(d.costo, d.precio, p.costo, 0),
            coalesce(d.cantidadproductoporvehiculo, p.cantidadunidadesporvehiculo, 1), d.detalleid,
            coalesce(d.esmayoreable, p.es_mayoreable, false), coalesce(d.unidaddeventa, p.unidad_venta, 1)::varchar,
-           d.equivalente, d.oemsecundario, p.marca, d.cantidad, coalesce(d.es_reemplazo, false), coalesce(d.oem_catalogo, p.oem_catalogo)
+           d.equivalente, coalesce(d.oemsecundario, ''), coalesce(p.marca, ''), d.cantidad, coalesce(d.es_reemplazo, false), coalesce(d.oem_catalogo, p.oem_catalogo)
     from public.pedidosdetalle d
     left join public.producto p on p.codigoproducto = btrim(d.codigoproducto)
     where btrim(d.codigoproveedor) = btrim(p_proveedor) and btrim(d.numeropedido) = btrim(p_pedido)

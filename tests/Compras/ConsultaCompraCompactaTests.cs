@@ -1,5 +1,5 @@
 // Compras > Consulta > Consulta de producto compacta: a product looked up by its OEM shows its tab and its stock per branch;
-// the product ordered from a supplier without OEM history is saved on the order with the product's OEM.
+// the product ordered from a supplier without OEM history is saved on the order with the product's OEM and the country picked.
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -42,6 +42,8 @@ namespace Galnelin.Bodega.Tests.Compras
 				string producto = Filas.Producto(cn, "01", 11, 5), oem = "OEM" + Filas.Clave();
 				string proveedor = Datos.Proveedor(cn), pedido = Datos.Pedido(cn, proveedor, "e");
 				Db.Scalar(cn, "update producto set oem = :p0 where codigoproducto = :p1", oem, producto);
+				string pais = "PAIS" + Filas.Clave();
+				object paisId = Db.Scalar(cn, "insert into productopaisorigen (origenid, descripcion, nombrecorto) select coalesce(max(origenid), 0) + 1, :p0, 'PA' from productopaisorigen returning origenid", pais);
 				main.Show();
 				Ui.Menu(main, "mCompras_ConsultaCompraCompacta");
 				var form = main.MdiChildren.OfType<Galnelin.Bodega.V2.Compra.Pantallas.frmConsultaCompraCompacta>().Single();
@@ -52,6 +54,7 @@ namespace Galnelin.Bodega.Tests.Compras
 				Assert.False(Ui.Validate(panel, "txtCodigoProveedor"));
 				Ui.Get<UltraCombo>(panel, "cbxPedidos").Value = pedido;
 				Ui.Get<UltraNumericEditor>(panel, "txtCantidad").Value = 2;
+				Ui.Get<UltraCombo>(panel, "cmbPaisOrigen").Value = pais;
 				// The confirmation dialog of the order (Si).
 				si.Tick += delegate
 				{
@@ -61,6 +64,8 @@ namespace Galnelin.Bodega.Tests.Compras
 				si.Start();
 				Ui.Click(panel, "cmdPedido");
 				Assert.Equal(oem, Db.Scalar(cn, "select oem from pedidosdetalle where numeropedido = :p0 and codigoproducto = :p1", pedido, producto));
+				// the picked country is stored as its id (issue 83, item 7)
+				Assert.Equal(paisId, Db.Scalar(cn, "select paisorigenid from pedidosdetalle where numeropedido = :p0 and codigoproducto = :p1", pedido, producto));
 			}
 		}
 	}

@@ -1,5 +1,7 @@
-// Compras > Pedidos > Crear pedido: an order created for a supplier with the status picked, and the refusal without a status.
+// Compras > Pedidos > Crear pedido: a supplier's orders listed in every state the program writes; an order created for a supplier with the
+// status picked, and the refusal without a status.
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using Xunit;
@@ -16,10 +18,13 @@ namespace Galnelin.Bodega.Tests.Compras
 			using (var dialogs = new Dialogs(DialogResult.Yes))
 			{
 				string proveedor = Datos.Proveedor(cn), pedido = "PD" + Filas.Clave();
+				string[] pedidos = { Datos.Pedido(cn, proveedor, "e"), Datos.Pedido(cn, proveedor, "p") };
 				form.Show();
 				Ui.Type(form, "txtCodigoProveedor", proveedor);
 				Ui.Key(form, "txtCodigoProveedor", Keys.Return);
 				Assert.Equal("Proveedor " + proveedor, Ui.Get<Control>(form, "txtNombreProveedor").Text);
+				// the orders being made and waiting for confirmation are listed (issue 84, item 1)
+				Assert.Equal(pedidos.OrderBy(n => n), Ui.Get<UltraGrid>(form, "grdPedidos").Rows.Select(r => r.Cells["numeropedido"].Text.Trim()).OrderBy(n => n));
 				Ui.Type(form, "txtNumeroPedido", pedido);
 				Ui.Key(form, "txtNumeroPedido", Keys.Return);
 				Ui.Click(form, "cmdConfirmar");

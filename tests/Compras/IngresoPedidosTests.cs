@@ -112,6 +112,35 @@ namespace Galnelin.Bodega.Tests.Compras
 			}
 		}
 
+		// A line ticked Borrar and saved is deleted while the grid keeps its row: a change on the row below it is stored on that row's line,
+		// and the second save does not write the deleted line again (issue 78, item 4).
+		[Fact]
+		public void AChangeAfterALineIsDeletedIsStoredOnItsRowsLine()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs())
+			{
+				string proveedor = Datos.Proveedor(cn), pedido = Datos.Pedido(cn, proveedor, "e");
+				string uno = Filas.Producto(cn, "01", 0, 10), dos = Filas.Producto(cn, "01", 0, 10);
+				foreach (string producto in new[] { uno, dos })
+					Db.Scalar(cn, "insert into pedidosdetalle (numeropedido, codigoproveedor, codigoproducto, oem, descripcion, marca, cantidad, cantidadpedido, precio, preciopedido, es_reemplazo) " +
+						"values (:p0, :p1, :p2, 'OEM-' || :p2, 'Pieza', '', 3, 3, 5, 5, false)", pedido, proveedor, producto);
+				main.Show();
+				Ui.Menu(main, "mCompras_IngresoPedidos");
+				var form = main.MdiChildren.OfType<frmIngresoPedidos>().Single();
+				Cargar(form, proveedor, pedido);
+				var grid = Ui.Get<UltraGrid>(form, "grdDetalle");
+				grid.Rows[0].Cells["borrar"].Value = true;
+				Ui.Click(form, "cmdSalvar");
+				grid.Rows[1].Cells["cantidad"].Value = 9;
+				Ui.Click(form, "cmdSalvar");
+				Assert.Equal(new[] { "El pedido se guardo con exito.", "El pedido se guardo con exito." }, dialogs.Said);
+				Assert.Equal(dos + "|9", Db.Scalar(cn, "select string_agg(codigoproducto || '|' || cantidad, ',') from pedidosdetalle where numeropedido = :p0", pedido));
+				Assert.Equal(45m, Convert.ToDecimal(Ui.Get<Infragistics.Win.UltraWinEditors.UltraNumericEditor>(form, "txtTotal").Value));
+			}
+		}
+
 		// Imprimir opens the modal "Imprimir Pedido" dialog; its Imprimir shows the order in a viewer of its own (the dialog is no
 		// MDI child). After the viewer's Cerrar the keys go back to the dialog: F12 closes it (issue 45, item 5).
 		[Fact]

@@ -1,5 +1,8 @@
-// Compras > Pedidos > Mantenimiento de pedidos: an order being created is loaded and sent to the supplier (status e -> p).
+// Compras > Pedidos > Mantenimiento de pedidos: an order being created is loaded and sent to the supplier (status e -> p); Importar Factura
+// stores a workbook's lines; an order made by Mover opens.
 using System;
+using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using System.Linq;
 using Infragistics.Win.UltraWinGrid;
@@ -28,6 +31,106 @@ namespace Galnelin.Bodega.Tests.Compras
 				Assert.Equal("p", Db.Scalar(cn, "select estado from pedidos where numeropedido = :p0", pedido));
 				Assert.Equal(1L, Db.Scalar(cn, "select count(*) from pedidos where numeropedido = :p0 and fechapedido = current_date", pedido));
 				Assert.Equal("", Ui.Get<Control>(header, "txtNumeroPedido").Text);
+			}
+		}
+
+		// Importar Factura on an order being created, a workbook with an OEM of the order (9 @ 46.5) and a new one (4 @ 33): the existing line is
+		// updated, the new one added, and a Salvar after it stores (issue 83, item 1).
+		[Fact]
+		public void ImportsAnInvoiceWorkbookIntoTheOrder()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs())
+			using (var archivo = new Timer { Interval = 50 })
+			{
+				string proveedor = Datos.Proveedor(cn), pedido = Datos.Pedido(cn, proveedor, "e"), producto = Filas.Producto(cn, "01", 0, 10), clave = Filas.Clave();
+				Db.Scalar(cn, "insert into pedidosdetalle (numeropedido, codigoproveedor, codigoproducto, oem, descripcion, marca, cantidad, cantidadpedido, precio, preciopedido, es_reemplazo) " +
+					"values (:p0, :p1, :p2, :p3, 'Pieza', '', 6, 6, 40, 40, false)", pedido, proveedor, producto, "A" + clave);
+				string libro = Path.Combine(Path.GetTempPath(), "factura" + clave + ".xls");
+				var book = new NPOI.HSSF.UserModel.HSSFWorkbook();
+				var sheet = book.CreateSheet("Sheet1");
+				object[][] filas = { new object[] { "oem", "cantidad", "precio" }, new object[] { "A" + clave, 9, 46.5 }, new object[] { "B" + clave, 4, 33 } };
+				for (int f = 0; f < filas.Length; f++)
+				{
+					var fila = sheet.CreateRow(f);
+					for (int c = 0; c < 3; c++)
+						if (filas[f][c] is string) fila.CreateCell(c).SetCellValue((string)filas[f][c]); else fila.CreateCell(c).SetCellValue(Convert.ToDouble(filas[f][c]));
+				}
+				using (var file = File.Create(libro)) book.Write(file);
+				main.Show();
+				Ui.Menu(main, "mCompras_MantenimientoPedido");
+				var form = main.MdiChildren.OfType<Galnelin.Bodega.V2.Pedidos.Pantallas.frmMantenimientoPedido>().Single();
+				var header = Ui.Get<Control>(form, "cPedido_Header1");
+				Ui.Type(header, "txtCodigoProveedor", proveedor);
+				Assert.False(Validacion.Validating(header, "txtCodigoProveedor"));
+				Ui.Type(header, "txtNumeroPedido", pedido);
+				Assert.False(Validacion.Validating(header, "txtNumeroPedido"));
+				var detalle = Ui.Get<Control>(form, "cPedido_Detalle1");
+				// the open-file dialog: the workbook's name and Open
+				var dialogo = Ui.Get<OpenFileDialog>(detalle, "ofDialog");
+				archivo.Tick += delegate
+				{
+					var ventana = (Form)typeof(FileDialog).GetField("form", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialogo);
+					if (ventana == null || !ventana.Visible)
+						return;
+					archivo.Stop();
+					((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialogo)).Text = libro;
+					((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialogo)).PerformClick();
+				};
+				archivo.Start();
+				Ui.Click(detalle, "cmdImportar");
+				Assert.Empty(dialogs.Said);
+				const string lineas = "select string_agg(oem || '|' || cantidadpedido || '|' || preciopedido::numeric(10,2), ',' order by oem) from pedidosdetalle where numeropedido = :p0";
+				Assert.Equal("A" + clave + "|9|46.50,B" + clave + "|4|33.00", Db.Scalar(cn, lineas, pedido));
+				Ui.Click(form, "cmdSalvar");
+				Assert.Equal(new[] { "Los cambios se han guardado." }, dialogs.Said);
+				Assert.Equal("A" + clave + "|9|46.50,B" + clave + "|4|33.00", Db.Scalar(cn, lineas, pedido));
+			}
+		}
+
+		// Mover: an order's line ticked and moved to a new order of the supplier; that order, which Mover creates, opens with the line (issue 83, item 2).
+		[Fact]
+		public void OpensTheOrderMoverCreates()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs())
+			using (var destino = new Timer { Interval = 50 })
+			{
+				string proveedor = Datos.Proveedor(cn), pedido = Datos.Pedido(cn, proveedor, "e"), producto = Filas.Producto(cn, "01", 0, 10), nuevo = "PM" + Filas.Clave();
+				Db.Scalar(cn, "insert into pedidosdetalle (numeropedido, codigoproveedor, codigoproducto, oem, descripcion, marca, cantidad, cantidadpedido, precio, preciopedido, es_reemplazo) " +
+					"values (:p0, :p1, :p2, 'OEM-M', 'Pieza', '', 3, 3, 20, 20, false)", pedido, proveedor, producto);
+				main.Show();
+				Ui.Menu(main, "mCompras_MantenimientoPedido");
+				var form = main.MdiChildren.OfType<Galnelin.Bodega.V2.Pedidos.Pantallas.frmMantenimientoPedido>().Single();
+				var header = Ui.Get<Control>(form, "cPedido_Header1");
+				var grid = Ui.Get<UltraGrid>(Ui.Get<Control>(form, "cPedido_Detalle1"), "grdDetalle");
+				Action<string> cargar = numero =>
+				{
+					Ui.Type(header, "txtCodigoProveedor", proveedor);
+					Assert.False(Validacion.Validating(header, "txtCodigoProveedor"));
+					Ui.Type(header, "txtNumeroPedido", numero);
+					Assert.False(Validacion.Validating(header, "txtNumeroPedido"));
+				};
+				cargar(pedido);
+				grid.Rows.Single().Cells["Mover"].Value = true;
+				// the destination dialog: the new order's number and the supplier, Mover
+				destino.Tick += delegate
+				{
+					foreach (Form f in Application.OpenForms.OfType<Galnelin.Bodega.V2.Inventario.Reportes.frmmoverpedido>().ToList())
+					{
+						Ui.Type(f, "txtPedido", nuevo);
+						Ui.Type(f, "txtProveedor", proveedor);
+						Ui.Click(f, "cmdAceptar");
+					}
+				};
+				destino.Start();
+				Ui.Click(form, "ultraButton3");
+				Ui.Click(form, "cmdNuevo");
+				cargar(nuevo);
+				Assert.Empty(dialogs.Said);
+				Assert.Equal("OEM-M", grid.Rows.Single().Cells["oem"].Text.Trim());
 			}
 		}
 

@@ -10,6 +10,7 @@ namespace Galnelin.Core
         protected readonly PgSqlConnection pscConnection;
         protected readonly List<T> detalles = new List<T>();
         protected readonly List<T> borrados = new List<T>();
+        private readonly List<T> quitados = new List<T>();
 
         protected DetalleCollection(PgSqlConnection pConnection)
         {
@@ -45,6 +46,7 @@ namespace Galnelin.Core
         {
             detalles.Clear();
             borrados.Clear();
+            quitados.Clear();
         }
 
         // The line behind grid row indice is dropped; a stored line is deleted on the next save.
@@ -71,6 +73,8 @@ namespace Galnelin.Core
         // A fresh table over the lines, one row per line in the same order as the indexer.
         public DataTable GetTable()
         {
+            detalles.RemoveAll(d => quitados.Contains(d));
+            quitados.Clear();
             DataTable tabla = new DataTable();
             Columnas(tabla);
             foreach (T detalle in detalles)
@@ -81,14 +85,13 @@ namespace Galnelin.Core
 
         public virtual void Commit()
         {
-            // lines deleted in place (marked on the grid) are gone once the save is confirmed
-            List<T> quitados = detalles.FindAll(d => d.BorradoAlSalvar);
+            // lines deleted in place (marked on the grid) keep their place behind the grid's rows until a fresh table is made
+            quitados.AddRange(detalles.FindAll(d => d.BorradoAlSalvar));
             foreach (T detalle in borrados)
                 detalle.Commit();
             borrados.RemoveAll(d => d.Estado != Base.EstadoRegistro.Borrado);
             foreach (T detalle in detalles)
                 detalle.Commit();
-            detalles.RemoveAll(d => quitados.Contains(d));
         }
 
         public virtual void Rollback()

@@ -33,12 +33,12 @@ namespace Galnelin.Core
         public string CodigoProducto { get { return sCodigoProducto; } set { sCodigoProducto = (value ?? "").Trim(); } }
         public string Oem { get { return sOem; } set { sOem = (value ?? "").Trim(); } }
         public string Descripcion { get { return sDescripcion; } set { sDescripcion = value ?? ""; } }
-        public string Marca_Producto { get { return sMarca; } set { sMarca = value ?? ""; } }
-        public object Pais_Origen_ID { get { return oPaisOrigen; } set { oPaisOrigen = value; } }
-        public bool Es_Reemplazo { get { return bEsReemplazo; } set { bEsReemplazo = value; } }
-        public decimal PrecioPedido { get { return dPrecioPedido; } set { dPrecioPedido = value; } }
-        public int CantidadPedido { get { return iCantidadPedido; } set { iCantidadPedido = value; } }
-        public decimal Precio { get { return dPrecio; } set { dPrecio = value; } }
+        public string Marca_Producto { get { return sMarca; } set { Cambiado((value ?? "") != sMarca); sMarca = value ?? ""; } }
+        public object Pais_Origen_ID { get { return oPaisOrigen; } set { Cambiado(!Equals(value, oPaisOrigen)); oPaisOrigen = value; } }
+        public bool Es_Reemplazo { get { return bEsReemplazo; } set { Cambiado(value != bEsReemplazo); bEsReemplazo = value; } }
+        public decimal PrecioPedido { get { return dPrecioPedido; } set { Cambiado(value != dPrecioPedido); dPrecioPedido = value; } }
+        public int CantidadPedido { get { return iCantidadPedido; } set { Cambiado(value != iCantidadPedido); iCantidadPedido = value; } }
+        public decimal Precio { get { return dPrecio; } set { Cambiado(value != dPrecio); dPrecio = value; } }
         internal decimal Total { get { return iCantidad * dPrecio; } }
 
         public int Cantidad
@@ -48,8 +48,16 @@ namespace Galnelin.Core
             {
                 if (value < 0)
                     throw new GalnelinException("La cantidad no puede ser negativa.");
+                Cambiado(value != iCantidad);
                 iCantidad = value;
             }
+        }
+
+        // A stored line whose quantity, price, country, brand or replacement flag is set to another value is written again by the next save.
+        private void Cambiado(bool cambio)
+        {
+            if (cambio && estado == EstadoRegistro.Recuperado)
+                estado = EstadoRegistro.Modificado;
         }
 
         // Setting a product also takes its code; a product that was not found is refused (GalnelinException).

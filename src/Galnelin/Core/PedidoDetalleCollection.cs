@@ -21,7 +21,7 @@ namespace Galnelin.Core
             {
                 decimal total = 0m;
                 foreach (PedidoDetalle d in detalles)
-                    if (d.Estado != Base.EstadoRegistro.Borrado)
+                    if (d.Estado != Base.EstadoRegistro.Borrado && d.Estado != Base.EstadoRegistro.Ninguno)
                         total += d.Total;
                 return total;
             }
@@ -33,11 +33,10 @@ namespace Galnelin.Core
             foreach (DataRow fila in Datos.Tabla(pscConnection, "SELECT * FROM public.pedidosdetalle WHERE btrim(codigoproveedor) = :proveedor " +
                 "AND btrim(numeropedido) = :numero ORDER BY detalleid", "proveedor", codigoProveedor, "numero", numeroPedido).Rows)
             {
-                PedidoDetalle detalle = new PedidoDetalle(pscConnection, fila);
-                // the order's Cantidad and Precio are its ordered quantity and price, as Escribir stores them
-                detalle.Cantidad = detalle.CantidadPedido;
-                detalle.Precio = detalle.PrecioPedido;
-                Add(detalle);
+                // the order's Cantidad and Precio are its ordered quantity and price, as Escribir stores them (read so, the line is unchanged)
+                fila["cantidad"] = fila["cantidadpedido"];
+                fila["precio"] = fila["preciopedido"];
+                Add(new PedidoDetalle(pscConnection, fila));
             }
         }
 

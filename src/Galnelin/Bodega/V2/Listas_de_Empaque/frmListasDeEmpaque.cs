@@ -70,10 +70,11 @@ namespace Galnelin.Bodega.V2.Listas_de_Empaque
 
 		private void Resumir()
 		{
+			// the grid's rows, the one being typed among them (not in the table until it is committed)
 			int iEmpacada = 0;
-			foreach (DataRow fila in dtLista.Rows)
-				if (fila.RowState != DataRowState.Deleted && fila["cantidad"] != DBNull.Value)
-					iEmpacada += Convert.ToInt32(fila["cantidad"]);
+			foreach (UltraGridRow fila in grdLista.Rows)
+				if (fila.Cells["cantidad"].Value != DBNull.Value)
+					iEmpacada += Convert.ToInt32(fila.Cells["cantidad"].Value);
 			lblResumen.Text = "Unidades empacadas: " + iEmpacada + "     Unidades pedidas: " + iCantidadPedida +
 				(iEmpacada == iCantidadPedida ? "" : "     Diferencia: " + (iEmpacada - iCantidadPedida));
 		}
@@ -112,7 +113,8 @@ namespace Galnelin.Bodega.V2.Listas_de_Empaque
 						continue;
 					PgSqlCommand cmd = new PgSqlCommand(
 						@"INSERT INTO public.listas_empaque (codigoproveedor, numeropedido, caja, codigoproducto, oem, descripcion, cantidad)
-						  VALUES (:codigoproveedor, :numeropedido, :caja, :codigoproducto, :oem, :descripcion, :cantidad)", pscConnection);
+						  SELECT :codigoproveedor, :numeropedido, :caja, :codigoproducto, coalesce(nullif(:oem, ''), p.oem), coalesce(nullif(:descripcion, ''), p.descripcion), :cantidad
+						  FROM (SELECT 1) x LEFT JOIN public.producto p ON p.codigoproducto = btrim(:codigoproducto)", pscConnection);
 					cmd.Parameters.Add("codigoproveedor", PgSqlType.VarChar).Value = sCodigoProveedor;
 					cmd.Parameters.Add("numeropedido", PgSqlType.VarChar).Value = sNumeroPedido;
 					cmd.Parameters.Add("caja", PgSqlType.VarChar).Value = Convert.ToString(fila["caja"]).Trim() == "" ? "1" : Convert.ToString(fila["caja"]).Trim();

@@ -1136,7 +1136,7 @@ namespace Galnelin.Bodega.V2.Compra.DataSets {
                 this.Columns.Add("marca", typeof(string));
                 this.Columns.Add("cantidadcuadre", typeof(int));
                 this.Columns.Add("preciocuadre", typeof(decimal));
-                this.Columns.Add("es_reemplazo", typeof(bool));
+                this.Columns.Add("es_reemplazo", typeof(bool)).DefaultValue = false;
                 this.Columns.Add("utilidad_adicional", typeof(decimal));
             }
 
