@@ -412,6 +412,7 @@ namespace Galnelin.Bodega
             this.grdDetalle.AfterCellUpdate += new Infragistics.Win.UltraWinGrid.CellEventHandler(this.grdDetalle_AfterCellUpdate);
             this.grdDetalle.InitializeLayout += new Infragistics.Win.UltraWinGrid.InitializeLayoutEventHandler(this.grdDetalle_InitializeLayout);
             this.grdDetalle.BeforeEnterEditMode += new System.ComponentModel.CancelEventHandler(this.grdDetalle_BeforeEnterEditMode);
+            this.grdDetalle.BeforeRowsDeleted += new Infragistics.Win.UltraWinGrid.BeforeRowsDeletedEventHandler(this.grdDetalle_BeforeRowsDeleted);
             // 
             // ofdDialog
             // 
@@ -528,7 +529,7 @@ namespace Galnelin.Bodega
 
         private void grdDetalle_BeforeRowsDeleted(object sender, Infragistics.Win.UltraWinGrid.BeforeRowsDeletedEventArgs e)
         {
-            lppDetalle.DeleteRow(grdDetalle.Rows.Count - 1);
+            lppDetalle.DeleteRow(e.Rows[0].Index);
         }
 
         void LlenarCombo(string pOem)

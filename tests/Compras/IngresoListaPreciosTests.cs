@@ -13,7 +13,7 @@ namespace Galnelin.Bodega.Tests.Compras
 		{
 			using (var cn = Db.Open())
 			using (var form = new frmIngresoListaPrecios(cn, "01"))
-			using (var dialogs = new Dialogs())
+			using (var dialogs = new Dialogs(DialogResult.OK, DialogResult.OK, DialogResult.Yes))
 			{
 				string proveedor = Datos.Proveedor(cn), producto = Filas.Producto(cn, "01", 0, 5);
 				form.Show();
@@ -27,6 +27,22 @@ namespace Galnelin.Bodega.Tests.Compras
 				Ui.Click(form, "cmdSalvar");
 				Assert.Contains("Se ha salvado la lista de precios con exito.", dialogs.Said);
 				Assert.Equal(41.5m, Convert.ToDecimal(Db.Scalar(cn, "select precio from listapreciosproveedor where codigoproveedor = :p0 and codigoproducto = :p1", proveedor, producto)));
+
+				// a second F9 after a saved row deleted, a saved price changed and a row added stores the grid as it stands (issue 82, item 4)
+				var grid = Ui.Get<UltraGrid>(form, "grdDetalle");
+				string clave = Filas.Clave();
+				foreach (string oem in new[] { "B-" + clave, "C-" + clave })
+					grid.DisplayLayout.Bands[0].AddNew().Cells["oem"].Value = oem;
+				grid.Rows[1].Cells["precio"].Value = 10m;
+				grid.Rows[2].Cells["precio"].Value = 118.25m;
+				Ui.Click(form, "cmdSalvar");
+				Teclado.Click(grid, 1, null);
+				Teclado.Press(Teclado.View(grid), Keys.Delete);
+				grid.Rows[1].Cells["precio"].Value = 120m;
+				grid.DisplayLayout.Bands[0].AddNew().Cells["oem"].Value = "D-" + clave;
+				grid.Rows[2].Cells["precio"].Value = 5m;
+				Ui.Click(form, "cmdSalvar");
+				Assert.Equal("C-" + clave + " 120.00,D-" + clave + " 5.00", Db.Scalar(cn, "select string_agg(oem || ' ' || to_char(precio, 'FM990.00'), ',' order by oem) from listapreciosproveedor where codigoproveedor = :p0 and oem like :p1", proveedor, "%-" + clave));
 			}
 		}
 	}

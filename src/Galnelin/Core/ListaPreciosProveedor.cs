@@ -18,21 +18,23 @@ namespace Galnelin.Core
             estado = EstadoRegistro.Nuevo;
         }
 
-        public string CodigoProducto { set { sCodigoProducto = (value ?? "").Trim(); } }
-        public string Oem { set { sOem = (value ?? "").Trim(); } }
-        public string Descripcion { set { sDescripcion = value ?? ""; } }
-        public decimal Precio { set { dPrecio = value; } }
+        public string CodigoProducto { set { sCodigoProducto = (value ?? "").Trim(); ModificarRegistro(); } }
+        public string Oem { set { sOem = (value ?? "").Trim(); ModificarRegistro(); } }
+        public string Descripcion { set { sDescripcion = value ?? ""; ModificarRegistro(); } }
+        public decimal Precio { set { dPrecio = value; ModificarRegistro(); } }
 
-        // A price for a product/OEM replaces the supplier's earlier price for it.
+        // A price for a product/OEM replaces the supplier's earlier price for it; a deleted line's price is removed.
         internal void Escribir()
         {
-            if (estado != EstadoRegistro.Nuevo || (sOem == "" && sCodigoProducto == ""))
+            if ((estado != EstadoRegistro.Nuevo && estado != EstadoRegistro.Modificado && estado != EstadoRegistro.Borrado) || (sOem == "" && sCodigoProducto == ""))
                 return;
             if (dPrecio < 0)
                 throw new GalnelinException("El precio del OEM " + sOem + " no puede ser negativo.");
             object[] p = { "proveedor", sCodigoProveedor, "codigo", sCodigoProducto, "oem", sOem, "descripcion", sDescripcion, "precio", dPrecio, "fecha", dtFecha.Date };
             Datos.Ejecutar(pscConnection, "DELETE FROM public.listapreciosproveedor WHERE btrim(codigoproveedor) = :proveedor AND coalesce(btrim(oem), '') = :oem " +
                 "AND coalesce(btrim(codigoproducto), '') = :codigo", p);
+            if (estado == EstadoRegistro.Borrado)
+                return;
             Datos.Ejecutar(pscConnection, "INSERT INTO public.listapreciosproveedor (codigoproveedor, codigoproducto, oem, descripcion, marca, precio, fecha) " +
                 "SELECT :proveedor, nullif(:codigo, ''), :oem, :descripcion, (SELECT marca FROM public.producto WHERE codigoproducto = :codigo), :precio, :fecha", p);
         }

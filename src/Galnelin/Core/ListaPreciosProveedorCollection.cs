@@ -19,9 +19,12 @@ namespace Galnelin.Core
             return precio;
         }
 
-        // Writes the new prices in the connection's open transaction.
+        // Writes the deleted, new and changed prices in the connection's open transaction.
         public bool SalvarBaseDatos()
         {
+            foreach (ListaPreciosProveedor precio in borrados)
+                if (!precio.Salvar())
+                    return false;
             foreach (ListaPreciosProveedor precio in detalles)
                 if (!precio.Salvar())
                     return false;
