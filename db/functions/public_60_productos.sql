@@ -346,11 +346,11 @@ language sql stable as $$
         union all
         select btrim(d.codigoproducto), d.cantidad from public.comprasdetalle d
         join public.compras c on c.numerocompra = d.numerocompra and c.sucursal = d.sucursal
-        where $1 = 1 and c.sucursal = $4 and btrim(c.codigoproveedor) = btrim($5) and c.fecha between $2 and $3
+        where $1 = 1 and ($4 is null or c.sucursal = $4) and btrim(c.codigoproveedor) = btrim($5) and c.fecha between $2 and $3
         union all
         select p.codigoproducto, coalesce(i.cantidad, 0) from public.producto p
         left join public.inventario i on i.codigoproducto = p.codigoproducto and i.sucursal = $4
-        where ($1 = 2 and lower(btrim(p.marca)) = lower(btrim($6)))
+        where ($1 = 2 and strpos(lower(p.marca), lower(btrim($6))) > 0)
            or ($1 = 3 and p.origenproductoid in (select o.origenproductoid from public.productosorigenes o where o.origenid = $7 or o.origenproductoid = $7))
            or ($1 = 6 and p.codigoproducto between btrim($10) and btrim($11))
         union all

@@ -38,13 +38,25 @@ namespace Galnelin.Bodega.Tests.Maestros
 				Assert.Equal(DBNull.Value, filas["RA" + s + "1"].Cells["estado_inhabilitacion"].Value);
 				Assert.Equal("INHABILITADO", filas["RA" + s + "2"].Cells["estado_inhabilitacion"].Value);
 
-				// a brand search after it finds the brand's products outside the range too
+				// a brand search after it finds the brand's products outside the range too, by a part of the brand (issue 82, item 5)
 				Ui.Get<Infragistics.Win.Misc.UltraExpandableGroupBox>(form, "ExpandableBoxMain").Expanded = true;
 				tabs.SelectedTab = tabs.Tabs["Marca del Producto"];
-				Ui.Type(form, "txtMarcaProducto", marca);
+				Ui.Type(form, "txtMarcaProducto", s.Substring(1, 5).ToUpper());
 				Ui.Click(form, "cmdRealizarBusqueda");
 				Assert.Empty(dialogs.Said);
 				Assert.Equal(new[] { "RA" + s + "0", "RA" + s + "1", "RA" + s + "2", "RA" + s + "3" },
+					Ui.Get<UltraGrid>(form, "grdDetalle").Rows.Cast<UltraGridRow>().Select(r => (string)r.Cells["codigoproducto"].Value).OrderBy(k => k));
+
+				// a supplier's purchases with no branch picked: those of every branch (issue 82, item 5)
+				Db.Scalar(cn, "insert into compras (numerocompra, sucursal, codigoproveedor, fecha) values (:p0, '01', :p0, current_date), (:p0, '80', :p0, current_date);" +
+					"insert into comprasdetalle (numerocompra, sucursal, codigoproducto, cantidad) values (:p0, '01', :p1, 2), (:p0, '80', :p2, 3)", "PA" + s, "RA" + s + "0", "RA" + s + "3");
+				Ui.Get<Infragistics.Win.Misc.UltraExpandableGroupBox>(form, "ExpandableBoxMain").Expanded = true;
+				tabs.SelectedTab = tabs.Tabs["Proveedor"];
+				Ui.Get<UltraCombo>(form, "cmbSucursal").Value = DBNull.Value;
+				Ui.Get<Infragistics.Win.UltraWinEditors.UltraTextEditor>(form, "txtCodigoProveedor").Value = "PA" + s;
+				Ui.Click(form, "cmdRealizarBusqueda");
+				Assert.Empty(dialogs.Said);
+				Assert.Equal(new[] { "RA" + s + "0", "RA" + s + "3" },
 					Ui.Get<UltraGrid>(form, "grdDetalle").Rows.Cast<UltraGridRow>().Select(r => (string)r.Cells["codigoproducto"].Value).OrderBy(k => k));
 			}
 		}
