@@ -53,6 +53,16 @@ end $$;
 drop trigger if exists requisiciones_numero on public.requisiciones;
 create trigger requisiciones_numero before insert on public.requisiciones for each row execute function public.tg_requisiciones_numero();
 
+-- a requisition holds one line per product: a line inserted for a product the requisition already has takes the place of
+-- the stored one (the pending lines moved onto a requisition are inserted with its own quantities summed in, frmMantenimientoRequisicion)
+create or replace function public.tg_requisicionesdetalle_unica() returns trigger language plpgsql as $$
+begin
+    delete from public.requisicionesdetalle where numerorequisicion = new.numerorequisicion and btrim(codigoproducto) = btrim(new.codigoproducto);
+    return new;
+end $$;
+drop trigger if exists requisicionesdetalle_unica on public.requisicionesdetalle;
+create trigger requisicionesdetalle_unica before insert on public.requisicionesdetalle for each row execute function public.tg_requisicionesdetalle_unica();
+
 create or replace function public.sp_cerrar_requisicion(numero integer)
 returns boolean language plpgsql as $$
 begin

@@ -1,5 +1,5 @@
 // Requisiciones > Mantenimiento de requisición: a requisition loaded by number, one line marked to delete and another's quantity changed, then saved;
-// a requisition's pending lines transferred to another requisition; a product's monthly average per branch under Información.
+// a requisition's pending lines transferred to another requisition that has the product; a product's monthly average per branch under Información.
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -21,6 +21,7 @@ namespace Galnelin.Bodega.Tests.Compras
 				int origen = Convert.ToInt32(Db.Scalar(cn, "insert into requisiciones (sucursalsolicitante, sucursalsolicitada, estado, fechasolicitada) values ('01', '02', 1, current_date) returning numerorequisicion"));
 				int destino = Convert.ToInt32(Db.Scalar(cn, "insert into requisiciones (sucursalsolicitante, sucursalsolicitada, estado, fechasolicitada) values ('01', '02', 1, current_date) returning numerorequisicion"));
 				Db.Scalar(cn, "insert into requisicionesdetalle (numerorequisicion, codigoproducto, descripcion, cantidad, pendiente) values (:p0, :p1, 'x', 5, 4)", origen, producto);
+				Db.Scalar(cn, "insert into requisicionesdetalle (numerorequisicion, codigoproducto, descripcion, cantidad, pendiente) values (:p0, :p1, 'x', 6, 6)", destino, producto);
 				main.Show();
 				Ui.Menu(main, "mRequisiciones_Mantenimiento");
 				var form = main.MdiChildren.OfType<frmMantenimientoRequisicion>().Single();
@@ -31,7 +32,8 @@ namespace Galnelin.Bodega.Tests.Compras
 				Ui.Click(form, "cmdTransferir");
 				Assert.Contains("Transferencia Realizada satisfactoriamente!!!", dialogs.Said);
 				Assert.Equal(0, Convert.ToInt32(Db.Scalar(cn, "select pendiente from requisicionesdetalle where numerorequisicion = :p0", origen)));
-				Assert.Equal(4, Convert.ToInt32(Db.Scalar(cn, "select pendiente from requisicionesdetalle where numerorequisicion = :p0 and codigoproducto = :p1", destino, producto)));
+				// the target, which had the product, holds one line with the summed quantity and pending (issue 82, item 10)
+				Assert.Equal("11/10", Db.Scalar(cn, "select string_agg(cantidad || '/' || pendiente, ',') from requisicionesdetalle where numerorequisicion = :p0 and codigoproducto = :p1", destino, producto));
 			}
 		}
 
