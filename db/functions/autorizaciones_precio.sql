@@ -167,7 +167,8 @@ begin
         coalesce((select array_agg(l.codigoproducto::text) from autorizaciones_precio.listas_precio_especial_detalle l where l.codigolistaprecio = v_lista), '{}'));
 end $$;
 
--- catalogue search by subgroup and vehicle specification (p_tipo_suspencion_id null or 0: any suspension)
+-- catalogue search by subgroup and vehicle specification, which the screen gives as the engine (modelomotorid, as the group lists)
+-- (p_tipo_suspencion_id null or 0: any suspension)
 create or replace function autorizaciones_precio.consulta_producto_por_catalogo(
     p_subgrupo integer, p_especificacion integer, p_sucursal varchar, p_tipofacturacion integer, p_cambio numeric, p_codigolistaprecio integer,
     p_monedabase integer, p_tipo_suspencion_id integer)
@@ -185,10 +186,10 @@ begin
     from autorizaciones_precio.consulta_producto_sp_producto_v3_array(false, false, false, p_sucursal, '', '', '', p_cambio, p_tipofacturacion,
             p_codigolistaprecio, p_monedabase, null,
             coalesce((select array_agg(distinct k.codigoproducto::text) from taller.catalogo k
-                      where k.subgrupoid = p_subgrupo and k.especificacionid = p_especificacion
+                      where k.subgrupoid = p_subgrupo and k.modelomotorid = p_especificacion
                         and (coalesce(p_tipo_suspencion_id, 0) = 0 or k.tipo_suspencion_id is null or k.tipo_suspencion_id = p_tipo_suspencion_id)), '{}')) r
     left join lateral (select k.descripcion_adicional_producto, k.clasificacion_item_catalogo from taller.catalogo k
-                       where btrim(k.codigoproducto) = r.codigoproducto and k.subgrupoid = p_subgrupo and k.especificacionid = p_especificacion
+                       where btrim(k.codigoproducto) = r.codigoproducto and k.subgrupoid = p_subgrupo and k.modelomotorid = p_especificacion
                        order by k.catalogoid limit 1) c on true
     order by r.codigoproducto;
 end $$;
@@ -210,11 +211,11 @@ begin
     from autorizaciones_precio.consulta_producto_sp_producto_v3_array(false, false, false, p_sucursal, '', '', '', p_cambio, p_tipofacturacion,
             p_codigolistaprecio, p_monedabase, null,
             coalesce((select array_agg(distinct k.codigoproducto::text) from taller.catalogo k
-                      where k.subgrupoid in (select s.subgrupoid from taller.catalogo_subgrupos s where s.grupoid = p_grupo) and k.especificacionid = p_especificacion
+                      where k.subgrupoid in (select s.subgrupoid from taller.catalogo_subgrupos s where s.grupoid = p_grupo) and k.modelomotorid = p_especificacion
                         and (coalesce(p_tipo_suspencion_id, 0) = 0 or k.tipo_suspencion_id is null or k.tipo_suspencion_id = p_tipo_suspencion_id)), '{}')) r
     left join lateral (select k.descripcion_adicional_producto, k.clasificacion_item_catalogo from taller.catalogo k
                        where btrim(k.codigoproducto) = r.codigoproducto and k.subgrupoid in (select s.subgrupoid from taller.catalogo_subgrupos s where s.grupoid = p_grupo)
-                         and k.especificacionid = p_especificacion
+                         and k.modelomotorid = p_especificacion
                        order by k.catalogoid limit 1) c on true
     order by r.codigoproducto;
 end $$;

@@ -1,5 +1,5 @@
 // Maestros > Productos > Consulta de productos: a product searched by its code is listed with its price and stock; a code typed
-// after a click on a row and one click on Código is searched.
+// after a click on a row and one click on Código is searched; a product catalogued for a vehicle found by Por Aplicación.
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -37,6 +37,51 @@ namespace Galnelin.Bodega.Tests.Compras
 
 				Assert.Equal(segundo, grid.Rows.Single().Cells["codigoproducto"].Text.Trim());
 				Assert.Empty(dialogs.Said);
+			}
+		}
+
+		// Por Aplicación: a vehicle, a group and a subgroup chosen in the catalogue dialog list the product catalogued for the vehicle's
+		// engine (the dialog's especificación is the engine's id, issue 85, item 2).
+		[Fact]
+		public void ListsTheProductsCataloguedForTheChosenVehicle()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs())
+			using (var timer = new Timer { Interval = 50 })
+			{
+				string producto = Filas.Producto(cn, "01", 3, 5), clave = Filas.Clave();
+				Db.Scalar(cn, "with m as (insert into taller.marca (marca, version) values (:p0, 'PICKUP') returning marcaid), " +
+					"o as (insert into taller.modelo (anio, estilo, marcaid, modelo) select 2015, '2.5 DIESEL', marcaid, 'HILUX 4X4' from m returning modeloid), " +
+					"mm as (insert into taller.modelomotor (modeloid, motor) select modeloid, 'INDEPENDIENTE' from o returning modelomotorid), " +
+					"e as (insert into taller.especificacion (especificacionid, modeloid, modelomotorid) select -mm.modelomotorid, o.modeloid, mm.modelomotorid from o, mm returning especificacionid, modelomotorid), " +
+					"g as (insert into taller.catalogo_grupos (grupoid, descripcion) select coalesce(max(grupoid), 0) + 1, 'FRENOS' from taller.catalogo_grupos returning grupoid), " +
+					"s as (insert into taller.catalogo_subgrupos (subgrupoid, grupoid, descripcion) select (select coalesce(max(subgrupoid), 0) + 1 from taller.catalogo_subgrupos), grupoid, 'PASTILLAS' from g returning subgrupoid, grupoid) " +
+					"insert into taller.catalogo (codigoproducto, especificacionid, modelomotorid, subgrupoid) select :p1, e.especificacionid, e.modelomotorid, s.subgrupoid from e, s", "TOYOTA " + clave, producto);
+				main.Show();
+				Ui.Menu(main, "mMaestrosG_ConsultaProducto");
+				var form = main.MdiChildren.OfType<Galnelin.Bodega.V2.Busqueda.frmConsultaProducto>().Single();
+				var tabs = Ui.Get<Infragistics.Win.UltraWinTabControl.UltraTabControl>(form, "uTabPrincipal");
+				tabs.SelectedTab = tabs.Tabs["Aplicacion"];
+				timer.Tick += delegate
+				{
+					var dialogo = Application.OpenForms.OfType<Galnelin.Bodega.V2.Catalogo.Formas.frmBusquedaPorCatalogo>().FirstOrDefault(f => f.Visible);
+					if (dialogo == null) return;
+					timer.Stop();
+					// each list is filled as its box is entered; the vehicle's own entries are the only ones below its brand
+					foreach (string combo in new[] { "cbxMarca", "cbxVersion", "cbxAnio", "cbxModelo", "cbxEspecificacion", "cbxGrupo", "cbxSubGrupo" })
+					{
+						var caja = Ui.Get<Infragistics.Win.UltraWinEditors.UltraComboEditor>(dialogo, combo);
+						dialogo.GetType().GetMethod(combo + "_Enter", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(dialogo, new object[] { caja, EventArgs.Empty });
+						var items = caja.Items.Cast<Infragistics.Win.ValueListItem>();
+						caja.Value = (combo == "cbxMarca" ? items.Single(i => i.DisplayText == "TOYOTA " + clave) : combo == "cbxGrupo" ? items.Last(i => i.DisplayText == "FRENOS") : items.Single()).DataValue;
+					}
+					Ui.Click(dialogo, "cmdAceptar");
+				};
+				timer.Start();
+				Ui.Click(form, "cmdBuscarVehiculo");
+				Assert.Empty(dialogs.Said);
+				Assert.Equal(producto, Ui.Get<System.Data.DataSet>(form, "dsConsultaProducto1").Tables["producto"].Rows.Cast<System.Data.DataRow>().Single()["codigoproducto"].ToString().Trim());
 			}
 		}
 	}
