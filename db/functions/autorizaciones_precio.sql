@@ -250,6 +250,18 @@ begin
     return exists (select 1 from public.t_producto_producto t where t.codigoproducto_b = btrim(p_codigoproducto) and upper(t.tipo) = 'C');
 end $$;
 
+-- local units of a branch's currency for one unit of the base currency, as the screens' own searches pass it (MonedaCambio.TasaBaseLocal):
+-- the stored rate, else the inverse of the opposite one, else 1
+create or replace function autorizaciones_precio.tasa_base_local(p_sucursal varchar)
+returns numeric language sql stable as $$
+    with m as (select coalesce((select monedaref from public.monedasconfig limit 1), 1) as base,
+                      coalesce((select l.moneda from public.localidades l where l.sucursal = btrim(p_sucursal)), 1) as local)
+    select case when m.base = m.local then 1 else coalesce(
+        (select nullif(c.tasacambio, 0) from public.monedascambio c where c.codigomonedaoriginal = m.base and c.codigomonedacambio = m.local limit 1),
+        (select 1 / nullif(c.tasacambio, 0) from public.monedascambio c where c.codigomonedaoriginal = m.local and c.codigomonedacambio = m.base limit 1), 1) end
+    from m;
+$$;
+
 -- price build-up of a product at a branch; read by position (25 columns). A branch without a row (e.g. '00') uses the product-level figures.
 create or replace function autorizaciones_precio.producto_detallar_precio(p_codigoproducto varchar, p_sucursal varchar)
 returns table (codigoproducto varchar, oem varchar, descripcion varchar, costodolares numeric, fleteymanejo numeric, impuestoarancelario numeric,
@@ -261,14 +273,8 @@ returns table (codigoproducto varchar, oem varchar, descripcion varchar, costodo
 language plpgsql stable as $$
 #variable_conflict use_column
 declare
-    v_cambio numeric;
+    v_cambio numeric := autorizaciones_precio.tasa_base_local(p_sucursal);
 begin
-    begin
-        execute 'select public.ft_devuleve_tasacambio_para_dolares($1)' into v_cambio using btrim(p_codigoproducto);
-    exception when undefined_function then
-        v_cambio := null;
-    end;
-    v_cambio := coalesce(nullif(v_cambio, 0), (select c.cambiopxe from contabilidad.cambio c where c.codigomoneda <> 1 order by c.codigomoneda limit 1), 1);
     return query
     with b as (
         select p.codigoproducto, p.oem, p.descripcion,
@@ -387,13 +393,8 @@ language plpgsql stable as $$
 #variable_conflict use_column
 declare
     v_codigo varchar := btrim(p_codigoproducto);
-    v_cambio numeric;
+    v_cambio numeric := autorizaciones_precio.tasa_base_local(p_sucursal);
 begin
-    begin
-        execute 'select public.ft_devuleve_tasacambio_para_dolares($1)' into v_cambio using v_codigo;
-    exception when undefined_function then
-        v_cambio := 1;
-    end;
     return query
     select r.codigoproducto, r.descripcion, r.marca, m.imagen_marca, m.clasificacion_calidad, q.descripcion, q.color, r.precio, r.cantidad
     from autorizaciones_precio.consulta_producto_sp_producto_v3_array(false, false, false, p_sucursal, '', '', '', v_cambio, p_tipofacturacion, 0, null,

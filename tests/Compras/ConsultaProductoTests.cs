@@ -40,6 +40,57 @@ namespace Galnelin.Bodega.Tests.Compras
 			}
 		}
 
+		// Otras opciones de venta and [F2] Total show a product's price as the search lists it, though its family has a dollar rate
+		// (issue 83, item 5).
+		[Fact]
+		public void ShowsTheSearchedPriceInOtherSaleOptionsAndTotal()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs())
+			using (var timer = new Timer { Interval = 50 })
+			{
+				string producto = Filas.Producto(cn, "01", 3, 5), opcion = Filas.Producto(cn, "01", 2, 7), familia = "F" + Filas.Clave();
+				Db.Scalar(cn, "update producto set codigofamilia = :p0, marca = :p0 where codigoproducto in (:p1, :p2);" +
+					"insert into producto_marcas (marca, clasificacion_calidad) values (:p0, 'A');" +
+					"insert into monedastasacambio (codigomonedacambio, codigomonedaoriginal, familia, tasacambio) values (1, 2, :p0, 27.10);" +
+					"insert into t_producto_producto (codigoproducto_b, codigoproducto_r, tipo) values (:p1, :p2, 'E')", familia, producto, opcion);
+				main.Show();
+				Ui.Menu(main, "mMaestrosG_ConsultaProducto");
+				var form = main.MdiChildren.OfType<Galnelin.Bodega.V2.Busqueda.frmConsultaProducto>().Single();
+				var grid = Ui.Get<UltraGrid>(Ui.Get<Control>(form, "cConsultaProducto1"), "grdDetalle");
+				Func<string, decimal> buscar = codigo =>
+				{
+					Ui.Type(form, "txtCodigo", codigo);
+					Ui.Click(form, "cmdBuscar");
+					grid.ActiveRow = grid.Rows.Single();
+					return (decimal)grid.ActiveRow.Cells["precio"].Value;
+				};
+				decimal precioOpcion = buscar(opcion), precio = buscar(producto), enOpciones = -1, enTotal = -1;
+				timer.Tick += delegate
+				{
+					var opciones = Application.OpenForms.OfType<Galnelin.Bodega.V2.Busqueda.OtrasOpcionesVenta.frmProductoOtrasOpcionesVenta>().FirstOrDefault(f => f.Visible);
+					var total = Application.OpenForms.OfType<Galnelin.Bodega.V2.Busqueda.frmConsultaProducto_Totales>().FirstOrDefault(f => f.Visible);
+					if (opciones != null)
+					{
+						enOpciones = (decimal)Ui.Get<System.Data.DataSet>(Ui.Get<Control>(opciones, "cPremium"), "dsOtrosOpcionesVenta1").Tables["DetalleProductos"].Rows[0]["precio"];
+						opciones.DialogResult = DialogResult.Cancel;
+					}
+					if (total != null)
+					{
+						enTotal = total.cConsultaPrecioRapidaIncluyeCombos1.PrecioUnitario;
+						total.DialogResult = DialogResult.Cancel;
+					}
+				};
+				timer.Start();
+				Ui.Click(form, "cmdOtrasOpcionesVenta");
+				Teclado.Press(Teclado.View(grid), Keys.F2);
+				Assert.Empty(dialogs.Said);
+				Assert.Equal(precioOpcion, enOpciones);
+				Assert.Equal(precio, enTotal);
+			}
+		}
+
 		// Por Aplicación: a vehicle, a group and a subgroup chosen in the catalogue dialog list the product catalogued for the vehicle's
 		// engine (the dialog's especificación is the engine's id, issue 85, item 2).
 		[Fact]
