@@ -25,7 +25,13 @@ namespace Galnelin.Bodega.Tests.Requisiciones
 				Ui.Key(form, "txtCodigoProducto", Keys.Return);
 				var panel = Ui.Get<Control>(form, "cRequisicion_Pedido1");
 				Ui.Type(panel, "ultraTextEditor1", pedido);
-				Ui.Get<Infragistics.Win.UltraWinEditors.UltraNumericEditor>(panel, "txtCantidad").Value = 3;
+				var cantidad = Ui.Get<Infragistics.Win.UltraWinEditors.UltraNumericEditor>(panel, "txtCantidad");
+				cantidad.Value = 3;
+				// the quantity box is in sight beside the button, within its panel (issue 83, item 8)
+				var boton = Ui.Get<Control>(form, "ultraButton1");
+				Assert.True(boton.Visible && cantidad.Visible);
+				Assert.False(boton.RectangleToScreen(boton.ClientRectangle).IntersectsWith(cantidad.RectangleToScreen(cantidad.ClientRectangle)));
+				Assert.True(panel.ClientRectangle.Contains(cantidad.Bounds) && boton.Parent.ClientRectangle.Contains(boton.Parent.RectangleToClient(cantidad.RectangleToScreen(cantidad.ClientRectangle))));
 				Ui.Click(form, "ultraButton1");
 				Assert.Equal(new[] { "Esta seguro que desea realizar la requisicion... " }, dialogs.Said);
 				Assert.Equal(3, Convert.ToInt32(Db.Scalar(cn, "select cantidad from requisicionesdetalle where numerorequisicion = :p0 and codigoproducto = :p1", numero, producto)));

@@ -46,16 +46,17 @@ namespace Galnelin.Bodega.V2.Compra.Componentes
 			// 
 			this.ultraLabel2.Location = new System.Drawing.Point(3, 28);
 			this.ultraLabel2.Name = "ultraLabel2";
-			this.ultraLabel2.Size = new System.Drawing.Size(70, 18);
+			this.ultraLabel2.Size = new System.Drawing.Size(48, 18);
 			this.ultraLabel2.TabIndex = 2;
 			this.ultraLabel2.Text = "Cantidad:";
 			// 
 			// txtCantidad
 			// 
-			this.txtCantidad.Location = new System.Drawing.Point(76, 25);
+			// left of the screen's Realizar Requisicion button, which covers this control from x 95 on its second row
+			this.txtCantidad.Location = new System.Drawing.Point(52, 25);
 			this.txtCantidad.MinValue = 0;
 			this.txtCantidad.Name = "txtCantidad";
-			this.txtCantidad.Size = new System.Drawing.Size(70, 21);
+			this.txtCantidad.Size = new System.Drawing.Size(40, 21);
 			this.txtCantidad.TabIndex = 3;
 			this.txtCantidad.Value = 0;
 			this.txtCantidad.Enter += new System.EventHandler(this.txtCantidad_Enter);
