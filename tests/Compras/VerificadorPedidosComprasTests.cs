@@ -33,6 +33,38 @@ namespace Galnelin.Bodega.Tests.Compras
 				Ui.Click(form, "cmdCargarDetallePedido");
 				Assert.Equal(8, Convert.ToInt32(grid.Rows[0].Cells["cant_pedido"].Value));
 				Assert.Equal(8, Convert.ToInt32(Db.Scalar(cn, "select cantidadpedido from pedidosdetalle where numeropedido = :p0", pedido)));
+
+				// the Transito panel's input box (a double-click on Cantidad) used after a refused value, then collected: the program goes on
+				// and the box is used again (issue 84, item 3)
+				var transito = Ui.Get<UltraGrid>(Ui.Get<Control>(form, "cConsulta_Transito1"), "grDetalle");
+				int veces = 0;
+				using (var timer = new Timer { Interval = 50 })
+				{
+					timer.Tick += delegate
+					{
+						var caja = Application.OpenForms.OfType<Galnelin.Core.InputBoxD.frmInputBoxD>().FirstOrDefault(f => f.Visible);
+						if (caja == null || caja.Tag != null) return;
+						caja.Tag = "usada";
+						foreach (string valor in new[] { "abc", (7 + veces).ToString() })
+						{
+							Ui.Get<TextBox>(caja, "txtValor").Text = valor;
+							Ui.Get<Button>(caja, "cmdAceptar").PerformClick();
+						}
+						veces++;
+						GC.Collect(); // the box, its font and the refusal's message box reach the old generation, as in a long run
+					};
+					timer.Start();
+					foreach (int cantidad in new[] { 7, 8, 9 })
+					{
+						DataGridView vista = Teclado.View(transito);
+						typeof(DataGridView).GetMethod("OnCellDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+							.Invoke(vista, new object[] { new DataGridViewCellEventArgs(vista.Columns["cantidad"].Index, 0) });
+						GC.Collect();
+						GC.WaitForPendingFinalizers();
+						Assert.Equal(cantidad, Convert.ToInt32(Db.Scalar(cn, "select cantidad from pedidosdetalle where numeropedido = :p0", pedido)));
+					}
+				}
+				Assert.Equal(3, dialogs.Said.Count(d => d == "Debe ingresar un número entero."));
 			}
 		}
 	}
