@@ -251,7 +251,7 @@ begin
 end $$;
 
 -- local units of a branch's currency for one unit of the base currency, as the screens' own searches pass it (MonedaCambio.TasaBaseLocal):
--- the stored rate, else the inverse of the opposite one, else 1
+-- the stored rate, else the inverse of the opposite one, else 1 (producto_detallar_precio keeps the dollar rate Cálculo de Precio shows)
 create or replace function autorizaciones_precio.tasa_base_local(p_sucursal varchar)
 returns numeric language sql stable as $$
     with m as (select coalesce((select monedaref from public.monedasconfig limit 1), 1) as base,
@@ -273,8 +273,14 @@ returns table (codigoproducto varchar, oem varchar, descripcion varchar, costodo
 language plpgsql stable as $$
 #variable_conflict use_column
 declare
-    v_cambio numeric := autorizaciones_precio.tasa_base_local(p_sucursal);
+    v_cambio numeric;
 begin
+    begin
+        execute 'select public.ft_devuleve_tasacambio_para_dolares($1)' into v_cambio using btrim(p_codigoproducto);
+    exception when undefined_function then
+        v_cambio := null;
+    end;
+    v_cambio := coalesce(nullif(v_cambio, 0), (select c.cambiopxe from contabilidad.cambio c where c.codigomoneda <> 1 order by c.codigomoneda limit 1), 1);
     return query
     with b as (
         select p.codigoproducto, p.oem, p.descripcion,

@@ -59,9 +59,11 @@ namespace Galnelin.Bodega.V2.Busqueda
                 if (Conexion.State != ConnectionState.Open)
                     Conexion.Open();
                 int nivel = NivelPrecio();
+                // the build-up's prices are at the product's dollar rate; the search lists them at the branch's base rate
                 PgSqlCommand comando = new PgSqlCommand(
                     @"select d.descripcion,
-                             round(case :nivel when 2 then d.preciomayorista when 3 then d.precioflota else d.preciodetalle end / m.cambio, :decimales) as precio,
+                             round(case :nivel when 2 then d.preciomayorista when 3 then d.precioflota else d.preciodetalle end / d.cambiodolar
+                                   * autorizaciones_precio.tasa_base_local(:sucursal) / m.cambio, :decimales) as precio,
                              round(case when :promociones and coalesce(d.oferta, 0) > 0 and current_date between coalesce(d.fechainicio, current_date) and coalesce(d.fechafinal, current_date)
                                         then d.oferta / m.cambio end, :decimales) as oferta,
                              case :nivel when 2 then d.maximodescuentomayoristacontado when 3 then d.maximodescuentoflotacontado else d.maximodescuentodetallecontado end as maxcontado,
@@ -96,7 +98,8 @@ namespace Galnelin.Bodega.V2.Busqueda
 
                 PgSqlCommand combo = new PgSqlCommand(
                     @"select t.codigoproducto_r as codigoproducto, coalesce(p.descripcion, t.descripcion_r) as descripcion, coalesce(t.cantidad, 1) as cantidad,
-                             round(case :nivel when 2 then d.preciomayorista when 3 then d.precioflota else d.preciodetalle end, :decimales) as precio
+                             round(case :nivel when 2 then d.preciomayorista when 3 then d.precioflota else d.preciodetalle end / d.cambiodolar
+                                   * autorizaciones_precio.tasa_base_local(:sucursal), :decimales) as precio
                         from public.t_producto_producto t
                         left join public.producto p on p.codigoproducto = t.codigoproducto_r
                         left join lateral autorizaciones_precio.producto_detallar_precio(t.codigoproducto_r, :sucursal) d on true
