@@ -167,7 +167,8 @@ begin
         coalesce((select array_agg(l.codigoproducto::text) from autorizaciones_precio.listas_precio_especial_detalle l where l.codigolistaprecio = v_lista), '{}'));
 end $$;
 
--- catalogue search by subgroup and vehicle specification (p_tipo_suspencion_id null or 0: any suspension)
+-- catalogue search by subgroup and vehicle specification, which the screen gives as the engine (modelomotorid, as the group lists)
+-- (p_tipo_suspencion_id null or 0: any suspension)
 create or replace function autorizaciones_precio.consulta_producto_por_catalogo(
     p_subgrupo integer, p_especificacion integer, p_sucursal varchar, p_tipofacturacion integer, p_cambio numeric, p_codigolistaprecio integer,
     p_monedabase integer, p_tipo_suspencion_id integer)
@@ -185,10 +186,10 @@ begin
     from autorizaciones_precio.consulta_producto_sp_producto_v3_array(false, false, false, p_sucursal, '', '', '', p_cambio, p_tipofacturacion,
             p_codigolistaprecio, p_monedabase, null,
             coalesce((select array_agg(distinct k.codigoproducto::text) from taller.catalogo k
-                      where k.subgrupoid = p_subgrupo and k.especificacionid = p_especificacion
+                      where k.subgrupoid = p_subgrupo and k.modelomotorid = p_especificacion
                         and (coalesce(p_tipo_suspencion_id, 0) = 0 or k.tipo_suspencion_id is null or k.tipo_suspencion_id = p_tipo_suspencion_id)), '{}')) r
     left join lateral (select k.descripcion_adicional_producto, k.clasificacion_item_catalogo from taller.catalogo k
-                       where btrim(k.codigoproducto) = r.codigoproducto and k.subgrupoid = p_subgrupo and k.especificacionid = p_especificacion
+                       where btrim(k.codigoproducto) = r.codigoproducto and k.subgrupoid = p_subgrupo and k.modelomotorid = p_especificacion
                        order by k.catalogoid limit 1) c on true
     order by r.codigoproducto;
 end $$;
@@ -210,11 +211,11 @@ begin
     from autorizaciones_precio.consulta_producto_sp_producto_v3_array(false, false, false, p_sucursal, '', '', '', p_cambio, p_tipofacturacion,
             p_codigolistaprecio, p_monedabase, null,
             coalesce((select array_agg(distinct k.codigoproducto::text) from taller.catalogo k
-                      where k.subgrupoid in (select s.subgrupoid from taller.catalogo_subgrupos s where s.grupoid = p_grupo) and k.especificacionid = p_especificacion
+                      where k.subgrupoid in (select s.subgrupoid from taller.catalogo_subgrupos s where s.grupoid = p_grupo) and k.modelomotorid = p_especificacion
                         and (coalesce(p_tipo_suspencion_id, 0) = 0 or k.tipo_suspencion_id is null or k.tipo_suspencion_id = p_tipo_suspencion_id)), '{}')) r
     left join lateral (select k.descripcion_adicional_producto, k.clasificacion_item_catalogo from taller.catalogo k
                        where btrim(k.codigoproducto) = r.codigoproducto and k.subgrupoid in (select s.subgrupoid from taller.catalogo_subgrupos s where s.grupoid = p_grupo)
-                         and k.especificacionid = p_especificacion
+                         and k.modelomotorid = p_especificacion
                        order by k.catalogoid limit 1) c on true
     order by r.codigoproducto;
 end $$;
@@ -248,6 +249,18 @@ returns boolean language plpgsql stable as $$
 begin
     return exists (select 1 from public.t_producto_producto t where t.codigoproducto_b = btrim(p_codigoproducto) and upper(t.tipo) = 'C');
 end $$;
+
+-- local units of a branch's currency for one unit of the base currency, as the screens' own searches pass it (MonedaCambio.TasaBaseLocal):
+-- the stored rate, else the inverse of the opposite one, else 1 (producto_detallar_precio keeps the dollar rate Cálculo de Precio shows)
+create or replace function autorizaciones_precio.tasa_base_local(p_sucursal varchar)
+returns numeric language sql stable as $$
+    with m as (select coalesce((select monedaref from public.monedasconfig limit 1), 1) as base,
+                      coalesce((select l.moneda from public.localidades l where l.sucursal = btrim(p_sucursal)), 1) as local)
+    select case when m.base = m.local then 1 else coalesce(
+        (select nullif(c.tasacambio, 0) from public.monedascambio c where c.codigomonedaoriginal = m.base and c.codigomonedacambio = m.local limit 1),
+        (select 1 / nullif(c.tasacambio, 0) from public.monedascambio c where c.codigomonedaoriginal = m.local and c.codigomonedacambio = m.base limit 1), 1) end
+    from m;
+$$;
 
 -- price build-up of a product at a branch; read by position (25 columns). A branch without a row (e.g. '00') uses the product-level figures.
 create or replace function autorizaciones_precio.producto_detallar_precio(p_codigoproducto varchar, p_sucursal varchar)
@@ -386,13 +399,8 @@ language plpgsql stable as $$
 #variable_conflict use_column
 declare
     v_codigo varchar := btrim(p_codigoproducto);
-    v_cambio numeric;
+    v_cambio numeric := autorizaciones_precio.tasa_base_local(p_sucursal);
 begin
-    begin
-        execute 'select public.ft_devuleve_tasacambio_para_dolares($1)' into v_cambio using v_codigo;
-    exception when undefined_function then
-        v_cambio := 1;
-    end;
     return query
     select r.codigoproducto, r.descripcion, r.marca, m.imagen_marca, m.clasificacion_calidad, q.descripcion, q.color, r.precio, r.cantidad
     from autorizaciones_precio.consulta_producto_sp_producto_v3_array(false, false, false, p_sucursal, '', '', '', v_cambio, p_tipofacturacion, 0, null,
