@@ -832,6 +832,12 @@ create table public.proveedores (
     primary key (codigoproveedor)
 );
 
+-- DET classifications of suppliers: clasificacion_proveedor is the number stored as proveedores.tipoproveedor
+create table public.proveedores_clasificacion (
+    clasificacion_proveedor varchar primary key,
+    descripcion varchar
+);
+
 -- per-branch counters of requisition and order numbers
 create table public.requisicion (
     sucursal varchar,

@@ -5,6 +5,8 @@
 insert into public.monedas (codigomoneda, descripcion, cultureinfo) values (1, 'Lempira', 'es-HN'), (2, 'Dolar', 'en-US');
 insert into public.monedasconfig (monedaref) values (1);
 insert into contabilidad.monedas (codigomoneda, descripcion) values (1, 'Lempira');
+insert into public.tipocontacto (tipocontacto, descripcion) values (1, 'Gerente'), (2, 'Vendedor'), (3, 'Contador');
+insert into public.proveedores_clasificacion (clasificacion_proveedor, descripcion) values ('1', 'Local'), ('2', 'Extranjero');
 
 insert into public.localidades (sucursal, descripcion, nombrecorto, activa, tipo, pais, moneda, impuesto)
 values ('01', 'Sucursal 01', '01', true, 'T', 'Honduras', 1, 15),

@@ -227,21 +227,29 @@ namespace Galnelin.Bodega
                             if (row.IsnombrecontactoNull()) 
                             {
                                 DevExpress.XtraEditors.XtraMessageBox.Show("Uno de los contactos no tiene nombre. \n no se puede guardar el contacto.","Informacion",MessageBoxButtons.OK,MessageBoxIcon.Error);
+                                trans.Rollback();
+                                pProveedor.Rollback();
                                 return;
                             }
                             if (row.IsapellidocontactoNull())
                             {
                                 DevExpress.XtraEditors.XtraMessageBox.Show("Uno de los contactos no tiene apellido. \n no se puede guardar el contacto.", "Informacion", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                trans.Rollback();
+                                pProveedor.Rollback();
                                 return;
                             }
                             if (row.IscargoNull() || string.IsNullOrEmpty(row.cargo))
                             {
                                 DevExpress.XtraEditors.XtraMessageBox.Show("Uno de los contactos no tiene un cargo asignado. \n no se puede guardar el contacto.", "Informacion", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                trans.Rollback();
+                                pProveedor.Rollback();
                                 return;
                             }
                             if (row.Iscodigo_ciudadNull() || row.codigo_ciudad==0)
                             {
                                 DevExpress.XtraEditors.XtraMessageBox.Show("Uno de los contactos no tiene una ciudad asignada. \n no se puede guardar el contacto.", "Informacion", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                trans.Rollback();
+                                pProveedor.Rollback();
                                 return;
                             }
                             //si las validaciones salieron perfectas, entonces guardamos.

@@ -756,6 +756,8 @@ namespace Galnelin.Bodega
             this.colcargo.ColumnEdit = this.cmbPuesto;
             this.colcargo.FieldName = "cargo";
             this.colcargo.Name = "colcargo";
+            this.colcargo.Visible = true;
+            this.colcargo.VisibleIndex = 3;
             this.coltelefono.Caption = "Teléfono";
             this.coltelefono.FieldName = "telefono";
             this.coltelefono.Name = "coltelefono";

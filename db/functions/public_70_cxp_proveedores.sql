@@ -31,11 +31,6 @@ create table if not exists public.cai_proveedores (
     primary key (cai)
 );
 
-create table if not exists public.proveedores_clasificacion (
-    clasificacion_proveedor varchar primary key,
-    descripcion varchar
-);
-
 create or replace function public.b_insert_aux_compras(numerotransaccion integer, codigoproveedor varchar, codigocuenta varchar, fecha date, debe numeric,
     haber numeric, numerocuenta varchar, codigobanco integer, numerodocumento varchar)
 returns void language sql as $$
@@ -293,12 +288,7 @@ $$;
 
 create or replace function public.ft_recuperar_configuraciones_proveedores_reporte_det()
 returns table (clasificacion_proveedor varchar, descripcion varchar) language sql stable as $$
-    select c.clasificacion_proveedor, c.descripcion from public.proveedores_clasificacion c
-    union
-    select distinct p.clasificacion_proveedor, p.clasificacion_proveedor from public.proveedores p
-    where coalesce(btrim(p.clasificacion_proveedor), '') <> ''
-      and not exists (select 1 from public.proveedores_clasificacion c where c.clasificacion_proveedor = p.clasificacion_proveedor)
-    order by 1;
+    select c.clasificacion_proveedor, c.descripcion from public.proveedores_clasificacion c order by 1;
 $$;
 
 create or replace function public.ft_get_clientecredito_nombre()

@@ -1,6 +1,7 @@
 // Maestros > Generales > Proveedores: the RTN typed into its box after a click in it; the RTN's check and Ciudad's drop-down;
-// a click after the new supplier's question; a new supplier given another's RTN, Yes or No; an unknown code; País picked
-// with Return in its open list, then the postal code; Ciudad picked with a click, then F4, Down and Return in its list, and F9.
+// Alt+Down in Ciudad; a click after the new supplier's question; a new supplier given another's RTN, Yes or No; an unknown code; País picked
+// with Return in its open list, then the postal code; Ciudad picked with a click, then F4, Down and Return in its list, and F9;
+// a new supplier with two contacts and a DET classification, refused once, stored, reloaded, a contact removed and F9.
 using System;
 using System.Linq;
 using System.Reflection;
@@ -59,6 +60,14 @@ namespace Galnelin.Bodega.Tests.Maestros
 				Assert.Equal("0801" + resto, rtn.Text);
 				Teclado.Click(ciudad, new System.Drawing.Point(5, 5));
 				Teclado.Press((Control)lista.GetValue(null), Keys.Escape);
+				// Alt+Down through the message loop (which pre-processes it) opens the list again; Escape: the focus is back in Ciudad.
+				Ui.Press(Keys.Alt | Keys.Down);
+				var loop = new ApplicationContext();
+				form.BeginInvoke(new Action(loop.ExitThread));
+				Application.Run(loop);
+				Assert.NotNull(lista.GetValue(null));
+				Teclado.Press((Control)lista.GetValue(null), Keys.Escape);
+				Assert.True(Ui.Get<Control>(form, "cmbCiudad").ContainsFocus);
 				Ui.Press(Keys.F12);
 				Application.DoEvents();
 				Assert.True(form.IsDisposed);
@@ -233,6 +242,113 @@ namespace Galnelin.Bodega.Tests.Maestros
 				Application.DoEvents();
 				Assert.Single(dialogs.Said, s => s.StartsWith("Se ha registrado la informacion del Proveedor"));
 				Assert.Equal(elegida, Db.Scalar(cn, "select c.nombre from proveedores p join ciudades c on c.codigociudad = p.idciudad where p.codigoproveedor = :p0", codigo));
+			}
+		}
+
+		// A new supplier with two contacts through the Contactos grid ("+", Nombre and Apellido typed, Puesto by Alt+Down, Down and
+		// Return, Ciudad by its arrow and a click, Cargo typed) and a DET classification from its list: Guardar with the second cargo
+		// missing is refused and leaves nothing; with it typed, Guardar stores the supplier once with both contacts; reloaded, the
+		// grid shows the names and the classification is shown.
+		[Fact]
+		public void ASupplierWithTwoContactsIsStored()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs(DialogResult.Yes))
+			{
+				string nombre = "PROV " + Filas.Clave();
+				Db.Scalar(cn, "insert into proveedores (codigoproveedor, nombre, nombreempresa, moneda, clasificacion_proveedor) values (:p0, 'Otro', 'Otro', 1, 'LOCAL')", "PR" + Filas.Clave());
+				for (int i = 0; i < 2; i++)
+					Db.Scalar(cn, "insert into ciudades (nombre) values (:p0)", "CIUDAD " + Filas.Clave());
+				main.Show();
+				Ui.Menu(main, "mMaestrosG_Proveedores");
+				var form = main.MdiChildren.OfType<frmMantenimientoProveedor>().Single();
+				Control codigo = Ui.Get<Control>(form, "cbxCodigo").Controls[0], det = Ui.Get<Control>(form, "cbxClasificacionDET");
+				Teclado.Click(codigo, new System.Drawing.Point(5, 5));
+				Teclado.Press(codigo, Keys.Tab);
+				Ui.Type(form, "txtNombre", nombre);
+				Ui.Type(form, "txtDireccion", "Calle 1");
+				Ui.Type(form, "txtTelefono", "2222-3333");
+				Ui.Type(form, "cbxPais", "JAPON");
+				Ui.Get<Infragistics.Win.UltraWinEditors.UltraComboEditor>(form, "cmbActivo").Value = true;
+				Ui.Get<Infragistics.Win.UltraWinEditors.UltraComboEditor>(form, "cmbTipoProveedor").Value = "EXTRANJERO";
+				var clases = Ui.Get<Galnelin.Bodega.DataSets.dsProveedores>(form, "dsProveedores1").clasificacion.Rows.Cast<System.Data.DataRow>();
+				Assert.NotEmpty(clases);
+				Assert.All(clases, c => Assert.True(int.TryParse((string)c["clasificacion_proveedor"], out _)));
+				Teclado.Click(det.Controls[0], new System.Drawing.Point(5, 5));
+				foreach (Keys key in new[] { Keys.F4, Keys.Down, Keys.Return })
+				{
+					Ui.Press(key);
+					Application.DoEvents();
+				}
+				string clase = Convert.ToString(((Infragistics.Win.UltraWinGrid.UltraCombo)det).Value);
+
+				DataGridView filas = Ui.Get<Control>(form, "gridContactos").Controls.OfType<DataGridView>().Single();
+				PropertyInfo captura = typeof(Application).GetProperty("KeyboardCapture", BindingFlags.Static | BindingFlags.NonPublic);
+				Func<int, string, System.Drawing.Rectangle> celda = (fila, columna) => filas.GetCellDisplayRectangle(filas.Columns[columna].Index, fila, false);
+				Action<int, string, string> escribir = (fila, columna, texto) =>
+				{
+					System.Drawing.Rectangle r = celda(fila, columna);
+					Teclado.Click(filas, new System.Drawing.Point(r.X + 5, r.Y + 5));
+					Ui.Write(texto);
+				};
+				for (int fila = 0; fila < 2; fila++)
+				{
+					Teclado.Click(Ui.Get<Control>(form, "picAgregar"), new System.Drawing.Point(5, 5));
+					escribir(fila, "colnombrecontacto", "NOMBRE" + fila);
+					escribir(fila, "colapellidocontacto", "APELLIDO" + fila);
+					if (fila == 0) escribir(fila, "colcargo", "JEFE");
+					System.Drawing.Rectangle r = celda(fila, "coltipocontacto");
+					Teclado.Click(filas, new System.Drawing.Point(r.X + 5, r.Y + 5));
+					Ui.Press(Keys.Alt | Keys.Down);
+					Application.DoEvents();
+					Teclado.PressCaptured(Keys.Down);
+					Teclado.PressCaptured(Keys.Return);
+					r = celda(fila, "colcodigo_ciudad");
+					Teclado.Click(filas, new System.Drawing.Point(r.Right - 8, r.Y + 5));
+					ListBox lista = (ListBox)((ToolStripControlHost)((ToolStripDropDown)captura.GetValue(null)).Items[0]).Control;
+					System.Drawing.Rectangle item = lista.GetItemRectangle(fila);
+					Teclado.Click(lista, new System.Drawing.Point(item.X + 5, item.Y + 3));
+				}
+				Assert.Equal(2, filas.Rows.Count);
+				Assert.Equal("Gerente", filas.Rows[1].Cells["coltipocontacto"].FormattedValue);
+				Control guardar = Ui.Get<Control>(form, "cmdSalvar");
+				Teclado.Click(guardar, new System.Drawing.Point(5, 5));
+				Assert.Contains(dialogs.Said, s => s.StartsWith("Uno de los contactos no tiene un cargo asignado."));
+				Assert.Equal(0L, Db.Scalar(cn, "select count(*) from proveedores where nombre = :p0", nombre));
+
+				escribir(1, "colcargo", "VENTAS");
+				Teclado.Click(guardar, new System.Drawing.Point(5, 5));
+				Application.DoEvents();
+				Assert.Contains(dialogs.Said, s => s.StartsWith("Se ha registrado la informacion del Proveedor"));
+				Assert.Equal(1L, Db.Scalar(cn, "select count(*) from proveedores where nombre = :p0", nombre));
+				string proveedor = (string)Db.Scalar(cn, "select codigoproveedor from proveedores where nombre = :p0", nombre);
+				Assert.Equal(clase, Convert.ToString(Db.Scalar(cn, "select tipoproveedor from proveedores where nombre = :p0", nombre)));
+				Assert.Equal("NOMBRE0|JEFE|Gerente|1;NOMBRE1|VENTAS|Gerente|1", Db.Scalar(cn, "select string_agg(c.nombrecontacto || '|' || c.cargo || '|' || t.descripcion || '|' || " +
+					"(select count(*) from ciudades d where d.codigociudad = c.ciudad), ';' order by c.nombrecontacto) from contactosproveedores c join tipocontacto t using (tipocontacto) where c.codigoproveedor = :p0", proveedor));
+
+				Teclado.Click(codigo, new System.Drawing.Point(5, 5));
+				Ui.Write(proveedor);
+				Teclado.Press(codigo, Keys.Tab);
+				Assert.Equal(2, filas.Rows.Count);
+				Assert.Equal("Gerente", filas.Rows[0].Cells["coltipocontacto"].FormattedValue);
+				Assert.Equal(Db.Scalar(cn, "select d.nombre from contactosproveedores c join ciudades d on d.codigociudad = c.ciudad where c.codigoproveedor = :p0 and c.nombrecontacto = 'NOMBRE0'", proveedor),
+					filas.Rows[0].Cells["colcodigo_ciudad"].FormattedValue);
+				Assert.Equal(clase, Convert.ToString(((Infragistics.Win.UltraWinGrid.UltraCombo)det).Value));
+
+				// Eliminar on the last contact, the first one's Puesto changed by F4, Down and Return, then F9: saved as Guardar saves.
+				System.Drawing.Rectangle eliminar = celda(1, "colEliminar");
+				Teclado.Click(filas, new System.Drawing.Point(eliminar.X + 5, eliminar.Y + 5));
+				System.Drawing.Rectangle puesto = celda(0, "coltipocontacto");
+				Teclado.Click(filas, new System.Drawing.Point(puesto.X + 5, puesto.Y + 5));
+				Ui.Press(Keys.F4);
+				Application.DoEvents();
+				Teclado.PressCaptured(Keys.Down);
+				Teclado.PressCaptured(Keys.Return);
+				Teclado.PressDelivered(Keys.F9);
+				Application.DoEvents();
+				Assert.Equal(2, dialogs.Said.Count(s => s.StartsWith("Se ha registrado la informacion del Proveedor")));
+				Assert.Equal("NOMBRE0|Vendedor", Db.Scalar(cn, "select string_agg(c.nombrecontacto || '|' || t.descripcion, ';') from contactosproveedores c join tipocontacto t using (tipocontacto) where c.codigoproveedor = :p0", proveedor));
 			}
 		}
 	}

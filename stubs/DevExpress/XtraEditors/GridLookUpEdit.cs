@@ -14,11 +14,11 @@ namespace DevExpress.XtraEditors
         private readonly Button dropButton;
         private ToolStripDropDown dropDown;
         private GridControl popupGrid;
-        private static readonly System.Reflection.PropertyInfo KeyboardActive = typeof(ToolStrip).GetProperty("KeyboardActive", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+        internal static readonly System.Reflection.PropertyInfo KeyboardActive = typeof(ToolStrip).GetProperty("KeyboardActive", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
 
         public GridLookUpEdit() : base(new RepositoryItemGridLookUpEdit())
         {
-            box = new TextBox { Dock = DockStyle.Fill, ReadOnly = true, BackColor = SystemColors.Window };
+            box = new ListTextBox { Dock = DockStyle.Fill, ReadOnly = true, BackColor = SystemColors.Window };
             dropButton = new Button { Dock = DockStyle.Right, Width = 18, TabStop = false };
             dropButton.Paint += (s, e) => ControlPaint.DrawComboButton(e.Graphics, dropButton.ClientRectangle, ButtonState.Flat);
             dropButton.Click += (s, e) => ShowPopup();
@@ -100,9 +100,15 @@ namespace DevExpress.XtraEditors
             box.Focus();
         }
 
+        // Alt+Down goes to the box's keys (the list, as F4): Mono would pre-process it as an arrow key and move the focus on.
+        private class ListTextBox : TextBox
+        {
+            protected override bool IsInputKey(Keys keyData) { return keyData == (Keys.Alt | Keys.Down) || base.IsInputKey(keyData); }
+        }
+
         // Mono hands the open list's keys to the drop-down first: its arrow keys select the hosted grid as an item and Return then
         // clicks that item, closing the list with nothing picked. It keeps Escape; the other keys go on to the grid.
-        private class ListDropDown : ToolStripDropDown
+        internal class ListDropDown : ToolStripDropDown
         {
             protected override bool ProcessDialogKey(Keys keyData) { return keyData == Keys.Escape && base.ProcessDialogKey(keyData); }
         }

@@ -420,6 +420,7 @@ namespace Galnelin.Bodega.DataSets {
             }
         }
         
+        // The supplier screen's save reads every column of a contact: the optional ones read DBNull as null, false, or 0 (a contact not saved yet).
         public class contactos_proveedoresRow : global::System.Data.DataRow {
             
             private contactos_proveedoresDataTable tablecontactos_proveedores;
@@ -459,6 +460,7 @@ namespace Galnelin.Bodega.DataSets {
             
             public string celular {
                 get {
+                    if (this.IsNull(this.tablecontactos_proveedores.celularColumn)) return null;
                     try {
                         return ((string)(this[this.tablecontactos_proveedores.celularColumn]));
                     }
@@ -487,6 +489,7 @@ namespace Galnelin.Bodega.DataSets {
             
             public int contacto_id {
                 get {
+                    if (this.IsNull(this.tablecontactos_proveedores.contacto_idColumn)) return 0;
                     try {
                         return ((int)(this[this.tablecontactos_proveedores.contacto_idColumn]));
                     }
@@ -501,6 +504,7 @@ namespace Galnelin.Bodega.DataSets {
             
             public string email {
                 get {
+                    if (this.IsNull(this.tablecontactos_proveedores.emailColumn)) return null;
                     try {
                         return ((string)(this[this.tablecontactos_proveedores.emailColumn]));
                     }
@@ -515,6 +519,7 @@ namespace Galnelin.Bodega.DataSets {
             
             public string extension {
                 get {
+                    if (this.IsNull(this.tablecontactos_proveedores.extensionColumn)) return null;
                     try {
                         return ((string)(this[this.tablecontactos_proveedores.extensionColumn]));
                     }
@@ -543,6 +548,7 @@ namespace Galnelin.Bodega.DataSets {
             
             public string telefono {
                 get {
+                    if (this.IsNull(this.tablecontactos_proveedores.telefonoColumn)) return null;
                     try {
                         return ((string)(this[this.tablecontactos_proveedores.telefonoColumn]));
                     }
@@ -557,6 +563,7 @@ namespace Galnelin.Bodega.DataSets {
             
             public bool tiene_email {
                 get {
+                    if (this.IsNull(this.tablecontactos_proveedores.tiene_emailColumn)) return false;
                     try {
                         return ((bool)(this[this.tablecontactos_proveedores.tiene_emailColumn]));
                     }

@@ -9,6 +9,7 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Data;
 using DevExpress.Utils;
+using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
@@ -80,7 +81,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     // Row handles are the positions of the rows as shown (after sorting), 0 to DataRowCount - 1.
     // Clicking a cell whose column allows editing works its in-place editor (check boxes toggle with
-    // EditValueChanging/cancel, buttons raise Click, text cells edit); clicking other cells raises RowClick.
+    // EditValueChanging/cancel, buttons raise Click, a lookup's arrow opens its list, text cells edit); clicking other cells raises RowClick.
     public class GridView : ColumnView
     {
         internal const int InvalidRowHandle = int.MinValue;
@@ -115,7 +116,14 @@ namespace DevExpress.XtraGrid.Views.Grid
                 grid.EndEdit();
                 if (PendingNewIndex >= 0) source.EndEdit();
             };
-            grid.CurrentCellDirtyStateChanged += (s, e) => { if (grid.IsCurrentCellDirty && grid.CurrentCell is DataGridViewComboBoxCell) grid.CommitEdit(DataGridViewDataErrorContexts.Commit); };
+            grid.CellPainting += Grid_CellPainting;
+            // Mono announces a row added with AddNewRow again when it is committed, and shows it twice: the rows are shown again.
+            source.ListChanged += (s, e) => { if (e.ListChangedType == ListChangedType.ItemAdded && grid.Rows.Count > source.Count) source.ResetBindings(false); };
+            grid.KeyDown += (s, e) =>
+            {
+                if ((e.KeyCode == Keys.F4 || e.Alt && e.KeyCode == Keys.Down) && grid.CurrentCell != null && ShowList(grid.CurrentCell.RowIndex, grid.CurrentCell.ColumnIndex))
+                    e.Handled = true;
+            };
         }
 
         internal DataGridView Grid { get { return grid; } }
@@ -240,14 +248,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             DataGridViewColumn col;
             bool manual = true;
             if (lookUp != null && lookUp.DataSource != null)
-            {
-                col = new DataGridViewComboBoxColumn
-                {
-                    DataSource = lookUp.DataSource, ValueMember = lookUp.ValueMember, DisplayMember = lookUp.DisplayMember,
-                    DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing, FlatStyle = FlatStyle.Flat,
-                };
-                manual = false;
-            }
+                col = new DataGridViewTextBoxColumn();
             else if (edit is RepositoryItemCheckEdit && ((RepositoryItemCheckEdit)edit).CheckStyle != CheckStyles.UserDefined)
                 col = new DataGridViewCheckBoxColumn();
             else if (edit is RepositoryItemCheckEdit || edit is RepositoryItemPictureEdit
@@ -295,7 +296,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 e.Value = img ?? Blank;
                 e.FormattingApplied = true;
             }
-            else if (edit is RepositoryItemLookUpEditBase && !(grid.Columns[e.ColumnIndex] is DataGridViewComboBoxColumn))
+            else if (edit is RepositoryItemLookUpEditBase)
             {
                 e.Value = ((RepositoryItemLookUpEditBase)edit).GetDisplayText(e.Value);
                 e.FormattingApplied = true;
@@ -318,6 +319,59 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (app.Options.UseForeColor) e.CellStyle.SelectionForeColor = app.ForeColor;
         }
 
+        // A lookup cell (a list of its own) shows the picked item's text and an arrow that opens the list.
+        private RepositoryItemLookUpEditBase LookUp(int columnIndex)
+        {
+            GridColumn c = columnIndex >= 0 && columnIndex < grid.Columns.Count ? grid.Columns[columnIndex].Tag as GridColumn : null;
+            RepositoryItemLookUpEditBase lookUp = c == null ? null : c.ColumnEdit as RepositoryItemLookUpEditBase;
+            bool editable = lookUp != null && !ReadOnlyView && c.OptionsColumn.AllowEdit && !c.OptionsColumn.ReadOnly && !lookUp.ReadOnly;
+            return editable && lookUp.DataSource != null ? lookUp : null;
+        }
+
+        private void Grid_CellPainting(object sender, DataGridViewCellPaintingEventArgs e)
+        {
+            if (e.RowIndex < 0 || LookUp(e.ColumnIndex) == null) return;
+            e.Paint(e.ClipBounds, DataGridViewPaintParts.All);
+            ControlPaint.DrawComboButton(e.Graphics, new Rectangle(e.CellBounds.Right - 17, e.CellBounds.Top + 1, 16, e.CellBounds.Height - 3), ButtonState.Flat);
+            e.Handled = true;
+        }
+
+        // The list drops below the cell; Down, Up and Return or a click pick, Escape closes it. The picked value goes to the row.
+        private bool ShowList(int rowIndex, int columnIndex)
+        {
+            RepositoryItemLookUpEditBase lookUp = LookUp(columnIndex);
+            if (lookUp == null || rowIndex < 0 || rowIndex >= source.Count || lookUp.List == null) return false;
+            GridColumn c = (GridColumn)grid.Columns[columnIndex].Tag;
+            object current = lookUp.FindItem(GetRowCellValue(rowIndex, c));
+            List<object> values = new List<object>();
+            ListBox list = new ListBox { IntegralHeight = false, BorderStyle = BorderStyle.None, Font = grid.Font };
+            foreach (object item in lookUp.List)
+            {
+                values.Add(lookUp.GetValue(item));
+                list.Items.Add(lookUp.GetDisplayText(values[values.Count - 1]));
+                if (Equals(item, current)) list.SelectedIndex = values.Count - 1;
+            }
+            if (list.SelectedIndex < 0 && values.Count > 0) list.SelectedIndex = 0;
+            Rectangle cell = grid.GetCellDisplayRectangle(columnIndex, rowIndex, false);
+            list.Size = new Size(Math.Max(cell.Width, 120), Math.Min(values.Count, 10) * list.ItemHeight + 4);
+            GridLookUpEdit.ListDropDown dropDown = new GridLookUpEdit.ListDropDown { Padding = Padding.Empty };
+            dropDown.Items.Add(new ToolStripControlHost(list) { Margin = Padding.Empty, Padding = Padding.Empty, AutoSize = false, Size = list.Size });
+            Action<int> pick = i =>
+            {
+                dropDown.Close();
+                GridLookUpEdit.KeyboardActive?.SetValue(dropDown, false);
+                if (i >= 0 && i < values.Count) SetRowCellValue(rowIndex, c, values[i]);
+                grid.Focus();
+            };
+            list.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) { pick(list.SelectedIndex); e.Handled = true; } };
+            list.MouseClick += (s, e) => pick(list.IndexFromPoint(e.Location));
+            dropDown.Closed += (s, e) => { if (e.CloseReason == ToolStripDropDownCloseReason.Keyboard) grid.Focus(); };
+            grid.CurrentCell = grid[columnIndex, rowIndex];
+            dropDown.Show(grid, new Point(cell.X, cell.Bottom));
+            list.Focus();
+            return true;
+        }
+
         // ---- clicks and in-place editors ----
 
         private void Grid_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
@@ -332,7 +386,11 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
             RepositoryItem edit = c.ColumnEdit;
             bool readOnly = c.OptionsColumn.ReadOnly || (edit != null && edit.ReadOnly);
-            if (edit is RepositoryItemCheckEdit && !readOnly)
+            if (LookUp(e.ColumnIndex) != null)
+            {
+                if (e.X >= grid.Columns[e.ColumnIndex].Width - 18) ShowList(e.RowIndex, e.ColumnIndex);
+            }
+            else if (edit is RepositoryItemCheckEdit && !readOnly)
             {
                 object old = GetRowCellValue(e.RowIndex, c);
                 ChangingEventArgs args = new ChangingEventArgs(old, !(old is bool && (bool)old));
@@ -342,7 +400,8 @@ namespace DevExpress.XtraGrid.Views.Grid
                 edit.RaiseEditValueChanged(this);
             }
             else if (edit is RepositoryItemButtonEdit && !(edit is RepositoryItemLookUpEditBase))
-                ((RepositoryItemButtonEdit)edit).RaiseClick(this);
+                // After Mono's own handling of the click, which still reads the clicked row: the button may remove it (Eliminar).
+                grid.BeginInvoke(new Action(() => ((RepositoryItemButtonEdit)edit).RaiseClick(this)));
             else if (!grid.Columns[e.ColumnIndex].ReadOnly)
                 grid.BeginEdit(true);
         }
