@@ -161,7 +161,9 @@ namespace DevExpress.XtraGrid.Views.Grid
                 dataSource = outer.DataSource;
             }
             source.DataSource = dataSource;
-            if (!string.IsNullOrEmpty(dataMember)) source.DataMember = dataMember;
+            // A member the source doesn't have (a designer's DataSet member, then a table bound alone) is no member: the source itself shows.
+            try { if (!string.IsNullOrEmpty(dataMember)) source.DataMember = dataMember; }
+            catch (ArgumentException) { source.DataMember = string.Empty; }
             bound = true;
             if (Initializing) return;
             Rebuild();
