@@ -1,6 +1,6 @@
 // Compras > Compras > Compra pro forma: a supplier's invoice entered as a pro forma (a product with no country of origin, a supplier
 // as Proveedores makes it), its costs and margins updated, generated into a purchase (Ingreso de compras) and saved there: the stock rises
-// and the average cost is recalculated from the previous average.
+// and the average cost is recalculated from the previous average; Imprimir Etiquetas with no line ticked gives the screen's message.
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -20,7 +20,7 @@ namespace Galnelin.Bodega.Tests.Compras
 				Datos.LineaProForma(cn, documento, proveedor, producto, 12, 95.50m, false);
 				Datos.LineaProForma(cn, documento, proveedor, otro, 24, 38.25m, false);
 				using (var main = new frmPrincipal(cn, "admin", "01"))
-				using (var dialogs = new Dialogs(DialogResult.OK, DialogResult.OK, DialogResult.Yes, DialogResult.Yes, DialogResult.OK, DialogResult.No))
+				using (var dialogs = new Dialogs(DialogResult.OK, DialogResult.OK, DialogResult.OK, DialogResult.Yes, DialogResult.Yes, DialogResult.OK, DialogResult.No))
 				{
 					main.Show();
 					Ui.Menu(main, "mCompras_CompraProForma");
@@ -34,6 +34,9 @@ namespace Galnelin.Bodega.Tests.Compras
 					Ui.Click(form, "cmdSalvar");
 					Assert.Equal(2, Ui.Get<UltraGrid>(Ui.Get<Control>(form, "cCompra_Detalle1"), "grdDetalle").Rows.Count);
 					Ui.Click(form, "cmdActualizarCostosMargenes");
+					// Imprimir Etiquetas with no line ticked (the lines operated now): the screen's own message
+					Ui.Click(Ui.Get<Control>(form, "cCompra_Detalle1"), "cmdEtiquetas");
+					Assert.Equal("No hay etiquetas que imprimir!\nFavor confirme orden de impresion y la cantidad de etiquetas!", dialogs.Said.Last());
 
 					Ui.Click(form, "cmdGenerar");
 					var factura = main.MdiChildren.OfType<frmIngresoFactura>().Single();

@@ -1,8 +1,12 @@
-// Compras > Pedidos > Mantenimiento de pedidos: an order being created is loaded and sent to the supplier (status e -> p).
+// Compras > Pedidos > Mantenimiento de pedidos: an order being created is loaded and sent to the supplier (status e -> p); an order
+// exported to Excel.
 using System;
-using System.Windows.Forms;
+using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
+using NPOI.HSSF.UserModel;
 using Xunit;
 
 namespace Galnelin.Bodega.Tests.Compras
@@ -31,13 +35,13 @@ namespace Galnelin.Bodega.Tests.Compras
 			}
 		}
 
-		// An order with a line made by Pedidos locales is sent, loaded again and saved.
+		// An order with a line made by Pedidos locales is sent, loaded again, saved and exported.
 		[Fact]
 		public void LoadsAndSavesAnOrderWithLinesMadeByPedidosLocales()
 		{
 			using (var cn = Db.Open())
 			using (var main = new frmPrincipal(cn, "admin", "01"))
-			using (var dialogs = new Dialogs(Enumerable.Repeat(DialogResult.Yes, 6).ToArray()))
+			using (var dialogs = new Dialogs(Enumerable.Repeat(DialogResult.Yes, 6).Concat(new[] { DialogResult.No }).ToArray()))
 			{
 				string proveedor = Datos.Proveedor(cn), producto = Filas.Producto(cn, "01", 2, 5), pedido = "PL" + Filas.Clave();
 				Db.Scalar(cn, "update producto set codigoproveedor = :p0, oem = 'OEM' where codigoproducto = :p1", proveedor, producto);
@@ -70,6 +74,25 @@ namespace Galnelin.Bodega.Tests.Compras
 				Assert.Equal("Los cambios se han guardado.", dialogs.Said.Last());
 				Assert.Equal("p|1800-01-01|false", Db.Scalar(cn, "select p.estado || '|' || p.fechaingresado || '|' || d.ingresado from pedidos p join pedidosdetalle d using (numeropedido, codigoproveedor) " +
 					"where p.numeropedido = :p0 and p.codigoproveedor = :p1", pedido, proveedor));
+
+				// Exportar Pedido a Excel, saved where the file dialog is told: the sheet holds the grid's shown columns only (the export's)
+				string archivo = Path.Combine(Path.GetTempPath(), "pedido" + Filas.Clave() + ".xls");
+				var guardar = Ui.Get<SaveFileDialog>(header, "saveFileDialog1");
+				var aceptar = new Timer { Interval = 50 };
+				aceptar.Tick += delegate
+				{
+					var ventana = (Form)typeof(CommonDialog).GetField("form", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(guardar);
+					if (ventana == null || !ventana.Visible) return;
+					aceptar.Stop();
+					((Control)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(guardar)).Text = archivo;
+					((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(guardar)).PerformClick();
+				};
+				aceptar.Start();
+				Ui.Click(header, "cmdExportarPedidosBasadoEnQuery");
+				aceptar.Dispose();
+				using (var libro = File.OpenRead(archivo))
+					Assert.Equal(new[] { "arancel", "numeroparte", "descripcion", "marca", "cantidad", "precio", "total", "origen", "columna", "codigogalnelin", "aplicacion" },
+						new HSSFWorkbook(libro).GetSheetAt(0).GetRow(0).Cells.Select(c => c.StringCellValue));
 			}
 		}
 	}

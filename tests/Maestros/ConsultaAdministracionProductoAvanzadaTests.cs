@@ -1,4 +1,5 @@
-// Maestros > Productos > Administración avanzada de productos: the products of a code range listed with their branch stock and disabled state, then those of a brand.
+// Maestros > Productos > Administración avanzada de productos: the products of a code range listed with their branch stock and disabled state, then those of a brand,
+// then those of two adjustments.
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -45,6 +46,25 @@ namespace Galnelin.Bodega.Tests.Maestros
 				Ui.Click(form, "cmdRealizarBusqueda");
 				Assert.Empty(dialogs.Said);
 				Assert.Equal(new[] { "RA" + s + "0", "RA" + s + "1", "RA" + s + "2", "RA" + s + "3" },
+					Ui.Get<UltraGrid>(form, "grdDetalle").Rows.Cast<UltraGridRow>().Select(r => (string)r.Cells["codigoproducto"].Value).OrderBy(k => k));
+
+				// two adjustments listed in the Ajustes tab (the grid bound to the screen's UltraDataSource by its band), a repeat refused;
+				// the search lists the adjustments' products
+				Db.Scalar(cn, "insert into ajustes (numeroajuste, sucursal, fecha) values (:p0, '01', current_date), (:p1, '01', current_date)", "AJ" + s + "1", "AJ" + s + "2");
+				Db.Scalar(cn, "insert into ajustesdetalle (numeroajuste, sucursal, codigoproducto, cantidad) values (:p0, '01', :p1, 1), (:p2, '01', :p3, 1)",
+					"AJ" + s + "1", "RA" + s + "1", "AJ" + s + "2", "RA" + s + "3");
+				Ui.Get<Infragistics.Win.Misc.UltraExpandableGroupBox>(form, "ExpandableBoxMain").Expanded = true;
+				tabs.SelectedTab = tabs.Tabs["Ajustes"];
+				foreach (string ajuste in new[] { "AJ" + s + "1", "AJ" + s + "2", "AJ" + s + "1" })
+				{
+					Ui.Type(form, "txtNumeroAjuste", ajuste);
+					Ui.Get<UltraCombo>(form, "cmbSucursalAjuste").Value = "01";
+					Ui.Click(form, "cmdPasarDerecha");
+				}
+				Assert.Equal(new[] { "¡Este ajuste ya existe!" }, dialogs.Said);
+				Assert.Equal(2, Ui.Get<UltraGrid>(form, "grdListadoAjustes").Rows.Count);
+				Ui.Click(form, "cmdRealizarBusqueda");
+				Assert.Equal(new[] { "RA" + s + "1", "RA" + s + "3" },
 					Ui.Get<UltraGrid>(form, "grdDetalle").Rows.Cast<UltraGridRow>().Select(r => (string)r.Cells["codigoproducto"].Value).OrderBy(k => k));
 			}
 		}

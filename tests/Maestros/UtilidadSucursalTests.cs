@@ -1,5 +1,5 @@
 // Maestros > Por sucursal > Utilidad y descuento por sucursal: margin and offer applied to the listed products in the listed branch; the
-// product's code and description (read-only columns of the screen's table) take no typing.
+// product's code and description (read-only columns of the screen's table) take no typing; Alt+Down in Articulo keeps the focus there.
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -59,6 +59,13 @@ namespace Galnelin.Bodega.Tests.Maestros
 				main.Show();
 				Ui.Menu(main, "mMaestrosG_UtilidadSucursal");
 				var form = main.MdiChildren.OfType<frmUtilidadSucursal>().Single();
+				// Alt+Down in Articulo (a box without a list) through the running message loop leaves the focus there
+				Ui.Get<Control>(form, "txtProducto").Controls[0].Focus();
+				Ui.Press(Keys.Alt | Keys.Down);
+				var bucle = new ApplicationContext();
+				form.BeginInvoke(new Action(bucle.ExitThread));
+				Application.Run(bucle);
+				Assert.True(Ui.Get<Control>(form, "txtProducto").ContainsFocus);
 				Ui.Type(form, "txtProducto", codigo);
 				Ui.Key(form, "txtProducto", Keys.Return);
 				var grid = Ui.Get<UltraGrid>(form, "grdProductos");

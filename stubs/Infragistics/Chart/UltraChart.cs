@@ -23,6 +23,7 @@ namespace Infragistics.Win.UltraWinChart
         private readonly List<string> rowLabels = new List<string>();
         private readonly List<string> columnNames = new List<string>();
         private readonly List<double[]> rows = new List<double[]>();
+        private IBindingList boundList;
 
         public UltraChart()
         {
@@ -75,8 +76,11 @@ namespace Infragistics.Win.UltraWinChart
         }
 
         // Reads the bound rows: the first text column gives the row labels (UseRowLabelsColumn), every numeric column is a series.
+        // The chart follows its list: read again whenever the list changes (emptied, refilled).
         public void DataBind()
         {
+            if (boundList != null)
+                boundList.ListChanged -= OnListChanged;
             rowLabels.Clear();
             columnNames.Clear();
             rows.Clear();
@@ -92,6 +96,9 @@ namespace Infragistics.Win.UltraWinChart
                     list = null;
                 }
             }
+            boundList = list as IBindingList;
+            if (boundList != null)
+                boundList.ListChanged += OnListChanged;
             if (list != null)
             {
                 var props = ListBindingHelper.GetListItemProperties(list);
@@ -120,6 +127,11 @@ namespace Infragistics.Win.UltraWinChart
                 }
             }
             Invalidate();
+        }
+
+        private void OnListChanged(object sender, ListChangedEventArgs e)
+        {
+            DataBind();
         }
 
         private static bool IsNumeric(Type t)

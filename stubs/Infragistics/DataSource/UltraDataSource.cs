@@ -1,4 +1,4 @@
-// Stand-in for Infragistics UltraWinDataSource (commercial, not available here): an in-memory band of typed columns and rows kept in a DataTable, bound by grids through IListSource.
+// Stand-in for Infragistics UltraWinDataSource (commercial, not available here): an in-memory band of typed columns and rows kept in a DataTable, bound by grids through IListSource by the band's name (DataMember "Band 0").
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -137,12 +137,15 @@ namespace Infragistics.Win.UltraWinDataSource
         }
     }
 
-    // Grids bind to it like a DataTable: IListSource hands out the band's DataView.
+    // Grids bind to it like a DataSet: IListSource hands out its bands as lists named by their keys.
     public class UltraDataSource : Component, ISupportInitialize, IListSource
     {
+        private readonly DataSet bands = new DataSet();
+
         public UltraDataSource()
         {
             Band = new UltraDataBand("Band 0");
+            bands.Tables.Add(Band.Table);
             Rows = new UltraDataRowsCollection(Band);
         }
 
@@ -159,11 +162,11 @@ namespace Infragistics.Win.UltraWinDataSource
 
         public void EndInit() { }
 
-        bool IListSource.ContainsListCollection { get { return false; } }
+        bool IListSource.ContainsListCollection { get { return true; } }
 
         IList IListSource.GetList()
         {
-            return Band.Table.DefaultView;
+            return bands.DefaultViewManager;
         }
     }
 }

@@ -207,6 +207,12 @@ namespace Infragistics.Win.UltraWinEditors
                     return;
                 base.WndProc(ref m);
             }
+
+            // Alt+Down is a key of the box (Windows moves no focus on Alt with an arrow): Mono would pre-process it as a dialog arrow key and move the focus on.
+            protected override bool IsInputKey(Keys keyData)
+            {
+                return keyData == (Keys.Alt | Keys.Down) || base.IsInputKey(keyData);
+            }
         }
     }
 

@@ -110,7 +110,8 @@ namespace Infragistics.Win.UltraWinGrid
 			}
 			object v;
 			if (Unbound != null && Unbound.TryGetValue(column, out v)) return v;
-			if (IsTemplate && column.DefaultCellValue != null) return column.DefaultCellValue;
+			// Every row of an unbound column (and an add row's bound cell) starts with the column's default.
+			if ((IsTemplate || !column.IsBound) && column.DefaultCellValue != null) return column.DefaultCellValue;
 			// An add row's cell gives the bound table's default, as the row its first keystroke adds holds when the grid raises CellChange.
 			if (IsTemplate && column.IsBound && ParentRow == null && Grid.RootList is DataView dv && dv.Table.Columns.Contains(column.Key)) return dv.Table.Columns[column.Key].DefaultValue;
 			return IsTemplate && column.IsBound ? DBNull.Value : null;

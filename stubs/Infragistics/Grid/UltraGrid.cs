@@ -1477,6 +1477,21 @@ namespace Infragistics.Win.UltraWinGrid
 				if (pressedBox) e.Cancel = true; else base.OnCellValidating(e);
 			}
 
+			// A mouse drag from a selected cell (the left button held past the drag size from its press) raises the grid's
+			// SelectionDrag, once a press; the screen's handler starts the drag and drop (the grid itself is the drop target).
+			private bool dragging;
+			protected override void OnMouseMove(MouseEventArgs e)
+			{
+				base.OnMouseMove(e);
+				if (e.Button != MouseButtons.Left) { dragging = false; return; }
+				Size d = SystemInformation.DragSize;
+				if (dragging || new Rectangle(Pressed.X - d.Width / 2, Pressed.Y - d.Height / 2, d.Width, d.Height).Contains(e.Location)) return;
+				dragging = true;
+				HitTestInfo h = HitTest(Pressed.X, Pressed.Y);
+				UltraGridCell cell = owner.CellAt(h.RowIndex, h.ColumnIndex);
+				if (cell != null && cell.Selected && owner.SelectionDrag != null && owner.On()) owner.SelectionDrag(owner, new CancelEventArgs());
+			}
+
 			// Mono's Escape (CancelEdit) drops the editor that has the focus: the view takes it first, as the grid keeps it on Windows.
 			protected override bool ProcessDataGridViewKey(KeyEventArgs e)
 			{

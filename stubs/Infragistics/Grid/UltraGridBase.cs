@@ -101,10 +101,13 @@ namespace Infragistics.Win.UltraWinGrid
 				try { list = member == null ? null : ListBindingHelper.GetList(dataSource, member) as IList; }
 				catch (ArgumentException) { list = null; }
 			}
+			// A list of another name than the one bound before is a new structure: the old layout (the designer's bands and
+			// their columns) is thrown away, and the bands and columns come from the new list.
+			bool newStructure = RootList != null && list != null && ListName(RootList) != ListName(list);
 			RootList = list;
 
 			UltraGridLayout l = DisplayLayout;
-			BuildBands();
+			BuildBands(newStructure);
 
 			rows = new RowsCollection(this, l.Bands[0], null) { SourceList = list };
 			notifier = list as IBindingList;
@@ -118,10 +121,11 @@ namespace Infragistics.Win.UltraWinGrid
 			OnBound();
 		}
 
-		// Bands and columns for the bound list, keeping the existing (and designer-declared) ones by key.
-		private void BuildBands()
+		// Bands and columns for the bound list, keeping the existing (and designer-declared) ones by key, unless the list is a new structure.
+		private void BuildBands(bool newStructure = false)
 		{
 			UltraGridLayout l = DisplayLayout;
+			if (newStructure) { l.Bands.List.Clear(); l.BandsSerializer.Declared.Clear(); }
 			List<UltraGridBand> old = new List<UltraGridBand>(l.Bands.List);
 			l.Bands.List.Clear();
 			PropertyDescriptorCollection props = RootList == null ? null : ListBindingHelper.GetListItemProperties(RootList);
@@ -189,6 +193,12 @@ namespace Infragistics.Win.UltraWinGrid
 				PropertyDescriptorCollection childProps = ListBindingHelper.GetListItemProperties(RootList, childPath);
 				BuildBand(band, cp, cp.Name, childProps, old, childPath);
 			}
+		}
+
+		private static string ListName(IList list)
+		{
+			DataView v = list as DataView;
+			return v != null ? v.Table.TableName : ListBindingHelper.GetListName(list, null);
 		}
 
 		private void OnFirstTable(object sender, CollectionChangeEventArgs e)

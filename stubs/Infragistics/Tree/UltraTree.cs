@@ -183,6 +183,12 @@ namespace Infragistics.Win.UltraWinTree
             ApplyLook();
         }
 
+        // Windows moves no focus on Alt with an arrow: Mono would pre-process Alt+Down as a dialog arrow key and move the focus on.
+        protected override bool ProcessDialogKey(Keys keyData)
+        {
+            return keyData == (Keys.Alt | Keys.Down) || base.ProcessDialogKey(keyData);
+        }
+
         private static int ImageIndex(Appearance a)
         {
             return a?.Image is int i ? i : -1;
