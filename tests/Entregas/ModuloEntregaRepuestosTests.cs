@@ -95,7 +95,9 @@ namespace Galnelin.Bodega.Tests.Entregas
 				var guia = Ui.Get<ctlGuiaDeTransporte>(contenedor, "ctlGuiaDeTransporte1");
 				clic.Invoke(Ui.Get<Control>(guia, "flowLayoutPanel1").Controls.OfType<ctlClienteDireccionEnvioDomicilio>().Single(t => t.Pro_id_direccion == direccion), new object[] { EventArgs.Empty });
 
-				Assert.Equal(caja, string.Join(",", Ui.Get<Galnelin.Bodega.Entregas.Entregas_V2.DataSet.dsLecturasCajas>(guia, "lecturasCajas").dtlecturas.Select(r => r.caja)));
+				// the address's box is listed in the guide's grid (bound under the designer's data member)
+				var cajas = Ui.Get<DevExpress.XtraGrid.GridControl>(guia, "gridCajas").Controls.OfType<DataGridView>().Single();
+				Assert.Equal(caja, string.Join(",", cajas.Rows.Cast<DataGridViewRow>().Select(r => ((System.Data.DataRowView)r.DataBoundItem)["caja"])));
 				Escanear(lecturas, "CAJA$$" + caja);
 				Ui.Type(guia, "txtIdentificacion", "0801199000001");
 				Ui.Type(guia, "txtNombreRecibeGuia", "Rutero guia");
