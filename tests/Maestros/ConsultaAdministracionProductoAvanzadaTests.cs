@@ -2,6 +2,7 @@
 // then those of two adjustments.
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Galnelin.Bodega.AdminProductos;
 using Galnelin.Core.Users_Login;
@@ -86,6 +87,49 @@ namespace Galnelin.Bodega.Tests.Maestros
 				Ui.Click(form, "cmdRealizarBusqueda");
 				Assert.Equal(new[] { "RA" + s + "1", "RA" + s + "3" },
 					Ui.Get<UltraGrid>(form, "grdDetalle").Rows.Cast<UltraGridRow>().Select(r => (string)r.Cells["codigoproducto"].Value).OrderBy(k => k));
+			}
+		}
+
+		// The requested-products panel: a list opened by Abrir (01 to 80, two products), origin 00 expanded: its destinations stand indented
+		// under it, so they are not taken for the origins that follow (issue 81, item 7).
+		[Fact]
+		public void OpensAListWithItsDestinationsUnderTheirOrigin()
+		{
+			string archivo = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".galnelin");
+			System.IO.File.WriteAllText(archivo, "#01\n\t$80\n\t\tPS1\t3\n\t\tPS2\t5\n");
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs())
+			using (var abrir = new Timer { Interval = 50 })
+			{
+				main.Show();
+				Ui.Menu(main, "mMaestrosG_AdministracionAvanzada");
+				var form = main.MdiChildren.OfType<frmConsultaAdministracionProductoAvanzada>().Single();
+				var lista = Ui.Get<Galnelin.Bodega.AdminProductos.Componentes.cListadoProductosSolicitados>(form, "cListadoProductosSolicitados1");
+				var grid = Ui.Get<UltraGrid>(lista, "grdDetalle");
+				var dialogo = Ui.Get<OpenFileDialog>(lista, "openFileDialog1");
+				abrir.Tick += delegate
+				{
+					var ventana = (Form)typeof(FileDialog).GetField("form", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialogo);
+					if (ventana == null || !ventana.Visible)
+						return;
+					abrir.Stop();
+					((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialogo)).Text = archivo;
+					((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialogo)).PerformClick();
+				};
+				abrir.Start();
+				Ui.Click(lista, "cmdAbrir");
+				Assert.Equal(2, lista.dsConsultaProductoCAAP1.tablaOrigenDestinoDetalleProductos.Count);
+				// the rows as the grid shows them, those it indents marked by "> "
+				var view = Teclado.View(grid);
+				var sangria = new System.Collections.Generic.Dictionary<int, int>();
+				view.CellFormatting += (o, e) => { if (e.ColumnIndex == 0) sangria[e.RowIndex] = e.CellStyle.Padding.Left; };
+				Teclado.Click(grid, 0, null);
+				var mostradas = Enumerable.Range(0, view.RowCount).Select(r => { object t = view[0, r].FormattedValue; return (sangria[r] > 0 ? "> " : "") + t; });
+				var origenes = lista.dsConsultaProductoCAAP1.tablaOrigen.Rows.Cast<System.Data.DataRow>().Select(o => (string)o["sucursalorigen"]).ToList();
+				var destinos = lista.dsConsultaProductoCAAP1.tablaDestino.Rows.Cast<System.Data.DataRow>().Where(d => (string)d["sucursalorigen"] == "00").Select(d => "> " + d["sucursaldestino"]);
+				Assert.Equal(new[] { "00", "> Suc. Destino" }.Concat(destinos).Concat(origenes.Skip(1)), mostradas);
+				Assert.Empty(dialogs.Said);
 			}
 		}
 

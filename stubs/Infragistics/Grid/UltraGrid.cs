@@ -760,6 +760,9 @@ namespace Infragistics.Win.UltraWinGrid
 		{
 			UltraGridRow row = RowAt(e.RowIndex); UltraGridColumn col = ColAt(row, e.ColumnIndex);
 			DataGridViewCellStyle st = e.CellStyle;
+			// A child band's rows, and the row with its captions, stand indented under their parent row, a step for each band above.
+			int depth = 0;
+			if (e.ColumnIndex == 0 && row != null) for (UltraGridBand b = row.Band.ParentBand; b != null; b = b.ParentBand) st.Padding = new Padding(8 * ++depth, 0, 0, 0);
 			if (row is BandHeaderRow)
 			{
 				st.BackColor = SystemColors.Control;
