@@ -131,6 +131,7 @@ namespace Galnelin.Bodega.Tests.Maestros
 				Assert.Equal(new[] { "00", "> Suc. Destino" }.Concat(destinos).Concat(origenes.Skip(1)), mostradas);
 				Assert.Empty(dialogs.Said);
 			}
+			System.IO.File.Delete(archivo);
 		}
 
 		// An empty code range is refused before any search.
