@@ -158,8 +158,9 @@ namespace Galnelin.Bodega.Tests.Compras
 			{
 				string proveedor = Datos.Proveedor(cn), producto = Filas.Producto(cn, "01", 10, 5), documento = "F" + Filas.Clave();
 				Datos.LineaProForma(cn, documento, proveedor, producto, 2, 9m);
-				int arancel = new Random().Next(100, 999);
-				Db.Scalar(cn, "insert into productosorigenes (impuesto_arancelario, origenid) select :p0, paisorigenid from comprasdetalle_p where numerodocumento = :p1", arancel, documento);
+				int arancel = new Random().Next(1000, 9999);
+				Db.Scalar(cn, "insert into productosorigenes (impuesto_arancelario, origenid) select :p0, o.origenid from comprasdetalle_p d join productosorigenes o on o.origenproductoid = d.paisorigenid " +
+					"where d.numerodocumento = :p1; update comprasdetalle_p set impuesto_arancelario = :p0 where numerodocumento = :p1", arancel, documento);
 				main.Show();
 				Ui.Menu(main, "mCompras_CompraProForma");
 				var form = main.MdiChildren.OfType<Galnelin.Bodega.V2.Compra.Pantallas.frmCompraProForma>().Single();
