@@ -52,8 +52,8 @@ namespace Galnelin.Bodega.Tests.Compras
 				string codigo = Filas.Producto(cn, "01", 9, 5);
 				int categoria = Convert.ToInt32(Db.Scalar(cn, "insert into propiedades_producto_categorias (descripcion) values ('Dimensiones') returning categoriaid"));
 				int diametro = Convert.ToInt32(Db.Scalar(cn, "insert into propiedades_producto_categorias_detalle (categoriaid, descripcion) values (:p0, 'Diametro') returning propiedadid", categoria));
-				Db.Scalar(cn, "insert into propiedades_unidades_medida (unidadid, categoriaid, descripcion) values (:p0, :p1, 'mm')", categoria.ToString(), categoria);
-				Db.Scalar(cn, "insert into propiedades_producto (codigoproducto, propiedadid, unidadid, valor) values (:p0, :p1, :p2, '80')", codigo, diametro, categoria.ToString());
+				Db.Scalar(cn, "insert into propiedades_unidades_medida (unidadid, categoriaid, descripcion) values (:p0, :p1, 'mm')", (categoria * 10 + 9).ToString(), categoria);
+				Db.Scalar(cn, "insert into propiedades_producto (codigoproducto, propiedadid, unidadid, valor) values (:p0, :p1, :p2, '80')", codigo, diametro, (categoria * 10 + 9).ToString());
 				main.Show();
 				Ui.Menu(main, "mMaestrosG_ConsultaProducto");
 				var form = main.MdiChildren.OfType<Galnelin.Bodega.V2.Busqueda.frmConsultaProducto>().Single();
@@ -62,7 +62,7 @@ namespace Galnelin.Bodega.Tests.Compras
 				Ui.Get<UltraCombo>(form, "cmbCategoriaPropiedad").Value = categoria;
 				Ui.Get<UltraCombo>(form, "cmbPropiedad").Value = diametro;
 				Ui.Get<Control>(form, "txtValorPropiedad").Text = "80";
-				Ui.Get<UltraCombo>(form, "cmbUnidadMedida").Value = categoria.ToString();
+				Ui.Get<UltraCombo>(form, "cmbUnidadMedida").Value = (categoria * 10 + 9).ToString();
 				Ui.Click(form, "cmdAgregarPropiedad");
 				Ui.Click(form, "ultraButton4");
 				var grid = Ui.Get<UltraGrid>(Ui.Get<Control>(form, "cConsultaProducto1"), "grdDetalle");

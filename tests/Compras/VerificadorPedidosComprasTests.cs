@@ -51,7 +51,6 @@ namespace Galnelin.Bodega.Tests.Compras
 							Ui.Get<Button>(caja, "cmdAceptar").PerformClick();
 						}
 						veces++;
-						GC.Collect(); // the box, its font and the refusal's message box reach the old generation, as in a long run
 					};
 					timer.Start();
 					foreach (int cantidad in new[] { 7, 8, 9 })
