@@ -101,6 +101,7 @@ namespace Galnelin.Bodega.Tests.Compras
 				var detalle = Ui.Get<Control>(form, "cPedido_Detalle1");
 				// the open-file dialog: the workbook's name and Open
 				var dialogo = Ui.Get<OpenFileDialog>(detalle, "ofDialog");
+				dialogo.InitialDirectory = Path.GetDirectoryName(libro); // the folder the user goes to (the dialog would open on the last one it used, which may be gone)
 				archivo.Tick += delegate
 				{
 					var ventana = (Form)typeof(FileDialog).GetField("form", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialogo);
@@ -209,6 +210,7 @@ namespace Galnelin.Bodega.Tests.Compras
 				// Exportar Pedido a Excel, saved where the file dialog is told: the sheet holds the grid's shown columns only (the export's)
 				string archivo = Path.Combine(Path.GetTempPath(), "pedido" + Filas.Clave() + ".xls");
 				var guardar = Ui.Get<SaveFileDialog>(header, "saveFileDialog1");
+				guardar.InitialDirectory = Path.GetTempPath();
 				var aceptar = new Timer { Interval = 50 };
 				aceptar.Tick += delegate
 				{

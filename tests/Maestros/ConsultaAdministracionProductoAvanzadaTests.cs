@@ -108,6 +108,7 @@ namespace Galnelin.Bodega.Tests.Maestros
 				var lista = Ui.Get<Galnelin.Bodega.AdminProductos.Componentes.cListadoProductosSolicitados>(form, "cListadoProductosSolicitados1");
 				var grid = Ui.Get<UltraGrid>(lista, "grdDetalle");
 				var dialogo = Ui.Get<OpenFileDialog>(lista, "openFileDialog1");
+				dialogo.InitialDirectory = System.IO.Path.GetTempPath(); // the folder the user goes to (the dialog would open on the last one it used, which may be gone)
 				abrir.Tick += delegate
 				{
 					var ventana = (Form)typeof(FileDialog).GetField("form", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialogo);
