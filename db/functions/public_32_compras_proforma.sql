@@ -93,7 +93,8 @@ begin
     set fletesymanejo = v_pct, tasa_cambio = p_tasa, moneda_sucursal = p_moneda_id::varchar, fecha_contable = p_fecha,
         sucursal = coalesce(d.sucursal, p_sucursal),
         costo_actual = round(coalesce(d.preciocosto, 0) * coalesce(nullif(p_tasa, 0), 1) * (1 + v_pct / 100)
-                             * (1 + coalesce(d.impuesto_arancelario, 0) / 100), 4),
+                             * (1 + coalesce(d.impuesto_arancelario, (select o.impuesto_arancelario from public.productosorigenes o where o.origenproductoid
+                                 = coalesce(d.paisorigenid, (select p.origenproductoid from public.producto p where p.codigoproducto = btrim(d.codigoproducto)))), 0) / 100), 4),
         subtotal = coalesce(d.cantidad, 0) * coalesce(d.preciocosto, 0)
     where btrim(d.numerodocumento) = btrim(p_numero_doc) and btrim(d.codigoproveedor) = btrim(p_codigo_proveedor);
     if not found then

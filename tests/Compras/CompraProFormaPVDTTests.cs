@@ -41,6 +41,36 @@ namespace Galnelin.Bodega.Tests.Compras
 			}
 		}
 
+		// A line of 8.00 with no tariff of its own, of an origin whose tariff is 15 %: the screen shows F = 15, and Generar
+		// costs the line with it, 8.00 × 1.15 = 9.20 (the cost took only the line's own tariff; issue 88, item 1).
+		[Fact]
+		public void GenerarCostsTheTariffOfTheLinesOrigin()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs(DialogResult.OK, DialogResult.Yes, DialogResult.Yes))
+			{
+				string proveedor = Datos.Proveedor(cn), producto = Filas.Producto(cn, "01", 10, 5), documento = "F" + Filas.Clave();
+				Datos.LineaProForma(cn, documento, proveedor, producto, 10, 8m);
+				Db.Scalar(cn, "update productosorigenes set impuesto_arancelario = 15 where origenproductoid = (select paisorigenid from comprasdetalle_p where numerodocumento = :p0)", documento);
+				main.Show();
+				Ui.Menu(main, "mCompras_CompraProFormaPVDT");
+				var form = main.MdiChildren.OfType<Galnelin.Bodega.V2.Compra.Pantallas.frmCompraProFormaPVDT>().Single();
+				Ui.Type(form, "txtNoDoc", documento);
+				Ui.Type(form, "txtCodigoProveedor", proveedor);
+				Assert.False(Validacion.Validating(form, "txtCodigoProveedor"));
+				Ui.Type(form, "txtGastosImportacion", "0");
+				Ui.Type(form, "txtValorCambiarioMonedaSucursal", "1");
+				Ui.Get<UltraCombo>(form, "cbxMonedaSucursal").Value = 1;
+				Ui.Click(form, "cmdSalvar");
+				Assert.Equal(15m, Convert.ToDecimal(Ui.Get<UltraGrid>(Ui.Get<Control>(form, "cCompra_DetallePVDT1"), "grdDetalle").Rows.Single().Cells["flete_manejo_alanceles"].Value));
+
+				Ui.Click(form, "cmdGenerar");
+				Application.OpenForms.OfType<frmIngresoFactura>().Single().Close();
+				Assert.Equal(9.2m, Convert.ToDecimal(Db.Scalar(cn, "select costo_actual from comprasdetalle_p where numerodocumento = :p0", documento)));
+			}
+		}
+
 		// A line typed in the new-line row: every character raises the screen's CellChange, which reads the row's profit cells;
 		// the OEM confirmed with Return fills the code, then the quantity and price are typed and the line left is stored (issue 24).
 		// A margin typed into UD Calculada stays and gives the line's PVDT from cost, freight factor and margin, stored with it (issue 70, item 3).
