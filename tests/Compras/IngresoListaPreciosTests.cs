@@ -43,6 +43,11 @@ namespace Galnelin.Bodega.Tests.Compras
 				grid.Rows[2].Cells["precio"].Value = 5m;
 				Ui.Click(form, "cmdSalvar");
 				Assert.Equal("C-" + clave + " 120.00,D-" + clave + " 5.00", Db.Scalar(cn, "select string_agg(oem || ' ' || to_char(precio, 'FM990.00'), ',' order by oem) from listapreciosproveedor where codigoproveedor = :p0 and oem like :p1", proveedor, "%-" + clave));
+
+				// a saved row whose OEM is changed replaces its stored row (issue 88, item 4)
+				grid.Rows[1].Cells["oem"].Value = "E-" + clave;
+				Ui.Click(form, "cmdSalvar");
+				Assert.Equal("D-" + clave + " 5.00,E-" + clave + " 120.00", Db.Scalar(cn, "select string_agg(oem || ' ' || to_char(precio, 'FM990.00'), ',' order by oem) from listapreciosproveedor where codigoproveedor = :p0 and oem like :p1", proveedor, "%-" + clave));
 			}
 		}
 	}

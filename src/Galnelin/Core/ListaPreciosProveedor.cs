@@ -9,6 +9,7 @@ namespace Galnelin.Core
         internal string sCodigoProveedor = "", sCodigoProducto = "", sOem = "", sDescripcion = "";
         internal decimal dPrecio;
         internal DateTime dtFecha;
+        private string sOemGuardado, sCodigoGuardado;
 
         internal ListaPreciosProveedor(PgSqlConnection pConnection, string codigoProveedor, DateTime fecha)
             : base(pConnection)
@@ -23,16 +24,20 @@ namespace Galnelin.Core
         public string Descripcion { set { sDescripcion = value ?? ""; ModificarRegistro(); } }
         public decimal Precio { set { dPrecio = value; ModificarRegistro(); } }
 
-        // A price for a product/OEM replaces the supplier's earlier price for it; a deleted line's price is removed.
+        // A price for a product/OEM replaces the supplier's earlier price for it and the line's price stored under its former OEM/code;
+        // a deleted line's price is removed.
         internal void Escribir()
         {
             if ((estado != EstadoRegistro.Nuevo && estado != EstadoRegistro.Modificado && estado != EstadoRegistro.Borrado) || (sOem == "" && sCodigoProducto == ""))
                 return;
             if (dPrecio < 0)
                 throw new GalnelinException("El precio del OEM " + sOem + " no puede ser negativo.");
-            object[] p = { "proveedor", sCodigoProveedor, "codigo", sCodigoProducto, "oem", sOem, "descripcion", sDescripcion, "precio", dPrecio, "fecha", dtFecha.Date };
-            Datos.Ejecutar(pscConnection, "DELETE FROM public.listapreciosproveedor WHERE btrim(codigoproveedor) = :proveedor AND coalesce(btrim(oem), '') = :oem " +
-                "AND coalesce(btrim(codigoproducto), '') = :codigo", p);
+            object[] p = { "proveedor", sCodigoProveedor, "codigo", sCodigoProducto, "oem", sOem, "descripcion", sDescripcion, "precio", dPrecio, "fecha", dtFecha.Date,
+                "oemguardado", sOemGuardado ?? sOem, "codigoguardado", sCodigoGuardado ?? sCodigoProducto };
+            Datos.Ejecutar(pscConnection, "DELETE FROM public.listapreciosproveedor WHERE btrim(codigoproveedor) = :proveedor AND (coalesce(btrim(oem), ''), " +
+                "coalesce(btrim(codigoproducto), '')) IN ((:oem, :codigo), (:oemguardado, :codigoguardado))", p);
+            sOemGuardado = sOem;
+            sCodigoGuardado = sCodigoProducto;
             if (estado == EstadoRegistro.Borrado)
                 return;
             Datos.Ejecutar(pscConnection, "INSERT INTO public.listapreciosproveedor (codigoproveedor, codigoproducto, oem, descripcion, marca, precio, fecha) " +
