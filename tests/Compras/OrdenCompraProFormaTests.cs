@@ -1,7 +1,7 @@
 // Compras > Pedidos > Orden de compra pro forma: the supplier code typed key by key loads its orders; the "Correos PARA" list shows the recipients;
 // a new order from a pedido is stored with who made it and the branch of the pedido's suffix, and loads again; a final order's printout shows
-// its tax and total; F2's search lists an order with its payment terms; an order's line keeps its per-unit discount when loaded; an annulled
-// order loads as annulled.
+// its tax and total, and a per-unit discount's line and totals as the screen does; F2's search lists an order with its payment terms; an
+// order's line keeps its per-unit discount when loaded; an annulled order loads as annulled.
 using System;
 using System.Linq;
 using System.Reflection;
@@ -96,6 +96,30 @@ namespace Galnelin.Bodega.Tests.Compras
 				string textos = Reportes.Visor.Textos(main);
 				Assert.Contains("ISV: 15.00", textos);
 				Assert.Contains("Total: 115.00", textos);
+			}
+		}
+
+		// A final order's line of 20 x 28.00 with a discount of 2.80 a unit: the printout's line, ISV and total are the screen's (issue 88, item 3).
+		[Fact]
+		public void FinalOrderPrintoutTakesTheDiscountPerUnitAsTheScreen()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs())
+			{
+				int id = Convert.ToInt32(Db.Scalar(cn, "insert into ordencompra (ordencompraid, codigoproveedor, fecha, fechaelaboracion, impuestosobreventas, moneda) " +
+					"values ((select greatest(max(o.ordencompraid), (select max(p.ordencompraid) from ordencompra_p p), 0) + 1000 from ordencompra o), 'P1', current_date, current_date, 15, 1) returning ordencompraid"));
+				Db.Scalar(cn, "insert into ordencompradetalle (ordencompraid, codigoproducto, cantidad, preciounitario, descuento) values (:p0, 'X', 20, 28, 2.80)", id);
+				main.Show();
+				Ui.Menu(main, "mCompras_OrdenCompraProForma");
+				var form = main.MdiChildren.OfType<frmOrdenCompraProForma>().Single();
+				Ui.Get<UltraNumericEditor>(form, "txtNumeroOrdenCompra").Value = id;
+				Ui.Validate(form, "txtNumeroOrdenCompra");
+				Ui.Click(form, "cmdImprimirOC");
+				string textos = Reportes.Visor.Textos(main);
+				Assert.Contains(Convert.ToDecimal(Ui.Get<UltraGrid>(form, "grdDetalle").Rows.Single().Cells["subtotal"].Value).ToString("N2"), textos.Split('\n'));
+				Assert.Contains("ISV: " + Convert.ToDecimal(Ui.Get<UltraNumericEditor>(form, "txtTotalISV").Value).ToString("N2"), textos);
+				Assert.Contains("Total: " + Convert.ToDecimal(Ui.Get<UltraNumericEditor>(form, "txtTotal").Value).ToString("N2"), textos);
 			}
 		}
 

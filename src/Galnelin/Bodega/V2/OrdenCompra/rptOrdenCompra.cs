@@ -37,7 +37,7 @@ namespace Galnelin.Bodega.V2.OrdenCompra
         {
             PgSqlCommand comm = new PgSqlCommand(@"select d.codigoproducto, coalesce(d.oem, '') as oem, coalesce(d.descripcion, p.descripcion, '') as descripcion, d.cantidad,
                    round(coalesce(d.preciounitario, 0), 2) as preciounitario, round(coalesce(d.descuento, 0), 2) as descuento,
-                   round(d.cantidad * coalesce(d.preciounitario, 0) - coalesce(d.descuento, 0), 2) as total,
+                   round(d.cantidad * (coalesce(d.preciounitario, 0) - coalesce(d.descuento, 0)), 2) as total,
                    o.codigoproveedor || ' ' || coalesce(pr.nombre, '') as proveedor, coalesce(pr.direccion, '') as direccion, coalesce(pr.telefono, '') as telefono,
                    o.fecha, coalesce(o.numeropedido, '') as numeropedido, case o.condicionpago when 1 then 'CONTADO' when 2 then 'CREDITO' else '' end as condicionpago, coalesce(o.diasplazo::text, '') as diasplazo,
                    coalesce(o.lugarentrega, '') as lugarentrega, coalesce(m.descripcion, o.moneda::text, '') as moneda, coalesce(o.observaciones, '') as observaciones,
