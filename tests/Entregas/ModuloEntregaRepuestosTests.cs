@@ -1,6 +1,6 @@
 // Entregas > Módulo de entrega de repuestos: a paid invoice with one of its three parts delivered before, scanned at the counter, refused for release while
 // parts are unread, then released as delivered once the two pending are read; a prize redemption delivered and a transfer received the same way;
-// the DEVOLUCIONES tile lists a pending return as its card; the Guía de transporte lists an address's box and makes its guide; a popup of the Módulo closes on a click outside it and with the screen;
+// the DEVOLUCIONES tile lists a pending return as its card; the Guía de transporte lists an address's box and makes its guide; a popup of the Módulo closes on a click outside it and with the screen, and ENVIO A DOMICILIO's once the address is stored;
 // a loyalty card handed to the invoice's exclusive client credits the invoice's points times its factor (0: the points alone).
 using System;
 using System.Linq;
@@ -143,6 +143,37 @@ namespace Galnelin.Bodega.Tests.Entregas
 				Assert.True(shown.Visible);
 				form.Close();
 				Assert.True(shown.IsDisposed);
+			}
+		}
+
+		// An invoice read whole sent home: once ENVIO A DOMICILIO stores the address the Módulo goes back to its cards, and the popup goes with the detail.
+		[Fact]
+		public void TheHomeDeliveryPopupClosesOnceTheAddressIsStored()
+		{
+			string clave = Filas.Clave(), producto = "CE" + clave, factura = "FD" + clave;
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			{
+				Db.Scalar(cn, "insert into producto (codigoproducto, descripcion) values (:p0, 'Bujia')", producto);
+				Db.Scalar(cn, "insert into facturas (numerofactura, sucursal, fechaemision, nombrecliente, total, nula, liberadaencaja, entregadocompletamente, entrego_tarjeta_lealtad, puntos_acreditados) values (:p0, '01', current_date, 'Cliente domicilio', 100, false, true, false, false, false)", factura);
+				Db.Scalar(cn, "insert into facturasdetalle (numerofactura, sucursal, codigoproducto, descripcion, cantidad, cantidadentregada) values (:p0, '01', :p1, 'Bujia', 1, 0)", factura, producto);
+				main.Show();
+				Ui.Menu(main, "mEntregas_ModuloEntregaRepuestos");
+				var form = main.MdiChildren.OfType<frmModuloEntregaRepuestos>().Single();
+				var contenedor = Ui.Get<ctlContenedorPrincipal>(form, "ctlContenedorPrincipal1");
+				var detalle = Ui.Get<ctlDetalleDocumentos>(contenedor, "ctlDetalleDocumentos1");
+				var popup = Ui.Get<DevExpress.Utils.FlyoutPanel>(detalle, "popupEnvioDomicilio");
+				Escanear(contenedor.ctlLecturas_Notificaciones1, "FA$$" + factura);
+				Escanear(contenedor.ctlLecturas_Notificaciones1, producto);
+				var clic = typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+				clic.Invoke(Ui.Get<Control>(detalle, "pnlEnvioDomicilio"), new object[] { EventArgs.Empty });
+				var envio = Ui.Get<ctlEnvioDomicilio>(detalle, "ctlEnvioDomicilio_v21");
+				Ui.Type(envio, "txtDireccionEntrega", "Colonia Kennedy");
+				Ui.Type(envio, "txtPersonaQueRecibe", "Recibe domicilio");
+				clic.Invoke(Ui.Get<Control>(envio, "cmdAceptarEntrega"), new object[] { EventArgs.Empty });
+				Assert.Equal("Colonia Kennedy", Db.Scalar(cn, "select direccion_entrega from entregas.envios_domicilio where numero_documento = :p0", factura));
+				Assert.Null(popup.GetCurrentObjectInfo().Form);
+				form.Close();
 			}
 		}
 

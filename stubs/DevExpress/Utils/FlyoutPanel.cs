@@ -1,6 +1,8 @@
 // Stand-in for DevExpress.Utils.FlyoutPanel (commercial, not available here): a hidden panel that ShowPopup moves into a borderless window placed on its owner control.
-// The window closes on a click outside it or Escape (CloseOnOuterClick), and when its owner control is hidden or goes away.
+// The window closes on a click outside it or Escape (CloseOnOuterClick), and when its owner control goes away or is no longer shown, whichever parent hides it
+// (Mono raises no VisibleChanged on the controls inside a parent that is hidden).
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -53,7 +55,7 @@ namespace DevExpress.Utils
         }
 
         private Form popup;
-        private Control watched;
+        private readonly List<Control> watched = new List<Control>();
         private Control home;
         private Rectangle homeBounds;
         private DockStyle homeDock;
@@ -109,12 +111,12 @@ namespace DevExpress.Utils
             popup.Location = at ?? PopupLocation(size);
             if (Options.CloseOnOuterClick) Application.AddMessageFilter(this);
             Control owner = OwnerControl ?? home;
-            watched = owner;
-            if (owner != null)
+            for (Control c = owner; c != null; c = c.Parent)
             {
-                owner.VisibleChanged += OwnerVisibleChanged;
-                owner.Disposed += OwnerGone;
+                watched.Add(c);
+                c.VisibleChanged += OwnerVisibleChanged;
             }
+            if (owner != null) owner.Disposed += OwnerGone;
             Form ownerForm = owner == null ? null : owner.FindForm();
             if (ownerForm != null) popup.Show(ownerForm);
             else popup.Show();
@@ -142,7 +144,7 @@ namespace DevExpress.Utils
 
         private void OwnerVisibleChanged(object sender, EventArgs e)
         {
-            if (!watched.Visible) HidePopup();
+            if (!watched[0].Visible) HidePopup();
         }
 
         private void OwnerGone(object sender, EventArgs e) { HidePopup(); }
@@ -163,12 +165,9 @@ namespace DevExpress.Utils
             Form f = popup;
             popup = null;
             Application.RemoveMessageFilter(this);
-            if (watched != null)
-            {
-                watched.VisibleChanged -= OwnerVisibleChanged;
-                watched.Disposed -= OwnerGone;
-                watched = null;
-            }
+            foreach (Control c in watched) c.VisibleChanged -= OwnerVisibleChanged;
+            if (watched.Count > 0) watched[0].Disposed -= OwnerGone;
+            watched.Clear();
             f.Controls.Remove(this);
             Visible = false;
             Dock = homeDock;
