@@ -576,6 +576,7 @@ namespace Galnelin.Bodega
             dsProducto1.oemreferenciascruzadas.Clear();
             dsProducto1.t_producto_producto.Clear();
             dsProducto1.t_producto_producto1.Clear();
+            dsProducto1.propiedades_producto.Clear();
             dsProducto1.unidades_medida.Clear();
             dsProducto1.subclase.Clear();
             dsProducto1.familia.Clear();

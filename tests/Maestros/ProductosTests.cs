@@ -3,7 +3,7 @@
 // two secondary OEMs stored from the grid (one brand picked with Alt+Down, Down and Return) and one removed; Escape on Marca in edit keeps
 // the OEM, and then one click on Marca's arrow drops its list; Nuevo says nothing; the Imagen tab shows a product's first photo when the
 // product loads; a new Equivalencias line is stored and shown again; properties and the mayoreable date stored and shown; a code changed by
-// Cambiar Código and the product then deleted with every row that names it.
+// Cambiar Código (with its catalogue rows) and the product then deleted with every row that names it.
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -14,6 +14,8 @@ namespace Galnelin.Bodega.Tests.Maestros
 {
 	public class ProductosTests
 	{
+		// The refused product, typed after Nuevo left a product with a property, is stored by the next F9 with another OEM and without
+		// that property (issue 89, item 2).
 		[Fact]
 		public void ANewProductOpensAgainHereAndInItem()
 		{
@@ -38,10 +40,13 @@ namespace Galnelin.Bodega.Tests.Maestros
 				Ui.Click(form, "cmdSalvar");
 				Assert.Equal(new[] { "El producto no se ha encontrado, desea agregar este como un producto nuevo.", "El producto se ha Guardado/Modificado con exito." }, dialogs.Said);
 				Assert.Equal("Disco ventilado", Db.Scalar(cn, "select descripcion from producto where codigoproducto = :p0", codigo));
+				Db.Scalar(cn, "with u as (insert into propiedades_unidades_medida (unidadid, descripcion) values (:p1, 'mm') returning unidadid) " +
+					"insert into propiedades_producto (codigoproducto, propiedadid, unidadid, valor) select :p0, 1, unidadid, '7' from u", codigo, familia);
 
 				Cargar(form, familia, id);
 				Assert.Equal("0", Ui.Get<Control>(form, "txtcantprod").Text);
 
+				Ui.Click(form, "cmdNuevo");
 				Cargar(form, familia, "1235");
 				Ui.Type(form, "txtDescripcion", "Disco ranurado");
 				Ui.Type(form, "txtOem", "PARTE" + id);
@@ -50,6 +55,9 @@ namespace Galnelin.Bodega.Tests.Maestros
 				Assert.StartsWith("No se ha podido guardar el producto.", dialogs.Said.Last());
 				Assert.Equal(0L, Db.Scalar(cn, "select count(*) from producto where codigoproducto = :p0", familia + "-C1K1S1-1235"));
 				Assert.Equal(0L, Db.Scalar(cn, "select count(*) from inventario where codigoproducto = :p0", familia + "-C1K1S1-1235"));
+				Ui.Type(form, "txtOem", "OEM1235");
+				Ui.Click(form, "cmdSalvar");
+				Assert.Equal("1 0", Db.Scalar(cn, "select count(*) || ' ' || (select count(*) from propiedades_producto where codigoproducto = :p0) from producto where codigoproducto = :p0", familia + "-C1K1S1-1235"));
 
 				Ui.Menu(main, "mMaestrosG_Item");
 				var item = main.MdiChildren.OfType<frmMantenimientoItem>().Single();
@@ -289,7 +297,7 @@ namespace Galnelin.Bodega.Tests.Maestros
 		}
 
 		// Cambiar Código (F3): the new code typed and F9; the product is found under it with its stock, and not under the old one (issue 80,
-		// item 2). Borrar then leaves no rows that name it: stock, secondary OEMs, bar codes (issue 82, item 9).
+		// item 2). Borrar then leaves no rows that name it: stock, secondary OEMs, bar codes, catalogue rows (issue 82, item 9; issue 89, item 1).
 		[Fact]
 		public void CambiarCodigoMovesTheProductAndBorrarLeavesNoRows()
 		{
@@ -307,6 +315,7 @@ namespace Galnelin.Bodega.Tests.Maestros
 				Db.Scalar(cn, "insert into inventario (codigoproducto, sucursal, cantidad, costo) values (:p0, '00', 3, 10)", codigo);
 				Db.Scalar(cn, "insert into oemsecundario (codigoproducto, oem, marca) values (:p0, 'MON1', 'MONROE')", codigo);
 				Db.Scalar(cn, "insert into productos_codigobarra (codigoproducto, codigobarra) values (:p0, :p0)", codigo);
+				Db.Scalar(cn, "insert into taller.catalogo (codigoproducto) values (:p0)", codigo);
 				main.Show();
 				Ui.Menu(main, "mMaestros_Producto");
 				var form = main.MdiChildren.OfType<frmMantenimientoProductos>().Single();
@@ -323,12 +332,14 @@ namespace Galnelin.Bodega.Tests.Maestros
 				Assert.Contains("El producto se ha Guardado/Modificado con exito.", dialogs.Said);
 				Assert.Equal("Amortiguador 3", Db.Scalar(cn, "select p.descripcion || ' ' || i.cantidad from producto p join inventario i on i.codigoproducto = p.codigoproducto where p.codigoproducto = :p0", nuevo));
 				Assert.Equal(0L, Db.Scalar(cn, "select count(*) from producto where codigoproducto = :p0", codigo));
+				Assert.Equal(1L, Db.Scalar(cn, "select count(*) from taller.catalogo where codigoproducto = :p0", nuevo));
 
 				Cargar(form, familia, "1299");
 				Ui.Click(form, "cmdBorrar");
 				Assert.Equal("Producto Borrado.", dialogs.Said.Last());
 				Assert.Equal(0L, Db.Scalar(cn, "select (select count(*) from producto where codigoproducto = :p0) + (select count(*) from inventario where codigoproducto = :p0) + " +
-					"(select count(*) from oemsecundario where codigoproducto = :p0) + (select count(*) from productos_codigobarra where codigoproducto = :p0)", nuevo));
+					"(select count(*) from oemsecundario where codigoproducto = :p0) + (select count(*) from productos_codigobarra where codigoproducto = :p0) + " +
+					"(select count(*) from taller.catalogo where codigoproducto = :p0)", nuevo));
 			}
 		}
 

@@ -10,6 +10,7 @@ namespace Galnelin.Core
         private EstadoRegistro estadoAntesDeSalvar;
         private bool salvadoSinConfirmar;
         private bool borradoSiendoNuevo;
+        private long transaccion;
 
         protected Entidad()
         {
@@ -26,13 +27,24 @@ namespace Galnelin.Core
         }
 
         // Runs the writes; on success the record counts as stored until Rollback undoes that (the caller's transaction
-        // was rolled back). On a database or business error the message is kept and false is returned.
+        // was rolled back), or the next save finds that transaction rolled back without it. On a database or business
+        // error the message is kept and false is returned.
         protected bool Salvar(Action escribir)
         {
-            EstadoRegistro antes = estado;
+            EstadoRegistro antes;
             try
             {
+                if (salvadoSinConfirmar)
+                {
+                    string fin = Convert.ToString(Datos.Escalar(pscConnection, "SELECT txid_status(:t)", "t", transaccion));
+                    if (fin == "aborted")
+                        estado = estadoAntesDeSalvar;
+                    salvadoSinConfirmar = fin == "in progress";
+                }
+                antes = estado;
                 escribir();
+                if (!salvadoSinConfirmar)
+                    transaccion = Convert.ToInt64(Datos.Escalar(pscConnection, "SELECT txid_current()"));
             }
             catch (PgSqlException e)
             {
