@@ -66,6 +66,53 @@ namespace Galnelin.Bodega.Tests.Compras
 			}
 		}
 
+		// Origen: a line's country picked by Alt+Down, Down and Return (the list's first), Salvar, the order loaded again: the line stores the
+		// country's id and shows its name (issue 88, item 5).
+		[Fact]
+		public void StoresAPickedCountryAndShowsItByName()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs())
+			{
+				string proveedor = Datos.Proveedor(cn), pedido = Datos.Pedido(cn, proveedor, "e"), pais = "PAIS " + pedido;
+				Db.Scalar(cn, "insert into pedidosdetalle (numeropedido, codigoproveedor, codigoproducto, oem, descripcion, marca, cantidad, cantidadpedido, precio, preciopedido, es_reemplazo) " +
+					"values (:p0, :p1, :p2, 'OEM-P', 'Pieza', '', 3, 3, 20, 20, false)", pedido, proveedor, Filas.Producto(cn, "01", 0, 10));
+				object id = Db.Scalar(cn, "insert into productopaisorigen (origenid, descripcion) select least(min(origenid), 1) - 1, :p0 from productopaisorigen returning origenid", pais);
+				main.Show();
+				Ui.Menu(main, "mCompras_MantenimientoPedido");
+				var form = main.MdiChildren.OfType<Galnelin.Bodega.V2.Pedidos.Pantallas.frmMantenimientoPedido>().Single();
+				var header = Ui.Get<Control>(form, "cPedido_Header1");
+				var grid = Ui.Get<UltraGrid>(Ui.Get<Control>(form, "cPedido_Detalle1"), "grdDetalle");
+				Action cargar = () =>
+				{
+					Ui.Type(header, "txtCodigoProveedor", proveedor);
+					Assert.False(Validacion.Validating(header, "txtCodigoProveedor"));
+					Ui.Type(header, "txtNumeroPedido", pedido);
+					Assert.False(Validacion.Validating(header, "txtNumeroPedido"));
+				};
+				cargar();
+				Teclado.Click(grid, 1, "paisorigenid");
+				foreach (Keys key in new[] { Keys.Alt | Keys.Down, Keys.Down, Keys.Return })
+				{
+					Ui.Press(key);
+					var loop = new ApplicationContext();
+					using (var stop = new Timer { Interval = 100 })
+					{
+						stop.Tick += delegate { loop.ExitThread(); };
+						stop.Start();
+						Application.Run(loop);
+					}
+				}
+				Teclado.Click(grid, 1, "descripcion");
+				Ui.Click(form, "cmdSalvar");
+				Assert.Equal(new[] { "Los cambios se han guardado." }, dialogs.Said);
+				Assert.Equal(id, Db.Scalar(cn, "select paisorigenid from pedidosdetalle where numeropedido = :p0", pedido));
+				cargar();
+				Assert.Equal(pais, grid.Rows.Single().Cells["paisorigenid"].Text);
+			}
+		}
+
 		// Importar Factura on an order being created, a workbook with an OEM of the order (9 @ 46.5) and a new one (4 @ 33): the existing line is
 		// updated, the new one added, and a Salvar after it stores (issue 83, item 1).
 		[Fact]

@@ -126,10 +126,14 @@ namespace Galnelin.Core
         {
             if ((estado == EstadoRegistro.Nuevo || estado == EstadoRegistro.Modificado) && sOem == "" && sCodigoProducto == "")
                 throw new GalnelinException("La linea del pedido necesita un OEM o un codigo de producto.");
-            object pais = oPaisOrigen == null || oPaisOrigen == DBNull.Value || Convert.ToString(oPaisOrigen) == "" ? null : (object)Convert.ToInt32(oPaisOrigen);
+            // the country: its id, or its name (public.productopaisorigen) as the screen's list gives it, stored as its id
+            object pais = oPaisOrigen == null || oPaisOrigen == DBNull.Value || Convert.ToString(oPaisOrigen) == "" ? null : oPaisOrigen;
+            int id;
+            if (pais != null && !int.TryParse(Convert.ToString(pais).Trim(), out id))
+                pais = Datos.Escalar(pscConnection, "SELECT origenid FROM public.productopaisorigen WHERE btrim(descripcion) = btrim(:pais) ORDER BY origenid LIMIT 1", "pais", Convert.ToString(pais));
             object[] p = { "id", iDetalleId, "numero", sNumeroPedido, "proveedor", sCodigoProveedor, "codigo", sCodigoProducto == "" ? null : sCodigoProducto,
                 "oem", sOem, "descripcion", sDescripcion, "marca", sMarca, "cantidad", iCantidad, "cantidadpedido", iCantidadPedido, "precio", dPrecio,
-                "preciopedido", dPrecioPedido, "reemplazo", bEsReemplazo, "pais", pais,
+                "preciopedido", dPrecioPedido, "reemplazo", bEsReemplazo, "pais", pais == null ? null : (object)Convert.ToInt32(pais),
                 "oemanterior", pdBackup != null && pdBackup.sOem != "" ? pdBackup.sOem : sOem };
             // a line read or backed up by its OEM is found again by supplier, order and that OEM
             const string llave = " WHERE (detalleid = :id OR (:id = 0 AND btrim(codigoproveedor) = :proveedor AND btrim(numeropedido) = :numero AND btrim(oem) = :oemanterior))";
