@@ -148,7 +148,8 @@ namespace Galnelin.Bodega.Tests.Compras
 		}
 
 		// A line's Ar. cell opens its list of origins' tariffs by Alt+Down (keys through a running message loop); the line's own tariff,
-		// which is an origin's, is listed once per origin that has it (issue 81, item 5).
+		// which is an origin's, is listed once per origin that has it (issue 81, item 5). Down, Return picks the next: another country's
+		// origin, which the line keeps with its tariff when the row is left (issue 88, item 2).
 		[Fact]
 		public void TheArCellListsEachOriginOnce()
 		{
@@ -160,7 +161,10 @@ namespace Galnelin.Bodega.Tests.Compras
 				Datos.LineaProForma(cn, documento, proveedor, producto, 2, 9m);
 				int arancel = new Random().Next(1000, 9999);
 				Db.Scalar(cn, "insert into productosorigenes (impuesto_arancelario, origenid) select :p0, o.origenid from comprasdetalle_p d join productosorigenes o on o.origenproductoid = d.paisorigenid " +
-					"where d.numerodocumento = :p1; update comprasdetalle_p set impuesto_arancelario = :p0 where numerodocumento = :p1", arancel, documento);
+					"where d.numerodocumento = :p1; update comprasdetalle_p set impuesto_arancelario = :p0 where numerodocumento = :p1; update productopaisorigen set descripcion = :p1 " +
+					"where origenid = (select o.origenid from comprasdetalle_p d join productosorigenes o on o.origenproductoid = d.paisorigenid where d.numerodocumento = :p1); " +
+					"with pa as (insert into productopaisorigen (origenid, descripcion, nombrecorto) select max(origenid) + 1, :p1 || 'B', 'PB' from productopaisorigen returning origenid) " +
+					"insert into productosorigenes (impuesto_arancelario, origenid) select :p0 + 1, origenid from pa", arancel, documento);
 				main.Show();
 				Ui.Menu(main, "mCompras_CompraProForma");
 				var form = main.MdiChildren.OfType<Galnelin.Bodega.V2.Compra.Pantallas.frmCompraProForma>().Single();
@@ -188,6 +192,17 @@ namespace Galnelin.Bodega.Tests.Compras
 				Assert.True(lista.DroppedDown);
 				Assert.Equal(Convert.ToInt32(Db.Scalar(cn, "select count(*) from productosorigenes where impuesto_arancelario = :p0", arancel)),
 					lista.Items.Cast<object>().Count(i => i.ToString() == arancel.ToString()));
+				Ui.Press(Keys.Down);
+				Ui.Press(Keys.Return);
+				using (var stop = new Timer { Interval = 100 })
+				{
+					stop.Tick += delegate { loop.ExitThread(); };
+					stop.Start();
+					Application.Run(loop = new ApplicationContext());
+				}
+				Teclado.Click(grid, 0, "codigoproducto");
+				Assert.Equal(documento + "B|" + (arancel + 1), Db.Scalar(cn, "select pa.descripcion || '|' || d.impuesto_arancelario::float from comprasdetalle_p d join productosorigenes o " +
+					"on o.origenproductoid = d.paisorigenid join productopaisorigen pa on pa.origenid = o.origenid where d.numerodocumento = :p0", documento));
 			}
 		}
 

@@ -18,8 +18,10 @@ namespace Galnelin.Core
         internal bool? bOperado;
         // values copied from typed DataSet rows whose column types the screens do not fix (null keeps the stored value too);
         // the country: a country's name (public.productopaisorigen) as the screens' lists give it, stored as one of its origins
-        // (public.productosorigenes: the line's or the product's if it is one of them), or an origin's id
-        internal object oCostoActual, oTasaCambio, oMonedaSucursal, oFechaContable, oPrecioCompra, oPaisOrigen;
+        // (public.productosorigenes: the line's or the product's if it is one of them), or an origin's id; a saved line keeps
+        // its stored origin while the country is still the first one set or loaded (oPaisCargado)
+        internal object oCostoActual, oTasaCambio, oMonedaSucursal, oFechaContable, oPrecioCompra, oPaisOrigen, oPaisCargado;
+        private bool bPaisCargado;
         private Producto pProducto;
 
         public ComprasDetalleP(PgSqlConnection pConnection)
@@ -53,7 +55,7 @@ namespace Galnelin.Core
         public object MonedaSucursal { set { oMonedaSucursal = value; } }
         public object FechaContable { set { oFechaContable = value; } }
         public object PrecioCompra { set { oPrecioCompra = value; } }
-        public object PaisOrigen { set { oPaisOrigen = value; } }
+        public object PaisOrigen { set { if (!bPaisCargado) oPaisCargado = value; bPaisCargado = true; oPaisOrigen = value; } }
 
         // Setting a product also takes its code; a product that was not found is refused (GalnelinException).
         public Producto Producto
@@ -111,7 +113,8 @@ namespace Galnelin.Core
             oTasaCambio = f["tasa_cambio"];
             oMonedaSucursal = f["moneda_sucursal"];
             oFechaContable = f["fecha_contable"];
-            oPaisOrigen = f["paisorigenid"];
+            oPaisOrigen = oPaisCargado = f["paisorigenid"];
+            bPaisCargado = true;
             if (sCodigoProducto != "")
                 pProducto.RecuperarRegistro(sCodigoProducto);
             estado = EstadoRegistro.Recuperado;
@@ -164,7 +167,8 @@ namespace Galnelin.Core
                 "monedasucursal", Valor(oMonedaSucursal) == null ? null : Convert.ToString(oMonedaSucursal).Trim(),
                 "fecha", fecha == null ? null : (object)Convert.ToDateTime(fecha).Date,
                 "preciocompra", Valor(oPrecioCompra) == null ? null : (object)Convert.ToDecimal(oPrecioCompra),
-                "pais", pais == null ? null : (object)Convert.ToInt32(pais) };
+                "pais", pais == null ? null : (object)Convert.ToInt32(pais),
+                "paiscambiado", estado == EstadoRegistro.Nuevo || !Equals(oPaisOrigen, oPaisCargado) };
             const string columnas = "numerodocumento = :documento, codigoproveedor = :proveedor, sucursal = :sucursal, codigoproducto = :codigo, oem = :oem, " +
                 "marca = :marca, descripcion = :descripcion, cantidad = :cantidad, cantidadpedido = :cantidadpedido, costopedido = :costopedido, " +
                 "costoproducto = :costoproducto, costoviejo = :costoviejo, preciocosto = :preciocosto, subtotal = :subtotal, " +
@@ -172,7 +176,7 @@ namespace Galnelin.Core
                 "utilidad_adicional = coalesce(:utilidad, utilidad_adicional), pvdt = coalesce(:pvdt, pvdt), operado = coalesce(:operado, operado), " +
                 "cantidad_t = coalesce(:cantidadt, cantidad_t), costo_actual = coalesce(:costoactual, costo_actual), tasa_cambio = coalesce(:tasa, tasa_cambio), " +
                 "moneda_sucursal = coalesce(:monedasucursal, moneda_sucursal), fecha_contable = coalesce(:fecha, fecha_contable), " +
-                "precio_compra = coalesce(:preciocompra, precio_compra), paisorigenid = :pais";
+                "precio_compra = coalesce(:preciocompra, precio_compra), paisorigenid = CASE WHEN :paiscambiado THEN :pais ELSE paisorigenid END";
             switch (estado)
             {
                 case EstadoRegistro.Nuevo:
