@@ -95,6 +95,22 @@ namespace Galnelin.Bodega.Tests
 			if (target != null && capture.Contains(target)) Press(target, key);
 		}
 
+		// Keys pressed as the main window's filter takes them, each followed by a running message loop (100 ms), as a user's keys come.
+		public static void PressRunning(params Keys[] keys)
+		{
+			foreach (Keys key in keys)
+			{
+				Ui.Press(key);
+				var loop = new ApplicationContext();
+				using (var stop = new Timer { Interval = 100 })
+				{
+					stop.Tick += delegate { loop.ExitThread(); };
+					stop.Start();
+					Application.Run(loop);
+				}
+			}
+		}
+
 		// A click on a cell of a grid (the rows as the grid shows them, the add row last); no column: on the row's expander [+].
 		public static void Click(UltraGrid grid, int row, string column)
 		{

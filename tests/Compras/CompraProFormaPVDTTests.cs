@@ -104,17 +104,7 @@ namespace Galnelin.Bodega.Tests.Compras
 				Teclado.Type(grid, "30", Keys.Return);
 				// País: the first country of the list picked by Alt+Down, Down and Return, each key through a running message loop (issue 78, item 1)
 				Teclado.Click(grid, 0, "paisorigenid");
-				foreach (Keys key in new[] { Keys.Alt | Keys.Down, Keys.Down, Keys.Return })
-				{
-					Ui.Press(key);
-					var loop = new ApplicationContext();
-					using (var stop = new Timer { Interval = 100 })
-					{
-						stop.Tick += delegate { loop.ExitThread(); };
-						stop.Start();
-						Application.Run(loop);
-					}
-				}
+				Teclado.PressRunning(Keys.Alt | Keys.Down, Keys.Down, Keys.Return);
 				Teclado.Click(grid, 1, "oem");
 
 				Assert.Empty(dialogs.Said);

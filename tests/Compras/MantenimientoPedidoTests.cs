@@ -93,17 +93,7 @@ namespace Galnelin.Bodega.Tests.Compras
 				};
 				cargar();
 				Teclado.Click(grid, 1, "paisorigenid");
-				foreach (Keys key in new[] { Keys.Alt | Keys.Down, Keys.Down, Keys.Return })
-				{
-					Ui.Press(key);
-					var loop = new ApplicationContext();
-					using (var stop = new Timer { Interval = 100 })
-					{
-						stop.Tick += delegate { loop.ExitThread(); };
-						stop.Start();
-						Application.Run(loop);
-					}
-				}
+				Teclado.PressRunning(Keys.Alt | Keys.Down, Keys.Down, Keys.Return);
 				Teclado.Click(grid, 1, "descripcion");
 				Ui.Click(form, "cmdSalvar");
 				Assert.Equal(new[] { "Los cambios se han guardado." }, dialogs.Said);
