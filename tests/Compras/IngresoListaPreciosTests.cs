@@ -50,5 +50,33 @@ namespace Galnelin.Bodega.Tests.Compras
 				Assert.Equal("D-" + clave + " 5.00,E-" + clave + " 120.00", Db.Scalar(cn, "select string_agg(oem || ' ' || to_char(precio, 'FM990.00'), ',' order by oem) from listapreciosproveedor where codigoproveedor = :p0 and oem like :p1", proveedor, "%-" + clave));
 			}
 		}
+
+		// a saved row's OEM changed in a save refused for another row's negative price, then saved again: the row replaces its stored one (issue 92, item 1)
+		[Fact]
+		public void AChangedOemAfterARefusedSaveReplacesItsStoredRow()
+		{
+			using (var cn = Db.Open())
+			using (var form = new frmIngresoListaPrecios(cn, "01"))
+			using (var dialogs = new Dialogs())
+			{
+				string proveedor = Datos.Proveedor(cn);
+				form.Show();
+				Ui.Type(form, "txtCodigoProveedor", proveedor);
+				Ui.Exit(form, "txtCodigoProveedor");
+				var grid = Ui.Get<UltraGrid>(form, "grdDetalle");
+				foreach (string oem in new[] { "OEM-200", "OEM-300" })
+					grid.DisplayLayout.Bands[0].AddNew().Cells["oem"].Value = oem;
+				grid.Rows[0].Cells["precio"].Value = 99m;
+				grid.Rows[1].Cells["precio"].Value = 20m;
+				Ui.Click(form, "cmdSalvar");
+				grid.Rows[0].Cells["oem"].Value = "OEM-200-B";
+				grid.Rows[1].Cells["precio"].Value = -1m;
+				Ui.Click(form, "cmdSalvar");
+				Assert.Contains("No se pudieron salvar los cambios.\n", dialogs.Said);
+				grid.Rows[1].Cells["precio"].Value = 35m;
+				Ui.Click(form, "cmdSalvar");
+				Assert.Equal("OEM-200-B 99.00,OEM-300 35.00", Db.Scalar(cn, "select string_agg(oem || ' ' || to_char(precio, 'FM990.00'), ',' order by oem) from listapreciosproveedor where codigoproveedor = :p0", proveedor));
+			}
+		}
 	}
 }

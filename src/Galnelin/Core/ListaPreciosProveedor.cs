@@ -24,7 +24,7 @@ namespace Galnelin.Core
         public string Descripcion { set { sDescripcion = value ?? ""; ModificarRegistro(); } }
         public decimal Precio { set { dPrecio = value; ModificarRegistro(); } }
 
-        // A price for a product/OEM replaces the supplier's earlier price for it and the line's price stored under its former OEM/code;
+        // A price for a product/OEM replaces the supplier's earlier price for it and the line's price stored under its OEM/code of the last committed save;
         // a deleted line's price is removed.
         internal void Escribir()
         {
@@ -36,8 +36,6 @@ namespace Galnelin.Core
                 "oemguardado", sOemGuardado ?? sOem, "codigoguardado", sCodigoGuardado ?? sCodigoProducto };
             Datos.Ejecutar(pscConnection, "DELETE FROM public.listapreciosproveedor WHERE btrim(codigoproveedor) = :proveedor AND (coalesce(btrim(oem), ''), " +
                 "coalesce(btrim(codigoproducto), '')) IN ((:oem, :codigo), (:oemguardado, :codigoguardado))", p);
-            sOemGuardado = sOem;
-            sCodigoGuardado = sCodigoProducto;
             if (estado == EstadoRegistro.Borrado)
                 return;
             Datos.Ejecutar(pscConnection, "INSERT INTO public.listapreciosproveedor (codigoproveedor, codigoproducto, oem, descripcion, marca, precio, fecha) " +
@@ -47,6 +45,17 @@ namespace Galnelin.Core
         internal bool Salvar()
         {
             return Salvar(Escribir);
+        }
+
+        // The OEM/code the price is stored under is taken only when the save is committed (a rolled-back save leaves the stored row); a blank line wrote nothing.
+        public override void Commit()
+        {
+            base.Commit();
+            if (sOem != "" || sCodigoProducto != "")
+            {
+                sOemGuardado = sOem;
+                sCodigoGuardado = sCodigoProducto;
+            }
         }
     }
 }
