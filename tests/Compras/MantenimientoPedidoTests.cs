@@ -103,6 +103,42 @@ namespace Galnelin.Bodega.Tests.Compras
 			}
 		}
 
+		// A line typed in the add row (its OEM fills the product, 3 ordered) and Salvar clicked without leaving the row: the line is stored once,
+		// and a second Salvar keeps it once (issue 92, item 3).
+		[Fact]
+		public void SalvarStoresALineTypedInTheAddRowOnce()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs())
+			{
+				string proveedor = Datos.Proveedor(cn), pedido = Datos.Pedido(cn, proveedor, "e"), producto = Filas.Producto(cn, "01", 0, 10), oem = "N" + Filas.Clave();
+				Db.Scalar(cn, "update producto set oem = :p0 where codigoproducto = :p1", oem, producto);
+				main.Show();
+				Ui.Menu(main, "mCompras_MantenimientoPedido");
+				var form = main.MdiChildren.OfType<Galnelin.Bodega.V2.Pedidos.Pantallas.frmMantenimientoPedido>().Single();
+				var header = Ui.Get<Control>(form, "cPedido_Header1");
+				Ui.Type(header, "txtCodigoProveedor", proveedor);
+				Assert.False(Validacion.Validating(header, "txtCodigoProveedor"));
+				Ui.Type(header, "txtNumeroPedido", pedido);
+				Assert.False(Validacion.Validating(header, "txtNumeroPedido"));
+				var grid = Ui.Get<UltraGrid>(Ui.Get<Control>(form, "cPedido_Detalle1"), "grdDetalle");
+				Teclado.Click(grid, 0, "oem");
+				Teclado.Type(grid, oem, Keys.Tab);
+				Assert.Equal(producto, grid.Rows[0].Cells["codigoproducto"].Text.Trim());
+				Teclado.Click(grid, 1, "cantidadpedido"); // the same row, now shown under the add row (on top)
+				Teclado.Type(grid, "3", Keys.Tab);
+				Ui.Get<Control>(form, "cmdSalvar").Focus();
+				const string lineas = "select string_agg(oem || '|' || codigoproducto || '|' || cantidadpedido, ',') from pedidosdetalle where numeropedido = :p0";
+				for (int vez = 1; vez <= 2; vez++)
+				{
+					Ui.Click(form, "cmdSalvar");
+					Assert.Equal(Enumerable.Repeat("Los cambios se han guardado.", vez), dialogs.Said);
+					Assert.Equal(oem + "|" + producto + "|3", Db.Scalar(cn, lineas, pedido));
+				}
+			}
+		}
+
 		// Importar Factura on an order being created, a workbook with an OEM of the order (9 @ 46.5) and a new one (4 @ 33): the existing line is
 		// updated, the new one added, and a Salvar after it stores (issue 83, item 1).
 		[Fact]

@@ -148,7 +148,7 @@ namespace Galnelin.Core
                     if (Datos.Ejecutar(pscConnection, "UPDATE public.pedidosdetalle SET codigoproducto = :codigo, oem = :oem, descripcion = :descripcion, marca = :marca, " +
                         "cantidad = :cantidad, cantidadpedido = :cantidadpedido, precio = :precio, preciopedido = :preciopedido, es_reemplazo = :reemplazo, " +
                         "paisorigenid = :pais" + llave, p) == 0)
-                        throw new GalnelinException("No se encontro la linea " + sOem + " del pedido " + sNumeroPedido + ".");
+                        goto case EstadoRegistro.Nuevo; // not stored yet (a line typed in the add row and saved as an update): it is added
                     break;
                 case EstadoRegistro.Borrado:
                     Datos.Ejecutar(pscConnection, "DELETE FROM public.pedidosdetalle" + llave, p);
