@@ -46,6 +46,46 @@ namespace Galnelin.Bodega.Tests.Transferencias
 			}
 		}
 
+		// A save refused for a line of quantity 0, the quantity corrected and saved, then a second transfer from 01: each keeps a
+		// fiscal number of its own, and the book counts both (issue 92, item 2).
+		[Fact]
+		public void ARefusedSaveLeavesItsFiscalNumberToTheCorrectedOneOnly()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs(DialogResult.OK, DialogResult.No, DialogResult.No, DialogResult.No, DialogResult.No))
+			{
+				string destino = Filas.Sucursal(cn);
+				string producto = Filas.Producto(cn, "01", 20, 10);
+				string uno = "T" + Filas.Clave(), dos = "T" + Filas.Clave();
+				int libro = Convert.ToInt32(Db.Scalar(cn, "select correlativo_actual from talonarios_fiscales where sucursal = '01' and talonario = 1"));
+				main.Show();
+				foreach (string numero in new[] { uno, dos })
+				{
+					Ui.Menu(main, "mTransferencias_Salida");
+					var form = main.MdiChildren.OfType<frmIngresoTransferencias>().Single();
+					Ui.Type(form, "txtNumeroTransferencia", numero);
+					Ui.Key(form, "txtNumeroTransferencia", Keys.Return);
+					Ui.Type(form, "txtDestino", destino);
+					Ui.Key(form, "txtDestino", Keys.Return);
+					UltraGridRow row = Ui.Get<UltraGrid>(form, "grdDetalle").Rows.Single();
+					row.Cells["codigoproducto"].Value = producto;
+					if (numero == uno)
+					{
+						row.Cells["cantidad"].Value = 0;
+						Ui.Click(form, "cmdGuardar");
+						Assert.Contains("La cantidad del producto " + producto + " debe ser mayor que cero.", dialogs.Said.Single());
+					}
+					row.Cells["cantidad"].Value = 5;
+					Ui.Click(form, "cmdGuardar");
+				}
+
+				Assert.Equal((libro + 1).ToString("00000000") + "," + (libro + 2).ToString("00000000") + "|" + (libro + 2), Db.Scalar(cn,
+					"select string_agg(numero_documento, ',' order by numerotransferencia = :p1) || '|' || (select correlativo_actual from talonarios_fiscales " +
+					"where sucursal = '01' and talonario = 1) from transferencias where sucursal = '01' and tipo = 2 and numerotransferencia in (:p0, :p1)", uno, dos));
+			}
+		}
+
 		// Transferencia pro forma: two lines typed as the user does (code, Return, quantity, Return, ...): after each line's Return
 		// the new line's code cell is in edit, and F9 there reaches the screen's own keys (KeyPreview): the pro forma is saved with both lines.
 		[Fact]

@@ -38,7 +38,7 @@ namespace Galnelin.Core.CambiosFiscales
         private readonly string sSucursal;
         private readonly Talonarios tTalonario;
 
-        // pTransaction may be null: commands then run in whatever transaction the connection has open.
+        // pTransaction may be null: the number is then drawn on a connection of its own and committed at once (see GenerarCorrelativo).
         public CambiosFiscales(PgSqlConnection pConnection, string pSucursal, Talonarios pTalonario, PgSqlTransaction pTransaction)
         {
             pscConnection = pConnection;
@@ -50,6 +50,9 @@ namespace Galnelin.Core.CambiosFiscales
         public DatosCorrelativo Correlativo_Generado { get; private set; }
 
         // Takes the next number of the branch's current book; throws GalnelinException when no book is in force or the range is used up.
+        // Without a transaction the number is taken on a connection of its own, opened for the draw and closed after, so the book's
+        // increment is committed at once: a caller that rolls its work back and keeps the number for a retry keeps a number no other
+        // document gets. With a transaction the number is taken in it and goes back to the book on its rollback.
         public void GenerarCorrelativo()
         {
             const string sql =
@@ -57,11 +60,18 @@ namespace Galnelin.Core.CambiosFiscales
                 "WHERE btrim(sucursal) = :sucursal AND talonario = :talonario AND activo " +
                 "AND fecha_limite_autorizacion >= current_date AND correlativo_actual < rango_autorizado_fin " +
                 "RETURNING cai, fecha_limite_autorizacion, rango_autorizado_inicio, rango_autorizado_fin, coalesce(prefijo, ''), correlativo_actual";
+            PgSqlConnection propia = pscTransaction == null ? new PgSqlConnection(pscConnection.ConnectionString) : null;
+            if (pscTransaction == null)
+            {
+                propia.Password = pscConnection.Password;
+                propia.Open();
+            }
             PgSqlCommand command = pscTransaction == null
-                ? new PgSqlCommand(sql, pscConnection)
+                ? new PgSqlCommand(sql, propia)
                 : new PgSqlCommand(sql, pscConnection, pscTransaction);
             command.Parameters.Add("sucursal", PgSqlType.VarChar).Value = sSucursal;
             command.Parameters.Add("talonario", PgSqlType.Int).Value = (int)tTalonario;
+            using (propia)
             using (PgSqlDataReader reader = command.ExecuteReader())
             {
                 if (!reader.Read())
