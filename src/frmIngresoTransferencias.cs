@@ -913,7 +913,7 @@ namespace Galnelin.Bodega
 			// The date saved is the server time shown in txtFecha, not the client clock.
 			this.tTransfer.Fecha = (DateTime)this.txtFecha.Value;
 			
-			// Serializable isolation keeps the fiscal number, the transfer, the pre-transfer
+			// Serializable isolation keeps the transfer, the pre-transfer
 			// cleanup and the requisition link as one unit. If any step fails, nothing is
 			// committed.
 			PgSqlTransaction tran = this.pscConnection.BeginTransaction(IsolationLevel.Serializable);

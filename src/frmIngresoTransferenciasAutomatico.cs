@@ -745,8 +745,8 @@ namespace Galnelin.Bodega
                 // carries a CAI keeps its numbering and does not take another correlative.
                 if (string.IsNullOrEmpty(this.tTransfer.cai))
                 {
-                    // The correlative is drawn from the transfer-note book of this branch, inside
-                    // the open database transaction t.
+                    // The correlative is drawn from the transfer-note book of this branch and
+                    // committed at once, outside t, so a number kept after a failed save goes to no other note.
                     Core.CambiosFiscales.CambiosFiscales cambioFiscales = new Core.CambiosFiscales.CambiosFiscales(this.pscConnection, this.sSucursal, Core.CambiosFiscales.CambiosFiscales.Talonarios.Nota_de_Transferencias, null);
 
                     cambioFiscales.GenerarCorrelativo();
