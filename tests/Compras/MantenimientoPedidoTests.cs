@@ -13,6 +13,15 @@ namespace Galnelin.Bodega.Tests.Compras
 {
 	public class MantenimientoPedidoTests
 	{
+		// the order header: the supplier and the order typed and validated, as the user loads an order
+		private static void Cargar(Control header, string proveedor, string pedido)
+		{
+			Ui.Type(header, "txtCodigoProveedor", proveedor);
+			Assert.False(Validacion.Validating(header, "txtCodigoProveedor"));
+			Ui.Type(header, "txtNumeroPedido", pedido);
+			Assert.False(Validacion.Validating(header, "txtNumeroPedido"));
+		}
+
 		[Fact]
 		public void SendsALoadedOrderToTheSupplier()
 		{
@@ -23,10 +32,7 @@ namespace Galnelin.Bodega.Tests.Compras
 				string proveedor = Datos.Proveedor(cn), pedido = Datos.Pedido(cn, proveedor, "e");
 				form.Show();
 				var header = Ui.Get<Control>(form, "cPedido_Header1");
-				Ui.Type(header, "txtCodigoProveedor", proveedor);
-				Assert.False(Validacion.Validating(header, "txtCodigoProveedor"));
-				Ui.Type(header, "txtNumeroPedido", pedido);
-				Assert.False(Validacion.Validating(header, "txtNumeroPedido"));
+				Cargar(header, proveedor, pedido);
 
 				Ui.Click(form, "cmdConfirmar");
 				Assert.Equal("p", Db.Scalar(cn, "select estado from pedidos where numeropedido = :p0", pedido));
@@ -52,10 +58,7 @@ namespace Galnelin.Bodega.Tests.Compras
 				Ui.Menu(main, "mCompras_MantenimientoPedido");
 				var form = main.MdiChildren.OfType<Galnelin.Bodega.V2.Pedidos.Pantallas.frmMantenimientoPedido>().Single();
 				var header = Ui.Get<Control>(form, "cPedido_Header1");
-				Ui.Type(header, "txtCodigoProveedor", proveedor);
-				Assert.False(Validacion.Validating(header, "txtCodigoProveedor"));
-				Ui.Type(header, "txtNumeroPedido", pedido);
-				Assert.False(Validacion.Validating(header, "txtNumeroPedido"));
+				Cargar(header, proveedor, pedido);
 				var grid = Ui.Get<UltraGrid>(Ui.Get<Control>(form, "cPedido_Detalle1"), "grdDetalle");
 				Teclado.Click(grid, 1, "descripcion");
 				Teclado.Click(grid, 2, null);
@@ -86,10 +89,7 @@ namespace Galnelin.Bodega.Tests.Compras
 				var grid = Ui.Get<UltraGrid>(Ui.Get<Control>(form, "cPedido_Detalle1"), "grdDetalle");
 				Action cargar = () =>
 				{
-					Ui.Type(header, "txtCodigoProveedor", proveedor);
-					Assert.False(Validacion.Validating(header, "txtCodigoProveedor"));
-					Ui.Type(header, "txtNumeroPedido", pedido);
-					Assert.False(Validacion.Validating(header, "txtNumeroPedido"));
+					Cargar(header, proveedor, pedido);
 				};
 				cargar();
 				Teclado.Click(grid, 1, "paisorigenid");
@@ -118,10 +118,7 @@ namespace Galnelin.Bodega.Tests.Compras
 				Ui.Menu(main, "mCompras_MantenimientoPedido");
 				var form = main.MdiChildren.OfType<Galnelin.Bodega.V2.Pedidos.Pantallas.frmMantenimientoPedido>().Single();
 				var header = Ui.Get<Control>(form, "cPedido_Header1");
-				Ui.Type(header, "txtCodigoProveedor", proveedor);
-				Assert.False(Validacion.Validating(header, "txtCodigoProveedor"));
-				Ui.Type(header, "txtNumeroPedido", pedido);
-				Assert.False(Validacion.Validating(header, "txtNumeroPedido"));
+				Cargar(header, proveedor, pedido);
 				var grid = Ui.Get<UltraGrid>(Ui.Get<Control>(form, "cPedido_Detalle1"), "grdDetalle");
 				Teclado.Click(grid, 0, "oem");
 				Teclado.Type(grid, oem, Keys.Tab);
@@ -167,10 +164,7 @@ namespace Galnelin.Bodega.Tests.Compras
 				Ui.Menu(main, "mCompras_MantenimientoPedido");
 				var form = main.MdiChildren.OfType<Galnelin.Bodega.V2.Pedidos.Pantallas.frmMantenimientoPedido>().Single();
 				var header = Ui.Get<Control>(form, "cPedido_Header1");
-				Ui.Type(header, "txtCodigoProveedor", proveedor);
-				Assert.False(Validacion.Validating(header, "txtCodigoProveedor"));
-				Ui.Type(header, "txtNumeroPedido", pedido);
-				Assert.False(Validacion.Validating(header, "txtNumeroPedido"));
+				Cargar(header, proveedor, pedido);
 				var detalle = Ui.Get<Control>(form, "cPedido_Detalle1");
 				// the open-file dialog: the workbook's name and Open
 				var dialogo = Ui.Get<OpenFileDialog>(detalle, "ofDialog");
@@ -214,10 +208,7 @@ namespace Galnelin.Bodega.Tests.Compras
 				var grid = Ui.Get<UltraGrid>(Ui.Get<Control>(form, "cPedido_Detalle1"), "grdDetalle");
 				Action<string> cargar = numero =>
 				{
-					Ui.Type(header, "txtCodigoProveedor", proveedor);
-					Assert.False(Validacion.Validating(header, "txtCodigoProveedor"));
-					Ui.Type(header, "txtNumeroPedido", numero);
-					Assert.False(Validacion.Validating(header, "txtNumeroPedido"));
+					Cargar(header, proveedor, numero);
 				};
 				cargar(pedido);
 				grid.Rows.Single().Cells["Mover"].Value = true;
@@ -267,10 +258,7 @@ namespace Galnelin.Bodega.Tests.Compras
 				var header = Ui.Get<Control>(form, "cPedido_Header1");
 				for (int vez = 0; vez < 2; vez++)
 				{
-					Ui.Type(header, "txtCodigoProveedor", proveedor);
-					Assert.False(Validacion.Validating(header, "txtCodigoProveedor"));
-					Ui.Type(header, "txtNumeroPedido", pedido);
-					Assert.False(Validacion.Validating(header, "txtNumeroPedido"));
+					Cargar(header, proveedor, pedido);
 					if (vez == 0)
 						Ui.Click(form, "cmdConfirmar");
 				}

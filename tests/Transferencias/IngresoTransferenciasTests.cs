@@ -11,6 +11,18 @@ namespace Galnelin.Bodega.Tests.Transferencias
 {
 	public class IngresoTransferenciasTests
 	{
+		// Transferencia - Salida from the menu, with the transfer's number and destination typed (Return after each)
+		private static frmIngresoTransferencias Abrir(frmPrincipal main, string numero, string destino)
+		{
+			Ui.Menu(main, "mTransferencias_Salida");
+			var form = main.MdiChildren.OfType<frmIngresoTransferencias>().Single();
+			Ui.Type(form, "txtNumeroTransferencia", numero);
+			Ui.Key(form, "txtNumeroTransferencia", Keys.Return);
+			Ui.Type(form, "txtDestino", destino);
+			Ui.Key(form, "txtDestino", Keys.Return);
+			return form;
+		}
+
 		[Fact]
 		public void SendsTheLineAndEntersItAtTheDestination()
 		{
@@ -22,13 +34,7 @@ namespace Galnelin.Bodega.Tests.Transferencias
 				string producto = Filas.Producto(cn, "01", 20, 10);
 				string numero = "T" + Filas.Clave();
 				main.Show();
-				Ui.Menu(main, "mTransferencias_Salida");
-				var form = main.MdiChildren.OfType<frmIngresoTransferencias>().Single();
-
-				Ui.Type(form, "txtNumeroTransferencia", numero);
-				Ui.Key(form, "txtNumeroTransferencia", Keys.Return);
-				Ui.Type(form, "txtDestino", destino);
-				Ui.Key(form, "txtDestino", Keys.Return);
+				var form = Abrir(main, numero, destino);
 				UltraGridRow row = Ui.Get<UltraGrid>(form, "grdDetalle").Rows.Single();
 				row.Cells["codigoproducto"].Value = "NO" + numero;
 				Assert.Equal(new[] { "El producto con codigo: NO" + numero + " no fue encontrado en la Sucursal: 01." }, dialogs.Said);
@@ -62,12 +68,7 @@ namespace Galnelin.Bodega.Tests.Transferencias
 				main.Show();
 				foreach (string numero in new[] { uno, dos })
 				{
-					Ui.Menu(main, "mTransferencias_Salida");
-					var form = main.MdiChildren.OfType<frmIngresoTransferencias>().Single();
-					Ui.Type(form, "txtNumeroTransferencia", numero);
-					Ui.Key(form, "txtNumeroTransferencia", Keys.Return);
-					Ui.Type(form, "txtDestino", destino);
-					Ui.Key(form, "txtDestino", Keys.Return);
+					var form = Abrir(main, numero, destino);
 					UltraGridRow row = Ui.Get<UltraGrid>(form, "grdDetalle").Rows.Single();
 					row.Cells["codigoproducto"].Value = producto;
 					if (numero == uno)
