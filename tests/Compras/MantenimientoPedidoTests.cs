@@ -136,6 +136,41 @@ namespace Galnelin.Bodega.Tests.Compras
 			}
 		}
 
+		// A stored line's confirmed quantity typed as -2, Salvar: refused with the message, nothing stored; the line activated again and corrected
+		// to 5, Salvar stores it in place, once (issue 95, item 1).
+		[Fact]
+		public void ANegativeQuantityIsRefusedBySalvarAndCanBeCorrected()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs())
+			{
+				string proveedor = Datos.Proveedor(cn), pedido = Datos.Pedido(cn, proveedor, "e");
+				foreach (string oem in new[] { "A100", "A200" })
+					Db.Scalar(cn, "insert into pedidosdetalle (numeropedido, codigoproveedor, codigoproducto, oem, descripcion, cantidadpedido, preciopedido, cantidad, precio) " +
+						"values (:p0, :p1, :p2, :p3, :p3, 3, 20, 3, 20)", pedido, proveedor, Filas.Producto(cn, "01", 0, 10), oem);
+				const string lineas = "select string_agg(oem || '|' || cantidad, ',' order by detalleid) from pedidosdetalle where numeropedido = :p0";
+				object id = Db.Scalar(cn, "select min(detalleid) from pedidosdetalle where numeropedido = :p0", pedido);
+				main.Show();
+				Ui.Menu(main, "mCompras_MantenimientoPedido");
+				var form = main.MdiChildren.OfType<Galnelin.Bodega.V2.Pedidos.Pantallas.frmMantenimientoPedido>().Single();
+				Cargar(Ui.Get<Control>(form, "cPedido_Header1"), proveedor, pedido);
+				var grid = Ui.Get<UltraGrid>(Ui.Get<Control>(form, "cPedido_Detalle1"), "grdDetalle");
+				Teclado.Click(grid, 1, "cantidad");
+				Teclado.Type(grid, "-2", Keys.Tab);
+				Ui.Click(form, "cmdSalvar");
+				Assert.Equal("No se pudo almacenar el pedido.\nLa cantidad no puede ser negativa.", dialogs.Said.First());
+				Assert.Equal("A100|3,A200|3", Db.Scalar(cn, lineas, pedido));
+				Teclado.Click(grid, 2, "descripcion");
+				Teclado.Click(grid, 1, "cantidad");
+				Teclado.Type(grid, "5", Keys.Tab);
+				Ui.Click(form, "cmdSalvar");
+				Assert.Equal("Los cambios se han guardado.", dialogs.Said.Last());
+				Assert.Equal("A100|5,A200|3", Db.Scalar(cn, lineas, pedido));
+				Assert.Equal(id, Db.Scalar(cn, "select detalleid from pedidosdetalle where numeropedido = :p0 and oem = 'A100'", pedido));
+			}
+		}
+
 		// Importar Factura on an order being created, a workbook with an OEM of the order (9 @ 46.5) and a new one (4 @ 33): the existing line is
 		// updated, the new one added, and a Salvar after it stores (issue 83, item 1).
 		[Fact]

@@ -46,8 +46,6 @@ namespace Galnelin.Core
             get { return iCantidad; }
             set
             {
-                if (value < 0)
-                    throw new GalnelinException("La cantidad no puede ser negativa.");
                 Cambiado(value != iCantidad);
                 iCantidad = value;
             }
@@ -126,6 +124,8 @@ namespace Galnelin.Core
         {
             if ((estado == EstadoRegistro.Nuevo || estado == EstadoRegistro.Modificado) && sOem == "" && sCodigoProducto == "")
                 throw new GalnelinException("La linea del pedido necesita un OEM o un codigo de producto.");
+            if ((estado == EstadoRegistro.Nuevo || estado == EstadoRegistro.Modificado) && iCantidad < 0)
+                throw new GalnelinException("La cantidad no puede ser negativa.");
             // the country: its id, or its name (public.productopaisorigen) as the screen's list gives it, stored as its id
             object pais = oPaisOrigen == null || oPaisOrigen == DBNull.Value || Convert.ToString(oPaisOrigen) == "" ? null : oPaisOrigen;
             int id;
