@@ -286,12 +286,19 @@ $$;
 
 -- voids a purchase: takes its units back out of the branch stock, removes its lines and gives its order back what the purchase took
 -- (its lines' pending quantities and, with no other purchase of it, the confirmed state), then removes its header; returns a message
+-- A purchase with a transfer made from it (Transferir Compra) is refused: the transfer already took its units out of the branch.
 create or replace function public.borrar_compra(compra varchar, sucursal varchar)
 returns varchar language plpgsql as $$
+declare
+    v_transferencia varchar;
 begin
     perform 1 from public.compras c where btrim(c.numerocompra) = btrim(compra) and c.sucursal = $2 for update;
     if not found then
         raise exception 'La compra % no existe en la sucursal %', compra, $2;
+    end if;
+    select t.numerotransferencia into v_transferencia from public.transferencias t where btrim(t.numerocompra) = btrim(compra) and t.sucursal = $2;
+    if found then
+        raise exception 'La compra % no se puede anular: tiene la transferencia %', btrim(compra), v_transferencia;
     end if;
     update public.inventario i set cantidad = i.cantidad - x.cant
     from (select d.codigoproducto, sum(d.cantidad) as cant from public.comprasdetalle d

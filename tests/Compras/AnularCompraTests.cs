@@ -1,6 +1,6 @@
 // Compras > Compras > Anular compra: a purchase found by document and supplier is voided and its quantities leave the stock; it is then
 // not found again. A purchase entered from an order gives the order back what it took: the order confirmed again, its line pending again;
-// its pro forma (Compra Pro Forma) then makes it into a purchase again.
+// its pro forma (Compra Pro Forma) then makes it into a purchase again. A purchase with a transfer made from it is refused, naming the transfer.
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -31,6 +31,28 @@ namespace Galnelin.Bodega.Tests.Compras
 						Assert.Equal(vez == 1, dialogs.Said.Contains("Compra no existe o no ha sido generada!!"));
 					}
 				Assert.Null(Db.Scalar(cn, "select 1 from compras where numerodocumento = :p0", documento));
+				Assert.Equal(6, Convert.ToInt32(Db.Scalar(cn, "select cantidad from inventario where codigoproducto = :p0 and sucursal = '01'", producto)));
+			}
+		}
+
+		[Fact]
+		public void RefusesAPurchaseWithATransfer()
+		{
+			using (var cn = Db.Open())
+			using (var form = new Galnelin.Bodega.V2.Compra.Pantallas.frmAnularCompra(cn, "01", "admin", Sesion.Admin(cn)))
+			using (var dialogs = new Dialogs(DialogResult.Yes))
+			{
+				string proveedor = Datos.Proveedor(cn), producto = Filas.Producto(cn, "01", 10, 5), transferencia = "T" + Filas.Clave();
+				string documento = Datos.Compra(cn, proveedor, producto, 4);
+				// what Ingreso de compras' Transferir Compra calls: the purchase's lines sent to 80, taken out of 01
+				Db.Scalar(cn, "select funciones.v2_crear_tranferencia_sp(:p0, '01', '80', numerocompra, now()::timestamp, 1, null, null, null, null, null) from compras where numerodocumento = :p1", transferencia, documento);
+				form.Show();
+				Ui.Type(form, "txtnumdoc", documento);
+				Ui.Type(form, "txtcodproveedor", proveedor);
+				Ui.Key(form, "txtcodproveedor", Keys.Enter);
+				Ui.Click(form, "cmdanular");
+				Assert.Contains(dialogs.Said, s => s.Contains("tiene la transferencia " + transferencia));
+				Assert.Equal(4, Convert.ToInt32(Db.Scalar(cn, "select d.cantidad from compras c join comprasdetalle d using (numerocompra, sucursal) where c.numerodocumento = :p0", documento)));
 				Assert.Equal(6, Convert.ToInt32(Db.Scalar(cn, "select cantidad from inventario where codigoproducto = :p0 and sucursal = '01'", producto)));
 			}
 		}
