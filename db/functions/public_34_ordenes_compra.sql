@@ -163,7 +163,11 @@ $$;
 
 create or replace function public.ft_proc_insertar_correo_orden_compra(p_id_orden_proforma integer, p_correo_electronico varchar, p_tipo varchar, p_estado boolean)
 returns void language sql as $$
-    insert into public.ordencompra_correos (ordencompraid, correo, tipo, estado) values (p_id_orden_proforma, btrim(p_correo_electronico), p_tipo, p_estado);
+    update public.ordencompra_correos set estado = p_estado
+    where ordencompraid = p_id_orden_proforma and correo = btrim(p_correo_electronico) and tipo = p_tipo;
+    insert into public.ordencompra_correos (ordencompraid, correo, tipo, estado)
+    select p_id_orden_proforma, btrim(p_correo_electronico), p_tipo, p_estado
+    where not exists (select 1 from public.ordencompra_correos where ordencompraid = p_id_orden_proforma and correo = btrim(p_correo_electronico) and tipo = p_tipo);
 $$;
 
 create or replace function public.ft_proveedor_tiene_contactos_v2(p_codigo_proveedor varchar, p_sucursal varchar)
@@ -181,14 +185,14 @@ returns boolean language sql stable as $$
         or exists (select 1 from public.proveedores p where btrim(p.codigoproveedor) = btrim(p_codigo_proveedor) and coalesce(btrim(p.email), '') <> '');
 $$;
 
--- supplier contacts (of the branch's city) to mail a pro-forma order to; preselected when already used for this order or flagged
+-- supplier contacts (of the branch's city) to mail a pro-forma order to; ticked as last saved for this order (PARA), else when flagged
 create or replace function public.ft_consultar_correos_provedor_v4(p_id_proveedor varchar, p_orden_proforma varchar, p_sucursal varchar)
 returns table (correo varchar, nombre varchar, agregar boolean) language sql stable as $$
-    select x.email, max(x.nombre)::varchar, bool_or(x.agregar) from (
+    select x.email, max(x.nombre)::varchar,
+           coalesce((select o.estado from public.ordencompra_correos o where o.ordencompraid::varchar = btrim(p_orden_proforma)
+                     and o.correo = x.email and o.tipo = 'PARA' order by o.id desc limit 1), bool_or(x.agregar)) from (
         select btrim(c.email) as email, btrim(coalesce(c.nombrecontacto, '') || ' ' || coalesce(c.apellidocontacto, '')) as nombre,
-               coalesce(c.tiene_email, true)
-               or exists (select 1 from public.ordencompra_correos o where o.ordencompraid::varchar = btrim(p_orden_proforma)
-                          and o.correo = btrim(c.email) and coalesce(o.estado, true)) as agregar
+               coalesce(c.tiene_email, true) as agregar
         from public.contactosproveedores c
         where btrim(c.codigoproveedor) = btrim(p_id_proveedor) and coalesce(btrim(c.email), '') <> ''
           and (c.ciudad is null or (select l.codigociudad from public.localidades l where l.sucursal = p_sucursal) is null
@@ -207,13 +211,13 @@ returns table (correo varchar, nombre varchar, agregar boolean) language sql sta
     order by 1;
 $$;
 
--- copy recipients: the administrative list plus the mail of the employee sending the order
+-- copy recipients: the administrative list plus the mail of the employee sending the order; ticked as last saved for this order (CC), else by default
 create or replace function public.ft_consultar_correos_administrativos_v2(p_orden_proforma varchar, p_codigo_empleado varchar)
 returns table (email varchar, nombre varchar, agregar boolean) language sql stable as $$
-    select x.email, max(x.nombre)::varchar, bool_or(x.agregar) from (
+    select x.email, max(x.nombre)::varchar,
+           coalesce((select o.estado from public.ordencompra_correos o where o.ordencompraid::varchar = btrim(p_orden_proforma)
+                     and o.correo = x.email and o.tipo = 'CC' order by o.id desc limit 1), bool_or(x.agregar)) from (
         select a.correo as email, a.nombre, a.agregar
-               or exists (select 1 from public.ordencompra_correos o where o.ordencompraid::varchar = btrim(p_orden_proforma)
-                          and o.correo = a.correo and o.tipo ilike 'c%' and coalesce(o.estado, true)) as agregar
         from public.correos_administrativos a where a.activo
         union all
         select u.correoelectronico, u.login, true from public.users u

@@ -1,7 +1,7 @@
 // Compras > Pedidos > Orden de compra pro forma: the supplier code typed key by key loads its orders; the "Correos PARA" list shows the recipients;
 // a new order from a pedido is stored with who made it and the branch of the pedido's suffix, and loads again; a final order's printout shows
 // its tax and total, and a per-unit discount's line and totals as the screen does; F2's search lists an order with its payment terms; an
-// order's line keeps its per-unit discount when loaded; an annulled order loads as annulled.
+// order's line keeps its per-unit discount when loaded; an annulled order loads as annulled; a recipient left unticked stays so, stored once.
 using System;
 using System.Linq;
 using System.Reflection;
@@ -74,6 +74,45 @@ namespace Galnelin.Bodega.Tests.Compras
 				Ui.Validate(form, "txtNumeroOrdenCompra");
 				Assert.Equal(1, Ui.Get<UltraComboEditor>(form, "cmbCondicionPago").Value);
 				Assert.DoesNotContain(dialogs.Said, s => s.StartsWith("Ocurri"));
+			}
+		}
+
+		// Contacts uno and dos take mail by default, tres not: a new order saved with uno unticked and tres ticked loads again with those
+		// ticks, and saved again keeps one row per address and kind (issue 95, item 4).
+		[Fact]
+		public void UntickedRecipientStaysUntickedAndIsStoredOnce()
+		{
+			string proveedor = "P" + Filas.Clave();
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs(DialogResult.Yes, DialogResult.Yes, DialogResult.Yes))
+			{
+				Db.Scalar(cn, "insert into proveedores (codigoproveedor, nombreempresa, moneda) values (:p0, 'Repuestos del Norte', 1)", proveedor);
+				Db.Scalar(cn, "insert into contactosproveedores (codigoproveedor, nombrecontacto, email, tiene_email) values " +
+					"(:p0, 'uno', 'uno@' || :p0, true), (:p0, 'dos', 'dos@' || :p0, true), (:p0, 'tres', 'tres@' || :p0, false)", proveedor);
+				Db.Scalar(cn, "insert into pedidos (codigoproveedor, numeropedido, fecha, estado) values (:p0, 'PED-01', current_date, 'c')", proveedor);
+				Db.Scalar(cn, "insert into pedidosdetalle (codigoproveedor, numeropedido, codigoproducto, cantidad, precio) values (:p0, 'PED-01', :p1, 3, 12.5)", proveedor, Filas.Producto(cn, "01", 0, 10));
+				main.Show();
+				Ui.Menu(main, "mCompras_OrdenCompraProForma");
+				var form = main.MdiChildren.OfType<frmOrdenCompraProForma>().Single();
+				Ui.Get<Control>(form, "txtCodigoProveedor").Focus();
+				Ui.Type(form, "txtCodigoProveedor", proveedor);
+				Ui.Key(form, "txtCodigoProveedor", Keys.Return);
+				var para = Ui.Get<GridView>(form, "gridView1");
+				Func<string> ticks = () => string.Join(",", Enumerable.Range(0, para.DataRowCount).Select(i => para.GetRowCellValue(i, "correo").ToString().Split('@')[0] + "=" + para.GetRowCellValue(i, "agregar")).OrderBy(t => t));
+				for (int i = 0; i < para.DataRowCount; i++)
+					para.SetRowCellValue(i, para.Columns["agregar"], para.GetRowCellValue(i, "correo").ToString() != "uno@" + proveedor);
+				Ui.Get<UltraCombo>(form, "cmbNumeroPedido").Value = "PED-01";
+				Ui.Get<UltraComboEditor>(form, "cmbCondicionPago").Value = 1;
+				Ui.Type(form, "txtMotivoCompra", "Reponer existencias");
+				Ui.Click(form, "cmdGuardar");
+
+				object id = Db.Scalar(cn, "select ordencompraid from ordencompra_p where codigoproveedor = :p0", proveedor);
+				Ui.Get<UltraNumericEditor>(form, "txtNumeroOrdenCompra").Value = Convert.ToInt32(id);
+				Ui.Validate(form, "txtNumeroOrdenCompra");
+				Assert.Equal("dos=True,tres=True,uno=False", ticks());
+				Ui.Click(form, "cmdGuardar");
+				Assert.Equal(0L, Db.Scalar(cn, "select count(*) - count(distinct (correo, tipo)) from ordencompra_correos where ordencompraid = :p0", Convert.ToInt32(id)));
 			}
 		}
 
