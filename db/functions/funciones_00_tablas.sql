@@ -15,9 +15,6 @@ alter table public.transferencias add column if not exists numerocompra varchar;
 alter table public.transferencias add column if not exists codigomoneda integer;
 alter table public.transferencias add column if not exists cai varchar;
 alter table public.transferencias add column if not exists fecha_limite_autorizacion date;
-alter table public.transferencias add column if not exists rango_autorizado_i integer;
-alter table public.transferencias add column if not exists rango_autorizado_f integer;
-alter table public.transferencias add column if not exists num_documento varchar;
 create sequence if not exists funciones.transferenciasdetalle_numerotransaccion_seq;
 
 -- orders: local (inter-branch/national) orders deliver to a branch; lines checked by verifiers

@@ -22,7 +22,7 @@ begin
         raise exception 'La transferencia % ya existe con otro destino', v_num;
     end if;
     insert into public.transferencias (numerotransferencia, sucursal, destino, origen, fecha, tipo, piso, numerocompra,
-        cai, fecha_limite_autorizacion, rango_autorizado_i, rango_autorizado_f, num_documento, cantidadtotal, total)
+        cai, fecha_limite_autorizacion, rango_autorizado_inicio, rango_autorizado_fin, numero_documento, cantidadtotal, total)
     values (v_num, v_origen, v_destino, v_origen, coalesce(p_fecha, now())::date, 2, p_piso::varchar, nullif(btrim(p_numerocompra), ''),
         p_cai, p_fecha_limite_autorizacion, p_rango_autorizado_i, p_rango_autorizado_f, p_num_documento, 0, 0),
            (v_num, v_destino, v_destino, v_origen, coalesce(p_fecha, now())::date, 1, p_piso::varchar, nullif(btrim(p_numerocompra), ''),

@@ -50,6 +50,43 @@ namespace Galnelin.Bodega.Tests.Compras
 			}
 		}
 
+		// The purchase generated and saved in Ingreso de Compras with "Transferir Compra" to another branch: the transfer keeps the
+		// number it draws and its range in the columns Transferencia - Salida stores them in (issue 95, item 2).
+		[Fact]
+		public void TransfersThePurchaseWithItsFiscalNumber()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs(DialogResult.OK, DialogResult.OK, DialogResult.Yes, DialogResult.Yes, DialogResult.OK, DialogResult.No, DialogResult.No))
+			{
+				string proveedor = Datos.Proveedor(cn), producto = Filas.Producto(cn, "01", 0, 10), documento = "F" + Filas.Clave(), numero = "T" + Filas.Clave();
+				Datos.LineaProForma(cn, documento, proveedor, producto, 7, 10m);
+				int libro = Convert.ToInt32(Db.Scalar(cn, "select correlativo_actual from talonarios_fiscales where sucursal = '01' and talonario = 1"));
+				main.Show();
+				Ui.Menu(main, "mCompras_CompraProForma");
+				var form = main.MdiChildren.OfType<Galnelin.Bodega.V2.Compra.Pantallas.frmCompraProForma>().Single();
+				Ui.Type(form, "txtNoDoc", documento);
+				Ui.Type(form, "txtCodigoProveedor", proveedor);
+				Assert.False(Validacion.Validating(form, "txtCodigoProveedor"));
+				Ui.Type(form, "txtGastosImportacion", "0");
+				Ui.Type(form, "txtValorCambiarioMonedaSucursal", "1");
+				Ui.Get<UltraCombo>(form, "cbxMonedaSucursal").Value = 1;
+				Ui.Click(form, "cmdSalvar");
+				Ui.Click(form, "cmdActualizarCostosMargenes");
+				Ui.Click(form, "cmdGenerar");
+				var factura = main.MdiChildren.OfType<frmIngresoFactura>().Single();
+				Ui.Get<CheckBox>(factura, "chbxTransferir").Checked = true;
+				Ui.Type(factura, "txtNumeroTransferencia", numero);
+				Ui.Type(factura, "txtDestino", Filas.Sucursal(cn));
+				Ui.Key(factura, "txtDestino", Keys.Return);
+				Ui.Click(factura, "cmdSalvar");
+
+				Assert.Contains("La compra se ha salvado con exito.", dialogs.Said);
+				Assert.Equal((libro + 1).ToString("00000000") + "|1|99999999", Db.Scalar(cn,
+					"select numero_documento || '|' || rango_autorizado_inicio || '|' || rango_autorizado_fin from transferencias where numerotransferencia = :p0 and tipo = 2", numero));
+			}
+		}
+
 		// A code typed in the new-line row and confirmed with Return fills the line (the boxes the screen then shows for its zero
 		// quantity and cost are answered), the price and quantity typed, the line saved as it is left, and the pro forma saved (issue 24, items 2 and 7).
 		// The click into the detail saved the new header first (issue 78, item 2).

@@ -40,6 +40,33 @@ namespace Galnelin.Bodega.Tests.Reportes
 			}
 		}
 
+		// A transfer printed as the issuer's copy and as the receiver's: each shows the document number, CAI, deadline and authorised range
+		// stored with its own side, the receiving branch's own note on the receiver's copy (issue 95, item 2).
+		[Fact]
+		public void EachCopyShowsTheFiscalDataOfItsSide()
+		{
+			string numero = Visor.Nuevo("TR");
+			using (var cn = Db.Open())
+			using (var main = Visor.Principal())
+			{
+				string destino = Filas.Sucursal(cn);
+				Db.Scalar(cn, "insert into transferencias (numerotransferencia, sucursal, origen, destino, fecha, tipo, cai, numero_documento, rango_autorizado_inicio, rango_autorizado_fin, fecha_limite_autorizacion) " +
+					"values (:p0, '01', '01', :p1, current_date, 2, 'CAI-S', 'S0000007', 1, 50, '2030-06-30'), (:p0, :p1, '01', :p1, current_date, 1, 'CAI-E', 'E0000003', 1, 20, '2031-01-31')", numero, destino);
+				Db.Scalar(cn, "insert into transferenciasdetalle (numerotransferencia, sucursal, numerotransaccion, codigoproducto, cantidad, costo) values (:p0, '01', '1', :p0 || 'P', 6, 25)", numero);
+
+				var form = Visor.Abrir(main, new frmRptTransferencias(cn, "01"));
+				Ui.Type(form, "txtNumeroTransferencia", numero);
+				Ui.Click(form, "cmdImprimir");
+				Assert.Contains("COPIA EMISOR", Visor.Textos(main));
+				Assert.Contains("S0000007\nCAI:\nCAI-S\nFecha Límite:\n30/06/2030\nRango Autorizado:\n1 al 50", Visor.Textos(main));
+				main.MdiChildren.OfType<frmReporteador>().Single().Close();
+				Ui.Get<UltraOptionSet>(form, "opTipoImpresion").CheckedIndex = 1;
+				Ui.Click(form, "cmdImprimir");
+				Assert.Contains("COPIA DESTINATARIO", Visor.Textos(main));
+				Assert.Contains("E0000003\nCAI:\nCAI-E\nFecha Límite:\n31/01/2031\nRango Autorizado:\n1 al 20", Visor.Textos(main));
+			}
+		}
+
 		// Lines of 3 and 1 units sent, 2 and 0 received, and a line of 4 received in full: one row per line with a difference.
 		[Fact]
 		public void TransferenciasNoResueltasShowsEachLineWithADifferenceOnce()

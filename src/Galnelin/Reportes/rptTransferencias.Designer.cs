@@ -33,6 +33,14 @@ namespace Galnelin.Reportes
             this.txtInfo6 = new GrapeCity.ActiveReports.SectionReportModel.TextBox();
             this.lblInfo7 = new GrapeCity.ActiveReports.SectionReportModel.Label();
             this.txtInfo7 = new GrapeCity.ActiveReports.SectionReportModel.TextBox();
+            this.lblInfo8 = new GrapeCity.ActiveReports.SectionReportModel.Label();
+            this.txtInfo8 = new GrapeCity.ActiveReports.SectionReportModel.TextBox();
+            this.lblInfo9 = new GrapeCity.ActiveReports.SectionReportModel.Label();
+            this.txtInfo9 = new GrapeCity.ActiveReports.SectionReportModel.TextBox();
+            this.lblInfo10 = new GrapeCity.ActiveReports.SectionReportModel.Label();
+            this.txtInfo10 = new GrapeCity.ActiveReports.SectionReportModel.TextBox();
+            this.lblInfo11 = new GrapeCity.ActiveReports.SectionReportModel.Label();
+            this.txtInfo11 = new GrapeCity.ActiveReports.SectionReportModel.TextBox();
             this.lineEncabezado1 = new GrapeCity.ActiveReports.SectionReportModel.Line();
             this.lbl_codigoproducto = new GrapeCity.ActiveReports.SectionReportModel.Label();
             this.lbl_oem = new GrapeCity.ActiveReports.SectionReportModel.Label();
@@ -79,6 +87,14 @@ namespace Galnelin.Reportes
             this.txtInfo6,
             this.lblInfo7,
             this.txtInfo7,
+            this.lblInfo8,
+            this.txtInfo8,
+            this.lblInfo9,
+            this.txtInfo9,
+            this.lblInfo10,
+            this.txtInfo10,
+            this.lblInfo11,
+            this.txtInfo11,
             this.lineEncabezado1,
             this.lbl_codigoproducto,
             this.lbl_oem,
@@ -88,7 +104,7 @@ namespace Galnelin.Reportes
             this.lbl_costo,
             this.lbl_total,
             this.lineEncabezado2});
-            this.pageHeader.Height = 1.78F;
+            this.pageHeader.Height = 2.14F;
             this.pageHeader.Name = "pageHeader";
             // 
             // detail
@@ -307,18 +323,98 @@ namespace Galnelin.Reportes
             this.txtInfo7.Top = 1.28F;
             this.txtInfo7.Width = 2.6F;
             // 
+            // lblInfo8
+            // 
+            this.lblInfo8.Height = 0.18F;
+            this.lblInfo8.Left = 3.75F;
+            this.lblInfo8.Name = "lblInfo8";
+            this.lblInfo8.Style = "font-family: Arial; font-size: 8pt; font-weight: bold; text-align: left";
+            this.lblInfo8.Text = "No. Documento:";
+            this.lblInfo8.Top = 1.28F;
+            this.lblInfo8.Width = 1.1F;
+            // 
+            // txtInfo8
+            // 
+            this.txtInfo8.Height = 0.18F;
+            this.txtInfo8.Left = 4.85F;
+            this.txtInfo8.Name = "txtInfo8";
+            this.txtInfo8.Style = "font-family: Arial; font-size: 8pt; text-align: left";
+            this.txtInfo8.Text = "";
+            this.txtInfo8.Top = 1.28F;
+            this.txtInfo8.Width = 2.6F;
+            // 
+            // lblInfo9
+            // 
+            this.lblInfo9.Height = 0.18F;
+            this.lblInfo9.Left = 0F;
+            this.lblInfo9.Name = "lblInfo9";
+            this.lblInfo9.Style = "font-family: Arial; font-size: 8pt; font-weight: bold; text-align: left";
+            this.lblInfo9.Text = "CAI:";
+            this.lblInfo9.Top = 1.46F;
+            this.lblInfo9.Width = 1.1F;
+            // 
+            // txtInfo9
+            // 
+            this.txtInfo9.Height = 0.18F;
+            this.txtInfo9.Left = 1.1F;
+            this.txtInfo9.Name = "txtInfo9";
+            this.txtInfo9.Style = "font-family: Arial; font-size: 8pt; text-align: left";
+            this.txtInfo9.Text = "";
+            this.txtInfo9.Top = 1.46F;
+            this.txtInfo9.Width = 2.6F;
+            // 
+            // lblInfo10
+            // 
+            this.lblInfo10.Height = 0.18F;
+            this.lblInfo10.Left = 3.75F;
+            this.lblInfo10.Name = "lblInfo10";
+            this.lblInfo10.Style = "font-family: Arial; font-size: 8pt; font-weight: bold; text-align: left";
+            this.lblInfo10.Text = "Fecha Límite:";
+            this.lblInfo10.Top = 1.46F;
+            this.lblInfo10.Width = 1.1F;
+            // 
+            // txtInfo10
+            // 
+            this.txtInfo10.Height = 0.18F;
+            this.txtInfo10.Left = 4.85F;
+            this.txtInfo10.Name = "txtInfo10";
+            this.txtInfo10.Style = "font-family: Arial; font-size: 8pt; text-align: left";
+            this.txtInfo10.Text = "";
+            this.txtInfo10.Top = 1.46F;
+            this.txtInfo10.Width = 2.6F;
+            // 
+            // lblInfo11
+            // 
+            this.lblInfo11.Height = 0.18F;
+            this.lblInfo11.Left = 0F;
+            this.lblInfo11.Name = "lblInfo11";
+            this.lblInfo11.Style = "font-family: Arial; font-size: 8pt; font-weight: bold; text-align: left";
+            this.lblInfo11.Text = "Rango Autorizado:";
+            this.lblInfo11.Top = 1.64F;
+            this.lblInfo11.Width = 1.1F;
+            // 
+            // txtInfo11
+            // 
+            this.txtInfo11.Height = 0.18F;
+            this.txtInfo11.Left = 1.1F;
+            this.txtInfo11.Name = "txtInfo11";
+            this.txtInfo11.Style = "font-family: Arial; font-size: 8pt; text-align: left";
+            this.txtInfo11.Text = "";
+            this.txtInfo11.Top = 1.64F;
+            this.txtInfo11.Width = 2.6F;
+            // 
             // lineEncabezado1
             // 
             this.lineEncabezado1.Height = 0F;
             this.lineEncabezado1.Left = 0F;
             this.lineEncabezado1.LineWeight = 1F;
             this.lineEncabezado1.Name = "lineEncabezado1";
-            this.lineEncabezado1.Top = 1.5F;
+            this.lineEncabezado1.Top = 1.86F;
             this.lineEncabezado1.Width = 7.5F;
             this.lineEncabezado1.X1 = 0F;
             this.lineEncabezado1.X2 = 7.5F;
-            this.lineEncabezado1.Y1 = 1.5F;
-            this.lineEncabezado1.Y2 = 1.5F;
+            this.lineEncabezado1.Y1 = 1.86F;
+            this.lineEncabezado1.Y2 = 1.86F;
             // 
             // lbl_codigoproducto
             // 
@@ -327,7 +423,7 @@ namespace Galnelin.Reportes
             this.lbl_codigoproducto.Name = "lbl_codigoproducto";
             this.lbl_codigoproducto.Style = "font-family: Arial; font-size: 8pt; font-weight: bold; text-align: left";
             this.lbl_codigoproducto.Text = "Código";
-            this.lbl_codigoproducto.Top = 1.52F;
+            this.lbl_codigoproducto.Top = 1.88F;
             this.lbl_codigoproducto.Width = 1.0714F;
             // 
             // lbl_oem
@@ -337,7 +433,7 @@ namespace Galnelin.Reportes
             this.lbl_oem.Name = "lbl_oem";
             this.lbl_oem.Style = "font-family: Arial; font-size: 8pt; font-weight: bold; text-align: left";
             this.lbl_oem.Text = "OEM";
-            this.lbl_oem.Top = 1.52F;
+            this.lbl_oem.Top = 1.88F;
             this.lbl_oem.Width = 0.974F;
             // 
             // lbl_descripcion
@@ -347,7 +443,7 @@ namespace Galnelin.Reportes
             this.lbl_descripcion.Name = "lbl_descripcion";
             this.lbl_descripcion.Style = "font-family: Arial; font-size: 8pt; font-weight: bold; text-align: left";
             this.lbl_descripcion.Text = "Descripción";
-            this.lbl_descripcion.Top = 1.52F;
+            this.lbl_descripcion.Top = 1.88F;
             this.lbl_descripcion.Width = 2.4351F;
             // 
             // lbl_marca
@@ -357,7 +453,7 @@ namespace Galnelin.Reportes
             this.lbl_marca.Name = "lbl_marca";
             this.lbl_marca.Style = "font-family: Arial; font-size: 8pt; font-weight: bold; text-align: left";
             this.lbl_marca.Text = "Marca";
-            this.lbl_marca.Top = 1.52F;
+            this.lbl_marca.Top = 1.88F;
             this.lbl_marca.Width = 0.7792F;
             // 
             // lbl_cantidad
@@ -367,7 +463,7 @@ namespace Galnelin.Reportes
             this.lbl_cantidad.Name = "lbl_cantidad";
             this.lbl_cantidad.Style = "font-family: Arial; font-size: 8pt; font-weight: bold; text-align: right";
             this.lbl_cantidad.Text = "Cant.";
-            this.lbl_cantidad.Top = 1.52F;
+            this.lbl_cantidad.Top = 1.88F;
             this.lbl_cantidad.Width = 0.5844F;
             // 
             // lbl_costo
@@ -377,7 +473,7 @@ namespace Galnelin.Reportes
             this.lbl_costo.Name = "lbl_costo";
             this.lbl_costo.Style = "font-family: Arial; font-size: 8pt; font-weight: bold; text-align: right";
             this.lbl_costo.Text = "Costo";
-            this.lbl_costo.Top = 1.52F;
+            this.lbl_costo.Top = 1.88F;
             this.lbl_costo.Width = 0.7792F;
             // 
             // lbl_total
@@ -387,7 +483,7 @@ namespace Galnelin.Reportes
             this.lbl_total.Name = "lbl_total";
             this.lbl_total.Style = "font-family: Arial; font-size: 8pt; font-weight: bold; text-align: right";
             this.lbl_total.Text = "Total";
-            this.lbl_total.Top = 1.52F;
+            this.lbl_total.Top = 1.88F;
             this.lbl_total.Width = 0.8766F;
             // 
             // lineEncabezado2
@@ -396,12 +492,12 @@ namespace Galnelin.Reportes
             this.lineEncabezado2.Left = 0F;
             this.lineEncabezado2.LineWeight = 1F;
             this.lineEncabezado2.Name = "lineEncabezado2";
-            this.lineEncabezado2.Top = 1.74F;
+            this.lineEncabezado2.Top = 2.1F;
             this.lineEncabezado2.Width = 7.5F;
             this.lineEncabezado2.X1 = 0F;
             this.lineEncabezado2.X2 = 7.5F;
-            this.lineEncabezado2.Y1 = 1.74F;
-            this.lineEncabezado2.Y2 = 1.74F;
+            this.lineEncabezado2.Y1 = 2.1F;
+            this.lineEncabezado2.Y2 = 2.1F;
             // 
             // txt_codigoproducto
             // 
@@ -602,6 +698,14 @@ namespace Galnelin.Reportes
         private GrapeCity.ActiveReports.SectionReportModel.TextBox txtInfo6;
         private GrapeCity.ActiveReports.SectionReportModel.Label lblInfo7;
         private GrapeCity.ActiveReports.SectionReportModel.TextBox txtInfo7;
+        private GrapeCity.ActiveReports.SectionReportModel.Label lblInfo8;
+        private GrapeCity.ActiveReports.SectionReportModel.TextBox txtInfo8;
+        private GrapeCity.ActiveReports.SectionReportModel.Label lblInfo9;
+        private GrapeCity.ActiveReports.SectionReportModel.TextBox txtInfo9;
+        private GrapeCity.ActiveReports.SectionReportModel.Label lblInfo10;
+        private GrapeCity.ActiveReports.SectionReportModel.TextBox txtInfo10;
+        private GrapeCity.ActiveReports.SectionReportModel.Label lblInfo11;
+        private GrapeCity.ActiveReports.SectionReportModel.TextBox txtInfo11;
         private GrapeCity.ActiveReports.SectionReportModel.Line lineEncabezado1;
         private GrapeCity.ActiveReports.SectionReportModel.Label lbl_codigoproducto;
         private GrapeCity.ActiveReports.SectionReportModel.Label lbl_oem;
