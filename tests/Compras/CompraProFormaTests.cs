@@ -11,6 +11,18 @@ namespace Galnelin.Bodega.Tests.Compras
 {
 	public class CompraProFormaTests
 	{
+		// the pro forma opened from the main window's menu, its document and supplier typed and the supplier validated
+		private static Galnelin.Bodega.V2.Compra.Pantallas.frmCompraProForma Abrir(frmPrincipal main, string documento, string proveedor)
+		{
+			main.Show();
+			Ui.Menu(main, "mCompras_CompraProForma");
+			var form = main.MdiChildren.OfType<Galnelin.Bodega.V2.Compra.Pantallas.frmCompraProForma>().Single();
+			Ui.Type(form, "txtNoDoc", documento);
+			Ui.Type(form, "txtCodigoProveedor", proveedor);
+			Assert.False(Validacion.Validating(form, "txtCodigoProveedor"));
+			return form;
+		}
+
 		[Fact]
 		public void GeneratesAPurchaseAndRecalculatesTheAverageCost()
 		{
@@ -22,12 +34,7 @@ namespace Galnelin.Bodega.Tests.Compras
 				using (var main = new frmPrincipal(cn, "admin", "01"))
 				using (var dialogs = new Dialogs(DialogResult.OK, DialogResult.OK, DialogResult.OK, DialogResult.Yes, DialogResult.Yes, DialogResult.OK, DialogResult.No))
 				{
-					main.Show();
-					Ui.Menu(main, "mCompras_CompraProForma");
-					var form = main.MdiChildren.OfType<Galnelin.Bodega.V2.Compra.Pantallas.frmCompraProForma>().Single();
-					Ui.Type(form, "txtNoDoc", documento);
-					Ui.Type(form, "txtCodigoProveedor", proveedor);
-					Assert.False(Validacion.Validating(form, "txtCodigoProveedor"));
+					var form = Abrir(main, documento, proveedor);
 					Ui.Type(form, "txtGastosImportacion", "0");
 					Ui.Type(form, "txtValorCambiarioMonedaSucursal", "1");
 					Ui.Get<UltraCombo>(form, "cbxMonedaSucursal").Value = 1;
@@ -62,12 +69,7 @@ namespace Galnelin.Bodega.Tests.Compras
 				string proveedor = Datos.Proveedor(cn), producto = Filas.Producto(cn, "01", 0, 10), documento = "F" + Filas.Clave(), numero = "T" + Filas.Clave();
 				Datos.LineaProForma(cn, documento, proveedor, producto, 7, 10m);
 				int libro = Convert.ToInt32(Db.Scalar(cn, "select correlativo_actual from talonarios_fiscales where sucursal = '01' and talonario = 1"));
-				main.Show();
-				Ui.Menu(main, "mCompras_CompraProForma");
-				var form = main.MdiChildren.OfType<Galnelin.Bodega.V2.Compra.Pantallas.frmCompraProForma>().Single();
-				Ui.Type(form, "txtNoDoc", documento);
-				Ui.Type(form, "txtCodigoProveedor", proveedor);
-				Assert.False(Validacion.Validating(form, "txtCodigoProveedor"));
+				var form = Abrir(main, documento, proveedor);
 				Ui.Type(form, "txtGastosImportacion", "0");
 				Ui.Type(form, "txtValorCambiarioMonedaSucursal", "1");
 				Ui.Get<UltraCombo>(form, "cbxMonedaSucursal").Value = 1;
@@ -99,12 +101,7 @@ namespace Galnelin.Bodega.Tests.Compras
 			{
 				string proveedor = Datos.Proveedor(cn), producto = Filas.Producto(cn, "01", 10, 5), documento = "F" + Filas.Clave();
 				Db.Scalar(cn, "update producto set oem = :p0 where codigoproducto = :p0", producto);
-				main.Show();
-				Ui.Menu(main, "mCompras_CompraProForma");
-				var form = main.MdiChildren.OfType<Galnelin.Bodega.V2.Compra.Pantallas.frmCompraProForma>().Single();
-				Ui.Type(form, "txtNoDoc", documento);
-				Ui.Type(form, "txtCodigoProveedor", proveedor);
-				Assert.False(Validacion.Validating(form, "txtCodigoProveedor"));
+				var form = Abrir(main, documento, proveedor);
 				Db.Scalar(cn, "insert into producto_marcas (marca) values (:p0)", "M" + documento);
 				var grid = Ui.Get<UltraGrid>(Ui.Get<Control>(form, "cCompra_Detalle1"), "grdDetalle");
 
@@ -146,12 +143,7 @@ namespace Galnelin.Bodega.Tests.Compras
 					"insert into producto_marcas (marca, clasificacion_calidad) values (:p0 || 'L', :p1), (:p0 || 'P', :p2)", documento, "Bajó " + documento, "Subió " + documento);
 				Db.Scalar(cn, "update producto set marca = :p0 || 'P' where codigoproducto = :p1", documento, producto);
 				Db.Scalar(cn, "update comprasdetalle_p set marca = :p0 || 'L', pvdt = 50, cantidadpedido = 20, costopedido = 28 where numerodocumento = :p0", documento);
-				main.Show();
-				Ui.Menu(main, "mCompras_CompraProForma");
-				var form = main.MdiChildren.OfType<Galnelin.Bodega.V2.Compra.Pantallas.frmCompraProForma>().Single();
-				Ui.Type(form, "txtNoDoc", documento);
-				Ui.Type(form, "txtCodigoProveedor", proveedor);
-				Assert.False(Validacion.Validating(form, "txtCodigoProveedor"));
+				var form = Abrir(main, documento, proveedor);
 				Ui.Click(form, "cmdSalvar");
 				var detalle = Ui.Get<Control>(form, "cCompra_Detalle1");
 				var grid = Ui.Get<UltraGrid>(detalle, "grdDetalle");
@@ -202,12 +194,7 @@ namespace Galnelin.Bodega.Tests.Compras
 					"where origenid = (select o.origenid from comprasdetalle_p d join productosorigenes o on o.origenproductoid = d.paisorigenid where d.numerodocumento = :p1); " +
 					"with pa as (insert into productopaisorigen (origenid, descripcion, nombrecorto) select max(origenid) + 1, :p1 || 'B', 'PB' from productopaisorigen returning origenid) " +
 					"insert into productosorigenes (impuesto_arancelario, origenid) select :p0 + 1, origenid from pa", arancel, documento);
-				main.Show();
-				Ui.Menu(main, "mCompras_CompraProForma");
-				var form = main.MdiChildren.OfType<Galnelin.Bodega.V2.Compra.Pantallas.frmCompraProForma>().Single();
-				Ui.Type(form, "txtNoDoc", documento);
-				Ui.Type(form, "txtCodigoProveedor", proveedor);
-				Assert.False(Validacion.Validating(form, "txtCodigoProveedor"));
+				var form = Abrir(main, documento, proveedor);
 				Ui.Type(form, "txtGastosImportacion", "0");
 				Ui.Type(form, "txtValorCambiarioMonedaSucursal", "1");
 				Ui.Get<UltraCombo>(form, "cbxMonedaSucursal").Value = 1;
