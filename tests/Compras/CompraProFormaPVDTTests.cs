@@ -10,6 +10,18 @@ namespace Galnelin.Bodega.Tests.Compras
 {
 	public class CompraProFormaPVDTTests
 	{
+		// the pro forma opened from the main window's menu, its document and supplier typed and the supplier validated
+		private static Galnelin.Bodega.V2.Compra.Pantallas.frmCompraProFormaPVDT Abrir(frmPrincipal main, string documento, string proveedor)
+		{
+			main.Show();
+			Ui.Menu(main, "mCompras_CompraProFormaPVDT");
+			var form = main.MdiChildren.OfType<Galnelin.Bodega.V2.Compra.Pantallas.frmCompraProFormaPVDT>().Single();
+			Ui.Type(form, "txtNoDoc", documento);
+			Ui.Type(form, "txtCodigoProveedor", proveedor);
+			Assert.False(Validacion.Validating(form, "txtCodigoProveedor"));
+			return form;
+		}
+
 		[Fact]
 		public void GeneratesAPurchaseAndRecalculatesTheAverageCost()
 		{
@@ -53,12 +65,7 @@ namespace Galnelin.Bodega.Tests.Compras
 				string proveedor = Datos.Proveedor(cn), producto = Filas.Producto(cn, "01", 10, 5), documento = "F" + Filas.Clave();
 				Datos.LineaProForma(cn, documento, proveedor, producto, 10, 8m);
 				Db.Scalar(cn, "update productosorigenes set impuesto_arancelario = 15 where origenproductoid = (select paisorigenid from comprasdetalle_p where numerodocumento = :p0)", documento);
-				main.Show();
-				Ui.Menu(main, "mCompras_CompraProFormaPVDT");
-				var form = main.MdiChildren.OfType<Galnelin.Bodega.V2.Compra.Pantallas.frmCompraProFormaPVDT>().Single();
-				Ui.Type(form, "txtNoDoc", documento);
-				Ui.Type(form, "txtCodigoProveedor", proveedor);
-				Assert.False(Validacion.Validating(form, "txtCodigoProveedor"));
+				var form = Abrir(main, documento, proveedor);
 				Ui.Type(form, "txtGastosImportacion", "0");
 				Ui.Type(form, "txtValorCambiarioMonedaSucursal", "1");
 				Ui.Get<UltraCombo>(form, "cbxMonedaSucursal").Value = 1;
@@ -86,12 +93,7 @@ namespace Galnelin.Bodega.Tests.Compras
 				Db.Scalar(cn, "update producto set oem = :p0 where codigoproducto = :p0", producto);
 				object origen = Db.Scalar(cn, "with pa as (insert into productopaisorigen (origenid, descripcion) select least(min(origenid), 1) - 1, :p0 from productopaisorigen returning origenid) " +
 					"insert into productosorigenes (impuesto_arancelario, origenid) select 0, origenid from pa returning origenproductoid", "PAIS " + documento);
-				main.Show();
-				Ui.Menu(main, "mCompras_CompraProFormaPVDT");
-				var form = main.MdiChildren.OfType<Galnelin.Bodega.V2.Compra.Pantallas.frmCompraProFormaPVDT>().Single();
-				Ui.Type(form, "txtNoDoc", documento);
-				Ui.Type(form, "txtCodigoProveedor", proveedor);
-				Assert.False(Validacion.Validating(form, "txtCodigoProveedor"));
+				var form = Abrir(main, documento, proveedor);
 				var grid = Ui.Get<UltraGrid>(Ui.Get<Control>(form, "cCompra_DetallePVDT1"), "grdDetalle");
 
 				Teclado.Click(grid, 0, "oem");

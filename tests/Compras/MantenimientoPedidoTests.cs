@@ -22,6 +22,16 @@ namespace Galnelin.Bodega.Tests.Compras
 			Assert.False(Validacion.Validating(header, "txtNumeroPedido"));
 		}
 
+		// the screen opened from the main window's menu and the order loaded
+		private static Galnelin.Bodega.V2.Pedidos.Pantallas.frmMantenimientoPedido Abrir(frmPrincipal main, string proveedor, string pedido)
+		{
+			main.Show();
+			Ui.Menu(main, "mCompras_MantenimientoPedido");
+			var form = main.MdiChildren.OfType<Galnelin.Bodega.V2.Pedidos.Pantallas.frmMantenimientoPedido>().Single();
+			Cargar(Ui.Get<Control>(form, "cPedido_Header1"), proveedor, pedido);
+			return form;
+		}
+
 		[Fact]
 		public void SendsALoadedOrderToTheSupplier()
 		{
@@ -54,11 +64,7 @@ namespace Galnelin.Bodega.Tests.Compras
 				foreach (string oem in new[] { "A100", "A200" })
 					Db.Scalar(cn, "insert into pedidosdetalle (numeropedido, codigoproveedor, codigoproducto, oem, descripcion, cantidadpedido, preciopedido, cantidad, precio) " +
 						"values (:p0, :p1, :p2, :p3, :p3, 2, 5, 0, 0)", pedido, proveedor, Filas.Producto(cn, "01", 1, 5), oem);
-				main.Show();
-				Ui.Menu(main, "mCompras_MantenimientoPedido");
-				var form = main.MdiChildren.OfType<Galnelin.Bodega.V2.Pedidos.Pantallas.frmMantenimientoPedido>().Single();
-				var header = Ui.Get<Control>(form, "cPedido_Header1");
-				Cargar(header, proveedor, pedido);
+				var form = Abrir(main, proveedor, pedido);
 				var grid = Ui.Get<UltraGrid>(Ui.Get<Control>(form, "cPedido_Detalle1"), "grdDetalle");
 				Teclado.Click(grid, 1, "descripcion");
 				Teclado.Click(grid, 2, null);
@@ -114,11 +120,7 @@ namespace Galnelin.Bodega.Tests.Compras
 			{
 				string proveedor = Datos.Proveedor(cn), pedido = Datos.Pedido(cn, proveedor, "e"), producto = Filas.Producto(cn, "01", 0, 10), oem = "N" + Filas.Clave();
 				Db.Scalar(cn, "update producto set oem = :p0 where codigoproducto = :p1", oem, producto);
-				main.Show();
-				Ui.Menu(main, "mCompras_MantenimientoPedido");
-				var form = main.MdiChildren.OfType<Galnelin.Bodega.V2.Pedidos.Pantallas.frmMantenimientoPedido>().Single();
-				var header = Ui.Get<Control>(form, "cPedido_Header1");
-				Cargar(header, proveedor, pedido);
+				var form = Abrir(main, proveedor, pedido);
 				var grid = Ui.Get<UltraGrid>(Ui.Get<Control>(form, "cPedido_Detalle1"), "grdDetalle");
 				Teclado.Click(grid, 0, "oem");
 				Teclado.Type(grid, oem, Keys.Tab);
@@ -151,10 +153,7 @@ namespace Galnelin.Bodega.Tests.Compras
 						"values (:p0, :p1, :p2, :p3, :p3, 3, 20, 3, 20)", pedido, proveedor, Filas.Producto(cn, "01", 0, 10), oem);
 				const string lineas = "select string_agg(oem || '|' || cantidad, ',' order by detalleid) from pedidosdetalle where numeropedido = :p0";
 				object id = Db.Scalar(cn, "select min(detalleid) from pedidosdetalle where numeropedido = :p0", pedido);
-				main.Show();
-				Ui.Menu(main, "mCompras_MantenimientoPedido");
-				var form = main.MdiChildren.OfType<Galnelin.Bodega.V2.Pedidos.Pantallas.frmMantenimientoPedido>().Single();
-				Cargar(Ui.Get<Control>(form, "cPedido_Header1"), proveedor, pedido);
+				var form = Abrir(main, proveedor, pedido);
 				var grid = Ui.Get<UltraGrid>(Ui.Get<Control>(form, "cPedido_Detalle1"), "grdDetalle");
 				Teclado.Click(grid, 1, "cantidad");
 				Teclado.Type(grid, "-2", Keys.Tab);
@@ -195,11 +194,7 @@ namespace Galnelin.Bodega.Tests.Compras
 						if (filas[f][c] is string) fila.CreateCell(c).SetCellValue((string)filas[f][c]); else fila.CreateCell(c).SetCellValue(Convert.ToDouble(filas[f][c]));
 				}
 				using (var file = File.Create(libro)) book.Write(file);
-				main.Show();
-				Ui.Menu(main, "mCompras_MantenimientoPedido");
-				var form = main.MdiChildren.OfType<Galnelin.Bodega.V2.Pedidos.Pantallas.frmMantenimientoPedido>().Single();
-				var header = Ui.Get<Control>(form, "cPedido_Header1");
-				Cargar(header, proveedor, pedido);
+				var form = Abrir(main, proveedor, pedido);
 				var detalle = Ui.Get<Control>(form, "cPedido_Detalle1");
 				// the open-file dialog: the workbook's name and Open
 				var dialogo = Ui.Get<OpenFileDialog>(detalle, "ofDialog");

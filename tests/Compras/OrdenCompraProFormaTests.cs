@@ -16,6 +16,21 @@ namespace Galnelin.Bodega.Tests.Compras
 {
 	public class OrdenCompraProFormaTests
 	{
+		// a final order of 15% tax with one line (quantity, price, discount a unit) loaded from the menu by its number and printed
+		private static frmOrdenCompraProForma ImprimirOrdenFinal(Devart.Data.PostgreSql.PgSqlConnection cn, frmPrincipal main, int cantidad, decimal precio, decimal descuento)
+		{
+			int id = Convert.ToInt32(Db.Scalar(cn, "insert into ordencompra (ordencompraid, codigoproveedor, fecha, fechaelaboracion, impuestosobreventas, moneda) " +
+				"values ((select greatest(max(o.ordencompraid), (select max(p.ordencompraid) from ordencompra_p p), 0) + 1000 from ordencompra o), 'P1', current_date, current_date, 15, 1) returning ordencompraid"));
+			Db.Scalar(cn, "insert into ordencompradetalle (ordencompraid, codigoproducto, cantidad, preciounitario, descuento) values (:p0, 'X', :p1, :p2, :p3)", id, cantidad, precio, descuento);
+			main.Show();
+			Ui.Menu(main, "mCompras_OrdenCompraProForma");
+			var form = main.MdiChildren.OfType<frmOrdenCompraProForma>().Single();
+			Ui.Get<UltraNumericEditor>(form, "txtNumeroOrdenCompra").Value = id;
+			Ui.Validate(form, "txtNumeroOrdenCompra");
+			Ui.Click(form, "cmdImprimirOC");
+			return form;
+		}
+
 		[Fact]
 		public void TypedSupplierLoadsItsOrdersAndRecipients()
 		{
@@ -123,15 +138,7 @@ namespace Galnelin.Bodega.Tests.Compras
 			using (var main = new frmPrincipal(cn, "admin", "01"))
 			using (var dialogs = new Dialogs())
 			{
-				int id = Convert.ToInt32(Db.Scalar(cn, "insert into ordencompra (ordencompraid, codigoproveedor, fecha, fechaelaboracion, impuestosobreventas, moneda) " +
-					"values ((select greatest(max(o.ordencompraid), (select max(p.ordencompraid) from ordencompra_p p), 0) + 1000 from ordencompra o), 'P1', current_date, current_date, 15, 1) returning ordencompraid"));
-				Db.Scalar(cn, "insert into ordencompradetalle (ordencompraid, codigoproducto, cantidad, preciounitario, descuento) values (:p0, 'X', 2, 50, 0)", id);
-				main.Show();
-				Ui.Menu(main, "mCompras_OrdenCompraProForma");
-				var form = main.MdiChildren.OfType<frmOrdenCompraProForma>().Single();
-				Ui.Get<UltraNumericEditor>(form, "txtNumeroOrdenCompra").Value = id;
-				Ui.Validate(form, "txtNumeroOrdenCompra");
-				Ui.Click(form, "cmdImprimirOC");
+				ImprimirOrdenFinal(cn, main, 2, 50, 0);
 				string textos = Reportes.Visor.Textos(main);
 				Assert.Contains("ISV: 15.00", textos);
 				Assert.Contains("Total: 115.00", textos);
@@ -146,15 +153,7 @@ namespace Galnelin.Bodega.Tests.Compras
 			using (var main = new frmPrincipal(cn, "admin", "01"))
 			using (var dialogs = new Dialogs())
 			{
-				int id = Convert.ToInt32(Db.Scalar(cn, "insert into ordencompra (ordencompraid, codigoproveedor, fecha, fechaelaboracion, impuestosobreventas, moneda) " +
-					"values ((select greatest(max(o.ordencompraid), (select max(p.ordencompraid) from ordencompra_p p), 0) + 1000 from ordencompra o), 'P1', current_date, current_date, 15, 1) returning ordencompraid"));
-				Db.Scalar(cn, "insert into ordencompradetalle (ordencompraid, codigoproducto, cantidad, preciounitario, descuento) values (:p0, 'X', 20, 28, 2.80)", id);
-				main.Show();
-				Ui.Menu(main, "mCompras_OrdenCompraProForma");
-				var form = main.MdiChildren.OfType<frmOrdenCompraProForma>().Single();
-				Ui.Get<UltraNumericEditor>(form, "txtNumeroOrdenCompra").Value = id;
-				Ui.Validate(form, "txtNumeroOrdenCompra");
-				Ui.Click(form, "cmdImprimirOC");
+				var form = ImprimirOrdenFinal(cn, main, 20, 28, 2.80m);
 				string textos = Reportes.Visor.Textos(main);
 				Assert.Contains(Convert.ToDecimal(Ui.Get<UltraGrid>(form, "grdDetalle").Rows.Single().Cells["subtotal"].Value).ToString("N2"), textos.Split('\n'));
 				Assert.Contains("ISV: " + Convert.ToDecimal(Ui.Get<UltraNumericEditor>(form, "txtTotalISV").Value).ToString("N2"), textos);
