@@ -1,6 +1,8 @@
 // Transferencias > Reportes: a transfer printed as the receiver's copy; the lines a branch received with a difference (no resueltas).
 using System.Data;
+using System.Drawing;
 using System.Linq;
+using System.Windows.Forms;
 using Infragistics.Win.UltraWinEditors;
 using GrapeCity.ActiveReports;
 using Galnelin.Reportes;
@@ -64,6 +66,35 @@ namespace Galnelin.Bodega.Tests.Reportes
 				Ui.Click(form, "cmdImprimir");
 				Assert.Contains("COPIA DESTINATARIO", Visor.Textos(main));
 				Assert.Contains("E0000003\nCAI:\nCAI-E\nFecha Límite:\n31/01/2031\nRango Autorizado:\n1 al 20", Visor.Textos(main));
+			}
+		}
+
+		// The three copies Ingreso de Compras' transfer print opens at once: each one's page can be seen when it comes to the front,
+		// after Cerrar on the one above (issue 98).
+		[Fact]
+		public void ViewersOpenedTogetherEachShowTheirPageOnTop()
+		{
+			string numero = Visor.Nuevo("TR");
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			{
+				Db.Scalar(cn, "insert into transferencias (numerotransferencia, sucursal, origen, destino, fecha) values (:p0, '01', '01', '80', current_date)", numero);
+				main.Show();
+				var viewers = new[] { rptTransferencias.TipoImpresion.Presentacion, rptTransferencias.TipoImpresion.Presentacion, rptTransferencias.TipoImpresion.Original }
+					.Select(tipo => new frmReporteador(new rptTransferencias(cn, numero, "01", tipo)) { MdiParent = main }).ToList();
+				viewers.ForEach(viewer => viewer.Show());
+				foreach (frmReporteador viewer in Enumerable.Reverse(viewers))
+				{
+					Application.DoEvents();
+					Control pagina = Ui.Get<Panel>(viewer, "pnlPaginas").Controls[0];
+					using (var pixel = new Bitmap(1, 1))
+					{
+						using (Graphics g = Graphics.FromImage(pixel))
+							g.CopyFromScreen(pagina.PointToScreen(new Point(20, 5)), Point.Empty, pixel.Size);
+						Assert.Equal(Color.White.ToArgb(), pixel.GetPixel(0, 0).ToArgb());
+					}
+					Ui.Click(viewer, "cmdCerrar");
+				}
 			}
 		}
 

@@ -121,7 +121,6 @@ namespace Galnelin.Reportes
             this.Name = "frmReporteador";
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "Reporte";
-            this.WindowState = FormWindowState.Maximized;
             this.Load += new EventHandler(this.frmReporteador_Load);
             this.KeyDown += new KeyEventHandler(this.frmReporteador_KeyDown);
             this.pnlBotones.ResumeLayout(false);
@@ -131,6 +130,9 @@ namespace Galnelin.Reportes
 
         private void frmReporteador_Load(object sender, EventArgs e)
         {
+            // Maximized once shown: an MDI child that joins its parent maximized keeps no normal bounds, and is shrunk
+            // to nothing when the next viewer a screen opens is maximized.
+            this.WindowState = FormWindowState.Maximized;
             this.Text = rptReporte.Document.Name == "Reporte" ? rptReporte.GetType().Name : rptReporte.Document.Name;
             try
             {
