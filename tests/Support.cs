@@ -126,6 +126,26 @@ namespace Galnelin.Bodega.Tests
 			Application.DoEvents();
 		}
 
+		// A click that starts a screen's background worker, and the wait for it. The screens' workers set controls from their
+		// own thread (they turn CheckForIllegalCrossThreadCalls off), and Mono's drawing corrupts memory when that thread
+		// measures text while this one paints, so this thread handles no messages until the worker's work has ended; then its
+		// completion runs here. A slow run (as the first after a machine is installed may be) gets up to two minutes for each.
+		public static void Trabajar(Form form, string boton, string trabajador)
+		{
+			var worker = Get<System.ComponentModel.BackgroundWorker>(form, trabajador);
+			using (var trabajado = new System.Threading.ManualResetEvent(false))
+			{
+				System.ComponentModel.DoWorkEventHandler fin = (s, e) => trabajado.Set();
+				worker.DoWork += fin;
+				Click(form, boton);
+				trabajado.WaitOne(TimeSpan.FromMinutes(2));
+				worker.DoWork -= fin;
+			}
+			for (DateTime limite = DateTime.Now.AddMinutes(2); worker.IsBusy && DateTime.Now < limite; )
+				Application.DoEvents();
+			Assert.False(worker.IsBusy);
+		}
+
 		// Focus moving off a control (its Leave handlers).
 		public static void Exit(object owner, string field)
 		{

@@ -38,9 +38,9 @@ namespace Galnelin.Bodega.Tests.Aportaciones
 					// the folder the user picks in the folder dialog of "Agregar"
 					Ui.Get<UltraGrid>(form, "grdDirectorio").DisplayLayout.Bands[0].AddNew().Cells["directorio_raiz"].Value = carpeta;
 
-					Trabajar(form, "cmdIniciar", "backgroundWorker1");
+					Ui.Trabajar(form, "cmdIniciar", "backgroundWorker1");
 					Assert.Equal(2, Ui.Get<UltraGrid>(form, "grdArchivosProcesados").Rows.Count);
-					Trabajar(form, "cmdProcesarArchivo", "backgroundWorker2");
+					Ui.Trabajar(form, "cmdProcesarArchivo", "backgroundWorker2");
 
 					string[] log = Ui.Get<Control>(form, "txtLog").Text.Split('\n');
 					foreach (string archivo in new[] { uno, dos })
@@ -61,22 +61,6 @@ namespace Galnelin.Bodega.Tests.Aportaciones
 			{
 				Directory.Delete(carpeta, true);
 			}
-		}
-
-		// The search and the processing run on a background worker while the screen goes on handling its messages (painting the
-		// log as it grows), as in the running program, until the worker's completion has run. A slow run (as the first after a
-		// machine is installed may be) gets up to two minutes.
-		private static void Trabajar(Form form, string boton, string trabajador)
-		{
-			var worker = Ui.Get<System.ComponentModel.BackgroundWorker>(form, trabajador);
-			bool hecho = false;
-			System.ComponentModel.RunWorkerCompletedEventHandler fin = (s, e) => hecho = true;
-			worker.RunWorkerCompleted += fin;
-			Ui.Click(form, boton);
-			for (DateTime limite = DateTime.Now.AddMinutes(2); !hecho && DateTime.Now < limite; )
-				Application.DoEvents();
-			worker.RunWorkerCompleted -= fin;
-			Assert.True(hecho);
 		}
 	}
 }

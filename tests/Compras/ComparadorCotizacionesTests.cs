@@ -1,6 +1,5 @@
 // Compras > Pedidos > Comparador de Cotizaciones: a quotation loaded and its Mega Ventana opened; the Comparador closes (and its connection).
 using System;
-using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
@@ -28,8 +27,7 @@ namespace Galnelin.Bodega.Tests.Compras
 				Ui.Menu(main, "mCompras_ComparadorCotizaciones");
 				var comparador = main.MdiChildren.OfType<frmPedidos_Comparador_Cotizaciones>().Single();
 				Ui.Type(comparador, "txtNumeroCotizacion", cotizacion.ToString());
-				Ui.Click(comparador, "cmdCargarCotizaciones");
-				while (Ui.Get<BackgroundWorker>(comparador, "Trabajador").IsBusy) Application.DoEvents();
+				Ui.Trabajar(comparador, "cmdCargarCotizaciones", "Trabajador");
 				// The matched row's Producto Relacionado cell opens the product's equivalents on Alt+Down (keys through a running
 				// message loop); the one picked is stored by Abrir Mega Ventana (issue 78, item 3).
 				string equivalente = Filas.Producto(cn, "01", 1, 5);
