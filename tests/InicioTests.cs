@@ -275,6 +275,11 @@ namespace Galnelin.Bodega.Tests
 			bool abierta = false;
 			// Windows that earlier tests left open are not the program's.
 			var antes = Application.OpenForms.Cast<Form>().ToList();
+			// A box is in this list from its ShowDialog until its loop has ended; it leaves the open forms as soon as it is
+			// answered. The main window closed in between (from the box's loop) lost the program's quit to that loop, and the
+			// box's window, going after the main window, raised an error whose box then ran on, so the program never ended.
+			var modales = (System.Collections.IList)typeof(Form).GetField("modal_dialogs", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+			int modalesAntes = modales.Count;
 			using (var dialogs = new Dialogs())
 			using (var pasos = new Timer { Interval = 300 })
 			{
@@ -288,7 +293,7 @@ namespace Galnelin.Bodega.Tests
 						Ui.Type(login, "txtPassword", "admin");
 						Ui.Click(login, "cmdValidar");
 					}
-					else if (main != null && !Application.OpenForms.Cast<Form>().Except(antes).Any(f => f.Modal))
+					else if (main != null && modales.Count <= modalesAntes)
 					{
 						if (paso++ == 0)
 						{
