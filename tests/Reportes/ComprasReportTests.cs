@@ -1,5 +1,5 @@
-// Compras > Reportes: a purchase found by supplier document, the day's purchases of a branch without an annulled one, a purchase order shown and sent
-// to its printer, and the products on offer.
+// Compras > Reportes: a purchase found by supplier document, its verification against its order, the day's purchases of a branch without an annulled one,
+// a purchase order shown and sent to its printer, and the products on offer.
 using System;
 using System.Linq;
 using Galnelin.Reportes;
@@ -76,6 +76,32 @@ namespace Galnelin.Bodega.Tests.Reportes
 				Assert.Contains(compra, textos);
 				Assert.DoesNotContain(nula, textos);
 				Assert.Contains("Registros:\n1\n5\n" + 60m.ToString("N2"), textos);
+			}
+		}
+
+		// Compras > Reportes > Compra, Imprimir Reporte Validador de Compra (the report Ingreso de Compras prints with a purchase): each line's invoice
+		// price against its ordered cost, not the new average cost; a line invoiced at the ordered price shows no difference, and the differing lines come first.
+		[Fact]
+		public void VerificacionDeCompraComparesTheInvoicePriceWithTheOrderedCost()
+		{
+			string documento = Visor.Nuevo("FA"), proveedor = Visor.Nuevo("PR");
+			using (var cn = Db.Open())
+			using (var main = Visor.Principal())
+			{
+				Db.Scalar(cn, "insert into compras_p (numerodocumento, codigoproveedor, sucursal, fecha) values (:p0, :p1, '01', current_date)", documento, proveedor);
+				Db.Scalar(cn, "insert into comprasdetalle_p (numerodocumento, codigoproveedor, sucursal, numerotransaccion, codigoproducto, descripcion, cantidadpedido, cantidad, costopedido, preciocosto, costoproducto) values (:p0, :p1, '01', '1', 'A', 'Faja', 3, 3, 9, 9, 86.35), (:p0, :p1, '01', '2', 'B', 'Polea', 2, 2, 18, 20, 38.57)", documento, proveedor);
+
+				var form = Visor.Abrir(main, new frmRptCompras(cn, "01"));
+				Ui.Type(form, "txtNumeroDoc", documento);
+				Ui.Type(form, "txtCodigoProveedor", proveedor);
+				Ui.Click(form, "cmdImprimirVerificador");
+
+				string textos = Visor.Textos(main);
+				string igual = "3\n3\n0\n" + 9m.ToString("N2") + "\n" + 9m.ToString("N2") + "\n" + 0m.ToString("N2");
+				string distinto = "2\n2\n0\n" + 18m.ToString("N2") + "\n" + 20m.ToString("N2") + "\n" + 2m.ToString("N2");
+				Assert.Contains(igual, textos);
+				Assert.Contains(distinto, textos);
+				Assert.True(textos.IndexOf(distinto) < textos.IndexOf(igual));
 			}
 		}
 

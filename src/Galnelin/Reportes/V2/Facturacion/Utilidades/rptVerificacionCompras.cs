@@ -1,4 +1,4 @@
-// Report: verification of a pro-forma purchase against its supplier order (comprasdetalle_p): ordered and invoiced quantity and cost of every line and their differences.
+// Report: verification of a pro-forma purchase against its supplier order (comprasdetalle_p): ordered and invoiced quantity and cost (the invoice price, preciocosto) of every line and their differences.
 using System;
 using System.Data;
 using Devart.Data.PostgreSql;
@@ -24,15 +24,15 @@ namespace Galnelin.Reportes.V2.Facturacion.Utilidades
         {
             PgSqlCommand comm = new PgSqlCommand(@"select d.codigoproducto, coalesce(d.oem, '') as oem, coalesce(d.descripcion, p.descripcion, '') as descripcion,
                    coalesce(d.cantidadpedido, 0) as cantidadpedido, coalesce(d.cantidad, 0) as cantidad, coalesce(d.cantidad, 0) - coalesce(d.cantidadpedido, 0) as diferencia,
-                   round(coalesce(d.costopedido, 0), 2) as costopedido, round(coalesce(d.costoproducto, 0), 2) as costo,
-                   round(coalesce(d.costoproducto, 0) - coalesce(d.costopedido, 0), 2) as diferenciacosto,
+                   round(coalesce(d.costopedido, 0), 2) as costopedido, round(coalesce(d.preciocosto, 0), 2) as costo,
+                   round(coalesce(d.preciocosto, 0) - coalesce(d.costopedido, 0), 2) as diferenciacosto,
                    c.codigoproveedor || ' ' || coalesce(pr.nombre, '') as proveedor, coalesce(c.numeropedido, '') as numeropedido, c.fecha
             from compras_p c
             join comprasdetalle_p d on d.numerodocumento = c.numerodocumento and d.codigoproveedor = c.codigoproveedor and d.sucursal = c.sucursal
             left join producto p on p.codigoproducto = d.codigoproducto
             left join proveedores pr on pr.codigoproveedor = c.codigoproveedor
             where c.numerodocumento = :numerodocumento and c.codigoproveedor = :codigoproveedor and not coalesce(d.borrar, false)
-            order by (coalesce(d.cantidad, 0) <> coalesce(d.cantidadpedido, 0) or coalesce(d.costoproducto, 0) <> coalesce(d.costopedido, 0)) desc, d.codigoproducto", psConnection);
+            order by (coalesce(d.cantidad, 0) <> coalesce(d.cantidadpedido, 0) or coalesce(d.preciocosto, 0) <> coalesce(d.costopedido, 0)) desc, d.codigoproducto", psConnection);
             comm.Parameters.Add("numerodocumento", PgSqlType.VarChar).Value = sNumeroDocumento;
             comm.Parameters.Add("codigoproveedor", PgSqlType.VarChar).Value = sCodigoProveedor;
             DataTable dt = DatosReporte.Llenar(comm);
