@@ -1,6 +1,7 @@
 // Compras > Compras > Compra pro forma: a supplier's invoice entered as a pro forma (a product with no country of origin, a supplier
 // as Proveedores makes it), its costs and margins updated, generated into a purchase (Ingreso de compras) and saved there: the stock rises
-// and the average cost is recalculated from the previous average; Imprimir Etiquetas with no line ticked gives the screen's message.
+// and the average cost is recalculated from the previous average; Imprimir Etiquetas with no line ticked gives the screen's message;
+// Nuevo and then a stored pro forma loads it as a fresh screen does, in both pro forma screens.
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -250,6 +251,37 @@ namespace Galnelin.Bodega.Tests.Compras
 				Assert.Equal(new[] { "El codigo de proveedor no es valido, debe corregir este valor para continuar." }, dialogs.Said);
 				Ui.Write("X");
 				Assert.Equal("X", proveedor.Text);
+			}
+		}
+
+		// Nuevo (F8) and then a stored pro forma's No. Doc and supplier: its lines and totals load as in a freshly opened screen, in both
+		// pro forma screens; the detail grid, bound again by Nuevo, makes its add row active as at its first bind (issue 104).
+		[Theory]
+		[InlineData("mCompras_CompraProForma", "cCompra_Detalle1")]
+		[InlineData("mCompras_CompraProFormaPVDT", "cCompra_DetallePVDT1")]
+		public void LoadsAStoredProFormaAfterNuevo(string menu, string detalle)
+		{
+			using (var cn = Db.Open())
+			{
+				string proveedor = Datos.Proveedor(cn), producto = Filas.Producto(cn, "01", 1, 50), otro = Filas.Producto(cn, "01", 1, 60), documento = "F" + Filas.Clave();
+				Db.Scalar(cn, "insert into compras_p (numerodocumento, codigoproveedor, sucursal, codigomoneda, tipocompra, diasplazo, fecha, fecha_contable) " +
+					"values (:p0, :p1, '01', 1, 1, 30, current_date, current_date)", documento, proveedor);
+				Datos.LineaProForma(cn, documento, proveedor, producto, 3, 70m);
+				Datos.LineaProForma(cn, documento, proveedor, otro, 4, 80m);
+				using (var main = new frmPrincipal(cn, "admin", "01"))
+				using (var dialogs = new Dialogs())
+				{
+					main.Show();
+					Ui.Menu(main, menu);
+					var form = main.MdiChildren.Single();
+					Ui.Click(form, "cmdNuevo");
+					Ui.Type(form, "txtNoDoc", documento);
+					Ui.Type(form, "txtCodigoProveedor", proveedor);
+					Assert.False(Validacion.Validating(form, "txtCodigoProveedor"));
+					Assert.Empty(dialogs.Said);
+					Assert.Equal(530m, Convert.ToDecimal(Ui.Get<Control>(form, detalle).GetType().GetProperty("TxtTotal").GetValue(Ui.Get<Control>(form, detalle))));
+					Assert.True(Ui.Get<Control>(form, "cmdImprimir").Enabled);
+				}
 			}
 		}
 	}

@@ -339,6 +339,11 @@ namespace Infragistics.Win.UltraWinGrid
 			SummariesChanged(DisplayLayout.Bands[0]);
 			MarkDirty();
 			activeDirty = true;
+			// Bound again once it has its window, the view is not bound again: its first row is made current here, as the view's
+			// own binding makes it at the first bind (an empty grid's add row becomes the active row).
+			if (!IsHandleCreated || ActiveRow != null) return;
+			Flush();
+			if (!viewDirty && view.CurrentCell == null && view.RowCount > 0 && view.ColumnCount > 0) view.CurrentCell = view[0, 0];
 		}
 
 		// A grid without an active row makes the first visible row of its list active, at the bind and when rows arrive later.
