@@ -197,22 +197,32 @@ namespace Galnelin.Bodega.MenuBuilder
 
                 case "mCompras_CompraProForma":
                     ValidacionFormulario.ValidarUsuario(pscConnection, "frmCompraProForma", sUser);
-                    formulario = new frmCompraProForma(pscConnection, sSucursal, sUser, ulUsuario);
+                    // Generar hands the pro forma's connection on to Ingreso de Compras, whose Cerrar closes it,
+                    // so each pro forma screen gets one of its own.
+                    cnPropia = Program.Conectar();
+                    cnPropia.Open();
+                    formulario = new frmCompraProForma(cnPropia, sSucursal, sUser, ulUsuario);
                     break;
 
                 case "mCompras_CompraProFormaAnular":
                     ValidacionFormulario.ValidarUsuario(pscConnection, "frmCompraProForma", sUser);
-                    formulario = new frmCompraProForma(pscConnection, sSucursal, sUser, true, ulUsuario);
+                    cnPropia = Program.Conectar();
+                    cnPropia.Open();
+                    formulario = new frmCompraProForma(cnPropia, sSucursal, sUser, true, ulUsuario);
                     break;
 
                 case "mCompras_CompraProFormaPVDT":
                     ValidacionFormulario.ValidarUsuario(pscConnection, "frmCompraProFormaPVDT", sUser);
-                    formulario = new frmCompraProFormaPVDT(pscConnection, sSucursal, sUser, ulUsuario);
+                    cnPropia = Program.Conectar();
+                    cnPropia.Open();
+                    formulario = new frmCompraProFormaPVDT(cnPropia, sSucursal, sUser, ulUsuario);
                     break;
 
                 case "mCompras_CompraProFormaPVDTAnular":
                     ValidacionFormulario.ValidarUsuario(pscConnection, "frmCompraProFormaPVDT", sUser);
-                    formulario = new frmCompraProFormaPVDT(pscConnection, sSucursal, sUser, true, ulUsuario);
+                    cnPropia = Program.Conectar();
+                    cnPropia.Open();
+                    formulario = new frmCompraProFormaPVDT(cnPropia, sSucursal, sUser, true, ulUsuario);
                     break;
 
                 case "mCompras_CompraP":

@@ -1,7 +1,8 @@
 // Compras > Compras > Compra pro forma: a supplier's invoice entered as a pro forma (a product with no country of origin, a supplier
 // as Proveedores makes it), its costs and margins updated, generated into a purchase (Ingreso de compras) and saved there: the stock rises
 // and the average cost is recalculated from the previous average; Imprimir Etiquetas with no line ticked gives the screen's message;
-// Nuevo and then a stored pro forma loads it as a fresh screen does, in both pro forma screens.
+// Nuevo and then a stored pro forma loads it as a fresh screen does, in both pro forma screens; Cerrar in the purchase Generar opened
+// leaves the main window's connection open.
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -87,6 +88,32 @@ namespace Galnelin.Bodega.Tests.Compras
 				Assert.Contains("La compra se ha salvado con exito.", dialogs.Said);
 				Assert.Equal((libro + 1).ToString("00000000") + "|1|99999999", Db.Scalar(cn,
 					"select numero_documento || '|' || rango_autorizado_inicio || '|' || rango_autorizado_fin from transferencias where numerotransferencia = :p0 and tipo = 2", numero));
+			}
+		}
+
+		// Generar, then Cerrar (F12) in Ingreso de Compras, which closes the connection it was handed: the pro forma had one of its own,
+		// so the main window's stays open and Anular Compra then opens from the menu (issue 107).
+		[Fact]
+		public void CerrarAfterGenerarLeavesTheMainConnectionOpen()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs(DialogResult.OK, DialogResult.OK, DialogResult.Yes, DialogResult.Yes, DialogResult.OK))
+			{
+				string proveedor = Datos.Proveedor(cn), producto = Filas.Producto(cn, "01", 0, 10), documento = "F" + Filas.Clave();
+				Datos.LineaProForma(cn, documento, proveedor, producto, 7, 10m);
+				var form = Abrir(main, documento, proveedor);
+				Ui.Type(form, "txtGastosImportacion", "0");
+				Ui.Type(form, "txtValorCambiarioMonedaSucursal", "1");
+				Ui.Get<UltraCombo>(form, "cbxMonedaSucursal").Value = 1;
+				Ui.Click(form, "cmdSalvar");
+				Ui.Click(form, "cmdActualizarCostosMargenes");
+				Ui.Click(form, "cmdGenerar");
+				Ui.Click(main.MdiChildren.OfType<frmIngresoFactura>().Single(), "cmdCerrar");
+				Ui.Menu(main, "mCompras_AnularCompra");
+
+				Assert.Equal(System.Data.ConnectionState.Open, cn.State);
+				Assert.Single(main.MdiChildren.OfType<Galnelin.Bodega.V2.Compra.Pantallas.frmAnularCompra>());
 			}
 		}
 
