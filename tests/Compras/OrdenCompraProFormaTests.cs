@@ -1,7 +1,8 @@
 // Compras > Pedidos > Orden de compra pro forma: the supplier code typed key by key loads its orders; the "Correos PARA" list shows the recipients;
 // a new order from a pedido is stored with who made it and the branch of the pedido's suffix, and loads again; a final order's printout shows
 // its tax and total, and a per-unit discount's line and totals as the screen does; F2's search lists an order with its payment terms; an
-// order's line keeps its per-unit discount when loaded; an annulled order loads as annulled; a recipient left unticked stays so, stored once.
+// order's line keeps its per-unit discount when loaded; an annulled order loads as annulled; a recipient left unticked stays so, stored once;
+// Nuevo clears the footer's sum of a changed order.
 using System;
 using System.Linq;
 using System.Reflection;
@@ -89,6 +90,42 @@ namespace Galnelin.Bodega.Tests.Compras
 				Ui.Validate(form, "txtNumeroOrdenCompra");
 				Assert.Equal(1, Ui.Get<UltraComboEditor>(form, "cmbCondicionPago").Value);
 				Assert.DoesNotContain(dialogs.Said, s => s.StartsWith("Ocurri"));
+			}
+		}
+
+		// A line's quantity changed, the footer sums the changed line; Nuevo, which Guardar runs after storing, clears the grid and the footer's
+		// sum with it (issue 108).
+		[Fact]
+		public void NuevoClearsTheFooterSumOfAChangedOrder()
+		{
+			string proveedor = "P" + Filas.Clave();
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs(DialogResult.Yes))
+			{
+				Db.Scalar(cn, "insert into proveedores (codigoproveedor, nombreempresa, moneda) values (:p0, 'Repuestos del Norte', 1)", proveedor);
+				Db.Scalar(cn, "insert into pedidos (codigoproveedor, numeropedido, fecha, estado) values (:p0, 'PED-01', current_date, 'c')", proveedor);
+				Db.Scalar(cn, "insert into pedidosdetalle (codigoproveedor, numeropedido, codigoproducto, cantidad, precio) values (:p0, 'PED-01', :p1, 4, 70), (:p0, 'PED-01', :p2, 2, 200)",
+					proveedor, Filas.Producto(cn, "01", 0, 10), Filas.Producto(cn, "01", 0, 12));
+				main.Show();
+				Ui.Menu(main, "mCompras_OrdenCompraProForma");
+				var form = main.MdiChildren.OfType<frmOrdenCompraProForma>().Single();
+				Ui.Get<Control>(form, "txtCodigoProveedor").Focus();
+				Ui.Type(form, "txtCodigoProveedor", proveedor);
+				Ui.Key(form, "txtCodigoProveedor", Keys.Return);
+				Ui.Get<UltraCombo>(form, "cmbNumeroPedido").Value = "PED-01";
+				var grid = Ui.Get<UltraGrid>(form, "grdDetalle");
+				grid.Rows.Single(r => Convert.ToInt32(r.Cells["cantidad"].Value) == 2).Cells["cantidad"].Value = 3;
+				// the footer's sum: the value its Sub total summary last computed
+				var summaries = grid.DisplayLayout.Bands[0].Summaries;
+				object summary = ((System.Collections.IList)summaries.GetType().GetField("List", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(summaries))[0];
+				FieldInfo suma = summary.GetType().GetField("LastValue", BindingFlags.Instance | BindingFlags.NonPublic);
+				Assert.Equal(880m, Convert.ToDecimal(suma.GetValue(summary)));
+
+				Ui.Click(form, "cmdNuevo");
+				Application.DoEvents();
+				Assert.Equal(0, grid.Rows.Count);
+				Assert.Equal(0m, Convert.ToDecimal(suma.GetValue(summary)));
 			}
 		}
 

@@ -405,6 +405,23 @@ namespace Infragistics.Win.UltraWinGrid
 		{
 			base.OnHandleCreated(e);
 			Flush();
+			if (summariesStale) BeginInvoke(new Action(ComputeStaleSummaries));
+		}
+
+		// Rows changed by code (cleared, filled, added, removed or changed): the footer's sums are computed again once the change is over,
+		// not in the middle of an adapter's Fill; a grid without its window computes them when it gets it.
+		internal override void OnSummariesStale()
+		{
+			if (summariesStale || DisplayLayout.Bands[0].Summaries.List.Count == 0) return;
+			summariesStale = true;
+			if (IsHandleCreated) BeginInvoke(new Action(ComputeStaleSummaries));
+		}
+		private bool summariesStale;
+
+		private void ComputeStaleSummaries()
+		{
+			summariesStale = false;
+			if (!IsDisposed) SummariesChanged(DisplayLayout.Bands[0]);
 		}
 
 		// Brings the DataGridView in line with the model (deferred while the view is inside one of its own events).

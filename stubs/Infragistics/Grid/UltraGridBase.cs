@@ -227,6 +227,7 @@ namespace Infragistics.Win.UltraWinGrid
 				LayoutChanged();
 				return;
 			}
+			OnSummariesStale();
 			if (e.ListChangedType == ListChangedType.ItemChanged) { RefreshView(); return; }
 			// Coalesced: a loop adding rows to a bound table rebuilds the rows once, on next use.
 			rowsDirty = true;
@@ -788,6 +789,7 @@ namespace Infragistics.Win.UltraWinGrid
 		internal virtual void ValueSetByCode(UltraGridCell cell) { }
 		internal virtual void OnRowsChanged() { }
 		internal virtual void OnRowsArrived() { }
+		internal virtual void OnSummariesStale() { }
 		internal virtual void LayoutChanged() { }
 		internal virtual void RefreshView() { }
 		internal virtual void RowsVisibilityChanged() { RefreshView(); }
