@@ -81,7 +81,7 @@ returns table (codigoproducto varchar, costo numeric, impuesto numeric) language
     where p.codigoproducto = btrim($1);
 $$;
 
--- the final purchase order from an authorised pro-forma one
+-- the final purchase order from an authorised pro-forma one, with the pro-forma's number (the screen takes both by the same number)
 create or replace function public.sp_generar_orden_compra_desde_proforma(ordencompraproformaid integer, autorizadopor varchar)
 returns integer language plpgsql as $$
 declare
@@ -98,9 +98,9 @@ begin
     if r.autorizada and exists (select 1 from public.ordencompra o where o.ordencompraproformaid = $1) then
         raise exception 'La orden de compra proforma % ya fue generada', $1;
     end if;
-    insert into public.ordencompra (codigoproveedor, condicionpago, fecha, numeropedido, diasplazo, fechaelaboracion, impuestosobreventas,
+    insert into public.ordencompra (ordencompraid, codigoproveedor, condicionpago, fecha, numeropedido, diasplazo, fechaelaboracion, impuestosobreventas,
                                     lugarentrega, moneda, monedatasacambio, observaciones, ordencompraproformaid, autorizadopor)
-    values (r.codigoproveedor, r.condicionpago, current_date, r.numeropedido, r.diasplazo, r.fechaelaboracion, r.impuestosobreventas,
+    values ($1, r.codigoproveedor, r.condicionpago, current_date, r.numeropedido, r.diasplazo, r.fechaelaboracion, r.impuestosobreventas,
             r.lugarentrega, r.moneda, r.monedatasacambio, r.observaciones, $1, $2)
     returning ordencompraid into v_id;
     insert into public.ordencompradetalle (ordencompraid, codigoproducto, oem, descripcion, cantidad, preciounitario, descuento)

@@ -2,7 +2,8 @@
 // a new order from a pedido is stored with who made it and the branch of the pedido's suffix, and loads again; a final order's printout shows
 // its tax and total, and a per-unit discount's line and totals as the screen does; F2's search lists an order with its payment terms; an
 // order's line keeps its per-unit discount when loaded; an annulled order loads as annulled; a recipient left unticked stays so, stored once;
-// Nuevo clears the footer's sum of a changed order.
+// Nuevo clears the footer's sum of a changed order; two stored orders, the second generated first, each print their own supplier and total
+// and the first can still be generated.
 using System;
 using System.Linq;
 using System.Reflection;
@@ -30,6 +31,49 @@ namespace Galnelin.Bodega.Tests.Compras
 			Ui.Validate(form, "txtNumeroOrdenCompra");
 			Ui.Click(form, "cmdImprimirOC");
 			return form;
+		}
+
+		// a supplier with a mail contact and a confirmed pedido PED-01 of two lines, stored from the screen as a new order with Guardar; its number
+		private static int GuardarProForma(Devart.Data.PostgreSql.PgSqlConnection cn, frmOrdenCompraProForma form, string proveedor, string nombre, int cantidad, int precio)
+		{
+			Db.Scalar(cn, "insert into proveedores (codigoproveedor, nombre, nombreempresa, moneda) values (:p0, :p1, :p1, 1)", proveedor, nombre);
+			Db.Scalar(cn, "insert into contactosproveedores (codigoproveedor, nombrecontacto, email, tiene_email) values (:p0, 'uno', 'uno@' || :p0, true)", proveedor);
+			Db.Scalar(cn, "insert into pedidos (codigoproveedor, numeropedido, fecha, estado) values (:p0, 'PED-01', current_date, 'c')", proveedor);
+			Db.Scalar(cn, "insert into pedidosdetalle (codigoproveedor, numeropedido, codigoproducto, cantidad, precio) values (:p0, 'PED-01', :p1, :p2, :p3), (:p0, 'PED-01', :p4, 2, 300)",
+				proveedor, Filas.Producto(cn, "01", 0, 10), cantidad, precio, Filas.Producto(cn, "01", 0, 12));
+			Ui.Get<Control>(form, "txtCodigoProveedor").Focus();
+			Ui.Type(form, "txtCodigoProveedor", proveedor);
+			Ui.Key(form, "txtCodigoProveedor", Keys.Return);
+			Ui.Get<UltraCombo>(form, "cmbNumeroPedido").Value = "PED-01";
+			Ui.Get<UltraComboEditor>(form, "cmbCondicionPago").Value = 1;
+			Ui.Type(form, "txtMotivoCompra", "Reponer existencias");
+			Ui.Click(form, "cmdGuardar");
+			return Convert.ToInt32(Db.Scalar(cn, "select ordencompraid from ordencompra_p where codigoproveedor = :p0", proveedor));
+		}
+
+		// an order loaded by its number and sent for authorisation (the password window answered by the test's timer); authorised with the
+		// chief's password, Generar OC
+		private static void Generar(frmOrdenCompraProForma form, int id)
+		{
+			Ui.Get<UltraNumericEditor>(form, "txtNumeroOrdenCompra").Value = id;
+			Ui.Validate(form, "txtNumeroOrdenCompra");
+			Ui.Click(form, "cmdEnviarAutorizacion");
+			Ui.Get<UltraCombo>(form, "cmbJefe").Value = "admin";
+			Ui.Get<Control>(form, "txtClave").Focus();
+			Ui.Type(form, "txtClave", "admin");
+			Ui.Key(form, "txtClave", Keys.Return);
+			Ui.Click(form, "cmdGenerarOrdenCompra");
+		}
+
+		// an order loaded by its number and printed: the printout's texts, its viewer closed
+		private static string Imprimir(frmPrincipal main, frmOrdenCompraProForma form, int id)
+		{
+			Ui.Get<UltraNumericEditor>(form, "txtNumeroOrdenCompra").Value = id;
+			Ui.Validate(form, "txtNumeroOrdenCompra");
+			Ui.Click(form, "cmdImprimirOC");
+			string textos = Reportes.Visor.Textos(main);
+			main.MdiChildren.OfType<Galnelin.Reportes.frmReporteador>().Single().Close();
+			return textos;
 		}
 
 		[Fact]
@@ -126,6 +170,48 @@ namespace Galnelin.Bodega.Tests.Compras
 				Application.DoEvents();
 				Assert.Equal(0, grid.Rows.Count);
 				Assert.Equal(0m, Convert.ToDecimal(suma.GetValue(summary)));
+			}
+		}
+
+		// Two orders stored, the second authorised and generated first: each one's printout shows its own supplier and total (the first's,
+		// not generated yet, from its own lines), and the first can still be generated, as the final order of its number (issue 111).
+		[Fact]
+		public void OrdersGeneratedOutOfTurnPrintTheirOwnAndTheFirstCanBeGenerated()
+		{
+			string norte = "P" + Filas.Clave(), sur = "P" + Filas.Clave();
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs(Enumerable.Repeat(DialogResult.Yes, 20).ToArray()))
+			using (var timer = new Timer { Interval = 50 })
+			{
+				timer.Tick += delegate
+				{
+					foreach (var clave in Application.OpenForms.OfType<Galnelin.Core.Users_Login.frmValidarNivelAutorizacionConClave>().ToList())
+					{
+						Ui.Type(clave, "txtClave", "admin");
+						((Button)clave.AcceptButton).PerformClick();
+					}
+					foreach (var correo in Application.OpenForms.OfType<frmEnviarPorCorreo>().ToList())
+						Ui.Click(correo, "cmdCancelar");
+				};
+				timer.Start();
+				main.Show();
+				Ui.Menu(main, "mCompras_OrdenCompraProForma");
+				var form = main.MdiChildren.OfType<frmOrdenCompraProForma>().Single();
+				int primera = GuardarProForma(cn, form, norte, "Repuestos del Norte", 4, 72), segunda = GuardarProForma(cn, form, sur, "Repuestos del Sur", 5, 52);
+				Generar(form, segunda);
+				Assert.Contains("¡Se ha generado la Orden de Compra Satisfactoriamente!\nOrden de Compra No." + segunda, dialogs.Said);
+
+				string textos = Imprimir(main, form, primera);
+				Assert.Contains(norte + " Repuestos del Norte", textos);
+				Assert.Contains("Total: 1,021.20", textos);
+				textos = Imprimir(main, form, segunda);
+				Assert.Contains(sur + " Repuestos del Sur", textos);
+				Assert.Contains("Total: 989.00", textos);
+
+				Generar(form, primera);
+				Assert.DoesNotContain(dialogs.Said, s => s.Contains("ya fué Generada"));
+				Assert.Equal(primera, Db.Scalar(cn, "select ordencompraproformaid from ordencompra where ordencompraid = :p0", primera));
 			}
 		}
 

@@ -1,4 +1,4 @@
-// Report: a purchase order (ordencompra + ordencompradetalle) for the supplier, with its lines, totals and who made it; optionally signed with the employee's digital signature.
+// Report: a purchase order (ordencompra + ordencompradetalle, or a pro forma not generated yet: ordencompra_p + ordencompradetalle_p) for the supplier, with its lines, totals and who made it; optionally signed with the employee's digital signature.
 using System;
 using System.Data;
 using Devart.Data.PostgreSql;
@@ -51,6 +51,12 @@ namespace Galnelin.Bodega.V2.OrdenCompra
             order by d.codigoproducto", psConnection);
             comm.Parameters.Add("ordencompraid", PgSqlType.Int).Value = iOrdenCompraId;
             DataTable dt = DatosReporte.Llenar(comm);
+            // no final order of this number yet: the pro forma's own tables, of the same columns
+            if (dt.Rows.Count == 0)
+            {
+                comm.CommandText = comm.CommandText.Replace("from ordencompra o", "from ordencompra_p o").Replace("join ordencompradetalle d", "join ordencompradetalle_p d");
+                dt = DatosReporte.Llenar(comm);
+            }
             lblPie1.Text = "Elaborado por: " + (ulUsuario == null ? "" : ulUsuario.EmpleadoObj.NombreCompleto);
             byte[] firma = bFirmar && ulUsuario != null ? ulUsuario.EmpleadoObj.FirmaDigital : null;
             if (firma != null) picFirma.ImageData = new System.IO.MemoryStream(firma);
