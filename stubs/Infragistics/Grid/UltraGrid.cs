@@ -601,12 +601,31 @@ namespace Infragistics.Win.UltraWinGrid
 
 				caption.Text = Text;
 				caption.Visible = !string.IsNullOrEmpty(Text) && layout.CaptionVisible != DefaultableBoolean.False;
-				footer.Visible = band.Summaries.List.Count > 0;
+				summed = band.Summaries.List.Count > 0;
+				PlaceFooter();
 				view.Invalidate();
 				footer.Invalidate();
 				activeDirty = true;
 			}
 			finally { syncing = false; }
+		}
+
+		// The grid draws a band's summary row right under its last row: the view draws it there while its rows leave room for it;
+		// rows that fill the view leave the footer docked at the grid's bottom, under the view.
+		private void PlaceFooter()
+		{
+			int top = (view.ColumnHeadersVisible ? view.ColumnHeadersHeight : 0) + view.Rows.GetRowsHeight(DataGridViewElementStates.Visible);
+			bool under = view.Top + top + footer.Height + view.BarHeight <= ClientSize.Height;
+			if (summaryTop != (summaryTop = summed && under ? top : -1)) view.Invalidate();
+			footer.Visible = summed && !under;
+		}
+		private bool summed;
+		private int summaryTop = -1;
+
+		protected override void OnLayout(LayoutEventArgs e)
+		{
+			PlaceFooter();
+			base.OnLayout(e);
 		}
 
 		private static List<UltraGridColumn> Ordered(UltraGridBand band)
@@ -1417,6 +1436,7 @@ namespace Infragistics.Win.UltraWinGrid
 		internal override void RaiseSummaryValueChanged(SummarySettings s)
 		{
 			footer.Invalidate();
+			view.Invalidate();
 			if (SummaryValueChanged != null && On()) SummaryValueChanged(this, new SummaryValueChangedEventArgs(s));
 		}
 
@@ -1455,6 +1475,8 @@ namespace Infragistics.Win.UltraWinGrid
 				CellDoubleClick += owner.OnCellDoubleClick;
 				ColumnHeaderMouseClick += owner.OnColumnHeaderClick;
 				RowPostPaint += owner.OnRowPostPaint;
+				RowHeightChanged += (s, e) => owner.PlaceFooter();
+				HorizontalScrollBar.VisibleChanged += (s, e) => owner.PlaceFooter();
 				// Mono's view raises no RowHeaderMouseClick: a press on a row selector is found by hit test.
 				MouseDown += (s, e) =>
 				{
@@ -1480,6 +1502,7 @@ namespace Infragistics.Win.UltraWinGrid
 			}
 
 			internal UltraGrid Owner { get { return owner; } }
+			internal int BarHeight { get { return HorizontalScrollBar.Visible ? HorizontalScrollBar.Height : 0; } }
 			// Where the mouse was last pressed (the view raises CellClick on the press).
 			internal Point Pressed;
 
@@ -1550,6 +1573,7 @@ namespace Infragistics.Win.UltraWinGrid
 			{
 				if (owner.viewDirty || owner.activeDirty) owner.Flush();
 				base.OnPaint(e);
+				if (owner.summaryTop >= 0) owner.footer.Draw(e.Graphics, owner.summaryTop);
 			}
 		}
 
@@ -1562,11 +1586,14 @@ namespace Infragistics.Win.UltraWinGrid
 				SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.UserPaint, true);
 			}
 
-			protected override void OnPaint(PaintEventArgs e)
+			protected override void OnPaint(PaintEventArgs e) { Draw(e.Graphics, 0); }
+
+			// The sums under their columns, in a strip from top (on the footer, or on the view under its last row).
+			internal void Draw(Graphics g, int top)
 			{
-				e.Graphics.Clear(SystemColors.Control);
 				UltraGridBand band = owner.DisplayLayout.Bands[0];
 				DataGridView v = owner.view;
+				g.FillRectangle(SystemBrushes.Control, 0, top, v.Width, Height);
 				foreach (SummarySettings s in band.Summaries.List)
 				{
 					int i = owner.displayCols.IndexOf(s.SourceColumn);
@@ -1574,8 +1601,8 @@ namespace Infragistics.Win.UltraWinGrid
 					string text = s.FormatValue(value);
 					Rectangle r = i >= 0 && i < v.ColumnCount ? v.GetColumnDisplayRectangle(i, false) : Rectangle.Empty;
 					if (r.Width == 0) continue;
-					r = new Rectangle(r.X, 0, r.Width, Height);
-					TextRenderer.DrawText(e.Graphics, text, Font, r, SystemColors.ControlText, TextFormatFlags.Right | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
+					r = new Rectangle(r.X, top, r.Width, Height);
+					TextRenderer.DrawText(g, text, Font, r, SystemColors.ControlText, TextFormatFlags.Right | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
 				}
 			}
 		}
