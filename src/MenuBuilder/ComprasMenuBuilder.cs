@@ -201,28 +201,28 @@ namespace Galnelin.Bodega.MenuBuilder
                     // so each pro forma screen gets one of its own.
                     cnPropia = Program.Conectar();
                     cnPropia.Open();
-                    formulario = new frmCompraProForma(cnPropia, sSucursal, sUser, ulUsuario);
+                    formulario = CerrarConexionAlCerrar(new frmCompraProForma(cnPropia, sSucursal, sUser, ulUsuario), cnPropia);
                     break;
 
                 case "mCompras_CompraProFormaAnular":
                     ValidacionFormulario.ValidarUsuario(pscConnection, "frmCompraProForma", sUser);
                     cnPropia = Program.Conectar();
                     cnPropia.Open();
-                    formulario = new frmCompraProForma(cnPropia, sSucursal, sUser, true, ulUsuario);
+                    formulario = CerrarConexionAlCerrar(new frmCompraProForma(cnPropia, sSucursal, sUser, true, ulUsuario), cnPropia);
                     break;
 
                 case "mCompras_CompraProFormaPVDT":
                     ValidacionFormulario.ValidarUsuario(pscConnection, "frmCompraProFormaPVDT", sUser);
                     cnPropia = Program.Conectar();
                     cnPropia.Open();
-                    formulario = new frmCompraProFormaPVDT(cnPropia, sSucursal, sUser, ulUsuario);
+                    formulario = CerrarConexionAlCerrar(new frmCompraProFormaPVDT(cnPropia, sSucursal, sUser, ulUsuario), cnPropia);
                     break;
 
                 case "mCompras_CompraProFormaPVDTAnular":
                     ValidacionFormulario.ValidarUsuario(pscConnection, "frmCompraProFormaPVDT", sUser);
                     cnPropia = Program.Conectar();
                     cnPropia.Open();
-                    formulario = new frmCompraProFormaPVDT(cnPropia, sSucursal, sUser, true, ulUsuario);
+                    formulario = CerrarConexionAlCerrar(new frmCompraProFormaPVDT(cnPropia, sSucursal, sUser, true, ulUsuario), cnPropia);
                     break;
 
                 case "mCompras_CompraP":
@@ -371,6 +371,25 @@ namespace Galnelin.Bodega.MenuBuilder
             }
 
             LoadForm(mdiParent, formulario);
+        }
+
+        // The pro forma screen's own connection is closed when the screen closes; when its Generar has just handed it on
+        // to Ingreso de Compras (shown last and made the active child before the pro forma closes), when that screen closes.
+        // A close that a validation cancels decides nothing: the last closing before the screen closes does.
+        private Form CerrarConexionAlCerrar(Form formulario, PgSqlConnection cn)
+        {
+            Form usuario = formulario;
+            formulario.FormClosing += (s, a) =>
+            {
+                Form ultimo = Application.OpenForms[Application.OpenForms.Count - 1];
+                usuario = ultimo is frmIngresoFactura && ultimo == mdiParent.ActiveMdiChild ? ultimo : formulario;
+            };
+            formulario.FormClosed += (s, a) =>
+            {
+                if (usuario == formulario) cn.Close();
+                else usuario.FormClosed += (s2, a2) => cn.Close();
+            };
+            return formulario;
         }
     }
 }

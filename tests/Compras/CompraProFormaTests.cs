@@ -2,7 +2,7 @@
 // as Proveedores makes it), its costs and margins updated, generated into a purchase (Ingreso de compras) and saved there: the stock rises
 // and the average cost is recalculated from the previous average; Imprimir Etiquetas with no line ticked gives the screen's message;
 // Nuevo and then a stored pro forma loads it as a fresh screen does, in both pro forma screens; Cerrar in the purchase Generar opened
-// leaves the main window's connection open.
+// leaves the main window's connection open; Salvar there closes the pro forma's own connection.
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -114,6 +114,36 @@ namespace Galnelin.Bodega.Tests.Compras
 
 				Assert.Equal(System.Data.ConnectionState.Open, cn.State);
 				Assert.Single(main.MdiChildren.OfType<Galnelin.Bodega.V2.Compra.Pantallas.frmAnularCompra>());
+			}
+		}
+
+		// Generar, then Salvar in Ingreso de Compras with its reports, which closes it: the connection the menu opened for the pro forma
+		// is closed with it, and the main window's stays open (issue 112).
+		[Fact]
+		public void SalvarAfterGenerarClosesTheProFormaConnection()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs(DialogResult.OK, DialogResult.OK, DialogResult.Yes, DialogResult.Yes, DialogResult.OK, DialogResult.Yes))
+			{
+				string proveedor = Datos.Proveedor(cn), producto = Filas.Producto(cn, "01", 0, 10), documento = "F" + Filas.Clave();
+				Datos.LineaProForma(cn, documento, proveedor, producto, 7, 10m);
+				var form = Abrir(main, documento, proveedor);
+				var propia = Ui.Get<Devart.Data.PostgreSql.PgSqlConnection>(form, "pscConnection");
+				Ui.Type(form, "txtGastosImportacion", "0");
+				Ui.Type(form, "txtValorCambiarioMonedaSucursal", "1");
+				Ui.Get<UltraCombo>(form, "cbxMonedaSucursal").Value = 1;
+				Ui.Click(form, "cmdSalvar");
+				Ui.Click(form, "cmdActualizarCostosMargenes");
+				Ui.Click(form, "cmdGenerar");
+				Ui.Click(main.MdiChildren.OfType<frmIngresoFactura>().Single(), "cmdSalvar");
+
+				Assert.Contains("La compra se ha salvado con exito.", dialogs.Said);
+				Assert.Equal(2, main.MdiChildren.OfType<Galnelin.Reportes.frmReporteador>().Count());
+				Assert.DoesNotContain(dialogs.Said, s => s.StartsWith("No se pudo generar el reporte"));
+				Assert.Empty(main.MdiChildren.OfType<frmIngresoFactura>());
+				Assert.Equal(System.Data.ConnectionState.Closed, propia.State);
+				Assert.Equal(System.Data.ConnectionState.Open, cn.State);
 			}
 		}
 
