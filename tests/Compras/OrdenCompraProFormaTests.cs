@@ -2,8 +2,8 @@
 // a new order from a pedido is stored with who made it and the branch of the pedido's suffix, and loads again; a final order's printout shows
 // its tax and total, and a per-unit discount's line and totals as the screen does; F2's search lists an order with its payment terms; an
 // order's line keeps its per-unit discount when loaded; an annulled order loads as annulled; a recipient left unticked stays so, stored once;
-// Nuevo clears the footer's sum of a changed order; two stored orders, the second generated first, each print their own supplier and total
-// and the first can still be generated.
+// Nuevo clears the footer's sum of a changed order, and a deleted line leaves the footer's sum of the lines left; two stored orders, the
+// second generated first, each print their own supplier and total and the first can still be generated.
 using System;
 using System.Linq;
 using System.Reflection;
@@ -170,6 +170,39 @@ namespace Galnelin.Bodega.Tests.Compras
 				Application.DoEvents();
 				Assert.Equal(0, grid.Rows.Count);
 				Assert.Equal(0m, Convert.ToDecimal(suma.GetValue(summary)));
+			}
+		}
+
+		// A stored order of three lines loaded, the line of 1 x 100 chosen by its row selector, Delete and Yes to "Eliminar las Filas
+		// Seleccionadas?": the footer sums the two lines left, not the three (issue 116, item 4).
+		[Fact]
+		public void DeletingALineLeavesTheFooterSumOfTheLinesLeft()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs(DialogResult.Yes))
+			{
+				int id = Convert.ToInt32(Db.Scalar(cn, "insert into ordencompra_p (ordencompraid, codigoproveedor, fecha, fechaelaboracion, impuestosobreventas, moneda, condicionpago) " +
+					"values ((select greatest(max(o.ordencompraid), (select max(p.ordencompraid) from ordencompra_p p), 0) + 1000 from ordencompra o), 'P1', current_date, current_date, 15, 1, 1) returning ordencompraid"));
+				Db.Scalar(cn, "insert into ordencompradetalle_p (ordencompraid, codigoproducto, cantidad, preciounitario, descuento) values (:p0, 'X1', 3, 100, 0), (:p0, 'X2', 2, 172, 0), (:p0, 'X3', 1, 100, 0)", id);
+				main.Show();
+				Ui.Menu(main, "mCompras_OrdenCompraProForma");
+				var form = main.MdiChildren.OfType<frmOrdenCompraProForma>().Single();
+				Ui.Get<UltraNumericEditor>(form, "txtNumeroOrdenCompra").Value = id;
+				Ui.Validate(form, "txtNumeroOrdenCompra");
+				var grid = Ui.Get<UltraGrid>(form, "grdDetalle");
+				Assert.Equal(3, grid.Rows.Count);
+
+				int x3 = grid.Rows.Single(r => r.Cells["codigoproducto"].Value.ToString().Trim() == "X3").Index;
+				Teclado.Click(grid, x3, "cantidad");
+				Teclado.Click(grid, x3, null);
+				Teclado.Press(Teclado.View(grid), Keys.Delete);
+				Assert.Equal(new[] { "Eliminar las Filas Seleccionadas?" }, dialogs.Said);
+				Assert.Equal(new[] { "X1", "X2" }, grid.Rows.Select(r => r.Cells["codigoproducto"].Value.ToString().Trim()).OrderBy(c => c));
+				// the footer's sum: the value its Sub total summary last computed
+				var summaries = grid.DisplayLayout.Bands[0].Summaries;
+				object summary = ((System.Collections.IList)summaries.GetType().GetField("List", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(summaries))[0];
+				Assert.Equal(644m, Convert.ToDecimal(summary.GetType().GetField("LastValue", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(summary)));
 			}
 		}
 

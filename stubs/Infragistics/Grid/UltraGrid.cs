@@ -279,7 +279,8 @@ namespace Infragistics.Win.UltraWinGrid
 			try
 			{
 				ending = true;
-				if (cancel) { view.CancelEdit(); view.EndEdit(); return true; }
+				// Mono's check box cell draws its pending click until its change mark is taken back (a row deleted in CellChange left it on the next row).
+				if (cancel) { if (view.CurrentCell is DataGridViewCheckBoxCell box) box.EditingCellValueChanged = false; view.CancelEdit(); view.EndEdit(); return true; }
 				bool ended = view.EndEdit();
 				// Mono's DataGridView stays in edit mode when nothing was typed; there is nothing to keep.
 				if (ended && view.IsCurrentCellInEditMode && !view.IsCurrentCellDirty) { view.CancelEdit(); view.EndEdit(); }
@@ -558,6 +559,8 @@ namespace Infragistics.Win.UltraWinGrid
 				if (template != null && top) rows.Add(template);
 				Flatten(Rows, rows);
 				if (template != null && !top) rows.Add(template);
+				// A list loaded again (none of the rows shown kept) shows from its first row, as the grid shows it.
+				bool reloaded = !rows.Intersect(displayRows).Any(r => !r.IsTemplate);
 				displayRows = rows;
 				int count = view.ColumnCount == 0 ? 0 : rows.Count;
 				if (view.RowCount != count)
@@ -566,6 +569,7 @@ namespace Infragistics.Win.UltraWinGrid
 					if (count < view.RowCount - 50) view.Rows.Clear();   // removing rows one by one is slow
 					view.RowCount = count;
 				}
+				if (reloaded) view.ScrollToTop();
 
 				foreach (Point p in customCells)
 					if (p.Y < view.RowCount && p.X < view.ColumnCount) SetViewCell(p.Y, p.X, colKinds[p.X]);
@@ -1511,6 +1515,10 @@ namespace Infragistics.Win.UltraWinGrid
 				Point p = owner.PointToClient(PointToScreen(e.Location));
 				return new MouseEventArgs(e.Button, e.Clicks, p.X, p.Y, e.Delta);
 			}
+
+			// Mono's view keeps the offset it was scrolled to when its rows are replaced, even with fewer rows and no scroll bar left: its bar
+			// goes back to the top and the view follows it, as on a resize.
+			internal void ScrollToTop() { if (VerticalScrollingOffset == 0) return; VerticalScrollBar.Value = 0; OnResize(EventArgs.Empty); }
 
 			// Mono's view ends the edit on every press: a press on the check box cell in edit keeps its pending click, which the
 			// click then toggles as Space does (committed when the cell is left).

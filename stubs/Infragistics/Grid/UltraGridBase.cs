@@ -603,6 +603,7 @@ namespace Infragistics.Win.UltraWinGrid
 				if (r.ParentRow != null && r.ParentCollection != null) r.ParentCollection.List.Remove(r);
 			}
 			SyncRows();
+			foreach (UltraGridBand b in list.Select(r => r.Band).Distinct()) SummariesChanged(b);
 			RaiseAfterRowsDeleted();
 		}
 
