@@ -3,7 +3,7 @@
 // its tax and total, and a per-unit discount's line and totals as the screen does; F2's search lists an order with its payment terms; an
 // order's line keeps its per-unit discount when loaded; an annulled order loads as annulled; a recipient left unticked stays so, stored once;
 // Nuevo clears the footer's sum of a changed order; two stored orders, the second generated first, each print their own supplier and total
-// and the first can still be generated.
+// and the first can still be generated; a code taken by F2 into the add row fills its line, and the add row is empty once the line is made.
 using System;
 using System.Linq;
 using System.Reflection;
@@ -363,6 +363,55 @@ namespace Galnelin.Bodega.Tests.Compras
 				Ui.Key(form, "txtNumeroOrdenCompra", Keys.F2);
 				Assert.Equal("CREDITO", condicion);
 				Assert.Empty(dialogs.Said);
+			}
+		}
+
+		// A new order: a click in the add row's Código, F2, the code searched (F4) and taken with Return: the line shows the product's OEM
+		// and description, as a typed code does; its quantity and price typed and the line left, the add row is empty (issue 116).
+		[Fact]
+		public void ACodeTakenByF2IntoTheAddRowFillsItsLineAndLeavesTheAddRowEmpty()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs(DialogResult.Yes))
+			using (var timer = new Timer { Interval = 50 })
+			{
+				string producto = Filas.Producto(cn, "01", 5, 40), oem = "OEM-" + Filas.Clave();
+				Db.Scalar(cn, "update producto set oem = :p0 where codigoproducto = :p1", oem, producto);
+				main.Show();
+				Ui.Menu(main, "mCompras_OrdenCompraProForma");
+				var form = main.MdiChildren.OfType<frmOrdenCompraProForma>().Single();
+				// the number left empty: a new order
+				Ui.Get<Control>(form, "txtCodigoProveedor").Focus();
+				var grid = Ui.Get<UltraGrid>(form, "grdDetalle");
+				// In the search's modal loop: the code, F4 and Return.
+				timer.Tick += delegate
+				{
+					var consulta = Application.OpenForms.OfType<Galnelin.Bodega.V2.Busqueda.frmConsultaProducto>().SingleOrDefault(f => f.Modal);
+					if (consulta == null) return;
+					timer.Stop();
+					Ui.Type(consulta, "txtCodigo", producto);
+					Teclado.PressDelivered(Keys.F4);
+					Teclado.PressDelivered(Keys.Return);
+				};
+				timer.Start();
+				// the add row stands on top
+				Teclado.Click(grid, 0, "codigoproducto");
+				Teclado.PressDelivered(Keys.F2);
+
+				// Return, from OEM to Descripción and Cantidad; the quantity and the price typed; the add row clicked
+				Teclado.PressDelivered(Keys.Return);
+				Teclado.PressDelivered(Keys.Return);
+				Teclado.Type(grid, "2", Keys.Return);
+				Teclado.Type(grid, "50", Keys.Return);
+				Teclado.Click(grid, 0, "codigoproducto");
+
+				UltraGridRow linea = grid.Rows.Single();
+				Assert.Equal(new object[] { producto, oem, "Producto " + producto, 2m, 50m }, new object[] { linea.Cells["codigoproducto"].Value, linea.Cells["oem"].Value, linea.Cells["descripcion"].Value,
+					Convert.ToDecimal(linea.Cells["cantidad"].Value), Convert.ToDecimal(linea.Cells["preciounitario"].Value) });
+				UltraGridRow agregar = grid.Rows.TemplateAddRow;
+				Assert.All(new[] { "codigoproducto", "oem", "descripcion", "cantidad", "preciounitario", "descuento", "subtotal" },
+					c => Assert.True(agregar.Cells[c].Value == null || agregar.Cells[c].Value is DBNull, c + ": " + agregar.Cells[c].Value));
 			}
 		}
 	}

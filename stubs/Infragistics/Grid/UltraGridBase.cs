@@ -440,6 +440,8 @@ namespace Infragistics.Win.UltraWinGrid
 			if (list == null) return null;
 			if (activeRow != null && !activeRow.IsTemplate && !CommitRow(activeRow)) return null;
 			BeforeRowInsertEventArgs be = new BeforeRowInsertEventArgs(band);
+			// Values set on the add row while it is taken (BeforeRowInsert) are the new row's, not the add row's that takes its place.
+			Dictionary<UltraGridColumn, object> kept = template == null || template.Unbound == null ? null : new Dictionary<UltraGridColumn, object>(template.Unbound);
 			if (!RaiseBeforeRowInsert(be)) return null;
 
 			object item;
@@ -477,7 +479,7 @@ namespace Infragistics.Win.UltraWinGrid
 			{
 				template.ConvertedTo = row;
 				// The add row that takes its place keeps them.
-				templates[rc] = new UltraGridRow(this, rc.Band, rc.ParentRow, null) { IsTemplate = true, ParentCollection = null, Unbound = template.Unbound == null ? null : new Dictionary<UltraGridColumn, object>(template.Unbound) };
+				templates[rc] = new UltraGridRow(this, rc.Band, rc.ParentRow, null) { IsTemplate = true, ParentCollection = null, Unbound = kept };
 				RaiseInitializeTemplateAddRow(templates[rc]);
 			}
 
@@ -639,14 +641,15 @@ namespace Infragistics.Win.UltraWinGrid
 			return value;
 		}
 
-		// Sets a cell value with BeforeCellUpdate/AfterCellUpdate; a user edit of the template row first adds the row.
+		// Sets a cell value with BeforeCellUpdate/AfterCellUpdate; a user edit of the template row, or code setting its active cell, first adds the row.
 		internal bool SetCellValue(UltraGridCell cell, object value, bool fromUser)
 		{
 			UltraGridRow row = cell.Row;
 			if (row.IsGroupByRow) return false;
 			if (row.IsTemplate)
 			{
-				if (!fromUser)
+				// Code setting the add row's active cell out of edit (a code a search gives) makes the row as typing it does.
+				if (!fromUser && !(row == activeRow && cell == activeCell && !IsEditing(cell)))
 				{
 					if (row.Unbound == null) row.Unbound = new Dictionary<UltraGridColumn, object>();
 					row.Unbound[cell.Column] = value;
@@ -661,7 +664,7 @@ namespace Infragistics.Win.UltraWinGrid
 				if (row.Unbound != null) row.Unbound.Remove(cell.Column);
 				UltraGridRow added = AddNewRow(row.Band, row);
 				if (added == null) return false;
-				return SetCellValue(added.Cells[cell.Column], value, true);
+				return SetCellValue(added.Cells[cell.Column], value, fromUser);
 			}
 			object v;
 			try { v = ConvertForColumn(cell.Column, value); }
