@@ -249,18 +249,19 @@ language sql stable as $$
     order by 4 desc, 1;
 $$;
 
--- per branch: contributions and lost sales of a product (or OEM + brand) in the last 3 months, last year and in total
+-- per branch: contributions and lost sales of a product (or OEM + brand) in the last 3 months, last year and in total, as counts
+drop function if exists aportaciones.v2_sp_devuelve_estadistica_aportacion_por_sucursal;
 create or replace function aportaciones.v2_sp_devuelve_estadistica_aportacion_por_sucursal(p_oem varchar, p_marca varchar, codigoproducto varchar)
-returns table (sucursal varchar, aportaciones_3_meses varchar, aportaciones_1_anio varchar, aportaciones_total numeric, ventas_perdidas_3_meses varchar,
-               ventas_perdidas_1_anio varchar, ventas_perdidas_total numeric)
+returns table (sucursal varchar, aportaciones_3_meses integer, aportaciones_1_anio integer, aportaciones_total integer, ventas_perdidas_3_meses integer,
+               ventas_perdidas_1_anio integer, ventas_perdidas_total integer)
 language sql stable as $$
     select l.sucursal,
-           count(a.aportacionid) filter (where a.tipoaportacion <> 2 and a.fecha >= now() - interval '3 months')::varchar,
-           count(a.aportacionid) filter (where a.tipoaportacion <> 2 and a.fecha >= now() - interval '1 year')::varchar,
-           count(a.aportacionid) filter (where a.tipoaportacion <> 2)::numeric,
-           coalesce(sum(a.cantidad) filter (where a.tipoaportacion = 2 and a.fecha >= now() - interval '3 months'), 0)::varchar,
-           coalesce(sum(a.cantidad) filter (where a.tipoaportacion = 2 and a.fecha >= now() - interval '1 year'), 0)::varchar,
-           coalesce(sum(a.cantidad) filter (where a.tipoaportacion = 2), 0)::numeric
+           count(a.aportacionid) filter (where a.tipoaportacion <> 2 and a.fecha >= now() - interval '3 months')::integer,
+           count(a.aportacionid) filter (where a.tipoaportacion <> 2 and a.fecha >= now() - interval '1 year')::integer,
+           count(a.aportacionid) filter (where a.tipoaportacion <> 2)::integer,
+           coalesce(sum(a.cantidad) filter (where a.tipoaportacion = 2 and a.fecha >= now() - interval '3 months'), 0)::integer,
+           coalesce(sum(a.cantidad) filter (where a.tipoaportacion = 2 and a.fecha >= now() - interval '1 year'), 0)::integer,
+           coalesce(sum(a.cantidad) filter (where a.tipoaportacion = 2), 0)::integer
     from public.localidades l
     left join aportaciones.aportaciones_registro a on a.sucursal = l.sucursal
          and (a.codigoproducto = btrim($3) or coalesce(btrim($1), '') <> '' and upper(btrim(a.oem)) = upper(btrim($1))

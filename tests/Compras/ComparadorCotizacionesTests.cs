@@ -1,6 +1,7 @@
 // Compras > Pedidos > Comparador de Cotizaciones: a quotation loaded and its Mega Ventana opened; the Comparador closes (and its connection).
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTabControl;
@@ -66,6 +67,46 @@ namespace Galnelin.Bodega.Tests.Compras
 				Application.Run(loop);
 				Assert.Equal(new[] { "¿Desea registrar los cambios?", "Cambios registrados correctamente." }, dialogs.Said);
 				Assert.Equal("true|admin", Db.Scalar(cn, "select trabajado || '|' || codigoempleado_trabajado from bodega.pedidos_cotizacion_productos where detalleid = :p0", detalle));
+			}
+		}
+
+		// Aport. por Sucursal ticked, a product with contributions in two branches: the panel sums its count columns, AP Total
+		// the sum of its rows (issue 117).
+		[Fact]
+		public void TheAportacionesPorSucursalPanelSumsAProductsContributions()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs(DialogResult.Yes))
+			{
+				string primero = Filas.Producto(cn, "01", 4, 5), aportado = Filas.Producto(cn, "01", 2, 5);
+				int cotizacion = Convert.ToInt32(Db.Scalar(cn, "insert into bodega.pedidos_cotizacion (sucursal, codigoempleado) values ('01', 'admin') returning cotizacion_id"));
+				Db.Scalar(cn, "insert into bodega.pedidos_cotizacion_productos (cotizacion_id, codigoproducto, cantidad) values (:p0, :p1, 3), (:p0, :p2, 2)", cotizacion, primero, aportado);
+				Db.Scalar(cn, "insert into bodega.pedidos_cotizacion_detalle (cotizacion_id, codigoproveedor, oem, marca, precio, cantidad, codigoproducto) " +
+					"values (:p0, 'PROV1', 'OEM1', 'ACME', 4.5, 3, :p1), (:p0, 'PROV1', 'OEM2', 'ACME', 4.5, 2, :p2)", cotizacion, primero, aportado);
+				Db.Scalar(cn, "insert into aportaciones.aportaciones_registro (codigoproducto, sucursal) values (:p0, '00'), (:p0, '00'), (:p0, '01'), (:p0, '01'), (:p0, '01')", aportado);
+				main.Show();
+				Ui.Menu(main, "mCompras_ComparadorCotizaciones");
+				var comparador = main.MdiChildren.OfType<frmPedidos_Comparador_Cotizaciones>().Single();
+				Ui.Type(comparador, "txtNumeroCotizacion", cotizacion.ToString());
+				Ui.Trabajar(comparador, "cmdCargarCotizaciones", "Trabajador");
+				Ui.Click(comparador, "cmdAbrirMegaVentana");
+				Application.DoEvents();
+				var mega = main.MdiChildren.OfType<frmPedidos_MegaVentana>().Single();
+				Ui.Get<CheckBox>(mega, "chkAportacionesPorSucursal").Checked = true;
+				Ui.Get<UltraGrid>(mega, "grdListasProductos").Rows.Single(r => r.Cells["codigoproducto"].Text.Trim() == aportado).Activate();
+				Application.DoEvents();
+
+				var grid = Ui.Get<UltraGrid>(Ui.Get<Control>(mega, "cConsultaEstadisticasAportacionesVentaPerdida1"), "grdSucursal");
+				Assert.Equal(new[] { "00|2", "01|3" }, grid.Rows.Where(r => Convert.ToInt32(r.Cells["aportaciones_total"].Value) > 0)
+					.Select(r => r.Cells["sucursal"].Text.Trim() + "|" + r.Cells["aportaciones_total"].Value));
+				// the footer's sum under AP Total: the value its summary last computed, or computes as the footer draws it
+				var f = BindingFlags.Instance | BindingFlags.NonPublic;
+				var summaries = grid.DisplayLayout.Bands[0].Summaries;
+				object summary = ((System.Collections.IList)summaries.GetType().GetField("List", f).GetValue(summaries)).Cast<object>()
+					.Single(s => ((UltraGridColumn)s.GetType().GetField("SourceColumn", f).GetValue(s)).Key == "aportaciones_total");
+				object suma = summary.GetType().GetField("LastValue", f).GetValue(summary) ?? summary.GetType().GetMethod("Compute", f).Invoke(summary, new object[] { grid.Rows.ToList() });
+				Assert.Equal(grid.Rows.Sum(r => Convert.ToDecimal(r.Cells["aportaciones_total"].Value)), Convert.ToDecimal(suma));
 			}
 		}
 	}

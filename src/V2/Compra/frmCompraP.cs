@@ -406,6 +406,7 @@ namespace Galnelin.Bodega.V2.Compra
             this.grdCompra.AfterRowActivate += new System.EventHandler(this.grdCompra_AfterRowActivate);
             this.grdCompra.AfterRowInsert += new Infragistics.Win.UltraWinGrid.RowEventHandler(this.grdCompra_AfterRowInsert);
             this.grdCompra.AfterRowUpdate += new Infragistics.Win.UltraWinGrid.RowEventHandler(this.grdCompra_AfterRowUpdate);
+            this.grdCompra.InitializeLayout += new Infragistics.Win.UltraWinGrid.InitializeLayoutEventHandler(this.grdCompra_InitializeLayout);
             this.grdCompra.KeyDown += new System.Windows.Forms.KeyEventHandler(this.grdCompra_KeyDown);
             this.grdCompra.Leave += new System.EventHandler(this.grdCompra_Leave);
             // 

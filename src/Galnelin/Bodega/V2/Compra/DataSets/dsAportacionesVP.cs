@@ -17,12 +17,12 @@ namespace Galnelin.Bodega.V2.Compra.DataSets {
             public EstadisticaPorSucursalDataTable() {
                 this.TableName = "EstadisticaPorSucursal";
                 this.Columns.Add("sucursal", typeof(string));
-                this.Columns.Add("aportaciones_3_meses", typeof(string));
-                this.Columns.Add("aportaciones_1_anio", typeof(string));
-                this.Columns.Add("ventas_perdidas_3_meses", typeof(string));
-                this.Columns.Add("ventas_perdidas_1_anio", typeof(string));
-                this.Columns.Add("aportaciones_total", typeof(decimal));
-                this.Columns.Add("ventas_perdidas_total", typeof(decimal));
+                this.Columns.Add("aportaciones_3_meses", typeof(int));
+                this.Columns.Add("aportaciones_1_anio", typeof(int));
+                this.Columns.Add("ventas_perdidas_3_meses", typeof(int));
+                this.Columns.Add("ventas_perdidas_1_anio", typeof(int));
+                this.Columns.Add("aportaciones_total", typeof(int));
+                this.Columns.Add("ventas_perdidas_total", typeof(int));
             }
 
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
