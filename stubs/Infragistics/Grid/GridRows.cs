@@ -169,10 +169,12 @@ namespace Infragistics.Win.UltraWinGrid
 		}
 	}
 
-	// A display-only row introducing the rows of a child band (shows its column captions).
+	// A display-only row introducing the rows of a child band (shows its column captions), or, given the rows it sums, a line of their summary footer.
 	internal sealed class BandHeaderRow : UltraGridRow
 	{
 		internal BandHeaderRow(UltraGridBase grid, UltraGridBand band) : base(grid, band, null, null) { }
+		internal RowsCollection Footer;
+		internal int Line;
 	}
 
 	public class UltraGridCell : SubObjectBase

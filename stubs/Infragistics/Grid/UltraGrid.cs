@@ -602,6 +602,7 @@ namespace Infragistics.Win.UltraWinGrid
 				caption.Text = Text;
 				caption.Visible = !string.IsNullOrEmpty(Text) && layout.CaptionVisible != DefaultableBoolean.False;
 				summed = band.Summaries.List.Count > 0;
+				footer.Height = 20 * Math.Max(1, FooterLines(band).Count());
 				PlaceFooter();
 				view.Invalidate();
 				footer.Invalidate();
@@ -621,6 +622,16 @@ namespace Infragistics.Win.UltraWinGrid
 		}
 		private bool summed;
 		private int summaryTop = -1;
+
+		// The lines of a band's summary footer: a child band's caption where the screen gives one (0), the sums under their columns (1),
+		// and the free-form line of the sums placed Left or Right (2).
+		private IEnumerable<int> FooterLines(UltraGridBand band)
+		{
+			List<SummarySettings> sums = band.Summaries.List;
+			if (sums.Count > 0 && band.ParentBand != null && !string.IsNullOrEmpty(band.SummaryFooterCaption) && DisplayLayout.Override.SummaryFooterCaptionVisible != DefaultableBoolean.False) yield return 0;
+			if (sums.Any(x => x.SummaryPosition == SummaryPosition.UseSummaryPositionColumn)) yield return 1;
+			if (sums.Any(x => x.SummaryPosition != SummaryPosition.UseSummaryPositionColumn)) yield return 2;
+		}
 
 		protected override void OnLayout(LayoutEventArgs e)
 		{
@@ -661,6 +672,8 @@ namespace Infragistics.Win.UltraWinGrid
 					if (cb.Rows.List.Count == 0) continue;
 					into.Add(new BandHeaderRow(this, cb.Rows.Band));
 					Flatten(cb.Rows, into);
+					// The grid draws a child band's summaries under each group of its rows.
+					foreach (int line in FooterLines(cb.Rows.Band)) into.Add(new BandHeaderRow(this, cb.Rows.Band) { Footer = cb.Rows, Line = line });
 				}
 			}
 		}
@@ -668,6 +681,7 @@ namespace Infragistics.Win.UltraWinGrid
 		private void OnRowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
 		{
 			UltraGridRow row = RowAt(e.RowIndex);
+			if (row is BandHeaderRow h && h.Footer != null) { footer.DrawLine(e.Graphics, new Rectangle(0, e.RowBounds.Y, view.Width, e.RowBounds.Height), h.Band, ColsOf(h), h.Footer.List, h.Line); return; }
 			if (row == null || !view.RowHeadersVisible || !(row.IsGroupByRow || (!(row is BandHeaderRow) && row.ListObject != null && HasChildBands(row.Band)))) return;
 			Rectangle box = new Rectangle(e.RowBounds.X + 4, e.RowBounds.Y + (e.RowBounds.Height - 9) / 2, 8, 8);
 			e.Graphics.FillRectangle(SystemBrushes.Window, box);
@@ -753,7 +767,7 @@ namespace Infragistics.Win.UltraWinGrid
 		{
 			UltraGridRow row = RowAt(e.RowIndex); UltraGridColumn col = ColAt(row, e.ColumnIndex);
 			if (row is UltraGridGroupByRow g) { e.Value = e.ColumnIndex == 0 ? g.Description : null; return; }
-			if (row is BandHeaderRow) { e.Value = col == null ? null : col.Header.Caption; return; }
+			if (row is BandHeaderRow h) { e.Value = col == null || h.Footer != null ? null : col.Header.Caption; return; }
 			if (row == null || col == null) { e.Value = null; return; }
 			UltraGridCell cell = row.Cells[col];
 			string kind = view[e.ColumnIndex, e.RowIndex] is DataGridViewCheckBoxCell ? "chk" : KindOf(cell);
@@ -1477,6 +1491,8 @@ namespace Infragistics.Win.UltraWinGrid
 				RowPostPaint += owner.OnRowPostPaint;
 				RowHeightChanged += (s, e) => owner.PlaceFooter();
 				HorizontalScrollBar.VisibleChanged += (s, e) => owner.PlaceFooter();
+				// The footer docked under the view follows the columns when they scroll sideways.
+				HorizontalScrollBar.ValueChanged += (s, e) => owner.footer.Invalidate();
 				// Mono's view raises no RowHeaderMouseClick: a press on a row selector is found by hit test.
 				MouseDown += (s, e) =>
 				{
@@ -1503,6 +1519,7 @@ namespace Infragistics.Win.UltraWinGrid
 
 			internal UltraGrid Owner { get { return owner; } }
 			internal int BarHeight { get { return HorizontalScrollBar.Visible ? HorizontalScrollBar.Height : 0; } }
+			internal int BarWidth { get { return VerticalScrollBar.Visible ? VerticalScrollBar.Width : 0; } }
 			// Where the mouse was last pressed (the view raises CellClick on the press).
 			internal Point Pressed;
 
@@ -1588,21 +1605,52 @@ namespace Infragistics.Win.UltraWinGrid
 
 			protected override void OnPaint(PaintEventArgs e) { Draw(e.Graphics, 0); }
 
-			// The sums under their columns, in a strip from top (on the footer, or on the view under its last row).
+			// The first band's footer lines, in a strip from top (on the footer, or on the view under its last row).
 			internal void Draw(Graphics g, int top)
 			{
 				UltraGridBand band = owner.DisplayLayout.Bands[0];
+				foreach (int line in owner.FooterLines(band))
+				{
+					DrawLine(g, new Rectangle(0, top, owner.view.Width, 20), band, owner.displayCols, owner.DataRowsOf(owner.Rows), line);
+					top += 20;
+				}
+			}
+
+			// A line of a band's summary footer in the strip r: the band's caption, its sums under their columns, or the sums placed Left and Right
+			// at the footer's left and right ends; the footer is as wide as the band's columns and scrolls with them.
+			internal void DrawLine(Graphics g, Rectangle r, UltraGridBand band, List<UltraGridColumn> cols, IEnumerable<UltraGridRow> rows, int line)
+			{
 				DataGridView v = owner.view;
-				g.FillRectangle(SystemBrushes.Control, 0, top, v.Width, Height);
+				g.FillRectangle(SystemBrushes.Control, r);
+				TextFormatFlags flags = TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis;
+				List<string> lefts = new List<string>(), rights = new List<string>();
+				if (line == 0) lefts.Add(band.SummaryFooterCaption);
 				foreach (SummarySettings s in band.Summaries.List)
 				{
-					int i = owner.displayCols.IndexOf(s.SourceColumn);
-					object value = s.LastValue ?? s.Compute(owner.DataRowsOf(owner.Rows).Where(r => !r.FilteredOut));
-					string text = s.FormatValue(value);
-					Rectangle r = i >= 0 && i < v.ColumnCount ? v.GetColumnDisplayRectangle(i, false) : Rectangle.Empty;
-					if (r.Width == 0) continue;
-					r = new Rectangle(r.X, top, r.Width, Height);
-					TextRenderer.DrawText(g, text, Font, r, SystemColors.ControlText, TextFormatFlags.Right | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
+					bool free = s.SummaryPosition != SummaryPosition.UseSummaryPositionColumn;
+					if (line == 0 || free != (line == 2)) continue;
+					IEnumerable<UltraGridRow> shown = rows.Where(w => !w.FilteredOut);
+					string text = s.FormatValue(band.ParentBand == null ? s.LastValue ?? s.Compute(shown) : s.Compute(shown));
+					if (free) { (s.SummaryPosition == SummaryPosition.Left ? lefts : rights).Add(text); continue; }
+					int i = cols.IndexOf(s.SourceColumn);
+					Rectangle c = i >= 0 && i < v.ColumnCount ? v.GetColumnDisplayRectangle(i, false) : Rectangle.Empty;
+					if (c.Width == 0) continue;
+					TextRenderer.DrawText(g, text, Font, new Rectangle(c.X, r.Y, c.Width, r.Height), SystemColors.ControlText, flags | TextFormatFlags.Right);
+				}
+				// The band's columns as the view shows them (Mono's view scrolls by whole columns, its HorizontalScrollingOffset is not theirs).
+				int x = 0, start = 0;
+				for (int i = 0; i < cols.Count && i < v.ColumnCount; x += v.Columns[i++].Width)
+				{
+					Rectangle c = v.GetColumnDisplayRectangle(i, false);
+					if (c.Width > 0) start = c.X - x;
+				}
+				Rectangle ends = new Rectangle(start, r.Y, x, r.Height);
+				using (Region clip = g.Clip)
+				{
+					g.IntersectClip(Rectangle.FromLTRB(v.RowHeadersVisible ? v.RowHeadersWidth : 0, r.Top, v.Width - owner.view.BarWidth, r.Bottom));
+					TextRenderer.DrawText(g, string.Join("   ", lefts), Font, ends, SystemColors.ControlText, flags);
+					TextRenderer.DrawText(g, string.Join("   ", rights), Font, ends, SystemColors.ControlText, flags | TextFormatFlags.Right);
+					g.Clip = clip;
 				}
 			}
 		}
