@@ -272,12 +272,12 @@ namespace Galnelin.Bodega.Tests
 		public void AnErrorWhileAKeyIsHandledIsShownAndTheProgramGoesOn()
 		{
 			int paso = 0;
-			bool abierta = false;
+			bool abierta = false, respondida = false;
 			// Windows that earlier tests left open are not the program's.
 			var antes = Application.OpenForms.Cast<Form>().ToList();
-			// A box is in this list from its ShowDialog until its loop has ended; it leaves the open forms as soon as it is
-			// answered. The main window closed in between (from the box's loop) lost the program's quit to that loop, and the
-			// box's window, going after the main window, raised an error whose box then ran on, so the program never ended.
+			// A box leaves this list and the open forms as soon as it is answered, before its loop has ended. Dialogs' timer
+			// may answer it in the same round of timers as this one, still inside the box's loop, and the main window closed
+			// from there lost the program's quit to that loop, so the program never ended: it is closed a round later.
 			var modales = (System.Collections.IList)typeof(Form).GetField("modal_dialogs", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
 			int modalesAntes = modales.Count;
 			using (var dialogs = new Dialogs())
@@ -301,11 +301,13 @@ namespace Galnelin.Bodega.Tests
 							Ui.Get<Control>(main.MdiChildren.OfType<frmIngresoAjustesP>().Single(), "grdDetalle").Focus();
 							Ui.Press(Keys.Return);
 						}
-						else if (dialogs.Said.Count > 0 || paso > 30)
+						else if (respondida || paso > 30)
 						{
 							abierta = main.Visible;
 							main.Close();
 						}
+						else
+							respondida = dialogs.Said.Count > 0;
 					}
 				};
 				pasos.Start();
