@@ -138,6 +138,51 @@ namespace Galnelin.Bodega.Tests.Requisiciones
 			}
 		}
 
+		// A line typed, Down and Home to the add row's Código, F2, the code searched (F4) and taken with Return: the add row becomes one
+		// line with the product's code, OEM and description, no box shows and the add row is empty (issue 120, item 1).
+		[Fact]
+		public void AProductTakenByF2InTheAddRowMakesOneLineWithItsDescription()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs())
+			using (var timer = new Timer { Interval = 50 })
+			{
+				string producto = Filas.Producto(cn, "01", 0, 5), otro = Filas.Producto(cn, "01", 0, 5), oem = "OEM" + Filas.Clave();
+				Db.Scalar(cn, "update producto set unidad_venta = 1, oem = (case when codigoproducto = :p1 then :p2 end) where codigoproducto in (:p0, :p1)", producto, otro, oem);
+				main.Show();
+				Ui.Menu(main, "mRequisiciones_Ingreso");
+				var form = main.MdiChildren.OfType<frmIngresoRequisiciones>().Single();
+				Ui.Key(form, "cmbSeleccionarRazon", Keys.Return);
+				var grid = Ui.Get<UltraGrid>(form, "grdDetalle");
+				Teclado.Type(grid, producto, Keys.Return);
+				Teclado.Press(Teclado.View(grid), Keys.Return);
+				Teclado.Type(grid, "1", Keys.Return);
+				// In the search's modal loop: the code, F4 and Return.
+				timer.Tick += delegate
+				{
+					var consulta = Application.OpenForms.OfType<Galnelin.Bodega.V2.Busqueda.frmConsultaProducto>().SingleOrDefault(f => f.Modal);
+					if (consulta == null) return;
+					timer.Stop();
+					Ui.Type(consulta, "txtCodigo", otro);
+					Teclado.PressDelivered(Keys.F4);
+					Teclado.PressDelivered(Keys.Return);
+				};
+				timer.Start();
+				Teclado.PressDelivered(Keys.Down);
+				Teclado.PressDelivered(Keys.Home);
+				Assert.True(grid.ActiveRow.IsAddRow);
+				Assert.Equal("codigoproducto", grid.ActiveCell.Column.Key);
+				Teclado.PressDelivered(Keys.F2);
+
+				Assert.Empty(dialogs.Said);
+				Assert.Equal(2, grid.Rows.Count);
+				Assert.Equal(new object[] { otro, oem, "Producto " + otro }, new[] { "codigoproducto", "oem", "descripcion" }.Select(c => grid.Rows[1].Cells[c].Value));
+				UltraGridRow agregar = grid.Rows.TemplateAddRow;
+				Assert.All(new[] { "codigoproducto", "oem", "descripcion" }, c => Assert.True(agregar.Cells[c].Value == null || agregar.Cells[c].Value is DBNull, c + ": " + agregar.Cells[c].Value));
+			}
+		}
+
 		// Two requisitions in one opening, each Ctrl+Return from its line to Solicitante, an employee's code typed and Return: the
 		// code typed replaces the "Elija Un Empleado" that Nuevo put there after the first was saved (issue 58, item 1).
 		[Fact]

@@ -191,14 +191,15 @@ namespace Infragistics.Win.UltraWinGrid
 		public Appearance Appearance { get { return appearance ?? (appearance = Row.NewCellAppearance()); } }
 		internal Appearance AppearanceOrNull { get { return appearance; } }
 
+		// A cell of an add row that became a row reads and writes that row's cell.
 		public object Value
 		{
 			get
 			{
-				object v = Row.GetCellValue(Column);
+				object v = (Row.ConvertedTo ?? Row).GetCellValue(Column);
 				return v;
 			}
-			set { Row.Grid.SetCellValue(this, value, false); }
+			set { Row.Grid.SetCellValue(Row.ConvertedTo == null ? this : Row.ConvertedTo.Cells[Column], value, false); }
 		}
 
 		public string Text
