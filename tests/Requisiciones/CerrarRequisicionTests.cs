@@ -81,6 +81,56 @@ namespace Galnelin.Bodega.Tests.Requisiciones
 			}
 		}
 
+		// Statistics dialog of a marked requisition with a pending line: a quantity typed in the add row with no observation and
+		// Ctrl+Enter stores nothing; the focus goes to the lines and the observation stored before stays (issue 120 item 2).
+		[Fact]
+		public void StoresNothingForAnObservationWithoutItsCodeOnCtrlEnter()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs())
+			using (var estadisticas = new Timer { Interval = 50 })
+			{
+				string destino = Filas.Sucursal(cn), producto = Filas.Producto(cn, "01", 5, 3), codigo = "O" + Filas.Clave();
+				Db.Scalar(cn, "insert into requisiciones_codigos_estadisiticos (codigoobservacion, descripcion) values (:p0, :p0)", codigo);
+				int numero = Convert.ToInt32(Db.Scalar(cn, "insert into requisiciones (numerorequisicion, sucursalsolicitante, sucursalsolicitada, estado, fechasolicitada, numpedido) " +
+					"select coalesce(max(numerorequisicion), 0) + 1, :p0, '01', 1, current_date, '1' from requisiciones returning numerorequisicion", destino));
+				int linea = Convert.ToInt32(Db.Scalar(cn, "insert into requisicionesdetalle (numerorequisicion, codigoproducto, descripcion, cantidad, pendiente, pendiente_trans) values (:p0, :p1, 'Pieza', 5, 5, 0) returning requisiciondetalleid", numero, producto));
+				Db.Scalar(cn, "insert into requisiciones_detalle_estadisiticas (requisiciondetalleid, codigoobservacion, cantidad) values (:p0, :p1, 1)", linea, codigo);
+
+				int paso = 0, ediciones = 0;
+				bool enLineas = false;
+				estadisticas.Tick += delegate
+				{
+					var dialogo = Application.OpenForms.OfType<frmMantenimientoRequisicionesDetalle>().FirstOrDefault(f => f.Visible);
+					if (dialogo == null) return;
+					var observaciones = Ui.Get<UltraGrid>(dialogo, "grdObservaciones");
+					// one key or click a tick, through the dialog's message loop (the add row is row 0)
+					switch (paso++)
+					{
+						case 0:
+							// edits that keep taking the focus back into the observations are stopped, so the run ends rather than overflowing the stack
+							observaciones.BeforeEnterEditMode += (s, e) => e.Cancel = ++ediciones > 50;
+							observaciones.Focus(); Teclado.Click(observaciones, 0, "cantidad"); break;
+						case 1: Ui.Press(Keys.D3); break;
+						case 2: Ui.Press(Keys.Control | Keys.Return); break;
+						case 3: break;
+						default: enLineas = Ui.Get<UltraGrid>(dialogo, "grdRequisicionDetalle").ContainsFocus; dialogo.Close(); break;
+					}
+				};
+				estadisticas.Start();
+				main.Show();
+				Ui.Menu(main, "mRequisiciones_Cerrar");
+				var form = main.MdiChildren.OfType<frmCerrarRequisicion>().Single();
+				var grid = Ui.Get<UltraGrid>(form, "grDetalle");
+				Teclado.Click(grid, grid.Rows.Single(r => Convert.ToInt32(r.Cells["numerorequisicion"].Value) == numero).Index, "quitar");
+
+				Assert.True(enLineas);
+				Assert.Empty(dialogs.Said);
+				Assert.Equal(codigo + "|1", Db.Scalar(cn, "select string_agg(codigoobservacion || '|' || cantidad, ',') from requisiciones_detalle_estadisiticas where requisiciondetalleid = :p0", linea));
+			}
+		}
+
 		// Statistics dialog of a marked requisition with a pending line: a first observation picked and typed in the add row and
 		// Return, then a second in the row that Return opens and Return: both are stored for the line.
 		[Fact]

@@ -76,6 +76,8 @@ namespace Infragistics.Win.UltraWinGrid
 
 		public void PerformAction(UltraGridAction action, bool shift, bool control)
 		{
+			// An edit wanted while the grid held the focus is dropped once the focus has left it: the action doesn't take it back.
+			if (wantFocused && !ContainsFocus) wantEdit = false;
 			Flush();
 			bool editing = view.IsCurrentCellInEditMode;
 			switch (action)
@@ -225,9 +227,10 @@ namespace Infragistics.Win.UltraWinGrid
 			if (cell == null || !CanEdit(cell)) return;
 			wantEdit = true;
 			wantDropDown = dropDown;
+			wantFocused = ContainsFocus;
 			Flush();
 		}
-		private bool wantDropDown;
+		private bool wantDropDown, wantFocused;
 
 		private void BeginEditNow()
 		{
