@@ -76,8 +76,6 @@ namespace Infragistics.Win.UltraWinGrid
 
 		public void PerformAction(UltraGridAction action, bool shift, bool control)
 		{
-			// An edit wanted while the grid held the focus is dropped once the focus has left it: the action doesn't take it back.
-			if (wantFocused && !ContainsFocus) wantEdit = false;
 			Flush();
 			bool editing = view.IsCurrentCellInEditMode;
 			switch (action)
@@ -398,6 +396,16 @@ namespace Infragistics.Win.UltraWinGrid
 			view.Focus();
 		}
 
+		// Enter is raised once as the focus comes into the grid, as on Windows; Mono raises it again for a focus moved inside the grid
+		// (to the cell's editor) while the grid's Enter handler is still running.
+		protected override void OnEnter(EventArgs e)
+		{
+			if (entering) return;
+			entering = true;
+			try { base.OnEnter(e); } finally { entering = false; }
+		}
+		private bool entering;
+
 		// Focus leaving the grid commits the row being edited (the grid's default update mode).
 		protected override void OnLeave(EventArgs e)
 		{
@@ -437,6 +445,8 @@ namespace Infragistics.Win.UltraWinGrid
 			if (eventDepth > 0) { if (flushRetry) deferred.Start(); else PostFlush(); return; }
 			if (viewDirty) SyncView();
 			if (activeDirty) { activeDirty = false; ApplyActiveToView(); }
+			// An edit wanted while the grid held the focus is dropped once the focus has left it: it doesn't take the focus back.
+			if (wantEdit && wantFocused && !ContainsFocus) wantEdit = false;
 			if (wantEdit && IsHandleCreated) BeginEditNow();
 		}
 
