@@ -4,7 +4,7 @@
 // order's line keeps its per-unit discount when loaded; an annulled order loads as annulled; a recipient left unticked stays so, stored once;
 // Nuevo clears the footer's sum of a changed order, and a deleted line leaves the footer's sum of the lines left; two stored orders, the
 // second generated first, each print their own supplier and total and the first can still be generated; a code taken by F2 into the add
-// row fills its line, and the add row is empty once the line is made.
+// row fills its line, and the add row is empty once the line is made; an OEM typed into the add row fills its line with the product's code.
 using System;
 using System.Linq;
 using System.Reflection;
@@ -446,6 +446,42 @@ namespace Galnelin.Bodega.Tests.Compras
 				UltraGridRow agregar = grid.Rows.TemplateAddRow;
 				Assert.All(new[] { "codigoproducto", "oem", "descripcion", "cantidad", "preciounitario", "descuento", "subtotal" },
 					c => Assert.True(agregar.Cells[c].Value == null || agregar.Cells[c].Value is DBNull, c + ": " + agregar.Cells[c].Value));
+			}
+		}
+
+		// An order from a pedido: an OEM typed into the add row's OEM fills the line with the product's code and description (issue 121, item 1).
+		[Fact]
+		public void AnOemTypedIntoTheAddRowFillsItsLineWithTheProductsCode()
+		{
+			string proveedor = "P" + Filas.Clave();
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs(DialogResult.Yes))
+			{
+				string producto = Filas.Producto(cn, "01", 5, 30), oem = "OEM-" + Filas.Clave();
+				Db.Scalar(cn, "update producto set oem = :p0 where codigoproducto = :p1", oem, producto);
+				Db.Scalar(cn, "insert into proveedores (codigoproveedor, nombreempresa, moneda) values (:p0, 'Repuestos del Norte', 1)", proveedor);
+				Db.Scalar(cn, "insert into pedidos (codigoproveedor, numeropedido, fecha, estado) values (:p0, 'PED-01', current_date, 'c')", proveedor);
+				Db.Scalar(cn, "insert into pedidosdetalle (codigoproveedor, numeropedido, codigoproducto, cantidad, precio) values (:p0, 'PED-01', :p1, 2, 50)", proveedor, Filas.Producto(cn, "01", 0, 50));
+				main.Show();
+				// maximised as a window manager would show it (Xvfb has none), so the grid has room for its lines
+				main.Size = Screen.PrimaryScreen.Bounds.Size;
+				Ui.Menu(main, "mCompras_OrdenCompraProForma");
+				var form = main.MdiChildren.OfType<frmOrdenCompraProForma>().Single();
+				Ui.Get<Control>(form, "txtCodigoProveedor").Focus();
+				Ui.Type(form, "txtCodigoProveedor", proveedor);
+				Ui.Key(form, "txtCodigoProveedor", Keys.Return);
+				Ui.Get<UltraCombo>(form, "cmbNumeroPedido").Value = "PED-01";
+				var grid = Ui.Get<UltraGrid>(form, "grdDetalle");
+				Assert.Equal(1, grid.Rows.Count);
+
+				// the add row stands under the pedido's line
+				Teclado.Click(grid, 1, "oem");
+				Teclado.Type(grid, oem, Keys.Return);
+
+				Assert.Equal(2, grid.Rows.Count);
+				UltraGridRow linea = grid.Rows[1];
+				Assert.Equal(new object[] { producto, oem, "Producto " + producto }, new[] { linea.Cells["codigoproducto"].Value, linea.Cells["oem"].Value, linea.Cells["descripcion"].Value });
 			}
 		}
 	}
