@@ -24,7 +24,7 @@ namespace Galnelin.Core
             "public.productos_codigobarra codigoproducto", "public.propiedades_producto codigoproducto", "public.t_producto_producto codigoproducto_b",
             "public.t_producto_producto codigoproducto_r", "public.productos_para_inhabilitar codigoproducto", "public.productos_fotos codigoproducto",
             "public.productos_fotos_nuevas codigoproducto", "public.pisos_sucursal codigoproducto", "public.producto_bitacora codigoproducto",
-            "public.producto_historia_descripcion codigoproducto", "taller.catalogo codigoproducto" };
+            "public.producto_historia_descripcion codigoproducto", "taller.catalogo codigoproducto", "punto_reorden.partes codigoproducto" };
 
         public Producto(PgSqlConnection pConnection)
             : base(pConnection)
