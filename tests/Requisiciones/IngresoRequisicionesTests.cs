@@ -139,7 +139,8 @@ namespace Galnelin.Bodega.Tests.Requisiciones
 		}
 
 		// A line typed, Down and Home to the add row's Código, F2, the code searched (F4) and taken with Return: the add row becomes one
-		// line with the product's code, OEM and description, no box shows and the add row is empty (issue 120, item 1).
+		// line with the product's code, OEM and description, no box shows and the add row is empty; so again from the add row's Código
+		// being typed in (issue 120, item 1).
 		[Fact]
 		public void AProductTakenByF2InTheAddRowMakesOneLineWithItsDescription()
 		{
@@ -148,8 +149,9 @@ namespace Galnelin.Bodega.Tests.Requisiciones
 			using (var dialogs = new Dialogs())
 			using (var timer = new Timer { Interval = 50 })
 			{
-				string producto = Filas.Producto(cn, "01", 0, 5), otro = Filas.Producto(cn, "01", 0, 5), oem = "OEM" + Filas.Clave();
-				Db.Scalar(cn, "update producto set unidad_venta = 1, oem = (case when codigoproducto = :p1 then :p2 end) where codigoproducto in (:p0, :p1)", producto, otro, oem);
+				string producto = Filas.Producto(cn, "01", 0, 5), otro = Filas.Producto(cn, "01", 0, 5), tercero = Filas.Producto(cn, "01", 0, 5), oem = "OEM" + Filas.Clave();
+				Db.Scalar(cn, "update producto set unidad_venta = 1, oem = (case when codigoproducto = :p1 then :p2 end) where codigoproducto in (:p0, :p1, :p3)", producto, otro, oem, tercero);
+				string buscado = otro;
 				main.Show();
 				Ui.Menu(main, "mRequisiciones_Ingreso");
 				var form = main.MdiChildren.OfType<frmIngresoRequisiciones>().Single();
@@ -164,7 +166,7 @@ namespace Galnelin.Bodega.Tests.Requisiciones
 					var consulta = Application.OpenForms.OfType<Galnelin.Bodega.V2.Busqueda.frmConsultaProducto>().SingleOrDefault(f => f.Modal);
 					if (consulta == null) return;
 					timer.Stop();
-					Ui.Type(consulta, "txtCodigo", otro);
+					Ui.Type(consulta, "txtCodigo", buscado);
 					Teclado.PressDelivered(Keys.F4);
 					Teclado.PressDelivered(Keys.Return);
 				};
@@ -180,6 +182,19 @@ namespace Galnelin.Bodega.Tests.Requisiciones
 				Assert.Equal(new object[] { otro, oem, "Producto " + otro }, new[] { "codigoproducto", "oem", "descripcion" }.Select(c => grid.Rows[1].Cells[c].Value));
 				UltraGridRow agregar = grid.Rows.TemplateAddRow;
 				Assert.All(new[] { "codigoproducto", "oem", "descripcion" }, c => Assert.True(agregar.Cells[c].Value == null || agregar.Cells[c].Value is DBNull, c + ": " + agregar.Cells[c].Value));
+
+				// the add row's Código clicked and in edit: what the search gives goes to the line it makes, not to the add row after it
+				buscado = tercero;
+				timer.Start();
+				Teclado.Click(grid, 2, "codigoproducto");
+				Teclado.View(grid).BeginEdit(true);
+				Assert.True(grid.ActiveRow.IsAddRow && grid.ActiveCell.IsInEditMode);
+				Teclado.PressDelivered(Keys.F2);
+
+				Assert.Equal(3, grid.Rows.Count);
+				Assert.Equal(new object[] { tercero, "Producto " + tercero }, new[] { "codigoproducto", "descripcion" }.Select(c => grid.Rows[2].Cells[c].Value));
+				agregar = grid.Rows.TemplateAddRow;
+				Assert.All(new[] { "codigoproducto", "descripcion" }, c => Assert.True(agregar.Cells[c].Value == null || agregar.Cells[c].Value is DBNull, c + ": " + agregar.Cells[c].Value));
 			}
 		}
 

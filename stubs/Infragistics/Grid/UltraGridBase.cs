@@ -442,6 +442,10 @@ namespace Infragistics.Win.UltraWinGrid
 			BeforeRowInsertEventArgs be = new BeforeRowInsertEventArgs(band);
 			// Values set on the add row while it is taken (BeforeRowInsert) are the new row's, not the add row's that takes its place.
 			Dictionary<UltraGridColumn, object> kept = template == null || template.Unbound == null ? null : new Dictionary<UltraGridColumn, object>(template.Unbound);
+			// So are values code set while the add row was typed in, once code has set the cell typed in (a product a search gives): the add row
+			// that takes its place is empty of them.
+			if (kept != null && template.SetWhileTyped != null && activeCell != null && template.SetWhileTyped.Contains(activeCell.Column))
+				foreach (UltraGridColumn c in template.SetWhileTyped) kept.Remove(c);
 			if (!RaiseBeforeRowInsert(be)) return null;
 
 			object item;
@@ -654,6 +658,7 @@ namespace Infragistics.Win.UltraWinGrid
 				{
 					if (row.Unbound == null) row.Unbound = new Dictionary<UltraGridColumn, object>();
 					row.Unbound[cell.Column] = value;
+					if (row == activeRow && IsEditing(activeCell)) (row.SetWhileTyped ?? (row.SetWhileTyped = new HashSet<UltraGridColumn>())).Add(cell.Column);
 					RefreshView();
 					ValueSetByCode(cell);   // the cell in edit shows it in its editor
 					return true;
