@@ -3,8 +3,7 @@
 // two secondary OEMs stored from the grid (one brand picked with Alt+Down, Down and Return) and one removed; Escape on Marca in edit keeps
 // the OEM, and then one click on Marca's arrow drops its list; Nuevo says nothing; the Imagen tab shows a product's first photo when the
 // product loads; a new Equivalencias line is stored and shown again; properties and the mayoreable date stored and shown; a code changed by
-// Cambiar Código (with its catalogue rows) and the product then deleted with every row that names it; a product's linked catalogue part
-// follows its code changed by Cambiar Código.
+// Cambiar Código (with its catalogue rows and its linked catalogue part) and the product then deleted with every row that names it.
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -297,16 +296,17 @@ namespace Galnelin.Bodega.Tests.Maestros
 			}
 		}
 
-		// Cambiar Código (F3): the new code typed and F9; the product is found under it with its stock, and not under the old one (issue 80,
-		// item 2). Borrar then leaves no rows that name it: stock, secondary OEMs, bar codes, catalogue rows (issue 82, item 9; issue 89, item 1).
+		// Cambiar Código (F3): the new code typed and F9; the product is found under it with its stock and the catalogue part a brand chosen in
+		// OEM Secundarios and F9 linked, and not under the old one (issue 80, item 2; issue 121, item 2). Borrar then leaves no rows that name
+		// it: stock, secondary OEMs, bar codes, catalogue rows, its part (issue 82, item 9; issue 89, item 1).
 		[Fact]
 		public void CambiarCodigoMovesTheProductAndBorrarLeavesNoRows()
 		{
-			string familia = "F" + Guid.NewGuid().ToString("N").Substring(0, 5);
+			string familia = "F" + Guid.NewGuid().ToString("N").Substring(0, 5), marca = "M" + familia;
 			string codigo = familia + "-C1K1S1-1234", nuevo = familia + "-C1K1S1-1299";
 			using (var cn = Db.Open())
 			using (var main = new frmPrincipal(cn, "admin", "01"))
-			using (var dialogs = new Dialogs(DialogResult.OK, DialogResult.OK, DialogResult.Yes))
+			using (var dialogs = new Dialogs(DialogResult.OK, DialogResult.OK, DialogResult.OK, DialogResult.Yes))
 			{
 				Db.Scalar(cn, "insert into familia (codigofamilia, descripcion, impuesto, porcentajedetalle) values (:p0, 'Suspension', 15, 30)", familia);
 				Db.Scalar(cn, "insert into categoria (codigofamilia, codigocategoria, descripcion) values (:p0, 'C1', 'Amortiguadores')", familia);
@@ -317,10 +317,13 @@ namespace Galnelin.Bodega.Tests.Maestros
 				Db.Scalar(cn, "insert into oemsecundario (codigoproducto, oem, marca) values (:p0, 'MON1', 'MONROE')", codigo);
 				Db.Scalar(cn, "insert into productos_codigobarra (codigoproducto, codigobarra) values (:p0, :p0)", codigo);
 				Db.Scalar(cn, "insert into taller.catalogo (codigoproducto) values (:p0)", codigo);
+				Db.Scalar(cn, "insert into producto_marcas (marca) values (:p0)", marca);
 				main.Show();
 				Ui.Menu(main, "mMaestros_Producto");
 				var form = main.MdiChildren.OfType<frmMantenimientoProductos>().Single();
 				Cargar(form, familia, "1234");
+				Ui.Get<UltraCombo>(form, "cmbMarcas").Value = marca;
+				Ui.Click(form, "cmdSalvar");
 				Ui.Click(form, "cmdCodigo");
 				Ui.Type(form, "txtFamiliaN", familia);
 				Ui.Exit(form, "txtFamiliaN");
@@ -334,54 +337,14 @@ namespace Galnelin.Bodega.Tests.Maestros
 				Assert.Equal("Amortiguador 3", Db.Scalar(cn, "select p.descripcion || ' ' || i.cantidad from producto p join inventario i on i.codigoproducto = p.codigoproducto where p.codigoproducto = :p0", nuevo));
 				Assert.Equal(0L, Db.Scalar(cn, "select count(*) from producto where codigoproducto = :p0", codigo));
 				Assert.Equal(1L, Db.Scalar(cn, "select count(*) from taller.catalogo where codigoproducto = :p0", nuevo));
+				Assert.Equal(nuevo, Db.Scalar(cn, "select string_agg(codigoproducto, ',') from punto_reorden.partes where numero_parte = 'KYB339' and marca = :p0", marca));
 
 				Cargar(form, familia, "1299");
 				Ui.Click(form, "cmdBorrar");
 				Assert.Equal("Producto Borrado.", dialogs.Said.Last());
 				Assert.Equal(0L, Db.Scalar(cn, "select (select count(*) from producto where codigoproducto = :p0) + (select count(*) from inventario where codigoproducto = :p0) + " +
 					"(select count(*) from oemsecundario where codigoproducto = :p0) + (select count(*) from productos_codigobarra where codigoproducto = :p0) + " +
-					"(select count(*) from taller.catalogo where codigoproducto = :p0)", nuevo));
-			}
-		}
-
-		// A brand chosen in OEM Secundarios and F9 link the catalogue part (the product's OEM and that brand); Cambiar Código (F3), the new
-		// code and F9 then store the product and its part under the new code (issue 121, item 2).
-		[Fact]
-		public void CambiarCodigoMovesTheLinkedPart()
-		{
-			string familia = "F" + Guid.NewGuid().ToString("N").Substring(0, 5), marca = "M" + familia;
-			string codigo = familia + "-C1K1S1-1234", nuevo = familia + "-C1K1S1-1299";
-			using (var cn = Db.Open())
-			using (var main = new frmPrincipal(cn, "admin", "01"))
-			using (var dialogs = new Dialogs(DialogResult.OK, DialogResult.OK))
-			{
-				Db.Scalar(cn, "insert into familia (codigofamilia, descripcion, impuesto, porcentajedetalle) values (:p0, 'Frenos', 15, 30)", familia);
-				Db.Scalar(cn, "insert into categoria (codigofamilia, codigocategoria, descripcion) values (:p0, 'C1', 'Pastillas')", familia);
-				Db.Scalar(cn, "insert into clase (codigofamilia, codigocategoria, codigoclase, descripcion) values (:p0, 'C1', 'K1', 'Delanteras')", familia);
-				Db.Scalar(cn, "insert into subclase (codigofamilia, codigocategoria, codigoclase, codigosubclase, descripcion) values (:p0, 'C1', 'K1', 'S1', 'Ceramicas')", familia);
-				Db.Scalar(cn, "insert into producto_marcas (marca) values (:p0)", marca);
-				Db.Scalar(cn, "insert into producto (codigoproducto, codigofamilia, codigocategoria, codigoclase, codigosubclase, descripcion, oem, unidad_venta) values (:p0, :p1, 'C1', 'K1', 'S1', 'Pastilla de freno', :p1 || '-1001', 1)", codigo, familia);
-				Db.Scalar(cn, "insert into inventario (codigoproducto, sucursal, cantidad, costo) values (:p0, '00', 4, 25)", codigo);
-				main.Show();
-				Ui.Menu(main, "mMaestros_Producto");
-				var form = main.MdiChildren.OfType<frmMantenimientoProductos>().Single();
-				Cargar(form, familia, "1234");
-				Ui.Get<UltraCombo>(form, "cmbMarcas").Value = marca;
-				Ui.Click(form, "cmdSalvar");
-				Assert.Equal(codigo, Db.Scalar(cn, "select codigoproducto from punto_reorden.partes where numero_parte = :p0 || '-1001' and marca = :p1", familia, marca));
-
-				Ui.Click(form, "cmdCodigo");
-				Ui.Type(form, "txtFamiliaN", familia);
-				Ui.Exit(form, "txtFamiliaN");
-				foreach (var parte in new[] { new[] { "txtCategoriaN", "C1" }, new[] { "txtClaseN", "K1" }, new[] { "txtSubClaseN", "S1" }, new[] { "txtIdProductoN", "1299" } })
-				{
-					Ui.Type(form, parte[0], parte[1]);
-					Ui.Exit(form, parte[0]);
-				}
-				Ui.Click(form, "cmdSalvar");
-				Assert.Equal("El producto se ha Guardado/Modificado con exito.", dialogs.Said[1]);
-				Assert.Equal("Pastilla de freno 4", Db.Scalar(cn, "select p.descripcion || ' ' || i.cantidad from producto p join inventario i on i.codigoproducto = p.codigoproducto where p.codigoproducto = :p0", nuevo));
-				Assert.Equal(nuevo, Db.Scalar(cn, "select string_agg(codigoproducto, ',') from punto_reorden.partes where numero_parte = :p0 || '-1001'", familia));
+					"(select count(*) from taller.catalogo where codigoproducto = :p0) + (select count(*) from punto_reorden.partes where codigoproducto = :p0)", nuevo));
 			}
 		}
 
