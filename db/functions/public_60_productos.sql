@@ -253,6 +253,13 @@ begin
     from public.producto p where p.codigoproducto = btrim(codigoproductor);
 end $$;
 
+-- the same insert in the order Crear Producto Temporal and frmOemSecundaroCodigoEquivalente pass it (cantidad_r is the line's cantidad)
+create or replace function public.sp_insert_t_producto_producto(codigoproducto_b varchar, codigoproducto_r varchar, tipo varchar, cantidad_b integer,
+    cantidad_r integer, descuento numeric)
+returns void language sql as $$
+    select public.sp_insert_t_producto_producto($1, $4, $2, $5, $6, $3);
+$$;
+
 create or replace function public.sp_insert_t_producto_producto_v2(codigoproducto_b varchar, codigoproducto_r varchar, tipo varchar, cantidad_b integer,
     cantidad_r integer, descuento numeric, tipo_equivalencia integer)
 returns void language plpgsql as $$
