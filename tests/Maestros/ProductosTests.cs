@@ -125,8 +125,9 @@ namespace Galnelin.Bodega.Tests.Maestros
 			}
 		}
 
-		// A new Equivalencias line (another product's code and Tab, a quantity, a discount, a type, then a click on the next line) is stored
-		// and shown again when the product is opened anew (issue 64, item 3).
+		// A new Equivalencias line (another product's code and Tab, a quantity, a type, a discount, then a click on the next line) is stored
+		// and shown again when the product is opened anew (issue 64, item 3). Tipo before Descuento: Tab from Cantidad goes to Tipo, which the
+		// screen doesn't let go of while empty.
 		[Fact]
 		public void StoresANewEquivalenciasLine()
 		{
@@ -151,10 +152,10 @@ namespace Galnelin.Bodega.Tests.Maestros
 				Assert.Equal("Filtro de aire", grid.Rows[0].Cells["descripcion_r"].Text);
 				Teclado.Click(grid, 0, "cantidad");
 				Teclado.Type(grid, "2", Keys.Tab);
-				Teclado.Click(grid, 0, "descuento");
-				Teclado.Type(grid, "5", Keys.Tab);
 				Teclado.Click(grid, 0, "tipo");
 				Teclado.Type(grid, "Combo", Keys.Tab);
+				Teclado.Click(grid, 0, "descuento");
+				Teclado.Type(grid, "5", Keys.Tab);
 				Teclado.Click(grid, 1, "codigoproducto_r");
 				Assert.Empty(dialogs.Said);
 				Assert.Equal(otro + ",2,5,C", Db.Scalar(cn, "select string_agg(codigoproducto_r || ',' || cantidad || ',' || descuento || ',' || tipo, ';') from t_producto_producto where codigoproducto_b = :p0", codigo));

@@ -226,6 +226,8 @@ namespace Infragistics.Win.UltraWinGrid
 			wantEdit = true;
 			wantDropDown = dropDown;
 			wantFocused = ContainsFocus;
+			// The edit is the active cell's: the view goes there first (an AfterCellActivate handler runs before the view has moved).
+			activeDirty = true;
 			Flush();
 		}
 		private bool wantDropDown, wantFocused;
