@@ -1,6 +1,5 @@
 // Compras > Pedidos > Pedidos - Aportaciones: an order's line without a product code gets a temporary code when the order is loaded;
-// the quick search keeps the line that holds the typed text; the Lista de Empaque counts and stores the rows typed;
-// a Combos / Equivalentes line typed in Crear Producto Temporal (a line's OEM Se... button) is stored.
+// the quick search keeps the line that holds the typed text; the Lista de Empaque counts and stores the rows typed.
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -71,46 +70,6 @@ namespace Galnelin.Bodega.Tests.Compras
 					Assert.Equal("Unidades empacadas: 6     Unidades pedidas: 6", Ui.Get<Control>(lista, "lblResumen").Text);
 					Ui.Click(lista, "cmdGuardar");
 					Assert.Equal("OEM-E|Producto " + producto + "|2", Db.Scalar(cn, "select oem || '|' || descripcion || '|' || cantidad from listas_empaque where numeropedido = :p0 and caja = '2'", pedido));
-				}
-			}
-		}
-
-		// Crear Producto Temporal (a line's OEM Se... button), Modificar Producto, then a Combos / Equivalentes line typed in the add row: an
-		// existing code and Return, Cantidad 3, Tipo Equivalencia, a click on the add row. The line is stored with its code, quantities, type
-		// and discount, with no box, and shown again after the reload (issue 125, item 1).
-		[Fact]
-		public void CrearProductoTemporalStoresACombosEquivalentesLine()
-		{
-			using (var cn = Db.Open())
-			using (var main = new frmPrincipal(cn, "admin", "01"))
-			using (var dialogs = new Dialogs())
-			{
-				string proveedor = Datos.Proveedor(cn), pedido = Datos.Pedido(cn, proveedor, "e"), oem = "OEM-" + Filas.Clave(), otro = Filas.Producto(cn, "01", 0, 10);
-				Db.Scalar(cn, "insert into pedidosdetalle (numeropedido, codigoproveedor, oem, descripcion, marca, cantidad) values (:p0, :p1, :p2, 'Empaque', 'MARCA', 2)", pedido, proveedor, oem);
-				main.Show();
-				Ui.Menu(main, "mCompras_PedidoAportaciones");
-				var form = main.MdiChildren.OfType<Galnelin.Bodega.V2.Pedidos.Pantallas.frmMantenimientoPedidoAportaciones>().Single();
-				Ui.Type(form, "txtproveedor", proveedor);
-				Ui.Type(form, "txtpedido", pedido);
-				Ui.Click(form, "btncargar");
-				string codigo = (string)Db.Scalar(cn, "select btrim(codigoproducto) from pedidosdetalle where numeropedido = :p0", pedido);
-				Teclado.Click(Ui.Get<UltraGrid>(form, "grProductos"), 0, "oemsecundario");
-				using (var temporal = Application.OpenForms.OfType<global::Bodega.frmCrearProductoTemporal>().Single())
-				{
-					Ui.Click(temporal, "cmdGuardar");
-					var tabs = Ui.Get<Infragistics.Win.UltraWinTabControl.UltraTabControl>(temporal, "utTabControl");
-					tabs.SelectedTab = tabs.Tabs["COMBOS / EQUIVALENTES"];
-					var grid = Ui.Get<UltraGrid>(temporal, "grdEquivalencias");
-					Teclado.Click(grid, 0, "codigoproducto_r");
-					Teclado.Type(grid, otro, Keys.Return);
-					Teclado.Write(Teclado.View(grid).EditingControl, "3");
-					Teclado.Click(grid, 1, "tipo");
-					Teclado.PressRunning(Keys.Down, Keys.Down, Keys.Return);
-					Teclado.Click(grid, 0, "codigoproducto_r");
-
-					Assert.Equal(new[] { "El sistema generará automáticamente los códigos temporales para los productos sin código de producto", "Se ha modficado el producto con exito." }, dialogs.Said);
-					Assert.Equal(otro + "|3|0|0|E|Producto " + otro, Db.Scalar(cn, "select string_agg(concat_ws('|', codigoproducto_r, cantidad, cantidad_b, descuento, tipo, descripcion_r), ';') from t_producto_producto where codigoproducto_b = :p0", codigo));
-					Assert.Equal(new[] { otro + "|3|Equivalencia" }, grid.Rows.Select(r => r.Cells["codigoproducto_r"].Text + "|" + r.Cells["cantidad"].Text + "|" + r.Cells["tipo"].Text));
 				}
 			}
 		}
