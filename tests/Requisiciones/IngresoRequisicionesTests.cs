@@ -140,7 +140,7 @@ namespace Galnelin.Bodega.Tests.Requisiciones
 
 		// A line typed, Down and Home to the add row's Código, F2, the code searched (F4) and taken with Return: the add row becomes one
 		// line with the product's code, OEM and description, no box shows and the add row is empty; so again from the add row's Código
-		// being typed in (issue 120, item 1).
+		// being typed in (issue 120, item 1), with the quantity the search holds (given in its F2 box in an earlier opening, issue 124).
 		[Fact]
 		public void AProductTakenByF2InTheAddRowMakesOneLineWithItsDescription()
 		{
@@ -148,10 +148,12 @@ namespace Galnelin.Bodega.Tests.Requisiciones
 			using (var main = new frmPrincipal(cn, "admin", "01"))
 			using (var dialogs = new Dialogs())
 			using (var timer = new Timer { Interval = 50 })
+			using (var caja = new Timer { Interval = 50 })
 			{
 				string producto = Filas.Producto(cn, "01", 0, 5), otro = Filas.Producto(cn, "01", 0, 5), tercero = Filas.Producto(cn, "01", 0, 5), oem = "OEM" + Filas.Clave();
 				Db.Scalar(cn, "update producto set unidad_venta = 1, oem = (case when codigoproducto = :p1 then :p2 end) where codigoproducto in (:p0, :p1, :p3)", producto, otro, oem, tercero);
 				string buscado = otro;
+				bool total = false;
 				main.Show();
 				Ui.Menu(main, "mRequisiciones_Ingreso");
 				var form = main.MdiChildren.OfType<frmIngresoRequisiciones>().Single();
@@ -160,7 +162,15 @@ namespace Galnelin.Bodega.Tests.Requisiciones
 				Teclado.Type(grid, producto, Keys.Return);
 				Teclado.Press(Teclado.View(grid), Keys.Return);
 				Teclado.Type(grid, "1", Keys.Return);
-				// In the search's modal loop: the code, F4 and Return.
+				// In the search's modal loop: the code, F4 and Return, or F2 and 3 in its box, which the search keeps.
+				caja.Tick += delegate
+				{
+					var totales = Application.OpenForms.OfType<Galnelin.Bodega.V2.Busqueda.frmConsultaProducto_Totales>().SingleOrDefault(f => f.Visible);
+					if (totales == null) return;
+					caja.Stop();
+					Ui.Get<Infragistics.Win.UltraWinEditors.UltraNumericEditor>(totales, "txtCantidad").Value = 3;
+					Ui.Click(totales, "cmdAceptar");
+				};
 				timer.Tick += delegate
 				{
 					var consulta = Application.OpenForms.OfType<Galnelin.Bodega.V2.Busqueda.frmConsultaProducto>().SingleOrDefault(f => f.Modal);
@@ -168,7 +178,8 @@ namespace Galnelin.Bodega.Tests.Requisiciones
 					timer.Stop();
 					Ui.Type(consulta, "txtCodigo", buscado);
 					Teclado.PressDelivered(Keys.F4);
-					Teclado.PressDelivered(Keys.Return);
+					if (total) { total = false; caja.Start(); Teclado.PressDelivered(Keys.F2); }
+					else Teclado.PressDelivered(Keys.Return);
 				};
 				timer.Start();
 				Teclado.PressDelivered(Keys.Down);
@@ -183,16 +194,21 @@ namespace Galnelin.Bodega.Tests.Requisiciones
 				UltraGridRow agregar = grid.Rows.TemplateAddRow;
 				Assert.All(new[] { "codigoproducto", "oem", "descripcion" }, c => Assert.True(agregar.Cells[c].Value == null || agregar.Cells[c].Value is DBNull, c + ": " + agregar.Cells[c].Value));
 
-				// the add row's Código clicked and in edit: what the search gives goes to the line it makes, not to the add row after it
+				// the add row's Código clicked and in edit: what the search gives, its quantity too, goes to the line it makes, not to the add
+				// row after it
 				buscado = tercero;
+				total = true;
 				timer.Start();
 				Teclado.Click(grid, 2, "codigoproducto");
 				Teclado.View(grid).BeginEdit(true);
+				Teclado.PressDelivered(Keys.F2);
+				Assert.Equal(2, grid.Rows.Count);
+				timer.Start();
 				Assert.True(grid.ActiveRow.IsAddRow && grid.ActiveCell.IsInEditMode);
 				Teclado.PressDelivered(Keys.F2);
 
 				Assert.Equal(3, grid.Rows.Count);
-				Assert.Equal(new object[] { tercero, "Producto " + tercero }, new[] { "codigoproducto", "descripcion" }.Select(c => grid.Rows[2].Cells[c].Value));
+				Assert.Equal(new object[] { tercero, "Producto " + tercero, 3 }, new[] { "codigoproducto", "descripcion", "cantidad" }.Select(c => grid.Rows[2].Cells[c].Value));
 				agregar = grid.Rows.TemplateAddRow;
 				Assert.All(new[] { "codigoproducto", "descripcion" }, c => Assert.True(agregar.Cells[c].Value == null || agregar.Cells[c].Value is DBNull, c + ": " + agregar.Cells[c].Value));
 			}

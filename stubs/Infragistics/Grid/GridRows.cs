@@ -18,7 +18,6 @@ namespace Infragistics.Win.UltraWinGrid
 		internal object ListObject;                    // the bound item (DataRowView, object...); null for a template row
 		internal RowsCollection ParentCollection;
 		internal Dictionary<UltraGridColumn, object> Unbound;   // values of unbound columns, and of a template row
-		internal HashSet<UltraGridColumn> SetWhileTyped;          // a template row's values code set while one of its cells was typed in
 		internal Dictionary<string, object> Originals;            // values before the first edit, for CancelUpdate
 		internal bool IsTemplate;
 		internal UltraGridRow ConvertedTo;           // the real row a template row turned into

@@ -21,7 +21,7 @@ namespace Infragistics.Win.UltraWinGrid
 		private string colSignature;
 		private readonly List<Point> customCells = new List<Point>();
 		private readonly Dictionary<string, Font> fonts = new Dictionary<string, Font>();
-		private bool viewDirty = true, flushPosted, syncing, wantEdit, leaving, pushing, storedOnValidating, rowValidated, flushRetry, deactivating;
+		private bool viewDirty = true, flushPosted, syncing, wantEdit, leaving, storedOnValidating, rowValidated, flushRetry, deactivating;
 		private int eventDepth;
 		private readonly Timer deferred = new Timer { Interval = 20 };
 		private RowScrollRegion scrollRegion;

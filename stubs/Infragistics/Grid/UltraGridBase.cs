@@ -22,6 +22,7 @@ namespace Infragistics.Win.UltraWinGrid
 		private UltraGridCell activeCell;
 		private readonly Dictionary<RowsCollection, UltraGridRow> templates = new Dictionary<RowsCollection, UltraGridRow>();
 		internal IList RootList;
+		internal bool pushing;   // a value typed, or code's for the add row's active cell, goes into the cell in edit: the editor is not ended for it
 
 		public event InitializeLayoutEventHandler InitializeLayout;
 
@@ -442,10 +443,6 @@ namespace Infragistics.Win.UltraWinGrid
 			BeforeRowInsertEventArgs be = new BeforeRowInsertEventArgs(band);
 			// Values set on the add row while it is taken (BeforeRowInsert) are the new row's, not the add row's that takes its place.
 			Dictionary<UltraGridColumn, object> kept = template == null || template.Unbound == null ? null : new Dictionary<UltraGridColumn, object>(template.Unbound);
-			// So are values code set while the add row was typed in, once code has set the cell typed in (a product a search gives): the add row
-			// that takes its place is empty of them.
-			if (kept != null && template.SetWhileTyped != null && activeCell != null && template.SetWhileTyped.Contains(activeCell.Column))
-				foreach (UltraGridColumn c in template.SetWhileTyped) kept.Remove(c);
 			if (!RaiseBeforeRowInsert(be)) return null;
 
 			object item;
@@ -653,12 +650,12 @@ namespace Infragistics.Win.UltraWinGrid
 			if (row.IsGroupByRow) return false;
 			if (row.IsTemplate)
 			{
-				// Code setting the add row's active cell out of edit (a code a search gives) makes the row as typing it does.
-				if (!fromUser && !(row == activeRow && cell == activeCell && !IsEditing(cell)))
+				// Code setting the add row's active cell (a code a search gives) makes the row as typing it does, in edit or not; not while the
+				// row is being made (the add row's defaults, set as it is taken).
+				if (!fromUser && !(row == activeRow && cell == activeCell && !pushing))
 				{
 					if (row.Unbound == null) row.Unbound = new Dictionary<UltraGridColumn, object>();
 					row.Unbound[cell.Column] = value;
-					if (row == activeRow && IsEditing(activeCell)) (row.SetWhileTyped ?? (row.SetWhileTyped = new HashSet<UltraGridColumn>())).Add(cell.Column);
 					RefreshView();
 					ValueSetByCode(cell);   // the cell in edit shows it in its editor
 					return true;
@@ -668,7 +665,12 @@ namespace Infragistics.Win.UltraWinGrid
 				if ((value == null || value is DBNull || value as string == "") && (shown == null || shown is DBNull)) return true;
 				// The value leaving the editor replaces one set by code: the added row's cell takes it through BeforeCellUpdate.
 				if (row.Unbound != null) row.Unbound.Remove(cell.Column);
-				UltraGridRow added = AddNewRow(row.Band, row);
+				// Code's value is not the editor's: the cell in edit stays in edit, on the added row, and shows the value once it is set there.
+				bool wasPushing = pushing;
+				pushing |= !fromUser;
+				UltraGridRow added;
+				try { added = AddNewRow(row.Band, row); }
+				finally { pushing = wasPushing; }
 				if (added == null) return false;
 				return SetCellValue(added.Cells[cell.Column], value, fromUser);
 			}
