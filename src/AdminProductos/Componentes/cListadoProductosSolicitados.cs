@@ -59,7 +59,8 @@ namespace Galnelin.Bodega.AdminProductos.Componentes
         bool v_genero_temporal_requisicion;
         /// <summary>
         /// This is created on first use and holds one RequisicionPiso per origin, destination and
-        /// floor. Only cmdNuevo clears it; the generate paths add to what is already there.
+        /// floor. cmdNuevo and cmdGenerarRequisiciones_Click clear it; the silent path adds to what
+        /// is already there.
         /// </summary>
         System.Collections.ArrayList ListaRequisicionesActual;
 
@@ -257,6 +258,8 @@ namespace Galnelin.Bodega.AdminProductos.Componentes
                     string currentSucursalOrigen = "";
                     string currentSucursalDestino = "";
                     StreamReader srProductoTrabajadoDir = new StreamReader(openFileDialog1.FileName);
+                    try
+                    {
                     while (!srProductoTrabajadoDir.EndOfStream)
                     {
                         // Indentation is removed so the marker character ends up first on the
@@ -316,7 +319,11 @@ namespace Galnelin.Bodega.AdminProductos.Componentes
                             }
                         }
                     }
-                    srProductoTrabajadoDir.Close();
+                    }
+                    finally
+                    {
+                        srProductoTrabajadoDir.Close();
+                    }
                 }
 
             }
@@ -482,6 +489,7 @@ namespace Galnelin.Bodega.AdminProductos.Componentes
                 {
                     resultado.Add(dr.GetInt32(0));
                 }
+                dr.Close();
             }
             catch (Exception exception)
             {
@@ -505,7 +513,8 @@ namespace Galnelin.Bodega.AdminProductos.Componentes
                 {
                     foreach (dsConsultaProductoCAAP.tablaOrigenDestinoDetalleProductosRow row2 in dsConsultaProductoCAAP1.tablaOrigenDestinoDetalleProductos)
                     {
-                        row2.piso = ObtienePisoProducto(row2.codigoproducto, row2.sucursaldestino);
+                        int pisoObtenido = ObtienePisoProducto(row2.codigoproducto, row2.sucursaldestino);
+                        row2.piso = pisoObtenido == 0 ? 1 : pisoObtenido;
                         row2.AcceptChanges();
                     }
                     //paso 2 , recorreremos todo el DetalleProductos y crearemos auxiliares de requisiciones
@@ -559,7 +568,7 @@ namespace Galnelin.Bodega.AdminProductos.Componentes
 
                                 foreach (RequisicionPiso req in ListaRequisicionesActual)
                                 {
-                                    if (req.SucursalDestino == porductoTrabajadoRow.sucursaldestino && req.Piso == pisoSucursalDestino && req.Generar == false)
+                                    if (req.SucursalDestino == porductoTrabajadoRow.sucursaldestino && req.SucursalOrigen == porductoTrabajadoRow.sucursalorigen && req.Piso == pisoSucursalDestino && req.Generar == false)
                                     {
                                         req.Generar = true;
                                         v_genero_temporal_requisicion = true;
@@ -659,6 +668,10 @@ namespace Galnelin.Bodega.AdminProductos.Componentes
 
                     try
                     {
+                        if (ListaRequisicionesActual != null)
+                        {
+                            ListaRequisicionesActual.Clear();
+                        }
                         foreach (dsConsultaProductoCAAP.tablaDestinoRow tablaDestinoRow in dsConsultaProductoCAAP1.tablaDestino)
                         {
                             // This follows the dataset relation from the destination row. Only
@@ -689,6 +702,7 @@ namespace Galnelin.Bodega.AdminProductos.Componentes
                     catch (Exception Excepcion)
                     {
                         CajaDialogo.Exclamation("Un Error ocurrio al guardar las requisiciones. En cListaProductosSolicitados\n" + Excepcion.Message);
+                        return;
                     }
 
 
