@@ -83,7 +83,10 @@ namespace Galnelin.Bodega.AdminProductos.Componentes
             // build.
             try
             {
-                picFoto.Image = new Bitmap(p_ubicacion_foto);
+                using (Bitmap v_bitmap_archivo = new Bitmap(p_ubicacion_foto))
+                {
+                    picFoto.Image = new Bitmap(v_bitmap_archivo);
+                }
             }
             catch (Exception ex_error)
             {
