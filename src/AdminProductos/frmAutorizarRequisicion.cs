@@ -64,7 +64,8 @@ namespace Galnelin.Bodega.AdminProductos
 			dt1.Clear();
 			try
 			{
-				PgSqlDataReader gConsulta =	cmdEmpleados.ExecuteReader();
+				using (PgSqlDataReader gConsulta =	cmdEmpleados.ExecuteReader())
+				{
 				while (gConsulta.Read())
 				{
 					DataRow Fila;
@@ -74,6 +75,7 @@ namespace Galnelin.Bodega.AdminProductos
 					dt1.Rows.Add(Fila);
 				}
 				gConsulta.Close();
+				}
 			}
 			catch(Exception ex)
 			{MessageBox.Show(ex.Message,"Error",MessageBoxButtons.OK,MessageBoxIcon.Error);}
@@ -100,7 +102,8 @@ namespace Galnelin.Bodega.AdminProductos
 			dt1.Clear();
 			try
 			{
-				PgSqlDataReader gConsulta =	cmdEmpleados.ExecuteReader();
+				using (PgSqlDataReader gConsulta =	cmdEmpleados.ExecuteReader())
+				{
 				while (gConsulta.Read())
 				{
 					DataRow Fila;
@@ -110,6 +113,7 @@ namespace Galnelin.Bodega.AdminProductos
 					dt1.Rows.Add(Fila);
 				}
 				gConsulta.Close();
+				}
 			}
 			catch(Exception ex)
 			{MessageBox.Show(ex.Message,"Error",MessageBoxButtons.OK,MessageBoxIcon.Error);}
@@ -123,7 +127,7 @@ namespace Galnelin.Bodega.AdminProductos
                     case "cmbSolicitante": this.txtClaveSolicitante.Focus(); break;
                     case "cmdAutorizado": this.txtClaveAutorizado.Focus(); break;
                     case "txtClaveAutorizado":
-                        if (this.txtClaveAutorizado.Value != System.DBNull.Value && this.txtClaveAutorizado.Value != null)
+                        if (this.txtClaveAutorizado.Value != System.DBNull.Value && this.txtClaveAutorizado.Value != null && this.cmdAutorizado.Value != null)
                         {
                             UsersLogin UsuarioSupervisor = new UsersLogin(ref this.psConnection);
                             UsuarioSupervisor.BuscarPass(this.cmdAutorizado.Value.ToString().Trim());
@@ -156,7 +160,7 @@ namespace Galnelin.Bodega.AdminProductos
 		
 		void txtClaveSolicitante_Validating(object sender, System.ComponentModel.CancelEventArgs e)
 		{
-			if(this.txtClaveSolicitante.Value != System.DBNull.Value && this.txtClaveSolicitante.Value != null)
+			if(this.txtClaveSolicitante.Value != System.DBNull.Value && this.txtClaveSolicitante.Value != null && this.cmbSolicitante.Value != null)
 			{
 				UsersLogin UsuarioSolicitante = new UsersLogin(ref this.psConnection);
 				UsuarioSolicitante.BuscarPass(this.cmbSolicitante.Value.ToString());
