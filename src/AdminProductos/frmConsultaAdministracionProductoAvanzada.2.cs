@@ -330,10 +330,10 @@ namespace Galnelin.Bodega.AdminProductos
             {
                 txtNumeroAjuste.Value = grdListadoAjustes.ActiveRow.Cells["numeroajuste"].Value;
                 cmbSucursalAjuste.Value = grdListadoAjustes.ActiveRow.Cells["sucursal"].Value;
-                // Passing false deletes the rows without the grid's confirmation prompt. The
+                // Passing false deletes the row without the grid's confirmation prompt. The
                 // values were copied into the inputs first so the adjustment can be corrected and
                 // added again.
-                grdListadoAjustes.DeleteSelectedRows(false);
+                grdListadoAjustes.ActiveRow.Delete(false);
             }
         }
 
@@ -670,6 +670,8 @@ namespace Galnelin.Bodega.AdminProductos
                     d_enable = true;
                 }
 
+                this.Invoke((MethodInvoker)delegate
+                {
                 cConsulta_DatosProducto1.Enabled = d_enable;
                 cConsulta_Inventario1.Enabled = d_enable;
 
@@ -688,6 +690,7 @@ namespace Galnelin.Bodega.AdminProductos
                 cListadoProductosSolicitados1.Enabled = d_enable;
                 cConsulta_Transito1.Enabled = d_enable;
                 cConsulta_Requisiciones1.Enabled = d_enable;
+                });
 
 
 
