@@ -55,6 +55,7 @@ namespace Galnelin.Bodega.AdminProductos
                     {
                         global::Core.Clases.CajaDialogo.CajaDialogo.Exclamation("Debe ingresar un numero de Ajuste");
                         txtNumeroAjuste.Focus();
+                        return;
                     }
                     else
                     {
@@ -392,8 +393,8 @@ namespace Galnelin.Bodega.AdminProductos
                     {
                         string sCodigoCadaOne = drCODIGOSEQUIVALENTES.GetString(0);
                         tabCadaOne = uTabPrincipal.Tabs.Add(sCodigoCadaOne, sCodigoCadaOne);
-                        tabCadaOne.ToolTipText = drCODIGOSEQUIVALENTES.GetString(2);
-                        tabCadaOne.Tag = drCODIGOSEQUIVALENTES.GetString(1);
+                        tabCadaOne.ToolTipText = Convert.ToString(drCODIGOSEQUIVALENTES.GetValue(2));
+                        tabCadaOne.Tag = Convert.ToString(drCODIGOSEQUIVALENTES.GetValue(1));
                     }
                     catch
                     {
