@@ -399,6 +399,7 @@ namespace Galnelin.Bodega.AdminProductos
                                 txtCodigoProveedor.Value = frmp.CodigoProveedorSeleccionado;
                             else
                                 txtCodigoProveedor.Focus();
+                            frmp.Dispose();
                             break;
                         default:
                             break;
