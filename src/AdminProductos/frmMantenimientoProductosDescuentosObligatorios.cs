@@ -1298,7 +1298,11 @@ namespace Galnelin.Bodega.AdminProductos
             cmbsubClase.Value = System.DBNull.Value;
             cmbsubClase.DisplayLayout.Bands[0].ColumnFilters.ClearAllFilters();
             if (cmbClase.Value != System.DBNull.Value)
+            {
+                this.cmbsubClase.DisplayLayout.Bands[0].ColumnFilters["codigofamilia"].FilterConditions.Add(Infragistics.Win.UltraWinGrid.FilterComparisionOperator.Equals, cmbFamilia.Value);
+                this.cmbsubClase.DisplayLayout.Bands[0].ColumnFilters["codigocategoria"].FilterConditions.Add(Infragistics.Win.UltraWinGrid.FilterComparisionOperator.Equals, cmbCategoria.Value);
                 this.cmbsubClase.DisplayLayout.Bands[0].ColumnFilters["codigoclase"].FilterConditions.Add(Infragistics.Win.UltraWinGrid.FilterComparisionOperator.Equals, cmbClase.Value);
+            }
         }
 
         private void cmbCategoria_Enter(object sender, System.EventArgs e)
@@ -1334,7 +1338,7 @@ namespace Galnelin.Bodega.AdminProductos
             switch (((Infragistics.Shared.KeyedSubObjectBase)this.tbPrincipal.SelectedTab).Key)
             {
                 case "Familia":
-                    if (cmbFamilia.Value != System.DBNull.Value)
+                    if (cmbFamilia.Value != System.DBNull.Value && cmbFamilia.Value != null)
                     {
                         if ((double)txtDescuentoContado.Value > 0 || (double)txtDescuentoCredito.Value > 0)
                         {
@@ -1398,7 +1402,7 @@ namespace Galnelin.Bodega.AdminProductos
                     }
                     break;
                 case "Categoria":
-                    if (cmbFamilia.Value != System.DBNull.Value)
+                    if (cmbFamilia.Value != System.DBNull.Value && cmbFamilia.Value != null)
                     {
                         if (cmbCategoria.Value != System.DBNull.Value)
                         {
@@ -1471,7 +1475,7 @@ namespace Galnelin.Bodega.AdminProductos
                     }
                     break;
                 case "Clase":
-                    if (cmbFamilia.Value != System.DBNull.Value)
+                    if (cmbFamilia.Value != System.DBNull.Value && cmbFamilia.Value != null)
                     {
                         if (cmbCategoria.Value != System.DBNull.Value)
                         {
@@ -1544,7 +1548,7 @@ namespace Galnelin.Bodega.AdminProductos
                     }
                     break;
                 case "SubClase":
-                    if (cmbFamilia.Value != System.DBNull.Value)
+                    if (cmbFamilia.Value != System.DBNull.Value && cmbFamilia.Value != null)
                     {
                         if (cmbCategoria.Value != System.DBNull.Value)
                         {
@@ -1635,8 +1639,8 @@ namespace Galnelin.Bodega.AdminProductos
                             txtQuery.Text += "update public.familia " +
                             "\n set descuento_obligatorio_contado = " + VarRow.obligatoriocontado + ",\n" +
                                 "    descuento_obligatorio_credito = " + VarRow.obligatoriocredito + ",\n" +
-                                "    maximodescuento = " + System.Math.Round((VarRow.descuentocontado / 100), 3) + ",\n" +
-                                "    maximodescuentocredito = " + System.Math.Round((VarRow.descuentocredito / 100), 3) + ",\n" +
+                                "    maximodescuento = " + System.Math.Round((VarRow.descuentocontado / 100), 3).ToString(System.Globalization.CultureInfo.InvariantCulture) + ",\n" +
+                                "    maximodescuentocredito = " + System.Math.Round((VarRow.descuentocredito / 100), 3).ToString(System.Globalization.CultureInfo.InvariantCulture) + ",\n" +
                                 "    f_inicio_descuento = '" + VarRow.fechadesde.Month + "/" + VarRow.fechadesde.Day + "/" + VarRow.fechadesde.Year + "',\n" +
                                 "    f_final_descuento  = '" + VarRow.fechahasta.Month + "/" + VarRow.fechahasta.Day + "/" + VarRow.fechahasta.Year + "'\n" +
                             "where codigofamilia = '" + VarRow.codigofamilia + "';\n\n";
@@ -1645,8 +1649,8 @@ namespace Galnelin.Bodega.AdminProductos
                             txtQuery.Text += "update public.categoria " +
                             "\n set descuento_obligatorio_contado = " + VarRow.obligatoriocontado + ",\n" +
                                 "    descuento_obligatorio_credito = " + VarRow.obligatoriocredito + ",\n" +
-                                "    dd = " + System.Math.Round((VarRow.descuentocontado / 100), 3) + ",\n" +
-                                "    ddc = " + System.Math.Round((VarRow.descuentocredito / 100), 3) + ",\n" +
+                                "    dd = " + System.Math.Round((VarRow.descuentocontado / 100), 3).ToString(System.Globalization.CultureInfo.InvariantCulture) + ",\n" +
+                                "    ddc = " + System.Math.Round((VarRow.descuentocredito / 100), 3).ToString(System.Globalization.CultureInfo.InvariantCulture) + ",\n" +
                                 "    f_inicio_descuento = '" + VarRow.fechadesde.Month + "/" + VarRow.fechadesde.Day + "/" + VarRow.fechadesde.Year + "',\n" +
                                 "    f_final_descuento  = '" + VarRow.fechahasta.Month + "/" + VarRow.fechahasta.Day + "/" + VarRow.fechahasta.Year + "'\n" +
                             "where ( codigofamilia = '" + VarRow.codigofamilia + "' and " +
@@ -1656,8 +1660,8 @@ namespace Galnelin.Bodega.AdminProductos
                             txtQuery.Text += "update public.clase " +
                             "\n set descuento_obligatorio_contado = " + VarRow.obligatoriocontado + ",\n" +
                                 "    descuento_obligatorio_credito = " + VarRow.obligatoriocredito + ",\n" +
-                                "    dd = " + System.Math.Round((VarRow.descuentocontado / 100), 3) + ",\n" +
-                                "    ddc = " + System.Math.Round((VarRow.descuentocredito / 100), 3) + ",\n" +
+                                "    dd = " + System.Math.Round((VarRow.descuentocontado / 100), 3).ToString(System.Globalization.CultureInfo.InvariantCulture) + ",\n" +
+                                "    ddc = " + System.Math.Round((VarRow.descuentocredito / 100), 3).ToString(System.Globalization.CultureInfo.InvariantCulture) + ",\n" +
                                 "    f_inicio_descuento = '" + VarRow.fechadesde.Month + "/" + VarRow.fechadesde.Day + "/" + VarRow.fechadesde.Year + "',\n" +
                                 "    f_final_descuento  = '" + VarRow.fechahasta.Month + "/" + VarRow.fechahasta.Day + "/" + VarRow.fechahasta.Year + "'\n" +
                                 "where ( codigofamilia = '" + VarRow.codigofamilia + "' and " +
@@ -1671,8 +1675,8 @@ namespace Galnelin.Bodega.AdminProductos
                             txtQuery.Text += "update public.subclase " +
                             "\n set descuento_obligatorio_contado = " + VarRow.obligatoriocontado + ",\n" +
                                 "    descuento_obligatorio_credito = " + VarRow.obligatoriocredito + ",\n" +
-                                "    dd = " + System.Math.Round((VarRow.descuentocontado / 100), 3) + ",\n" +
-                                "    ddc = " + System.Math.Round((VarRow.descuentocredito / 100), 3) + ",\n" +
+                                "    dd = " + System.Math.Round((VarRow.descuentocontado / 100), 3).ToString(System.Globalization.CultureInfo.InvariantCulture) + ",\n" +
+                                "    ddc = " + System.Math.Round((VarRow.descuentocredito / 100), 3).ToString(System.Globalization.CultureInfo.InvariantCulture) + ",\n" +
                                 "    f_inicio_descuento = '" + VarRow.fechadesde.Month + "/" + VarRow.fechadesde.Day + "/" + VarRow.fechadesde.Year + "',\n" +
                                 "    f_final_descuento  = '" + VarRow.fechahasta.Month + "/" + VarRow.fechahasta.Day + "/" + VarRow.fechahasta.Year + "'\n" +
                                 "where ( codigofamilia = '" + VarRow.codigofamilia + "' and " +
