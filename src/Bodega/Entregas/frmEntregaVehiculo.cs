@@ -1429,7 +1429,7 @@ namespace Bodega.Entregas
             appearance31.ImageVAlign = Infragistics.Win.VAlign.Top;
             this.cmdEntregar.Appearance = appearance31;
             this.cmdEntregar.Cursor = System.Windows.Forms.Cursors.Arrow;
-            this.cmdEntregar.DialogResult = System.Windows.Forms.DialogResult.OK;
+            this.cmdEntregar.DialogResult = System.Windows.Forms.DialogResult.None;
             this.cmdEntregar.Location = new System.Drawing.Point(299, 4);
             this.cmdEntregar.Name = "cmdEntregar";
             this.cmdEntregar.Size = new System.Drawing.Size(88, 40);
@@ -1721,7 +1721,7 @@ namespace Bodega.Entregas
                 {
                     if (AlertasSistema.Question("Usted no tiene los permisos necesarios para llevar a cabo esta tarea. Desea Ingresar Clave de Administrador.") == DialogResult.Yes)
                     {
-                        frmValidarUsuario frmValidar = new frmValidarUsuario(pscConnection);
+                        using (frmValidarUsuario frmValidar = new frmValidarUsuario(pscConnection))
                         // Any result other than Cancel goes on to check the credentials entered in
                         // the dialog.
                         if (frmValidar.ShowDialog() != DialogResult.Cancel)
@@ -1743,13 +1743,14 @@ namespace Bodega.Entregas
                         return;
                 }
             }
-            // The order is closed by a database function. A failure is shown to the user and is
-            // not rethrown.
+            // The order is closed by a database function. A failure is shown to the user, is
+            // not rethrown, and leaves the form open.
             PgSqlCommand cmd = new PgSqlCommand("SELECT * FROM taller.tools_sp_cerrar_ordentrabajo(:value);", pscConnection);
             cmd.Parameters.Add("value", PgSqlType.Int).Value = this.dsOrdenTrabajo1.ordentrabajo[0].ordentrabajoid;
             try
             {
                 cmd.ExecuteScalar();
+                this.DialogResult = DialogResult.OK;
             }
             catch (PgSqlException pge)
             {
