@@ -222,9 +222,9 @@ namespace Bodega
                 cmdActualizarProducto.Parameters.Add("maximo", PgSqlType.Int).Value = txtMaximo.Value;
                 cmdActualizarProducto.Parameters.Add("unidad_venta", PgSqlType.Int).Value = txtUnidadVenta.Value;
                 cmdActualizarProducto.Parameters.Add("cantidad_producto_por_vehiculo", PgSqlType.Int).Value = txtcantidadProductoVehiculo.Value;
-                // The option set items map true to enabled and false to disabled, and the cast
-                // requires one of them to be checked.
-                cmdActualizarProducto.Parameters.Add("habilitar", PgSqlType.Boolean).Value = (bool)opOpcionHabilitado.Value;
+                // The option set items map true to enabled and false to disabled. When no item
+                // was ever set, as after a create, the product is sent as enabled.
+                cmdActualizarProducto.Parameters.Add("habilitar", PgSqlType.Boolean).Value = opOpcionHabilitado.Value == null || opOpcionHabilitado.Value == DBNull.Value || (bool)opOpcionHabilitado.Value;
                 PgSqlTransaction tr = psConnection.BeginTransaction();
                 try
                 {
@@ -438,9 +438,9 @@ namespace Bodega
             {
                 pdaMPP.Fill(dsProducto1.t_producto_producto1);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                CajaDialogo.Error("Error al cargar combos/equivalencias.\n" + ex.Message);
             }
         }
 
@@ -786,7 +786,11 @@ namespace Bodega
                         {
                             if (BorrarFilaOemSecundarios(e.Cell.Row))
                             {
+                                // The row is already gone from the database, so the grid's
+                                // delete event is off while it is removed from the grid.
+                                grdOemSecundarios.EventManager.SetEnabled(GridEventIds.BeforeRowsDeleted, false);
                                 e.Cell.Row.Delete(false);
+                                grdOemSecundarios.EventManager.SetEnabled(GridEventIds.BeforeRowsDeleted, true);
                             }
                         }
                         else
@@ -1184,8 +1188,8 @@ namespace Bodega
         /// <param name="e"></param>
         private void grdEquivalencias_BeforeCellDeactivate(object sender, CancelEventArgs e)
         {
-            // Focus cannot leave the cell while the product code or type is empty or a quantity is
-            // negative. The casts require the quantity cells to hold an Int32.
+            // Focus cannot leave the cell while the product code, type or quantity is empty or a
+            // quantity is negative.
             UltraGridCell cellActiva = grdEquivalencias.ActiveCell;
 
             if (cellActiva != null)
@@ -1199,7 +1203,7 @@ namespace Bodega
                         }
                         break;
                     case "cantidad":
-                        if (((int)cellActiva.Value) < 0)
+                        if (cellActiva.Value == DBNull.Value || ((int)cellActiva.Value) < 0)
                         {
                             e.Cancel = true;
                         }
@@ -1344,7 +1348,11 @@ namespace Bodega
                         {
                             if (BorrarFilaEquivalenciasCombos(e.Cell.Row))
                             {
+                                // The link is already gone from the database, so the grid's
+                                // delete event is off while the row is removed from the grid.
+                                grdEquivalencias.EventManager.SetEnabled(GridEventIds.BeforeRowsDeleted, false);
                                 e.Cell.Row.Delete(false);
+                                grdEquivalencias.EventManager.SetEnabled(GridEventIds.BeforeRowsDeleted, true);
                             }
                         }
                         else

@@ -15,7 +15,7 @@ namespace Infragistics.Win.UltraWinGrid
 	{
 		AfterCellActivate, CellChange, AfterCellUpdate, AfterRowInsert, AfterRowActivate, BeforeCellUpdate, CellUpdate,
 		CellListClosing, CellDataChanged, CellChangedFired, AboutToExitEditMode, ColumnCalcErrorChanged, ValueChanged,
-		InitializePrintPreview, BeforeCellActivate, BeforeRowUpdate, InitializeRow, BeforeRowInsert
+		InitializePrintPreview, BeforeCellActivate, BeforeRowUpdate, InitializeRow, BeforeRowInsert, BeforeRowsDeleted
 	}
 	public enum EventGroups { AllEvents }
 	public enum RowScrollAction { LineUp, LineDown }

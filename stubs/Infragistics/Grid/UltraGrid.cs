@@ -1404,7 +1404,7 @@ namespace Infragistics.Win.UltraWinGrid
 		}
 		internal override bool RaiseBeforeRowsDeleted(BeforeRowsDeletedEventArgs e)
 		{
-			if (BeforeRowsDeleted == null || !On()) return true;
+			if (BeforeRowsDeleted == null || !On(GridEventIds.BeforeRowsDeleted)) return true;
 			BeforeRowsDeleted(this, e);
 			return !e.Cancel;
 		}
