@@ -119,6 +119,8 @@ namespace Galnelin.Bodega.Controles
             // Close the parenthesis only when a fragment opened it.
             if (sQueryPredefinido != "")
                 sQueryPredefinido += " ) ";
+            else
+                sQueryPredefinido = "true ";
 
             // The parentheses keep the OR group inside the fixed conditions. Without them, "...
             // and a or b" would let b match disabled or special products.
