@@ -57,6 +57,8 @@ namespace Galnelin.Bodega.CuentasPorPagar.Clases
             comando.Parameters.Add("codigoproveedor", PgSqlType.VarChar).Value = pCodigoProveedor;
             comando.Parameters.Add("numerodocumento", PgSqlType.VarChar).Value = pNumeroDocumento;
             PgSqlDataReader dr = comando.ExecuteReader();
+            try
+            {
 
             // Only the first matching row is read. If several charge rows share the supplier and
             // document number, the rest are ignored and which one comes first is not fixed by the
@@ -96,7 +98,12 @@ namespace Galnelin.Bodega.CuentasPorPagar.Clases
                 bRecuperado = false;
             }
 
-            dr.Close();
+            }
+            finally
+            {
+                dr.Close();
+                comando.Dispose();
+            }
         }
 
         public int NumeroTransaccion { get { return iNumeroTransaccion; } }
