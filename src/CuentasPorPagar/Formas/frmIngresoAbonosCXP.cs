@@ -774,7 +774,11 @@ namespace Galnelin.Bodega.CuentasPorPagar.Formas
             {
                 // An abono equal to saldo is accepted and leaves nuevosaldo at 0. Only a larger
                 // amount is rejected, and cancelling keeps the cell's previous value.
-                if (Convert.ToDecimal(e.NewValue) > Convert.ToDecimal(grDetalle.ActiveRow.Cells["saldo"].Value))
+                if (e.NewValue == null || e.NewValue is DBNull)
+                {
+                    e.Cancel = true;
+                }
+                else if (Convert.ToDecimal(e.NewValue) > Convert.ToDecimal(grDetalle.ActiveRow.Cells["saldo"].Value))
                 {
                     MessageBox.Show("El monto del abono no puede ser mayor que el saldo de la factura", "GALNELIN", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     e.Cancel = true;
