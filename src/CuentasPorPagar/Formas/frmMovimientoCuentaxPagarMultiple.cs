@@ -985,8 +985,8 @@ namespace Galnelin.Bodega.CuentasPorPagar.Formas
 				e.Cancel = true;
                 return;
 			}
-            // A zero subtotal blocks the row only when the document type equals "FACTURA" exactly.
-            if ((decimal)e.Row.Cells["subtotal"].Value == 0 && e.Row.Cells["tipodocumento"].Value.ToString() == "FACTURA")
+            // A zero subtotal blocks the row only when the document type equals "FACT" exactly.
+            if ((decimal)e.Row.Cells["subtotal"].Value == 0 && e.Row.Cells["tipodocumento"].Value.ToString() == "FACT")
             {
                 e.Cancel = true;
             }
@@ -1027,19 +1027,22 @@ namespace Galnelin.Bodega.CuentasPorPagar.Formas
 				this.cmbSucursalCompra.Value = dr.GetString(2);
 			}
 			dr.Close();
+			if (numeropartida == 0)
+			{
+				return;
+			}
 			// In PostgreSQL, subtracting one date from another gives a whole number of days, so
 			// diascredito comes back as an int. An emission date with a due date 30 days later
 			// loads as 30.
-			PgSqlDataAdapter da = new PgSqlDataAdapter("select cxp.codigoproveedor, pro.nombre, cxp.numerodocumento, cxp.fechaemision, cxp.fechavencimiento - cxp.fechaemision as diascredito, cxp.numeroorden as numeroordencompra, cxp.subtotal, cxp.impuesto, cxp.otroscargos, cxp.tipoposteo, pro.moneda as codigomoneda from public.movimientocxp cxp, public.proveedores pro where  cxp.codigoproveedor = pro.codigoproveedor and cxp.numeropartida = :numeropartida",psConnection);
+			PgSqlDataAdapter da = new PgSqlDataAdapter("select cxp.codigoproveedor, pro.nombre, cxp.numerodocumento, cxp.fechaemision, cxp.fechavencimiento - cxp.fechaemision as diascredito, cxp.numeroorden as numeroordencompra, cxp.subtotal, cxp.impuesto, cxp.otroscargos, cxp.tipoposteo, cxp.tipodocumento, pro.moneda as codigomoneda from public.movimientocxp cxp, public.proveedores pro where  cxp.codigoproveedor = pro.codigoproveedor and cxp.numeropartida = :numeropartida",psConnection);
 			da.SelectCommand.Parameters.Add("numeropartida",PgSqlType.Int).Value = numeropartida;
 			// One adapter fills both tables from the same query. dtProveedoresAntiguos keeps the
 			// rows as they were loaded, and BorrarMovimientoCXP iterates over it when the entry is
-			// saved again. Columns in the query that the table lacks, codigomoneda and tipoposteo,
-			// are added by Fill under the adapter's default missing-schema action.
+			// saved again. Columns in the query that the table lacks, codigomoneda, tipoposteo and
+			// tipodocumento, are added by Fill under the adapter's default missing-schema action.
 			da.Fill(dtProvedores);
 			da.Fill(dtProveedoresAntiguos);
-			// The entry detail is loaded by the number read above, which stays 0 when no charge
-			// row matched.
+			// The entry detail is loaded by the number read above.
 			CargarDatosPartida(numeropartida);
 			// This assumes the posting loaded at least one row, because Rows[0] is read unguarded.
 			this.grProveedores.ActiveRow = grProveedores.Rows[0];
@@ -1199,8 +1202,10 @@ namespace Galnelin.Bodega.CuentasPorPagar.Formas
 				return;
 			}
 			// The stored-procedure calls below are issued on this connection while the transaction
-			// is open. Any exception takes the catch path and rolls the transaction back.
+			// is open. Any exception before the commit takes the catch path and rolls the
+			// transaction back.
 			PgSqlTransaction vTransaction = psConnection.BeginTransaction();
+			bool bConfirmado = false;
 			try
 			{
 				int numeropartida = 0;
@@ -1213,6 +1218,7 @@ namespace Galnelin.Bodega.CuentasPorPagar.Formas
 					numeropartida = SalvarPartidaContable();
 					SalvarMovimientoCXP(numeropartida);
 					vTransaction.Commit();
+					bConfirmado = true;
 					MessageBox.Show("Guardado satisfactorio!\nSe ha creado la asiento contable No." + numeropartida);
 				}
 				else
@@ -1227,6 +1233,7 @@ namespace Galnelin.Bodega.CuentasPorPagar.Formas
 					BorrarDetallePartida(numeropartida);
 					GuardarDetallePartidaContable(numeropartida);
 					vTransaction.Commit();
+					bConfirmado = true;
 					MessageBox.Show("Modificado satisfactorio!\nSe ha modificado el asiento contable No." + numeropartida);	
 				}
 				ImprimirComprobante(numeropartida);
@@ -1241,7 +1248,10 @@ namespace Galnelin.Bodega.CuentasPorPagar.Formas
 			}
 			catch(System.Exception p)
 			{
-				vTransaction.Rollback();
+				if (!bConfirmado)
+				{
+					vTransaction.Rollback();
+				}
 				MessageBox.Show(p.Message + p.Source + p.StackTrace);
 			}
 		}
