@@ -45,6 +45,7 @@ namespace Galnelin.Bodega.CuentasPorPagar
         private System.Windows.Forms.ToolTip toolTip1;
         private Infragistics.Win.Misc.UltraButton cmdRefrescar;
         private string sUser;
+        private bool bPuedeGuardar = true;
 
 
         public frmFacturasVencidas(PgSqlConnection pConnection, string pSucursal,string pUser)
@@ -75,6 +76,7 @@ namespace Galnelin.Bodega.CuentasPorPagar
             {
                 this.grSaldos.Visible = false;
                 cmdRefrescar.Visible = false;
+                bPuedeGuardar = false;
                 this.cmdEfectuarTransaccionPago.Enabled = false;
             }
             UltraGridBand pagos = grDetalle.DisplayLayout.Bands[2];
@@ -609,6 +611,7 @@ namespace Galnelin.Bodega.CuentasPorPagar
             this.grDetalle.CellChange += new Infragistics.Win.UltraWinGrid.CellEventHandler(this.grDetalle_CellChange);
             this.grDetalle.KeyDown += new System.Windows.Forms.KeyEventHandler(this.grDetalle_KeyDown);
             this.grDetalle.AfterCellUpdate += new Infragistics.Win.UltraWinGrid.CellEventHandler(this.grDetalle_AfterCellUpdate_1);
+            this.grDetalle.BeforeCellUpdate += new Infragistics.Win.UltraWinGrid.BeforeCellUpdateEventHandler(this.grDetalle_BeforeCellUpdate);
             // 
             // dsDocumentos1
             // 
@@ -786,7 +789,7 @@ namespace Galnelin.Bodega.CuentasPorPagar
                 adapter.Fill(dsDocumentos1, "compras");
             }
             catch(Exception ex)
-            { }
+            { System.Windows.Forms.MessageBox.Show(ex.Message); }
         }
         private void CargarFilasPadres()
         {
@@ -923,7 +926,7 @@ namespace Galnelin.Bodega.CuentasPorPagar
         {
             if (e.Cell.Column.Key == "monto")
             {
-                if (Convert.ToDecimal(e.NewValue) <= 0)
+                if (e.NewValue == null || e.NewValue is DBNull || Convert.ToDecimal(e.NewValue) <= 0)
                 {
                     System.Windows.Forms.MessageBox.Show("El monto ingresado no es correcto!");
                     e.Cancel = true;
@@ -958,7 +961,7 @@ namespace Galnelin.Bodega.CuentasPorPagar
         {
             if (e.KeyCode == Keys.Return)
             {
-                if (clave_es_valida())
+                if (bPuedeGuardar && clave_es_valida())
                 {
                     this.cmdEfectuarTransaccionPago.Enabled = true;
                     this.cmdEfectuarTransaccionPago.Focus();
@@ -977,7 +980,7 @@ namespace Galnelin.Bodega.CuentasPorPagar
             try
             {
                 sql = Convert.ToString(comando.ExecuteScalar());
-                if (txtClave.Text.Trim() == sql.Trim())
+                if (this.cmbAutorizado.SelectedRow != null && sql.Trim() != "" && txtClave.Text.Trim() == sql.Trim())
                 {
                     return true;
                 }
@@ -1045,7 +1048,8 @@ namespace Galnelin.Bodega.CuentasPorPagar
                     comando.Parameters.Add("codigoproveedor", PgSqlType.VarChar).Value = r.Cells["codigoproveedor"].Value;
                     comando.Parameters.Add("numerodocumento", PgSqlType.VarChar).Value = r.Cells["numerodocumento"].Value;
                     comando.Parameters.Add("pagar",PgSqlType.Boolean).Value =true;
-                    comando.Parameters.Add("codigobanco", PgSqlType.Integer).Value = Convert.ToInt32(r.Cells["codigobanco"].Value);
+                    object vBanco = r.Cells["codigobanco"].Value;
+                    comando.Parameters.Add("codigobanco", PgSqlType.Integer).Value = (vBanco == null || vBanco == DBNull.Value || vBanco.ToString() == "") ? (object)DBNull.Value : Convert.ToInt32(vBanco);
                     comando.Parameters.Add("numerocuenta", PgSqlType.VarChar).Value = r.Cells["nombrebanco"].Text.Trim();
                     
                 }
@@ -1080,7 +1084,7 @@ namespace Galnelin.Bodega.CuentasPorPagar
             if (e.Cell.Column.Key == "nombrebanco")
             {
                 UltraGridRow r = e.Cell.Row;
-                if (e.Cell.Text != "")
+                if (e.Cell.Text != "" && ((UltraCombo)this.cmbcodigobanco).SelectedRow != null)
                 {
                     r.Cells["codigobanco"].Value = this.cmbcodigobanco.Value;
                     grDetalle.EventManager.SetEnabled(GridEventIds.CellChange, false); 
