@@ -120,6 +120,8 @@ namespace Galnelin.Bodega.Entregas
             pgCommand.Parameters.Add("carretillaid", PgSqlType.Int).Value = pCarretillaID;
             PgSqlDataReader reader = pgCommand.ExecuteReader();
 
+            try
+            {
             if (reader.Read())
             {
                 CarretillaID = reader.GetInt32(0);
@@ -135,8 +137,12 @@ namespace Galnelin.Bodega.Entregas
                 CodigoEmpleado_Libero_Carretilla = reader.GetString(10);
                 Recuperado = true;
             }
+            }
+            finally
+            {
 	        // The reader is closed before the employee loads below reuse the same connection.
 	        reader.Close();
+            }
 
             if (Recuperado)
             {
