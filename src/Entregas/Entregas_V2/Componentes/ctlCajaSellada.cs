@@ -33,6 +33,7 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
         {
             Pro_Conexion = pConexion;
             Pro_Sucursal = pSucursal;
+            Pro_CodigoEmpleado = pCodigoEmpleado;
             Pro_Numero_Factura = pNumeroFactura;
             Pro_Numero_Caja = pNumeroCaja;
             Pro_Caja_id = pCajaId;
@@ -83,11 +84,12 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
         /// </summary>
         private void contMenuAbrirCaja_Click(object sender, EventArgs e)
         {
-            if (HayCajaAbierta())
+            bool? v_hayCajaAbierta = HayCajaAbierta();
+            if (v_hayCajaAbierta == true)
             {
                 OnMostrarNotificacionCajaAbierta.Invoke("Ya existe una caja abierta.", new EventArgs());
             }
-            else
+            else if (v_hayCajaAbierta == false)
             {
                 AbrirCaja();
             }            
@@ -119,12 +121,12 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
             }
         }
 
-        bool HayCajaAbierta()
+        bool? HayCajaAbierta()
         {
             if (Pro_Conexion.State != System.Data.ConnectionState.Open)
                 Pro_Conexion.Open();
 
-            bool result = false;
+            bool? result = false;
             Devart.Data.PostgreSql.PgSqlCommand PgSqlComand = new Devart.Data.PostgreSql.PgSqlCommand("SELECT * FROM pocketpc.ft_validar_hay_cajas_abiertas(:p_numeroFactura);", Pro_Conexion);
             PgSqlComand.Parameters.Add("p_numeroFactura", Devart.Data.PostgreSql.PgSqlType.VarChar).Value = Pro_Numero_Factura;
             try
@@ -139,8 +141,9 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
             {
                 PgSqlComand.Dispose();
                 OnMostrarNotificacionCajaAbierta.Invoke("Algo salio mal, no se validó si hay caja abierta. ", new EventArgs());
+                result = null;
             }
-            // A failed query leaves the result false after showing its message.
+            // A failed query gives null after showing its message, so no box is reopened.
             return result;
         }
     }
