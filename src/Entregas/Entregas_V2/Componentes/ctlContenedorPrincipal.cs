@@ -229,6 +229,8 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
         {
             var Tarjeta = (ctlTarjeta)sender;
             splashScreenManager1.ShowWaitForm();
+            try
+            {
 
             Pro_tipoFiltro = Tarjeta.Pro_Filtro;
             Pro_NumeroDocumento = Tarjeta.Pro_NumeroDocumentoUnico;
@@ -284,8 +286,11 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
                 ctlDetalleDocumentos1.ConstruirControl(Pro_Conexion, Pro_Sucursal, Tarjeta.Pro_NumeroDocumentoUnico, ctlEncabezadoFusibles1.Pro_Usuario, Tarjeta.Pro_Filtro);
                 NavigationPrincipal.SelectedPage = pageDetalleDocumento;
             }
-
-            splashScreenManager1.CloseWaitForm();
+            }
+            finally
+            {
+                splashScreenManager1.CloseWaitForm();
+            }
         }
 
         private void ctlLecturas_Notificaciones1_OnCambioTipoEntrega(object sender, EventArgs e)
@@ -299,7 +304,6 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
             if (Filtro == ctlEncabezadoFusibles.FILTROS_ENTREGA_REPUESTOS.FACTURAS
                 || Filtro == ctlEncabezadoFusibles.FILTROS_ENTREGA_REPUESTOS.DOMICILIO
                 || Filtro == ctlEncabezadoFusibles.FILTROS_ENTREGA_REPUESTOS.ENTREGAR_MAS_TARDE
-                || Filtro == ctlEncabezadoFusibles.FILTROS_ENTREGA_REPUESTOS.REFACTURAS
                 || Filtro == ctlEncabezadoFusibles.FILTROS_ENTREGA_REPUESTOS.FACTURAS_NULAS
                 || Filtro == ctlEncabezadoFusibles.FILTROS_ENTREGA_REPUESTOS.FACTURAS_OTRAS_SUCURSALES
                 || Filtro == ctlEncabezadoFusibles.FILTROS_ENTREGA_REPUESTOS.PENDIENTE_PAGO)
@@ -341,6 +345,8 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
         private void ctlLecturas_Notificaciones1_OnEnvioDocumentoParaValidar(string pNumeroDocumento, ctlEncabezadoFusibles.FILTROS_ENTREGA_REPUESTOS pTipoEntrega)
         {
             splashScreenManager1.ShowWaitForm();
+            try
+            {
 
             // Filters with no case here, such as AUTOSERVICIO, only show and close the wait form.
             switch (pTipoEntrega)
@@ -423,8 +429,11 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
                     ctlDetalleDocumentos1.ConstruirControl(Pro_Conexion, Pro_Sucursal, pNumeroDocumento, ctlEncabezadoFusibles1.Pro_Usuario, pTipoEntrega);
                     break;
             }
-
-            splashScreenManager1.CloseWaitForm();
+            }
+            finally
+            {
+                splashScreenManager1.CloseWaitForm();
+            }
            
         }
 
@@ -894,7 +903,10 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
 
             // The cone is sent to the taller as a scan code, for example cone 7 becomes "cono_7".
             // It is the only caller shown passing true as the last argument.
-            ctl_EntregaTaller1.BuscarEscaneado("cono_" + drvPlayTecnicos.cono, 0, false, true);
+            if (drvPlayTecnicos != null)
+            {
+                ctl_EntregaTaller1.BuscarEscaneado("cono_" + drvPlayTecnicos.cono, 0, false, true);
+            }
             EsconderPopup(popupEntregaRepuestosPlay);
         }
 
