@@ -49,6 +49,7 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
                     v_nombre_empleado = dr.GetString("nombre_empleado");
                     v_fecha_hora = dr.GetString("fecha_hora");
                 }
+                dr.Close();
                 comando.Dispose();
                 return v_entregado;
             }
@@ -749,9 +750,10 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
 
             PgSqlCommand comando = new PgSqlCommand(@"SELECT * FROM entregas.ft_proc_obtener_requisiciones_generadas_para_factura(:p_numerofactura);", Pro_Conexion);
             comando.Parameters.Add("p_numerofactura", PgSqlType.VarChar).Value = Pro_NumeroDocumento;
+            PgSqlDataReader dr = null;
             try
             {
-                PgSqlDataReader dr = comando.ExecuteReader();
+                dr = comando.ExecuteReader();
                 int v_contador = 0;
                 while (dr.Read())
                 {
@@ -769,6 +771,7 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
                             //Reimprimir voucher bodega, mostrar un popup con la clave correspondiente.
                             popupReimprimirVouchersOtrasSucursales.ShowPopup();
                             CargarEmpleadosAutorizados();
+                            v_contador++;
                             break;
                         }
                     }else
@@ -776,8 +779,8 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
                         ImprimirReporte(dr.GetString("sucursal_solicitada"), dr.GetInt32("numero_requisicion"));
                         MarcarComoImpreso(dr.GetInt32("numero_requisicion"));
                     }
-                    // The counter counts only rows reached before a possible break, so zero means
-                    // the query returned no requisitions.
+                    // The counter counts every row reached, including one that stops the loop, so
+                    // zero means the query returned no requisitions.
                     v_contador++;
                 }
                 if (v_contador == 0)
@@ -793,6 +796,8 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
             }
             catch (Exception)
             {
+                dr?.Close();
+                comando.Dispose();
                 OnMostrarNotificacion?.Invoke("Algo salió mal en el momento de recuperar las requisiciones. ", ctlLecturas_Notificaciones.TipoNotificacion.ERROR);
             }
 
