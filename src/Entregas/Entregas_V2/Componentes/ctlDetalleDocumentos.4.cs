@@ -212,9 +212,6 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
             else
             {
                 OnMostrarNotificacion?.Invoke("La facturada se liberó para envío a domicilio! ", TipoNotificacion.INFORMACION);
-
-
-                OnMostrarNotificacion?.Invoke("La facturada se liberó para envío a domicilio! ", TipoNotificacion.INFORMACION);
             }
             OnDocumentoLiberado?.Invoke(sender, e);
         }
