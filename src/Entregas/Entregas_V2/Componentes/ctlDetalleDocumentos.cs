@@ -493,6 +493,7 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
             }
 
             PgSqlCommand dbcmd = new PgSqlCommand("SELECT * FROM pocketpc.ft_lista_cajas_factura_entregas(:p_numerodocumento);", Pro_Conexion);
+            PgSqlDataReader dbreader = null;
 
             dbcmd.Parameters.Add("p_numerodocumento", PgSqlType.VarChar).Value = Pro_NumeroDocumento;
 
@@ -503,7 +504,7 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
                 // error is raised instead.
                 panelCajas.Controls.Clear();
 
-                PgSqlDataReader dbreader = dbcmd.ExecuteReader();
+                dbreader = dbcmd.ExecuteReader();
 
                 while((dbreader.Read()))
                 {
@@ -552,6 +553,9 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
                     }
                 }
 
+                dbreader.Close();
+                dbcmd.Dispose();
+
                 // The button to message the customer appears only for self-service, and only when
                 // no box is open.
                 if(Pro_Filtro==ctlEncabezadoFusibles.FILTROS_ENTREGA_REPUESTOS.AUTOSERVICIO)
@@ -571,6 +575,8 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
             }
             catch (Exception ex)
             {
+                if (dbreader != null)
+                    dbreader.Close();
                 dbcmd.Dispose();
 
                 if (OnMostrarNotificacion != null)
