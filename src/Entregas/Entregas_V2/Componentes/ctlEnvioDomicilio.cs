@@ -21,6 +21,8 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
         public string Pro_Documento { get; set; }
         public string Pro_NombreCliente { get; set; }
 
+        private bool l_envioRegistrado;
+
         public event EventHandler OnCerrar;
         public event EventHandler OnEnvioDomilioAceptado;
         public event EnvioNotificacion OnMostrarNotificacion;
@@ -55,9 +57,10 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
             PgSqlCommand l_comando = new PgSqlCommand(l_string_query, Pro_Conexion);
             l_comando.Parameters.Add("p_numero_factura", PgSqlType.VarChar).Value = Pro_Documento;
 
+            PgSqlDataReader l_dataReader = null;
             try
             {
-                PgSqlDataReader l_dataReader = l_comando.ExecuteReader();
+                l_dataReader = l_comando.ExecuteReader();
                 // Only the first row is used. With no row, the boxes keep whatever text they
                 // already had.
                 if (l_dataReader.Read())
@@ -67,12 +70,16 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
                     txtPersonaQueRecibe.Text = l_dataReader.GetString("contacto");
                     txtTelefonoContacto.Text = l_dataReader.GetString("telefono");
                 }
-                l_dataReader.Close();
             }
             catch (Exception ex)
             {
                 CajaDialogo.Error("Error al intentar cargar los datos del cliente, Error: ", ex);
                 
+            }
+            finally
+            {
+                l_dataReader?.Close();
+                l_comando.Dispose();
             }
         }
 
@@ -91,10 +98,13 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
             if (string.IsNullOrEmpty(txtDireccionEntrega.Text) == false && string.IsNullOrEmpty(txtPersonaQueRecibe.Text) == false)
             {
                 // A failed execute is caught inside EnvioA_Domicilio, so after a rollback the
-                // boxes are still cleared and OnEnvioDomilioAceptado still fires.
+                // boxes keep their text and OnEnvioDomilioAceptado does not fire.
                 EnvioA_Domicilio();
-                LimpiarCajasTexto();
-                OnEnvioDomilioAceptado?.Invoke(sender, e);
+                if (l_envioRegistrado)
+                {
+                    LimpiarCajasTexto();
+                    OnEnvioDomilioAceptado?.Invoke(sender, e);
+                }
             }
             else
             {
@@ -107,6 +117,7 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
         {
             // Open and BeginTransaction sit outside the try, so a failure here reaches the caller
             // instead of the notification.
+            l_envioRegistrado = false;
             if (Pro_Conexion.State != System.Data.ConnectionState.Open)
             {
                 Pro_Conexion.Open();
@@ -138,6 +149,7 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
             {
                 l_comando.ExecuteNonQuery();
                 l_transaccion.Commit();
+                l_envioRegistrado = true;
                 l_comando.Dispose();
                 l_transaccion.Dispose();
             }
