@@ -120,7 +120,7 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
             // 
             // colfecha_lectura
             // 
-            this.colfecha_lectura.DisplayFormat.FormatString = "dd/MM/yyyy hh:mm";
+            this.colfecha_lectura.DisplayFormat.FormatString = "dd/MM/yyyy hh:mm tt";
             this.colfecha_lectura.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
             this.colfecha_lectura.FieldName = "fecha_lectura";
             this.colfecha_lectura.MaxWidth = 250;
