@@ -99,9 +99,13 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
 
 
             // The box number is everything after the first six characters of the barcode, so
-            // "ABCDEF000045" becomes 45. A shorter code throws ArgumentOutOfRangeException and
-            // non-digits throw FormatException; neither is caught here.
-            int pCodigoCaja = Convert.ToInt32(pCodigoBarraProducto.Substring(6));
+            // "ABCDEF000045" becomes 45. A shorter code or non-digits are reported as not found.
+            int pCodigoCaja;
+            if (pCodigoBarraProducto.Length < 6 || !int.TryParse(pCodigoBarraProducto.Substring(6), out pCodigoCaja))
+            {
+                OnMostrarNotificacion?.Invoke("ESTA CAJA YA HA SIDO LEIDA O NO SE ENCUENTRA EN LA LISTA. ", TipoNotificacion.ERROR);
+                return;
+            }
 
             bool cajaEncontrada = false;
 
@@ -125,9 +129,8 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
                 OnMostrarNotificacion?.Invoke("ESTA CAJA YA HA SIDO LEIDA O NO SE ENCUENTRA EN LA LISTA. ", TipoNotificacion.ERROR);
             }
 
-            // This also runs after a scan that matched nothing. With an empty box table, 0 == 0
-            // holds, so the receiver panel opens on any scan.
-            if (cantidad_cajas_leidas == lecturasCajas.dtlecturas.Count)
+            // Only a scan that matched a box can open the receiver panel, once every box is read.
+            if (cajaEncontrada && cantidad_cajas_leidas == lecturasCajas.dtlecturas.Count)
             {
                 panelIdentificacionRecibe.Visible = true;
                 lblMensajeRutero.Visible = true;
@@ -233,6 +236,7 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
                     pFechaString= reader.GetDateTime("fecha_registro").ToString("dd/MM/yyyy hh:mm:ss tt");
                     pNombreEmpleadoGuia= reader.GetString("nombre_recibio_guia");
                 }
+                reader.Close();
                 cmd.Dispose();
 
                 // Only a positive id counts as a created guide; it switches the screen to the
@@ -317,6 +321,7 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
                     flowLayoutPanel1.Controls.Add(clienteDireccionEnvioDomicilio);
                 }
 
+                reader.Close();
                 cmd.Dispose();
 
             }
@@ -369,6 +374,7 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
 
                 }
 
+                reader.Close();
                 cmd.Dispose();
 
             }
