@@ -406,9 +406,10 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
             PgSqlCommand v_comando = new PgSqlCommand("SELECT * FROM public.ft_view_detalles_impresion_voucher(:p_sucursal);", Pro_pgsConnection);
             v_comando.Parameters.Add("p_sucursal", PgSqlType.VarChar).Value = Pro_Sucursal;
 
+            PgSqlDataReader v_reader = null;
             try
             {
-                PgSqlDataReader v_reader = v_comando.ExecuteReader();
+                v_reader = v_comando.ExecuteReader();
                 while (v_reader.Read())
                 {
                     // FACTURA rows print an authorization voucher by id_registro. Every other
@@ -450,6 +451,10 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
             }
             catch (Exception)
             {
+                if (v_reader != null)
+                {
+                    v_reader.Close();
+                }
                 v_comando = null;
             }
         }
@@ -1021,7 +1026,7 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
                                                     else
                                                     {
                                                         OnEnvioDocumentoParaValidar.Invoke(v_NumeroConfirmado, ctlEncabezadoFusibles.FILTROS_ENTREGA_REPUESTOS.CANJE_PREMIO);
-                                                        v_buscarPorTransferencia = false;
+                                                        v_buscarPorTransferencia = true;
                                                     }
                                                 }
                                                 if (string.IsNullOrEmpty(txtCodigoBarra.Text.ToString()))
