@@ -66,9 +66,10 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
                 // after a reload.
                 dsEntregaRepuestos1.dtRequisicionesEnEspera.Clear();
 
-                var objAdapter = new PgSqlDataAdapter(objCmd);
-
-                objAdapter.Fill(dsEntregaRepuestos1.dtRequisicionesEnEspera);
+                using (var objAdapter = new PgSqlDataAdapter(objCmd))
+                {
+                    objAdapter.Fill(dsEntregaRepuestos1.dtRequisicionesEnEspera);
+                }
 
                 objCmd.Dispose();
                 objCmd = null;
@@ -79,6 +80,10 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
             catch (Exception objErr)
             {
                 CajaDialogo.Error("Algo salió mal en el momento de Cargar las Requisiciones en Espera. " + objErr.Message);
+            }
+            finally
+            {
+                if (objCmd != null) objCmd.Dispose();
             }
         }
 
@@ -107,8 +112,10 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
             // If no row is focused, for example when the grid is empty, nothing happens.
             if (objRow == null) return;
             
-            var frm = new frmReporteador(new rptRequisicion(Pro_Conexion, Pro_Sucursal, objRow.numero_requisicion));
-            frm.ShowDialog();
+            using (var frm = new frmReporteador(new rptRequisicion(Pro_Conexion, Pro_Sucursal, objRow.numero_requisicion)))
+            {
+                frm.ShowDialog();
+            }
         }
 
         private void cmdTracking_Click(object sender, EventArgs e)
