@@ -225,6 +225,7 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
                 {
                     OnMostrarNotificacion?.Invoke($"No puede devolver más producto de lo entregado. Cant Entregada: {pFilaEncontrada.cantidad_lectura}, Cant a Devolver: {pCantidadLeida}",
                               Componentes.ctlLecturas_Notificaciones.TipoNotificacion.ERROR);
+                    return;
                 }
             }
             // A row added for a product outside the document has a requested quantity of 0. In
@@ -280,6 +281,7 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
                         f1.WindowState = FormWindowState.Maximized;
                         f1.ShowDialog();
                     }
+                    f1.Dispose();
                 }
             }
             RegistrarBitacoraLecturas(pCodigoProducto, pCantidadLeida, pFilaEncontrada.id_detalle, pModoSuma, Pro_TipoControl);
@@ -345,7 +347,7 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
 
                 // The icon depends on the stored diferencia. With 10 requested, 3 read and a
                 // difference of 7, the row shows a warning. With 10 requested, 6 read and a
-                // difference of 4, no branch matches and the row keeps its previous icon.
+                // difference of 4, the final branch shows a warning as well.
                 if (drftrcFila.diferencia > drftrcFila.cantidad_lectura)
                 {
                     drftrcFila.imagen_estado = Properties.Resources.icon_advertencia;
@@ -360,6 +362,10 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
                     if (drftrcFila.cantidad_lectura == drftrcFila.cantidad_solicitada)
                 {
                     drftrcFila.imagen_estado = Properties.Resources.icon_check_leido;
+                }
+                else
+                {
+                    drftrcFila.imagen_estado = Properties.Resources.icon_advertencia;
                 }
 
             }
@@ -547,7 +553,7 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
                     f1.WindowState = FormWindowState.Maximized;
                     f1.ShowDialog();
                 }
-
+                f1.Dispose();
             }
         }
     }
