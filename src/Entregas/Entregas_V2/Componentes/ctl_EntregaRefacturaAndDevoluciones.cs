@@ -211,9 +211,9 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
                             Pro_EntregadoCompletamente,
                             Pro_RefacturaCerrada);
 
-                    // pnlLiberar.Enabled is read here before ValidarSiCuadranTotales runs below.
-                    // It still holds the designer default (false) or whatever the previously
-                    // loaded document left.
+                    // pnlLiberar.Enabled is read here after ValidarSiCuadranTotales has checked
+                    // the grid of this document.
+                    ValidarSiCuadranTotales();
                     if (pnlLiberar.Enabled)
                     {
                         OnMostrarNotificacionEvento?.Invoke($"La factura aun no se ha liberado en caja. ", ctlLecturas_Notificaciones.TipoNotificacion.ERROR);
@@ -305,9 +305,10 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
             // match what the database functions expect.
             pgscmd.Parameters.Add("p_tipo_entrega",     PgSqlType.Int).Value = (int)Pro_TipoEntrega;
 
+            PgSqlDataReader pdr = null;
             try
             {
-                PgSqlDataReader pdr = pgscmd.ExecuteReader();
+                pdr = pgscmd.ExecuteReader();
 
                 // Only the first row is used; with no row the labels and flags stay unchanged.
                 if (pdr.Read())
@@ -322,11 +323,15 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
                     Pro_CD_TieneNotaCredito = pdr.GetBoolean("tiene_nota_credito");
                     Pro_TipoFactura = pdr.GetInt32("tipofactura");
                 }
-                pdr.Close();
             }
             catch (Exception ex)
             {
                 OnMostrarNotificacionEvento?.Invoke($"Error al intentar devolver los datos del encabezado, Error:{ex.Message}", ctlLecturas_Notificaciones.TipoNotificacion.PRECAUCION);
+            }
+            finally
+            {
+                pdr?.Close();
+                pgscmd.Dispose();
             }
         }
         #endregion
@@ -630,7 +635,7 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
                 // grid is empty.
                 if (ctl_RefacturaAndDevolucionDetalleEntregar.dsEntregaDevolucion1.Repuestos.Count > 0)
                 {
-                    foreach (dsEntregaDevolucion.RepuestosRow repuesto in dsEntregaDevolucion1.Repuestos)
+                    foreach (dsEntregaDevolucion.RepuestosRow repuesto in ctl_RefacturaAndDevolucionDetalleEntregar.dsEntregaDevolucion1.Repuestos)
                     {
                         PgSqlCommand pgsentregar = new PgSqlCommand(@"SELECT * FROM ft_proc_actualizar_detalle_devoluciones_despues_de_liberar(:p_numerodocumento,
                                                                                                                         :p_id_detalle,
@@ -640,14 +645,14 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
                         pgsentregar.Parameters.Add("p_id_detalle", PgSqlType.Int).Value = repuesto.id_detalle;
                         pgsentregar.Parameters.Add("p_cantidad_devuelta", PgSqlType.Int).Value = repuesto.cantidad_lectura;
 
-                        pgscmd.ExecuteNonQuery();
+                        pgsentregar.ExecuteNonQuery();
 
                         pgsentregar.Dispose();
                     }
                 }
                 else if (ctl_RefacturaAndDevolucionDetalleRecibir.dsEntregaDevolucion1.Repuestos.Count > 0)
                 {
-                    foreach (dsEntregaDevolucion.RepuestosRow repuesto in dsEntregaDevolucion1.Repuestos)
+                    foreach (dsEntregaDevolucion.RepuestosRow repuesto in ctl_RefacturaAndDevolucionDetalleRecibir.dsEntregaDevolucion1.Repuestos)
                     {
                         PgSqlCommand pgsentregar = new PgSqlCommand(@"SELECT * FROM ft_proc_actualizar_detalle_devoluciones_despues_de_liberar(:p_numerodocumento,
                                                                                                                         :p_id_detalle,
@@ -657,7 +662,7 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
                         pgsentregar.Parameters.Add("p_id_detalle", PgSqlType.Int).Value = repuesto.id_detalle;
                         pgsentregar.Parameters.Add("p_cantidad_devuelta", PgSqlType.Int).Value = repuesto.cantidad_lectura;
 
-                        pgscmd.ExecuteNonQuery();
+                        pgsentregar.ExecuteNonQuery();
 
                         pgsentregar.Dispose();
                     }
@@ -728,6 +733,9 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
                             {
                                 OnMostrarNotificacionEvento?.Invoke($"¡La Factura ha sido Anulada!", ctlLecturas_Notificaciones.TipoNotificacion.ERROR);
                                 factura = null;
+                                pgsstrs.Rollback();
+                                pgsstrs.Dispose();
+                                pgscmd.Dispose();
                                 return;
                             }
 
@@ -735,6 +743,9 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
                             {
                                 OnMostrarNotificacionEvento?.Invoke($"¡La Factura fue Anulada por Jefe Comercial!", ctlLecturas_Notificaciones.TipoNotificacion.ERROR);
                                 factura = null;
+                                pgsstrs.Rollback();
+                                pgsstrs.Dispose();
+                                pgscmd.Dispose();
                                 return;
                             }
 
@@ -746,6 +757,9 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
                                 {
                                     OnMostrarNotificacionEvento?.Invoke($"¡La Factura aún no ha sido liberado en Caja!", ctlLecturas_Notificaciones.TipoNotificacion.ERROR);
                                     factura = null;
+                                    pgsstrs.Rollback();
+                                    pgsstrs.Dispose();
+                                    pgscmd.Dispose();
                                     return;
                                 }
                             }
@@ -811,6 +825,10 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
             pgsComand.Parameters.Add("p_codigo_empleado", PgSqlType.VarChar).Value = pCodigoEmpleado;
             pgsComand.Parameters.Add("p_num_factura", PgSqlType.VarChar).Value = pNumeroDocumento;
             pgsComand.Parameters.Add("p_sucursal", PgSqlType.VarChar).Value = pSucursal;
+            using (PgSqlCommand pgsPunto = new PgSqlCommand("SAVEPOINT sp_rutero_tracking;", Pro_pgsConnection))
+            {
+                pgsPunto.ExecuteNonQuery();
+            }
             try
             {
                 pgsComand.ExecuteNonQuery();
@@ -819,6 +837,10 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
             catch (Exception ex)
             {
                 pgsComand.Dispose();
+                using (PgSqlCommand pgsDeshacer = new PgSqlCommand("ROLLBACK TO SAVEPOINT sp_rutero_tracking;", Pro_pgsConnection))
+                {
+                    pgsDeshacer.ExecuteNonQuery();
+                }
                 OnMostrarNotificacionEvento?.Invoke($"Algo salió mal mientras se marcaba documento como entregado a rutero. {ex.Message}", ctlLecturas_Notificaciones.TipoNotificacion.ERROR);
             }
         }
