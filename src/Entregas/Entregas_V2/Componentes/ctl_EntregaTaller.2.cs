@@ -93,9 +93,13 @@
                         {
                             if (((opt.cantidad_enviar < opt.cantidad_solicitida) && !p_cantidadResta) || ((opt.cantidad_enviar != 0) && p_cantidadResta))
                             {
-                                if (p_cantidad > opt.cantidad_solicitida)
+                                if (p_cantidadResta && p_cantidad > opt.cantidad_enviar)
                                 {
-                                    p_cantidad = opt.cantidad_solicitida;
+                                    p_cantidad = Convert.ToInt32(opt.cantidad_enviar);
+                                }
+                                else if (!p_cantidadResta && p_cantidad > opt.cantidad_solicitida - opt.cantidad_enviar)
+                                {
+                                    p_cantidad = Convert.ToInt32(opt.cantidad_solicitida - opt.cantidad_enviar);
                                 }
 
                                 estadoActualizado = true;
@@ -120,9 +124,13 @@
                         {
                             if (((opt.cantidad_enviar < opt.cantidad_solicitida) && !p_cantidadResta) || ((opt.cantidad_enviar != 0) && p_cantidadResta))
                             {
-                                if (p_cantidad > opt.cantidad_solicitida)
+                                if (p_cantidadResta && p_cantidad > opt.cantidad_enviar)
                                 {
-                                    p_cantidad = opt.cantidad_solicitida;
+                                    p_cantidad = Convert.ToInt32(opt.cantidad_enviar);
+                                }
+                                else if (!p_cantidadResta && p_cantidad > opt.cantidad_solicitida - opt.cantidad_enviar)
+                                {
+                                    p_cantidad = Convert.ToInt32(opt.cantidad_solicitida - opt.cantidad_enviar);
                                 }
                                 estadoActualizado = true;
                                 opt.cantidad_enviar = opt.cantidad_enviar + (p_cantidad * varCantidadsumaresta);
@@ -173,9 +181,10 @@
                     var sqlDevuelveCarretillaEncabezado = new PgSqlCommand("select * from entregas.ft_proc_devuelve_encabezado_carretilla(:p_parametro);", Pro_pgsConnection);
                     sqlDevuelveCarretillaEncabezado.Parameters.Add("p_parametro", PgSqlType.Int).Value = p_idCarretilla;
 
+                    PgSqlDataReader datos = null;
                     try
                     {
-                        var datos = sqlDevuelveCarretillaEncabezado.ExecuteReader();
+                        datos = sqlDevuelveCarretillaEncabezado.ExecuteReader();
 
                         if (datos.Read())
                         {
@@ -187,6 +196,10 @@
                     catch (Exception ex)
                     {
                         CajaDialogo.Error("Error al intentar devolver el encabezado de la carretilla, Error: ", ex);
+                    }
+                    finally
+                    {
+                        datos?.Close();
                     }
 
                     var sqlCarretillaDetalle = new PgSqlCommand("select * from entregas.ft_proc_devuelve_carretilla_detalle(:p_id_carretilla);", Pro_pgsConnection);
@@ -212,9 +225,10 @@
 
 
 
+                    PgSqlDataReader v_datos = null;
                     try
                     {
-                        var v_datos = v_sql.ExecuteReader();
+                        v_datos = v_sql.ExecuteReader();
                         if (v_datos.Read())
                         {
                             Pro_idFicha = v_datos.GetInt32("id_ficha");
@@ -236,6 +250,10 @@
                     catch (Exception ex)
                     {
                         OnMostrarNotificacion?.Invoke("Error al intentar devolver la ficha del cono, Error: " + ex.Message, TipoNotificacion.PRECAUCION);
+                    }
+                    finally
+                    {
+                        v_datos?.Close();
                     }
 
                 }
@@ -486,8 +504,8 @@
                 {
                     if (Pro_EmpleadoLogin.TieneAutorizacionEnEsteNivel(Pro_EmpleadoLogin.CodigoEmpleado, 19, Pro_Sucursal))
                     {
-                        cargarAparencia(TipoNavegacion.CARRETILLA);
                         Pro_idCarretilla = 0;
+                        cargarAparencia(TipoNavegacion.CARRETILLA);
 
                         cargarCarretillaProductosPendientes();
                     }
