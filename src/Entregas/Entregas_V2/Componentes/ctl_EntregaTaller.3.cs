@@ -68,10 +68,12 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
                 frmValidarNivelAutorizacionConClave frm = new frmValidarNivelAutorizacionConClave(Pro_pgsConnection, 19,Pro_Sucursal);
                 if (frm.ShowDialog() != DialogResult.OK)
                 {
+                    frm.Dispose();
                     OnMostrarNotificacion?.Invoke("¡Usted no tiene Autorizacion del Nivel: 19 No puede Efectuar ésta Acción!", ctlLecturas_Notificaciones.TipoNotificacion.PRECAUCION);
                     return;
                 }
                 codigo_empleado_autoriza = frm.CodigoEmpleadoSeleccionado;
+                frm.Dispose();
             }
             else
             {
@@ -223,6 +225,7 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
                     imagenes.WindowState = FormWindowState.Maximized;
                     imagenes.ShowDialog();
                 }
+                imagenes.Dispose();
                 
             }
         }
@@ -242,6 +245,7 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
                     imagenes.WindowState = FormWindowState.Maximized;
                     imagenes.ShowDialog();
                 }
+                imagenes.Dispose();
 
             }
         }
