@@ -280,6 +280,7 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
             txtNombreCliente.ResetText();
             txtEspecificacionVehiculo.ResetText();
             txtFechaIngreso.ResetText();
+            txtAsesor.ResetText();
             panelCarretillaLiberador.Visible = false;
             cmdVerCarretilla.Image = Properties.Resources.carrito_off;
             cmdVerResumen.Image = Properties.Resources.resumen_productos_off;
@@ -292,9 +293,10 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
             PgSqlCommand lPsqCommand = new PgSqlCommand("select * from entregas.ft_proc_devuelve_datos_cono_entrega(:p_id_ficha,:p_id_ordentrabajo);", Pro_pgsConnection);
             lPsqCommand.Parameters.Add("p_id_ficha", PgSqlType.Integer).Value = Pro_idFicha;
             lPsqCommand.Parameters.Add("p_id_ordentrabajo", PgSqlType.Integer).Value = Pro_idOrdenTrabajo;
+            PgSqlDataReader lDtrLector = null;
             try
             {
-                PgSqlDataReader lDtrLector = lPsqCommand.ExecuteReader();
+                lDtrLector = lPsqCommand.ExecuteReader();
                 // If there is no row, the fields keep whatever they showed before, and the ids are
                 // unchanged.
                 if (lDtrLector.Read())
@@ -313,6 +315,7 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
             }
             catch (Exception e)
             {
+                lDtrLector?.Close();
                 this.OnMostrarNotificacion?.Invoke("Error al intentar devolver los datos del ingreso, Error: " + e.Message, ctlLecturas_Notificaciones.TipoNotificacion.PRECAUCION);
 
 
@@ -415,13 +418,19 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
             PgSqlDataReader lDtrLector;
             lDtrLector = BuscarTipoEntregaTallerEscaner(p_Parametro);
             if (lDtrLector == null) return;
-            // If the lookup returns no row, the type left over from the previous scan is kept and
-            // the parameter stays null. The switch then acts on the stale type.
+            // If the lookup returns no row, nothing is done, so the type left over from the
+            // previous scan is not acted on.
             if (lDtrLector.Read())
             {
                 v_parametroEscaneado = lDtrLector.GetString("parametro");
                 Pro_EntregaTallerEscaner = (TipoEntregaTaller)lDtrLector.GetInt32("tipo_entrega_taller");
             }
+            else
+            {
+                lDtrLector.Close();
+                return;
+            }
+            lDtrLector.Close();
 
             switch (Pro_EntregaTallerEscaner)
             {
@@ -525,17 +534,17 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
                 if (item.codigoproducto == p_CodigoProducto)
                 {
                     // The row is taken only while it still has room to move in the chosen
-                    // direction: adding needs sent above counted, subtracting needs a nonzero sent
-                    // amount. A product can appear on several rows, so a full row is skipped and
+                    // direction: adding needs sent above counted, subtracting needs a counted
+                    // amount above zero. A product can appear on several rows, so a full row is skipped and
                     // the scan falls through to the next row with the same code.
-                    if ((item.cantidad_enviar > item.cantidad_devuelta_entregas && (p_cantidaResta == false)) || (item.cantidad_enviar != 0 && (p_cantidaResta == true)))
+                    if ((item.cantidad_enviar > item.cantidad_devuelta_entregas && (p_cantidaResta == false)) || (item.cantidad_devuelta_entregas > 0 && (p_cantidaResta == true)))
                     {
-                        // The scanned quantity is capped at the row's sent amount, not at what is
-                        // still missing. With 5 sent and 3 counted, a scan of 4 passes unchanged
-                        // and counted becomes 7, so the difference can go negative.
-                        if (p_cantidad > item.cantidad_enviar)
+                        // The scanned quantity is capped at what is still missing when adding, and
+                        // at what is already counted when subtracting.
+                        Int32 v_limite = p_cantidaResta ? item.cantidad_devuelta_entregas : item.cantidad_enviar - item.cantidad_devuelta_entregas;
+                        if (p_cantidad > v_limite)
                         {
-                            p_cantidad = item.cantidad_enviar;
+                            p_cantidad = v_limite;
                         }
 
                         v_encontro = true;
@@ -632,6 +641,7 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
                                             a.WindowState = FormWindowState.Maximized;
                                             a.ShowDialog();
                                         }
+                                        a.Dispose();
                                     }
                                 }
 
@@ -694,6 +704,7 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
                                             a.WindowState = FormWindowState.Maximized;
                                             a.ShowDialog();
                                         }
+                                        a.Dispose();
                                     }
                                 }
 
