@@ -137,6 +137,7 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Pantallas
                     this.EjecutarReemplazoTarjetaClienteExclusivo(frmCedulaIngreso.txtNumeroIdentidadAfiliado.Text.Trim(),iTarjeta);
                 }
             }
+            frmCedulaIngreso.Dispose();
         }
 
         private void EjecutarReemplazoTarjetaClienteExclusivo(string p_NumeroIdentidad, int p_TarjetaIDNuevo)
@@ -159,6 +160,7 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Pantallas
         private int SolicitarTarjetaExclusivo()
         {
             // Each request builds a new reader bound to the connection and replaces the field.
+            frmLECTOR.Dispose();
             frmLECTOR = new global::Core.Formas.LectorTarjetaCliente.frmLectorTarjetaCliente(psConnection);
             if (frmLECTOR.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
