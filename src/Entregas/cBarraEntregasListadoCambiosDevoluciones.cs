@@ -46,7 +46,7 @@ namespace Galnelin.Bodega.Entregas
             if (psConnection != null)
             {
 
-                if (sSucursal != "")
+                if (!string.IsNullOrEmpty(sSucursal))
                 {
                     try
                     {
@@ -75,7 +75,8 @@ namespace Galnelin.Bodega.Entregas
             // date.
             PgSqlCommand PGCom = new PgSqlCommand("select numerocd, nombrecliente, fechaemision from public.sp_devuelve_cambios_devoluciones_pendientes_entregas(:sucursal)", psConnection);
             PGCom.Parameters.Add("sucursal", PgSqlType.VarChar).Value = sSucursal;
-            PgSqlDataReader DataReaderFacturas = PGCom.ExecuteReader();
+            using (PgSqlDataReader DataReaderFacturas = PGCom.ExecuteReader())
+            {
 
             // Clearing only after the query has run keeps the previous list when the query throws.
             ExplorerCD.Groups[0].Items.Clear();
@@ -91,6 +92,7 @@ namespace Galnelin.Bodega.Entregas
                 ExplorerCD.Groups[0].Items.Add(BarraItem);
             }
             DataReaderFacturas.Close();
+            }
         }
         public event ItemClickEventHandler OnCambioDevolucionPinchado;
         void ExplorerFacturas_ItemClick(object sender, ItemEventArgs e)
