@@ -46,7 +46,7 @@ namespace Galnelin.Bodega.Entregas
             if (psConnection != null)
             {
 
-                if (sSucursal != "")
+                if (!string.IsNullOrEmpty(sSucursal))
                 {
                     try
                     {
@@ -76,21 +76,26 @@ namespace Galnelin.Bodega.Entregas
             PgSqlCommand PGCom = new PgSqlCommand("select * from public.sp_devuelve_canje_premios_pendientes(:sucursal)", psConnection);
             PGCom.Parameters.Add("sucursal", PgSqlType.VarChar).Value = sSucursal;
             PgSqlDataReader DataReaderFacturas = PGCom.ExecuteReader();
-
-            // Clearing only after the query has run keeps the previous list when the query throws.
-            ExplorerCD.Groups[0].Items.Clear();
-            while (DataReaderFacturas.Read())
+            try
             {
-                UltraExplorerBarItem BarraItem = new UltraExplorerBarItem();
-                // The hidden picture box exists only to supply this icon.
-                BarraItem.Settings.AppearancesSmall.Appearance.Image = imgFactura.Image;
-                BarraItem.Text = DataReaderFacturas.GetString(0);
-                // The key holds the number so the host can tell which entry was clicked.
-                BarraItem.Key = DataReaderFacturas.GetString(0);
-                BarraItem.ToolTipText = "Numero Canje Premio: " + DataReaderFacturas.GetString(0) + "\n" + "Nombre de Cliente: " + DataReaderFacturas.GetString(1) + "\nFecha de Emisión: " + DataReaderFacturas.GetDateTime(2);
-                ExplorerCD.Groups[0].Items.Add(BarraItem);
+                // Clearing only after the query has run keeps the previous list when the query throws.
+                ExplorerCD.Groups[0].Items.Clear();
+                while (DataReaderFacturas.Read())
+                {
+                    UltraExplorerBarItem BarraItem = new UltraExplorerBarItem();
+                    // The hidden picture box exists only to supply this icon.
+                    BarraItem.Settings.AppearancesSmall.Appearance.Image = imgFactura.Image;
+                    BarraItem.Text = DataReaderFacturas.GetString(0);
+                    // The key holds the number so the host can tell which entry was clicked.
+                    BarraItem.Key = DataReaderFacturas.GetString(0);
+                    BarraItem.ToolTipText = "Numero Canje Premio: " + DataReaderFacturas.GetString(0) + "\n" + "Nombre de Cliente: " + DataReaderFacturas.GetString(1) + "\nFecha de Emisión: " + DataReaderFacturas.GetDateTime(2);
+                    ExplorerCD.Groups[0].Items.Add(BarraItem);
+                }
             }
-            DataReaderFacturas.Close();
+            finally
+            {
+                DataReaderFacturas.Close();
+            }
         }
         public event ItemClickEventHandler OnCanjePremioPinchado;
         void ExplorerFacturas_ItemClick(object sender, ItemEventArgs e)
