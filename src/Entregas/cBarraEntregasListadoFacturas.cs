@@ -60,7 +60,7 @@ namespace Galnelin.Bodega.Entregas
         {
             if (psConnection != null)
             {
-                if (sSucursal != "")
+                if (!string.IsNullOrEmpty(sSucursal))
                 {
                     try
                     {
@@ -93,6 +93,8 @@ namespace Galnelin.Bodega.Entregas
             PgSqlCommand psCommand = new PgSqlCommand("select numerofactura, nombrecliente, fechaemision from public.v2sp_devuelve_facturas_pendientes_entregas(:sucursal)", this.psConnection);
             psCommand.Parameters.Add("sucursal", PgSqlType.VarChar).Value = this.sSucursal;
             PgSqlDataReader psReader = psCommand.ExecuteReader();
+            try
+            {
 
             // The clear comes after ExecuteReader, so a failing query leaves the old items
             // visible. Each refresh rebuilds the whole list.
@@ -109,7 +111,11 @@ namespace Galnelin.Bodega.Entregas
                     "\nFecha de Emisión: " + psReader.GetDateTime(2);
                 ExplorerFacturas.Groups[0].Items.Add(mFactura);
             }
-            psReader.Close();
+            }
+            finally
+            {
+                psReader.Close();
+            }
         }
 
         public event Infragistics.Win.UltraWinExplorerBar.ItemClickEventHandler OnFacturaPinchada;
