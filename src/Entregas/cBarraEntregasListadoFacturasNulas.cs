@@ -61,7 +61,7 @@ namespace Galnelin.Bodega.Entregas
         {
             if (psConnection != null)
             {
-                if (sSucursal != "")
+                if (!string.IsNullOrEmpty(sSucursal))
                 {
                     try
                     {
@@ -94,6 +94,8 @@ namespace Galnelin.Bodega.Entregas
             PgSqlCommand psCommand = new PgSqlCommand("select numerofactura, nombrecliente, fechaemision from public.sp_devuelve_facturas_pendientes_pre_anulada_nulas_entregas(:sucursal)", this.psConnection);
             psCommand.Parameters.Add("sucursal", PgSqlType.VarChar).Value = this.sSucursal;
             PgSqlDataReader psReader = psCommand.ExecuteReader();
+            try
+            {
 
             // The query runs before the clear, so a failing query keeps the previous items.
             // Clearing makes each refresh replace the list instead of appending to it.
@@ -110,7 +112,11 @@ namespace Galnelin.Bodega.Entregas
                     "\nFecha de Emisión: " + psReader.GetDateTime(2);
                 ExplorerFacturas.Groups[0].Items.Add(mFactura);
             }
-            psReader.Close();
+            }
+            finally
+            {
+                psReader.Close();
+            }
         }
 
         public event Infragistics.Win.UltraWinExplorerBar.ItemClickEventHandler OnFacturaPinchada;
