@@ -61,7 +61,7 @@ namespace Galnelin.Bodega.Entregas
         {
             if (psConnection != null)
             {
-                if (sSucursal != "")
+                if (!string.IsNullOrEmpty(sSucursal))
                 {
                     try
                     {
@@ -94,6 +94,8 @@ namespace Galnelin.Bodega.Entregas
             PgSqlCommand psCommand = new PgSqlCommand("select * from public.sp_devuelve_re_facturas_pendientes_entrega(:sucursal)", this.psConnection);
             psCommand.Parameters.Add("sucursal", PgSqlType.VarChar).Value = this.sSucursal;
             PgSqlDataReader psReader = psCommand.ExecuteReader();
+            try
+            {
 
             // ExecuteReader runs before the clear, so a failing query keeps the old items. Each
             // refresh replaces the whole list.
@@ -110,7 +112,11 @@ namespace Galnelin.Bodega.Entregas
                     "\nFecha de Emisión: " + psReader.GetDateTime(2);
                 ExplorerCD.Groups[0].Items.Add(mFactura);
             }
-            psReader.Close();
+            }
+            finally
+            {
+                psReader.Close();
+            }
         }
 
         public event Infragistics.Win.UltraWinExplorerBar.ItemClickEventHandler OnRefacturaPinchada;
