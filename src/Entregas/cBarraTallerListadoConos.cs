@@ -33,9 +33,8 @@ namespace Galnelin.Bodega.Entregas
             this.ExplorerTaller.Groups[0].Items.Clear();
             if (this.psConnection != null)
             {
-                // Only an empty string stops the load. A null branch passes this check and is sent
-                // to the procedure.
-                if (this.sSucursal != "")
+                // A missing (null or empty) branch stops the load.
+                if (!string.IsNullOrEmpty(this.sSucursal))
                 {
                     // Columns are read below by position: 0 cone label, 1 status, 2 job order id.
                     string cmdText = "select \r\n\t                        conito,\r\n                            estado,\r\n                            ordentrabajoid,\r\n                            clienteid,\r\n                            vehiculoid                            \r\n                        from taller.sp_devuelve_listado_conos(:suc)";
@@ -45,9 +44,11 @@ namespace Galnelin.Bodega.Entregas
                     string str2 = "select p.nombre1 ||' '  || p.nombre2 || ' ' || p.apellido1 || ' ' || p.apellido2,                                                    \r\n                                                    (area_servicio.ft_mant_devuelve_descripcion_especificacion (q.vehiculoid))::VARCHAR,\r\n                                                    upper(l.nombre) \r\n                                             from taller.ordentrabajo o, \r\n                                                  taller.vehiculo q,\r\n                                                  taller.cliente p, \r\n                                                  public.vendedores l \r\n                                             where o.ordentrabajoid = :otid and \r\n                                                   o.vehiculoid = q.vehiculoid and                                                    \r\n                                                   p.clienteid = o.clienteid and \r\n                                                   l.codigovendedor = o.vendedorid";
                     PgSqlCommand command = new PgSqlCommand(cmdText, this.psConnection);
                     command.Parameters.Add("suc", PgSqlType.VarChar).Value = this.sSucursal;
+                    PgSqlDataReader reader = null;
+                    PgSqlDataReader reader2 = null;
                     try
                     {
-                        PgSqlDataReader reader = command.ExecuteReader();
+                        reader = command.ExecuteReader();
                         while (reader.Read())
                         {
                             Infragistics.Win.UltraWinExplorerBar.UltraExplorerBarItem item;
@@ -55,7 +56,6 @@ namespace Galnelin.Bodega.Entregas
                             // throws FormatException, which the PgSqlException handler below does
                             // not catch.
                             int num = Convert.ToInt32(reader.GetString(1));
-                            PgSqlDataReader reader2;
                             // The status code picks the legend icon in Groups[1]: 1 to Items[0], 2
                             // to Items[1], 3 to Items[2], 5 to Items[3], 6 to Items[4], 8 to
                             // Items[5]. A cone with status 5 therefore shows the "Pro" icon.
@@ -70,11 +70,11 @@ namespace Galnelin.Bodega.Entregas
                                     // The outer reader stays open while this one runs, and this
                                     // one is closed before the next outer Read.
                                     reader2 = command2.ExecuteReader();
-                                    // The tooltip reads below need one row from the detail query.
+                                    // The tooltip reads below use the row from the detail query, if any.
                                     // The tables are inner-joined, so a row comes back only when
                                     // the order, its vehicle, client and salesperson all match.
                                     reader2.Read();
-                                    item.ToolTipText = string.Concat(new object[] { "O/T: ", reader.GetString(2), "\nCliente: ", reader2.GetString(0), "\nVehiculo: ", reader2.GetString(1), "\nVendedor: ", reader2.GetString(2) });
+                                    item.ToolTipText = string.Concat(new object[] { "O/T: ", reader.GetString(2), "\nCliente: ", TextoDetalle(reader2, 0), "\nVehiculo: ", TextoDetalle(reader2, 1), "\nVendedor: ", TextoDetalle(reader2, 2) });
                                     reader2.Close();
                                     // Key carries the job order id, which the host gets back
                                     // through OnConoPinchado. Text is the cone label from column
@@ -92,7 +92,7 @@ namespace Galnelin.Bodega.Entregas
                                     command3.Parameters.Add("otid", PgSqlType.VarChar).Value = reader.GetString(2);
                                     reader2 = command3.ExecuteReader();
                                     reader2.Read();
-                                    item2.ToolTipText = string.Concat(new object[] { "O/T: ", reader.GetString(2), "\nCliente: ", reader2.GetString(0), "\nVehiculo: ", reader2.GetString(1), "\nVendedor: ", reader2.GetString(2) });
+                                    item2.ToolTipText = string.Concat(new object[] { "O/T: ", reader.GetString(2), "\nCliente: ", TextoDetalle(reader2, 0), "\nVehiculo: ", TextoDetalle(reader2, 1), "\nVendedor: ", TextoDetalle(reader2, 2) });
                                     reader2.Close();
                                     item2.Key = reader.GetString(2);
                                     item2.Text = reader.GetString(0);
@@ -107,7 +107,7 @@ namespace Galnelin.Bodega.Entregas
                                     command4.Parameters.Add("otid", PgSqlType.VarChar).Value = reader.GetString(2);
                                     reader2 = command4.ExecuteReader();
                                     reader2.Read();
-                                    item3.ToolTipText = string.Concat(new object[] { "O/T: ", reader.GetString(2), "\nCliente: ", reader2.GetString(0), "\nVehiculo: ", reader2.GetString(1), "\nVendedor: ", reader2.GetString(2) });
+                                    item3.ToolTipText = string.Concat(new object[] { "O/T: ", reader.GetString(2), "\nCliente: ", TextoDetalle(reader2, 0), "\nVehiculo: ", TextoDetalle(reader2, 1), "\nVendedor: ", TextoDetalle(reader2, 2) });
                                     reader2.Close();
                                     item3.Key = reader.GetString(2);
                                     item3.Text = reader.GetString(0);
@@ -128,7 +128,7 @@ namespace Galnelin.Bodega.Entregas
                                     command5.Parameters.Add("otid", PgSqlType.VarChar).Value = reader.GetString(2);
                                     reader2 = command5.ExecuteReader();
                                     reader2.Read();
-                                    item4.ToolTipText = string.Concat(new object[] { "O/T: ", reader.GetString(2), "\nCliente: ", reader2.GetString(0), "\nVehiculo: ", reader2.GetString(1), "\nVendedor: ", reader2.GetString(2) });
+                                    item4.ToolTipText = string.Concat(new object[] { "O/T: ", reader.GetString(2), "\nCliente: ", TextoDetalle(reader2, 0), "\nVehiculo: ", TextoDetalle(reader2, 1), "\nVendedor: ", TextoDetalle(reader2, 2) });
                                     reader2.Close();
                                     item4.Key = reader.GetString(2);
                                     item4.Text = reader.GetString(0);
@@ -143,7 +143,7 @@ namespace Galnelin.Bodega.Entregas
                                     command6.Parameters.Add("otid", PgSqlType.VarChar).Value = reader.GetString(2);
                                     reader2 = command6.ExecuteReader();
                                     reader2.Read();
-                                    item5.ToolTipText = string.Concat(new object[] { "O/T: ", reader.GetString(2), "\nCliente: ", reader2.GetString(0), "\nVehiculo: ", reader2.GetString(1), "\nVendedor: ", reader2.GetString(2) });
+                                    item5.ToolTipText = string.Concat(new object[] { "O/T: ", reader.GetString(2), "\nCliente: ", TextoDetalle(reader2, 0), "\nVehiculo: ", TextoDetalle(reader2, 1), "\nVendedor: ", TextoDetalle(reader2, 2) });
                                     reader2.Close();
                                     item5.Key = reader.GetString(2);
                                     item5.Text = reader.GetString(0);
@@ -158,7 +158,7 @@ namespace Galnelin.Bodega.Entregas
                                     command7.Parameters.Add("otid", PgSqlType.VarChar).Value = reader.GetString(2);
                                     reader2 = command7.ExecuteReader();
                                     reader2.Read();
-                                    item6.ToolTipText = string.Concat(new object[] { "O/T: ", reader.GetString(2), "\nCliente: ", reader2.GetString(0), "\nVehiculo: ", reader2.GetString(1), "\nVendedor: ", reader2.GetString(2) });
+                                    item6.ToolTipText = string.Concat(new object[] { "O/T: ", reader.GetString(2), "\nCliente: ", TextoDetalle(reader2, 0), "\nVehiculo: ", TextoDetalle(reader2, 1), "\nVendedor: ", TextoDetalle(reader2, 2) });
                                     reader2.Close();
                                     item6.Key = reader.GetString(2);
                                     item6.Text = reader.GetString(0);
@@ -174,6 +174,11 @@ namespace Galnelin.Bodega.Entregas
                         // Only provider errors are reported here, and other exceptions reach the
                         // caller.
                         AlertasSistema.Error(exception.Message);
+                    }
+                    finally
+                    {
+                        if (reader2 != null) reader2.Close();
+                        if (reader != null) reader.Close();
                     }
                 }
                 else
@@ -194,6 +199,11 @@ namespace Galnelin.Bodega.Entregas
         private void ExplorerTaller_ItemClick(object sender, ItemEventArgs e)
         {
             this.OnConoPinchado?.Invoke(sender, e);
+        }
+
+        private static string TextoDetalle(PgSqlDataReader lector, int columna)
+        {
+            return (lector.HasRows && !lector.IsDBNull(columna)) ? lector.GetString(columna) : "";
         }
 
         /// <summary>
