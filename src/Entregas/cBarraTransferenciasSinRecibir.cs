@@ -41,8 +41,8 @@ namespace Galnelin.Bodega.Entregas
         {
             if (this.psConnection != null)
             {
-                // Only an empty string stops the refresh, and a null branch reaches the query.
-                if (this.sSucursal != "")
+                // A missing (null or empty) branch stops the refresh.
+                if (!string.IsNullOrEmpty(this.sSucursal))
                 {
                     try
                     {
@@ -69,27 +69,31 @@ namespace Galnelin.Bodega.Entregas
         private void CargarDatos()
         {
             string cmdText = "select numerotransferencias, sucursalorigen, fechatransferencia from sp_listado_transferencias_sin_recibir(:sucursal)";
-            PgSqlCommand command = new PgSqlCommand(cmdText, this.psConnection);
-            command.Parameters.Add("sucursal", PgSqlType.VarChar).Value = this.sSucursal;
-            // The query runs before the list is cleared, so a failing query leaves the previous
-            // transfers on screen.
-            PgSqlDataReader reader = command.ExecuteReader();
-            this.ExplorerTransferencias.Groups[0].Items.Clear();
-            while (reader.Read())
+            using (PgSqlCommand command = new PgSqlCommand(cmdText, this.psConnection))
             {
-                Infragistics.Win.UltraWinExplorerBar.UltraExplorerBarItem item = new Infragistics.Win.UltraWinExplorerBar.UltraExplorerBarItem();
-                item.Settings.AppearancesSmall.Appearance.Image = this.imgFactura.Image;
-                item.Text = reader.GetString(0);
-                // The transfer number serves as both label and key, and the host reads it back
-                // through OnTransferenciaPinchada.
-                item.Key = reader.GetString(0);
-                // The date goes through DateTime's default string conversion, so its format
-                // follows the current culture.
-                item.ToolTipText = "Numero de Transferencia: " + reader.GetString(0) + "\nOrigen: " + reader.GetString(1) + "\nFecha Transferencia: " + reader.GetDateTime(2);
-                this.ExplorerTransferencias.Groups[0].Items.Add(item);
-            }
+                command.Parameters.Add("sucursal", PgSqlType.VarChar).Value = this.sSucursal;
+                // The query runs before the list is cleared, so a failing query leaves the previous
+                // transfers on screen.
+                using (PgSqlDataReader reader = command.ExecuteReader())
+                {
+                    this.ExplorerTransferencias.Groups[0].Items.Clear();
+                    while (reader.Read())
+                    {
+                        Infragistics.Win.UltraWinExplorerBar.UltraExplorerBarItem item = new Infragistics.Win.UltraWinExplorerBar.UltraExplorerBarItem();
+                        item.Settings.AppearancesSmall.Appearance.Image = this.imgFactura.Image;
+                        item.Text = reader.GetString(0);
+                        // The transfer number serves as both label and key, and the host reads it back
+                        // through OnTransferenciaPinchada.
+                        item.Key = reader.GetString(0);
+                        // The date goes through DateTime's default string conversion, so its format
+                        // follows the current culture.
+                        item.ToolTipText = "Numero de Transferencia: " + reader.GetString(0) + "\nOrigen: " + reader.GetString(1) + "\nFecha Transferencia: " + reader.GetDateTime(2);
+                        this.ExplorerTransferencias.Groups[0].Items.Add(item);
+                    }
 
-            reader.Close();
+                    reader.Close();
+                }
+            }
         }
 
         private void ExplorerTransferencias_ItemClick(object sender, ItemEventArgs e)
