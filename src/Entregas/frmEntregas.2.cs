@@ -102,6 +102,7 @@ namespace Galnelin.Bodega.Entregas
                             }
                             break;
                     }
+                    if (e.Cancel) txtNumeroDocumento.ReadOnly = false;
                 }
             }
         }
@@ -188,8 +189,9 @@ namespace Galnelin.Bodega.Entregas
 							        var le = new EventArgs();
 
 							        // For a redemption that has already been delivered, the screen
-							        // is reset and the method returns early. The reader is not
-							        // closed on this path.
+							        // is reset and the method returns early. The reader is closed
+							        // first.
+							        dataReader.Close();
 							        cmdNuevaEntrega_Click(loSender, le);
 
 							        return true;
@@ -420,8 +422,7 @@ namespace Galnelin.Bodega.Entregas
                 iTotalRecibido = iTotalRecibido + (int) oRow.Cells["cantidadentregada"].Value;
                 
                 // The three comparisons leave each row in exactly one colour state. The label and
-                // AlertaEntregas end up reflecting only the last row checked, not the whole
-                // document.
+                // AlertaEntregas report a mismatch once any row differs.
                 if ((int)oRow.Cells["cantidadfacturada"].Value > (int)oRow.Cells["cantidadentregada"].Value)
                 {
 
@@ -458,9 +459,12 @@ namespace Galnelin.Bodega.Entregas
                     oRow.Appearance.BackColor = Color.White;
                     oRow.Appearance.BackColor2 = Color.White; 
                     oRow.Appearance.ForeColor = Color.Black;
-                    AlertaEntregas = TipoAlertaEntregas.Correcto;
-                    lblMensaje.Text = "¡Puede Liberar el Documento!";
-                    timerLabelError.Start();
+                    if (iCantidadLine == 0)
+                    {
+                        AlertaEntregas = TipoAlertaEntregas.Correcto;
+                        lblMensaje.Text = "¡Puede Liberar el Documento!";
+                        timerLabelError.Start();
+                    }
                 }
                 else
                 {
@@ -472,9 +476,9 @@ namespace Galnelin.Bodega.Entregas
                 }
             }
 
-            // An empty grid also leaves the count at zero, so a document with no lines is reported
-            // as balanced.
-            if (iCantidadLine == 0)
+            // An empty grid is not reported as balanced, except on a work order, whose vehicle is
+            // handed over even when the order has no parts.
+            if (iCantidadLine == 0 && (grdDetalle.Rows.Count > 0 || uTab.SelectedTab.Key == "ORDENES DE TRABAJO"))
             {
 
                 switch(uTab.SelectedTab.Key) {
