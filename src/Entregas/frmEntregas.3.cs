@@ -70,12 +70,13 @@ namespace Galnelin.Bodega.Entregas
                                 case Carretilla_Taller.Estado_Carretilla.EN_PROCESO_ENTREGA_TALLER:
                                     this.lblCarretillaActual.Text = "Carretilla " + Carretilla.CarretillaID.ToString() + "\n" + Carretilla.Empleado_Responsable.Primernombre + " " + Carretilla.Empleado_Responsable.Primerapellido;
                                     // The cart object is stored in the label's Tag, where
-                                    // bkgroundworkerCarretilla can pick it up. The orders are
-                                    // loaded off the UI thread.
+                                    // bkgroundworkerCarretilla can pick it up. A worker still
+                                    // running for the previous cart goes on with this one.
                                     this.lblCarretillaActual.Tag = Carretilla;
 
                                     //Ejecutar background para cargar las ordenes de la carretilla
-                                    this.bkgroundworkerCarretilla.RunWorkerAsync();
+                                    if (!this.bkgroundworkerCarretilla.IsBusy)
+                                        this.bkgroundworkerCarretilla.RunWorkerAsync();
 
                                     this.txtComando.Text = "";
                                     this.txtComando.Focus();
@@ -461,7 +462,7 @@ namespace Galnelin.Bodega.Entregas
                                 RecuperarDatosDocumento(NumeroTransferencia, TiposDocumento.TransferenciaProducto);
                                 this.txtNumeroDocumento.Text = NumeroTransferencia;
 
-                                CambioDeTab = false;
+                                CambioDeTab = true;
                                 EsAsistente = true;
                                 LecturaExitosa = true;
                                 this.txtComando.Text = "";
@@ -515,7 +516,7 @@ namespace Galnelin.Bodega.Entregas
                                 RecuperarDatosDocumento(Documento, TiposDocumento.TransferenciaProducto);
                                 this.txtNumeroDocumento.Text = Documento;
 
-                                CambioDeTab = false;
+                                CambioDeTab = true;
                                 EsAsistente = true;
                                 LecturaExitosa = true;
                                 this.txtComando.Text = "";
