@@ -508,7 +508,11 @@ namespace Galnelin.Bodega.Entregas
 											// converted to a single char transaction type, which
 											// decides whether return photos are shown.
 											char tipo_transaccion = Convert.ToChar(R.trans_refactura_descripcion);
-											GrabarLecturasDB(P.DetallesLecturaActual.CodigoProducto, P.DetallesLecturaActual.CantidadLeida, OpcionLectura.Sumar, tipo_transaccion);
+											if (!GrabarLecturasDB(P.DetallesLecturaActual.CodigoProducto, P.DetallesLecturaActual.CantidadLeida, OpcionLectura.Sumar, tipo_transaccion))
+											{
+												R.cantidadentregada = R.cantidadentregada - P.DetallesLecturaActual.CantidadLeida;
+												R.diferencia = R.cantidadfacturada - R.cantidadentregada;
+											}
 											break;
 										default:
 											break;
@@ -598,7 +602,11 @@ namespace Galnelin.Bodega.Entregas
 									{
 										case "REFACTURAS":
 											char tipo_transaccion = Convert.ToChar(R.trans_refactura_descripcion);
-											GrabarLecturasDB(P.DetallesLecturaActual.CodigoProducto, P.DetallesLecturaActual.CantidadLeida, OpcionLectura.Restar, tipo_transaccion);
+											if (!GrabarLecturasDB(P.DetallesLecturaActual.CodigoProducto, P.DetallesLecturaActual.CantidadLeida, OpcionLectura.Restar, tipo_transaccion))
+											{
+												R.cantidadentregada = R.cantidadentregada + P.DetallesLecturaActual.CantidadLeida;
+												R.diferencia = R.cantidadfacturada - R.cantidadentregada;
+											}
 											break;
 										default:
 											break;
@@ -636,7 +644,6 @@ namespace Galnelin.Bodega.Entregas
 															cmdInsertCarritoFacturacion.Parameters.Add("p_codigo_producto", PgSqlType.VarChar).Value = P.DetallesLecturaActual.CodigoProducto;
 															cmdInsertCarritoFacturacion.Parameters.Add("p_cantidad", PgSqlType.Int).Value = P.DetallesLecturaActual.CantidadLeida;
 															cmdInsertCarritoFacturacion.Parameters.Add("p_codigo_emp", PgSqlType.VarChar).Value = this.UserActual.CodigoEmpleado;
-															cmdInsertCarritoFacturacion.ExecuteNonQuery();
 														}
 													}
 												}
