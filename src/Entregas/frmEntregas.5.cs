@@ -231,11 +231,13 @@ namespace Galnelin.Bodega.Entregas
                         {
                             lblMensaje.Text = "¡La Factura Fúe Anulada!";
                             AlertaEntregas = frmEntregas.TipoAlertaEntregas.Incorrecto;
+                            return;
                         }
                         else if (!string.IsNullOrEmpty(factura.CodigoEmpleado_Preanulado_Factura))
                         {
                             lblMensaje.Text = "¡La Factura fúe Anulada por Jefe Comercial!";
                             AlertaEntregas = frmEntregas.TipoAlertaEntregas.Incorrecto;
+                            return;
                         }
 
                         //verificando si ya se le dio salida
@@ -275,7 +277,7 @@ namespace Galnelin.Bodega.Entregas
                                     }
 
                                 }
-                                catch { }
+                                catch { throw; }
                                 //********************************************************************************************
 
                                 //Confirmando la transacción
