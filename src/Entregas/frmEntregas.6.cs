@@ -91,10 +91,10 @@ namespace Galnelin.Bodega.Entregas
                 rOrdenTrabajoDetalle.subtotal = (rOrdenTrabajoDetalle.cantidad * (rOrdenTrabajoDetalle.precio - rOrdenTrabajoDetalle.descuento));
 
                 CommandOrdenTrabajoDetalleCantidadEntregada.Parameters["value"].Value = rOrdenTrabajoDetalle.ordentrabajodetalleid;
-                // This runs one round trip per detail row to fetch the delivered quantity. The
-                // result goes through Convert.ToInt32, so a DBNull from the function becomes 0
-                // rather than throwing.
-                rOrdenTrabajoDetalle.cantidadentregada = Convert.ToInt32(CommandOrdenTrabajoDetalleCantidadEntregada.ExecuteScalar());
+                // This runs one round trip per detail row to fetch the delivered quantity. A
+                // DBNull from the function is stored as 0 rather than throwing.
+                object oCantidadEntregada = CommandOrdenTrabajoDetalleCantidadEntregada.ExecuteScalar();
+                rOrdenTrabajoDetalle.cantidadentregada = (oCantidadEntregada == null || oCantidadEntregada == DBNull.Value) ? 0 : Convert.ToInt32(oCantidadEntregada);
 
 
 
@@ -468,6 +468,7 @@ namespace Galnelin.Bodega.Entregas
                 {
                     cmdCanje.Visible = false;
                     cmdCanje.Enabled = false;
+                    LiberarCanjePremio = false;
                 }
 
                 // The redemption is saved only when the button set LiberarCanjePremio. Calls made
@@ -610,6 +611,7 @@ namespace Galnelin.Bodega.Entregas
                     frmDespachoCarretilla frm = new frmDespachoCarretilla(psConnection, sSucursal, UserActual);
 
                     frm.ShowDialog();
+                    frm.Dispose();
                     
                 }
             }
@@ -636,6 +638,7 @@ namespace Galnelin.Bodega.Entregas
                     frmReciboCarretilla frm = new frmReciboCarretilla(psConnection, sSucursal, UserActual);
 
                     frm.ShowDialog();
+                    frm.Dispose();
                     this.txtComando.Focus();
                 }
             }
@@ -722,6 +725,8 @@ namespace Galnelin.Bodega.Entregas
             int iContador = 0;
                while(lblCarretillaActual.Tag != null)
                {
+                   lblCarretillaActual.Invoke((MethodInvoker)delegate
+                   {
                    if (iContador % 2 == 0)
                    {
                        lblCarretillaActual.Appearance.BackColor = Color.OrangeRed;
@@ -732,6 +737,7 @@ namespace Galnelin.Bodega.Entregas
                        lblCarretillaActual.Appearance.BackColor = Color.Yellow;
                        lblCarretillaActual.Appearance.ForeColor = Color.Black;
                    }
+                   });
 
                    iContador += 1;
                    System.Threading.Thread.Sleep(300);                  
