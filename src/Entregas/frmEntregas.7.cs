@@ -131,19 +131,20 @@ namespace Galnelin.Bodega.Entregas
                         {
                             this.lblMensaje.Text = "¡La Factura Fúe Anulada!";
                             this.AlertaEntregas = TipoAlertaEntregas.Incorrecto;
+                            return;
                         }
                         else if (Consulta.CodigoEmpleado_Preanulado_Factura != null &&
                             Consulta.CodigoEmpleado_Preanulado_Factura != String.Empty)
                         {
                             this.lblMensaje.Text = "¡La Factura fúe Anulada por Jefe Comercial!";
                             this.AlertaEntregas = TipoAlertaEntregas.Incorrecto;
+                            return;
                         }         
                         //Verificar si las facturas no han sido liberadas por el departamento de cambios y devoluciones                        
                         if (Consulta.RefacturaDevolucionCompletada)
                         {
-                            // This is the only early return. A reissue whose return was completed
-                            // must first be released at the cashier, and in that case the command
-                            // box is not cleared.
+                            // A reissue whose return was completed must first be released at the
+                            // cashier, and in that case the command box is not cleared.
                             if (!Consulta.LiberadaEnCaja(this.txtNumeroDocumento.Text.Trim()))
                             {
                                 this.lblMensaje.Text = "¡La Factura aún se ha liberado en Caja!";
@@ -158,6 +159,7 @@ namespace Galnelin.Bodega.Entregas
                         {
                             PgSqlTransaction tran;
                             tran = this.psConnection.BeginTransaction();
+                            bool committed = false;
                             try
                             {
                                 // First write of the release. Any exception from here on goes to
@@ -180,6 +182,7 @@ namespace Galnelin.Bodega.Entregas
 
                                 this.cmdLiberarRefactura.Visible = false;
                                 tran.Commit();
+                                committed = true;
                                 Planillass.Clases.Empleado Emp = new Planillass.Clases.Empleado(psConnection);
                                 Emp.CargarDatosEmpleado(UserActual.CodigoEmpleado);
                                 this.lblMensaje.Text = "Documento Liberado Satisfactoriamente! Responsable Entrega: " + Emp.Primernombre + " " + Emp.Primerapellido;
@@ -190,7 +193,8 @@ namespace Galnelin.Bodega.Entregas
                             }
                             catch (Exception Err)
                             {
-                                tran.Rollback();
+                                if (!committed)
+                                    tran.Rollback();
                                 MessageBox.Show("Error al Entregar! " + Err.Message);
                             }
                         }
@@ -280,11 +284,11 @@ namespace Galnelin.Bodega.Entregas
             // querying.
             if (psConnection.State != System.Data.ConnectionState.Open) { psConnection.Open(); }
 
+            PgSqlDataReader dr = null;
             try
             {
                 PgSqlCommand cmd = new PgSqlCommand("SELECT * FROM  public.ft_view_detalles_impresion_voucher(:p_sucursal);", psConnection);
                 cmd.Parameters.Add("p_sucursal", PgSqlType.VarChar).Value = sSucursal;
-                PgSqlDataReader dr;
 
                 dr = cmd.ExecuteReader();
                 while (dr.Read())
@@ -337,6 +341,8 @@ namespace Galnelin.Bodega.Entregas
             }
             catch (Exception)
             {
+                if (dr != null && !dr.IsClosed)
+                    dr.Close();
             }
         }
 
