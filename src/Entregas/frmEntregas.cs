@@ -605,6 +605,7 @@ namespace Galnelin.Bodega.Entregas
 
                     cBarraEntregasListadoRefacturas1.RefrescarBarraRefacturas();
 
+                    grdDetalle.DisplayLayout.Bands[0].Columns["cantidadentregada"].Header.Caption = "Fact.";
                     grdDetalle.DisplayLayout.Bands[0].Columns["tipotransaccion"].Hidden = true;
 
                     cmdLiberarCambiosDev.Visible = false;
