@@ -210,8 +210,8 @@ namespace Galnelin.Bodega.EstadisticasRequisiciones
 
         private void chkSwapAxis_CheckedChanged(object sender, EventArgs e)
         {
-            // The box inverts the flag: checked means rows and columns are not swapped.
-            ucGraficoBarra.Data.SwapRowsAndColumns = !chkSwapAxis.Checked;
+            // Checked means rows and columns are swapped.
+            ucGraficoBarra.Data.SwapRowsAndColumns = chkSwapAxis.Checked;
         }
 
         private void cmdExportar_Click(object sender, EventArgs e)
