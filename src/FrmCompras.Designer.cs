@@ -100,6 +100,7 @@ namespace Galnelin.Bodega {
             soSucursal.RecuperarRegistro(sSucursal);
             PgSqlCommand comando = new PgSqlCommand("SELECT * FROM compras_prepare();", pscConnection);
             PgSqlDataReader dr = comando.ExecuteReader();
+            dr.Close();
             #region Completar listas
                 CargarProveedores();
             #endregion
@@ -122,6 +123,7 @@ namespace Galnelin.Bodega {
             soSucursal.RecuperarRegistro(sSucursal);
             PgSqlCommand comando = new PgSqlCommand("SELECT * FROM compras_prepare();", pscConnection);
             PgSqlDataReader dr = comando.ExecuteReader();
+            dr.Close();
             #region Completar listas
                 CargarProveedores();
             #endregion
@@ -1018,6 +1020,8 @@ namespace Galnelin.Bodega {
                     {
                         if (txtOem.Text == "" || !this.RecuperarPorOem())
                         {
+                            if (txtOem.Text != "" && cbxProducto.Visible)
+                                return;
                             AlertasSistema.Error("El producto buscado no ha sido encontrado.\n" + pProducto.Message);
                             frmBusquedaOem fbusqueda;
                             if (txtOem.Text != "")
@@ -1132,6 +1136,7 @@ namespace Galnelin.Bodega {
                     if (drT.Read()) {
                         txtMoneda.Text = drT.GetString(0);
                     }
+                    drT.Close();
 
                     bRecuperado = true;
 
@@ -1198,9 +1203,9 @@ namespace Galnelin.Bodega {
             if (iMes <= iMeses)
             {
                 iMeses -= iMes;
-                iAno--;
+                iAno -= 1 + iMeses / 12;
 
-                iMes = 12 - iMeses;
+                iMes = 12 - iMeses % 12;
             }
             else
                 iMes -= iMeses;
@@ -1233,8 +1238,8 @@ namespace Galnelin.Bodega {
             if (iMes <= iMeses)
             {
                 iMeses -= iMes;
-                iAno--;
-                iMes = 12 - iMeses;
+                iAno -= 1 + iMeses / 12;
+                iMes = 12 - iMeses % 12;
             }
             else
                 iMes -= iMeses;
@@ -1272,8 +1277,9 @@ namespace Galnelin.Bodega {
 
         private void cbxProducto_ValueChanged(object sender, System.EventArgs e)
         {
-            string strAux = (string)cbxProducto.Value;
-            txtCodigoProducto.Text = strAux.Trim();
+            string strAux = cbxProducto.Value as string;
+            if (strAux != null)
+                txtCodigoProducto.Text = strAux.Trim();
         }
 
         private void txtVPMeses_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
