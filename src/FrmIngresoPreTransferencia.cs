@@ -750,11 +750,14 @@ namespace Galnelin.Bodega {
 		private void grdDetalle_BeforeRowsDeleted(object sender, Infragistics.Win.UltraWinGrid.BeforeRowsDeletedEventArgs e) {
 			UltraGridRow ugr;
 			IEnumerator ie = e.Rows.GetEnumerator();
+			ArrayList indices = new ArrayList();
 			while ( ie.MoveNext() ) {
 				ugr = (UltraGridRow)ie.Current;
-				tTransfer.Detalle.RemoveDetalle(ugr.Index);
-				ie.MoveNext();
+				indices.Add(ugr.Index);
 			}//while
+			indices.Sort();
+			for ( int i = indices.Count - 1; i >= 0; i-- )
+				tTransfer.Detalle.RemoveDetalle((int)indices[i]);
 		}
 
 		/// <summary>
@@ -762,7 +765,8 @@ namespace Galnelin.Bodega {
 		/// aligned.
 		/// </summary>
 		private void grdDetalle_BeforeRowCancelUpdate(object sender, Infragistics.Win.UltraWinGrid.CancelableRowEventArgs e) {
-			tTransfer.Detalle.RemoveDetalle(e.Row.Index);
+			if ( e.Row.IsAddRow )
+				tTransfer.Detalle.RemoveDetalle(e.Row.Index);
 			if ( this.grdDetalle.Rows.Count > 0 )
 				cmdGuardar.Enabled = true;
 		}
@@ -830,7 +834,7 @@ namespace Galnelin.Bodega {
 
 		private void cmdGuardar_Click(object sender, System.EventArgs e) {
 			//si el ultimo de la grilla esta vacio se borrara
-			if ( this.grdDetalle.Rows[this.grdDetalle.Rows.Count - 1].Cells["codigoproducto"].Value.ToString().Trim() == "") {
+			if ( this.grdDetalle.Rows.Count > 0 && this.grdDetalle.Rows[this.grdDetalle.Rows.Count - 1].Cells["codigoproducto"].Value.ToString().Trim() == "") {
 				cmdGuardar.Focus();
 				tTransfer.Detalle.RemoveDetalle(this.grdDetalle.Rows.Count - 1);
 				((DataTable)this.grdDetalle.DataSource).Rows.RemoveAt(this.grdDetalle.Rows.Count - 1);
@@ -913,7 +917,8 @@ namespace Galnelin.Bodega {
 		/// </summary>
 		private void frmIngresoTransferencias_KeyDown(object sender, KeyEventArgs e) {
 			if ( e.KeyCode == Keys.F9 ) {
-				cmdGuardar_Click(sender, EventArgs.Empty);
+				if ( cmdGuardar.Enabled )
+					cmdGuardar_Click(sender, EventArgs.Empty);
 				e.Handled = true;
 			} else if ( e.KeyCode == Keys.F8 ) {
 				cmdCancelar_Click(sender, EventArgs.Empty);
@@ -925,7 +930,8 @@ namespace Galnelin.Bodega {
 				cmdCerrar_Click(sender, EventArgs.Empty);
 				e.Handled = true;
 			} else if ( e.KeyCode == Keys.F5 ) {
-				cmdTransferencia_Click(sender, EventArgs.Empty);
+				if ( cmdTransferencia.Enabled )
+					cmdTransferencia_Click(sender, EventArgs.Empty);
 				e.Handled = true;
 			}
 		}
