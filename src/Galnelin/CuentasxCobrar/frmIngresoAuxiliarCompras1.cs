@@ -73,7 +73,8 @@ namespace Galnelin.CuentasxCobrar
             // code columns.
             cmbCodigoProveedor.DataSource = tabla;
             cmbProveedorGrid.DataSource = tabla;
-            cmbProveedorGrid.ValueMember = "codigoproveedor";
+            cmbCodigoProveedor.ValueMember = "codigoproveedor";
+            cmbCodigoProveedor.DisplayMember = "codigoproveedor";
             cmbProveedorGrid.ValueMember = "codigoproveedor";
             cmbProveedorGrid.DisplayMember = "nombre";
         }
@@ -405,6 +406,7 @@ namespace Galnelin.CuentasxCobrar
             this.grdDetalle.AfterRowUpdate += new Infragistics.Win.UltraWinGrid.RowEventHandler(this.grdDetalle_AfterRowUpdate);
             this.grdDetalle.KeyDown += new System.Windows.Forms.KeyEventHandler(this.grdDetalle_KeyDown);
             this.grdDetalle.AfterCellUpdate += new Infragistics.Win.UltraWinGrid.CellEventHandler(this.grdDetalle_AfterCellUpdate);
+            this.grdDetalle.AfterRowsDeleted += new System.EventHandler(this.grdDetalle_AfterRowsDeleted);
             // 
             // frmIngresoAuxiliarCompras1
             // 
@@ -476,7 +478,24 @@ namespace Galnelin.CuentasxCobrar
         {
             // Each committed supplier row gets its own copy of every account line in tDatos. For
             // example, 3 account lines and 2 suppliers give 6 detail rows.
-            CargarFilas(e.Row.Cells["codigoproveedor"].Value);
+            object codigo = e.Row.Cells["codigoproveedor"].Value;
+            bool cargado = false;
+            for (int i = dsProveedores.detallegrid.Rows.Count - 1; i >= 0; i--)
+            {
+                DataRow d = dsProveedores.detallegrid.Rows[i];
+                if (d.RowState == DataRowState.Deleted)
+                    continue;
+                bool existe = false;
+                foreach (DataRow p in dsProveedores.Proveedores.Rows)
+                    if (p.RowState != DataRowState.Deleted && Equals(p["codigoproveedor"], d["codigoproveedor"]))
+                        existe = true;
+                if (!existe)
+                    d.Delete();
+                else if (Equals(d["codigoproveedor"], codigo))
+                    cargado = true;
+            }
+            if (!cargado)
+                CargarFilas(codigo);
         }
 
         void CargarFilas(object codigoproveedor)
@@ -504,7 +523,7 @@ namespace Galnelin.CuentasxCobrar
             // before focus goes to the detail grid.
             if (e.Control && e.KeyCode == Keys.Return)
                 grdDetalle.Focus();
-            if (e.KeyCode == Keys.F2 && grdProveedores.ActiveCell.Column.Key == "codigoproveedor")
+            if (e.KeyCode == Keys.F2 && grdProveedores.ActiveCell != null && grdProveedores.ActiveCell.Column.Key == "codigoproveedor")
             {
                 Sucursal sucursal = new Sucursal(psConnection);
                 sucursal.RecuperarRegistro(sSucursal);
@@ -514,16 +533,18 @@ namespace Galnelin.CuentasxCobrar
                 // Writing the chosen code into the cell fires AfterCellUpdate, which fills in the
                 // supplier name.
                 grdProveedores.ActiveCell.Value = frmBusqueda.Codigo;
+                frmBusqueda.Dispose();
             }
 
         }
 
         /// <summary>
-        /// This runs every time the form regains focus. It returns the user to the supplier grid in
+        /// This runs the first time the form is activated. It takes the user to the supplier grid in
         /// edit mode on its last row.
         /// </summary>
         private void frmIngresoAuxiliarCompras_Activated(object sender, EventArgs e)
         {
+            this.Activated -= new System.EventHandler(this.frmIngresoAuxiliarCompras_Activated);
             grdProveedores.Focus();
             grdProveedores.PerformAction(UltraGridAction.EnterEditMode);
             grdProveedores.PerformAction(UltraGridAction.LastRowInGrid);
@@ -557,14 +578,16 @@ namespace Galnelin.CuentasxCobrar
             if (MessageBox.Show("Desea Guardar este Registro?", "GALNELIN",
                 MessageBoxButtons.YesNo, MessageBoxIcon.Information, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
                 return;
+            PgSqlTransaction trans = psConnection.BeginTransaction();
             try
             {
-                // Each line is stored with its own command and no enclosing transaction. If one
-                // insert fails, the lines already sent stay stored, the exception propagates, and
+                // Each line is stored with its own command inside one transaction. If one
+                // insert fails, the lines already sent are rolled back, the exception propagates, and
                 // DialogResult is not set.
                 foreach (UltraGridRow row in grdDetalle.Rows)
                 {
                     PgSqlCommand tComando = new PgSqlCommand("select * from public.b_insert_aux_compras(:numerotransaccion,:codigoproveedor,:codigocuenta,:fecha,:debe,:haber,:numerocuenta,:codigobanco,:numerodocumento)", psConnection);
+                    tComando.Transaction = trans;
                     // These entries are not tied to a cheque, so the transaction and bank fields
                     // are sent as null.
                     tComando.Parameters.Add("numerotransaccion", Devart.Data.PostgreSql.PgSqlType.Int).Value = DBNull.Value;
@@ -584,10 +607,12 @@ namespace Galnelin.CuentasxCobrar
                 }
                 // Setting DialogResult closes the modal dialog, and the caller sees OK only after
                 // every insert has succeeded.
+                trans.Commit();
                 this.DialogResult = DialogResult.OK;
             }
             catch (Exception ex)
             {
+                trans.Rollback();
                 throw (ex);
             }
 
@@ -597,6 +622,7 @@ namespace Galnelin.CuentasxCobrar
         {
             // Clears both suppliers and detail lines.
             dsProveedores.Clear();
+            cmdGuardar.Enabled = false;
         }
 
         private void grdDetalle_AfterCellUpdate(object sender, CellEventArgs e)
@@ -642,6 +668,18 @@ namespace Galnelin.CuentasxCobrar
 
         private void grdDetalle_AfterRowUpdate(object sender, RowEventArgs e)
         {
+        }
+
+        private void grdDetalle_AfterRowsDeleted(object sender, EventArgs e)
+        {
+            decimal deber = 0;
+            decimal haber = 0;
+            foreach (UltraGridRow row in grdDetalle.Rows)
+            {
+                deber += Convert.ToDecimal(row.Cells["debe"].Value);
+                haber += Convert.ToDecimal(row.Cells["haber"].Value);
+            }
+            cmdGuardar.Enabled = deber == haber && haber == Convert.ToDecimal(txtMonto.Value);
         }
 
 

@@ -41,6 +41,8 @@ namespace Devart.Data.PostgreSql
 
         public PgSqlConnection Connection { get; set; }
 
+        public PgSqlTransaction Transaction { get { return transaction; } set { transaction = value; } }
+
         public PgSqlParameterCollection Parameters
         {
             get { return parameters; }
