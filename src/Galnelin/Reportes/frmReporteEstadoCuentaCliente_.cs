@@ -376,6 +376,7 @@ namespace Galnelin.Reportes
                     // CodigoSeleccionado is copied even when the dialog closes without a choice,
                     // so the field may be overwritten with whatever that returns.
                     txtCuentaCredito.Text = frmBusq.CodigoSeleccionado;
+                    frmBusq.Dispose();
                 }
                 else
                 {
@@ -393,6 +394,7 @@ namespace Galnelin.Reportes
                         txtCuentaCredito.Text = frmBusq.Codigo;
                     else
                         txtCuentaCredito.Focus();
+                    frmBusq.Dispose();
                 }
             }
         }
@@ -535,9 +537,8 @@ namespace Galnelin.Reportes
                 {
                     Core.ClienteCredito sCliente = new Core.ClienteCredito(pscConnection);
 
-                    // Customer codes are looked up untrimmed, while supplier codes are trimmed;
-                    // surrounding spaces can make a customer code fail here.
-                    if (sCliente.RecuperarRegistro(txtCuentaCredito.Text) == false)
+                    // Customer codes are looked up trimmed, like supplier codes.
+                    if (sCliente.RecuperarRegistro(txtCuentaCredito.Text.Trim()) == false)
                     {
                         MessageBox.Show(this, "Error, no se encontro la cuenta con el codigo ingresado", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         // After a failed lookup the text is selected and focus is kept, so the
