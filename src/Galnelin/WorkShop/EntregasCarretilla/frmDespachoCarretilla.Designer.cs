@@ -68,7 +68,8 @@ namespace Galnelin.WorkShop.EntregasCarretilla
             this.ultraLabel3 = new Infragistics.Win.Misc.UltraLabel();
             this.opOperacion = new Infragistics.Win.UltraWinEditors.UltraOptionSet();
             this.ultraPictureBox1 = new Infragistics.Win.UltraWinEditors.UltraPictureBox();
-            this.errorProvider1 = new System.Windows.Forms.ErrorProvider();
+            this.components = new System.ComponentModel.Container();
+            this.errorProvider1 = new System.Windows.Forms.ErrorProvider(this.components);
             this.chkLeerCantidadManualmente = new Infragistics.Win.UltraWinEditors.UltraCheckEditor();
             this.grDetalle = new Infragistics.Win.UltraWinGrid.UltraGrid();
             this.dsRechequeoCarretilla2 = new Galnelin.Bodega.Entregas.EntregasCarretilla.dsRechequeoCarretilla();
