@@ -178,6 +178,9 @@ namespace Galnelin.WorkShop.EntregasCarretilla
         #region TEXTBOX PARA LA LECTURA DEL DOC<<<<<<<<<<<<<<<<<<<
         private void txtCommando_Validated(object sender, EventArgs e)
         {
+            if (txtCommando.Text.Trim() == "")
+                return;
+
             EfectuarLectura();
         }
 
@@ -229,8 +232,6 @@ namespace Galnelin.WorkShop.EntregasCarretilla
                     // scanned, reads apply only to that cone's rows.
                     if(!row.IsFilteredOut)
                     {
-                        CodigoEncontrado = false;
-
                         if (row.Cells["codigoproducto"].Value.ToString().Trim() == lectura.DetallesLecturaActual.CodigoProducto.Trim())
                         {
                             CodigoEncontrado = true;
@@ -246,13 +247,13 @@ namespace Galnelin.WorkShop.EntregasCarretilla
                             int Diferencia = Convert.ToInt32(row.Cells["diferencia"].Value);
 
                             // One product can appear on several rows, so a scan is spread over the
-                            // visible matching rows in grid order. In Sumar mode, a row with a
-                            // nonzero diferencia takes at most |diferencia| and the rest of the
+                            // visible matching rows in grid order. In Sumar mode, a short row
+                            // (negative diferencia) takes at most |diferencia| and the rest of the
                             // read carries on to the next match. For example, a row short by 3
                             // (diferencia -3) with a scan of 5 gets 3 added and 2 carry on. If the
                             // read fits within |diferencia|, all of it goes to this row and the
                             // loop stops.
-                            if (Diferencia != 0 && (Operacion)opOperacion.Value == Operacion.Sumar)
+                            if (Diferencia < 0 && (Operacion)opOperacion.Value == Operacion.Sumar)
                             {
                                 if (lectura.DetallesLecturaActual.CantidadLeida > Math.Abs(Diferencia))
                                 {
@@ -606,7 +607,7 @@ namespace Galnelin.WorkShop.EntregasCarretilla
                 }
             }
             else
-                opOperacion.Value = Operacion.Sumar;
+                opOperacion.Value = (int)Operacion.Sumar;
         }
         #endregion >>>>>>>>>>>>>>>>>>>>>>>>>>
 
