@@ -92,9 +92,9 @@ namespace Galnelin.WorkShop.EntregasCarretilla {
         }
        private void grDetalle_AfterCellUpdate(object sender, CellEventArgs e) {
            if (e.Cell.Column.Key == "cantidad_en_rechequeo") {
-               // This is read minus carretilla. EvaluarDiferencias replaces it with delivered
-               // minus read after every read.
-               e.Cell.Row.Cells["diferencia"].Value = Convert.ToInt32(e.Cell.Row.Cells["cantidad_en_rechequeo"].Value) - Convert.ToInt32(e.Cell.Row.Cells["cantidad_en_carretilla"].Value);
+               // This is delivered minus read, the same as EvaluarDiferencias computes after
+               // every read.
+               e.Cell.Row.Cells["diferencia"].Value = Convert.ToInt32(e.Cell.Row.Cells["cantidad_entregada_en_taller"].Value) - Convert.ToInt32(e.Cell.Row.Cells["cantidad_en_rechequeo"].Value);
                txtCommando.Focus();
            }
         }
@@ -179,6 +179,9 @@ namespace Galnelin.WorkShop.EntregasCarretilla {
 
        private void txtCommando_Validated(object sender, EventArgs e)
        {
+           if (txtCommando.Text.Trim() == "")
+               return;
+
            EfectuarLectura();
        }
 
@@ -242,10 +245,7 @@ namespace Galnelin.WorkShop.EntregasCarretilla {
                Boolean encontrado = false;
                foreach(UltraGridRow row in grDetalle.Rows)
                {
-                   // encontrado is reset for every row, so after the loop it reflects only the
-                   // last row examined. A break after a matched row ends the loop with it still
-                   // true.
-                   encontrado = false;
+                   // encontrado stays true once any row has matched.
                    if(row.Cells["codigoproducto"].Value.ToString().Trim() == lectorCodigoBarra.DetallesLecturaActual.CodigoProducto.Trim())
                    {
                        encontrado = true;
@@ -262,15 +262,15 @@ namespace Galnelin.WorkShop.EntregasCarretilla {
                        }
 
 
-                       // In Sumar mode a row with a nonzero gap takes up to Math.Abs(diferencia)
+                       // In Sumar mode a row with a positive gap takes up to Math.Abs(diferencia)
                        // units and passes the rest to the next row with the same product code. For
                        // example, with a gap of 3 and 5 read, the row gets 3 and 2 carry on. When
                        // the read fits in the gap it is all added and the loop stops.
                        Int32 diferencia = Convert.ToInt32(row.Cells["diferencia"].Value);
 
-                       // In Sumar mode a row whose gap is already zero takes nothing, so the read
+                       // In Sumar mode a row whose gap is already zero or negative takes nothing, so the read
                        // falls through to the next row of the same product.
-                       if (diferencia != 0 && ((Operacion)opOperacion.Value) == Operacion.Sumar)
+                       if (diferencia > 0 && ((Operacion)opOperacion.Value) == Operacion.Sumar)
                        {
                            if (lectorCodigoBarra.DetallesLecturaActual.CantidadLeida > Math.Abs(diferencia))
                            {
@@ -335,10 +335,18 @@ namespace Galnelin.WorkShop.EntregasCarretilla {
                // Six is the length of "CART$$". Contains matches the prefix anywhere, but the
                // first six characters are removed whatever they are.
                string codigo_barra = txtCommando.Text.ToString().Remove(0,6);
-               Int32 carretilla_id = LimpiarCadenaCarritoCodigoBarra(codigo_barra);
-               // This is stored before the record is checked, so a cart rejected below still
-               // leaves its id here for Guardar, Limpiar and Recargar.
-               CarretillaID = carretilla_id;
+               Int32 carretilla_id;
+               try
+               {
+                   carretilla_id = LimpiarCadenaCarritoCodigoBarra(codigo_barra);
+               }
+               catch (Exception ex)
+               {
+                   CajaDialogo.Error("No se pudo leer el codigo de la carretilla. Intentelo nuevamente.", ex);
+                   txtCommando.Text = "";
+                   txtCommando.Focus();
+                   return;
+               }
 
                Galnelin.Bodega.Entregas.Carretilla_Taller carretilla = new Galnelin.Bodega.Entregas.Carretilla_Taller(psConnection);
                carretilla.RecuperarRegistro(carretilla_id);
@@ -347,14 +355,14 @@ namespace Galnelin.WorkShop.EntregasCarretilla {
                    // A cart may only be received at the branch this screen was opened for.
                    if(carretilla.Sucursal == sSucursal)
                    {
-                       lblresponsable.Text = carretilla.Empleado_Responsable.Primernombre + " " + carretilla.Empleado_Responsable.Primerapellido;
-                       lblNumeroCarretilla.Text = "No. " + carretilla.CarretillaID;
-                       EmpleadoResponsable = carretilla.Empleado_Responsable;
-
                        // Only carts in EN_PROCESO_ENTREGA_TALLER are loaded; any other state is
                        // rejected.
                        if (carretilla.Estado == Galnelin.Bodega.Entregas.Carretilla_Taller.Estado_Carretilla.EN_PROCESO_ENTREGA_TALLER)
                        {
+                           lblresponsable.Text = carretilla.Empleado_Responsable.Primernombre + " " + carretilla.Empleado_Responsable.Primerapellido;
+                           lblNumeroCarretilla.Text = "No. " + carretilla.CarretillaID;
+                           EmpleadoResponsable = carretilla.Empleado_Responsable;
+                           CarretillaID = carretilla_id;
                            CargarDetalleCarretillaReciboProducto(carretilla_id);
                        }
                        else
@@ -602,7 +610,7 @@ namespace Galnelin.WorkShop.EntregasCarretilla {
            // again, and that pass colours the buttons.
            if (opOperacion.Value == null)
            {
-               opOperacion.Value = Operacion.Sumar;
+               opOperacion.Value = (int)Operacion.Sumar;
                return;
            }
            
