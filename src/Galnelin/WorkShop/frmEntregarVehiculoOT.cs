@@ -87,6 +87,8 @@ namespace Galnelin.WorkShop
             pscComando.Parameters.Add("sucursal", PgSqlType.VarChar).Value = this.sSucursal;
 
             PgSqlDataReader sqrResultados = pscComando.ExecuteReader();
+            try
+            {
             if (sqrResultados.Read())
             {
                 this.txtNumeroDocumento.Value = sqrResultados.GetString(0);
@@ -99,7 +101,11 @@ namespace Galnelin.WorkShop
                 
 
             }
-            sqrResultados.Close();
+            }
+            finally
+            {
+                sqrResultados.Close();
+            }
 
             CargarDetalleOrdenTrabajo();
             CargarFacturas();
@@ -194,7 +200,7 @@ namespace Galnelin.WorkShop
                 {
                     // The worker is started only when something is flagged. RunWorkerAsync throws
                     // if it is called again while the worker is still busy.
-                    backgroundWorker1.RunWorkerAsync();
+                    backgroundWorker1.RunWorkerAsync(System.Threading.SynchronizationContext.Current);
                 }
                 // Any red or orange row both disables and hides the delivery button, so the order
                 // cannot be closed from this screen until the data changes and the form is
@@ -230,7 +236,7 @@ namespace Galnelin.WorkShop
 
             if (!bPuedeAutorizarEntrega)
             {
-                backgroundWorker1.RunWorkerAsync();
+                backgroundWorker1.RunWorkerAsync(System.Threading.SynchronizationContext.Current);
             }
             cmdEntregarVehiculo.Enabled = bPuedeAutorizarEntrega;
             cmdEntregarVehiculo.Visible = bPuedeAutorizarEntrega;
@@ -389,15 +395,23 @@ namespace Galnelin.WorkShop
 
         private void backgroundWorker1_DoWork(object sender, DoWorkEventArgs e)
         {
-            // This applies the same red and orange rules to every row in the grid. Each rule adds
-            // its message at most once, however many rows match.
+            // This applies the same red and orange rules to every row in the grid that is not left
+            // blue as a redemption. Each rule adds its message at most once, however many rows
+            // match. Controls are only touched through the UI context passed as the argument.
+            var contextoUI = (System.Threading.SynchronizationContext)e.Argument;
             String mensajeError = "";
             String mensajeError2 = "";
             Boolean bErrorAsignados = false;
             Boolean bErrorFacturados = false;
 
+            contextoUI.Send(delegate
+            {
             foreach (UltraGridRow r in this.grdDetalle.Rows)
             {
+                if (r.Appearance.BackColor == Color.LightSkyBlue)
+                {
+                    continue;
+                }
                 if (Convert.ToInt32(r.Cells["cantidadentregada"].Value) > 0 && !Convert.ToBoolean(r.Cells["facturado"].Value))
                 {
                     if (!bErrorAsignados)
@@ -430,6 +444,7 @@ namespace Galnelin.WorkShop
             {
                 this.errorProvider1.SetError(this.lblError2, mensajeError2);
             }
+            }, null);
 
             if (bErrorAsignados || bErrorFacturados)
             {
@@ -438,6 +453,8 @@ namespace Galnelin.WorkShop
                 for (int i = 0; i < 50; i++)
                 {
                     System.Threading.Thread.Sleep(50);
+                    contextoUI.Send(delegate
+                    {
                     if (bErrorAsignados)
                     {
                         if (this.lblError.Appearance.BackColor == Color.Red)
@@ -451,7 +468,10 @@ namespace Galnelin.WorkShop
                             this.lblError.Appearance.ForeColor = Color.White;
                         }
                     }
+                    }, null);
                     System.Threading.Thread.Sleep(50);
+                    contextoUI.Send(delegate
+                    {
                     if (bErrorFacturados)
                     {
                         if (this.lblError2.Appearance.BackColor == Color.Orange)
@@ -465,6 +485,7 @@ namespace Galnelin.WorkShop
                             this.lblError2.Appearance.ForeColor = Color.White;
                         }
                     }
+                    }, null);
                 }             
             }
         }
@@ -650,10 +671,11 @@ namespace Galnelin.WorkShop
                             MessageBoxButtons.OK, MessageBoxIcon.Error);
                         txtLeerFacturas.Text = "";
                         txtLeerFacturas.Focus();
+                        return encontrada;
                     }
                 }
             }
-            // When no paid match is found, the error provider marks the scan box and the text is
+            // When no matching invoice is found, the error provider marks the scan box and the text is
             // cleared for the next scan.
             if (!encontrada)
             {
