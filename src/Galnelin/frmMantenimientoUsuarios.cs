@@ -105,6 +105,7 @@ namespace Galnelin
                     //agrega el renglon al dt
                     this.dtGrupos.Rows.Add(Renglon);
                 }
+                pgFiles.Close();
             }
             catch (PgSqlException)
             {
@@ -156,6 +157,7 @@ namespace Galnelin
                     //agrega el renglon al dt
                     this.dtGrupos.Rows.Add(Renglon);
                 }
+                pgFiles.Close();
             }
             catch (PgSqlException)
             {
@@ -693,6 +695,7 @@ namespace Galnelin
                 if( pgReader.Read())
                 {
                     String permisos = pgReader.GetString(0);
+                    pgReader.Close();
 
                     DescomponerPermisos( permisos);
 
@@ -724,10 +727,12 @@ namespace Galnelin
                             }
                         }
                     }
+                    pgReader.Close();
                 }
                 else
                 {
                     //si no pudo recuperar los permisos entonces ya no hace nada mas
+                    pgReader.Close();
                     AlertasSistema.Error("No se pudieron recuperar los permisos del usuario.");
                 }
             }
