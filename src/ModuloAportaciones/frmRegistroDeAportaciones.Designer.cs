@@ -150,9 +150,9 @@ namespace Galnelin.Bodega.ModuloAportaciones
             // 
             this.lblProcesoActual.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.lblProcesoActual.Location = new System.Drawing.Point(12, 252);
+            this.lblProcesoActual.Location = new System.Drawing.Point(139, 565);
             this.lblProcesoActual.Name = "lblProcesoActual";
-            this.lblProcesoActual.Size = new System.Drawing.Size(1019, 25);
+            this.lblProcesoActual.Size = new System.Drawing.Size(892, 25);
             this.lblProcesoActual.TabIndex = 8;
             // 
             // txtLog
