@@ -16,6 +16,7 @@ namespace Galnelin.Bodega.ModuloAportaciones
         private PgSqlConnection psConnection;
         private string sSucursalActual;
         private UsersLogin UsuarioLogueado;
+        private bool detenido;
 
         public frmRegistroDeAportaciones(PgSqlConnection pConnection, string pSucursalActual, UsersLogin pUserLogin)
         {
@@ -101,15 +102,15 @@ namespace Galnelin.Bodega.ModuloAportaciones
                         // Matching is a case-insensitive substring test, and a later matching line
                         // overwrites an earlier one. The value is the text between the first and
                         // second colon, so "Sucursal: Norte" gives "Norte". A matching line with
-                        // no colon throws, and the catch in DoWork then ends the whole scan.
+                        // no colon is ignored.
                         foreach (string linea in File.ReadAllLines(fileConfiguracion))
                         {
-                            if (linea.ToLower().Trim().Contains("sucursal"))
+                            if (linea.ToLower().Trim().Contains("sucursal") && linea.Contains(":"))
                             {
                                 configuracionArchivo.Sucursal = linea.Split(new char[] { ':' })[1].Trim();
                                 encontradoSucursal = true;
                             }
-                            if (linea.ToLower().Trim().Contains("aportante"))
+                            if (linea.ToLower().Trim().Contains("aportante") && linea.Contains(":"))
                             {
                                 configuracionArchivo.Aportante = linea.Split(new char[] { ':' })[1].Trim();
                                 encontradoAportante = true;
@@ -270,10 +271,17 @@ namespace Galnelin.Bodega.ModuloAportaciones
 
         /// <summary>
         /// CancelAsync only raises a flag. The scan stops at the next folder or file check, and
-        /// LlenarAportaciones runs at once, possibly while the worker is still finishing.
+        /// LlenarAportaciones runs once the worker has finished.
         /// </summary>
         private void cmdDetener_Click(object sender, EventArgs e)
         {
+            if (backgroundWorker1.IsBusy)
+            {
+                detenido = true;
+                backgroundWorker1.CancelAsync();
+                return;
+            }
+
             cmdIniciar.Enabled = true;
             cmdAgregarBoton.Enabled = true;
             cmdDetener.Enabled = false;
@@ -299,6 +307,12 @@ namespace Galnelin.Bodega.ModuloAportaciones
             cmdProcesarArchivo.Enabled = true;
 
             WriteLog("Trabajo de busqueda de archivos realizo.");
+
+            if (detenido)
+            {
+                detenido = false;
+                LlenarAportaciones();
+            }
         }
 
         private void cmdProcesarArchivo_Click(object sender, EventArgs e)
@@ -431,6 +445,8 @@ namespace Galnelin.Bodega.ModuloAportaciones
                     catch (Exception ex)
                     {
                         WriteLog("Error en parseo: " + ex.Message);
+                        fila.Appearance.BackColor = Color.Red;
+                        return;
                     }
                 }
 
@@ -499,6 +515,11 @@ namespace Galnelin.Bodega.ModuloAportaciones
 
         private void backgroundWorker2_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                WriteLog("Error en hilo No 2 : " + e.Error.Message);
+            }
+
             LlenarAportaciones();
 
             cmdAgregarBoton.Enabled = true;
