@@ -153,7 +153,7 @@ namespace Galnelin.Bodega.Productos
                                                          + "\r\n                            where mod.marcaid = :marca order by anio desc", psConnection);
             // cmbVersion's ValueMember is marcaid, so the chosen version supplies the marca id
             // used here.
-            cmdConsulta.Parameters.Add("marca", PgSqlType.VarChar).Value = cmbVersion.Value;
+            cmdConsulta.Parameters.Add("marca", PgSqlType.Int).Value = cmbVersion.Value;
             PgSqlDataAdapter adap = new PgSqlDataAdapter(cmdConsulta);
             dsProductoVehiculoAplicaciones1.anios.Clear();
             adap.Fill(dsProductoVehiculoAplicaciones1.anios);
@@ -391,8 +391,9 @@ namespace Galnelin.Bodega.Productos
                 {
                     foreach (UltraGridRow rowLocal in e.Rows) 
                     {
-                        PgSqlCommand cmdLocal = new PgSqlCommand("delete from taller.catalogo where especificacionid = :eid and modelomotorid = :mmid and codigoproducto = :codigoproducto", psConnection);
+                        PgSqlCommand cmdLocal = new PgSqlCommand("delete from taller.catalogo where especificacionid = :eid and modelomotorid = :mmid and codigoproducto = :codigoproducto and catalogoid = :cid", psConnection);
                         cmdLocal.Parameters.Add("eid", PgSqlType.Int).Value = rowLocal.Cells["especificacionid"].Value;
+                        cmdLocal.Parameters.Add("cid", PgSqlType.Int).Value = rowLocal.Cells["catalogoid"].Value;
                         cmdLocal.Parameters.Add("mmid", PgSqlType.Int).Value = rowLocal.Cells["modelomotorid"].Value;
                         cmdLocal.Parameters.Add("codigoproducto", PgSqlType.VarChar).Value = CodigoProducto;
                         cmdLocal.ExecuteNonQuery();
