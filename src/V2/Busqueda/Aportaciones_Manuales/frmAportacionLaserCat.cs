@@ -296,15 +296,18 @@ namespace Galnelin.Bodega.V2.Busqueda.Aportaciones_Manuales
 
             // Family and class codes come from the hidden columns of the selected make row.
             // Together with the category they key both the subclass search and the later insert.
+            string sCodigosPrevios = CodigoFamilia + "|" + Codigocategoria + "|" + Codigoclase;
             CodigoFamilia = cmbMarcarVehiculo.ActiveRow.Cells["codigofamilia"].Value.ToString().Trim();
             Codigocategoria = grdCategorias.ActiveRow.Cells["codigocategoria"].Text.Trim();
             Codigoclase = cmbMarcarVehiculo.ActiveRow.Cells["codigoclase"].Value.ToString().Trim();
+            if (sCodigosPrevios != CodigoFamilia + "|" + Codigocategoria + "|" + Codigoclase) { CodigoSubclase = ""; }
 
             frmConsultaSubClase formSubC = new frmConsultaSubClase(psConnection, CodigoFamilia, Codigocategoria, Codigoclase);
             DialogResult r = formSubC.ShowDialog();
 
             // Only an accepted selection updates the part name, its code and the brand list.
-            // Cancelling leaves the earlier values as they were.
+            // Cancelling leaves the earlier values as they were, except that a subclass code chosen
+            // under different codes has already been cleared above.
             if (r == DialogResult.OK)
             {
                 txtDescripcion.Text = formSubC.descripcionSubclase;
@@ -315,6 +318,7 @@ namespace Galnelin.Bodega.V2.Busqueda.Aportaciones_Manuales
                 LlenarTablaMarca();
                 txtOEM.Focus();
             }
+            formSubC.Dispose();
 
             #endregion
         }
