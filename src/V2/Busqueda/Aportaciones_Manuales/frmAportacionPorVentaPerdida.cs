@@ -144,18 +144,20 @@ namespace Galnelin.Bodega.V2.Busqueda.Aportaciones_Manuales
                 Vendedor vend = new Vendedor(ref psConnection);
 
                 // When the lookup returns false, the shown name is left unchanged.
-                if (vend.RecuperarRegistro(cbxSolicitante.Value.ToString().Trim()))
+                if (cbxSolicitante.Value != null && vend.RecuperarRegistro(cbxSolicitante.Value.ToString().Trim()))
                 {
                     this.txtNombreSolicitante.Text = vend.Nombre;
+                    CodigoVendedor = cbxSolicitante.Value.ToString().Trim();
                 }
             }
         }
         private void cbxSolicitante_RowSelected(object sender, Infragistics.Win.UltraWinGrid.RowSelectedEventArgs e)
         {
             Vendedor vend = new Vendedor(ref psConnection);
-            if (vend.RecuperarRegistro(cbxSolicitante.Value.ToString().Trim()))
+            if (cbxSolicitante.Value != null && vend.RecuperarRegistro(cbxSolicitante.Value.ToString().Trim()))
             {
                 this.txtNombreSolicitante.Text = vend.Nombre;
+                CodigoVendedor = cbxSolicitante.Value.ToString().Trim();
             }
         }
         #endregion
@@ -261,7 +263,7 @@ namespace Galnelin.Bodega.V2.Busqueda.Aportaciones_Manuales
                         // The function's scalar result is read as a boolean. A false result is
                         // reported as a product contributed recently, not as an error, and it does
                         // not stop the loop.
-                        exitoOperacion = System.Convert.ToBoolean(cmd.ExecuteScalar());
+                        exitoOperacion = System.Convert.ToBoolean(cmd.ExecuteScalar()) && (nAportaciones == 0 || exitoOperacion);
                         nAportaciones++;
                     }
                 }//fin del foreach de filas del grid
@@ -272,8 +274,8 @@ namespace Galnelin.Bodega.V2.Busqueda.Aportaciones_Manuales
 
                 if (nAportaciones > 0)
                 {
-                    // exitoOperacion holds the scalar of the last call only, so the last flagged
-                    // row decides which message appears. In both branches the inserts are already
+                    // exitoOperacion is true only if every flagged row's call returned true, so any
+                    // rejected row shows the warning. In both branches the inserts are already
                     // committed and the form closes with OK.
                     if (exitoOperacion == true)
                     {
