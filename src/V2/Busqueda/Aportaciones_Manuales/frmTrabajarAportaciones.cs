@@ -161,11 +161,6 @@ namespace Galnelin.Bodega.V2.Busqueda.Aportaciones_Manuales
             {
                 cmdBuscarProducto_Click(sender, e);
             }
-
-            if (e.KeyCode == Keys.F2)
-            {
-                cmdRegistrar_Click(sender, e);
-            }
         }
 
         /// <summary>
@@ -182,14 +177,17 @@ namespace Galnelin.Bodega.V2.Busqueda.Aportaciones_Manuales
             }
             // Value.ToString() turns a DBNull cell into an empty string, which cmdRegistrar_Click
             // then treats as "not selected".
-            this.CodigoFamilia = cmbMarcarVehiculo.ActiveRow.Cells["codigofamilia"].Value.ToString().Trim();
-            this.CodigoCategoria = grdCategorias.ActiveRow.Cells["codigocategoria"].Text.Trim();
-            this.CodigoClase = cmbMarcarVehiculo.ActiveRow.Cells["codigoclase"].Value.ToString().Trim();
-            frmConsultaSubClase a = new frmConsultaSubClase(psConnection, CodigoFamilia, CodigoCategoria, CodigoClase);
+            string codigoFamilia = cmbMarcarVehiculo.ActiveRow.Cells["codigofamilia"].Value.ToString().Trim();
+            string codigoCategoria = grdCategorias.ActiveRow.Cells["codigocategoria"].Text.Trim();
+            string codigoClase = cmbMarcarVehiculo.ActiveRow.Cells["codigoclase"].Value.ToString().Trim();
+            frmConsultaSubClase a = new frmConsultaSubClase(psConnection, codigoFamilia, codigoCategoria, codigoClase);
             // The part code is stored only when the dialog returns OK. Cancelling keeps whatever
             // part was chosen before.
             if (DialogResult.OK == a.ShowDialog())
             {
+                this.CodigoFamilia = codigoFamilia;
+                this.CodigoCategoria = codigoCategoria;
+                this.CodigoClase = codigoClase;
                 txtDescripcion.Text = a.descripcionSubclase;
                 this.txtDescripcion.Tag = a.codigoSubclase;
                 CodigoSubClase = a.codigoSubclase;
@@ -198,6 +196,7 @@ namespace Galnelin.Bodega.V2.Busqueda.Aportaciones_Manuales
                 LlenarTablaMarca();
                 txtOEM.Focus();
             }
+            a.Dispose();
         }
 
         /// <summary>
@@ -410,7 +409,7 @@ namespace Galnelin.Bodega.V2.Busqueda.Aportaciones_Manuales
             if (e.KeyCode == Keys.Enter)
             {
 
-                if (grdCategorias.ActiveRow != null)
+                if (grdAportaciones.ActiveRow != null)
                 {
                     txtOEM.Text = grdAportaciones.ActiveRow.Cells["oem"].Text;
                     cmbMarca.Text = grdAportaciones.ActiveRow.Cells["marca"].Text;
