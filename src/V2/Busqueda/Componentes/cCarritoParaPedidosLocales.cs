@@ -58,6 +58,8 @@ namespace Galnelin.Bodega.V2.Busqueda.Componentes
 
                 StreamReader lSreader = new StreamReader(lFstream);
 
+                try
+                {
                 while (!(lSreader.EndOfStream))
                 {
                     string linea = lSreader.ReadLine();
@@ -81,8 +83,12 @@ namespace Galnelin.Bodega.V2.Busqueda.Componentes
 
                     }
                 }
-                lSreader.Close();
-                lFstream.Close();
+                }
+                finally
+                {
+                    lSreader.Close();
+                    lFstream.Close();
+                }
 
             }
             else {
@@ -156,7 +162,7 @@ namespace Galnelin.Bodega.V2.Busqueda.Componentes
             else
             {
                 MessageBox.Show("El producto " + pCodigoProducto + " no existe en el carrito.", "GALNELIN", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return true;
+                return false;
             }
         }
 
