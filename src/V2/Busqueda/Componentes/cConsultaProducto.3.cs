@@ -627,10 +627,14 @@ namespace Galnelin.Bodega.V2.Busqueda.Componentes
         #endregion
         
         /// <summary>
-        /// Reads the active row without a null check.
+        /// Does nothing when the grid has no active row.
         /// </summary>
         private void cmdPrecioSinOferta_Click(object sender, EventArgs e)
         {
+            if (grdDetalle.ActiveRow == null)
+            {
+                return;
+            }
             frmConsultaPrecioSinDescuentos frmConsultaPrecio = new frmConsultaPrecioSinDescuentos(this.pscConnection, this.sSucursal,
                 grdDetalle.ActiveRow.Cells["codigoproducto"].Value.ToString(), grdDetalle.ActiveRow.Cells["descripcion"].Value.ToString());
             frmConsultaPrecio.ShowDialog(this);
