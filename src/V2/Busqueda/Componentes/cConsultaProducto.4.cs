@@ -144,6 +144,7 @@ namespace Galnelin.Bodega.V2.Busqueda.Componentes
                 // run only after it closes, picking up whatever the confirmation changed.
                 frmConfirmarPedidoLocalSegunCarrito frmPedidoLocal = new frmConfirmarPedidoLocalSegunCarrito(pscConnection, sSucursal);
                 frmPedidoLocal.ShowDialog();
+                frmPedidoLocal.Dispose();
 
                 cCarritoParaPedidosLocales1.CargarCarrito();
                 cmdVerCarrito.Text = "[ F9 ] - (" + cCarritoParaPedidosLocales1.CantidadItemEnCarrito() + " items)";
@@ -430,6 +431,9 @@ namespace Galnelin.Bodega.V2.Busqueda.Componentes
                 Producto prod = new Producto(pscConnection);
                 prod.RecuperarRegistro(e.Cell.Value.ToString());
 
+                if (!prod.Recuperado)
+                    return;
+
                 // When the login is missing, subscribers to OnMandarConnectionAndUsuario are asked
                 // once to supply it. They are expected to set ulUserLogin before Invoke returns.
                 if (ulUserLogin == null || ulUserLogin.EmpleadoObj == null)
@@ -445,7 +449,7 @@ namespace Galnelin.Bodega.V2.Busqueda.Componentes
                     return;
                 }
 
-                // prod.Oem is passed even if the lookup above found no record.
+                // prod.Oem is passed only when the lookup above found a record.
                 frmAportacionManual frmAportarManual = new frmAportacionManual(pscConnection, sSucursal, prod.Oem, ulUserLogin, 1);
                 frmAportarManual.ShowDialog();
             }
