@@ -297,7 +297,7 @@ namespace Galnelin.Bodega.MenuBuilder
 
                 case "mMaestrosG_ConsultaProducto":
                     ValidacionFormulario.ValidarUsuario(pscConnection, "frmConsultaProducto", sUser);
-                    // Opened from the menu as a cash sale look-up. Its finalizer closes the
+                    // Opened from the menu as a cash sale look-up. Disposing it closes the
                     // connection it was given, so it gets one of its own.
                     PgSqlConnection cnPropia = Program.Conectar();
                     cnPropia.Open();

@@ -52,7 +52,7 @@ namespace Galnelin.Bodega.V2.Busqueda.Componentes
         }
 
         /// <summary>
-        /// The caller assigns this connection, and only the finalizer below closes it.
+        /// The caller assigns this connection, and Dispose below closes it.
         /// </summary>
         public Devart.Data.PostgreSql.PgSqlConnection pscConnection;
 
@@ -173,21 +173,6 @@ namespace Galnelin.Bodega.V2.Busqueda.Componentes
             ListaProductosAportarVentaPerdida = new ArrayList();
         }
 
-        /// <summary>
-        /// Runs only when the garbage collector finalizes the control, because Dispose below does
-        /// not close pscConnection.
-        /// </summary>
-        ~cConsultaProducto()
-        {
-            if (pscConnection != null)
-            {
-                pscConnection.Close();
-                pscConnection.Dispose();
-                // Set to null so a second pass finds nothing to close.
-                pscConnection = null;
-            }
-        }
-
         public delegate void RowChangedHandler();
         public event RowChangedHandler RowChanged;
         /// <summary>
@@ -229,6 +214,15 @@ namespace Galnelin.Bodega.V2.Busqueda.Componentes
                 {
                     components.Dispose();
                 }
+                if (pscConnection != null)
+                {
+                    pscConnection.Close();
+                    pscConnection.Dispose();
+                    // Set to null so a second pass finds nothing to close.
+                    pscConnection = null;
+                }
+                frmLeyenda.Dispose();
+                frmConsulta.Dispose();
             }
             base.Dispose(disposing);
         }
