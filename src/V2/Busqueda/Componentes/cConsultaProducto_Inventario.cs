@@ -32,7 +32,8 @@ namespace Galnelin.Bodega.V2.Busqueda.Componentes
 		{
 			if ( disposing )
 			{
-                pscConnection.Close();				
+                if (pscConnection != null)
+                    pscConnection.Close();
                 if(components != null)
 				{
 					components.Dispose();
@@ -256,15 +257,16 @@ namespace Galnelin.Bodega.V2.Busqueda.Componentes
                 pscConnection.Open();
             try
             {
-                PgSqlDataReader dr = new PgSqlCommand(strSQL, pscConnection).ExecuteReader();
-                while (dr.Read())
-                    arrayResultado.Add(dr.GetString(0).Trim());
+                using (PgSqlCommand cmd = new PgSqlCommand(strSQL, pscConnection))
+                using (PgSqlDataReader dr = cmd.ExecuteReader())
+                    while (dr.Read())
+                        arrayResultado.Add(dr.GetString(0).Trim());
             }
             catch (System.Exception E)
             {
-                // A failing query shows only the message and still replaces the list with whatever
-                // was read before the failure.
+                // A failing query shows only the message and leaves the list empty.
                 MessageBox.Show(E.Message);
+                arrayResultado.Clear();
             }
             this.sucursalesRetornadas = arrayResultado;
         }
@@ -299,10 +301,10 @@ namespace Galnelin.Bodega.V2.Busqueda.Componentes
 				da.Fill(this.dsConsultaProducto1,"inventario");
                 foreach (UltraGridRow row in grdDetalle.Rows)
                 {
-                    // The cell value is trimmed but pSucursal is not, so a branch passed with
-                    // padding is never highlighted yellow, even though the query itself receives
-                    // the trimmed value.
-                    if (row.Cells["sucursal"].Value.ToString().Trim() == pSucursal)
+                    // Both the cell value and pSucursal are trimmed, so a branch passed with
+                    // padding is still highlighted yellow, matching the trimmed value the query
+                    // receives.
+                    if (row.Cells["sucursal"].Value.ToString().Trim() == pSucursal.Trim())
                     {
                         row.Appearance.BackColor = Color.Yellow;
                     }
@@ -386,8 +388,7 @@ namespace Galnelin.Bodega.V2.Busqueda.Componentes
 		}
 		
 		/// <summary>
-		/// Must be set through Connection before any load or Dispose, which all use it without a
-		/// null check.
+		/// Must be set through Connection before any load, which uses it without a null check.
 		/// </summary>
 		private PgSqlConnection pscConnection;
 		public PgSqlConnection Connection
@@ -419,9 +420,9 @@ namespace Galnelin.Bodega.V2.Busqueda.Componentes
 
 		private void grdDetalle_DoubleClickCell(object sender, Infragistics.Win.UltraWinGrid.DoubleClickCellEventArgs e)
 		{
-            // Only inventory rows ("i") flagged as in transit react; the bool cast throws if
-            // "proet" is DBNull on such a row.
-            if (e.Cell.Row.Cells["tipo"].Value.ToString().Trim().ToLower() == "i" && (bool)e.Cell.Row.Cells["proet"].Value)
+            // Only inventory rows ("i") flagged as in transit react; a DBNull "proet" counts as
+            // not in transit.
+            if (e.Cell.Row.Cells["tipo"].Value.ToString().Trim().ToLower() == "i" && e.Cell.Row.Cells["proet"].Value != System.DBNull.Value && (bool)e.Cell.Row.Cells["proet"].Value)
             {
               string sTextoTootTip = ObtenerTexto(e.Cell.Row.Cells["sucursal"].Value.ToString(),
                         this.spCodigoProducto);
