@@ -154,22 +154,25 @@ namespace Galnelin.Bodega.V2.Busqueda.Componentes
             Devart.Data.PostgreSql.PgSqlCommand cmdPostgre = new Devart.Data.PostgreSql.PgSqlCommand(pSql, this.psConnection);
             cmdPostgre.Parameters.Add("codigoproducto", Devart.Data.PostgreSql.PgSqlType.VarChar).Value = pCodigoProducto;
 
-            Devart.Data.PostgreSql.PgSqlDataReader reader = cmdPostgre.ExecuteReader();
-            ListadoImagenes.Clear();
-
-            while (reader.Read())
+            using (cmdPostgre)
+            using (Devart.Data.PostgreSql.PgSqlDataReader reader = cmdPostgre.ExecuteReader())
             {
+                LiberarImagenes();
 
-                int codigoimagen = reader.GetInt32(0);
-                int codigocategoria = reader.GetInt32(1);
-                Devart.Data.PostgreSql.PgSqlBlob blob = reader.GetPgSqlBlob(2);
-                string categoria = reader.GetString(3);
-                System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(new System.IO.MemoryStream(blob.Value));
+                while (reader.Read())
+                {
 
-                object[] objImagen = { codigoimagen, codigocategoria, bmp, categoria };
-                ListadoImagenes.Add(objImagen);
+                    int codigoimagen = reader.GetInt32(0);
+                    int codigocategoria = reader.GetInt32(1);
+                    Devart.Data.PostgreSql.PgSqlBlob blob = reader.GetPgSqlBlob(2);
+                    string categoria = reader.GetString(3);
+                    System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(new System.IO.MemoryStream(blob.Value));
+
+                    object[] objImagen = { codigoimagen, codigocategoria, bmp, categoria };
+                    ListadoImagenes.Add(objImagen);
+                }
+                reader.Close();
             }
-            reader.Close();
 
             if (ListadoImagenes.Count == 0)
             {
@@ -213,22 +216,25 @@ namespace Galnelin.Bodega.V2.Busqueda.Componentes
             Devart.Data.PostgreSql.PgSqlCommand cmdPostgre = new Devart.Data.PostgreSql.PgSqlCommand(pSql, this.psConnection);
             cmdPostgre.Parameters.Add("codigocategoria", Devart.Data.PostgreSql.PgSqlType.Int).Value = pCodigoCategoria;
 
-            Devart.Data.PostgreSql.PgSqlDataReader reader = cmdPostgre.ExecuteReader();
-            ListadoImagenes.Clear();
-
-            while (reader.Read())
+            using (cmdPostgre)
+            using (Devart.Data.PostgreSql.PgSqlDataReader reader = cmdPostgre.ExecuteReader())
             {
+                LiberarImagenes();
 
-                int codigoimagen = reader.GetInt32(0);
-                int codigocategoria = reader.GetInt32(1);
-                Devart.Data.PostgreSql.PgSqlBlob blob = reader.GetPgSqlBlob(2);
-                string categoria = reader.GetString(3);
-                System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(new System.IO.MemoryStream(blob.Value));
+                while (reader.Read())
+                {
 
-                object[] objImagen = { codigoimagen, codigocategoria, bmp, categoria };
-                ListadoImagenes.Add(objImagen);
+                    int codigoimagen = reader.GetInt32(0);
+                    int codigocategoria = reader.GetInt32(1);
+                    Devart.Data.PostgreSql.PgSqlBlob blob = reader.GetPgSqlBlob(2);
+                    string categoria = reader.GetString(3);
+                    System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(new System.IO.MemoryStream(blob.Value));
+
+                    object[] objImagen = { codigoimagen, codigocategoria, bmp, categoria };
+                    ListadoImagenes.Add(objImagen);
+                }
+                reader.Close();
             }
-            reader.Close();
 
             if (ListadoImagenes.Count == 0)
             {
@@ -256,6 +262,16 @@ namespace Galnelin.Bodega.V2.Busqueda.Componentes
             this.imgImagenCategoria.Image = (System.Drawing.Bitmap)((object[])ListadoImagenes[CurrentArrayPosition])[2];
             this.lblCategorias.Text = "Diagrama de " + (string)((object[])ListadoImagenes[CurrentArrayPosition])[3];
             this.lblmostrando.Text = "Mostrando Diagrama " + Convert.ToInt32(CurrentArrayPosition + 1) + " de " + ListadoImagenes.Count;
+        }
+
+        private void LiberarImagenes()
+        {
+            this.imgImagenCategoria.Image = this.imgImagenCategoria.DefaultImage;
+            foreach (object[] objImagen in ListadoImagenes)
+            {
+                ((System.Drawing.Bitmap)objImagen[2]).Dispose();
+            }
+            ListadoImagenes.Clear();
         }
 
         private void cmdSiguiente_Click(object sender, EventArgs e)
