@@ -91,9 +91,9 @@ namespace Galnelin.Bodega.V2.Busqueda.CotizadorRapido
                             string calidadEncima = e.Cell.Row.Cells["calidad"].Value.ToString();
                             string calidadDebajo = grdDetalle.Rows[0].Cells["calidad"].Value.ToString();
                             e.Cell.Row.Cells["calidad"].Value = "888888";
-                            grdDetalle.Rows[grdDetalle.Rows.Count - 1].Cells["calidad"].Value = "999999";
+                            grdDetalle.Rows[0].Cells["calidad"].Value = "999999";
                             e.Cell.Row.Cells["calidad"].Value = calidadDebajo;
-                            grdDetalle.Rows[grdDetalle.Rows.Count - 1].Cells["calidad"].Value = calidadEncima;
+                            grdDetalle.Rows[0].Cells["calidad"].Value = calidadEncima;
 
                         }
                         else
