@@ -223,6 +223,7 @@ namespace Galnelin.Bodega.V2.Busqueda.OtrasOpcionesVenta
                 // A name that is not a known color gives an all-zero color instead of throwing.
                 lblCalidad.Appearance.BackColor2 = System.Drawing.Color.FromName(grdDetalleProducto.ActiveRow.Cells["color"].Value.ToString());
 
+                System.Drawing.Image imgAnterior = imgMarca.Image as System.Drawing.Image;
                 if (grdDetalleProducto.ActiveRow.Cells["imagen_marca"].Value != DBNull.Value && grdDetalleProducto.ActiveRow.Cells["imagen_marca"].Value != null)
                 {
                     // The stream is left open because a Bitmap built from a stream needs it for as
@@ -252,6 +253,9 @@ namespace Galnelin.Bodega.V2.Busqueda.OtrasOpcionesVenta
                 {
                     imgMarca.Image = imgMarca.DefaultImage;
                 }
+                // The brand image shown before is no longer used once another one replaces it.
+                if (imgAnterior != null && imgAnterior != imgMarca.DefaultImage)
+                    imgAnterior.Dispose();
 
 
                 // On the first row the down button is enabled only when there is a second row to
@@ -481,6 +485,7 @@ namespace Galnelin.Bodega.V2.Busqueda.OtrasOpcionesVenta
             // cast to Core.Tools.TipoFacturacion, so its value must exist there.
             frmConsultaProducto_Totales frm = new frmConsultaProducto_Totales(psConnection, lblCodigoProducto.Text.Trim(), (Core.Tools.TipoFacturacion)iTipoFacturacion, iTipoFacturacion, 0, sSucursal, 2);
             frm.ShowDialog();
+            frm.Dispose();
         }
 
         private void lblInventario_MouseHover(object sender, EventArgs e)
@@ -509,6 +514,8 @@ namespace Galnelin.Bodega.V2.Busqueda.OtrasOpcionesVenta
             {
                 // A new window is created on every click with the displayed code, replacing the
                 // stored one.
+                if (frmCR != null)
+                    frmCR.Dispose();
                 frmCR = new frmConsultaSuperRapidaInventarioProducto(psConnection, lblCodigoProducto.Text.Trim(), sSucursal);
                 frmCR.ShowDialog();
             }
