@@ -94,8 +94,8 @@ namespace Galnelin.Bodega.V2.Busqueda
 
         private void ultraButton1_Click(object sender, System.EventArgs e)
         {
-            PgSqlCommand psc = new PgSqlCommand("select codigoproducto from producto order by codigoproducto ",pscConnection);
-            PgSqlDataReader psdr = psc.ExecuteReader();
+            using (PgSqlCommand psc = new PgSqlCommand("select codigoproducto from producto order by codigoproducto ",pscConnection))
+            using (PgSqlDataReader psdr = psc.ExecuteReader())
             while (psdr.Read())
             {
                 string path = "";
@@ -115,14 +115,20 @@ namespace Galnelin.Bodega.V2.Busqueda
                     // product.
                     AlertasSistema.Error(ex.Message);
                 }
+                finally
+                {
+                    psc2.Dispose();
+                }
                
                 if (ShowMyImage(path) == true)
                 {
                     // The foto = false filter means a repeated run leaves already-marked rows
                     // alone. This pass only sets the flag and never clears it.
-                    PgSqlCommand psc3 = new PgSqlCommand("update producto set foto = true where foto = false and codigoproducto = :codigoproducto", pscConnection);
-                    psc3.Parameters.Add("codigoproducto", PgSqlType.Char).Value = psdr.GetString(0).Trim();
-                    psc3.ExecuteScalar();
+                    using (PgSqlCommand psc3 = new PgSqlCommand("update producto set foto = true where foto = false and codigoproducto = :codigoproducto", pscConnection))
+                    {
+                        psc3.Parameters.Add("codigoproducto", PgSqlType.Char).Value = psdr.GetString(0).Trim();
+                        psc3.ExecuteScalar();
+                    }
                 }
 
 
