@@ -173,10 +173,12 @@ namespace Galnelin.Bodega.V2.Busqueda
                     case frmDialogoAportacion.TipoAportacion.LaserCat:
                         frmAportacionManual frm1_Laser = new frmAportacionManual(g_conn, this.sSucursal, this.txtNumeroParte.Text, this.ulUserLogin, 1); //Con el 1 le indico que se esta aportando para LASERCAT
                         frm1_Laser.ShowDialog();
+                        frm1_Laser.Dispose();
                         break;
                     case frmDialogoAportacion.TipoAportacion.Manual:
                         frmAportacionManual frm1_manual = new frmAportacionManual(g_conn, this.sSucursal, this.txtNumeroParte.Text, this.ulUserLogin, 2); //Con el 2 le indico que se esta aportando para MANUAL
                         frm1_manual.ShowDialog();
+                        frm1_manual.Dispose();
                         break;
                     default:
                         break;
@@ -186,6 +188,7 @@ namespace Galnelin.Bodega.V2.Busqueda
                 // case, and DialogResult is never set to OK here.
                 this.Close();
             } 
+            formV2.Dispose();
         }
 
         private void frmCodigoOEMReferenciasCruzadascs_FormClosing(object sender, FormClosingEventArgs e)
