@@ -11,6 +11,7 @@ namespace Galnelin.Bodega.V2.Busqueda
         private string sSucursal;
         private string sCodigoProducto;
         private string sDescripcion;
+        private decimal dPrecioBase;
 
         public frmConsultaPrecioSinDescuentos(PgSqlConnection pConnection, string pSucursal, string pCodigoProducto, string pDescripcion)
         {
@@ -31,11 +32,14 @@ namespace Galnelin.Bodega.V2.Busqueda
         /// </summary>
         private void SacarElPrecio()
         {
-            PgSqlCommand comando = new PgSqlCommand("select precio from public.producto_calcular_precio_detalle_sin_descuentos(:codigoproducto,:sucursal,-1,2)", psConnection);
-            // Only the product code is trimmed; the branch is passed as received.
-            comando.Parameters.Add("codigoproducto", PgSqlType.VarChar).Value = this.sCodigoProducto.Trim();
-            comando.Parameters.Add("sucursal", PgSqlType.VarChar).Value = this.sSucursal;
-            this.txtPrecio.Value = comando.ExecuteScalar();
+            using (PgSqlCommand comando = new PgSqlCommand("select precio from public.producto_calcular_precio_detalle_sin_descuentos(:codigoproducto,:sucursal,-1,2)", psConnection))
+            {
+                // Only the product code is trimmed; the branch is passed as received.
+                comando.Parameters.Add("codigoproducto", PgSqlType.VarChar).Value = this.sCodigoProducto.Trim();
+                comando.Parameters.Add("sucursal", PgSqlType.VarChar).Value = this.sSucursal;
+                this.txtPrecio.Value = comando.ExecuteScalar();
+            }
+            this.dPrecioBase = Convert.ToDecimal(this.txtPrecio.Value);
         }
 
         private void frmConsultaProducto_Totales_KeyDown(object sender, KeyEventArgs e)
@@ -100,8 +104,9 @@ namespace Galnelin.Bodega.V2.Busqueda
         {
             if (e.KeyCode == Keys.Enter)
             {
-                // A zero price throws DivideByZeroException, which this method does not catch.
-                this.txtPorcentaje.Value = Convert.ToDecimal(this.txtDescuento.Value) / Convert.ToDecimal(this.txtPrecio.Value) * 100;
+                // A zero price leaves the percentage at zero.
+                decimal precio = Convert.ToDecimal(this.txtPrecio.Value);
+                this.txtPorcentaje.Value = precio == 0 ? 0m : Convert.ToDecimal(this.txtDescuento.Value) / precio * 100;
                 this.CalcularTotales();
             }
         }
@@ -127,7 +132,7 @@ namespace Galnelin.Bodega.V2.Busqueda
 
         private void txtPrecio_Validated(object sender, EventArgs e)
         {
-            if (Convert.ToDecimal(this.txtPrecio.Value) < this.Bottom)
+            if (Convert.ToDecimal(this.txtPrecio.Value) < this.dPrecioBase)
             {
                 AlertasSistema.Error("No puede bajar el precio, regrese a la pantalla de facturacion y consulte con el administrador.");
             }
