@@ -43,7 +43,11 @@ namespace Galnelin.Bodega.V2.Busqueda
                 OnMandarConnection(new object(), new EventArgs());
 
             if (pscConnection == null)
+            {
                 CajasdeMensajes.AvisoError("Error en la conexion! cierre y vuelva a abrir la ventana. Notifique a sistema porfavor.");
+                Cursor = Cursors.Arrow;
+                return;
+            }
 
             if (pscConnection.State != ConnectionState.Open)
                 pscConnection.Open();
@@ -261,12 +265,13 @@ namespace Galnelin.Bodega.V2.Busqueda
                                         if (total_registros > 100)
                                         {
                                             if (MessageBox.Show("La siguiente consulta afectara " + total_registros.ToString() + " registros" + "\n" + "Por lo tanto se necesitará mas tiempo para su procesamiento" + "\n" + "Desea aun Continuar?" + "\n" + "Presione [SI] para continuar" + "\n" + "Presion [NO] para afinar la busqueda", "GALNELIN", MessageBoxButtons.YesNo, MessageBoxIcon.Information, MessageBoxDefaultButton.Button2) == DialogResult.No)
-                                                { cmdNuevo_Click(sender, e); return; }
+                                                { Cursor = Cursors.Arrow; cmdNuevo_Click(sender, e); return; }
                                         }
                                     }
                                     else
                                     {
                                         MessageBox.Show("Imposible realizar la siguiente consulta!" + "\n" + "Se necesita demasiado tiempo para devolver los resultados de " + total_registros.ToString() + " registros" + "\n" + "Intente afinar la busqueda!", "GALNELIN", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                                        Cursor = Cursors.Arrow;
                                         cmdNuevo_Click(sender, e);
                                         return;
                                     }
@@ -359,6 +364,8 @@ namespace Galnelin.Bodega.V2.Busqueda
                                         if (ulUserLogin == null || ulUserLogin.EmpleadoObj == null)
                                         {
                                             MessageBox.Show("Es necesario reabrir la ventana" + "\n" + " intente nuevamente (UserLogin esta nulo.)");
+                                            cnn.Close();
+                                            Cursor = Cursors.Arrow;
                                             return;
                                         }
 
@@ -367,6 +374,7 @@ namespace Galnelin.Bodega.V2.Busqueda
                                         frmAportacionManual frm3 = new frmAportacionManual(cnn, sSucursal,
                                             txtNumeroParte.Text, ulUserLogin, 2);
                                         frm3.ShowDialog();
+                                        frm3.Dispose();
                                         break;
                                     case frmDialogoAportacion.TipoAportacion.LaserCat:
                                         if (ulUserLogin == null || ulUserLogin.EmpleadoObj == null)
@@ -377,6 +385,7 @@ namespace Galnelin.Bodega.V2.Busqueda
                                         // was being built.
                                         if (!frmL.IsDisposed)
                                             frmL.ShowDialog();
+                                        frmL.Dispose();
 
                                         break;
                                     default: break;
@@ -391,6 +400,7 @@ namespace Galnelin.Bodega.V2.Busqueda
                             {
                                 txtNumeroParte.Focus();
                             }
+                            frm2.Dispose();
                         }
                     }
                     else
@@ -436,12 +446,13 @@ namespace Galnelin.Bodega.V2.Busqueda
                                         if (total_registros > 100)
                                         {
                                             if (MessageBox.Show("La siguiente consulta afectara " + total_registros.ToString() + " registros" + "\n" + "Por lo tanto se necesitará mas tiempo para su procesamiento" + "\n" + "Desea aun Continuar?" + "\n" + "Presione [SI] para continuar" + "\n" + "Presion [NO] para afinar la busqueda", "GALNELIN", MessageBoxButtons.YesNo, MessageBoxIcon.Information,MessageBoxDefaultButton.Button2) == DialogResult.No)
-                                                {cmdNuevo_Click(sender, e); return;}
+                                                {Cursor = Cursors.Arrow; cmdNuevo_Click(sender, e); return;}
                                         }
                                     }
                                     else
                                     {
                                         MessageBox.Show("Imposible realizar la siguiente consulta!" + "\n" + "Se necesita demasiado tiempo para devolver los resultados de " + total_registros.ToString() + " registros" + "\n" + "Intente afinar la busqueda!", "GALNELIN", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                                        Cursor = Cursors.Arrow;
                                         cmdNuevo_Click(sender, e);
                                         return;
                                     }
@@ -735,6 +746,7 @@ namespace Galnelin.Bodega.V2.Busqueda
                     else
                     {
                         //si la Familia == false no procesar!
+                        Cursor = Cursors.Arrow;
                         return;
                     }
 
@@ -765,12 +777,13 @@ namespace Galnelin.Bodega.V2.Busqueda
                             if (total_registros > 100)
                             {
                                 if (MessageBox.Show("La siguiente consulta afectara " + total_registros.ToString() + " registros" + "\n" + "Por lo tanto se necesitará mas tiempo para su procesamiento" + "\n" + "Desea aun Continuar?" + "\n" + "Presione [SI] para continuar" + "\n" + "Presion [NO] para afinar la busqueda", "GALNELIN", MessageBoxButtons.YesNo, MessageBoxIcon.Information, MessageBoxDefaultButton.Button2) == DialogResult.No)
-                                    { cmdNuevo_Click(sender, e); return; }
+                                    { Cursor = Cursors.Arrow; cmdNuevo_Click(sender, e); return; }
                             }
                         }
                         else
                         {
                             MessageBox.Show("Imposible realizar la siguiente consulta!" + "\n" + "Se necesita demasiado tiempo para devolver los resultados de " + total_registros.ToString() + " registros" + "\n" + "Intente afinar la busqueda!", "GALNELIN", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                            Cursor = Cursors.Arrow;
                             cmdNuevo_Click(sender, e);
                             return;
                         }
