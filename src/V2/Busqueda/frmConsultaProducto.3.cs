@@ -124,7 +124,7 @@ namespace Galnelin.Bodega.V2.Busqueda {
                         // Imagenes del producto
                         if (this.CantidadImagenesProducto(cConsultaProducto1.grdDetalle.ActiveRow.Cells["codigoproducto"].Value.ToString().Trim()) > 0)
                         {
-                            cmdVerImagen.Appearance.BackColor2 = System.Drawing.Color.White;
+                            cmdVerImagen.Appearance.BackColor = System.Drawing.Color.White;
                             cmdVerImagen.Appearance.BackColor2 = System.Drawing.Color.Yellow;
                         }
 
