@@ -383,7 +383,8 @@ namespace Galnelin.Bodega.V2.Busqueda
                 PgSqlCommand SelectCommand = new PgSqlCommand("select e_from,e_to,e_subject,e_body,e_cc from taller.crear_correo_error_catalogo (:sucursal, :transaccioniderrorcatalogo) ", pscConnection);
                 SelectCommand.Parameters.Add("sucursal", PgSqlType.Char).Value = sSucursal;
                 SelectCommand.Parameters.Add("transaccioniderrorcatalogo", PgSqlType.Int).Value = pidtransaccionerrorcatalogo;
-                PgSqlDataReader dr = SelectCommand.ExecuteReader();
+                using (PgSqlDataReader dr = SelectCommand.ExecuteReader())
+                {
 
 
                 if (dr.Read())
@@ -408,8 +409,7 @@ namespace Galnelin.Bodega.V2.Busqueda
 
                     MessageBox.Show("El mensaje se ha enviado al destinatario indicado.", "Envio de Reporte de Estimado!!", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
-
-                dr.Close();
+                }
 
 
 
@@ -467,13 +467,15 @@ namespace Galnelin.Bodega.V2.Busqueda
             select.Parameters.Add("value", PgSqlType.Int).Value = frmC.cbxEspecificacion.Value;
             try
             {
-                PgSqlDataReader drDatos = select.ExecuteReader();
+                using (PgSqlDataReader drDatos = select.ExecuteReader())
+                {
                 // The list is cleared only after the query succeeds, so a failed query leaves the
                 // previous groups in place.
                 cbxGrupo.Items.Clear();
                 while (drDatos.Read())
                 {
                     cbxGrupo.Items.Add(drDatos.GetInt32(0), drDatos.GetString(1));
+                }
                 }
 
             }
@@ -484,25 +486,27 @@ namespace Galnelin.Bodega.V2.Busqueda
         }
 
         /// <summary>
-        /// Fills the subgroup combo for the current specification and group. cbxGrupo.Value must
-        /// hold a boxed int for the cast, and DBNull fails there.
+        /// Fills the subgroup combo for the current specification and group. Typed text or DBNull
+        /// in cbxGrupo.Value only warns, since the query needs a boxed int there.
         /// </summary>
         private void LlenarComboSubgrupo()
         {
-            if (cbxGrupo.Value != null)
+            if (cbxGrupo.Value is int)
             {
                 PgSqlCommand select = new PgSqlCommand("SELECT * FROM taller.tools_catalogo_busqueda_subgrupos(:value, :grupo);", pscConnection);
                 select.Parameters.Add("value", PgSqlType.Int).Value = frmC.cbxEspecificacion.Value;
                 select.Parameters.Add("grupo", PgSqlType.Int).Value = (int)cbxGrupo.Value;
                 try
                 {
-                    PgSqlDataReader drDatos = select.ExecuteReader();
+                    using (PgSqlDataReader drDatos = select.ExecuteReader())
+                    {
                     // The list is cleared only after the query succeeds, so a failed query leaves
                     // the previous subgroups in place.
                     cbxSubGrupo.Items.Clear();
                     while (drDatos.Read())
                     {
                         cbxSubGrupo.Items.Add(drDatos.GetInt32(0), drDatos.GetString(1));
+                    }
                     }
 
                 }
