@@ -72,6 +72,7 @@ private void cmdVerOemSecundarios_MouseEnter(object sender, EventArgs e)
 if (cConsultaProducto1.grdDetalle.ActiveRow != null && !cConsultaProducto1.grdDetalle.ActiveRow.IsGroupByRow
 && cConsultaProducto1.CodigoProducto != null && cConsultaProducto1.CodigoProducto != "" && cConsultaProducto1.grdDetalle.ActiveRow.Cells["oem"].Appearance.BackColor == Color.SkyBlue)
 {
+if (frmO != null) { frmO.Dispose(); }
 frmO = new frmOemsec(cConsultaProducto1.CodigoProducto, pscConnection);
 frmO.StartPosition = FormStartPosition.CenterScreen;
 frmO.Show();
@@ -91,6 +92,7 @@ if (cConsultaProducto1.grdDetalle.ActiveRow != null && !cConsultaProducto1.grdDe
 CantidadImagenesProducto(cConsultaProducto1.grdDetalle.ActiveRow.Cells["codigoproducto"].Value.ToString().Trim()) > 0)
 {
 // This is a non-modal preview that follows the hover, unlike the modal dialog opened on click.
+if (frmImagenesProductos != null) { frmImagenesProductos.Dispose(); }
 frmImagenesProductos = new frmImagen(this.pscConnection, cConsultaProducto1.grdDetalle.ActiveRow.Cells["codigoproducto"].Value.ToString().Trim(), sSucursal);
 frmImagenesProductos.StartPosition = FormStartPosition.CenterScreen;
 frmImagenesProductos.Show();
