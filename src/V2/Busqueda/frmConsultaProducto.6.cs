@@ -219,6 +219,10 @@ namespace Galnelin.Bodega.V2.Busqueda
         {
             if (cConsultaProducto1.grdDetalle.ActiveRow != null && !cConsultaProducto1.grdDetalle.ActiveRow.IsGroupByRow && Convert.ToBoolean(cConsultaProducto1.grdDetalle.ActiveRow.Cells["facturable"].Value))
             {
+                if (frmPropiedadesFisicasProducto != null)
+                {
+                    frmPropiedadesFisicasProducto.Dispose();
+                }
                 frmPropiedadesFisicasProducto = new frmPropiedadesProducto(pscConnection, cConsultaProducto1.grdDetalle.ActiveRow.Cells["codigoproducto"].Value.ToString().Trim());
                 if (frmPropiedadesFisicasProducto.grdDetalle.Rows.Count > 0)
                 {
@@ -282,9 +286,9 @@ namespace Galnelin.Bodega.V2.Busqueda
                             }
                         }
 
-                        // Accepts whichever row is active after the search, as long as it is not a
-                        // group row.
-                        if (cConsultaProducto1.grdDetalle.ActiveRow != null && !cConsultaProducto1.grdDetalle.ActiveRow.IsGroupByRow)
+                        // Accepts the active row only when it is the chosen billable product and
+                        // not a group row.
+                        if (cConsultaProducto1.grdDetalle.ActiveRow != null && !cConsultaProducto1.grdDetalle.ActiveRow.IsGroupByRow && Convert.ToBoolean(cConsultaProducto1.grdDetalle.ActiveRow.Cells["facturable"].Value) && cConsultaProducto1.grdDetalle.ActiveRow.Cells["codigoproducto"].Value.ToString().Trim() == frmOtrasOpciones.sCodigoProductoSeleccionado.Trim())
                         {
                             cConsultaProducto1.cmdAceptar_Click(sender, e);
                         }
@@ -320,9 +324,8 @@ namespace Galnelin.Bodega.V2.Busqueda
         {
             PgSqlConnection pscConnAportacion = new PgSqlConnection();
             pscConnAportacion.ConnectionString = pscConnection.ConnectionString;
-            pscConnAportacion.Password = ulUserLogin.psConnection.Password;
 
-            if (ulUserLogin != null && string.IsNullOrEmpty(ulUserLogin.EmpleadoObj.CodigoEmpleado))
+            if (ulUserLogin == null || ulUserLogin.EmpleadoObj == null || !string.IsNullOrEmpty(ulUserLogin.EmpleadoObj.CodigoEmpleado))
             {
                 if (ulUserLogin == null || ulUserLogin.EmpleadoObj == null)
                 {
@@ -334,9 +337,11 @@ namespace Galnelin.Bodega.V2.Busqueda
                     MessageBox.Show("Es necesario reabrir la ventana\n intente nuevamente (UserLogin esta nulo.)");
                     return;
                 }
+                pscConnAportacion.Password = ulUserLogin.psConnection.Password;
+                pscConnAportacion.Open();
                 V2.Catalogo.Formas.frmAportacionManual frmAportacion = new Galnelin.Bodega.V2.Catalogo.Formas.frmAportacionManual(pscConnAportacion, sSucursal, ulUserLogin,2);
+                frmAportacion.FormClosed += delegate { pscConnAportacion.Close(); };
                 frmAportacion.Show();
-                pscConnAportacion.Close();
             }
             else
             {
