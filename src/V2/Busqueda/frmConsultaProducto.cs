@@ -423,9 +423,12 @@ namespace Galnelin.Bodega.V2.Busqueda {
 
         ~frmConsultaProducto()
         {
-            pscConnection.Close();
-            pscConnection.Dispose();
-            pscConnection = null;
+            if (usandoPool && pscConnection != null)
+            {
+                pscConnection.Close();
+                pscConnection.Dispose();
+                pscConnection = null;
+            }
         }
 
         /// <summary>
