@@ -212,8 +212,8 @@ namespace Galnelin.Bodega.V2.Catalogo.Componentes
 
             try
             {
-                // The reader is never closed here, so the next query on the same connection
-                // depends on how the provider handles a reader still open.
+                // The reader is closed after the loop, so the next query on the same connection
+                // does not meet a reader still open.
                 PgSqlDataReader dr = cVersion.ExecuteReader();
 
                 cbxVersion.Items.Clear();
@@ -222,6 +222,8 @@ namespace Galnelin.Bodega.V2.Catalogo.Componentes
                 {
                     cbxVersion.Items.Add(dr.GetString(0));                    
                 }
+
+                dr.Close();
 
                 this.Enable(true, true, true, true);
             }
@@ -270,6 +272,8 @@ namespace Galnelin.Bodega.V2.Catalogo.Componentes
                 {
                     cbxVersion.Items.Add(dr.GetString(0));
                 }
+
+                dr.Close();
 
                 this.Enable(true, true, true, true);
             }
@@ -322,6 +326,8 @@ namespace Galnelin.Bodega.V2.Catalogo.Componentes
                     cbxMarca.Items.Add(dr.GetInt32(0), dr.GetString(1));
                 };
 
+                dr.Close();
+
                 this.Enable(true, true, true, true);
             }
 
@@ -350,7 +356,7 @@ namespace Galnelin.Bodega.V2.Catalogo.Componentes
         /// </summary>
         private void cbxAnio_Enter(object sender, EventArgs e)
         {
-            if (cbxMarca.Value != null)
+            if (cbxMarca.Value is int)
             {
                 string sQ = "SELECT DISTINCT anio "
                             + "FROM taller.modelo "
@@ -372,6 +378,8 @@ namespace Galnelin.Bodega.V2.Catalogo.Componentes
                     {
                         cbxAnio.Items.Add(dr.GetInt32(0));
                     }
+
+                    dr.Close();
 
                     this.Enable(true, true, true, true);
                 }
