@@ -169,13 +169,14 @@ namespace Galnelin.Bodega.V2.Catalogo.Componentes
 
             try
             {
-                PgSqlDataReader dr = cModelo.ExecuteReader();
-
-                cbxModelo.Items.Clear();
-
-                while (dr.Read())
+                using (PgSqlDataReader dr = cModelo.ExecuteReader())
                 {
-                    cbxModelo.Items.Add(dr.GetInt32(0), dr.GetString(1));
+                    cbxModelo.Items.Clear();
+
+                    while (dr.Read())
+                    {
+                        cbxModelo.Items.Add(dr.GetInt32(0), dr.GetString(1));
+                    }
                 }
 
                 this.Enable(true, true);
@@ -243,7 +244,7 @@ namespace Galnelin.Bodega.V2.Catalogo.Componentes
         /// </summary>
         private void cbxEspecificacion_Enter(object sender, EventArgs e)
         {
-            if (cbxModelo.Value != null)
+            if (cbxModelo.Value is int)
             {
                 string sQ = "SELECT * FROM taller.tools_catalogo_busqueda_especificacion(:modeloid)";
 
@@ -252,13 +253,14 @@ namespace Galnelin.Bodega.V2.Catalogo.Componentes
 
                 try
                 {
-                    PgSqlDataReader dr = cEspecificacion.ExecuteReader();
-
-                    cbxEspecificacion.Items.Clear();
-
-                    while (dr.Read())
+                    using (PgSqlDataReader dr = cEspecificacion.ExecuteReader())
                     {
-                        cbxEspecificacion.Items.Add(dr.GetInt32(0), dr.GetString(1));
+                        cbxEspecificacion.Items.Clear();
+
+                        while (dr.Read())
+                        {
+                            cbxEspecificacion.Items.Add(dr.GetInt32(0), dr.GetString(1));
+                        }
                     }
 
                     this.Enable(true, true);
