@@ -170,13 +170,15 @@ namespace Galnelin.Bodega.V2.Catalogo.Componentes
             myCommand.Parameters.Add("value", Devart.Data.PostgreSql.PgSqlType.Int).Value = this.iModeloMotorId;
             try
             {
-                Devart.Data.PostgreSql.PgSqlDataReader myReader = myCommand.ExecuteReader();
-                this.cbxGrupo.Items.Clear();
-                while (myReader.Read())
+                using (Devart.Data.PostgreSql.PgSqlDataReader myReader = myCommand.ExecuteReader())
                 {
-                    // Column 0 becomes the item value (group code) and column 1 its displayed
-                    // text, which Grupo later returns.
-                    this.cbxGrupo.Items.Add(myReader.GetInt32(0), myReader.GetString(1));
+                    this.cbxGrupo.Items.Clear();
+                    while (myReader.Read())
+                    {
+                        // Column 0 becomes the item value (group code) and column 1 its displayed
+                        // text, which Grupo later returns.
+                        this.cbxGrupo.Items.Add(myReader.GetInt32(0), myReader.GetString(1));
+                    }
                 }
             }
             catch (Devart.Data.PostgreSql.PgSqlException ex)
@@ -222,7 +224,7 @@ namespace Galnelin.Bodega.V2.Catalogo.Componentes
 
         private void cbxSubGrupo_Enter(object sender, EventArgs e)
         {
-            if (this.cbxGrupo.Value != null)
+            if (this.cbxGrupo.Value is int)
             {
                 // The subgroup list is reloaded on every entry into the box, using the current
                 // group and model, so it always reflects the latest group choice.
@@ -233,11 +235,13 @@ namespace Galnelin.Bodega.V2.Catalogo.Componentes
                 myCommand.Parameters.Add("grupo", Devart.Data.PostgreSql.PgSqlType.Int).Value = (int)this.cbxGrupo.Value;
                 try
                 {
-                    Devart.Data.PostgreSql.PgSqlDataReader myReader = myCommand.ExecuteReader();
-                    this.cbxSubGrupo.Items.Clear();
-                    while (myReader.Read())
+                    using (Devart.Data.PostgreSql.PgSqlDataReader myReader = myCommand.ExecuteReader())
                     {
-                        this.cbxSubGrupo.Items.Add(myReader.GetInt32(0), myReader.GetString(1));
+                        this.cbxSubGrupo.Items.Clear();
+                        while (myReader.Read())
+                        {
+                            this.cbxSubGrupo.Items.Add(myReader.GetInt32(0), myReader.GetString(1));
+                        }
                     }
                 }
                 catch (Devart.Data.PostgreSql.PgSqlException ex)
