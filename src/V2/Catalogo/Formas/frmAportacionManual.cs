@@ -131,13 +131,15 @@ namespace Galnelin.Bodega.V2.Catalogo.Formas
             sSucursal = sucursal;
 
             cargar_vendedores();
+            LlenarTablaCategorias();
 
             txtOEM.Focus();
 
             // This runs after cargar_vendedores, so the seller code can match a loaded aportador
             // row by its codigo value. Trailing blanks are trimmed first so that match can
             // succeed.
-            cbxAportador.Value = pulUsersLogin.EmpleadoObj.CodigoVendedor.Trim();
+            if (codigoVendedor != null)
+                cbxAportador.Value = codigoVendedor.Trim();
         }
 
         void AbrirUserLogin()
@@ -180,7 +182,7 @@ namespace Galnelin.Bodega.V2.Catalogo.Formas
 
             oem_buscado = OEM;
             txtOEM.Text = oem_buscado;
-            // Only this constructor loads the category grid.
+            // This constructor also loads the category grid.
             LlenarTablaCategorias();
        }
 
@@ -1487,6 +1489,7 @@ namespace Galnelin.Bodega.V2.Catalogo.Formas
                 {
                     cbxVersion.Items.Add(dr.GetInt32(0), dr.GetString(1));
                 }
+                dr.Close();
                 cbxVersion.DisplayMember = "version";
                 cbxVersion.ValueMember = "marcaid";
             }
@@ -1507,6 +1510,7 @@ namespace Galnelin.Bodega.V2.Catalogo.Formas
                 {
                     cbxMarca.Items.Add(dr.GetString(0));
                 }
+                dr.Close();
             }
             catch (PgSqlException Excepcion)
             {
@@ -1532,6 +1536,7 @@ namespace Galnelin.Bodega.V2.Catalogo.Formas
                     {
                         cbxAnio.Items.Add(dr.GetInt32(0));
                     }
+                    dr.Close();
                 }
                 catch (PgSqlException Excepcion)
                 {
@@ -1545,10 +1550,10 @@ namespace Galnelin.Bodega.V2.Catalogo.Formas
         {
             try
             {
-                // In PostgreSQL a NULL estilo makes the whole concatenated label NULL. Both
+                // A NULL estilo is replaced by an empty string, so the label is not NULL. Both
                 // parameters are sent uncast. When either combo is unset, the comparison with NULL
                 // matches no row and the list ends up empty.
-                PgSqlCommand command = new PgSqlCommand("SELECT modeloid, modelo || ' ' || estilo FROM taller.modelo WHERE anio = :anio AND marcaid = :marcaid ORDER BY modelo", psConnection);
+                PgSqlCommand command = new PgSqlCommand("SELECT modeloid, modelo || ' ' || coalesce(estilo, '') FROM taller.modelo WHERE anio = :anio AND marcaid = :marcaid ORDER BY modelo", psConnection);
                 command.Parameters.Add("anio", PgSqlType.Int).Value = cbxAnio.Value;
                 command.Parameters.Add("marcaid", PgSqlType.Int).Value = cbxVersion.Value;
                 try
@@ -1559,6 +1564,7 @@ namespace Galnelin.Bodega.V2.Catalogo.Formas
                     {
                         cbxModelo.Items.Add(dr.GetInt32(0), dr.GetString(1));
                     }
+                    dr.Close();
                 }
                 catch (PgSqlException Excepcion)
                 {
@@ -1584,6 +1590,7 @@ namespace Galnelin.Bodega.V2.Catalogo.Formas
                     {
                         cbxEspecificacion.Items.Add(dr.GetInt32(0), dr.GetString(1));
                     }
+                    dr.Close();
                 }
                 catch (PgSqlException Excepcion)
                 {
@@ -1605,6 +1612,7 @@ namespace Galnelin.Bodega.V2.Catalogo.Formas
                 {
                     cbxGrupo.Items.Add(dr.GetInt32(0), dr.GetString(1));
                 }
+                dr.Close();
             }
             catch (PgSqlException Excepcion)
             {
@@ -1628,6 +1636,7 @@ namespace Galnelin.Bodega.V2.Catalogo.Formas
                     {
                         cbxSubGrupo.Items.Add(dr.GetInt32(0), dr.GetString(1));
                     }
+                    dr.Close();
                 }
                 catch (PgSqlException Excepcion)
                 {
@@ -1775,9 +1784,10 @@ namespace Galnelin.Bodega.V2.Catalogo.Formas
             {
                 // The year must be exactly four characters and lie between 1950 and four years
                 // past the current year. For a current year Y, Y+4 passes and Y+5 is rejected.
-                if (cbxAnio.Text.Trim().Length == 4)
+                int iAnioValidado;
+                if (cbxAnio.Text.Trim().Length == 4 && int.TryParse(cbxAnio.Text.Trim(), out iAnioValidado))
                 {
-                    if (Convert.ToInt32(cbxAnio.Text.Trim()) < 1950 || Convert.ToInt32(cbxAnio.Text.Trim()) > DateTime.Now.Year + 4)
+                    if (iAnioValidado < 1950 || iAnioValidado > DateTime.Now.Year + 4)
                     {
                         MessageBox.Show("Debe seleccionar un año entre 1950 y " + (DateTime.Now.Year + 4), "GALNELIN", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         cbxAnio.Focus(); return;
@@ -1941,38 +1951,59 @@ namespace Galnelin.Bodega.V2.Catalogo.Formas
             PgSqlDataReader dr1 = command40.ExecuteReader();
 
             // With no matching vehicle nothing is set, and iEspecificacionesVehiculo keeps its
-            // previous value.
-            if (dr1.Read())
+            // previous value. The row is read into locals and the reader is closed before the
+            // combos are loaded.
+            bool bEncontrado = false;
+            string marca = null;
+            string motor = null;
+            int marcaid = 0;
+            int anio = 0;
+            int modeloid = 0;
+            int modelomotor = 0;
+            try
             {
-                this.iEspecificacionesVehiculo = dr1.GetInt32(0);
+                if (dr1.Read())
+                {
+                    bEncontrado = true;
+                    this.iEspecificacionesVehiculo = dr1.GetInt32(0);
+                    marca = dr1.GetString(5);
+                    marcaid = dr1.GetInt32(4);
+                    anio = dr1.GetInt32(8);
+                    modeloid = dr1.GetInt32(3);
+                    motor = dr1.GetString(10);
+                    modelomotor = dr1.GetInt32(1);
+                }
+            }
+            finally
+            {
+                dr1.Close();
+            }
+
+            if (bEncontrado)
+            {
                 // Each list is loaded before its value is assigned, so the value can match an item
                 // of the freshly loaded list. Keep the order marca, version, año, modelo, motor,
                 // since each load reads the combo above it.
                 this.cbxMarca_Enter(this, EventArgs.Empty);
 
-                this.cbxMarca.Text = dr1.GetString(5);
+                this.cbxMarca.Text = marca;
 
                 this.cbxVersion_Enter(this, EventArgs.Empty);
-                this.cbxVersion.Value = dr1.GetInt32(4);
+                this.cbxVersion.Value = marcaid;
 
                 this.cbxAnio_Enter(this, EventArgs.Empty);
-                this.cbxAnio.Value = dr1.GetInt16(8);
+                this.cbxAnio.Value = anio;
 
                 this.cbxModelo_Enter(this, EventArgs.Empty);
-                this.cbxModelo.Value = dr1.GetString(3);
+                this.cbxModelo.Value = modeloid;
 
                 this.cbxEspecificacion_Enter(this, EventArgs.Empty);
-
-                string motor = dr1.GetString(10);
-
-                int modelomotor = dr1.GetInt32(1);
 
                 // The motor combo takes the modelomotorid, not the especificacionid kept in
                 // iEspecificacionesVehiculo.
                 this.cbxEspecificacion.Value = modelomotor;
 
             }
-            dr1.Close();
 
         }
 
