@@ -1015,6 +1015,7 @@ namespace Galnelin.Bodega.V2.Catalogo.Formas
                 {
                     cbxVersion.Items.Add(reader.GetInt32(0), reader.GetString(1));
                 }
+                reader.Close();
                 cbxVersion.DisplayMember = "version";
                 cbxVersion.ValueMember = "marcaid";
             }
@@ -1040,6 +1041,7 @@ namespace Galnelin.Bodega.V2.Catalogo.Formas
                 {
                     cbxMarca.Items.Add(reader.GetString(0));
                 }
+                reader.Close();
             }
             catch (PgSqlException ex)
             {
@@ -1064,6 +1066,7 @@ namespace Galnelin.Bodega.V2.Catalogo.Formas
                 {
                     cbxAnio.Items.Add(reader.GetInt32(0));
                 }
+                reader.Close();
             }
             catch (PgSqlException ex)
             {
@@ -1089,6 +1092,7 @@ namespace Galnelin.Bodega.V2.Catalogo.Formas
                 {
                     cbxModelo.Items.Add(reader.GetInt32(0), reader.GetString(1));
                 }
+                reader.Close();
             }
             catch (PgSqlException ex)
             {
@@ -1116,6 +1120,7 @@ namespace Galnelin.Bodega.V2.Catalogo.Formas
                     {
                         cbxEspecificacion.Items.Add(reader.GetInt32(0), reader.GetString(1));
                     }
+                    reader.Close();
                 }
                 catch (PgSqlException ex)
                 {
@@ -1143,6 +1148,7 @@ namespace Galnelin.Bodega.V2.Catalogo.Formas
                 {
                     cbxGrupo.Items.Add(reader.GetInt32(0), reader.GetString(1));
                 }
+                reader.Close();
             }
             catch (PgSqlException ex)
             {
@@ -1154,7 +1160,7 @@ namespace Galnelin.Bodega.V2.Catalogo.Formas
         /// </summary>
         private void LlenarComboSubgrupo()
         {
-            if (cbxGrupo.Value != null)
+            if (cbxGrupo.Value is int)
             {
                 PgSqlCommand command = new PgSqlCommand("SELECT * FROM taller.tools_catalogo_busqueda_subgrupos(:value, :grupo);", psConnection);
 
@@ -1171,6 +1177,7 @@ namespace Galnelin.Bodega.V2.Catalogo.Formas
                     {
                         cbxSubGrupo.Items.Add(reader.GetInt32(0), reader.GetString(1));
                     }
+                    reader.Close();
                 }
                 catch (PgSqlException ex)
                 {
