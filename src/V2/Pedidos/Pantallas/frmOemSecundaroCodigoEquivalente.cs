@@ -241,7 +241,11 @@ namespace Galnelin.Bodega.V2.Pedidos.Pantallas
                     {
                         if (BorrarFilaOemSecundarios(e.Cell.Row))
                         {
+                            // The row is already gone from the database, so the grid's delete event is
+                            // off while it is removed from the grid.
+                            grdOemSecundarios.EventManager.SetEnabled(GridEventIds.BeforeRowsDeleted, false);
                             e.Cell.Row.Delete(false);
+                            grdOemSecundarios.EventManager.SetEnabled(GridEventIds.BeforeRowsDeleted, true);
                         }
 
                     }
@@ -686,7 +690,11 @@ namespace Galnelin.Bodega.V2.Pedidos.Pantallas
                     {
                         if (BorrarFilaEquivalenciasCombos(e.Cell.Row))
                         {
+                            // The row is already gone from the database, so the grid's delete event is
+                            // off while it is removed from the grid.
+                            grdEquivalencias.EventManager.SetEnabled(GridEventIds.BeforeRowsDeleted, false);
                             e.Cell.Row.Delete(false);
+                            grdEquivalencias.EventManager.SetEnabled(GridEventIds.BeforeRowsDeleted, true);
                         }
 
                     }
