@@ -290,7 +290,11 @@ namespace Galnelin.Bodega
                         {
                             if (this.BorrarFilaOemSecundarios(e.Cell.Row))
                             {
+                                // The row is already gone from the database, so the grid's delete event is
+                                // off while it is removed from the grid.
+                                this.grdOemSecundarios.EventManager.SetEnabled(GridEventIds.BeforeRowsDeleted, false);
                                 e.Cell.Row.Delete(false);
+                                this.grdOemSecundarios.EventManager.SetEnabled(GridEventIds.BeforeRowsDeleted, true);
                             }
                         }
                         else
@@ -358,7 +362,11 @@ namespace Galnelin.Bodega
                         {
                             if (this.BorrarFilaEquivalenciasCombos(e.Cell.Row))
                             {
+                                // The row is already gone from the database, so the grid's delete event is
+                                // off while it is removed from the grid.
+                                this.grdEquivalencias.EventManager.SetEnabled(GridEventIds.BeforeRowsDeleted, false);
                                 e.Cell.Row.Delete(false);
+                                this.grdEquivalencias.EventManager.SetEnabled(GridEventIds.BeforeRowsDeleted, true);
                             }
                         }
                         else
