@@ -92,5 +92,36 @@ namespace Galnelin.Bodega.Tests.CuentasPorPagar
 			}
 		}
 
+		// More than the invoice's 300 typed in its Monto: the amount is refused with a message and the cell keeps 300 (issue 128).
+		[Fact]
+		public void RefusesAMontoAboveTheInvoice()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs())
+			{
+				string k = Filas.Clave(), proveedor = "PV" + k, factura = "F" + k;
+				Db.Scalar(cn, "insert into proveedores (codigoproveedor, nombre, moneda) values (:p0, 'Proveedor de prueba', 1)", proveedor);
+				Db.Scalar(cn, "insert into movimientocxp (codigoproveedor, sucursal, numerodocumento, tipodocumento, fechaemision, fechavencimiento, cargo, credito) " +
+					"values (:p0, '01', :p1, 'FAC', current_date - 40, current_date - 5, 300, 0)", proveedor, factura);
+				main.Show();
+				Ui.Menu(main, "mCxP_FacturasVencidas");
+				var form = main.MdiChildren.OfType<frmFacturasVencidas>().Single();
+				Ui.Get<Infragistics.Win.UltraWinSchedule.UltraCalendarCombo>(form, "cmbFecha").Value = DateTime.Today;
+				Ui.Click(form, "cmdLoadData");
+				var grid = Ui.Get<UltraGrid>(form, "grDetalle");
+				UltraGridRow fecha = grid.Rows.Single(t => t.ChildBands[0].Rows.Any(p => p.ChildBands[0].Rows.Any(r => r.Cells["numerodocumento"].Value.ToString() == factura)));
+				UltraGridRow tipo = fecha.ChildBands[0].Rows.Single(p => p.ChildBands[0].Rows.Any(r => r.Cells["numerodocumento"].Value.ToString() == factura));
+				Teclado.Click(grid, fecha.Index, null);
+				Teclado.Click(grid, fecha.Index + 2 + tipo.Index, null);
+				UltraGridRow documento = tipo.ChildBands[0].Rows.Single(r => r.Cells["numerodocumento"].Value.ToString() == factura);
+				grid.ActiveCell = documento.Cells["monto"];
+				Teclado.Type(grid, "400", Keys.Return);
+
+				Assert.Equal(new[] { "No puede sobrepasarse del monto de la factura!" }, dialogs.Said);
+				Assert.Equal("300", Convert.ToDecimal(documento.Cells["monto"].Value).ToString("0"));
+			}
+		}
+
 	}
 }
