@@ -1,6 +1,6 @@
 // Entregas > Módulo de entrega de repuestos: a paid invoice with one of its three parts delivered before, scanned at the counter, refused for release while
 // parts are unread, then released as delivered once the two pending are read; a prize redemption delivered and a transfer received the same way;
-// the DEVOLUCIONES tile lists a pending return as its card; the Guía de transporte lists an address's box and makes its guide; a popup of the Módulo closes on a click outside it and with the screen, and ENVIO A DOMICILIO's once the address is stored;
+// the DEVOLUCIONES tile lists a pending return as its card; the Guía de transporte lists an address's box and makes its guide, and no second one when the box is read again; a popup of the Módulo closes on a click outside it and with the screen, and ENVIO A DOMICILIO's once the address is stored;
 // a loyalty card handed to the invoice's exclusive client credits the invoice's points times its factor (0: the points alone).
 using System;
 using System.Linq;
@@ -103,6 +103,37 @@ namespace Galnelin.Bodega.Tests.Entregas
 				Ui.Type(guia, "txtNombreRecibeGuia", "Rutero guia");
 				Ui.Click(guia, "btnCrearGuia");
 				Assert.Equal("1|Rutero guia", Db.Scalar(cn, "select total_cajas || '|' || nombre_recibio from seguimiento_requisiciones.guias_maestras_entregas_domicilio where id_direccion = :p0", direccion));
+				main.MdiChildren.Single().Close();
+			}
+		}
+
+		// Guía de transporte: the box read again once its guide is made opens no second guide (issue 128).
+		[Fact]
+		public void ABoxReadAgainAfterItsGuideMakesNoSecondGuide()
+		{
+			string factura = "FG" + Filas.Clave();
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			{
+				int direccion = Convert.ToInt32(Db.Scalar(cn, "insert into entregas.envios_domicilio (sucursal, numero_documento, nombre_cliente, direccion_entrega, id_customer) values ('01', :p0, 'Cliente guia', 'Colonia Palmira', 0) returning id_direccion", factura));
+				string caja = Db.Scalar(cn, "insert into pocketpc.cajas_entregas (numerodocumento, sucursal, numero_caja, terminada) values (:p0, '01', 1, true) returning caja_id", factura).ToString();
+				main.Show();
+				Ui.Menu(main, "mEntregas_ModuloEntregaRepuestos");
+				var contenedor = Ui.Get<ctlContenedorPrincipal>(main.MdiChildren.OfType<frmModuloEntregaRepuestos>().Single(), "ctlContenedorPrincipal1");
+				var lecturas = contenedor.ctlLecturas_Notificaciones1;
+				var clic = typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+				clic.Invoke(Ui.Get<Control>(lecturas, "picGuiaTransporte"), new object[] { EventArgs.Empty });
+				var guia = Ui.Get<ctlGuiaDeTransporte>(contenedor, "ctlGuiaDeTransporte1");
+				clic.Invoke(Ui.Get<Control>(guia, "flowLayoutPanel1").Controls.OfType<ctlClienteDireccionEnvioDomicilio>().Single(t => t.Pro_id_direccion == direccion), new object[] { EventArgs.Empty });
+				Escanear(lecturas, "CAJA$$" + caja);
+				Ui.Type(guia, "txtIdentificacion", "0801199000001");
+				Ui.Type(guia, "txtNombreRecibeGuia", "Rutero guia");
+				Ui.Click(guia, "btnCrearGuia");
+
+				Escanear(lecturas, "CAJA$$" + caja);
+				Assert.False(Ui.Get<Control>(guia, "panelIdentificacionRecibe").Visible);
+				Ui.Click(guia, "btnCrearGuia");
+				Assert.Equal(1L, Convert.ToInt64(Db.Scalar(cn, "select count(*) from seguimiento_requisiciones.guias_maestras_entregas_domicilio where id_direccion = :p0", direccion)));
 				main.MdiChildren.Single().Close();
 			}
 		}
