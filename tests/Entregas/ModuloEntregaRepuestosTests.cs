@@ -1,6 +1,6 @@
 // Entregas > Módulo de entrega de repuestos: a paid invoice with one of its three parts delivered before, scanned at the counter, refused for release while
 // parts are unread, then released as delivered once the two pending are read; a prize redemption delivered and a transfer received the same way;
-// the DEVOLUCIONES tile lists a pending return as its card; the Guía de transporte lists an address's box and makes its guide, and no second one when the box is read again; a popup of the Módulo closes on a click outside it and with the screen, and ENVIO A DOMICILIO's once the address is stored;
+// the DEVOLUCIONES tile lists a pending return as its card, and a return read whole and released stores the quantity returned on its line; the Guía de transporte lists an address's box and makes its guide, and no second one when the box is read again; a popup of the Módulo closes on a click outside it and with the screen, and ENVIO A DOMICILIO's once the address is stored;
 // a loyalty card handed to the invoice's exclusive client credits the invoice's points times its factor (0: the points alone).
 using System;
 using System.Linq;
@@ -240,6 +240,31 @@ namespace Galnelin.Bodega.Tests.Entregas
 				var tarjetas = Ui.Get<Control>(Ui.Get<ctlPanelTarjetas>(contenedor, "ctlPanelTarjetas1"), "TileTarjetas").Controls.OfType<ctlTarjeta>().ToList();
 				Assert.Contains(numero, tarjetas.Select(t => t.Pro_NumeroDocumentoUnico));
 				Assert.All(tarjetas, t => Assert.Equal(ctlEncabezadoFusibles.FILTROS_ENTREGA_REPUESTOS.DEVOLUCIONES, t.Pro_Filtro));
+				main.MdiChildren.Single().Close();
+			}
+		}
+
+		// A return read whole and released: its line stores the quantity returned (issue 128).
+		[Fact]
+		public void ReleasingAReturnStoresTheQuantityReturned()
+		{
+			string clave = Filas.Clave(), producto = "CE" + clave, numero = "CD" + clave;
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			{
+				Db.Scalar(cn, "insert into producto (codigoproducto, descripcion) values (:p0, 'Bujia')", producto);
+				Db.Scalar(cn, "insert into cambiosdevoluciones (numerodocumento, sucursal, fecha, liberadoencaja, nombrecliente) values (:p0, '01', current_date, true, 'Cliente cambio')", numero);
+				Db.Scalar(cn, "insert into cambiosdevolucionesdetalle (numerodocumento, sucursal, codigoproducto, descripcion, tipotransaccion, cantidad) values (:p0, '01', :p1, 'Bujia', 'D', 2)", numero, producto);
+				main.Show();
+				Ui.Menu(main, "mEntregas_ModuloEntregaRepuestos");
+				var contenedor = Ui.Get<ctlContenedorPrincipal>(main.MdiChildren.OfType<frmModuloEntregaRepuestos>().Single(), "ctlContenedorPrincipal1");
+				using (var dialogs = new Dialogs())
+				{
+					foreach (string lectura in new[] { "CD$$" + numero, producto, producto, "CX9999" })
+						Escanear(contenedor.ctlLecturas_Notificaciones1, lectura);
+					Assert.Empty(dialogs.Said);
+				}
+				Assert.Equal(2, Convert.ToInt32(Db.Scalar(cn, "select cantidaddevuelta from cambiosdevolucionesdetalle where numerodocumento = :p0", numero)));
 				main.MdiChildren.Single().Close();
 			}
 		}
