@@ -122,6 +122,38 @@ namespace Galnelin.Bodega.Tests.Entregas
 			}
 		}
 
+		// A cone whose order has no salesperson yet: the detail query finds no row, and the cone is still listed, its salesperson blank.
+		[Fact]
+		public void WorkshopTabListsAConeWhoseOrderHasNoSalesperson()
+		{
+			string clave = Filas.Clave(), sucursal;
+			using (var cn = Db.Open())
+			{
+				do sucursal = "7" + new Random().Next(1000, 9999);
+				while (Db.Scalar(cn, "insert into localidades (sucursal, descripcion, nombrecorto, moneda) values (:p0, :p0, :p0, 1) on conflict do nothing returning sucursal", sucursal) == null);
+				Db.Scalar(cn, "insert into autorizaciones_sistema (username, sucursal, nivelautorizacion) values ('admin', :p0, 1)", sucursal);
+				int cliente = Convert.ToInt32(Db.Scalar(cn, "insert into taller.cliente (nombre1, nombre2, apellido1, apellido2) values ('Ana', 'Maria', 'Lopez', 'Diaz') returning clienteid"));
+				int vehiculo = Convert.ToInt32(Db.Scalar(cn, "insert into taller.vehiculo (full_espec) values ('Pickup 2.4') returning vehiculoid"));
+				Db.Scalar(cn, "insert into taller.ordentrabajo (sucursal, cono, clienteid, vehiculoid) values (:p0, :p1, :p2, :p3)", sucursal, "C" + clave, cliente, vehiculo);
+
+				using (var main = new frmPrincipal(cn, "admin", sucursal))
+				using (var dialogs = new Dialogs())
+				{
+					main.Show();
+					Ui.Menu(main, "mEntregas_Entregas");
+					var form = main.MdiChildren.OfType<frmEntregas>().Single();
+					var uTab = Ui.Get<Infragistics.Win.UltraWinTabControl.UltraTabControl>(form, "uTab");
+					uTab.SelectedTab = uTab.Tabs["ORDENES DE TRABAJO"];
+
+					Assert.Empty(dialogs.Said);
+					var conos = Ui.Get<Infragistics.Win.UltraWinExplorerBar.UltraExplorerBar>(Ui.Get<cBarraTallerListadoConos>(form, "cBarraTallerListadoConos1"), "ExplorerTaller").Groups[0].Items;
+					var cono = Assert.Single(conos.Cast<Infragistics.Win.UltraWinExplorerBar.UltraExplorerBarItem>());
+					Assert.Equal("C" + clave, cono.Text);
+					Assert.EndsWith("\nVendedor: ", cono.ToolTipText);
+				}
+			}
+		}
+
 		// What the scanner does: the code in the command box, then focus leaving it.
 		private static void Escanear(Form form, string codigo)
 		{
