@@ -4,6 +4,7 @@
 // a loyalty card handed to the invoice's exclusive client credits the invoice's points times its factor (0: the points alone).
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Galnelin.Bodega.Entregas.Entregas_V2.Componentes;
 using Galnelin.Bodega.Entregas.Entregas_V2.Pantallas;
@@ -266,6 +267,31 @@ namespace Galnelin.Bodega.Tests.Entregas
 				}
 				Assert.Equal(2, Convert.ToInt32(Db.Scalar(cn, "select cantidaddevuelta from cambiosdevolucionesdetalle where numerodocumento = :p0", numero)));
 				main.MdiChildren.Single().Close();
+			}
+		}
+
+		// Taller > CARRETILLA: a part of a work order requested 3 times, read once and then with a typed quantity of 3, goes on the new trolley 3 times.
+		[Fact]
+		public void ANewTrolleyTakesNoMoreThanTheRequestedQuantity()
+		{
+			string clave = Filas.Clave(), producto = "CT" + clave;
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			{
+				Db.Scalar(cn, "insert into producto (codigoproducto, descripcion) values (:p0, 'Pastilla de freno')", producto);
+				int orden = Convert.ToInt32(Db.Scalar(cn, "insert into taller.ordentrabajo (sucursal, cono) values ('01', :p0) returning ordentrabajoid", "C" + clave));
+				Db.Scalar(cn, "insert into taller.ordentrabajodetalle (ordentrabajoid, codigoproducto, cantidad, cantidadentregada, sucursal) values (:p0, :p1, 3, 0, '01')", orden, producto);
+				main.Show();
+				Ui.Menu(main, "mEntregas_ModuloEntregaRepuestos");
+				var form = main.MdiChildren.OfType<frmModuloEntregaRepuestos>().Single();
+				var taller = Ui.Get<ctl_EntregaTaller>(Ui.Get<ctlContenedorPrincipal>(form, "ctlContenedorPrincipal1"), "ctl_EntregaTaller1");
+				typeof(ctl_EntregaTaller).GetMethod("cmdVerCarretilla_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(taller, new object[] { null, EventArgs.Empty });
+
+				taller.BuscarEscaneado(producto, 1);
+				taller.BuscarEscaneado(producto, 3);
+				var fila = Ui.Get<Galnelin.Bodega.Entregas.Entregas_V2.DataSet.dsEntregaTaller>(taller, "dsEntregaTaller1").carretilla.Single(f => f.codigoproducto == producto);
+				Assert.Equal(3, fila.cantidad_enviar);
+				form.Close();
 			}
 		}
 
