@@ -19,7 +19,7 @@ namespace Galnelin.Bodega.Tests.Aportaciones
 			Directory.CreateDirectory(carpeta);
 			File.WriteAllLines(Path.Combine(carpeta, "configuracion.txt"), new[] { "sucursal: 01", "aportante: " + aportante });
 			File.WriteAllLines(uno, new[] { "\"BOSCH\",\"OEM-" + k + "\",\"Filtro de aceite\"", "DENSO,BUJ-" + k + ",Bujia" });
-			// a line with only two fields ends the parsing of its file
+			// a line with only two fields ends the parsing of its file, which then stays in its folder
 			File.WriteAllLines(dos, new[] { "NGK,NGK-" + k + ",Bujia de iridio", "SOLO,DOS" });
 			try
 			{
@@ -46,8 +46,9 @@ namespace Galnelin.Bodega.Tests.Aportaciones
 					foreach (string archivo in new[] { uno, dos })
 					{
 						Assert.Contains(log, l => l.EndsWith(" - Agregando nuevo archivo a listado de procesamiento: " + archivo));
-						Assert.Contains(log, l => l.Contains(" - Moviendo archivo a carpeta a carpeta respaldo ") && l.EndsWith(archivo));
+						Assert.Equal(archivo == uno, log.Any(l => l.Contains(" - Moviendo archivo a carpeta a carpeta respaldo ") && l.EndsWith(archivo)));
 					}
+					Assert.True(File.Exists(dos));
 					Assert.Contains(log, l => l.EndsWith(" - Trabajo de busqueda de archivos realizo."));
 					Assert.Equal(0, escritoDesdeOtroHilo);
 					Assert.Equal("uno.csv|BOSCH|OEM-" + k + "|Filtro de aceite|admin,uno.csv|DENSO|BUJ-" + k + "|Bujia|admin,dos.csv|NGK|NGK-" + k + "|Bujia de iridio|admin", Db.Scalar(cn,
