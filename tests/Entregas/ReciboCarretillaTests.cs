@@ -45,5 +45,31 @@ namespace Galnelin.Bodega.Tests.Entregas
 				Assert.Equal(1, Convert.ToInt32(Db.Scalar(cn, "select cantidad_devuelta from taller.entregas_carretilla_detalle where carretillaid = :p0", carretilla)));
 			}
 		}
+
+		// A trolley of another branch scanned is refused; Guardar then has no trolley to close (issue 128).
+		[Fact]
+		public void GuardarDoesNotCloseARefusedTrolley()
+		{
+			string mecanico = "M" + Filas.Clave();
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			{
+				Db.Scalar(cn, "insert into planilla.empleados (codigoempleado, primernombre, primerapellido, sucursal) values (:p0, 'Mecanico', :p0, '80')", mecanico);
+				int carretilla = Convert.ToInt32(Db.Scalar(cn, "select taller.sp_crear_nueva_carretilla('80', :p0, 'admin')", mecanico));
+				main.Show();
+				var form = new frmReciboCarretilla(cn, "01", Sesion.Admin(cn)) { MdiParent = main };
+				form.Show();
+
+				using (var dialogs = new Dialogs())
+				{
+					Ui.Type(form, "txtCommando", "CART$$" + carretilla);
+					Ui.Leave(form, "txtCommando");
+					Assert.StartsWith("No esta permitido recibir esta carretilla", Assert.Single(dialogs.Said));
+					Ui.Click(form, "cmdGuardar");
+					Assert.Equal("¡No hay ninguna carretilla cargada actualmente!", dialogs.Said[1]);
+				}
+				Assert.Equal(2, Convert.ToInt32(Db.Scalar(cn, "select estado from taller.entregas_carretilla where carretillaid = :p0", carretilla)));
+			}
+		}
 	}
 }

@@ -349,6 +349,41 @@ namespace Galnelin.Bodega.Tests.Maestros
 			}
 		}
 
+		// Aplicaciones: one of two links of the same engine with other suspensions deleted from the grid; the other stays stored (issue 128).
+		[Fact]
+		public void DeletingAnApplicationKeepsTheOtherSuspension()
+		{
+			string familia = "F" + Guid.NewGuid().ToString("N").Substring(0, 5), codigo = familia + "-C1K1S1-1234";
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs(DialogResult.Yes))
+			{
+				Db.Scalar(cn, "insert into familia (codigofamilia, descripcion, impuesto, porcentajedetalle) values (:p0, 'Suspension', 15, 30)", familia);
+				Db.Scalar(cn, "insert into categoria (codigofamilia, codigocategoria, descripcion) values (:p0, 'C1', 'Amortiguadores')", familia);
+				Db.Scalar(cn, "insert into clase (codigofamilia, codigocategoria, codigoclase, descripcion) values (:p0, 'C1', 'K1', 'Delanteros')", familia);
+				Db.Scalar(cn, "insert into subclase (codigofamilia, codigocategoria, codigoclase, codigosubclase, descripcion) values (:p0, 'C1', 'K1', 'S1', 'Gas')", familia);
+				Db.Scalar(cn, "insert into producto (codigoproducto, codigofamilia, codigocategoria, codigoclase, codigosubclase, descripcion, oem, unidad_venta) values (:p0, :p1, 'C1', 'K1', 'S1', 'Amortiguador', 'KYB340', 1)", codigo, familia);
+				Db.Scalar(cn, "insert into inventario (codigoproducto, sucursal, cantidad, costo) values (:p0, '00', 3, 10)", codigo);
+				int motor = Convert.ToInt32(Db.Scalar(cn, "with ma as (insert into taller.marca (marca, version) values (:p0, 'Base') returning marcaid), " +
+					"mo as (insert into taller.modelo (anio, marcaid, modelo) select 2010, marcaid, 'Hilux' from ma returning modeloid) " +
+					"insert into taller.modelomotor (modeloid, motor) select modeloid, '2.5' from mo returning modelomotorid", familia));
+				Db.Scalar(cn, "insert into taller.catalogo (codigoproducto, especificacionid, modelomotorid, tipo_suspencion_id) values (:p0, 1, :p1, 1), (:p0, 1, :p1, 2)", codigo, motor);
+				main.Show();
+				Ui.Menu(main, "mMaestros_Producto");
+				var form = main.MdiChildren.OfType<frmMantenimientoProductos>().Single();
+				Cargar(form, familia, "1234");
+				var tabs = Ui.Get<Infragistics.Win.UltraWinTabControl.UltraTabControl>(form, "ultraTabControl1");
+				tabs.SelectedTab = tabs.Tabs[5];
+				var grid = Ui.Get<UltraGrid>(Ui.Get<object>(form, "cProductoAplicacionesCatalogo1"), "grdDetalle");
+				Assert.Equal(2, grid.Rows.Count);
+				Assert.Empty(dialogs.Said);
+
+				grid.Rows.Single(r => Convert.ToInt32(r.Cells["tipo_suspencion_id"].Value) == 1).Delete(false);
+				Assert.Equal(new[] { "¿Desea eliminar el(los) vehiculo(s) seleccionado(s) del catalogo para este producto?", "Los cambios se han guardado." }, dialogs.Said);
+				Assert.Equal("2", Db.Scalar(cn, "select string_agg(tipo_suspencion_id::text, ',') from taller.catalogo where codigoproducto = :p0", codigo));
+			}
+		}
+
 		// Nuevo resets "genera pedidos locales" for a product not yet saved, with nothing to say (issue 37 item 3).
 		[Fact]
 		public void NuevoSaysNothing()
