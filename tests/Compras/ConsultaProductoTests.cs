@@ -41,6 +41,26 @@ namespace Galnelin.Bodega.Tests.Compras
 			}
 		}
 
+		// The menu gives the screen a connection of its own; closing the screen closes that connection, not the main window's (issue 128).
+		[Fact]
+		public void ClosingTheScreenClosesItsOwnConnection()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs())
+			{
+				main.Show();
+				Ui.Menu(main, "mMaestrosG_ConsultaProducto");
+				var form = main.MdiChildren.OfType<Galnelin.Bodega.V2.Busqueda.frmConsultaProducto>().Single();
+				var propia = Ui.Get<Galnelin.Bodega.V2.Busqueda.Componentes.cConsultaProducto>(form, "cConsultaProducto1").pscConnection;
+				Assert.Equal(System.Data.ConnectionState.Open, propia.State);
+				form.Close();
+				Application.DoEvents();
+				Assert.Equal(System.Data.ConnectionState.Closed, propia.State);
+				Assert.Equal(System.Data.ConnectionState.Open, cn.State);
+			}
+		}
+
 		// Tab Propiedades de Producto: a property added to the search (Diametro 80 mm) and F4 list the product that has it (issue 83, item 4).
 		[Fact]
 		public void PropertySearchListsTheProductWithTheProperty()
