@@ -1,6 +1,7 @@
 // Maestros > Productos > Consulta de productos: a product searched by its code is listed with its price and stock; a code typed
 // after a click on a row and one click on Código is searched; a property search lists the product that has the property; a product
-// catalogued for a vehicle found by Por Aplicación; Otras opciones de venta and [F2] Total show the searched price.
+// catalogued for a vehicle found by Por Aplicación; Otras opciones de venta and [F2] Total show the searched price;
+// [F5] Precio sin oferta refuses only a price below the product's.
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -184,6 +185,53 @@ namespace Galnelin.Bodega.Tests.Compras
 				Ui.Click(form, "cmdBuscarVehiculo");
 				Assert.Empty(dialogs.Said);
 				Assert.Equal(producto, Ui.Get<System.Data.DataSet>(form, "dsConsultaProducto1").Tables["producto"].Rows.Cast<System.Data.DataRow>().Single()["codigoproducto"].ToString().Trim());
+			}
+		}
+
+		// [F5] Precio sin oferta: a price typed above the product's price is taken without a word, a price below it is refused with
+		// "No puede bajar el precio" (the check compared the price with the window's bottom edge, issue 128).
+		[Fact]
+		public void PriceWithoutOfferRefusesOnlyALowerPrice()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs())
+			using (var timer = new Timer { Interval = 50 })
+			{
+				string producto = Filas.Producto(cn, "01", 3, 5);
+				main.Show();
+				Ui.Menu(main, "mMaestrosG_ConsultaProducto");
+				var form = main.MdiChildren.OfType<Galnelin.Bodega.V2.Busqueda.frmConsultaProducto>().Single();
+				var consulta = Ui.Get<Control>(form, "cConsultaProducto1");
+				var grid = Ui.Get<UltraGrid>(consulta, "grdDetalle");
+				Ui.Type(form, "txtCodigo", producto);
+				Ui.Click(form, "cmdBuscar");
+				grid.ActiveRow = grid.Rows.Single();
+				decimal precio = -1;
+				int dichoAlSubir = -1, dichoAlBajar = -1;
+				timer.Tick += delegate
+				{
+					var ventana = Application.OpenForms.OfType<Galnelin.Bodega.V2.Busqueda.frmConsultaPrecioSinDescuentos>().FirstOrDefault(f => f.Visible);
+					if (ventana == null) return;
+					timer.Stop();
+					// the window reads the price when it is activated, which Mono with no window manager does not raise
+					typeof(Form).GetMethod("OnActivated", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(ventana, new object[] { EventArgs.Empty });
+					var caja = Ui.Get<Infragistics.Win.UltraWinEditors.UltraNumericEditor>(ventana, "txtPrecio");
+					precio = Convert.ToDecimal(caja.Value);
+					caja.Value = precio + 10;
+					Ui.Leave(ventana, "txtPrecio");
+					dichoAlSubir = dialogs.Said.Count;
+					caja.Value = precio - 1;
+					Ui.Leave(ventana, "txtPrecio");
+					dichoAlBajar = dialogs.Said.Count;
+					ventana.Close();
+				};
+				timer.Start();
+				Ui.Click(consulta, "cmdPrecioSinOferta");
+				Assert.True(precio > 1);
+				Assert.Equal(0, dichoAlSubir);
+				Assert.Equal(1, dichoAlBajar);
+				Assert.Contains("No puede bajar el precio", dialogs.Said.Single());
 			}
 		}
 	}
