@@ -1,4 +1,5 @@
-// Entregas > Entregas (ventana anterior): a paid invoice scanned at the counter, its parts read and the document released as delivered; a re-invoice
+// Entregas > Entregas (ventana anterior): a paid invoice scanned at the counter, its parts read and the document released as delivered, one the
+// commercial head pre-voided kept undelivered; a re-invoice
 // read and released the same way;
 // the workshop tab lists the branch's cones with their order's client, vehicle and salesperson, and a cone's order handed over
 // shows its cone in the hand-over dialog.
@@ -38,6 +39,33 @@ namespace Galnelin.Bodega.Tests.Entregas
 					Assert.Empty(dialogs.Said);
 				}
 				Assert.Equal("admin", Db.Scalar(cn, "select codigoempleadoentregas from facturas where numerofactura = :p0 and entregadocompletamente", factura));
+			}
+		}
+
+		// An invoice the commercial head pre-voided: its parts read, Liberar documento leaves it undelivered (issue 128).
+		[Fact]
+		public void KeepsAnInvoicePreVoidedByTheCommercialHeadUndelivered()
+		{
+			string clave = Filas.Clave(), producto = "CV" + clave, factura = "FV" + clave;
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			{
+				Db.Scalar(cn, "insert into producto (codigoproducto, descripcion) values (:p0, 'Faja de tiempo')", producto);
+				Db.Scalar(cn, "insert into facturas (numerofactura, sucursal, fechaemision, nombrecliente, total, nula, liberadaencaja, entregadocompletamente, entrego_tarjeta_lealtad, puntos_acreditados, codigoempleado_preanulado) values (:p0, '01', current_date, 'Cliente mostrador', 300, false, true, false, false, false, 'admin')", factura);
+				Db.Scalar(cn, "insert into facturasdetalle (numerofactura, sucursal, codigoproducto, descripcion, cantidad, cantidadentregada) values (:p0, '01', :p1, 'Faja de tiempo', 2, 0)", factura, producto);
+				main.Show();
+				var form = new frmEntregas(cn, "01", Sesion.Admin(cn)) { MdiParent = main };
+				form.Show();
+
+				using (var dialogs = new Dialogs())
+				{
+					foreach (string lectura in new[] { "FA$$" + factura, producto, producto })
+						Escanear(form, lectura);
+					Ui.Click(form, "cmdLiberarDocumento");
+					Assert.Empty(dialogs.Said);
+				}
+				Assert.Equal("¡La Factura fúe Anulada por Jefe Comercial!", Ui.Get<Control>(form, "lblMensaje").Text);
+				Assert.False(Convert.ToBoolean(Db.Scalar(cn, "select entregadocompletamente from facturas where numerofactura = :p0", factura)));
 			}
 		}
 

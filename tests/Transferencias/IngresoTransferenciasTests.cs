@@ -187,6 +187,37 @@ namespace Galnelin.Bodega.Tests.Transferencias
 			}
 		}
 
+		// Transferencia pro forma: two of a loaded transfer's three lines selected and deleted (Yes), F9: only the third line stays
+		// (issue 128).
+		[Fact]
+		public void DeletingTwoSelectedLinesSavesTheRest()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs(DialogResult.Yes, DialogResult.No))
+			{
+				string destino = Filas.Sucursal(cn);
+				string uno = Filas.Producto(cn, "01", 10, 4), dos = Filas.Producto(cn, "01", 10, 4), tres = Filas.Producto(cn, "01", 10, 4);
+				string numero = "TP" + Filas.Clave();
+				Db.Scalar(cn, "insert into transferencias_p (numerotransferencia, origen, destino, fecha) values (:p0, '01', :p1, current_date)", numero, destino);
+				Db.Scalar(cn, "insert into transferenciasdetalle_p (numerotransferencia, codigoproducto, cantidad, costo) values (:p0, :p1, 2, 4), (:p0, :p2, 3, 4), (:p0, :p3, 4, 4)", numero, uno, dos, tres);
+				main.Show();
+				Ui.Menu(main, "mTransferencias_ProForma");
+				var form = main.MdiChildren.OfType<frmIngresoPreTransferencia>().Single();
+				Ui.Type(form, "txtNumeroTransferencia", numero);
+				Ui.Exit(form, "txtNumeroTransferencia");
+				var grid = Ui.Get<UltraGrid>(form, "grdDetalle");
+				Assert.Equal(3, grid.Rows.Count);
+				string queda = grid.Rows[2].Cells["codigoproducto"].Text.Trim() + "|" + grid.Rows[2].Cells["cantidad"].Text;
+				grid.Rows[0].Selected = grid.Rows[1].Selected = true;
+				grid.DeleteSelectedRows(true);
+				Teclado.PressDelivered(Keys.F9);
+
+				Assert.Equal("La transferencia se ha guardado con exito, Desea imprimir el reporte?", dialogs.Said.Last());
+				Assert.Equal(queda, Db.Scalar(cn, "select string_agg(trim(codigoproducto) || '|' || cantidad, ',') from transferenciasdetalle_p where numerotransferencia = :p0", numero));
+			}
+		}
+
 		// Transferencia pro forma: Guardar, Yes (print) and the report viewer closed with its Cerrar: the screen, reset for a new
 		// transfer, gets the keys back in No. Transferencia without its "Debe ingresar..." box (issue 41, item 2).
 		[Fact]
