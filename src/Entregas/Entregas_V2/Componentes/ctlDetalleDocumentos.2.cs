@@ -505,6 +505,9 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
                                 {
                                     OnMostrarNotificacion?.Invoke("¡La Factura ha sido Anulada!", ctlLecturas_Notificaciones.TipoNotificacion.ERROR);
                                     factura = null;
+                                    tr.Rollback();
+                                    tr.Dispose();
+                                    cmd.Dispose();
                                     return;
                                 }
 
@@ -512,6 +515,9 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
                                 {
                                     OnMostrarNotificacion?.Invoke("¡La Factura fue Anulada por Jefe Comercial!", ctlLecturas_Notificaciones.TipoNotificacion.ERROR);
                                     factura = null;
+                                    tr.Rollback();
+                                    tr.Dispose();
+                                    cmd.Dispose();
                                     return;
                                 }
                                 // The cashier must release the invoice before the warehouse can.
@@ -519,6 +525,9 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
                                 {
                                     OnMostrarNotificacion?.Invoke("¡La Factura aún no ha sido liberado en Caja!", ctlLecturas_Notificaciones.TipoNotificacion.ERROR);
                                     factura = null;
+                                    tr.Rollback();
+                                    tr.Dispose();
+                                    cmd.Dispose();
                                     return;
                                 }
 
@@ -589,8 +598,9 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
             usr = null;
         }
         /// <summary>
-        /// Uses Pro_Conexion as it is and does not open it. The caller must have it open. Errors
-        /// are reported rather than rethrown, so a tracking failure does not stop the release.
+        /// Uses Pro_Conexion as it is and does not open it. The caller must have it open, in a
+        /// transaction. Errors are reported rather than rethrown, so a tracking failure does not
+        /// stop the release.
         /// </summary>
         private void InsertarEstadoComoEntregadoARutero(int pTicketID, string pCodigoEmpleado, string pNumeroDocumento, string pSucursal)
         {
@@ -605,6 +615,10 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
             cmd.Parameters.Add("p_codigo_empleado", PgSqlType.VarChar).Value = pCodigoEmpleado;
             cmd.Parameters.Add("p_num_factura", PgSqlType.VarChar).Value = pNumeroDocumento;
             cmd.Parameters.Add("p_sucursal", PgSqlType.VarChar).Value = pSucursal;
+            using (var punto = new PgSqlCommand("SAVEPOINT sp_rutero_tracking;", Pro_Conexion))
+            {
+                punto.ExecuteNonQuery();
+            }
 
             try
             {
@@ -616,6 +630,10 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
             catch (Exception ex)
             {
                 cmd.Dispose();
+                using (var deshacer = new PgSqlCommand("ROLLBACK TO SAVEPOINT sp_rutero_tracking;", Pro_Conexion))
+                {
+                    deshacer.ExecuteNonQuery();
+                }
 
                 OnMostrarNotificacion?.Invoke("Algo salió mal mientras se marcaba documento como entregado a rutero. " + ex.Message, ctlLecturas_Notificaciones.TipoNotificacion.ERROR);
             }
