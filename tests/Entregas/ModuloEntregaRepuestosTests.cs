@@ -1,5 +1,6 @@
 // Entregas > Módulo de entrega de repuestos: a paid invoice with one of its three parts delivered before, scanned at the counter, refused for release while
 // parts are unread, then released as delivered once the two pending are read; a prize redemption delivered and a transfer received the same way;
+// a credit invoice not yet released at the cash desk refused, and a Guía de transporte then made on the screen stored;
 // the DEVOLUCIONES tile lists a pending return as its card, and a return read whole and released stores the quantity returned on its line; the Guía de transporte lists an address's box and makes its guide, and no second one when the box is read again; a popup of the Módulo closes on a click outside it and with the screen, and ENVIO A DOMICILIO's once the address is stored;
 // a loyalty card handed to the invoice's exclusive client credits the invoice's points times its factor (0: the points alone).
 using System;
@@ -42,6 +43,43 @@ namespace Galnelin.Bodega.Tests.Entregas
 				}
 				Assert.Equal(3, Convert.ToInt32(Db.Scalar(cn, "select cantidadentregada from facturasdetalle where numerofactura = :p0", factura)));
 				Assert.True(Convert.ToBoolean(Db.Scalar(cn, "select entregadocompletamente from facturas where numerofactura = :p0", factura)));
+				form.Close();
+			}
+		}
+
+		// A credit invoice not yet released at the cash desk, its part read, is refused; the Guía de transporte then made on the screen is
+		// seen by others (issue 128).
+		[Fact]
+		public void AGuideMadeAfterAnInvoiceNotReleasedAtTheCashDeskWasRefusedIsStored()
+		{
+			string clave = Filas.Clave(), producto = "CV" + clave, factura = "FV" + clave, otra = "FG" + clave;
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			{
+				Db.Scalar(cn, "insert into producto (codigoproducto, descripcion) values (:p0, 'Bujia')", producto);
+				Db.Scalar(cn, "insert into facturas (numerofactura, sucursal, fechaemision, nombrecliente, total, nula, liberadaencaja, entregadocompletamente, entrego_tarjeta_lealtad, puntos_acreditados, tipofactura) values (:p0, '01', current_date, 'Cliente credito', 100, false, false, false, false, false, 'CREDITO')", factura);
+				Db.Scalar(cn, "insert into facturasdetalle (numerofactura, sucursal, codigoproducto, descripcion, cantidad, cantidadentregada) values (:p0, '01', :p1, 'Bujia', 1, 0)", factura, producto);
+				int direccion = Convert.ToInt32(Db.Scalar(cn, "insert into entregas.envios_domicilio (sucursal, numero_documento, nombre_cliente, direccion_entrega, id_customer) values ('01', :p0, 'Cliente guia', 'Colonia Palmira', 0) returning id_direccion", otra));
+				string caja = Db.Scalar(cn, "insert into pocketpc.cajas_entregas (numerodocumento, sucursal, numero_caja, terminada) values (:p0, '01', 1, true) returning caja_id", otra).ToString();
+				main.Show();
+				var form = new frmModuloEntregaRepuestos(Db.Open(), "01", Sesion.Admin(cn)) { MdiParent = main };
+				form.Show();
+				var contenedor = Ui.Get<ctlContenedorPrincipal>(form, "ctlContenedorPrincipal1");
+				var lecturas = contenedor.ctlLecturas_Notificaciones1;
+				foreach (string lectura in new[] { "FA$$" + factura, producto, "CX9999" })
+					Escanear(lecturas, lectura);
+				Assert.Equal("¡La Factura aún no ha sido liberado en Caja!", Ui.Get<Control>(lecturas, "lblMensajeNotificacion").Text);
+
+				var clic = typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+				clic.Invoke(Ui.Get<Control>(lecturas, "picGuiaTransporte"), new object[] { EventArgs.Empty });
+				var guia = Ui.Get<ctlGuiaDeTransporte>(contenedor, "ctlGuiaDeTransporte1");
+				clic.Invoke(Ui.Get<Control>(guia, "flowLayoutPanel1").Controls.OfType<ctlClienteDireccionEnvioDomicilio>().Single(t => t.Pro_id_direccion == direccion), new object[] { EventArgs.Empty });
+				Escanear(lecturas, "CAJA$$" + caja);
+				Ui.Type(guia, "txtIdentificacion", "0801199000001");
+				Ui.Type(guia, "txtNombreRecibeGuia", "Rutero guia");
+				Ui.Click(guia, "btnCrearGuia");
+				Assert.Equal("1|Rutero guia", Db.Scalar(cn, "select total_cajas || '|' || nombre_recibio from seguimiento_requisiciones.guias_maestras_entregas_domicilio where id_direccion = :p0", direccion));
+				Assert.False(Convert.ToBoolean(Db.Scalar(cn, "select entregadocompletamente from facturas where numerofactura = :p0", factura)));
 				form.Close();
 			}
 		}
