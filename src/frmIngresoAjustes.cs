@@ -863,17 +863,21 @@ namespace Galnelin.Bodega
         {
             System.Windows.Forms.MessageBox.Show("Borrando");
             IEnumerator enumRows = e.Rows.GetEnumerator();
+            ArrayList indices = new ArrayList();
             while (enumRows.MoveNext())
             {
                 UltraGridRow o = (UltraGridRow)(enumRows.Current);
-                this.aAjuste.Detalle.RemoveDetalle(o.Index);
-                enumRows.MoveNext();
+                indices.Add(o.Index);
             }
+            indices.Sort();
+            for (int i = indices.Count - 1; i >= 0; i--)
+                this.aAjuste.Detalle.RemoveDetalle((int)indices[i]);
         }
 
 		private void grdDetalle_BeforeRowCancelUpdate(object sender, Infragistics.Win.UltraWinGrid.CancelableRowEventArgs e)
 		{
-			this.aAjuste.Detalle.RemoveDetalle(e.Row.Index);
+			if (e.Row.IsAddRow)
+				this.aAjuste.Detalle.RemoveDetalle(e.Row.Index);
 		}		
 
 		private void grdDetalle_BeforeCellDeactivate(object sender, System.ComponentModel.CancelEventArgs e)
