@@ -1086,7 +1086,8 @@ namespace Galnelin.Bodega
 		{
 			// Cancelling a pending new row also drops the detail object AfterRowInsert created for
 			// it.
-			this.tTransfer.Detalle.RemoveDetalle(e.Row.Index);
+			if (e.Row.IsAddRow)
+				this.tTransfer.Detalle.RemoveDetalle(e.Row.Index);
 		}
 
 		private void grdDetalle_AfterRowActivate(object sender, EventArgs e)
