@@ -886,12 +886,13 @@ namespace Galnelin.Bodega {
 
         /// <summary>
         /// Evento BeforeRowCancelUpdate de la grilla detalle. Adicional a esto (necesario) se eliminara 
-        /// el detalle afectado.
+        /// el detalle de una fila nueva.
         /// </summary>
         private void grdDetalle_BeforeRowCancelUpdate(object sender, Infragistics.Win.UltraWinGrid.CancelableRowEventArgs e) {
-            // A cancelled row edit drops the detail at the same index, so the grid and
+            // A cancelled new row drops the detail at the same index, so the grid and
             // aAjuste.Detalle stay aligned.
-            aAjuste.Detalle.RemoveDetalle(e.Row.Index);
+            if (e.Row.IsAddRow)
+                aAjuste.Detalle.RemoveDetalle(e.Row.Index);
             cmdGuardar.Enabled = true;
         } // fin grdDetalle_BeforeRowCancelUpdate
 
