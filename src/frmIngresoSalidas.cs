@@ -704,7 +704,8 @@ namespace Galnelin.Bodega
 		{
 			// A new row abandoned before commit drops its paired detail, so the indices stay
 			// aligned.
-			sSalidas.Detalle.RemoveDetalle(e.Row.Index);
+			if (e.Row.IsAddRow)
+				sSalidas.Detalle.RemoveDetalle(e.Row.Index);
 		}
 
 		private void cmdImprimir_Click(object sender, System.EventArgs e)
