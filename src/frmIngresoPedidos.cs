@@ -825,7 +825,8 @@ namespace Galnelin.Bodega
         private void grdDetalle_BeforeRowCancelUpdate(object sender, CancelableRowEventArgs e)
         {
             //Se llama a la especial de borrar para remover dicha fila de la instancia del objeto
-            pPedido.Detalle.DeleteRow(this.grdDetalle.Rows.Count - 1);
+            if (e.Row.IsAddRow)
+                pPedido.Detalle.DeleteRow(this.grdDetalle.Rows.Count - 1);
         }
         
         /// <summary>
