@@ -1133,7 +1133,8 @@ namespace Galnelin.Bodega
 		private void grdDetalle_BeforeRowCancelUpdate(object sender, Infragistics.Win.UltraWinGrid.CancelableRowEventArgs e)
 		{
 			//remueve una fila
-			cCompras.Detalle.DeleteRow (this.grdDetalle.Rows.Count - 1);
+			if (e.Row.IsAddRow)
+				cCompras.Detalle.DeleteRow (this.grdDetalle.Rows.Count - 1);
 		}
 
 		private void grdDetalle_BeforeEnterEditMode(object sender, System.ComponentModel.CancelEventArgs e)
