@@ -1026,7 +1026,8 @@ namespace Galnelin.Bodega
 		/// </summary>
 		private void grdFamilias_BeforeRowCancelUpdate(object sender, Infragistics.Win.UltraWinGrid.CancelableRowEventArgs e)
 		{
-			this.fscFamilias.DeleteRow(this.grdFamilias.Rows.Count - 1);
+			if (e.Row.IsAddRow)
+				this.fscFamilias.DeleteRow(this.grdFamilias.Rows.Count - 1);
 		}
 
 		/// <summary>
