@@ -348,12 +348,13 @@ namespace Galnelin.Bodega
 		}
  
 		/// <summary>
-		/// Assumes the row whose edit is cancelled is the last one in the grid, so the collection
+		/// A new row whose edit is cancelled is the last one in the grid, so the collection
 		/// entry at Rows.Count - 1 is removed.
 		/// </summary>
 		private void grdContactos_BeforeRowCancelUpdate(object sender, CancelableRowEventArgs e)
 		{
-			cpcContactos.DeleteRow(grdContactos.Rows.Count-1);
+			if (e.Row.IsAddRow)
+				cpcContactos.DeleteRow(grdContactos.Rows.Count-1);
 		}
 
 		private void grdContactos_KeyDown(object sender, KeyEventArgs e)
