@@ -123,6 +123,40 @@ namespace Galnelin.Bodega.Tests.Inventario
 			}
 		}
 
+		// Inventario > Ajustes > Ajustes, three lines typed, the first two selected and deleted at once: only the third line is saved (issue 128).
+		[Fact]
+		public void TwoLinesDeletedAtOnceAreNotSaved()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs(DialogResult.OK, DialogResult.Yes, DialogResult.Yes, DialogResult.No))
+			{
+				string uno = Filas.Producto(cn, "01", 13, 8), dos = Filas.Producto(cn, "01", 20, 5), tres = Filas.Producto(cn, "01", 30, 4);
+				main.Show();
+				Ui.Menu(main, "mInventario_Ajustes");
+				var form = main.MdiChildren.OfType<frmIngresoAjustes>().Single();
+				Ui.Type(form, "txtNumeroAjuste", "A" + Filas.Clave());
+				Ui.Key(form, "txtNumeroAjuste", Keys.Return);
+				var grid = Ui.Get<UltraGrid>(form, "grdDetalle");
+				foreach (string producto in new[] { uno, dos, tres })
+				{
+					Teclado.Type(grid, producto, Keys.Return);
+					Teclado.PressDelivered(Keys.Return);
+					Teclado.Type(grid, "2", Keys.Return);
+					for (int i = 0; i < 4 && producto != tres; i++) Teclado.PressDelivered(Keys.Return);
+				}
+				Assert.Equal(3, grid.Rows.Count);
+
+				Teclado.Click(grid, 0, null);
+				grid.Rows[1].Selected = true;
+				Teclado.Press(Teclado.View(grid), Keys.Delete);
+				Assert.Equal(tres, grid.Rows.Single().Cells["codigoproducto"].Value);
+				Teclado.PressDelivered(Keys.F9);
+
+				Assert.Equal("13|20|28", Db.Scalar(cn, "select string_agg(cantidad::text, '|' order by cantidad) from inventario where codigoproducto in (:p0, :p1, :p2) and sucursal = '01'", uno, dos, tres));
+			}
+		}
+
 		// Inventario > Ajustes > Ajustes Pro Forma: a code typed in the only line and confirmed with Return (no row below) is stored, the line filled and saved.
 		// Loaded again with a second line, the first line's type changed and the second deleted with Borrar, saved and loaded again: the lines
 		// and the header's totals are those shown (issue 75, item 2).
