@@ -115,7 +115,7 @@ namespace Galnelin.Bodega.Tests.Entregas
 			}
 		}
 
-		// Guía de transporte: an address's sealed box listed, read, and the guide made for it.
+		// Guía de transporte: an address's sealed box listed, read, and the guide made for it; read again, it makes no second guide.
 		[Fact]
 		public void MakesATransportGuideForAnAddressBox()
 		{
@@ -142,33 +142,8 @@ namespace Galnelin.Bodega.Tests.Entregas
 				Ui.Type(guia, "txtNombreRecibeGuia", "Rutero guia");
 				Ui.Click(guia, "btnCrearGuia");
 				Assert.Equal("1|Rutero guia", Db.Scalar(cn, "select total_cajas || '|' || nombre_recibio from seguimiento_requisiciones.guias_maestras_entregas_domicilio where id_direccion = :p0", direccion));
-				main.MdiChildren.Single().Close();
-			}
-		}
 
-		// Guía de transporte: the box read again once its guide is made opens no second guide (issue 128).
-		[Fact]
-		public void ABoxReadAgainAfterItsGuideMakesNoSecondGuide()
-		{
-			string factura = "FG" + Filas.Clave();
-			using (var cn = Db.Open())
-			using (var main = new frmPrincipal(cn, "admin", "01"))
-			{
-				int direccion = Convert.ToInt32(Db.Scalar(cn, "insert into entregas.envios_domicilio (sucursal, numero_documento, nombre_cliente, direccion_entrega, id_customer) values ('01', :p0, 'Cliente guia', 'Colonia Palmira', 0) returning id_direccion", factura));
-				string caja = Db.Scalar(cn, "insert into pocketpc.cajas_entregas (numerodocumento, sucursal, numero_caja, terminada) values (:p0, '01', 1, true) returning caja_id", factura).ToString();
-				main.Show();
-				Ui.Menu(main, "mEntregas_ModuloEntregaRepuestos");
-				var contenedor = Ui.Get<ctlContenedorPrincipal>(main.MdiChildren.OfType<frmModuloEntregaRepuestos>().Single(), "ctlContenedorPrincipal1");
-				var lecturas = contenedor.ctlLecturas_Notificaciones1;
-				var clic = typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
-				clic.Invoke(Ui.Get<Control>(lecturas, "picGuiaTransporte"), new object[] { EventArgs.Empty });
-				var guia = Ui.Get<ctlGuiaDeTransporte>(contenedor, "ctlGuiaDeTransporte1");
-				clic.Invoke(Ui.Get<Control>(guia, "flowLayoutPanel1").Controls.OfType<ctlClienteDireccionEnvioDomicilio>().Single(t => t.Pro_id_direccion == direccion), new object[] { EventArgs.Empty });
-				Escanear(lecturas, "CAJA$$" + caja);
-				Ui.Type(guia, "txtIdentificacion", "0801199000001");
-				Ui.Type(guia, "txtNombreRecibeGuia", "Rutero guia");
-				Ui.Click(guia, "btnCrearGuia");
-
+				// the box read again opens no second guide (issue 128)
 				Escanear(lecturas, "CAJA$$" + caja);
 				Assert.False(Ui.Get<Control>(guia, "panelIdentificacionRecibe").Visible);
 				Ui.Click(guia, "btnCrearGuia");
