@@ -102,7 +102,7 @@ namespace Galnelin.Bodega.V2.Compra.Componentes
             switch (e.Cell.Column.Key)
             {
                 case "oem":
-                    cdDetalle.Oem = (string)e.Cell.Value;
+                    cdDetalle.Oem = Convert.ToString(e.Cell.Value);
                     e.Cell.Row.Cells["descripcion_oem"].Value = e.Cell.Value;
                     if (dsCompraP_Producto1.producto.Rows.Count == 1)
                     {
@@ -494,9 +494,9 @@ namespace Galnelin.Bodega.V2.Compra.Componentes
                 }
 
                 //recupero  valores para los calculos del porcentaje de utilidad
-                p_utilidad_adicional = Convert.ToDecimal(e.Cell.Row.Cells["utilidad_adicional"].Value.ToString());
+                p_utilidad_adicional = String.IsNullOrEmpty(e.Cell.Row.Cells["utilidad_adicional"].Value.ToString()) ? 0 : Convert.ToDecimal(e.Cell.Row.Cells["utilidad_adicional"].Value.ToString());
                 p_costo_producto = Convert.ToDecimal(e.Cell.Row.Cells["costoproducto"].Value.ToString());
-                p_costo_final = Convert.ToDecimal(e.Cell.Row.Cells["fletesymanejo"].Value.ToString());
+                p_costo_final = String.IsNullOrEmpty(e.Cell.Row.Cells["fletesymanejo"].Value.ToString()) ? 0 : Convert.ToDecimal(e.Cell.Row.Cells["fletesymanejo"].Value.ToString());
 
                 if (String.IsNullOrEmpty(e.Cell.Row.Cells["impuesto_arancelario"].Text)) { p_imp_arancel = 0; }
                 else { p_imp_arancel = Convert.ToDecimal(e.Cell.Row.Cells["impuesto_arancelario"].Text); }
@@ -598,13 +598,13 @@ namespace Galnelin.Bodega.V2.Compra.Componentes
 
         private void chkMarcarTodos_CheckedChanged(object sender, EventArgs e)
         {
-            this.cmdDesmarcarTodos.Checked = false;
+            if (this.chkMarcarTodos.Checked) this.cmdDesmarcarTodos.Checked = false;
             this.grdDetalle.Rows.Band.Columns["actualiza_impuesto_arancelario"].Hidden = true;
         }
 
         private void cmdDesmarcarTodos_CheckedChanged(object sender, EventArgs e)
         {
-            this.chkMarcarTodos.Checked = false;
+            if (this.cmdDesmarcarTodos.Checked) this.chkMarcarTodos.Checked = false;
             this.grdDetalle.Rows.Band.Columns["actualiza_impuesto_arancelario"].Hidden = true;
         }
     }
