@@ -184,6 +184,25 @@ namespace Galnelin.Bodega.Tests.Compras
 			}
 		}
 
+		// A code of a product with no stock row in any branch typed in the new-line row: the line shows stock 0 (issue 130).
+		[Fact]
+		public void ALineOfAProductWithNoStockShowsStockZero()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs())
+			{
+				string proveedor = Datos.Proveedor(cn), producto = Filas.Producto(cn, "01", 0, 5), documento = "F" + Filas.Clave();
+				Db.Scalar(cn, "update producto set oem = :p0 where codigoproducto = :p0; delete from inventario where codigoproducto = :p0", producto);
+				var form = Abrir(main, documento, proveedor);
+				var grid = Ui.Get<UltraGrid>(Ui.Get<Control>(form, "cCompra_Detalle1"), "grdDetalle");
+				Teclado.Click(grid, 0, "codigoproducto");
+				Teclado.Type(grid, producto, Keys.Return);
+				Assert.Equal(new[] { "La cantidad no puede ser vacio o cero.", "El Costo no puede ser vacio o cero." }, dialogs.Said);
+				Assert.Equal(0, grid.Rows[0].Cells["inventario"].Value);
+			}
+		}
+
 		// A line whose own brand is of the colour Bajó (the product's brand is not): Apl. Incremento with Bajó ticked stores the margin on it
 		// (issue 82, item 2); the Margen dialog opens on the line of a pro forma not generated yet and stores the margin typed there
 		// (item 3); a price changed then and saved from the grid keeps that margin and the line's PVDT (item 1).

@@ -305,7 +305,7 @@ namespace Galnelin.Bodega.V2.Compra.Componentes
 
         /// <summary>
         /// Stock is summed across every branch, because the query has no branch filter. A product
-        /// with no rows gives DBNull, which Convert.ToInt32 turns into 0.
+        /// with no rows gives DBNull, which is shown as 0.
         /// </summary>
         private void CargarInventario(String sCodigo, UltraGridRow uRow)
         {
@@ -316,7 +316,8 @@ namespace Galnelin.Bodega.V2.Compra.Componentes
 
             try
             {
-                uRow.Cells["inventario"].Value = Convert.ToInt32(pscCargarInventario.ExecuteScalar());
+                Object oInventario = pscCargarInventario.ExecuteScalar();
+                uRow.Cells["inventario"].Value = (oInventario == null || oInventario is DBNull) ? 0 : Convert.ToInt32(oInventario);
             }
             catch (PgSqlException ex)
             {
