@@ -78,7 +78,7 @@ namespace Galnelin.Bodega.V2.Compra.Componentes
             }
             catch (Exception error)
             {
-
+                MessageBox.Show(error.Message, "Aportaciones por Sucursal", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
