@@ -428,6 +428,8 @@ namespace Galnelin.Bodega.V2.Compra.Componentes
 				pscConexion.Password = pscConnection.Password;
 				pscConexion.Open();
 
+				try
+				{
 				string sQuery = "SELECT * FROM funciones.ft_view_consulta_compra_sp_inventario(:codigoproducto, :meses);";
 
 				PgSqlDataAdapter pdaData = new PgSqlDataAdapter(sQuery, pscConexion);
@@ -473,6 +475,12 @@ namespace Galnelin.Bodega.V2.Compra.Componentes
 
 				lblVentasNetas.Text = pscVentasNetas.ExecuteScalar().ToString();
 				pscVentasNetas.Connection.Close();
+				}
+				finally
+				{
+					pscConexion.Close();
+					pscConexion.Dispose();
+				}
 			}
 		}
 
@@ -649,15 +657,21 @@ namespace Galnelin.Bodega.V2.Compra.Componentes
 			pscConexion.Password = pscConnection.Password;
 			pscConexion.Open();
 
+			bool bResultado;
+			try
+			{
 			PgSqlCommand pscPuedeSeResurtidoEnSucursal = new PgSqlCommand("select * from funciones.sp_devuelve_si_producto_se_puede_resurtir_en_sucursal (   :codigoproducto, :sucursal )", pscConexion);
   
 			pscPuedeSeResurtidoEnSucursal.Parameters.Add("codigoproducto", PgSqlType.VarChar).Value = pCodigoProducto;
 			pscPuedeSeResurtidoEnSucursal.Parameters.Add("sucursal", PgSqlType.VarChar).Value = pSucursalDestino;
 
-			bool bResultado = System.Convert.ToBoolean(pscPuedeSeResurtidoEnSucursal.ExecuteScalar());
-
-			pscConexion.Close();
-			pscConexion.Dispose();
+			bResultado = System.Convert.ToBoolean(pscPuedeSeResurtidoEnSucursal.ExecuteScalar());
+			}
+			finally
+			{
+				pscConexion.Close();
+				pscConexion.Dispose();
+			}
 			
 			return bResultado;
 		}
@@ -679,6 +693,9 @@ namespace Galnelin.Bodega.V2.Compra.Componentes
 
 				// With MaxSelectedCells = 1 the dropped collection normally holds a single cell.
 				SelectedCellsCollection cellsCol = e.Data.GetData(typeof(SelectedCellsCollection)) as SelectedCellsCollection;
+
+				if (cellsCol == null)
+					return;
 
 				foreach (UltraGridCell ultgridCell in cellsCol)
 				{
