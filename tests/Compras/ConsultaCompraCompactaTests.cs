@@ -68,5 +68,47 @@ namespace Galnelin.Bodega.Tests.Compras
 				Assert.Equal(paisId, Db.Scalar(cn, "select paisorigenid from pedidosdetalle where numeropedido = :p0 and codigoproducto = :p1", pedido, producto));
 			}
 		}
+
+		// An order verifier orders with Verificado not ticked in the confirmation: the line is stored not verified (issue 130).
+		[Fact]
+		public void AnOrderNotMarkedVerifiedIsStoredNotVerified()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs())
+			using (var si = new Timer { Interval = 50 })
+			{
+				string producto = Filas.Producto(cn, "01", 11, 5), oem = "OEM" + Filas.Clave();
+				string proveedor = Datos.Proveedor(cn), pedido = Datos.Pedido(cn, proveedor, "e");
+				string empleado = Sesion.Admin(cn).CodigoEmpleado;
+				Db.Scalar(cn, "update producto set oem = :p0 where codigoproducto = :p1", oem, producto);
+				Db.Scalar(cn, "insert into funciones.usuarios_verificadores_pedidos (codigoempleado) values (:p0) on conflict do nothing", empleado);
+				try
+				{
+					main.Show();
+					Ui.Menu(main, "mCompras_ConsultaCompraCompacta");
+					var form = main.MdiChildren.OfType<Galnelin.Bodega.V2.Compra.Pantallas.frmConsultaCompraCompacta>().Single();
+					Ui.Type(form, "txtOem", oem);
+					Ui.Key(form, "txtOem", Keys.Return);
+					var panel = Ui.Get<Control>(form, "cConsulta_Pedido1");
+					Ui.Type(panel, "txtCodigoProveedor", proveedor);
+					Assert.False(Ui.Validate(panel, "txtCodigoProveedor"));
+					Ui.Get<UltraCombo>(panel, "cbxPedidos").Value = pedido;
+					Ui.Get<UltraNumericEditor>(panel, "txtCantidad").Value = 2;
+					si.Tick += delegate
+					{
+						foreach (Form f in Application.OpenForms.OfType<Galnelin.Bodega.V2.Compra.Componentes.frmDialogBoxCustom>().ToList())
+							Ui.Click(f, "cmdSi");
+					};
+					si.Start();
+					Ui.Click(panel, "cmdPedido");
+					Assert.Equal(false, Db.Scalar(cn, "select verificado from pedidosdetalle where numeropedido = :p0 and codigoproducto = :p1", pedido, producto));
+				}
+				finally
+				{
+					Db.Scalar(cn, "delete from funciones.usuarios_verificadores_pedidos where codigoempleado = :p0", empleado);
+				}
+			}
+		}
 	}
 }

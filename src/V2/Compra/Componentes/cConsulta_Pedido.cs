@@ -871,7 +871,7 @@ namespace Galnelin.Bodega.V2.Compra.Componentes
 
             // The order needs a supplier code, a selected order and a quantity above zero. The
             // checks short-circuit, so the quantity is cast only after the first two pass.
-            if (this.txtCodigoProveedor.Text != "" && !(cbxPedidos.Value is DBNull) && (int)this.txtCantidad.Value > 0) {
+            if (this.txtCodigoProveedor.Text != "" && cbxPedidos.Value != null && !(cbxPedidos.Value is DBNull) && (int)this.txtCantidad.Value > 0) {
                 // These locals shadow the fields of the same names. Below, "this." reaches the
                 // fields and the bare names reach these locals.
                 string sCodigoProducto = "";
@@ -909,15 +909,16 @@ namespace Galnelin.Bodega.V2.Compra.Componentes
                                                                        chkReemplazo.Checked,
                                                                        chkPedidoMultiple.Checked);
                 // The dialog opens with this control's verified state. After Yes, the state is
-                // replaced by the verifier check, so p_verificado is true only when codigoempleado
-                // passes validadorUsuarioVerificador.
+                // taken from the dialog and cleared unless codigoempleado passes the verifier
+                // check, so p_verificado is true only when codigoempleado passes
+                // validadorUsuarioVerificador.
                 formulario.chVerificado.Checked = chVerificado.Checked;
                 if (formulario.ShowDialog() == DialogResult.Yes) {
                     chVerificado.Checked = formulario.chVerificado.Checked;
                     if (!validadorUsuarioVerificador()) {
                         chVerificado.Checked = false;
                     } else {
-                        chVerificado.Checked = true;
+                        chVerificado.Checked = formulario.chVerificado.Checked;
                     }
                     // One transaction covers every dialog row. A PgSqlException on any row rolls
                     // back the rows already added, so an order is added to all chosen supplier
@@ -994,11 +995,12 @@ namespace Galnelin.Bodega.V2.Compra.Componentes
                         cmbPaisOrigen.Value = DBNull.Value;
                         txtCantidad.Value = 0;
                         txtPrecio.Value = 0;
-                    } catch (PgSqlException err) {
+                    } catch (Exception err) {
                         ltran.Rollback();
                         AlertasSistema.Error("Error al ejecutar la operación.\n" + err.Message);
                     }
                 }
+                formulario.Dispose();
             } else {
                 AlertasSistema.Error("No se puede realizar el pedido ya que faltan valores requeridos.");
             }
