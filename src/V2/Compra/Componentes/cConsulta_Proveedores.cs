@@ -304,7 +304,8 @@ namespace Galnelin.Bodega.V2.Compra.Componentes
 				daProveedores.SelectCommand.Parameters.Add("compras", PgSqlType.Int).Value = (int) txtCompras.Value;
 				try {
 					daProveedores.Fill(dsConsultaCompra1, "proveedores");
-				} catch {
+				} catch (Exception ex) {
+					MessageBox.Show(ex.Message, "Proveedores", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				}
 			}
 		}
