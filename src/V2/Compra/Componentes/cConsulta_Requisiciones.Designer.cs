@@ -79,7 +79,7 @@ namespace Galnelin.Bodega.V2.Compra.Componentes
             ultraGridColumn5.Header.VisiblePosition = 4;
             ultraGridColumn5.RowLayoutColumnInfo.PreferredCellSize = new System.Drawing.Size(46, 0);
             ultraGridColumn6.CellClickAction = Infragistics.Win.UltraWinGrid.CellClickAction.RowSelect;
-            ultraGridColumn6.Format = "dd//MM/yyy hh:mm:ss";
+            ultraGridColumn6.Format = "dd/MM/yyyy HH:mm:ss";
             ultraGridColumn6.Header.Caption = "Fecha Solicitada";
             ultraGridColumn6.Header.VisiblePosition = 5;
             ultraGridBand1.Columns.AddRange(new object[] {
@@ -182,9 +182,17 @@ namespace Galnelin.Bodega.V2.Compra.Componentes
             pcommand.Parameters.Add("codigoproducto", Devart.Data.PostgreSql.PgSqlType.VarChar).Value = pCodigoProducto.Trim();
             Devart.Data.PostgreSql.PgSqlDataAdapter pdataadapter = new Devart.Data.PostgreSql.PgSqlDataAdapter(pcommand);
             dsConsultaProductoCAAP1.tablaRequisiciones.Clear();
-            pdataadapter.Fill(dsConsultaProductoCAAP1.tablaRequisiciones);
-            pconn.Close();
-            pconn.Dispose();
+            try
+            {
+                pdataadapter.Fill(dsConsultaProductoCAAP1.tablaRequisiciones);
+            }
+            finally
+            {
+                pdataadapter.Dispose();
+                pcommand.Dispose();
+                pconn.Close();
+                pconn.Dispose();
+            }
         }
 
 
