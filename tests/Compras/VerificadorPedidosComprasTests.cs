@@ -66,5 +66,43 @@ namespace Galnelin.Bodega.Tests.Compras
 				Assert.Equal(3, dialogs.Said.Count(d => d == "Debe ingresar un número entero."));
 			}
 		}
+
+		// The Transito panel lists another product's order line of the same OEM: a double-click on its Cantidad stores the quantity
+		// typed on that line, not on the shown product's (issue 130).
+		[Fact]
+		public void TheTransitQuantityIsStoredOnTheClickedLinesProduct()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs())
+			using (var timer = new Timer { Interval = 50 })
+			{
+				string proveedor = Datos.Proveedor(cn), pedido = Datos.Pedido(cn, proveedor, "c"), otroPedido = Datos.Pedido(cn, proveedor, "c");
+				string producto = Filas.Producto(cn, "01", 0, 5), otro = Filas.Producto(cn, "01", 0, 5), oem = "OEM" + Filas.Clave();
+				Db.Scalar(cn, "update producto set oem = :p0 where codigoproducto = :p1", oem, producto);
+				Db.Scalar(cn, "insert into pedidosdetalle (numeropedido, codigoproveedor, codigoproducto, oem, descripcion, cantidadpedido, cantidad, precio) values (:p0, :p1, :p2, :p3, 'Filtro', 5, 5, 10)", pedido, proveedor, producto, oem);
+				Db.Scalar(cn, "insert into pedidosdetalle (numeropedido, codigoproveedor, codigoproducto, oem, descripcion, cantidadpedido, cantidad, precio) values (:p0, :p1, :p2, :p3, 'Filtro', 5, 5, 10)", otroPedido, proveedor, otro, oem);
+				main.Show();
+				Ui.Menu(main, "mCompras_VerificadorPedidos");
+				var form = main.MdiChildren.OfType<Galnelin.Bodega.V2.Compra.Pantallas.frmVerificadorPedidosCompras>().Single();
+				Ui.Type(form, "txtCodigoProveedor", proveedor);
+				Ui.Type(form, "txtPedido", pedido);
+				Ui.Click(form, "cmdCargarDetallePedido");
+				var transito = Ui.Get<UltraGrid>(Ui.Get<Control>(form, "cConsulta_Transito1"), "grDetalle");
+				int fila = transito.Rows.Single(r => r.Cells["codigoproducto"].Value.ToString().Trim() == otro).Index;
+				timer.Tick += delegate
+				{
+					var caja = Application.OpenForms.OfType<Galnelin.Core.InputBoxD.frmInputBoxD>().FirstOrDefault(f => f.Visible);
+					if (caja == null) return;
+					Ui.Get<TextBox>(caja, "txtValor").Text = "9";
+					Ui.Get<Button>(caja, "cmdAceptar").PerformClick();
+				};
+				timer.Start();
+				DataGridView vista = Teclado.View(transito);
+				typeof(DataGridView).GetMethod("OnCellDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+					.Invoke(vista, new object[] { new DataGridViewCellEventArgs(vista.Columns["cantidad"].Index, fila) });
+				Assert.Equal("5|9", Db.Scalar(cn, "select string_agg(cantidad::varchar, '|' order by numeropedido = :p1) from pedidosdetalle where numeropedido in (:p0, :p1)", pedido, otroPedido));
+			}
+		}
 	}
 }

@@ -63,7 +63,10 @@ namespace Galnelin.Bodega.V2.Compra.Componentes
                 {
                     lPgSqlDataAdapter.Fill(dsConsultaCompra1.transito);
                 }
-                catch { }
+                catch (Exception ex)
+                {
+                    MessageBox.Show("No se pudo cargar el transito " + ex.Message, "GALNELIN", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                }
 
                 if (this.grDetalle.Rows.Count > 0)
                 {
@@ -167,7 +170,7 @@ namespace Galnelin.Bodega.V2.Compra.Componentes
                         PgSqlTransaction pgTranstaction = pscConnection.BeginTransaction();
                         try
                         {
-                            BorrarProductoDePedido(e.Cell.Row.Cells["codigoproveedor"].Value.ToString().Trim(), e.Cell.Row.Cells["numeropedido"].Value.ToString().Trim(), sCodigoProducto.Trim());
+                            BorrarProductoDePedido(e.Cell.Row.Cells["codigoproveedor"].Value.ToString().Trim(), e.Cell.Row.Cells["numeropedido"].Value.ToString().Trim(), e.Cell.Row.Cells["codigoproducto"].Value.ToString().Trim());
 
                             pgTranstaction.Commit();
                             e.Cell.Row.Delete(false);
@@ -232,7 +235,7 @@ namespace Galnelin.Bodega.V2.Compra.Componentes
                         PgSqlTransaction pgTranstaction = pscConnection.BeginTransaction();
                         try
                         {
-                            BorrarProductoDePedido(e.Cell.Row.Cells["codigoproveedor"].Value.ToString().Trim(), e.Cell.Row.Cells["numeropedido"].Value.ToString().Trim(), sCodigoProducto.Trim());
+                            BorrarProductoDePedido(e.Cell.Row.Cells["codigoproveedor"].Value.ToString().Trim(), e.Cell.Row.Cells["numeropedido"].Value.ToString().Trim(), e.Cell.Row.Cells["codigoproducto"].Value.ToString().Trim());
 
                             pgTranstaction.Commit();
                             e.Cell.Row.Delete(false);
@@ -270,7 +273,7 @@ namespace Galnelin.Bodega.V2.Compra.Componentes
                     this.numero_pedido_event = e.Cell.Row.Cells["numeropedido"].Value.ToString().Trim();
                     this.proveedor_event = e.Cell.Row.Cells["codigoproveedor"].Value.ToString().Trim();
 
-                    UpdateCantidad(Convert.ToInt32(Cantidad.ValorDigitado), e.Cell.Row.Cells["codigoproveedor"].Value.ToString().Trim(), e.Cell.Row.Cells["numeropedido"].Value.ToString().Trim(), sCodigoProducto.Trim());
+                    UpdateCantidad(Convert.ToInt32(Cantidad.ValorDigitado), e.Cell.Row.Cells["codigoproveedor"].Value.ToString().Trim(), e.Cell.Row.Cells["numeropedido"].Value.ToString().Trim(), e.Cell.Row.Cells["codigoproducto"].Value.ToString().Trim());
 
                     if (this.validadorPedidos != null)
                         this.validadorPedidos(sender, e);
@@ -291,7 +294,14 @@ namespace Galnelin.Bodega.V2.Compra.Componentes
 
                 if(resultado == DialogResult.Yes)
                 {
-                    marcarProductoComoReemplazo(e.Cell.Row.Cells["detalleid"].Value.ToString());
+                    try
+                    {
+                        marcarProductoComoReemplazo(e.Cell.Row.Cells["detalleid"].Value.ToString());
+                    }
+                    catch (Exception)
+                    {
+                        return;
+                    }
 
                     e.Cell.Row.Cells["cantidad"].Appearance.BackColor = Color.SkyBlue;
 
@@ -344,6 +354,7 @@ namespace Galnelin.Bodega.V2.Compra.Componentes
             catch(Exception ex)
             {
                 CajaDialogo.Error("Error al marcar producto como reemplazo", ex);
+                throw;
             }
         }
 
