@@ -35,6 +35,20 @@ namespace Galnelin.Bodega.Tests.Compras
 			}
 		}
 
+		// Anular Compra clicked on the screen as it opens, nothing looked up: the purchase is not found (a NullReferenceException)
+		[Fact]
+		public void AnularWithNothingLookedUpSaysThePurchaseIsNotFound()
+		{
+			using (var cn = Db.Open())
+			using (var form = new Galnelin.Bodega.V2.Compra.Pantallas.frmAnularCompra(cn, "01", "admin", Sesion.Admin(cn)))
+			using (var dialogs = new Dialogs(DialogResult.Yes))
+			{
+				form.Show();
+				Ui.Click(form, "cmdanular");
+				Assert.Contains("Compra no existe o no ha sido generada!!", dialogs.Said);
+			}
+		}
+
 		[Fact]
 		public void RefusesAPurchaseWithATransfer()
 		{

@@ -82,6 +82,10 @@ namespace Galnelin.Bodega.V2.Compra.Pantallas {
 				{
 					components.Dispose();
 				}
+				if(cpPool != null && pscConnection != null)
+				{
+					pscConnection.Close();
+				}
 			}
 			base.Dispose( disposing );
 		}
@@ -335,6 +339,7 @@ namespace Galnelin.Bodega.V2.Compra.Pantallas {
                     lector.GetString(0);
                     lector.GetString(1);
                     ((Infragistics.Win.UltraWinEditors.TextEditorControlBase)txtfecha).Value = lector.GetDateTime(2);
+                    lector.Close();
                     PgSqlCommand psCommand1 = new PgSqlCommand("select nombre from public.proveedores where codigoproveedor = :codigo",this.pscConnection);
                     psCommand1.Parameters.Add("codigo",PgSqlType.Char).Value = ((Infragistics.Win.UltraWinEditors.TextEditorControlBase)txtcodproveedor).Text.Trim();
                     ((Infragistics.Win.UltraWinEditors.TextEditorControlBase)txtnombre).Text = psCommand1.ExecuteScalar().ToString();
@@ -344,6 +349,7 @@ namespace Galnelin.Bodega.V2.Compra.Pantallas {
                 }
                 else
                 {
+                    lector.Close();
                     MessageBox.Show("Compra no existe o no ha sido generada!!");
                     // When nothing matches, the screen returns to blank entry, the same as
                     // pressing Nuevo.
@@ -373,7 +379,13 @@ namespace Galnelin.Bodega.V2.Compra.Pantallas {
                     psCommand1.Parameters.Add("codigoproveedor",PgSqlType.Char).Value = ((Infragistics.Win.UltraWinEditors.TextEditorControlBase)txtcodproveedor).Text.Trim();
                     // borrar_compra receives that purchase number and this form's branch code.
                     PgSqlCommand psCommand = new PgSqlCommand("select * from public.borrar_compra(:compra,:sucursal)",pscConnection);
-                    psCommand.Parameters.Add("compra",PgSqlType.Char).Value = psCommand1.ExecuteScalar().ToString();
+                    object oCompra = psCommand1.ExecuteScalar();
+                    if (oCompra == null)
+                    {
+                        MessageBox.Show("Compra no existe o no ha sido generada!!");
+                        break;
+                    }
+                    psCommand.Parameters.Add("compra",PgSqlType.Char).Value = oCompra.ToString();
                     psCommand.Parameters.Add("sucursal",PgSqlType.Char).Value = sSucursal;
                     try 
                     {
