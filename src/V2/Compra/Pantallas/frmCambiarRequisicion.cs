@@ -658,19 +658,25 @@ namespace Galnelin.Bodega.V2.Compra.Pantallas
 					{
 						//SI ES DE PEDIDO TOMO LOS DATOS NECESARIOS
 						PgSqlDataReader reader = cmd.ExecuteReader();
-						reader.Read();
-						grDetalle.ActiveRow.Cells["Origen"].Value = reader.GetString(1);
-						grDetalle.ActiveRow.Cells["Destino"].Value = reader.GetString(2);
-						// Reader columns: 0 is the requisition number, 1 Origen, 2 Destino, 3 the
-						// requested date. For an order, "Transferir a" therefore gets the
-						// requisition behind that order.
-						grDetalle.ActiveRow.Cells["Fecha Solicitada"].Value = reader.GetDateTime(3);
-						grDetalle.ActiveRow.Cells["Transferir a"].Value = reader.GetInt32(0);
-						grDetalle.ActiveRow.Cells["Tipo"].Value = "PED"; 
-						// Clearing the flag stops later deactivations of this cell from querying
-						// and overwriting the row again.
-						this.continue1 = false;
-						reader.Close();
+						try
+						{
+							reader.Read();
+							grDetalle.ActiveRow.Cells["Origen"].Value = reader.GetString(1);
+							grDetalle.ActiveRow.Cells["Destino"].Value = reader.GetString(2);
+							// Reader columns: 0 is the requisition number, 1 Origen, 2 Destino, 3 the
+							// requested date. For an order, "Transferir a" therefore gets the
+							// requisition behind that order.
+							grDetalle.ActiveRow.Cells["Fecha Solicitada"].Value = reader.GetDateTime(3);
+							grDetalle.ActiveRow.Cells["Transferir a"].Value = reader.GetInt32(0);
+							grDetalle.ActiveRow.Cells["Tipo"].Value = "PED"; 
+							// Clearing the flag stops later deactivations of this cell from querying
+							// and overwriting the row again.
+							this.continue1 = false;
+						}
+						finally
+						{
+							reader.Close();
+						}
 					}
 					else
 					{
@@ -680,14 +686,20 @@ namespace Galnelin.Bodega.V2.Compra.Pantallas
 						if(cmd.ExecuteScalar() != null)
 						{
 							PgSqlDataReader reader = cmd.ExecuteReader();
-							reader.Read();
-							grDetalle.ActiveRow.Cells["Origen"].Value = reader.GetString(1);
-							grDetalle.ActiveRow.Cells["Destino"].Value = reader.GetString(2);
-							grDetalle.ActiveRow.Cells["Fecha Solicitada"].Value = reader.GetDateTime(3);
-							grDetalle.ActiveRow.Cells["Transferir a"].Value = reader.GetInt32(0);
-							grDetalle.ActiveRow.Cells["Tipo"].Value = "REQ"; 
-							this.continue1 = false;
-							reader.Close();
+							try
+							{
+								reader.Read();
+								grDetalle.ActiveRow.Cells["Origen"].Value = reader.GetString(1);
+								grDetalle.ActiveRow.Cells["Destino"].Value = reader.GetString(2);
+								grDetalle.ActiveRow.Cells["Fecha Solicitada"].Value = reader.GetDateTime(3);
+								grDetalle.ActiveRow.Cells["Transferir a"].Value = reader.GetInt32(0);
+								grDetalle.ActiveRow.Cells["Tipo"].Value = "REQ"; 
+								this.continue1 = false;
+							}
+							finally
+							{
+								reader.Close();
+							}
 						}
 						else
 						{
