@@ -1086,7 +1086,7 @@ namespace Galnelin.Bodega.V2.Compra.Pantallas
 		private void SaveHeader()
 		{
 			// Nothing is saved unless both document number and supplier code are filled; focus
-			// goes back to the document number instead.
+			// goes back to the document number and the caller is told.
 			if (txtNoDoc.Text != "" && txtCodigoProveedor.Text != "")
 			{
                 cCompra = new ComprasP(pscConnection, soSucursal.NumSucursal, UsuarioLogueado);
@@ -1119,11 +1119,11 @@ namespace Galnelin.Bodega.V2.Compra.Pantallas
 						}
 						catch
 						{
-							// An unreadable branch currency aborts the save silently for callers,
+							// An unreadable branch currency aborts the save and is raised to callers,
 							// with the header not written.
 							cbxMonedaSucursal.Focus();
                             global::Core.Clases.CajaDialogo.CajaDialogo.Error("¡Seleccione la moneda de la sucursal!");
-							return;
+							throw new Galnelin.Core.GalnelinException("¡Seleccione la moneda de la sucursal!");
 						}
 					}
 					if (!string.IsNullOrEmpty(txtValorCambiarioMonedaSucursal.Text))
@@ -1158,7 +1158,10 @@ namespace Galnelin.Bodega.V2.Compra.Pantallas
 				}
 			}
 			else
+			{
 				this.txtNoDoc.Focus();
+				throw new Galnelin.Core.GalnelinException("Debe ingresar el número de documento y el código de proveedor.");
+			}
 
 		}
 
@@ -1208,6 +1211,7 @@ namespace Galnelin.Bodega.V2.Compra.Pantallas
 			{
 				string numerodocumento = r.GetString(0);
 				string codigoproveedor = r.GetString(1);
+				r.Close();
 
 				string consulta_reader = "select nombre from public.proveedores where codigoproveedor = :codigo";
 				PgSqlCommand cmd = new PgSqlCommand(consulta_reader, this.pscConnection);
@@ -1220,6 +1224,7 @@ namespace Galnelin.Bodega.V2.Compra.Pantallas
 			}
 			else
 			{
+			r.Close();
 
 			string sql = "SELECT * FROM proveedores WHERE codigoproveedor = :codigoproveedor;";
 			PgSqlDataAdapter da = new PgSqlDataAdapter(sql, this.pscConnection);
@@ -1427,12 +1432,19 @@ namespace Galnelin.Bodega.V2.Compra.Pantallas
 				PgSqlDataAdapter da = new PgSqlDataAdapter(sql, this.pscConnection);
 				da.SelectCommand.Parameters.Add("numeropedido", PgSqlType.VarChar).Value = this.cbxPedido.Value;
 				da.SelectCommand.Parameters.Add("codigoproveedor", PgSqlType.Char).Value = this.txtCodigoProveedor.Text;
-                da.Fill(this.dsCompraProForma1, "pedidodetalle");
+                da.Fill(this.dsCompraProForma1, "pedidosdetalle");
 
                 sPedido = Convert.ToString(this.cbxPedido.Value);
 
-                // Saving here can throw GalnelinException, which this handler does not catch.
-                this.SaveHeader();
+                // Saving here can throw GalnelinException, which is reported to the user.
+                try
+                {
+                    this.SaveHeader();
+                }
+                catch (Galnelin.Core.GalnelinException exc)
+                {
+                    AlertasSistema.Error("No se pudo almacenar el encabezado de la factura.\n" + exc.Message);
+                }
 
                 this.cCompra_Detalle1.Pedido = sPedido;
 			}
@@ -1866,6 +1878,8 @@ namespace Galnelin.Bodega.V2.Compra.Pantallas
                 foreach (UltraGridRow reset in this.cCompra_Detalle1.grdDetalle.Rows)
                 {
 					reset.Cells["marca"].Appearance.BackColor = Color.Lavender;
+					reset.Cells["codigoproducto"].Appearance.BackColor = Color.Lavender;
+					reset.Cells["codigoproducto"].ToolTipText = "";
                 }
 
                 string consulta = "select * from public.sp_validar_marca_producto_para_compra ( :marca, :producto)";
@@ -1903,6 +1917,7 @@ namespace Galnelin.Bodega.V2.Compra.Pantallas
             catch (Exception a)
             {
                 global::Core.Clases.CajaDialogo.CajaDialogo.Error("Algo salió mal. Vuelva a intentarlo. " + a.Message);
+                bandera = true;
             }
 
             return bandera;
