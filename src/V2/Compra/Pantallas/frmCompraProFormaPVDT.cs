@@ -1022,7 +1022,7 @@ namespace Galnelin.Bodega.V2.Compra.Pantallas
 
         /// <summary>
         /// Inserts or updates the pro-forma header, keyed by document number and supplier. When
-        /// either field is empty nothing is saved and focus returns to the document number.
+        /// either field is empty nothing is saved, focus returns to the document number and the caller is told.
         /// </summary>
         void SaveHeader()
         {
@@ -1051,13 +1051,13 @@ namespace Galnelin.Bodega.V2.Compra.Pantallas
                     if (cbxMonedaSucursal.Text != string.Empty)
                     {
                         // A branch currency text that does not map to an integer value aborts the
-                        // whole save, with no exception raised to the caller.
+                        // whole save, and is raised to the caller.
                         try { cCompra.MonedaSucursal = (int)cbxMonedaSucursal.Value; } 
                         catch 
                         { 
                             cbxMonedaSucursal.Focus(); 
                             CajaDialogo.Error("¡Seleccione la moneda de la sucursal!");
-                            return;
+                            throw new GalnelinException("¡Seleccione la moneda de la sucursal!");
                         }    
                     }
 
@@ -1093,7 +1093,10 @@ namespace Galnelin.Bodega.V2.Compra.Pantallas
 
             }
             else
+            {
                 this.txtNoDoc.Focus();
+                throw new GalnelinException("Debe ingresar el número de documento y el código de proveedor.");
+            }
         }
 
         /// <summary>
@@ -1137,6 +1140,7 @@ namespace Galnelin.Bodega.V2.Compra.Pantallas
 			{
 				string numerodoc = reader.GetString(0);
 				string codigoproveedor = reader.GetString(1);
+				reader.Close();
 
 				PgSqlCommand cmdProveedor = new PgSqlCommand("select nombre from public.proveedores where codigoproveedor = :codigo", pscConnection);
 				cmdProveedor.Parameters.Add("codigo", PgSqlType.Char).Value = txtCodigoProveedor.Text.Trim();
@@ -1146,6 +1150,7 @@ namespace Galnelin.Bodega.V2.Compra.Pantallas
 			}
 			else
 			{
+				reader.Close();
 				PgSqlDataAdapter pgadapter = new PgSqlDataAdapter("SELECT * FROM proveedores WHERE codigoproveedor = :codigoproveedor;", this.pscConnection);
 
 				pgadapter.SelectCommand.Parameters.Add("codigoproveedor", PgSqlType.Char).Value = this.txtCodigoProveedor.Text;
@@ -1329,11 +1334,18 @@ namespace Galnelin.Bodega.V2.Compra.Pantallas
                 PgSqlDataAdapter pad = new PgSqlDataAdapter("SELECT * FROM pedidosdetalle WHERE numeropedido = :numeropedido AND codigoproveedor = :codigoproveedor", pscConnection);
                 pad.SelectCommand.Parameters.Add("numeropedido", PgSqlType.VarChar).Value = cbxPedido.Value;
                 pad.SelectCommand.Parameters.Add("codigoproveedor", PgSqlType.Char).Value = txtCodigoProveedor.Text;
-                pad.Fill(dsComprasPVDT1, "pedidodetalle");
+                pad.Fill(dsComprasPVDT1, "pedidosdetalle");
                 this.sPedido = (string)cbxPedido.Value;
                 // Picking a valid order saves the header at once, which also locks the order
                 // field.
-                SaveHeader();
+                try
+                {
+                    SaveHeader();
+                }
+                catch (GalnelinException ex)
+                {
+                    AlertasSistema.Error("No se pudo almacenar el encabezado de la factura.\n" + ex.Message);
+                }
                 cCompra_DetallePVDT1.Pedido = sPedido;
             }
         }
@@ -1729,6 +1741,7 @@ namespace Galnelin.Bodega.V2.Compra.Pantallas
 			foreach (UltraGridRow row in this.cCompra_DetallePVDT1.grdDetalle.Rows)
 			{
 				row.Cells["codigoproducto"].Appearance.BackColor = Color.Lavender;
+				row.Cells["codigoproducto"].ToolTipText = "";
 			}
 
 			foreach (UltraGridRow row in this.cCompra_DetallePVDT1.grdDetalle.Rows)
