@@ -1307,6 +1307,7 @@ namespace Galnelin.Bodega.V2.Compra.Pantallas
                 {
                     txtCodigoProducto.Items.Add(sdr.GetString(0));
                 }
+                sdr.Close();
                 return txtCodigoProducto.Items.Count;
             }
             catch (PgSqlException ex)
@@ -1346,6 +1347,7 @@ namespace Galnelin.Bodega.V2.Compra.Pantallas
             {
                 this.txtOem.Text = fbo.Oem;
             }
+            fbo.Dispose();
         }
 
         private void txtCodigoProducto_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
@@ -1428,7 +1430,8 @@ namespace Galnelin.Bodega.V2.Compra.Pantallas
             cConsulta_DatosProducto1.CodigoProducto = cConsulta_Inventario1.CodigoProducto = cConsulta_ListaPrecios1.CodigoProducto = cConsulta_Pedido1.CodigoProducto = cConsulta_Proveedores1.CodigoProducto = cConsulta_Transito1.CodigoProducto = cConsulta_VentasPerdidas1.CodigoProducto = sCodigoProducto;
             cConsulta_Transito1.user = ulUserLogin;
             cControlPedidoAportaciones_Core1.users = ulUserLogin;
-            cConsulta_Pedido1.User = ulUserLogin.CodigoEmpleado;
+            if (ulUserLogin != null)
+                cConsulta_Pedido1.User = ulUserLogin.CodigoEmpleado;
             cConsulta_DatosProducto1.LoadData(sCodigoProducto);
             cConsulta_Inventario1.LoadData(sCodigoProducto);
             cConsulta_ListaPrecios1.LoadData(sCodigoProducto);
@@ -1545,7 +1548,13 @@ namespace Galnelin.Bodega.V2.Compra.Pantallas
                     sc.Parameters.Add("ped", PgSqlType.VarChar).Value = cRequisicion_Pedido1.ultraTextEditor1.Value.ToString();
                     // The requisition lookup runs outside the try block, so a database error here
                     // is not caught by the handler below.
-                    int numrequisicion = (int)sc.ExecuteScalar();
+                    object resultado = sc.ExecuteScalar();
+                    if (resultado == null || resultado == DBNull.Value)
+                    {
+                        AlertasSistema.Error("No se encontro la requisicion del pedido ingresado.");
+                        return;
+                    }
+                    int numrequisicion = (int)resultado;
 
                     string sql = "select * from funciones.ingreso_requisicion_sp(:codigoproducto, :descripcion, :cantidad, :requisicion)";
                     string sql2 = "select descripcion from producto  where codigoproducto = :codigoprod";
@@ -1661,6 +1670,7 @@ namespace Galnelin.Bodega.V2.Compra.Pantallas
                                     };
                     dt.Rows.Add(fila);
                 }
+                sdr.Close();
                 dt.Columns[0].ColumnName = "Num.Ped.";
                 dt.Columns[1].ColumnName = "Num.Req.";
                 dt.Columns[2].ColumnName = "Cant.Pend.";
@@ -1695,11 +1705,14 @@ namespace Galnelin.Bodega.V2.Compra.Pantallas
         {
             if (e.KeyCode == Keys.F7 && this.txtCodigoProducto.Text != null)
             {
+                bool dialogoMostrado = false;
                 try
                 {
                     string codigoProducto = utTab.SelectedTab.Text.Trim();
                     frmCambiarRequisicion change = new frmCambiarRequisicion(pscConnection, codigoProducto, dt.Copy());
+                    dialogoMostrado = true;
                     DialogResult dialog = change.ShowDialog(this);
+                    change.Dispose();
 
                     switch (dialog)
                     {
@@ -1715,8 +1728,14 @@ namespace Galnelin.Bodega.V2.Compra.Pantallas
                 }
                 catch (Exception)
                 {
+                    if (dialogoMostrado)
+                    {
+                        AlertasSistema.Error("Error al ejecutar la operación.");
+                        return;
+                    }
                     frmCambiarRequisicion change = new frmCambiarRequisicion(pscConnection, this.txtCodigoProducto.Text.Trim());
                     DialogResult dialog = change.ShowDialog(this);
+                    change.Dispose();
 
                     switch (dialog)
                     {
