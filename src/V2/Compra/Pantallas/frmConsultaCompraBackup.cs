@@ -1193,15 +1193,17 @@ namespace Galnelin.Bodega.V2.Compra.Pantallas
 
             try
             {
-                PgSqlDataReader lector = comando.ExecuteReader();
-                // Cleared before reading, so the returned count covers only this search.
-                this.txtCodigoProducto.Items.Clear();
-                while (lector.Read())
+                using (PgSqlDataReader lector = comando.ExecuteReader())
                 {
-                    this.txtCodigoProducto.Items.Add(lector.GetString(0));
-                    
+                    // Cleared before reading, so the returned count covers only this search.
+                    this.txtCodigoProducto.Items.Clear();
+                    while (lector.Read())
+                    {
+                        this.txtCodigoProducto.Items.Add(lector.GetString(0));
+                        
+                    }
+                    return this.txtCodigoProducto.Items.Count;
                 }
-                return this.txtCodigoProducto.Items.Count;
             }
             catch (PgSqlException exp) 
             {
@@ -1246,6 +1248,7 @@ namespace Galnelin.Bodega.V2.Compra.Pantallas
             {
                 txtOem.Text = oBusquedaOem.Oem;
             }
+            oBusquedaOem.Dispose();
         }
         #endregion
 
@@ -1460,8 +1463,14 @@ namespace Galnelin.Bodega.V2.Compra.Pantallas
                     PgSqlCommand comandos = new PgSqlCommand("select numerorequisicion from requisiciones where numpedido = :ped",pscConnection);
                     comandos.Parameters.Add("ped", PgSqlType.VarChar).Value = this.cRequisicion_Pedido1.ultraTextEditor1.Value.ToString();
                     // The cast needs exactly one requisition for the order number. No row gives
-                    // null and throws before the try block.
-                    int numerorequi = (int)comandos.ExecuteScalar();
+                    // null, which is reported and stops the operation here.
+                    object resultadoRequi = comandos.ExecuteScalar();
+                    if (resultadoRequi == null || resultadoRequi == DBNull.Value)
+                    {
+                        AlertasSistema.Error("No se encontro la requisicion del pedido ingresado.");
+                        return;
+                    }
+                    int numerorequi = (int)resultadoRequi;
 
                     string consulta = @"select * from funciones.ingreso_requisicion_sp(:codigoproducto, :descripcion, :cantidad, :requisicion)";
                     string consultas = @"select descripcion from producto  where codigoproducto = :codigoprod";
@@ -1562,15 +1571,16 @@ namespace Galnelin.Bodega.V2.Compra.Pantallas
                 dt.Columns.Add("Destino");
                 dt.Columns.Add("Fecha Solicitada");
 
-                PgSqlDataReader read1 = comando.ExecuteReader();
-
-                while (read1.Read())
+                using (PgSqlDataReader read1 = comando.ExecuteReader())
                 {
-                    // Column order must match the SELECT list; the pendiente column is read as
-                    // Int32.
-                    Object[] fila = { read1.GetString(0),read1.GetString(1),read1.GetInt32(2),read1.GetString(3),read1.GetString(4), read1.GetString(5)};
+                    while (read1.Read())
+                    {
+                        // Column order must match the SELECT list; the pendiente column is read as
+                        // Int32.
+                        Object[] fila = { read1.GetString(0),read1.GetString(1),read1.GetInt32(2),read1.GetString(3),read1.GetString(4), read1.GetString(5)};
 
-                    dt.Rows.Add(fila);
+                        dt.Rows.Add(fila);
+                    }
                 }
 
                 dt.Columns[0].ColumnName = "Num.Ped.";
@@ -1605,13 +1615,16 @@ namespace Galnelin.Bodega.V2.Compra.Pantallas
         {
             if(e.KeyCode == Keys.F7 && this.txtCodigoProducto.Text!=null)
             {
+                bool dialogoMostrado = false;
                 
                 try
                 {
                     
                     string producto = this.utTab.SelectedTab.Text.Trim();
                     frmCambiarRequisicion f = new frmCambiarRequisicion(pscConnection, producto, dt.Copy());
+                    dialogoMostrado = true;
                     DialogResult resultado = f.ShowDialog(this);
+                    f.Dispose();
                     switch (resultado)
                     {
                         case DialogResult.OK:
@@ -1629,12 +1642,19 @@ namespace Galnelin.Bodega.V2.Compra.Pantallas
                 }
                 catch(Exception)
                 {
+                    if (dialogoMostrado)
+                    {
+                        AlertasSistema.Error("Error al ejecutar la operación.");
+                        return;
+                    }
                    
 
-                    // If the first attempt throws, for example when no tab is selected, the dialog
-                    // opens without preloaded rows and looks up the typed product code by itself.
+                    // If the first attempt throws before its dialog is shown, for example when no
+                    // tab is selected, the dialog opens without preloaded rows and looks up the
+                    // typed product code by itself.
                     frmCambiarRequisicion f = new frmCambiarRequisicion(pscConnection, this.txtCodigoProducto.Text.Trim());
                     DialogResult resultado = f.ShowDialog(this);
+                    f.Dispose();
                     switch (resultado)
                     {
                         case DialogResult.OK:
@@ -1664,13 +1684,16 @@ namespace Galnelin.Bodega.V2.Compra.Pantallas
         {
             if (this.txtCodigoProducto.Text != null)
             {
+                bool dialogoMostrado = false;
                 
                 try
                 {
                     
                     string producto = this.txtCodigoProducto.Text.Trim();
                     frmCambiarRequisicion f = new frmCambiarRequisicion(pscConnection, producto, dt.Copy());
+                    dialogoMostrado = true;
                     DialogResult resultado = f.ShowDialog(this);
+                    f.Dispose();
                     switch (resultado)
                     {
                         case DialogResult.OK:
@@ -1686,10 +1709,16 @@ namespace Galnelin.Bodega.V2.Compra.Pantallas
                 }
                 catch (Exception)
                 {
+                    if (dialogoMostrado)
+                    {
+                        AlertasSistema.Error("Error al ejecutar la operación.");
+                        return;
+                    }
                     
                   
                     frmCambiarRequisicion f = new frmCambiarRequisicion(pscConnection, this.txtCodigoProducto.Text.Trim());
                     DialogResult resultado = f.ShowDialog(this);
+                    f.Dispose();
                     switch (resultado)
                     {
                         case DialogResult.OK:
