@@ -1030,10 +1030,11 @@ namespace Galnelin.Bodega.V2.Compra.Pantallas {
 			PgSqlCommand cBuscarOem = new PgSqlCommand(select, pscConnection);
 			cBuscarOem.Parameters.Add("oem",PgSqlType.VarChar).Value=this.txtOem.Text;
 			try {
-				PgSqlDataReader dr = cBuscarOem.ExecuteReader();
-				this.txtCodigoProducto.Items.Clear();
-				while(dr.Read()) {
-					this.txtCodigoProducto.Items.Add(dr.GetString(0));
+				using(PgSqlDataReader dr = cBuscarOem.ExecuteReader()) {
+					this.txtCodigoProducto.Items.Clear();
+					while(dr.Read()) {
+						this.txtCodigoProducto.Items.Add(dr.GetString(0));
+					}
 				}
 				return this.txtCodigoProducto.Items.Count;
 			}
@@ -1061,8 +1062,10 @@ namespace Galnelin.Bodega.V2.Compra.Pantallas {
 			else {
 				f = new frmBusquedaOem(this.pscConnection);
 			}
-			if(f.ShowDialog(this) == DialogResult.OK) {
-				this.txtOem.Text = f.Oem;
+			using(f) {
+				if(f.ShowDialog(this) == DialogResult.OK) {
+					this.txtOem.Text = f.Oem;
+				}
 			}
 		}
 		private void txtCodigoProducto_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) {
@@ -1184,7 +1187,12 @@ namespace Galnelin.Bodega.V2.Compra.Pantallas {
 				if(AlertasSistema.Question(string.Format("Esta seguro que desea realizar la requisicion... ")) == DialogResult.Yes) {
 					PgSqlCommand cmd1 = new PgSqlCommand("select numerorequisicion from requisiciones where numpedido = :ped", this.pscConnection);
 					cmd1.Parameters.Add("ped", PgSqlType.VarChar).Value = cRequisicion_Pedido1.ultraTextEditor1.Value.ToString();
-					int num_req = (int) cmd1.ExecuteScalar();
+					object oReq = cmd1.ExecuteScalar();
+					if(oReq == null || oReq == DBNull.Value) {
+						AlertasSistema.Error("No se encontro la requisicion del pedido ingresado.");
+						return;
+					}
+					int num_req = (int) oReq;
 					String cmStr1 = ("select * from funciones.ingreso_requisicion_sp(:codigoproducto, :descripcion, :cantidad, :requisicion)");
 					String cmStr2 = ("select descripcion from producto  where codigoproducto = :codigoprod");
 					try {
@@ -1255,10 +1263,11 @@ namespace Galnelin.Bodega.V2.Compra.Pantallas {
 				dt.Columns.Add("Origen");
 				dt.Columns.Add("Destino");
 				dt.Columns.Add("Fecha Solicitada");
-				PgSqlDataReader dr = cmd.ExecuteReader();
-				while(dr.Read()) {
-					object[] r = new object[6]{dr.GetString(0), dr.GetString(1), dr.GetInt32(2), dr.GetString(3), dr.GetString(4), dr.GetString(5)};
-					dt.Rows.Add(r);
+				using(PgSqlDataReader dr = cmd.ExecuteReader()) {
+					while(dr.Read()) {
+						object[] r = new object[6]{dr.GetString(0), dr.GetString(1), dr.GetInt32(2), dr.GetString(3), dr.GetString(4), dr.GetString(5)};
+						dt.Rows.Add(r);
+					}
 				}
 
 				dt.Columns[0].ColumnName="Num.Ped.";
@@ -1282,9 +1291,11 @@ namespace Galnelin.Bodega.V2.Compra.Pantallas {
 
 		private void grDetalle_KeyDown(object sender, KeyEventArgs e) {
 			if(e.KeyCode == Keys.F7 && txtCodigoProducto.Text!=null) {
+				bool dialogoMostrado = false;
 				try {
 				    var cod_ant = this.utTab.SelectedTab.Text.Trim();
 				    frmCambiarRequisicion f = new frmCambiarRequisicion(pscConnection, cod_ant, dt.Copy());
+					dialogoMostrado = true;
 					switch (f.ShowDialog(this)) {
 						case DialogResult.OK:
 							grDetalle.DataSource=null;
@@ -1294,8 +1305,13 @@ namespace Galnelin.Bodega.V2.Compra.Pantallas {
 						case DialogResult.Cancel:
 							break;
 					}
+					f.Dispose();
 					buscar();
 				} catch(Exception) {
+					if(dialogoMostrado) {
+						AlertasSistema.Error("Error al ejecutar la operación.");
+						return;
+					}
 					frmCambiarRequisicion f2 = new frmCambiarRequisicion(pscConnection, this.txtCodigoProducto.Text.Trim());
 					switch(f2.ShowDialog(this)) {
 						case DialogResult.OK:
@@ -1306,6 +1322,7 @@ namespace Galnelin.Bodega.V2.Compra.Pantallas {
 						case DialogResult.Cancel:
 							break;
 					}
+					f2.Dispose();
 					buscar();
 				}
 			}
@@ -1317,8 +1334,10 @@ namespace Galnelin.Bodega.V2.Compra.Pantallas {
 
 		private void cConsulta_Pedido1_PulsarF7() {
 			if(txtCodigoProducto.Text != null) {
+				bool dialogoMostrado = false;
 				try {
 				    frmCambiarRequisicion f = new frmCambiarRequisicion(pscConnection, this.txtCodigoProducto.Text.Trim(), dt.Copy());
+					dialogoMostrado = true;
 					switch (f.ShowDialog(this)) {
 						case DialogResult.OK:
 							grDetalle.DataSource=null;
@@ -1328,8 +1347,13 @@ namespace Galnelin.Bodega.V2.Compra.Pantallas {
 						case DialogResult.Cancel:
 							break;
 					}
+					f.Dispose();
 					buscar();
 				} catch(Exception) {
+					if(dialogoMostrado) {
+						AlertasSistema.Error("Error al ejecutar la operación.");
+						return;
+					}
 					frmCambiarRequisicion f2 = new frmCambiarRequisicion(pscConnection, this.txtCodigoProducto.Text.Trim());
 					switch(f2.ShowDialog(this)) {
 						case DialogResult.OK:
@@ -1340,6 +1364,7 @@ namespace Galnelin.Bodega.V2.Compra.Pantallas {
 						case DialogResult.Cancel:
 							break;
 					}
+					f2.Dispose();
 					buscar();
 				}
 			}
