@@ -430,9 +430,10 @@ namespace Galnelin.Bodega.V2.Compra.Pantallas
 			// LIMPIO LA TABLA
 			dt.Clear();
 			
+			PgSqlDataReader dr = null;
 			try
 			{
-				PgSqlDataReader dr = pg.ExecuteReader();
+				dr = pg.ExecuteReader();
 				while(dr.Read())
 				{
 					DataRow drw    = dt.NewRow();
@@ -448,6 +449,7 @@ namespace Galnelin.Bodega.V2.Compra.Pantallas
 			{
 				// A read error is shown to the user and the list is left empty or partly filled;
 				// the form keeps working.
+				if(dr != null) dr.Close();
 				MessageBox.Show(ex.Message,"Error",MessageBoxButtons.OK,MessageBoxIcon.Error);
 			}
 		}
@@ -472,9 +474,10 @@ namespace Galnelin.Bodega.V2.Compra.Pantallas
 			// LIMPIO LA TABLA
 			dt.Clear();
 			
+			PgSqlDataReader dr = null;
 			try
 			{
-				PgSqlDataReader dr = pg.ExecuteReader();
+				dr = pg.ExecuteReader();
 				while(dr.Read())
 				{
 					DataRow drw    = dt.NewRow();
@@ -486,6 +489,7 @@ namespace Galnelin.Bodega.V2.Compra.Pantallas
 			}
 			catch(Exception ex)
 			{
+				if(dr != null) dr.Close();
 				MessageBox.Show(ex.Message,"Error",MessageBoxButtons.OK,MessageBoxIcon.Error);
 			}
 		}
@@ -641,6 +645,11 @@ namespace Galnelin.Bodega.V2.Compra.Pantallas
             {
                 AlertasSistema.Error("Error: " + ex.Message);
                 trans.Rollback();
+            }
+            catch (Exception)
+            {
+                trans.Rollback();
+                throw;
             }
         }
 
