@@ -298,6 +298,8 @@ namespace Galnelin.Bodega.V2.Compra.Pantallas
                                     // The analyser returns one row: suggested quantity, suggestion
                                     // type, percent difference and base denominator. With no row
                                     // the line is not marked analysed and a later run retries it.
+                                    try
+                                    {
                                     if (reader.Read())
                                     {
                                         grDetalle.Rows[x].Cells["cant_sistema"].Value = reader.GetInt32(0);
@@ -306,7 +308,11 @@ namespace Galnelin.Bodega.V2.Compra.Pantallas
                                         grDetalle.Rows[x].Cells["base_denominador"].Value = reader.GetDecimal(3);
                                         grDetalle.Rows[x].Cells["analizado"].Value = true;
                                     }
-                                    reader.Close();
+                                    }
+                                    finally
+                                    {
+                                        reader.Close();
+                                    }
 
 
 
@@ -316,9 +322,8 @@ namespace Galnelin.Bodega.V2.Compra.Pantallas
                                                                                                        :p_codigo_proveedor,
                                                                                                        :p_num_pedido);";
 
-                                    // This classification runs on the form's main connection, not
-                                    // on the analyser's own connection.
-                                    PgSqlCommand cmd = new PgSqlCommand(str2,psConnection);
+                                    // This classification runs on the analyser's own connection.
+                                    PgSqlCommand cmd = new PgSqlCommand(str2,conn);
                                     cmd.Parameters.Add("p_codigoproducto",PgSqlType.VarChar).Value = codproducto;
                                     cmd.Parameters.Add("p_oem", PgSqlType.VarChar).Value = grDetalle.Rows[x].Cells["oem"].Value.ToString().Trim();
                                     cmd.Parameters.Add("p_incluir_cotizaciones", PgSqlType.Boolean).Value = cControlPedidoAportaciones_Core1.Incluir_Cotizaciones_En_Consulta;
@@ -407,6 +412,7 @@ namespace Galnelin.Bodega.V2.Compra.Pantallas
                     // Manual edits are validated and coloured again from here on.
                     ModificacionManual = true;
                 }
+                conn.Close();
             }
         }
 
@@ -576,10 +582,11 @@ namespace Galnelin.Bodega.V2.Compra.Pantallas
                         {
                             MessageBox.Show("¡No puede ingresar valores negativos!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                             e.Cancel = true;
+                            return;
                         }
 
-                        int cant_pedido = Convert.ToInt32(e.Cell.Row.Cells["cant_pedido"].Value);
-                        int cant_sistema = Convert.ToInt32(e.NewValue);
+                        int cant_pedido = e.Cell.Column.Key == "cant_pedido" ? Convert.ToInt32(e.NewValue) : Convert.ToInt32(e.Cell.Row.Cells["cant_pedido"].Value);
+                        int cant_sistema = e.Cell.Column.Key == "cant_sistema" ? Convert.ToInt32(e.NewValue) : Convert.ToInt32(e.Cell.Row.Cells["cant_sistema"].Value);
 
                         if (cant_pedido == cant_sistema) // -> Blanco
                         {
@@ -1111,6 +1118,7 @@ namespace Galnelin.Bodega.V2.Compra.Pantallas
             catch
             {
                 global::Core.Clases.CajaDialogo.CajaDialogo.Error("Ingrese un valor entero!");
+                e.Cancel = true;
                 txtPorcentajeIncremento.Focus();
                 txtPorcentajeIncremento.SelectAll();
             }
