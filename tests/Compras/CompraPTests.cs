@@ -31,5 +31,22 @@ namespace Galnelin.Bodega.Tests.Compras
 				Assert.Equal(6, Convert.ToInt32(Db.Scalar(cn, "select cantidadpedido from comprasdetalle_p where numerodocumento = :p0 and codigoproducto = :p1", documento, producto)));
 			}
 		}
+
+		// The header's Proveedor and Moneda lists offer the suppliers and currencies to pick (issue 130).
+		[Fact]
+		public void TheHeaderListsOfferSuppliersAndCurrencies()
+		{
+			using (var cn = Db.Open())
+			{
+				string proveedor = Datos.Proveedor(cn);
+				using (var form = new Galnelin.Bodega.V2.Compra.frmCompraP(cn, "01", "admin", Sesion.Admin(cn)))
+				using (var dialogs = new Dialogs())
+				{
+					form.Show();
+					Assert.Contains(Ui.Get<UltraCombo>(form, "cbxProveedor").Rows, r => r.Cells["codigoproveedor"].Value.ToString().Trim() == proveedor);
+					Assert.NotEmpty(Ui.Get<UltraCombo>(form, "cbxMoneda").Rows);
+				}
+			}
+		}
 	}
 }

@@ -610,13 +610,13 @@ namespace Galnelin.Bodega.V2.Compra
             ultraGridColumn6});
             ultraGridBand3.RowLayoutStyle = Infragistics.Win.UltraWinGrid.RowLayoutStyle.ColumnLayout;
             this.ddProducto.DisplayLayout.BandsSerializer.Add(ultraGridBand3);
-            this.ddProducto.DisplayMember = "oem";
+            this.ddProducto.DisplayMember = "codigoproducto";
             this.ddProducto.Location = new System.Drawing.Point(600, 8);
             this.ddProducto.Name = "ddProducto";
             this.ddProducto.PreferredDropDownSize = new System.Drawing.Size(0, 0);
             this.ddProducto.Size = new System.Drawing.Size(136, 40);
             this.ddProducto.TabIndex = 119;
-            this.ddProducto.ValueMember = "oem";
+            this.ddProducto.ValueMember = "codigoproducto";
             this.ddProducto.Visible = false;
             // 
             // dsCompraP_Producto1
@@ -629,6 +629,7 @@ namespace Galnelin.Bodega.V2.Compra
             // 
             this.cbxProveedor.CheckedListSettings.CheckStateMember = "";
             this.cbxProveedor.DataMember = "proveedores";
+            this.cbxProveedor.DataSource = this.dsCompraProForma1;
             this.cbxProveedor.DisplayLayout.ColScrollRegions.Add(colScrollRegion1);
             this.cbxProveedor.DisplayLayout.ColScrollRegions.Add(colScrollRegion2);
             this.cbxProveedor.DisplayLayout.ColScrollRegions.Add(colScrollRegion3);
@@ -738,6 +739,7 @@ namespace Galnelin.Bodega.V2.Compra
             this.cbxMoneda.Appearance = appearance11;
             this.cbxMoneda.CheckedListSettings.CheckStateMember = "";
             this.cbxMoneda.DataMember = "monedas";
+            this.cbxMoneda.DataSource = this.dsCompraProForma1;
             this.cbxMoneda.DisplayLayout.AutoFitStyle = Infragistics.Win.UltraWinGrid.AutoFitStyle.ResizeAllColumns;
             this.cbxMoneda.DisplayLayout.ColScrollRegions.Add(colScrollRegion7);
             this.cbxMoneda.DisplayLayout.ColScrollRegions.Add(colScrollRegion8);
@@ -781,6 +783,7 @@ namespace Galnelin.Bodega.V2.Compra
             this.cbxPedido.Appearance = appearance12;
             this.cbxPedido.CheckedListSettings.CheckStateMember = "";
             this.cbxPedido.DataMember = "pedidos";
+            this.cbxPedido.DataSource = this.dsCompraProForma1;
             this.cbxPedido.DisplayLayout.AutoFitStyle = Infragistics.Win.UltraWinGrid.AutoFitStyle.ResizeAllColumns;
             this.cbxPedido.DisplayLayout.ColScrollRegions.Add(colScrollRegion13);
             this.cbxPedido.DisplayLayout.ColScrollRegions.Add(colScrollRegion14);
@@ -996,7 +999,8 @@ namespace Galnelin.Bodega.V2.Compra
                     pscCommand.Parameters.Add("codigo", PgSqlType.Char).Value = pListaPrecio.CodigoProducto;
                     try
                     {
-                        ((dsCompraProForma.comprasdetalle_pRow)e.Row).inventario = Convert.ToInt32(pscCommand.ExecuteScalar());
+                        var oInventario = pscCommand.ExecuteScalar();
+                        ((dsCompraProForma.comprasdetalle_pRow)e.Row).inventario = oInventario == DBNull.Value ? 0 : Convert.ToInt32(oInventario);
                         ((dsCompraProForma.comprasdetalle_pRow)e.Row).n_inventario = ((dsCompraProForma.comprasdetalle_pRow)e.Row).inventario;
                     }
                     catch (PgSqlException)
@@ -1158,6 +1162,7 @@ namespace Galnelin.Bodega.V2.Compra
                     var rptFrmEtiquetas = new frmRptEtiquetas(pscConnection, txtNoDoc.Text,
                                                               (string)cbxProveedor.Value, e.Row.Cells["oem"].Text, e.Row.Cells["codigoproducto"].Text, sSucursal, UsuarioLogueado);
                     rptFrmEtiquetas.ShowDialog();
+                    rptFrmEtiquetas.Dispose();
                     e.Row.Cells["operado"].Value = true;
                     e.Row.Appearance.BackColor = Color.AliceBlue;
 
@@ -1243,6 +1248,7 @@ namespace Galnelin.Bodega.V2.Compra
             var trans = pscConnection.BeginTransaction();
             if (!cCompra.SalvarBaseDatos(trans))
             {
+                trans.Rollback();
                 AlertasSistema.Error("No se puede recuperar el pedido en este momento.\n" + cCompra.Message);
                 return;
             }
