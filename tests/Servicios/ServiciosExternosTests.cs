@@ -40,6 +40,32 @@ namespace Galnelin.Bodega.Tests.Servicios
 			table.Close();
 		}
 
+		// Two headers of the part-number list ("Codigo" and "Numero de parte"): the sheet loads, the first one read as the part number.
+		[Fact]
+		public void PurchaseInvoiceSheetWithTwoPartNumberHeadersLoads()
+		{
+			string path = Path.Combine(Path.GetTempPath(), "factura" + Guid.NewGuid().ToString("N") + ".xls");
+			var book = new HSSFWorkbook();
+			var sheet = book.CreateSheet("Sheet1");
+			var header = sheet.CreateRow(0);
+			var line = sheet.CreateRow(1);
+			string[] names = { "Codigo", "Numero de parte", "Cantidad" };
+			for (int c = 0; c < names.Length; c++)
+				header.CreateCell(c).SetCellValue(names[c]);
+			line.CreateCell(0).SetCellValue("OEM-1");
+			line.CreateCell(1).SetCellValue("OEM-2");
+			line.CreateCell(2).SetCellValue(3);
+			using (var file = File.Create(path)) book.Write(file);
+
+			var table = new FacturaCompra_Table();
+			Assert.True(table.Open(path));
+			table.Load();
+			Assert.True(table.Valid());
+			Assert.True(table.Next());
+			Assert.Equal("OEM-1", table.Get(table._oem).ToString());
+			table.Close();
+		}
+
 		[Fact]
 		public void PurchaseOrderMailArrivesWithItsAttachment()
 		{

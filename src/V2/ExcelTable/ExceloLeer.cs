@@ -76,7 +76,9 @@ namespace Galnelin.Bodega.V2.ExcelTable
                 // Headers are renamed in place to their canonical names, so Get(string) and
                 // isValidRow must look up "oem", "cantidad" and the others, not the spreadsheet's
                 // own headers.
-                Col.ColumnName = this.KnownField(Col.ColumnName);
+                string sKnown = this.KnownField(Col.ColumnName);
+                if (!dtTable.Columns.Contains(sKnown) || dtTable.Columns[sKnown] == Col)
+                    Col.ColumnName = sKnown;
                 
 
             
