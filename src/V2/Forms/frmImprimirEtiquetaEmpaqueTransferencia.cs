@@ -15,6 +15,7 @@ namespace Galnelin.Bodega.V2.Forms
 
 		private PgSqlConnection psConnection;
 		private string Sucursal;
+		private string TransferenciaCargada;
 
 		private System.ComponentModel.IContainer components;
 		private Infragistics.Win.Misc.UltraLabel ultraLabel1;
@@ -126,6 +127,7 @@ namespace Galnelin.Bodega.V2.Forms
 			if (transferencia.Sucursal.Trim() == Sucursal.Trim())
 			{
 				ptEncontrada.Visible = true;
+				TransferenciaCargada = transferencia.NumeroTransferencia;
 				CargarListaCajasTransferencia(transferencia.NumeroTransferencia);
 				return;
 			}
@@ -157,7 +159,7 @@ namespace Galnelin.Bodega.V2.Forms
                                                                                                    :p_transferencia,
                                                                                                    :p_orden_caja,
                                                                                                    :p_sucursal);", psConnection);
-				cmd.Parameters.Add("p_transferencia", PgSqlType.VarChar).Value = txtNumeroTransferencia.Text;
+				cmd.Parameters.Add("p_transferencia", PgSqlType.VarChar).Value = TransferenciaCargada;
 				// The new box's order is the number of rows currently listed plus one. For
 				// example, with 3 boxes loaded the new box gets order 4. The list must be current
 				// for this to hold, which is why every add or delete reloads it.
@@ -165,7 +167,7 @@ namespace Galnelin.Bodega.V2.Forms
 				cmd.Parameters.Add("p_sucursal", PgSqlType.VarChar).Value = Sucursal;
 				cmd.ExecuteScalar().ToString();
 				transaccion.Commit();
-				CargarListaCajasTransferencia(txtNumeroTransferencia.Text);
+				CargarListaCajasTransferencia(TransferenciaCargada);
 			}
 			catch (Exception ex)
 			{
@@ -187,7 +189,7 @@ namespace Galnelin.Bodega.V2.Forms
 				string descripcion = cajaid + "-" + e.Cell.Row.Cells["orden_numerico_caja"].Value.ToString();
 				if (global::Core.Clases.CajaDialogo.CajaDialogo.Question("¿Desea eliminar la " + descripcion + "?") == DialogResult.Yes && EliminarCajaTransferencia(cajaid))
 				{
-					CargarListaCajasTransferencia(txtNumeroTransferencia.Text);
+					CargarListaCajasTransferencia(TransferenciaCargada);
 				}
 			}
 			else
@@ -263,8 +265,9 @@ namespace Galnelin.Bodega.V2.Forms
 						impreso = true;
 					}
 				}
-				catch
+				catch (Exception ex)
 				{
+					global::Core.Clases.CajaDialogo.CajaDialogo.Error(ex.Message);
 				}
 			}
 
