@@ -50,6 +50,36 @@ namespace Galnelin.Bodega.Tests.Maestros
 			}
 		}
 
+		// A line whose Descuento is left blank: the combo is saved, with no discount.
+		[Fact]
+		public void SavesAComboLineWithNoDiscountTyped()
+		{
+			string s = Guid.NewGuid().ToString("N").Substring(0, 8), kit = "KT" + s, pieza = "PZ" + s;
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs())
+			{
+				Db.Scalar(cn, "insert into producto (codigoproducto, descripcion, oem) values (:p0, 'Kit de frenos', 'K-1')", kit);
+				Db.Scalar(cn, "insert into producto (codigoproducto, descripcion, oem) values (:p0, 'Pastilla', 'P-1')", pieza);
+				main.Show();
+				Ui.Menu(main, "mMaestrosG_Combos");
+				var form = main.MdiChildren.OfType<frmMantenimientoEquivalentes>().Single();
+				Ui.Click(form, "cmdNuevo");
+				Ui.Type(form, "txtCodigo", kit);
+				Assert.False(Ui.Validate(form, "txtCodigo"));
+				Ui.Leave(form, "txtCodigo");
+				Ui.Exit(form, "txtCodigo");
+				Ui.Key(form, "txtCodigo", Keys.Return);
+				var grid = Ui.Get<UltraGrid>(form, "grdDetalle");
+				grid.ActiveRow.Cells["codigoproducto_r"].Value = pieza;
+				grid.ActiveRow.Cells["cantidad"].Value = 2;
+				Ui.Exit(form, "grdDetalle");
+				Ui.Click(form, "cmdGuardar");
+				Assert.Equal(new[] { "Los cambios se han guardado." }, dialogs.Said);
+				Assert.Equal(0m, Convert.ToDecimal(Db.Scalar(cn, "select coalesce(descuento, 0) from t_producto_producto where codigoproducto_b = :p0 and codigoproducto_r = :p1 and tipo = 'C'", kit, pieza)));
+			}
+		}
+
 		[Fact]
 		public void TabFromTheLastCellLeavesTheGridAndF12Closes()
 		{

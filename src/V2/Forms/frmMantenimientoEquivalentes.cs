@@ -157,7 +157,8 @@ namespace Galnelin.Bodega.V2.Forms
 				this.txtCodigo.Enabled = false;
 				if (this.grdLista.ActiveRow != null)
 				{
-					this.LoadProducto((string)this.grdLista.ActiveRow.Cells["codigoproducto"].Value);
+					UltraGridRow filaLista = this.grdLista.ActiveRow.ParentRow ?? this.grdLista.ActiveRow;
+					this.LoadProducto((string)filaLista.Cells["codigoproducto"].Value);
 				}
 				else
 				{
@@ -176,6 +177,11 @@ namespace Galnelin.Bodega.V2.Forms
 
 		private void cmdGuardar_Click(object sender, System.EventArgs e)
 		{
+			if (this.txtCodigo.Text == "")
+			{
+				AlertasSistema.Error("El codigo ingresado no es valido.");
+				return;
+			}
 			Core.Producto item = this.pCache.Get(this.txtCodigo.Text, false);
 			Producto_ProductoMapper producto_ProductoMapper = new Producto_ProductoMapper(this.pscConnection);
 			int i = 0;
@@ -190,7 +196,7 @@ namespace Galnelin.Bodega.V2.Forms
 				// side's quantity comes from the grid.
 				producto_Producto.Cantidad_b = 1;
 				producto_Producto.Cantidad = (int)ultraGridRow.Cells["cantidad"].Value;
-				producto_Producto.Descuento = (decimal)ultraGridRow.Cells["descuento"].Value;
+				producto_Producto.Descuento = (ultraGridRow.Cells["descuento"].Value is decimal) ? (decimal)ultraGridRow.Cells["descuento"].Value : 0m;
 				producto_ProductoMapper.Add(producto_Producto);
 				i++;
 			}
@@ -275,6 +281,7 @@ namespace Galnelin.Bodega.V2.Forms
 		{
 			this.frmI = new Busqueda.frmImagen(this.pscConnection, this.txtCodigo.Text.Trim(), "04");
 			this.frmI.ShowDialog();
+			this.frmI.Dispose();
 		}
 
 		private void frmMantenimientoEquivalentes_KeyDown(object sender, KeyEventArgs e)
@@ -439,6 +446,10 @@ namespace Galnelin.Bodega.V2.Forms
 
 		private void txtCodigo_Validated(object sender, System.EventArgs e)
 		{
+			if (this.txtCodigo.Text == "")
+			{
+				return;
+			}
 			Core.Producto producto = this.pCache.Get(this.txtCodigo.Text, false);
 			this.txtDescripcion.Text = producto.Descripcion;
 			this.txtOem.Text = producto.Oem;
