@@ -12,6 +12,7 @@ namespace Galnelin.Bodega.V2.Forms {
         private string NumeroTransferenciaActual;
         private string NumCaja;
         private int CajaId;
+        private bool CajaFijadaEnConstructor;
         /// <summary>
         /// Order label; rows come from pocketpc.rpt_etiquetas_caja_de_pedido for this request id.
         /// </summary>
@@ -43,10 +44,11 @@ namespace Galnelin.Bodega.V2.Forms {
             NumeroTransferenciaActual = pNumeroTransferencia;
             NumCaja = pNumCaja;
             CajaId = System.Convert.ToInt32(pcaja_id);
-            // Text set here is overwritten when ReportStart assigns it again from CajaId and
-            // NumCaja, which keeps the raw number.
+            // Text set here is kept: ReportStart assigns it from CajaId and NumCaja only for the
+            // constructor with the integer id.
             txtNumeroCaja.Text = "CAJA-" + NumCaja;
             barcode1.Text = pcaja_id;
+            CajaFijadaEnConstructor = true;
             SucursalDestinoTransferencia = pSucursalDestino;
 
             // TipoImpresionActual was set to Transferencias just above, so only that branch runs
@@ -112,11 +114,13 @@ namespace Galnelin.Bodega.V2.Forms {
                         if (nSucDestino.RecuperarRegistro(SucursalDestinoTransferencia)) {
                             txtNombreCliente.Text = nSucDestino.NumSucursal + " " + nSucDestino.Descripcion;
                             txtDireccionCliente.Text = nSucDestino.Direccion;
-                            // The barcode takes the integer box id and the box text is shown
-                            // without the "CAJA-" prefix, unlike the five-argument constructor
-                            // with the string id.
-                            barcode1.Text = CajaId.ToString();
-                            txtNumeroCaja.Text = NumCaja;
+                            // With the integer id constructor the barcode takes the box id and
+                            // the box text is shown without the "CAJA-" prefix; the constructor
+                            // with the string id keeps what it set.
+                            if (!CajaFijadaEnConstructor) {
+                                barcode1.Text = CajaId.ToString();
+                                txtNumeroCaja.Text = NumCaja;
+                            }
                         }
                     }
 
