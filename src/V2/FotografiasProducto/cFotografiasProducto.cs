@@ -85,6 +85,7 @@ namespace Galnelin.Bodega.V2.FotografiasProducto
                 else
                 {
                     MessageBox.Show("Este producto no existe!!!", "GALNELIN", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    cmdLimpiar_Click(this, new EventArgs());
                 }
             }
             else
@@ -99,7 +100,7 @@ namespace Galnelin.Bodega.V2.FotografiasProducto
             lComando.CommandText = "select filename " +
                                     "from public.productos_fotos_nuevas " +
                                     "where codigoproducto = :codigoproducto and tiene_marca_agua";
-            lComando.Parameters.Add("codigoproducto", PgSqlType.VarChar).Value = sCodigoProducto;
+            lComando.Parameters.Add("codigoproducto", PgSqlType.VarChar).Value = sCodigoProducto.Trim();
             PgSqlDataAdapter lAdapter = new PgSqlDataAdapter(lComando);
             // The table is reused across products, so it is cleared before Fill to drop rows from
             // the previous one.
@@ -169,12 +170,14 @@ namespace Galnelin.Bodega.V2.FotografiasProducto
         {
             try
             {
-                WebClient lWebClient = new WebClient();
-                // Any failure, whether download, missing file or data that is not an image, falls
-                // back to the placeholder. The same base value also feeds File.Copy and
-                // File.Delete, so it must work both as a file path and for WebClient.
-                MemoryStream streamFoto = new MemoryStream(lWebClient.DownloadData(foto));
-                imImagen.Image = Image.FromStream(streamFoto);
+                using (WebClient lWebClient = new WebClient())
+                {
+                    // Any failure, whether download, missing file or data that is not an image, falls
+                    // back to the placeholder. The same base value also feeds File.Copy and
+                    // File.Delete, so it must work both as a file path and for WebClient.
+                    MemoryStream streamFoto = new MemoryStream(lWebClient.DownloadData(foto));
+                    imImagen.Image = Image.FromStream(streamFoto);
+                }
             }
             catch (Exception)
             {
@@ -267,7 +270,7 @@ namespace Galnelin.Bodega.V2.FotografiasProducto
                         int lIDSecuenciaFoto = ObtenerIDSiguienteFoto();
                         // The stored name is the product code, an underscore and the sequence
                         // number, plus ".jpg". Copy overwrites any file already at that path.
-                        string lDirectorioArchivoDestino = txtDirectorioFoto + sCodigoProducto + "_" + lIDSecuenciaFoto + ".jpg";
+                        string lDirectorioArchivoDestino = txtDirectorioFoto.Trim() + sCodigoProducto + "_" + lIDSecuenciaFoto + ".jpg";
                         System.IO.File.Copy(lNombreArchivoOriginal, lDirectorioArchivoDestino, true);
                         InsertarRegistro(sCodigoProducto + "_" + lIDSecuenciaFoto + ".jpg");
                         lTransaccion.Commit();
@@ -322,24 +325,29 @@ namespace Galnelin.Bodega.V2.FotografiasProducto
                 {
                     string lDirectorioArchivo = "";
                     PgSqlTransaction lTransaccion = psConnection.BeginTransaction();
+                    bool lConfirmado = false;
                     try
                     {
                         foreach (UltraGridRow lFila in grdDetalle.Selected.Rows)
                         {
-                            lDirectorioArchivo = txtDirectorioFoto.Trim() + lFila.Cells["filename"].Value;
-                            // File.Delete does not throw for a file that is already gone, so the
-                            // record is still removed.
-                            System.IO.File.Delete(lDirectorioArchivo);
                             // Records are matched on product code plus filename.
                             BorrarRegistro(lFila.Cells["filename"].Value.ToString());
                         }
                         lTransaccion.Commit();
+                        lConfirmado = true;
+                        foreach (UltraGridRow lFila in grdDetalle.Selected.Rows)
+                        {
+                            lDirectorioArchivo = txtDirectorioFoto.Trim() + lFila.Cells["filename"].Value;
+                            // File.Delete does not throw for a file that is already gone.
+                            System.IO.File.Delete(lDirectorioArchivo);
+                        }
                         MessageBox.Show("Imagen(es) eliminada(s) con exito!", "GALNELIN", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         cmdBuscarFoto_Click(sender, e);
                     }
                     catch (Exception ex)
                     {
-                        lTransaccion.Rollback();
+                        if (!lConfirmado)
+                            lTransaccion.Rollback();
                         MessageBox.Show("Ocurrio un error en la operacion!\n" + ex.Message + "\n" + ex.Source + "\n" + ex.StackTrace, "GALNELIN", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
@@ -367,7 +375,7 @@ namespace Galnelin.Bodega.V2.FotografiasProducto
                         string lNombreArchivoOriginal = DialogAbrirArchivo.FileName;
                         // Replacement overwrites the active row's file under the same name, so no
                         // database record changes.
-                        string lDirectorioArchivoDestino = txtDirectorioFoto + grdDetalle.ActiveRow.Cells["filename"].Value;
+                        string lDirectorioArchivoDestino = txtDirectorioFoto.Trim() + grdDetalle.ActiveRow.Cells["filename"].Value;
                         System.IO.File.Copy(lNombreArchivoOriginal, lDirectorioArchivoDestino, true);
                         // The preview is read from the chosen local file rather than from the
                         // image address.
