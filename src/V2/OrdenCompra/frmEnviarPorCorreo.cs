@@ -58,6 +58,7 @@ namespace Galnelin.Bodega.V2.OrdenCompra
         private TiffExport tiffExport1;
         private PdfExport pdfExport1;
         private XlsExport xlsExport1;
+        private SectionReport arRptSinFirma;
 
         //**************Declaraciones************
 
@@ -214,15 +215,20 @@ namespace Galnelin.Bodega.V2.OrdenCompra
                 , psConnection);
             cmdCorreos.Parameters.Add("sucursal", PgSqlType.VarChar).Value = pSucursal;
             PgSqlDataReader dr = cmdCorreos.ExecuteReader();
-            if (dr.Read())
+            try
             {
-                txtDe.Value = dr.GetString(0);
-                txtBodegaConciliadora.Value = dr.GetString(1);
+                if (dr.Read())
+                {
+                    txtDe.Value = dr.GetString(0);
+                    txtBodegaConciliadora.Value = dr.GetString(1);
 
+                }
             }
-
-            // The reader is closed before the next command runs on the same connection.
-            dr.Close();
+            finally
+            {
+                // The reader is closed before the next command runs on the same connection.
+                dr.Close();
+            }
 
             //cargar el combo de correos para CC
             PgSqlCommand cmdCargarCorreosCC = new PgSqlCommand("select * from funciones.ft_carga_correo_cc_enviar_orden_compra_proforma_via_mail();", psConnection);            
@@ -554,15 +560,19 @@ namespace Galnelin.Bodega.V2.OrdenCompra
         }
 
         /// <summary>
-        /// Checking the box replaces arRpt with a signed rptOrdenCompra and runs it, so any export
-        /// after this uses the signed report.
+        /// Checking the box replaces arRpt with a signed rptOrdenCompra and runs it, so exports
+        /// use the signed report until the box is unchecked, which restores the unsigned one.
         /// </summary>
         private void chkFirmarDocumento_CheckedChanged(object sender, EventArgs e)
         {
+            if (!((UltraCheckEditor)sender).Checked && arRptSinFirma != null)
+                arRpt = arRptSinFirma;
             if (((UltraCheckEditor)sender).Checked)
             {
                 if (UserActual.EmpleadoObj.FirmaDigital != null)
                 {
+                    if (arRptSinFirma == null)
+                        arRptSinFirma = arRpt;
                     arRpt = new rptOrdenCompra(psConnection, iNumeroOrdenCompra, true
                                                                , UserActual.EmpleadoObj.Alias.Trim(),UserActual);
                     arRpt.Run();
@@ -597,7 +607,9 @@ namespace Galnelin.Bodega.V2.OrdenCompra
                         if (txtPara.Text.Length > 1)
                         {
                             txtPara.Text = txtPara.Text.Trim();
-                            if (txtPara.Text.Substring(txtPara.Text.Length - 1, 1) == ",")
+                            if (txtPara.Text.Length == 0)
+                                this.txtPara.Text = cmbCorreosProveedor.SelectedRow.Cells["email"].Value.ToString();
+                            else if (txtPara.Text.Substring(txtPara.Text.Length - 1, 1) == ",")
                                 this.txtPara.Text = this.txtPara.Text + " " + this.cmbCorreosProveedor.SelectedRow.Cells["email"].Value.ToString();
                             else
                                 this.txtPara.Text = this.txtPara.Text + ", " + this.cmbCorreosProveedor.SelectedRow.Cells["email"].Value.ToString();
@@ -654,7 +666,9 @@ namespace Galnelin.Bodega.V2.OrdenCompra
                         if (txtCC.Text.Length > 1)
                         {
                             txtCC.Text = txtCC.Text.Trim();
-                            if (txtCC.Text.Substring(txtCC.Text.Length - 1, 1) == ",")
+                            if (txtCC.Text.Length == 0)
+                                this.txtCC.Text = cmbCorreosCC.SelectedRow.Cells["email"].Value.ToString();
+                            else if (txtCC.Text.Substring(txtCC.Text.Length - 1, 1) == ",")
                                 this.txtCC.Text = this.txtCC.Text + " " + this.cmbCorreosCC.SelectedRow.Cells["email"].Value.ToString();
                             else
                                 this.txtCC.Text = this.txtCC.Text + ", " + this.cmbCorreosCC.SelectedRow.Cells["email"].Value.ToString();
