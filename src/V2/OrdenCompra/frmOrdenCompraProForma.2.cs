@@ -218,10 +218,10 @@ namespace Galnelin.Bodega.V2.OrdenCompra
                                 opOpcionTipoOrden.Value = 2;
                                 panelAutorizacion.Visible = false;
 
-                                cmdEnviarEmail.Visible = true;
+                                cmdEnviarEmail.Visible = !_OrdenComprasOriginal.Nula;
 
                                 //propiedad para mostrar boton de imprimir e imprimir los detalles
-                                cmdImprimirOC.Visible = true;
+                                cmdImprimirOC.Visible = !_OrdenComprasOriginal.Nula;
 
                                 cmdGenerarOrdenCompra.Enabled = false;
 
