@@ -196,9 +196,9 @@ namespace Galnelin.Bodega.V2.OrdenCompra
             int iConteoCorreos = 0;
             foreach (dsListaCorreos.dtCorreosParaRow drCorreoPara in dsListaCorreos.dtCorreosPara)
             {
-                // IsagregarNull is only checked after agregar has been read, so a null flag throws
-                // before that check is reached.
-                if (drCorreoPara.agregar && !drCorreoPara.IsagregarNull())
+                // IsagregarNull is checked before agregar is read, so a row with a null flag is
+                // skipped.
+                if (!drCorreoPara.IsagregarNull() && drCorreoPara.agregar)
                 {
                     iConteoCorreos = iConteoCorreos + 1;
                 }
@@ -209,7 +209,7 @@ namespace Galnelin.Bodega.V2.OrdenCompra
             iConteoCorreos = 0;
             foreach (dsListaCorreos.dtCorreosCCRow drCorreoCC in dsListaCorreos.dtCorreosCC)
             {
-                if (drCorreoCC.agregar && !drCorreoCC.IsagregarNull())
+                if (!drCorreoCC.IsagregarNull() && drCorreoCC.agregar)
                 {
                     iConteoCorreos = iConteoCorreos + 1;
                 }
@@ -383,7 +383,7 @@ namespace Galnelin.Bodega.V2.OrdenCompra
         {
             // Condition 2 is credit. Focus cannot leave the days field while the days stay at
             // zero.
-            if ((int)txtDiasPlazo.Value == 0 && cmbCondicionPago.Value != null && (int)cmbCondicionPago.Value == 2)
+            if ((int)txtDiasPlazo.Value == 0 && cmbCondicionPago.Value != null && cmbCondicionPago.Value != DBNull.Value && (int)cmbCondicionPago.Value == 2)
             {
                 MessageBox.Show("Usted seleccionó compra al credito!\nDebe ingresar el plazo de dias credito!",
                     "GALNELIN", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -438,6 +438,12 @@ namespace Galnelin.Bodega.V2.OrdenCompra
                 if (e.KeyCode == Keys.Return)
                 {
                     cmbSucursalEntrega.Focus();
+                }
+
+                //Para imprimir
+                if (e.KeyCode == Keys.P)
+                {
+                    cmdImprimirOC_Click(sender, e);
                 }
             }
             else
