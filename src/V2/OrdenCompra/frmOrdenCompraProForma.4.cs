@@ -83,8 +83,8 @@ namespace Galnelin.Bodega.V2.OrdenCompra
             cmdProductoCosto.Parameters.Add("codigoproducto", PgSqlType.VarChar).Value = sCodigoProducto;
             cmdProductoCosto.Parameters.Add("sucursal", PgSqlType.VarChar).Value = sSucursal;
 
-            // The reader is left open after the read; with the shared connection, another command
-            // cannot run on it until the reader is closed.
+            // The reader is closed after the read; with the shared connection, another command
+            // cannot run on it while the reader is open.
             PgSqlDataReader drProductoCosto = cmdProductoCosto.ExecuteReader();
             if (drProductoCosto.Read())
             {
@@ -100,6 +100,7 @@ namespace Galnelin.Bodega.V2.OrdenCompra
 
             }
 
+            drProductoCosto.Close();
             return sResultado;
         }
 
@@ -602,6 +603,12 @@ namespace Galnelin.Bodega.V2.OrdenCompra
                         cmbCondicionPago.Focus();
                         return;
                     }
+                }
+                else
+                {
+                    MessageBox.Show("¡Debe Especificar el Proveedor!", "GALNELIN", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    txtCodigoProveedor.Focus();
+                    return;
                 }
 
             }
