@@ -175,6 +175,7 @@ namespace Galnelin.Bodega.V2.OrdenCompra
                 {
 
                     PgSqlTransaction transaction = psConnection.BeginTransaction();
+                    bool generada = false;
 
                     try
                     {
@@ -182,6 +183,7 @@ namespace Galnelin.Bodega.V2.OrdenCompra
                         GenerarOrdenCompra(Convert.ToInt32(txtNumeroOrdenCompra.Value));
 
                         transaction.Commit();
+                        generada = true;
 
                         MessageBox.Show("¡Se ha generado la Orden de Compra Satisfactoriamente!\nOrden de Compra No." + (int)txtNumeroOrdenCompra.Value, "GALNELIN", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
@@ -192,8 +194,15 @@ namespace Galnelin.Bodega.V2.OrdenCompra
                     }
                     catch (Exception ex)
                     {
-                        transaction.Rollback();
-                        MessageBox.Show("Error al Guardar La Orden de Compra\n" + ex.Message);
+                        if (!generada)
+                        {
+                            transaction.Rollback();
+                            MessageBox.Show("Error al Guardar La Orden de Compra\n" + ex.Message);
+                        }
+                        else
+                        {
+                            MessageBox.Show(ex.Message);
+                        }
                     }
                 }
             }
