@@ -51,6 +51,30 @@ namespace Galnelin.Bodega.Tests.Compras
 			}
 		}
 
+		// An unknown supplier code left, then the right one: the order number can be typed again and the order loads.
+		[Fact]
+		public void TheOrderNumberOpensAgainWhenAnUnknownSupplierIsCorrected()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs())
+			{
+				string proveedor = Datos.Proveedor(cn), pedido = Datos.Pedido(cn, proveedor, "e");
+				main.Show();
+				Ui.Menu(main, "mCompras_MantenimientoPedido");
+				var header = Ui.Get<Control>(main.MdiChildren.OfType<Galnelin.Bodega.V2.Pedidos.Pantallas.frmMantenimientoPedido>().Single(), "cPedido_Header1");
+				Ui.Type(header, "txtCodigoProveedor", "X" + Filas.Clave());
+				Validacion.Validating(header, "txtCodigoProveedor");
+				Ui.Type(header, "txtCodigoProveedor", proveedor);
+				Assert.False(Validacion.Validating(header, "txtCodigoProveedor"));
+				Assert.True(Ui.Get<Control>(header, "txtNumeroPedido").Enabled);
+				Ui.Type(header, "txtNumeroPedido", pedido);
+				Assert.False(Validacion.Validating(header, "txtNumeroPedido"));
+				// loaded: the keys stay locked to the order
+				Assert.False(Ui.Get<Control>(header, "txtCodigoProveedor").Enabled);
+			}
+		}
+
 		// With the first line active, a click on the second line's row selector and Delete remove the second line, on the screen
 		// and in the database (issue 85, item 1).
 		[Fact]

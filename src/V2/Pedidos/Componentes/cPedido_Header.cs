@@ -718,6 +718,7 @@ namespace Galnelin.Bodega.V2.Pedidos.Componentes
                 {
                     this.txtCodigoProveedor.Text = frmSelecProveedor.Codigo;
                 }
+                frmSelecProveedor.Dispose();
             }
             else if (e.KeyCode == Keys.Return)
             {
@@ -741,6 +742,7 @@ namespace Galnelin.Bodega.V2.Pedidos.Componentes
                     this.dsCompraProForma1.proveedores.Clear();
                     daProveedor.Fill(dsCompraProForma1,"proveedores");
                     this.txtNombreProveedor.Text = (string)dsCompraProForma1.proveedores.Rows[0]["nombre"];
+                    this.txtNumeroPedido.Enabled = true;
 
                 }
                 else
