@@ -39,6 +39,27 @@ namespace Galnelin.Bodega.Tests.Compras
 			}
 		}
 
+		// A line whose product code is shorter than the nine characters of the temporary prefix loads without a box.
+		[Fact]
+		public void LoadTakesALineWithAShortProductCode()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs())
+			{
+				string proveedor = Datos.Proveedor(cn), pedido = Datos.Pedido(cn, proveedor, "e"), codigo = "C" + Filas.Clave();
+				Db.Scalar(cn, "insert into pedidosdetalle (numeropedido, codigoproveedor, codigoproducto, oem, descripcion, cantidad) values (:p0, :p1, :p2, 'OEM-C', 'CORTO', 1)", pedido, proveedor, codigo);
+				main.Show();
+				Ui.Menu(main, "mCompras_PedidoAportaciones");
+				var form = main.MdiChildren.OfType<Galnelin.Bodega.V2.Pedidos.Pantallas.frmMantenimientoPedidoAportaciones>().Single();
+				Ui.Type(form, "txtproveedor", proveedor);
+				Ui.Type(form, "txtpedido", pedido);
+				Ui.Click(form, "btncargar");
+				Assert.Empty(dialogs.Said);
+				Assert.Equal(codigo, Ui.Get<UltraGrid>(form, "grProductos").Rows.Single().Cells["codigoproducto"].Text.Trim());
+			}
+		}
+
 		// Lista de Empaque of an order: a line's quantity changed and a row typed in box 2 with a product code; the footer counts every row
 		// as typed, and Guardar stores the typed row with its product's OEM and description (issue 83, item 9).
 		[Fact]

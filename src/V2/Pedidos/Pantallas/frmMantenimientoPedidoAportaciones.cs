@@ -23,6 +23,7 @@ namespace Galnelin.Bodega.V2.Pedidos.Pantallas
         string sSucursal;
         Galnelin.Core.Users_Login.UsersLogin UserLoginActual;
         frmConsultaProducto frmConsultaProducto_;
+        bool bCerrarAlTerminar = false;
         public frmMantenimientoPedidoAportaciones(PgSqlConnection pConnection , string pSucursal, Galnelin.Core.Users_Login.UsersLogin pUserLogin)
         {
             CheckForIllegalCrossThreadCalls = false;
@@ -188,7 +189,7 @@ namespace Galnelin.Bodega.V2.Pedidos.Pantallas
                         // activation.
                         if (!string.IsNullOrEmpty(sCodigoProducto))
                         {
-                            sCodigoTemporal = sCodigoProducto.Substring(0, 9);
+                            sCodigoTemporal = sCodigoProducto.Length >= 9 ? sCodigoProducto.Substring(0, 9) : sCodigoProducto;
                             if (string.IsNullOrEmpty(sCodigoTemporal) || sCodigoTemporal == " 99-999999" || sCodigoTemporal == "" || sCodigoTemporal == " 99-999999 " || sCodigoTemporal == "99-999999-" || sCodigoTemporal == "99-999999")
                             {
                                 foreach (Infragistics.Win.UltraWinGrid.UltraGridColumn column in this.grProductos.DisplayLayout.Bands[0].Columns)
@@ -298,6 +299,7 @@ namespace Galnelin.Bodega.V2.Pedidos.Pantallas
                         {
                             AlertasSistema.Error("El código de producto ingresado no es válido");
                             e.Cancel = true;
+                            break;
                         }
                     }
                     // Also runs for empty input, where verifica_codigo returns false without
@@ -312,7 +314,7 @@ namespace Galnelin.Bodega.V2.Pedidos.Pantallas
                     }
                     break;
                 case "min":
-                    if (Convert.ToInt32(e.NewValue) <= 0)
+                    if (e.NewValue == DBNull.Value || Convert.ToInt32(e.NewValue) <= 0)
                     {
                         e.Cell.Appearance.BackColor = System.Drawing.Color.Red;
                     }
@@ -322,7 +324,7 @@ namespace Galnelin.Bodega.V2.Pedidos.Pantallas
                     }
                     break;
                 case "max":
-                    if (Convert.ToInt32(e.NewValue) <= 0)
+                    if (e.NewValue == DBNull.Value || Convert.ToInt32(e.NewValue) <= 0)
                     {
                         e.Cell.Appearance.BackColor = System.Drawing.Color.Red;
                     }
@@ -332,7 +334,7 @@ namespace Galnelin.Bodega.V2.Pedidos.Pantallas
                     }
                     break;
                 case "costo":
-                    if (Convert.ToInt32(e.NewValue) <= 0)
+                    if (e.NewValue == DBNull.Value || Convert.ToInt32(e.NewValue) <= 0)
                     {
                         e.Cell.Appearance.BackColor = System.Drawing.Color.Red;
                     }
@@ -342,7 +344,7 @@ namespace Galnelin.Bodega.V2.Pedidos.Pantallas
                     }
                     break;
                 case "cantidadproductoporvehiculo":
-                    if (Convert.ToInt32(e.NewValue) <= 0)
+                    if (e.NewValue == DBNull.Value || Convert.ToInt32(e.NewValue) <= 0)
                     {
                         e.Cell.Appearance.BackColor = System.Drawing.Color.Red;
                     }
@@ -352,7 +354,7 @@ namespace Galnelin.Bodega.V2.Pedidos.Pantallas
                     }
                     break;
                 case "unidaddeventa":
-                    if (Convert.ToInt32(e.NewValue) <= 0)
+                    if (e.NewValue == DBNull.Value || Convert.ToInt32(e.NewValue) <= 0)
                     {
                         e.Cell.Appearance.BackColor = System.Drawing.Color.Red;
                     }
@@ -573,7 +575,7 @@ namespace Galnelin.Bodega.V2.Pedidos.Pantallas
                     // earlier red mark clears once it is fixed.
                     foreach (UltraGridRow row in grProductos.Rows)
                     {
-                        if (Convert.ToDecimal(row.Cells["costo"].Value) == 0)
+                        if (row.Cells["costo"].Value != DBNull.Value && Convert.ToDecimal(row.Cells["costo"].Value) == 0)
                         {
                             row.Cells["costo"].Appearance.BackColor = System.Drawing.Color.Red;
                         }
@@ -582,7 +584,7 @@ namespace Galnelin.Bodega.V2.Pedidos.Pantallas
                             row.Cells["costo"].Appearance.BackColor = System.Drawing.Color.White;
                         }
 
-                        if (Convert.ToInt32(row.Cells["unidaddeventa"].Value) == 0)
+                        if (row.Cells["unidaddeventa"].Value != DBNull.Value && Convert.ToInt32(row.Cells["unidaddeventa"].Value) == 0)
                         {
                             row.Cells["unidaddeventa"].Appearance.BackColor = System.Drawing.Color.Red;
                         }
@@ -591,7 +593,7 @@ namespace Galnelin.Bodega.V2.Pedidos.Pantallas
                             row.Cells["unidaddeventa"].Appearance.BackColor = System.Drawing.Color.White;
                         }
 
-                        if (Convert.ToInt32(row.Cells["cantidadproductoporvehiculo"].Value) == 0)
+                        if (row.Cells["cantidadproductoporvehiculo"].Value != DBNull.Value && Convert.ToInt32(row.Cells["cantidadproductoporvehiculo"].Value) == 0)
                         {
                             row.Cells["cantidadproductoporvehiculo"].Appearance.BackColor = System.Drawing.Color.Red;
                         }
@@ -957,17 +959,18 @@ namespace Galnelin.Bodega.V2.Pedidos.Pantallas
             {
                 row.Selected = false;
             }
-            PgSqlConnection cProceso;
+            PgSqlConnection cProceso = null;
             // A separate connection keeps the worker's transactions apart from pscConnection,
             // which the form's own handlers use. The password is copied on its own because a
             // connection string read back from an open connection need not carry it.
-            cProceso = new PgSqlConnection(pscConnection.ConnectionString);
-            cProceso.Password = pscConnection.Password;
-            cProceso.Open();
-
             try
             {
+                cProceso = new PgSqlConnection(pscConnection.ConnectionString);
+                cProceso.Password = pscConnection.Password;
+                cProceso.Open();
+
                 int iContador = 0;
+                bool bCompleto = true;
                 foreach (UltraGridRow row in grProductos.Rows)
                 {
                     if (cProceso.State != ConnectionState.Open)
@@ -981,6 +984,7 @@ namespace Galnelin.Bodega.V2.Pedidos.Pantallas
                     // never leaves a half-written row.
                     if (ProcesoSegundoPlano.CancellationPending)
                     {                        
+                        bCompleto = false;
                         try
                         {
                             tr.Rollback();
@@ -1008,7 +1012,7 @@ namespace Galnelin.Bodega.V2.Pedidos.Pantallas
                         cmdActualizar.Parameters.Add("p_max", PgSqlType.Int).Value = Convert.ToInt32(row.Cells["max"].Value);
                         cmdActualizar.Parameters.Add("p_cant_x_vehiculo", PgSqlType.Int).Value = Convert.ToInt32(row.Cells["cantidadproductoporvehiculo"].Value);
                         cmdActualizar.Parameters.Add("p_costo", PgSqlType.Numeric).Value = Convert.ToDecimal(row.Cells["costo"].Value);
-                        cmdActualizar.Parameters.Add("p_codigoproveedor", PgSqlType.VarChar).Value = Convert.ToString(txtproveedor.Text);
+                        cmdActualizar.Parameters.Add("p_codigoproveedor", PgSqlType.VarChar).Value = Convert.ToString(txtproveedor.Text).Trim();
                         bool bEs_Mayoreable = false;
                         // A null check box counts as false.
                         if (row.Cells["esmayoriable"].Value != DBNull.Value) bEs_Mayoreable= Convert.ToBoolean(row.Cells["esmayoriable"].Value); else bEs_Mayoreable = false;
@@ -1026,16 +1030,21 @@ namespace Galnelin.Bodega.V2.Pedidos.Pantallas
                         tr.Rollback();
                         MessageBox.Show("Error al actualizar! No se completo la transaccion\n" + ex.Message, "GALNELIN", MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                         MessageBox.Show("El Error se origino en la fila donde: " + sProducto);
+                        bCompleto = false;
                         break;
                     }                    
                 }
                 cProceso.Dispose();                
                 this.Cursor = System.Windows.Forms.Cursors.Arrow;
-                MessageBox.Show("Datos actualizados con exito");
-                cargar_data();
+                if (bCompleto)
+                {
+                    MessageBox.Show("Datos actualizados con exito");
+                    cargar_data();
+                }
             }
             catch (Exception ex)
             {
+                if (cProceso != null) cProceso.Dispose();
                 MessageBox.Show("Error al actualizar! No se completo la transaccion\n" + ex.Message, "GALNELIN", MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                 MessageBox.Show("El Error se origino en la fila donde: " + sProducto);
             }
@@ -1061,11 +1070,12 @@ namespace Galnelin.Bodega.V2.Pedidos.Pantallas
         private void ProcesoSegundoPlano_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
             BloquearRecursos(false);
+            if (bCerrarAlTerminar) Close();
         }
 
         /// <summary>
-        /// While the worker runs, closing asks first. Yes requests cancellation and lets the form
-        /// close; the worker notices the request only between rows. No keeps the form open.
+        /// While the worker runs, closing asks first. Yes requests cancellation and the form
+        /// closes once the worker finishes; the worker notices the request only between rows. No keeps the form open.
         /// </summary>
         private void frmMantenimientoPedidoAportaciones_FormClosing(object sender, FormClosingEventArgs e)
         {
@@ -1076,6 +1086,8 @@ namespace Galnelin.Bodega.V2.Pedidos.Pantallas
                     try
                     {
                         ProcesoSegundoPlano.CancelAsync();
+                        bCerrarAlTerminar = true;
+                        e.Cancel = true;
                     }
                     catch (Exception ex)
                     {
