@@ -58,25 +58,25 @@ namespace Galnelin.Bodega.V2.Pedidos_comparador_cotizaciones
 
                     imgImportando.Visible = true;
 
-                    CargarListaPedidosAsociadosEnCotizacion();
-
-                    PgSqlCommand psCommand = new PgSqlCommand("select * from bodega.sp_devuelve_procesamiento_cotizacion_detalle_v2 ( :cotizacionid )", psConnection);
-                    psCommand.Parameters.Add("cotizacionid", PgSqlType.Int4).Value = Convert.ToInt32(txtNumeroCotizacion.Value);
-
-                    PgSqlDataAdapter psDataAdapter = new PgSqlDataAdapter(psCommand);
-
-                    // The table is cleared first so a reload replaces the rows of an earlier
-                    // quotation instead of adding to them. grdDetalle is bound to this table, so
-                    // the fill also fills the grid the worker walks.
-                    dsComparador1.cotizaciones.Clear();
-
                     try
                     {
+                        CargarListaPedidosAsociadosEnCotizacion();
+
+                        PgSqlCommand psCommand = new PgSqlCommand("select * from bodega.sp_devuelve_procesamiento_cotizacion_detalle_v2 ( :cotizacionid )", psConnection);
+                        psCommand.Parameters.Add("cotizacionid", PgSqlType.Int4).Value = Convert.ToInt32(txtNumeroCotizacion.Value);
+
+                        PgSqlDataAdapter psDataAdapter = new PgSqlDataAdapter(psCommand);
+
+                        // The table is cleared first so a reload replaces the rows of an earlier
+                        // quotation instead of adding to them. grdDetalle is bound to this table, so
+                        // the fill also fills the grid the worker walks.
+                        dsComparador1.cotizaciones.Clear();
+
                         psDataAdapter.Fill(dsComparador1.cotizaciones);
 
                         // The worker starts only after a successful fill. When it ends, it
                         // re-enables the buttons and hides the busy image.
-                        Trabajador.RunWorkerAsync();
+                        Trabajador.RunWorkerAsync(Convert.ToInt32(txtNumeroCotizacion.Value));
 
 
                     }
@@ -291,6 +291,9 @@ namespace Galnelin.Bodega.V2.Pedidos_comparador_cotizaciones
             // so it is copied separately before this second connection is opened for the worker.
             pgsqlConexion.Password = psConnection.Password;
             pgsqlConexion.Open();
+            int icotizacionId = Convert.ToInt32(e.Argument);
+            try
+            {
 
             int icotizaciones = ContarNumeroCotizaciones(pgsqlConexion);
             lblCotizacionesEncontradas.Text = "Cotizaciones encontradas: " + icotizaciones;
@@ -322,11 +325,11 @@ namespace Galnelin.Bodega.V2.Pedidos_comparador_cotizaciones
                     // "(VACIO)" keeps its value on reload.
                     if (ur.Cells["codigoproducto"].Value.ToString().Trim() == "")
                     {
-                        PgSqlCommand psCommand = new PgSqlCommand("select * from bodega.sp_encontrar_codigoproducto_v2 ( :oem , :marca, :codigoproveedor_cotizacion,  :cotizacionid );", psConnection);
+                        PgSqlCommand psCommand = new PgSqlCommand("select * from bodega.sp_encontrar_codigoproducto_v2 ( :oem , :marca, :codigoproveedor_cotizacion,  :cotizacionid );", pgsqlConexion);
                         psCommand.Parameters.Add("oem", PgSqlType.VarChar).Value = oem;
                         psCommand.Parameters.Add("marca", PgSqlType.VarChar).Value = marca;
                         psCommand.Parameters.Add("codigoproveedor_cotizacion", PgSqlType.VarChar).Value = nombreproveedor;
-                        psCommand.Parameters.Add("cotizacionid", PgSqlType.Int4).Value = Convert.ToInt32(txtNumeroCotizacion.Value);
+                        psCommand.Parameters.Add("cotizacionid", PgSqlType.Int4).Value = icotizacionId;
 
                         string scodigoProducto = "";
                         try
@@ -390,9 +393,12 @@ namespace Galnelin.Bodega.V2.Pedidos_comparador_cotizaciones
 
             grdDetalle.Enabled = true;
             grdDetalle.EventManager.AllEventsEnabled = true;
-
-            pgsqlConexion.Close();
-            pgsqlConexion.Dispose();
+            }
+            finally
+            {
+                pgsqlConexion.Close();
+                pgsqlConexion.Dispose();
+            }
 
             pgsqlConexion = null;
             // Styles are applied after the loop, once every cell holds its final value.
