@@ -123,7 +123,7 @@ namespace Galnelin.Bodega.V2.Pedidos_comparador_cotizaciones
             foreach (UltraGridRow row in grdListasProductos.Rows)
             {
 
-                if (Convert.ToBoolean(row.Cells["trabajado"].Value))
+                if (row.Cells["trabajado"].Value != DBNull.Value && Convert.ToBoolean(row.Cells["trabajado"].Value))
                 {
                     
                     row.Appearance.BackColor = Color.LightGreen;
@@ -170,6 +170,8 @@ namespace Galnelin.Bodega.V2.Pedidos_comparador_cotizaciones
             Devart.Data.PostgreSql.PgSqlConnection pConexion = new Devart.Data.PostgreSql.PgSqlConnection(psConnection.ConnectionString);
             pConexion.Password = psConnection.Password;
             pConexion.Open();
+            try
+            {
 
             try
             {
@@ -331,7 +333,11 @@ namespace Galnelin.Bodega.V2.Pedidos_comparador_cotizaciones
             // runs. Otherwise each row change would add one more call to removerPedidos.
             this.cListaPrecios.removerPedidos -= this.removerPedidos;
             this.cListaPrecios.removerPedidos += this.removerPedidos;
-            pConexion.Close();
+            }
+            finally
+            {
+                pConexion.Close();
+            }
         }
 
         private void uTabPrincipal_SelectedTabChanged(object sender, Infragistics.Win.UltraWinTabControl.SelectedTabChangedEventArgs e)
@@ -498,7 +504,7 @@ namespace Galnelin.Bodega.V2.Pedidos_comparador_cotizaciones
             if (e.Cell.Column.Key == "trabajado")
             {
 
-                if (e.Cell.Value != DBNull.Value && e.Cell.Value != null) { 
+                if (!string.IsNullOrEmpty(e.Cell.Text)) { 
                     // During CellChange the cell's Value still holds the state from before the
                     // click, while Text already holds the new state, so the new state is read from
                     // Text.
@@ -525,7 +531,7 @@ namespace Galnelin.Bodega.V2.Pedidos_comparador_cotizaciones
             // Down is handled here and never reaches the grid, so the arrow marks the row and
             // skips past worked rows. Enter, in grdListasProductos_KeyDown, is the plain move to
             // the next row.
-            if (keyData == (Keys.Control | Keys.N) || (keyData == Keys.Down)) // Ir a la siguient linea, la fila seleccionada se marca como trabajada.
+            if (keyData == (Keys.Control | Keys.N) || (keyData == Keys.Down && grdListasProductos.ContainsFocus)) // Ir a la siguient linea, la fila seleccionada se marca como trabajada.
             {
                 hotkey();
                 return true;
@@ -631,7 +637,7 @@ namespace Galnelin.Bodega.V2.Pedidos_comparador_cotizaciones
 
             int actual = grdListasProductos.ActiveRow.Index;
 
-            var trabajado = bool.Parse(grdListasProductos.ActiveRow.Cells["trabajado"].Value.ToString());
+            var trabajado = grdListasProductos.ActiveRow.Cells["trabajado"].Value != DBNull.Value && bool.Parse(grdListasProductos.ActiveRow.Cells["trabajado"].Value.ToString());
            
 
             if (!trabajado) {
@@ -650,7 +656,7 @@ namespace Galnelin.Bodega.V2.Pedidos_comparador_cotizaciones
                 Thread.Sleep(20);
                 grdListasProductos.ActiveRowScrollRegion.Scroll(RowScrollAction.LineDown);
 
-                if (!bool.Parse(grdListasProductos.Rows[i].Cells["trabajado"].Value.ToString()))
+                if (grdListasProductos.Rows[i].Cells["trabajado"].Value == DBNull.Value || !bool.Parse(grdListasProductos.Rows[i].Cells["trabajado"].Value.ToString()))
                 {
 
                     grdListasProductos.Rows[i].Activate();
