@@ -34,9 +34,9 @@ namespace Galnelin.Bodega.clases
 
             try
             {
-                // The reader is never closed, and while it stays open other commands may not run
-                // on the same connection.
-                PgSqlDataReader reader = comando.ExecuteReader();
+                // The reader is closed after the row is read, since while it stays open other
+                // commands may not run on the same connection.
+                using (PgSqlDataReader reader = comando.ExecuteReader())
 
                 // When no row matches, the properties keep their earlier values and the caller
                 // gets no sign that nothing was found.
