@@ -28,6 +28,7 @@ namespace Galnelin.Bodega
         private Infragistics.Win.Misc.UltraButton cmdCargarDatos;
         private Infragistics.Win.Misc.UltraButton cmdCapturarRequisiciones;
         private string sUser;
+        private bool solicitanteValidado = false;
         private DataTable dtDatosfacturas = new DataTable("dr23");
         private UltraGrid grDetalleCompras;
         private UltraCombo cmbCodigoProveedor;
@@ -414,6 +415,7 @@ namespace Galnelin.Bodega
             this.cbxSolicitante.Size = new System.Drawing.Size(100, 22);
             this.cbxSolicitante.TabIndex = 54;
             this.cbxSolicitante.KeyDown += new System.Windows.Forms.KeyEventHandler(this.cbxSolicitante_KeyDown);
+            this.cbxSolicitante.ValueChanged += new System.EventHandler(this.cbxSolicitante_ValueChanged);
             // 
             // cbxJefe
             // 
@@ -424,6 +426,7 @@ namespace Galnelin.Bodega
             this.cbxJefe.Size = new System.Drawing.Size(100, 22);
             this.cbxJefe.TabIndex = 53;
             this.cbxJefe.KeyDown += new System.Windows.Forms.KeyEventHandler(this.cbxJefe_KeyDown);
+            this.cbxJefe.ValueChanged += new System.EventHandler(this.cbxJefe_ValueChanged);
             // 
             // ultraLabel4
             // 
@@ -980,7 +983,8 @@ namespace Galnelin.Bodega
                     else
                     {
                         grDetalleCompras.ActiveRow.Expanded = true;
-                        grDetalleCompras.ActiveRow = grDetalleCompras.ActiveRow.ChildBands[0].Rows[0];
+                        if (grDetalleCompras.ActiveRow.ChildBands[0].Rows.Count > 0)
+                            grDetalleCompras.ActiveRow = grDetalleCompras.ActiveRow.ChildBands[0].Rows[0];
                     }
                 }
                 else if (grDetalleCompras.ActiveRow.Band.Index == 1 && grDetalleCompras.ActiveRow.ParentRow.Expanded)
@@ -1002,7 +1006,7 @@ namespace Galnelin.Bodega
                 int acumulador = 0;
                 foreach (UltraGridCell cell in grDetalleCompras.ActiveRow.Cells)
                 {
-                    if (cell.Column.Key.Substring(0, 1) == "0")
+                    if (cell.Column.Key.Substring(0, 1) == "0" && cell != e.Cell)
                     {
                         acumulador = acumulador + Convert.ToInt32(cell.Value);
                     }
@@ -1029,6 +1033,8 @@ namespace Galnelin.Bodega
                 return;
 
             bool bandera_existia_requisicion_generada = false;
+            if (ListaRequisicionesActual != null)
+                ListaRequisicionesActual.Clear();
             try
             {
                 foreach (UltraGridRow row in this.grDetalleCompras.Rows)
@@ -1119,7 +1125,7 @@ namespace Galnelin.Bodega
                             foreach (RequisicionPiso rp in ListaRequisicionesActual)
                             {
                                 rp.psConnection = psConnection;
-                                if (rp.NumeroRequisicion > 0 && Convert.ToInt32(row.Cells["estante_" + column.Key].Value) == rp.Piso && column.Key == rp.SucursalDestino)
+                                if (rp.NumeroRequisicion > 0 && (row.Cells["estante_" + column.Key].Value == DBNull.Value ? 1 : Convert.ToInt32(row.Cells["estante_" + column.Key].Value)) == rp.Piso && column.Key == rp.SucursalDestino)
                                 {
                                     try
                                     {
@@ -1479,6 +1485,7 @@ namespace Galnelin.Bodega
                 Password = user.BuscarPass(this.cbxSolicitante.Text);
                 if (this.txtClaveSolicitante.Text.Trim().ToLower() == user.DecryptPassword(Password).ToLower())
                 {
+                    this.solicitanteValidado = true;
                     this.cbxJefe.Focus();
                 }
                 else
@@ -1499,6 +1506,12 @@ namespace Galnelin.Bodega
                 if (this.txtClave.Text.Trim().ToLower() == user.DecryptPassword(Password).ToLower())
                 {
 
+                    if (!this.solicitanteValidado)
+                    {
+                        AlertasSistema.Error("Debe validar primero la clave del solicitante");
+                        this.txtClaveSolicitante.Focus();
+                        return;
+                    }
                     this.cmdGenerarRequisiciones.Enabled = true;
                     this.cmdGenerarRequisiciones.Focus();
                 }
@@ -1508,6 +1521,17 @@ namespace Galnelin.Bodega
                     this.txtClave.SelectAll();
                 }
             }
+        }
+
+        private void cbxSolicitante_ValueChanged(object sender, EventArgs e)
+        {
+            this.solicitanteValidado = false;
+            this.cmdGenerarRequisiciones.Enabled = false;
+        }
+
+        private void cbxJefe_ValueChanged(object sender, EventArgs e)
+        {
+            this.cmdGenerarRequisiciones.Enabled = false;
         }
 
         #endregion
@@ -1624,6 +1648,10 @@ namespace Galnelin.Bodega
             {
                 CajaDialogo.Error(vError.Message);
             }
+            finally
+            {
+                leerArchivo.Close();
+            }
         }
 
         #endregion
@@ -1633,10 +1661,11 @@ namespace Galnelin.Bodega
         {
             if (this.sfdArchivos.ShowDialog() == DialogResult.Cancel) return;
             string rutaCodigo;
+            StreamWriter archivoLectura = null;
             try
             {
                 rutaCodigo = this.sfdArchivos.FileName;
-                StreamWriter archivoLectura = new StreamWriter(new FileStream(rutaCodigo, FileMode.OpenOrCreate, FileAccess.Write));
+                archivoLectura = new StreamWriter(new FileStream(rutaCodigo, FileMode.Create, FileAccess.Write));
                 archivoLectura.WriteLine("GalnelinRequisiciones");
                 archivoLectura.WriteLine("Archivo de requisicion " + Galnelin.Core.Tools.Now(psConnection));
                 archivoLectura.WriteLine(Opcion.Value);
@@ -1671,6 +1700,11 @@ namespace Galnelin.Bodega
             catch (Exception)
             {
                 CajaDialogo.Error("Error al guardar Documento de requisiciones");
+            }
+            finally
+            {
+                if (archivoLectura != null)
+                    archivoLectura.Close();
             }
 
         }

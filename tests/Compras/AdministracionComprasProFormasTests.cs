@@ -38,5 +38,31 @@ namespace Galnelin.Bodega.Tests.Compras
 				Assert.Empty(dialogs.Said);
 			}
 		}
+
+		// Of a product bought 7 times, 5 given to branch 01 and then changed to 6: the 6 is taken, as the branches add up to no more than 7.
+		[Fact]
+		public void ABranchQuantityChangedWithinTheTotalIsTaken()
+		{
+			using (var cn = Db.Open())
+			using (var form = new frmAdministracionComprasProFormas(cn, "01", "admin"))
+			using (var dialogs = new Dialogs())
+			{
+				string proveedor = Datos.Proveedor(cn), producto = Filas.Producto(cn, "01", 5, 5), documento = "F" + Filas.Clave();
+				Db.Scalar(cn, "insert into compras_p (numerodocumento, codigoproveedor, sucursal, fecha) values (:p0, :p1, '01', current_date)", documento, proveedor);
+				Db.Scalar(cn, "insert into comprasdetalle_p (numerotransaccion, numerodocumento, codigoproveedor, sucursal, codigoproducto, oem, cantidad, preciocosto) " +
+					"values (nextval('public.core_numerotransaccion_seq')::varchar, :p0, :p1, '01', :p2, 'OEM', 7, 7)", documento, proveedor, producto);
+				form.Show();
+				var fila = Ui.Get<UltraGrid>(form, "grdFacturas").DisplayLayout.Bands[0].AddNew();
+				fila.Cells["numerofactura"].Value = documento;
+				fila.Cells["proveedor"].Value = proveedor;
+				Ui.Click(form, "cmdCargarDatos");
+				var detalle = Ui.Get<UltraGrid>(form, "grDetalleCompras");
+				detalle.ActiveRow = detalle.Rows[0];
+				detalle.Rows[0].Cells["01"].Value = 5;
+				detalle.Rows[0].Cells["01"].Value = 6;
+				Assert.Empty(dialogs.Said);
+				Assert.Equal(6, Convert.ToInt32(detalle.Rows[0].Cells["01"].Value));
+			}
+		}
 	}
 }
