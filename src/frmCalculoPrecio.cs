@@ -183,7 +183,7 @@ namespace Galnelin.Bodega
         private void txtCodigoProducto_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
             // An empty box is accepted, so the user can leave it without a lookup.
-            if (txtCodigoProducto.Value != null && txtCodigoProducto.Value != DBNull.Value )
+            if (txtCodigoProducto.Value != null && txtCodigoProducto.Value != DBNull.Value && txtCodigoProducto.Value.ToString().Trim() != "")
             {
                 if (!ProductoInfoCargada(txtCodigoProducto.Value.ToString()))
                 {
@@ -265,6 +265,10 @@ namespace Galnelin.Bodega
         {
             // The editor starts with the offer discount and dates currently on screen for the
             // trimmed product code.
+            if (Convert.ToString(txtCodigoProducto.Value).Trim() == "")
+            {
+                return;
+            }
             var odlgDatos = new frmMantenimientoDescuentoEnOferta(psConnection, txtCodigoProducto.Value.ToString().Trim() , txtDescripcion.Value.ToString(),(DateTime)cmbFechaInicio.Value,(DateTime)cmbFechaFin.Value, Convert.ToDecimal(txtDescuentoOferta.Value));
             if (odlgDatos.ShowDialog() == DialogResult.OK)
             {

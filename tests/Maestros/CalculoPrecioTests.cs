@@ -41,6 +41,11 @@ namespace Galnelin.Bodega.Tests.Maestros
 				Assert.Equal(25.75m, Convert.ToDecimal(Ui.Get<UltraNumericEditor>(form, "txtFactorCambio").Value));
 				Assert.Equal(2575m, Convert.ToDecimal(Ui.Get<UltraNumericEditor>(form, "txtCostoLempiras").Value));
 				Assert.Equal(3605m, Convert.ToDecimal(Ui.Get<UltraNumericEditor>(form, "txtPrecioVentaDetalle").Value));
+
+				// The code typed away leaves the box without a lookup or an alert (issue 130).
+				Ui.Type(form, "txtCodigoProducto", "");
+				Assert.False(Ui.Validate(form, "txtCodigoProducto"));
+				Assert.Equal(new[] { "Este producto no existe" }, dialogs.Said);
 			}
 		}
 	}
