@@ -83,6 +83,10 @@ namespace Galnelin.Bodega
 				{
 					components.Dispose();
 				}
+				if(usandoPool && pscConnection != null)
+				{
+					cpPool.Close(pscConnection);
+				}
 			}
 			base.Dispose( disposing );
 		}
