@@ -182,7 +182,8 @@ namespace Galnelin.Bodega
 
             try
             {
-                PgSqlDataReader pdrReader = pscCommand.ExecuteReader();
+                using (PgSqlDataReader pdrReader = pscCommand.ExecuteReader())
+                {
                 while (pdrReader.Read())
                 {
                     DataRow row = tCantPorProd.NewRow();
@@ -192,6 +193,7 @@ namespace Galnelin.Bodega
                     tCantPorProd.Rows.Add(row);
                 }
                 pdrReader.Close();
+                }
                 grdDetalle.DisplayLayout.Bands[0].Columns["CodigoProducto"].Header.Caption = "Codigo Producto";
                 grdDetalle.DisplayLayout.Bands[0].Columns["Descripcion"].Header.Caption = "Descripcion";
                 grdDetalle.DisplayLayout.Bands[0].Columns["CantPorVehiculo"].Header.Caption = "Cant por vehiculo";
@@ -283,22 +285,26 @@ namespace Galnelin.Bodega
 
         /// <summary>
         /// Runs once per committed row, so each edit is one call to sp_update_cantprod.
-        /// Convert.ToInt32 throws FormatException on text that is not an integer, and only
-        /// PgSqlException is caught below. On a database error the message is shown and the grid
+        /// Convert.ToInt32 throws FormatException on text that is not an integer; its message is
+        /// shown like a database error. On a database error the message is shown and the grid
         /// keeps the edited value.
         /// </summary>
         private void grdDetalle_AfterRowUpdate(object sender, RowEventArgs e)
         {
             PgSqlCommand pscCommand = new PgSqlCommand("select * from sp_update_cantprod(:codigo,:cant)", this.pscConnection);
-              pscCommand.Parameters.Add("codigo",PgSqlType.VarChar).Value=grdDetalle.ActiveRow.Cells["CodigoProducto"].Text.Trim();
-              pscCommand.Parameters.Add("cant",PgSqlType.Integer).Value=Convert.ToInt32(grdDetalle.ActiveRow.Cells["CantPorVehiculo"].Text.Trim());
             try
             {
+              pscCommand.Parameters.Add("codigo",PgSqlType.VarChar).Value=grdDetalle.ActiveRow.Cells["CodigoProducto"].Text.Trim();
+              pscCommand.Parameters.Add("cant",PgSqlType.Integer).Value=Convert.ToInt32(grdDetalle.ActiveRow.Cells["CantPorVehiculo"].Text.Trim());
                pscCommand.ExecuteNonQuery();
             }
             catch(PgSqlException pgex)
             {
                 AlertasSistema.Error(pgex.Message);
+            }
+            catch(FormatException fex)
+            {
+                AlertasSistema.Error(fex.Message);
             }
         }
     }
