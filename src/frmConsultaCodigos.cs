@@ -46,7 +46,17 @@ namespace Galnelin.Bodega
 
             usandoPool = true;
 
-            LoadTree();
+            try
+            {
+                LoadTree();
+            }
+            catch
+            {
+                cpPool.Close(pscConnection);
+                this.pscConnection = null;
+                usandoPool = false;
+                throw;
+            }
         }
 
         public frmConsultaCodigos(PgSqlConnection pConnection)
