@@ -52,7 +52,7 @@ namespace Galnelin.Bodega
 
 		/// <summary>
 		/// The lower tables are emptied before the families load, so a reload starts from families
-		/// only. A failed query is swallowed and leaves the grid empty.
+		/// only. A failed query is reported in a message box and leaves the grid empty.
 		/// </summary>
 		private void LoadData()
 		{
@@ -66,11 +66,19 @@ namespace Galnelin.Bodega
 				PgSqlDataAdapter oDAFamilia = new PgSqlDataAdapter("select codigofamilia,descripcion from public.familia order by codigofamilia",psConnection);
 				oDAFamilia.Fill(productoprueba1,"familia");
 			}
-			catch (Exception)
+			catch (Exception ex)
 			{
+				MessageBox.Show(ex.Message);
 			}
 		
 			
+		}
+
+		private object ValorCodigo(UltraGridRow fila)
+		{
+			if (fila.Band.Columns.Exists("codigo"))
+				return fila.Cells["codigo"].Value;
+			return fila.Cells["codigoproducto"].Value;
 		}
 
 		/// <summary>
@@ -530,7 +538,7 @@ namespace Galnelin.Bodega
 				{
 					// A DBNull value fails this cast. The catch then leaves the text box showing
 					// the previous code.
-					sCodigoProducto=(string)grDetalle.ActiveRow.Cells["codigo"].Value;
+					sCodigoProducto=(string)ValorCodigo(grDetalle.ActiveRow);
 				}
 				else
 				{
@@ -624,15 +632,18 @@ namespace Galnelin.Bodega
 			oDAEquivalente.Fill(productoprueba1,"t_producto_producto");
 		}
 		/// <summary>
-		/// The level is chosen from the trimmed length of the active row's codigo. A length of 2 is
+		/// The level is chosen from the trimmed length of the expanded row's codigo, or codigoproducto
+		/// on product rows. A length of 2 is
 		/// a family, 5 a category, 7 a class, 9 a subclass, and 13 to 15 a product. Any other
-		/// length expands without loading anything. The row read is the active row, not e.Row.
+		/// length expands without loading anything. The expanded row is made the active row first,
+		/// because the loaders read the active row.
 		/// </summary>
 		private void grDetalle_BeforeRowExpanded(object sender, Infragistics.Win.UltraWinGrid.CancelableRowEventArgs e)
 		{
 			try
 			{
-				switch (grDetalle.DisplayLayout.ActiveRow.Cells["codigo"].Value.ToString().Trim().Length)
+				grDetalle.ActiveRow=e.Row;
+				switch (ValorCodigo(e.Row).ToString().Trim().Length)
 				{
 					case 2:
 						LlenarCategoria();

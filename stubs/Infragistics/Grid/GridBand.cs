@@ -86,6 +86,7 @@ namespace Infragistics.Win.UltraWinGrid
 		}
 		public UltraGridColumn this[int index] { get { return List[index]; } }
 		public int Count { get { return List.Count; } }
+		public bool Exists(string key) { return Find(key) != null; }
 
 		public UltraGridColumn Add(UltraGridColumn column)
 		{
