@@ -553,9 +553,21 @@ namespace Galnelin.Bodega
                 // history written and both commits run: first the database transaction, then the
                 // Pedido object's own Commit. On failure both are rolled back and the error text
                 // is taken from pPedido.Message.
-                if (this.pPedido.SalvarBaseDatos(dtTransaction))
-                {                    
-                    this.pPedido.RegistrarHistorialEstado(this.ulUserLogin);
+                bool guardado;
+                try
+                {
+                    guardado = this.pPedido.SalvarBaseDatos(dtTransaction);
+                    if (guardado)
+                        this.pPedido.RegistrarHistorialEstado(this.ulUserLogin);
+                }
+                catch
+                {
+                    dtTransaction.Rollback();
+                    this.pPedido.Rollback();
+                    throw;
+                }
+                if (guardado)
+                {
                     dtTransaction.Commit();
                     this.pPedido.Commit();
 
