@@ -295,6 +295,10 @@ namespace Galnelin.Bodega
             {
                 MessageBox.Show(ex.Message);
             }
+            finally
+            {
+                psccCommand.Dispose();
+            }
             // Fields are cleared after success and after a database error alike, so the user
             // re-enters everything to retry.
             txt_tran_nueva.Text = "";
