@@ -279,6 +279,7 @@ namespace Galnelin.Bodega
             this.ClientSize = new System.Drawing.Size(321, 192);
             this.Controls.Add(this.groupBox1);
             this.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.KeyPreview = true;
             this.Name = "frmCrearTomaInventario";
             this.Text = "Toma de Inventario";
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmCrearTomaInventario_KeyDown);
