@@ -159,7 +159,9 @@ namespace Galnelin.Bodega
 			// HDR=YES makes the first sheet row the column names, and those names become the grid
 			// column keys that get dragged. The Jet 4.0 provider is 32-bit only, so the process
 			// must run as 32-bit.
-			odcConnection = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=C:\\prefactura.xls;Extended Properties=\"Excel 8.0;HDR=YES;\"");
+			if (ofdDialog.ShowDialog(this) != DialogResult.OK)
+				return;
+			odcConnection = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + ofdDialog.FileName + ";Extended Properties=\"Excel 8.0;HDR=YES;\"");
 
 			// The workbook must contain a sheet named Sheet1, or Fill throws.
 			OleDbDataAdapter oolda = new OleDbDataAdapter("SELECT * FROM [Sheet1$]", odcConnection);
