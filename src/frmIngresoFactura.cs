@@ -168,9 +168,11 @@ namespace Galnelin.Bodega
 			// counter, so saving from here inserts a new purchase instead of updating the old one.
 			cCompras.AgregarRegistro(this.txtNoDoc.Text, this.sSucursal);
 			// The number is taken from the supplier in txtCodigoProveedor, so that field must be
-			// filled first. If the counter query fails the method returns null and the ToString
-			// call on the next line throws.
+			// filled first. If the counter query fails the method returns null and the rest of
+			// the setup is skipped.
 			StringBuilder numeroCompra = GenerarNumeroCompra();
+			if (numeroCompra == null)
+				return;
 			this.txtNumeroCompra.Text = numeroCompra.ToString();
 			cCompras.Detalle = pCompra.Detalle.GenerarCompra(numeroCompra.ToString(), mcCambioBase, mcCambioLocal);
 			// With an order number the table includes the order columns (GetTable(true)); without
@@ -805,14 +807,13 @@ namespace Galnelin.Bodega
 				// stays off. An unknown number starts a new purchase with one empty line.
 				if (cCompras.RecuperarRegistro (this.txtNumeroCompra.Text))
 				{
-					txtNoDoc.Text = cCompras.NumeroCompra;
+					txtNoDoc.Text = cCompras.NumeroDocumento;
 					txtCodigoProveedor.Text = cCompras.CodigoProveedor;
 					txtCodigoProveedor_Leave (sender, e);
 					cbxMoneda.Value = cCompras.CodigoMoneda;
 					cbxFecha.Value = cCompras.Fecha;
-					// TipoCompra is used as the list position. Payment items are added in the
-					// order 1, 2, so positions and values differ by one.
-					cbxPago.SelectedIndex = cCompras.TipoCompra;
+					// TipoCompra is the item value (1 or 2), so it is selected through Value.
+					cbxPago.Value = cCompras.TipoCompra;
 					txtDias.Value = cCompras.DiasPlazo;
 					this.cbxPedido.Text = cCompras.NumeroPedido;
 					grdDetalle.DataSource = cCompras.Detalle.GetTable (true);
@@ -911,6 +912,7 @@ namespace Galnelin.Bodega
 						d.RecuperarDatos("SELECT codigoproveedor, nombre from proveedores;", pscConnection);
 						d.ShowDialog();
 						this.txtCodigoProveedor.Text = d.CodigoSeleccionado;
+						d.Dispose();
 					}
 					break;
 				default:
@@ -1060,9 +1062,9 @@ namespace Galnelin.Bodega
 
 		private void grdDetalle_AfterCellUpdate(object sender, Infragistics.Win.UltraWinGrid.CellEventArgs e)
 		{
-			// Picks the detail object by the grid row index; this only works while no sort or
-			// filter changes the row order.
-			Galnelin.Core.ComprasDetalle cmDetalle = (Galnelin.Core.ComprasDetalle) cCompras.Detalle[e.Cell.Row.Index];
+			// Picks the detail object by the row's position in the bound table, which a sort of
+			// the grid does not change.
+			Galnelin.Core.ComprasDetalle cmDetalle = (Galnelin.Core.ComprasDetalle) cCompras.Detalle[e.Cell.Row.ListIndex];
 			cmDetalle.ModificarRegistro ();
 			string strColumna = e.Cell.Column.Key;
 
@@ -1091,9 +1093,9 @@ namespace Galnelin.Bodega
 					}
 					break;
 				case "cantidad":
-					// Direct unboxing to int throws InvalidCastException if the cell holds DBNull
-					// or another numeric type.
-					cmDetalle.Cantidad = (int) e.Cell.Value;
+					// A cleared cell holds DBNull, which counts as 0; other numeric types are
+					// converted.
+					cmDetalle.Cantidad = e.Cell.Value == DBNull.Value ? 0 : Convert.ToInt32 (e.Cell.Value);
 					cmDetalle.CalcularTotal ();
 					e.Cell.Row.Cells["total"].Value = cmDetalle.Total;
 					AsignarTotales();
@@ -1102,7 +1104,7 @@ namespace Galnelin.Bodega
 					cmDetalle.Oem = e.Cell.Text;
 					break;
 				case "preciocosto":
-					cmDetalle.CostoProveedor = Convert.ToDecimal (e.Cell.Value);
+					cmDetalle.CostoProveedor = e.Cell.Value == DBNull.Value ? 0 : Convert.ToDecimal (e.Cell.Value);
 					// The supplier price is first turned from the purchase currency to base, then
 					// from base to local. Example: 10.00 with 1 purchase unit = 2 base and 1 base
 					// = 24 local gives 10 × 2 × 24 = 480.00 local.
@@ -1118,7 +1120,7 @@ namespace Galnelin.Bodega
 				case "costolista":
 					// A manual edit of Costo Nuevo only replaces CostoProducto; the line total is
 					// not recalculated.
-					cmDetalle.CostoProducto = Convert.ToDecimal (e.Cell.Value);
+					cmDetalle.CostoProducto = e.Cell.Value == DBNull.Value ? 0 : Convert.ToDecimal (e.Cell.Value);
 					break;
 			}
 		}
@@ -1239,7 +1241,7 @@ namespace Galnelin.Bodega
 				}
 				catch (NullReferenceException nre) {}
 			}
-			else if (e.KeyCode == Keys.F2)//llamada a abrir una ventana de busqueda de articulos
+			else if (e.KeyCode == Keys.F2 && this.grdDetalle.ActiveCell != null)//llamada a abrir una ventana de busqueda de articulos
 			{
 				if (this.grdDetalle.ActiveCell.Column.Key == "codigoproducto")
 				{
@@ -1248,6 +1250,7 @@ namespace Galnelin.Bodega
 					// Closing the product search without a choice writes back whatever
 					// f.CodigoProducto holds.
 					this.grdDetalle.Rows[this.grdDetalle.ActiveCell.Row.Index].Cells["codigoproducto"].Value = f.CodigoProducto;
+					f.Dispose();
 					e.Handled = true;
 				}
 				else if (this.grdDetalle.ActiveCell.Column.Key == "oem")
@@ -1259,6 +1262,7 @@ namespace Galnelin.Bodega
 						f = new frmBusquedaOem (pscConnection);
 					f.ShowDialog();
 					this.grdDetalle.ActiveRow.Cells["oem"].Value = f.Oem;
+					f.Dispose();
 				}
 			}
 			else if(e.KeyCode == Keys.Up)
@@ -1386,7 +1390,7 @@ namespace Galnelin.Bodega
 			PgSqlDataReader psdrReader;
 			bool bandera = false;
 
-			Galnelin.Core.ComprasDetalle detalle = (Galnelin.Core.ComprasDetalle) cCompras.Detalle[this.grdDetalle.ActiveRow.Index];
+			Galnelin.Core.ComprasDetalle detalle = (Galnelin.Core.ComprasDetalle) cCompras.Detalle[this.grdDetalle.ActiveRow.ListIndex];
 			// The shared value list is cleared every time, so it only ever holds the choices for
 			// the current row.
 			this.grdDetalle.DisplayLayout.ValueLists["codigosproducto"].ValueListItems.Clear ();
@@ -1456,7 +1460,7 @@ namespace Galnelin.Bodega
 			psdrSelect.Parameters.Add("codigoproducto", PgSqlType.Char).Value = pCodigoProducto;
 			this.grdDetalle.DisplayLayout.ValueLists["oem"].ValueListItems.Clear ();
 
-			Galnelin.Core.ComprasDetalle detalle = (Galnelin.Core.ComprasDetalle) cCompras.Detalle[this.grdDetalle.ActiveRow.Index];
+			Galnelin.Core.ComprasDetalle detalle = (Galnelin.Core.ComprasDetalle) cCompras.Detalle[this.grdDetalle.ActiveRow.ListIndex];
 			this.grdDetalle.DisplayLayout.ValueLists["oem"].ValueListItems.Add (detalle.Producto.Oem, detalle.Producto.Oem + ", PRIMARIO");
 			
 			try
@@ -1621,11 +1625,15 @@ namespace Galnelin.Bodega
 				cCompras.CodigoMoneda = (int) this.cbxMoneda.Value;
 				cCompras.DiasPlazo = (int) this.txtDias.Value;
 				// CompraPar is only set by the constructor that takes a ComprasP; forms built with
-				// the connection-string constructor leave it null and these four reads throw.
-				cCompras.MonedaSucursal = this.CompraPar.MonedaSucursal;
-				cCompras.TasaCambio = this.CompraPar.TasaCambio;
-				cCompras.CostoActualTMP = this.CompraPar.CostoActual;
-				cCompras.FechaContable = this.CompraPar.FechaContable;
+				// the connection-string constructor leave it null and these four values stay as
+				// they are.
+				if (this.CompraPar != null)
+				{
+					cCompras.MonedaSucursal = this.CompraPar.MonedaSucursal;
+					cCompras.TasaCambio = this.CompraPar.TasaCambio;
+					cCompras.CostoActualTMP = this.CompraPar.CostoActual;
+					cCompras.FechaContable = this.CompraPar.FechaContable;
+				}
 				cCompras.OperacionSql = Galnelin.Core.Tools.OperacionSql.Insertar;
 		
 				bool bInit = false;
@@ -1672,12 +1680,14 @@ namespace Galnelin.Bodega
 
 						// Failures updating pending order quantities are swallowed so they don't
 						// cancel the purchase.
+						new PgSqlCommand ("SAVEPOINT pendientes_pedido;", this.pscConnection).ExecuteNonQuery ();
 						try
 						{
 							EjecutarFuncionPedidosPendienteSegunCompra();
 						}
 						catch(Exception hh)
 						{
+							new PgSqlCommand ("ROLLBACK TO SAVEPOINT pendientes_pedido;", this.pscConnection).ExecuteNonQuery ();
 						}
 						
 						if (this.chbxTransferir.Checked) //GENERAR TRASFERENCIA INTERSUCURSAL
@@ -2053,21 +2063,25 @@ namespace Galnelin.Bodega
 
 			int lNumero = 0;
 
+			PgSqlDataReader pscdrReader = null;
 			try
 			{
-				PgSqlDataReader pscdrReader = pscSelectTransaction.ExecuteReader ();
-				// A supplier that doesn't exist gives no row, and GetInt32 then throws. Only
-				// PgSqlException is caught, so that error goes up to the caller.
+				pscdrReader = pscSelectTransaction.ExecuteReader ();
+				// A supplier that doesn't exist gives no row, and GetInt32 then throws. That
+				// error is handled below like a database error.
 				pscdrReader.Read ();
 				lNumero = pscdrReader.GetInt32 (0);
+				pscdrReader.Close ();
 				pscUpdateTransaction.ExecuteNonQuery ();
 			}
-			catch (PgSqlException pse)
+			catch (Exception pse)
 			{
+				if (pscdrReader != null)
+					pscdrReader.Close ();
                 AlertasSistema.Error("Erro en la operacion: " + pse.Message);
 				pPedido.Rollback ();
 				psdsTransaction.Rollback ();
-				// On a database error the transaction is rolled back and null is returned.
+				// On an error the transaction is rolled back and null is returned.
 				return null;
 			}
 
@@ -2081,10 +2095,8 @@ namespace Galnelin.Bodega
 
 		private void cmdCerrar_Click(object sender, System.EventArgs e)
 		{
-			// The connection is closed even when it came from the pool or the caller, and set to
-			// null before Dispose runs.
-			this.pscConnection.Close ();
-			this.pscConnection = null;
+			// The connection is left open here; Dispose returns a pooled one and leaves a
+			// caller's to its owner.
 			this.Close ();
 		}
 
@@ -2122,6 +2134,8 @@ namespace Galnelin.Bodega
 
 		private void cmdImportar_Click (object sender, System.EventArgs e)
 		{
+			if (this.dtTable == null)
+				return;
 			this.ofdDialog.ShowDialog ();
 			string strNombreArchivo = this.ofdDialog.FileName;
 			int li = 0;
@@ -2352,8 +2366,7 @@ namespace Galnelin.Bodega
 
 		private void grdDetalle_Enter(object sender, System.EventArgs e)
 		{
-			// Every time the grid gets focus a transaction is started and its handle is not kept.
-			this.pscConnection.BeginTransaction ();
+			// No transaction is started here; the save opens its own.
 		}
 
 		private void cmdImprimir_Click(object sender, System.EventArgs e)
