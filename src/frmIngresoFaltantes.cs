@@ -50,14 +50,16 @@ namespace Galnelin.Bodega {
 			soSucursal = new Sucursal(this.pscConnection);
 			if(!soSucursal.RecuperarRegistro(pSucursal)) {
 				AlertasSistema.Error("No se pudo recuperar la sucursal.\n" + soSucursal.Message);
-				// Close does not leave the constructor, so the steps below still run after a
-				// failed check.
+				// Close does not leave the constructor, so it returns right after a failed
+				// check.
 				Close();
+				return;
 			}
 			// Entry is allowed only when the current branch is of type "B".
 			if(soSucursal.Tipo != "B") {
 				AlertasSistema.Error("Los faltantes de enviar deben ser ingresados en Bodega.");
 				Close();
+				return;
 			}
           
 			this.feFaltante = new FaltanteEnviar(this.pscConnection);
@@ -79,10 +81,12 @@ namespace Galnelin.Bodega {
 			if(!soSucursal.RecuperarRegistro(pSucursal)) {
 				AlertasSistema.Error("No se pudo recuperar la sucursal.\n" + soSucursal.Message);
 				Close();
+				return;
 			}
 			if(soSucursal.Tipo != "B") {
 				AlertasSistema.Error("Los faltantes de enviar deben ser ingresados en Bodega.");
 				Close();
+				return;
 			}
           
 			this.feFaltante = new FaltanteEnviar(this.pscConnection);
@@ -402,6 +406,12 @@ namespace Galnelin.Bodega {
 					this.cmdCancelar_Click(sender, System.EventArgs.Empty);
 					break;
 				case Keys.F9:
+					if(this.txtCodigoProducto.ContainsFocus && this.txtCodigoProducto.Text != "") {
+						this.cmdGuardar.Focus();
+						if(this.txtCodigoProducto.Enabled) {
+							break;
+						}
+					}
 					this.cmdGuardar_Click(sender, System.EventArgs.Empty);
 					break;
 				case Keys.F12:

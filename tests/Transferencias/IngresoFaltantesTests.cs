@@ -66,5 +66,34 @@ namespace Galnelin.Bodega.Tests.Transferencias
 				}
 			}
 		}
+
+		// Through the menu in a warehouse branch: quantity and destination typed first, then the code, and F9 at once from the code
+		// box: the code is looked up and the shortage saved with it (issue 130).
+		[Fact]
+		public void F9FromTheCodeBoxSaves()
+		{
+			using (var cn = Db.Open())
+			{
+				string bodega = Filas.Sucursal(cn);
+				Db.Scalar(cn, "update localidades set tipo = 'B' where sucursal = :p0", bodega);
+				string producto = Filas.Producto(cn, bodega, 40, 10);
+				using (var main = new frmPrincipal(cn, "admin", bodega))
+				using (var dialogs = new Dialogs())
+				{
+					main.Show();
+					Ui.Menu(main, "mTransferencias_Faltantes");
+					var form = main.MdiChildren.OfType<frmIngresoFaltantes>().Single();
+					Ui.Get<UltraNumericEditor>(form, "txtCantidad").Value = 3;
+					Ui.Type(form, "txtDestino", "01");
+					Control codigo = Ui.Get<Control>(form, "txtCodigoProducto");
+					codigo.Focus();
+					Ui.Type(form, "txtCodigoProducto", producto);
+					Teclado.Press(codigo.Controls[0], Keys.F9);
+
+					Assert.Equal(new[] { "Se ha registrado el Faltante de Enviar." }, dialogs.Said);
+					Assert.Equal("01|3", Db.Scalar(cn, "select destino || '|' || cantidad from faltantesenviar where codigoproducto = :p0 and sucursal = :p1", producto, bodega));
+				}
+			}
+		}
 	}
 }
