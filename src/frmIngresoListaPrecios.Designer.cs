@@ -474,7 +474,7 @@ namespace Galnelin.Bodega
                 {
                     txtNombre.Text = pProveedor.NombreEmpresa;
                     txtDireccion.Text = pProveedor.Direccion;
-                    txtTelefono.Text = pProveedor.Telefono;
+                    ultraTextEditor1.Text = pProveedor.Telefono;
                     txtFax.Text = pProveedor.Fax;
                 }
                 else
@@ -548,6 +548,7 @@ namespace Galnelin.Bodega
                     grdDetalle.DisplayLayout.ValueLists["productos"].ValueListItems.Add(pdrDatos.GetString(0));
                 else
                 {
+                    pdrDatos.Close();
                     cmdCommand = new PgSqlCommand("SELECT codigoproducto FROM oemsecundario WHERE oem = :oem ORDER BY  codigoproducto;", pscConnection);
                     cmdCommand.Parameters.Add("oem", PgSqlType.VarChar).Value = pOem;
 
@@ -555,6 +556,7 @@ namespace Galnelin.Bodega
                     while (pdrDatos.Read())
                         grdDetalle.DisplayLayout.ValueLists["productos"].ValueListItems.Add(pdrDatos.GetString(0));
                 }
+                pdrDatos.Close();
             }
             catch (PgSqlException) { }
         }
@@ -572,7 +574,7 @@ namespace Galnelin.Bodega
                     lppRow.CodigoProducto = e.Cell.Text;
                     break;
                 case "precio":
-                    lppRow.Precio = Convert.ToDecimal(e.Cell.Value);
+                    lppRow.Precio = Convert.IsDBNull(e.Cell.Value) ? 0m : Convert.ToDecimal(e.Cell.Value);
                     break;
             }
         }
@@ -597,7 +599,8 @@ namespace Galnelin.Bodega
 
         private void cmdImportar_Click(object sender, EventArgs e)
         {
-            ofdDialog.ShowDialog();
+            if (ofdDialog.ShowDialog() != DialogResult.OK)
+                return;
 
             string sFileName = ofdDialog.FileName;
 
@@ -620,8 +623,10 @@ namespace Galnelin.Bodega
 
                     if (pdrDatos.Read())
                         lppRow.CodigoProducto = pdrDatos.GetString(0);
+                    pdrDatos.Close();
 
-                    lppRow.Precio = Convert.ToDecimal(dr["precio"]);
+                    if (!Convert.IsDBNull(dr["precio"]))
+                        lppRow.Precio = Convert.ToDecimal(dr["precio"]);
                     lppRow.Descripcion = Convert.ToString(dr["descripcion"]);
                 }
 

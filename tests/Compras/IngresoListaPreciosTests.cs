@@ -1,5 +1,7 @@
 // Compras > Consulta > Lista de precios de proveedores: a supplier's price for a product typed into the list and saved.
 using System;
+using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using Xunit;
@@ -76,6 +78,54 @@ namespace Galnelin.Bodega.Tests.Compras
 				grid.Rows[1].Cells["precio"].Value = 35m;
 				Ui.Click(form, "cmdSalvar");
 				Assert.Equal("OEM-200-B 99.00,OEM-300 35.00", Db.Scalar(cn, "select string_agg(oem || ' ' || to_char(precio, 'FM990.00'), ',' order by oem) from listapreciosproveedor where codigoproveedor = :p0", proveedor));
+			}
+		}
+
+		// a workbook of two lines, the second without a price, imported; a second Importar cancelled imports nothing (issue 130)
+		[Fact]
+		public void ImportsAWorkbookAndACancelledImportAddsNothing()
+		{
+			using (var cn = Db.Open())
+			using (var form = new frmIngresoListaPrecios(cn, "01"))
+			using (var dialogs = new Dialogs())
+			using (var archivo = new Timer { Interval = 50 })
+			{
+				string proveedor = Datos.Proveedor(cn), clave = Filas.Clave();
+				string libro = Path.Combine(Path.GetTempPath(), "lista" + clave + ".xls");
+				var book = new NPOI.HSSF.UserModel.HSSFWorkbook();
+				var sheet = book.CreateSheet("Sheet1");
+				var fila = sheet.CreateRow(0);
+				fila.CreateCell(0).SetCellValue("oem"); fila.CreateCell(1).SetCellValue("descripcion"); fila.CreateCell(2).SetCellValue("precio");
+				fila = sheet.CreateRow(1);
+				fila.CreateCell(0).SetCellValue("A" + clave); fila.CreateCell(1).SetCellValue("Pieza"); fila.CreateCell(2).SetCellValue(12.5);
+				fila = sheet.CreateRow(2);
+				fila.CreateCell(0).SetCellValue("B" + clave); fila.CreateCell(1).SetCellValue("Pieza");
+				using (var file = File.Create(libro)) book.Write(file);
+				form.Show();
+				Ui.Type(form, "txtCodigoProveedor", proveedor);
+				Ui.Exit(form, "txtCodigoProveedor");
+				var dialogo = Ui.Get<OpenFileDialog>(form, "ofdDialog");
+				dialogo.InitialDirectory = Path.GetDirectoryName(libro);
+				string boton = "openSaveButton";
+				archivo.Tick += delegate
+				{
+					var ventana = (Form)typeof(FileDialog).GetField("form", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialogo);
+					if (ventana == null || !ventana.Visible)
+						return;
+					archivo.Stop();
+					((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialogo)).Text = libro;
+					((Button)typeof(FileDialog).GetField(boton, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialogo)).PerformClick();
+				};
+				archivo.Start();
+				Ui.Click(form, "cmdImportar");
+				Assert.Empty(dialogs.Said);
+				var grid = Ui.Get<UltraGrid>(form, "grdDetalle");
+				Assert.Equal(2, grid.Rows.Count);
+				boton = "cancelButton";
+				archivo.Start();
+				Ui.Click(form, "cmdImportar");
+				Assert.Empty(dialogs.Said);
+				Assert.Equal(2, grid.Rows.Count);
 			}
 		}
 	}
