@@ -701,7 +701,7 @@ namespace Galnelin.Bodega
 
 		private void GenerarTomaInventario(PgSqlTransaction trans)
 		{
-			// With an empty adjustment number nothing is written and no report is opened.
+			// An empty adjustment number is refused before anything is written or opened.
 			if (this.txtNumeroAjuste.Text != "")
 			{
 				TomaInventario tomaInventario = new TomaInventario(this.psConnection, this.txtSucursal.Value.ToString());
@@ -710,7 +710,7 @@ namespace Galnelin.Bodega
 				tomaInventario.CodigoProducto = "";
 				// Empty start and end product codes are passed as they are.
 				tomaInventario.CodigoProductoFin = "";
-				PgSqlTransaction pgSqlTransaction = this.psConnection.BeginTransaction();
+				PgSqlTransaction pgSqlTransaction = trans;
 				if (!tomaInventario.SalvarBaseDatos(pgSqlTransaction, ""))
 				{
 					throw new Exception("Error no se pudo guardar!");
@@ -722,6 +722,10 @@ namespace Galnelin.Bodega
 				{
 					MdiParent = base.MdiParent
 				}.Show();
+			}
+			else
+			{
+				throw new Exception("Debe ingresar un numero de ajuste!");
 			}
 		}
 
