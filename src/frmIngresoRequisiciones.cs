@@ -96,6 +96,8 @@ namespace Galnelin.Bodega
         private ArrayList ListaActual;
         private bool v_genero_temporal_requisicion = false;
         private DataTable dt = new DataTable("dt1");
+        private string solicitanteVerificado = "";
+        private string jefeVerificado = "";
         
         public frmIngresoRequisiciones(string pConnectionString, string Sucursal, string sUser, UsersLogin pUserActual)
         {
@@ -216,7 +218,12 @@ namespace Galnelin.Bodega
             cConsultaProducto_Inventario1.Connection = pscConnection;
             cConsultaProducto_Inventario1.LoadProducto("");
 
-            grdDetalle.DataSource = GetTable();
+            if (dsDatos == null || dsDatos.Tables.Count == 0)
+                grdDetalle.DataSource = GetTable();
+            else
+                grdDetalle.DataSource = dsDatos.Tables[0];
+            frmConsulta = new frmConsultaProducto(pscConnection, sSucursal.NumSucursal,
+                                                  Galnelin.Core.Tools.TipoFacturacion.Producto, pUserActual);
             cargarcombosucursalesorigen();
         }
 
@@ -257,7 +264,12 @@ namespace Galnelin.Bodega
             cConsultaProducto_Inventario1.Connection = pscConnection;
             cConsultaProducto_Inventario1.LoadProducto("");
 
-            grdDetalle.DataSource = GetTable();
+            if (dsDatos == null || dsDatos.Tables.Count == 0)
+                grdDetalle.DataSource = GetTable();
+            else
+                grdDetalle.DataSource = dsDatos.Tables[0];
+            frmConsulta = new frmConsultaProducto(pConnection, sSucursal.NumSucursal,
+                                                  Galnelin.Core.Tools.TipoFacturacion.Producto, pUserActual);
             cargarcombosucursalesorigen();
         }
 
@@ -1126,6 +1138,7 @@ namespace Galnelin.Bodega
                         {
                             AlertasSistema.Error("No se pudieron recuperar los datos.");
                         }
+                        dr.Close();
                         grdDetalle.ActiveCell = ucell;
                         grdDetalle.PerformAction(UltraGridAction.ExitEditMode, false, false);
                     }
@@ -1287,6 +1300,7 @@ namespace Galnelin.Bodega
                             "No pudo recuperarse el producto. Esto puede deberse a:\n1. El código no ha sido ingresado correctamente.\n2. El codigo no existe en el sistema.\n3. Ha sucedido un error inesperado, si este es el caso cierre la ventana e intente la operación de nuevo." +
                             exp.Message);
                         _ErrorCell = e.Cell;
+                        e.Cancel = true;
                         return;
                     }
                     catch
@@ -1295,6 +1309,7 @@ namespace Galnelin.Bodega
                         AlertasSistema.Error(
                             "Este producto es Especial y solo puede ser ingresado una vez, Intente lo siguiente:\n1. Si el codigo ya esta ingresado, agregarlo en la cantidad de el que ya está ingresado.\n2. Verifique que el código ingresado este correcto");
                         _ErrorCell = e.Cell;
+                        e.Cancel = true;
                         return;
                     }
 
@@ -1485,7 +1500,7 @@ namespace Galnelin.Bodega
             if (!grdDetalle.ActiveRow.IsAddRow)
             {
                 cdDetalle.Producto.RecuperarRegistro(Convert.ToString(grdDetalle.ActiveRow.Cells["codigoproducto"].Value));
-                if (Convert.ToInt32(grdDetalle.ActiveRow.Cells["cantidad"].Value) > 0 || grdDetalle.ActiveRow.Cells["cantidad"].Value != DBNull.Value) cdDetalle.Cantidad = (int)grdDetalle.ActiveRow.Cells["cantidad"].Value;
+                if (grdDetalle.ActiveRow.Cells["cantidad"].Value != DBNull.Value && Convert.ToInt32(grdDetalle.ActiveRow.Cells["cantidad"].Value) > 0) cdDetalle.Cantidad = (int)grdDetalle.ActiveRow.Cells["cantidad"].Value;
             }
             try
             {
@@ -1837,6 +1852,7 @@ namespace Galnelin.Bodega
                     }
                     if (lUsuario.DecryptPassword(vstrPassword).Trim().ToLower() == txtClave.Text.Trim().ToLower())
                     {
+                        jefeVerificado = cbxJefe.Text;
                         cmdSalvar.Enabled = true;
                         cmdSalvar.Focus();
                     }
@@ -1877,6 +1893,7 @@ namespace Galnelin.Bodega
                 {
                     lista.Add(lPgSqlDataReader.GetInt32(0));
                 }
+                lPgSqlDataReader.Close();
             }
             catch (Exception lException)
             {
@@ -1933,6 +1950,10 @@ namespace Galnelin.Bodega
 
         private void GenerarRequisicionesPiso()
         {
+            bool fallo = false;
+            ListaActual = new System.Collections.ArrayList();
+            v_genero_temporal_requisicion = false;
+
             foreach (UltraGridRow row in grdDetalle.Rows)
             {
                 Int32 pisoDelProducto = 1;
@@ -1943,6 +1964,11 @@ namespace Galnelin.Bodega
                     pisoDelProducto = Convert.ToInt32(row.Cells["piso"].Value);
 
                 System.Collections.ArrayList listaPisos = ListaPisosSucursal(sSucursal.NumSucursal);
+                if (listaPisos.Count == 0)
+                {
+                    fallo = true;
+                    break;
+                }
 
                 if (ListaActual == null)
                 {
@@ -1985,7 +2011,7 @@ namespace Galnelin.Bodega
                 }
             }
 
-            if (v_genero_temporal_requisicion == true)
+            if (v_genero_temporal_requisicion == true && !fallo)
             {
                 for (int i = ListaActual.Count - 1; i >= 0; i--)
                 {
@@ -2031,6 +2057,14 @@ namespace Galnelin.Bodega
                         }
                     }
                 }
+            }
+
+            if (fallo)
+            {
+                this.Cursor = Cursors.Arrow;
+                System.Windows.Forms.Cursor.Current = Cursors.Arrow;
+                MessageBox.Show("No se pudo guardar la requisicion!!!", "GALNELIN", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
             }
 
             AlertasSistema.Saved();
@@ -2100,6 +2134,13 @@ namespace Galnelin.Bodega
         private void cmdSalvar_Click(object sender, System.EventArgs e)
         {
             errorProvider1.Clear();
+
+            if (solicitanteVerificado == "" || jefeVerificado == "" ||
+                cbxSolicitante.Text != solicitanteVerificado || cbxJefe.Text != jefeVerificado)
+            {
+                AlertasSistema.Error("Debe ingresar la clave del solicitante y del jefe seleccionados.");
+                return;
+            }
 
             string mproductos="";
 
@@ -2334,6 +2375,8 @@ namespace Galnelin.Bodega
             txtClave.Enabled = false;
             txtClaveSolicitante.Text = "";
             txtClaveSolicitante.Enabled = false;
+            solicitanteVerificado = "";
+            jefeVerificado = "";
             cbxSolicitante.Text = "Elija Un Empleado";
             txtMotivoRazon.Value = DBNull.Value;
             txtobservaciones.Text = "";
@@ -2359,7 +2402,10 @@ namespace Galnelin.Bodega
                         return;
                     }
                     if (lUsuario.DecryptPassword(vstrPassword).Trim().ToLower() == txtClaveSolicitante.Text.Trim().ToLower())
+                    {
+                        solicitanteVerificado = cbxSolicitante.Text;
                         cbxJefe.Focus();
+                    }
                     else
                     {
                         AlertasSistema.Error("La clave introducida no coincide con el usuario");
@@ -2466,18 +2512,19 @@ namespace Galnelin.Bodega
 
         private void grdDetalle_Leave(object sender, EventArgs e)
         {
-            for (bool valida = true; valida; valida = false)
+            for (bool valida = true; valida; )
             {
+                valida = false;
                 foreach (UltraGridRow row in grdDetalle.Rows)
                 {
                     if (row.Cells["cantidad"].Value == DBNull.Value || (int) row.Cells["cantidad"].Value == 0)
                     {
-                        row.Delete(false);
+                        valida = row.Delete(false);
                         break;
                     }
                     if ((int) row.Cells["cantidad"].Value%(int) row.Cells["unidad_venta"].Value > 0)
                     {
-                        row.Delete(false);
+                        valida = row.Delete(false);
                         break;
                     }
                 }

@@ -214,6 +214,45 @@ namespace Galnelin.Bodega.Tests.Requisiciones
 			}
 		}
 
+		// Solicitante changed to another employee after both keys were given: Salvar refuses it, and nothing is stored under the
+		// employee whose key was never given.
+		[Fact]
+		public void SalvarRefusesASolicitanteChangedAfterTheKeys()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs())
+			{
+				string producto = Filas.Producto(cn, "01", 0, 5), empleado = "E" + Filas.Clave(), otro = "E" + Filas.Clave();
+				Db.Scalar(cn, "update producto set unidad_venta = 1 where codigoproducto = :p0", producto);
+				foreach (string codigo in new[] { empleado, otro })
+					Db.Scalar(cn, "insert into planilla.empleados (codigoempleado, codigopublico, clave, sucursal, nivelautorizacion) values (:p0, :p0, 'clave', '01', 2)", codigo);
+				main.Show();
+				Ui.Menu(main, "mRequisiciones_Ingreso");
+				var form = main.MdiChildren.OfType<frmIngresoRequisiciones>().Single();
+				var grid = Ui.Get<UltraGrid>(form, "grdDetalle");
+				Ui.Get<UltraCombo>(form, "cmbSucursalOrigen").Value = "00";
+				Ui.Get<UltraCombo>(form, "cmbSeleccionarRazon").Value = 2;
+				Ui.Key(form, "cmbSeleccionarRazon", Keys.Return);
+				Teclado.Type(grid, producto, Keys.Return);
+				Teclado.Press(Teclado.View(grid), Keys.Return);
+				Teclado.Type(grid, "1", Keys.Return);
+				Ui.Key(form, "grdDetalle", Keys.Control | Keys.Return);
+				Ui.Write(empleado);
+				Teclado.PressDelivered(Keys.Return);
+				Ui.Write("clave");
+				Teclado.PressDelivered(Keys.Return);
+				Ui.Write("admin");
+				Teclado.PressDelivered(Keys.Return);
+				Ui.Write("admin");
+				Teclado.PressDelivered(Keys.Return);
+				Ui.Get<UltraCombo>(form, "cbxSolicitante").Text = otro;
+				Ui.Click(form, "cmdSalvar");
+				Assert.Equal(0L, Db.Scalar(cn, "select count(*) from requisiciones where codigosolicitante = :p0", otro));
+				Assert.DoesNotContain("Los cambios se han guardado.", dialogs.Said);
+			}
+		}
+
 		// Two requisitions in one opening, each Ctrl+Return from its line to Solicitante, an employee's code typed and Return: the
 		// code typed replaces the "Elija Un Empleado" that Nuevo put there after the first was saved (issue 58, item 1).
 		[Fact]

@@ -67,7 +67,7 @@ namespace Infragistics.Win.UltraWinGrid
 		public ChildBandsCollection ChildBands { get { return childBands ?? (childBands = new ChildBandsCollection(this)); } }
 
 		public void Activate() { Grid.ActiveRow = this; }
-		public void Delete(bool displayPrompt) { Grid.DeleteRows(new[] { this }, displayPrompt); }
+		public bool Delete(bool displayPrompt) { return Grid.DeleteRows(new[] { this }, displayPrompt); }
 		public void Update() { Grid.CommitRow(this); }
 		public void CancelUpdate() { Grid.CancelRowUpdate(this); }
 		public void Refresh() { Grid.RefreshView(); }

@@ -573,17 +573,17 @@ namespace Infragistics.Win.UltraWinGrid
 			RaiseAfterRowCancelUpdate(row);
 		}
 
-		internal void DeleteRows(IList<UltraGridRow> toDelete, bool displayPrompt)
+		internal bool DeleteRows(IList<UltraGridRow> toDelete, bool displayPrompt)
 		{
 			List<UltraGridRow> list = toDelete.Where(r => r != null && !r.IsTemplate && !r.IsGroupByRow).Distinct().ToList();
-			if (list.Count == 0) return;
+			if (list.Count == 0) return false;
 			ExitEditMode(true);
 			BeforeRowsDeletedEventArgs e = new BeforeRowsDeletedEventArgs(list.ToArray(), displayPrompt);
-			if (!RaiseBeforeRowsDeleted(e)) return;
+			if (!RaiseBeforeRowsDeleted(e)) return false;
 			if (e.DisplayPromptMsg)
 			{
 				string msg = "You have selected " + list.Count + " row(s) for deletion.\nChoose Yes to delete the row(s) or No to exit.";
-				if (MessageBox.Show(this, msg, "Delete Rows", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes) return;
+				if (MessageBox.Show(this, msg, "Delete Rows", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes) return false;
 			}
 			syncingList = true;
 			try
@@ -608,6 +608,7 @@ namespace Infragistics.Win.UltraWinGrid
 			SyncRows();
 			foreach (UltraGridBand b in list.Select(r => r.Band).Distinct()) SummariesChanged(b);
 			RaiseAfterRowsDeleted();
+			return true;
 		}
 
 		// ---------- values ----------
