@@ -473,6 +473,8 @@ namespace Galnelin.Bodega
 		{
 			PgSqlTransaction pTransaction = this.pscConnection.BeginTransaction();
 
+			try
+			{
 			// Header and details are written inside one database transaction. Either all of them
 			// persist or none do.
 			if (this.sSalidas.SalvarBaseDatos(pTransaction))
@@ -501,6 +503,14 @@ namespace Galnelin.Bodega
 				pTransaction.Rollback();
 				sSalidas.Rollback();
 				sSalidas.Detalle.Rollback();
+			}
+			}
+			catch
+			{
+				pTransaction.Rollback();
+				sSalidas.Rollback();
+				sSalidas.Detalle.Rollback();
+				throw;
 			}
 
 			// Rebinding runs after both success and failure, so the grid reflects the committed or
@@ -622,9 +632,8 @@ namespace Galnelin.Bodega
 			{
 				SalidasDetalle sdDetalle = (SalidasDetalle) sSalidas.Detalle[e.Cell.Row.Index];
 
-				// The cast requires the cell to hold a boxed int. A different numeric type or a
-				// null value throws here.
-				sdDetalle.Cantidad = (int) e.Cell.Value;
+				// An empty cell counts as zero; other numeric types are converted to int.
+				sdDetalle.Cantidad = (e.Cell.Value == null || e.Cell.Value == DBNull.Value) ? 0 : Convert.ToInt32(e.Cell.Value);
 				sdDetalle.CalcularTotal();
 
 				// The subtotal is rounded for display only. Total comes from CalcularTotal on the
@@ -639,7 +648,7 @@ namespace Galnelin.Bodega
 			{
 				// Plain Enter on the quantity cell starts another line. Ctrl+Enter leaves the grid
 				// for the observations box instead.
-				if (grdDetalle.ActiveCell.Column.Key == "cantidad")
+				if (grdDetalle.ActiveCell != null && grdDetalle.ActiveCell.Column.Key == "cantidad")
 				{
 					if(e.Control)
 					{
@@ -659,7 +668,7 @@ namespace Galnelin.Bodega
 			}
 			else if (e.KeyCode == Keys.F2)
 			{				
-				if (this.grdDetalle.ActiveCell.Column.Key == "codigoproducto")
+				if (this.grdDetalle.ActiveCell != null && this.grdDetalle.ActiveCell.Column.Key == "codigoproducto")
 				{
 					frmBusquedaProducto f = new frmBusquedaProducto(sSalidas.Connection);
 
@@ -668,6 +677,7 @@ namespace Galnelin.Bodega
 					// Assigning the code raises AfterCellUpdate, which runs the same product
 					// lookup and cost fill as typing the code.
 					this.grdDetalle.Rows[this.grdDetalle.ActiveCell.Row.Index].Cells["codigoproducto"].Value = f.CodigoSeleccionado;
+					f.Dispose();
 
 					e.Handled = true;
 				}
@@ -697,6 +707,9 @@ namespace Galnelin.Bodega
 			this.txtFecha.Value = Tools.Now(pscConnection);
 
 			this.txtNumeroSalida.Enabled = true;
+			this.grdDetalle.Enabled = true;
+			this.txtObservaciones.Enabled = true;
+			this.cmdGuardar.Enabled = true;
 			this.txtNumeroSalida.Focus();
 		}
 

@@ -41,6 +41,30 @@ namespace Galnelin.Bodega.Tests.Inventario
 			}
 		}
 
+		// A line's quantity cleared counts as none: the line's subtotal goes to 0 with no error (issue 130).
+		[Fact]
+		public void AClearedQuantityCountsAsZero()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs())
+			{
+				string producto = Filas.Producto(cn, "01", 10, 8);
+				main.Show();
+				Ui.Menu(main, "mInventario_Salidas");
+				var form = main.MdiChildren.OfType<frmIngresoSalidas>().Single();
+				Ui.Type(form, "txtNumeroSalida", "S" + Filas.Clave());
+				Ui.Key(form, "txtNumeroSalida", Keys.Return);
+				UltraGridRow row = Ui.Get<UltraGrid>(form, "grdDetalle").Rows[0];
+				row.Cells["codigoproducto"].Value = producto;
+				row.Cells["cantidad"].Value = 4;
+				row.Cells["cantidad"].Value = DBNull.Value;
+
+				Assert.Equal(0m, Convert.ToDecimal(row.Cells["subtotal"].Value));
+				Assert.Empty(dialogs.Said);
+			}
+		}
+
 		// F9 while a line's quantity is still in edit: the save is refused with the screen's box, and the screen rebinds its grid
 		// (the cell editor that had the focus is gone); after OK the keys go on to the grid: F12 there closes the screen (issue 45, item 2).
 		[Fact]
