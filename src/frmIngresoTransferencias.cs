@@ -640,6 +640,7 @@ namespace Galnelin.Bodega
 				fb.RecuperarDatos("SELECT sucursal, descripcion from localidades;", this.tTransfer.Connection);
 				fb.ShowDialog();
 				this.txtOrigen.Text = fb.CodigoSeleccionado;
+				fb.Dispose();
 				return;
 			}
 			if (e.KeyCode == Keys.Return)
@@ -674,6 +675,7 @@ namespace Galnelin.Bodega
 				fb.RecuperarDatos("SELECT sucursal, descripcion from localidades;", this.tTransfer.Connection);
 				fb.ShowDialog();
 				this.txtDestino.Text = fb.CodigoSeleccionado;
+				fb.Dispose();
 				return;
 			}
 			if (e.KeyCode == Keys.Return)
@@ -790,7 +792,7 @@ namespace Galnelin.Bodega
 				{
 					// The quantity setter may reject a value with GalnelinException. In that case
 					// the totals are not recalculated.
-					temp.Cantidad = (int) e.Cell.Value;
+					temp.Cantidad = e.Cell.Value == DBNull.Value ? 0 : Convert.ToInt32(e.Cell.Value);
 				}
 				catch (GalnelinException ae)
 				{
@@ -823,7 +825,7 @@ namespace Galnelin.Bodega
 			{
 				// Enter on the quantity of the last row starts a new line. Enter anywhere else
 				// moves to the next cell.
-				if (this.grdDetalle.ActiveCell.Column.Key == "cantidad" && this.grdDetalle.ActiveRow.Index == this.grdDetalle.Rows.Count - 1)
+				if (this.grdDetalle.ActiveCell != null && this.grdDetalle.ActiveCell.Column.Key == "cantidad" && this.grdDetalle.ActiveRow.Index == this.grdDetalle.Rows.Count - 1)
 				{
 					this.grdDetalle.DisplayLayout.Bands[0].AddNew();
 				}else
@@ -831,11 +833,12 @@ namespace Galnelin.Bodega
 
 				e.Handled = true;
 			}
-			else if( e.KeyCode == System.Windows.Forms.Keys.F2 && this.grdDetalle.ActiveCell.Column.Key == "codigoproducto")
+			else if( e.KeyCode == System.Windows.Forms.Keys.F2 && this.grdDetalle.ActiveCell != null && this.grdDetalle.ActiveCell.Column.Key == "codigoproducto")
 			{
 				frmBusquedaProducto f = new frmBusquedaProducto(this.tTransfer.Connection);
 				f.ShowDialog();
 				this.grdDetalle.Rows[this.grdDetalle.ActiveCell.Row.Index].Cells["codigoproducto"].Value = f.CodigoSeleccionado;
+				f.Dispose();
 				e.Handled = true;
 			}
 		}
@@ -843,13 +846,18 @@ namespace Galnelin.Bodega
 		private void grdDetalle_BeforeRowsDeleted(object sender, Infragistics.Win.UltraWinGrid.BeforeRowsDeletedEventArgs e)
 		{
 			System.Collections.IEnumerator i = e.Rows.GetEnumerator();
+			List<int> indices = new List<int>();
 			while (i.MoveNext())
 			{
 				Infragistics.Win.UltraWinGrid.UltraGridRow temp = (Infragistics.Win.UltraWinGrid.UltraGridRow) i.Current;
+				indices.Add(temp.Index);
+			}
+			indices.Sort();
+			for (int k = indices.Count - 1; k >= 0; k--)
+			{
 				// Each deleted grid row removes the detail at the same index, to keep both lists
 				// aligned.
-				this.tTransfer.Detalle.RemoveDetalle(temp.Index);
-				i.MoveNext();
+				this.tTransfer.Detalle.RemoveDetalle(indices[k]);
 			}
 		}
 
@@ -867,6 +875,7 @@ namespace Galnelin.Bodega
 						this.txtOrigen.Text = this.tTransfer.Origen;
 						this.txtDestino.Text = this.tTransfer.Destino;
 						this.txtOrigen_Validated(sender, System.EventArgs.Empty);
+						this.txtDestino_Validated(sender, System.EventArgs.Empty);
 						this.txtFecha.Value = this.tTransfer.Fecha;
 						this.grdDetalle.DataSource = this.tTransfer.Detalle.GetTable();
 						this.txtTotalArticulos.Value = this.tTransfer.CantidadTotal;
@@ -904,7 +913,7 @@ namespace Galnelin.Bodega
 			// A trailing row with an empty product code is the blank row left by the auto-add on
 			// Enter. It is removed from both the detail list and the grid table so it is not
 			// saved.
-			if (this.grdDetalle.Rows[this.grdDetalle.Rows.Count - 1].Cells["codigoproducto"].Value.ToString().Trim() == "")
+			if (this.grdDetalle.Rows.Count > 0 && this.grdDetalle.Rows[this.grdDetalle.Rows.Count - 1].Cells["codigoproducto"].Value.ToString().Trim() == "")
 			{
 				this.cmdGuardar.Focus();
 				this.tTransfer.Detalle.RemoveDetalle(this.grdDetalle.Rows.Count - 1);
@@ -917,6 +926,7 @@ namespace Galnelin.Bodega
 			// cleanup and the requisition link as one unit. If any step fails, nothing is
 			// committed.
 			PgSqlTransaction tran = this.pscConnection.BeginTransaction(IsolationLevel.Serializable);
+			bool confirmado = false;
 			try
 			{
 				// A fiscal number is drawn only when the transfer has none yet. After a failed
@@ -967,6 +977,7 @@ namespace Galnelin.Bodega
 						// The database commit comes before the in-memory Commit calls. The objects
 						// are marked saved only once the rows are durable.
 						tran.Commit();
+						confirmado = true;
 						this.tTransfer.Commit();
 						this.tTransfer.Detalle.Commit();
 						if (this.preTransfer != null)
@@ -1001,7 +1012,14 @@ namespace Galnelin.Bodega
 				}
 			}catch(Exception ex)
 			{
-				tran.Rollback();
+				if (!confirmado)
+				{
+					tran.Rollback();
+					this.tTransfer.Rollback();
+					this.tTransfer.Detalle.Rollback();
+					if (this.preTransfer != null)
+						this.preTransfer.Rollback();
+				}
 				AlertasSistema.Error("Ha ocurrido un error al guardar la transferencia.\n" +ex.Message);
 			}
 		}
@@ -1062,7 +1080,7 @@ namespace Galnelin.Bodega
 
 		private void frmIngresoTransferencias_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
-			if (e.KeyCode == Keys.F9)
+			if (e.KeyCode == Keys.F9 && this.cmdGuardar.Enabled)
 			{
 				this.cmdGuardar_Click(sender, EventArgs.Empty);
 				e.Handled = true;

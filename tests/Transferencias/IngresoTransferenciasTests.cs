@@ -87,6 +87,26 @@ namespace Galnelin.Bodega.Tests.Transferencias
 			}
 		}
 
+		// Transferencia - salida opened and F9 at once, before a number (Guardar is off): nothing is saved and the branch's book
+		// gives no fiscal number (issue 130).
+		[Fact]
+		public void F9BeforeANumberDrawsNoFiscalNumber()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs())
+			{
+				object libro = Db.Scalar(cn, "select correlativo_actual from talonarios_fiscales where sucursal = '01' and talonario = 1");
+				main.Show();
+				Ui.Menu(main, "mTransferencias_Salida");
+				var form = main.MdiChildren.OfType<frmIngresoTransferencias>().Single();
+				Teclado.Press(Ui.Get<Control>(form, "txtNumeroTransferencia").Controls[0], Keys.F9);
+
+				Assert.Empty(dialogs.Said);
+				Assert.Equal(libro, Db.Scalar(cn, "select correlativo_actual from talonarios_fiscales where sucursal = '01' and talonario = 1"));
+			}
+		}
+
 		// Transferencia pro forma: two lines typed as the user does (code, Return, quantity, Return, ...): after each line's Return
 		// the new line's code cell is in edit, and F9 there reaches the screen's own keys (KeyPreview): the pro forma is saved with both lines.
 		[Fact]
