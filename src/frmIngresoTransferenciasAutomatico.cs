@@ -114,8 +114,8 @@ namespace Galnelin.Bodega
         /// <summary>
         /// Unattended receive. It fills the number, origin and destination, then runs the same
         /// steps a user would: duplicate check, origin lookup with load, and save, all before the
-        /// form is shown. A failure in any step is reported through an alert and the later steps
-        /// still run.
+        /// form is shown. A failure in any step is reported through an alert, and a known number
+        /// or a failed load stops the later steps.
         /// </summary>
         public frmIngresoTransferenciasAutomatico(string connectionStr, string origen, string destino, string numerotransferencia)
         {
@@ -150,8 +150,12 @@ namespace Galnelin.Bodega
             // EmulartxtOrigen_Validated) replaces tTransfer with the converted transfer, and only
             // then does the save write it.
             this.EmulartxtNumeroTransferenciaKey_Down();
-            this.EmulartxtOrigen_Validated();
-            this.EmularcmdGuardar_Click();
+            if (!this.ExisteEntrada())
+            {
+                this.EmulartxtOrigen_Validated();
+                if (!this.txtNumeroTransferencia.Enabled)
+                    this.EmularcmdGuardar_Click();
+            }
         }
 
         /// <summary>
@@ -183,8 +187,12 @@ namespace Galnelin.Bodega
             this.cmdBuscar.Enabled = true;
             this.cmdGuardar.Enabled = true;
             this.EmulartxtNumeroTransferenciaKey_Down();
-            this.EmulartxtOrigen_Validated();
-            this.EmularcmdGuardar_Click();
+            if (!this.ExisteEntrada())
+            {
+                this.EmulartxtOrigen_Validated();
+                if (!this.txtNumeroTransferencia.Enabled)
+                    this.EmularcmdGuardar_Click();
+            }
         }
 
         /// <summary>
@@ -647,6 +655,7 @@ namespace Galnelin.Bodega
                 f.RecuperarDatos("SELECT sucursal, descripcion from localidades;", this.tTransfer.Connection);
                 f.ShowDialog();
                 this.txtOrigen.Text = f.CodigoSeleccionado;
+                f.Dispose();
             }
             else
             {
@@ -684,6 +693,13 @@ namespace Galnelin.Bodega
 
         private void cmdBuscar_Click(object sender, System.EventArgs e)
         {
+            // A number already received here is not loaded again.
+            if (this.ExisteEntrada())
+            {
+                AlertasSistema.Error("Ya existe una transferencia de Entrada con el Numero de Transferencia: " + this.txtNumeroTransferencia.Text);
+                this.txtNumeroTransferencia.Focus();
+                return;
+            }
             // tipo 2 is the outgoing side, which the message below calls salida, kept under the
             // origin branch. A new object is built on each search, so nothing from an earlier
             // search is carried over.
@@ -728,8 +744,8 @@ namespace Galnelin.Bodega
             }
             else
             {
-                // The message appends tTransfer.Message, not tTransferOrigen.Message.
-                AlertasSistema.Warning("No se puede recuperar ninguna transferencia de salida con el codigo: " + this.txtNumeroTransferencia.Text + ".\n" + this.tTransfer.Message);
+                // The message appends tTransferOrigen.Message, the object whose lookup failed.
+                AlertasSistema.Warning("No se puede recuperar ninguna transferencia de salida con el codigo: " + this.txtNumeroTransferencia.Text + ".\n" + this.tTransferOrigen.Message);
                 this.txtNumeroTransferencia.Focus();
                 this.txtNumeroTransferencia.SelectAll();
             }
@@ -825,15 +841,16 @@ namespace Galnelin.Bodega
         }
 
         /// <summary>
-        /// KeyPreview is on, so these shortcuts reach the form from any control. F9 runs the save
-        /// even when the Guardar button is disabled.
+        /// KeyPreview is on, so these shortcuts reach the form from any control. F9 saves only
+        /// while the Guardar button is enabled.
         /// </summary>
         private void frmIngresoTransferenciasAutomatico_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             switch (e.KeyCode)
             {
                 case Keys.F9:
-                    this.cmdGuardar_Click(sender, System.EventArgs.Empty);
+                    if (this.cmdGuardar.Enabled)
+                        this.cmdGuardar_Click(sender, System.EventArgs.Empty);
                     e.Handled = true;
                     break;
                 case Keys.F4:
@@ -976,7 +993,7 @@ namespace Galnelin.Bodega
             }
             else
             {
-                AlertasSistema.Warning("No se puede recuperar ninguna transferencia de salida con el codigo: " + this.txtNumeroTransferencia.Text + ".\n" + this.tTransfer.Message);
+                AlertasSistema.Warning("No se puede recuperar ninguna transferencia de salida con el codigo: " + this.txtNumeroTransferencia.Text + ".\n" + this.tTransferOrigen.Message);
                 this.txtNumeroTransferencia.Focus();
                 this.txtNumeroTransferencia.SelectAll();
             }
@@ -1013,6 +1030,7 @@ namespace Galnelin.Bodega
 
             var frm = new Reportes.frmReporteador(new Reportes.rptTransferencias(this.pscConnection, this.txtNumeroTransferencia.Text, this.sSucursal, Reportes.rptTransferencias.TipoImpresion.Entrada));
             frm.ShowDialog(this.ParentForm);
+            frm.Dispose();
              
         }
         /// <summary>
@@ -1079,6 +1097,15 @@ namespace Galnelin.Bodega
                     this.EmularcmdImprimir_Click();
                 }
             }
+        }
+
+        private bool ExisteEntrada()
+        {
+            PgSqlCommand cmd = new PgSqlCommand("SELECT COUNT(*) FROM transferencias WHERE numerotransferencia = :numerotransferencia AND sucursal = :sucursal AND tipo = :tipo;", this.pscConnection);
+            cmd.Parameters.Add("numerotransferencia", PgSqlType.VarChar).Value = this.txtNumeroTransferencia.Text;
+            cmd.Parameters.Add("sucursal", PgSqlType.Char).Value = this.sSucursal;
+            cmd.Parameters.Add("tipo", PgSqlType.Int).Value = 1;
+            return Convert.ToInt32(cmd.ExecuteScalar()) > 0;
         }
 
         #endregion
