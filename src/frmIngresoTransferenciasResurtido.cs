@@ -575,7 +575,9 @@ namespace Galnelin.Bodega
 			this.txtDDestino.Text				=	"";
 			this.txtNumeroTransferencia.Text	=	"";
 			this.txtFecha.Value					=	Tools.Now(pscConnection);
-			this.grdDetalle.DataSource			=	tTransfer.Detalle.GetTableResurtido();
+			this.dtTable						=	tTransfer.Detalle.GetTableResurtido();
+			this.dtTable.Columns.Add("inventario", typeof(int));
+			this.grdDetalle.DataSource			=	this.dtTable;
 			this.txtNumeroTransferencia.Enabled	=	true;
 			this.txtNumeroTransferencia.Focus();
 		}
@@ -627,6 +629,11 @@ namespace Galnelin.Bodega
 			
 			try
 			{
+				if((e.Cell.Column.Key=="transferencia" || e.Cell.Column.Key=="faltante") && (e.Cell.Value == null || e.Cell.Value == DBNull.Value))
+				{
+					e.Cell.Value = 0;
+					return;
+				}
 				if(e.Cell.Column.Key=="transferencia")
 				{
 					// Transfer and missing are mutually exclusive per article. A positive transfer
@@ -767,7 +774,7 @@ namespace Galnelin.Bodega
 						if(this.grdDetalle.Rows.Count > 0)
 						{
 							grdDetalle.ActiveRow				=	this.grdDetalle.Rows[0];
-							grdDetalle.ActiveCell				=	grdDetalle.Rows[0].Cells["cantidad"];
+							grdDetalle.ActiveCell				=	grdDetalle.Rows[0].Cells["transferencia"];
 							this.grdDetalle.PerformAction(Infragistics.Win.UltraWinGrid.UltraGridAction.EnterEditMode);
 						}
 					}
@@ -785,7 +792,7 @@ namespace Galnelin.Bodega
 		{
 			if(e.KeyCode==Keys.Return)
 			{
-				if(this.grdDetalle.ActiveCell.IsInEditMode)
+				if(this.grdDetalle.ActiveCell != null && this.grdDetalle.ActiveCell.IsInEditMode)
 				{
 					this.grdDetalle.PerformAction(Infragistics.Win.UltraWinGrid.UltraGridAction.ExitEditMode);
 				}
@@ -839,7 +846,7 @@ namespace Galnelin.Bodega
 			switch (e.KeyCode) 
 			{
 				case Keys.F8: cmdCancelar_Click(sender, EventArgs.Empty); break;
-				case Keys.F9: cmdGuardar_Click(sender, EventArgs.Empty); break;
+				case Keys.F9: if(this.cmdGuardar.Enabled) cmdGuardar_Click(sender, EventArgs.Empty); break;
 				case Keys.F11:
 					cmdImprimir_Click(sender, EventArgs.Empty);
 					break;
@@ -867,6 +874,7 @@ namespace Galnelin.Bodega
 			// The report is looked up by the typed transfer number and the form's own branch.
 			Galnelin.Reportes.frmReporteador frmReporte = new Galnelin.Reportes.frmReporteador(new Galnelin.Reportes.rptTransferenciasProForma(pscConnection, this.txtNumeroTransferencia.Text, this.soSucursal.NumSucursal));
 			frmReporte.ShowDialog();
+			frmReporte.Dispose();
 		}
 
 		private void grdDetalle_AfterRowActivate(object sender, System.EventArgs e)
