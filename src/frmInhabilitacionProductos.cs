@@ -256,8 +256,8 @@ namespace Galnelin.Bodega
 				// pair is a one-product range.
 				if (txtCodigoSuperior.Text == "" || CompareStrings(txtCodigoInferior.Text, txtCodigoSuperior.Text) != 1)
 				{
-					// The choice is matched on the display text, so anything other than
-					// "Inhabilitar", including no selection, runs the enable branch with 2.
+					// The choice is matched on the display text; "Habilitar" runs the enable branch
+					// with 2, and no selection runs neither branch.
 					if (cbxOpcion.Text == "Inhabilitar")
 					{
 						if (txtCodigoSuperior.Text != "")
@@ -274,23 +274,22 @@ namespace Galnelin.Bodega
 							{
 								resultado = (int)Convert.ToInt32(comando.ExecuteScalar());
 								// Only -1 and 0 count as failure; any other integer is reported as
-								// saved. An exception from the call or the conversion lands in the
-								// same catch, so connection errors also show the "already
-								// disabled" message.
+								// saved. An exception from the call or the conversion is shown
+								// with its own message.
 								if (resultado == -1 || resultado == 0)
 								{
-									// The throw exists only to reach the shared catch and its
-									// message; the empty text is never shown.
-									throw new Exception("");
+									// The range function reports that a product already had this
+									// state.
+									AlertasSistema.Error("Alguno de los Productos dentro del rango ya estaba InHabilitado");
 								}
 								else
 								{
 									AlertasSistema.Saved();
 								}
 							}
-							catch
+							catch (Exception ex)
 							{
-								AlertasSistema.Error("Alguno de los Productos dentro del rango ya estaba InHabilitado");
+								AlertasSistema.Error(ex.Message);
 							}
 						}
 						else
@@ -307,20 +306,20 @@ namespace Galnelin.Bodega
 								resultado = (int)Convert.ToInt32(comando.ExecuteScalar());
 								if (resultado == -1 || resultado == 0)
 								{
-									throw new Exception("");
+									AlertasSistema.Error("Alguno de los Productos dentro del rango ya estaba InHabilitado");
 								}
 								else
 								{
 									AlertasSistema.Saved();
 								}
 							}
-							catch
+							catch (Exception ex)
 							{
-								AlertasSistema.Error("Alguno de los Productos dentro del rango ya estaba InHabilitado");
+								AlertasSistema.Error(ex.Message);
 							}
 						}
 					}
-					else
+					else if (cbxOpcion.Text == "Habilitar")
 					{
 						if (txtCodigoSuperior.Text != "")
 						{
@@ -334,16 +333,16 @@ namespace Galnelin.Bodega
 								resultado = (int)Convert.ToInt32(comando.ExecuteScalar());
 								if (resultado == -1 || resultado == 0)
 								{
-									throw new Exception("");
+									AlertasSistema.Error("Alguno de los Productos dentro del rango ya estaba Habilitado");
 								}
 								else
 								{
 									AlertasSistema.Saved();
 								}
 							}
-							catch
+							catch (Exception ex)
 							{
-								AlertasSistema.Error("Alguno de los Productos dentro del rango ya estaba Habilitado");
+								AlertasSistema.Error(ex.Message);
 							}
 						}
 						else
@@ -358,16 +357,16 @@ namespace Galnelin.Bodega
 								resultado = (int)Convert.ToInt32(comando.ExecuteScalar());
 								if (resultado == -1 || resultado == 0)
 								{
-									throw new Exception("");
+									AlertasSistema.Error("Alguno de los Productos dentro del rango ya estaba Habilitado");
 								}
 								else
 								{
 									AlertasSistema.Saved();
 								}
 							}
-							catch
+							catch (Exception ex)
 							{
-								AlertasSistema.Error("Alguno de los Productos dentro del rango ya estaba Habilitado");
+								AlertasSistema.Error(ex.Message);
 							}
 						}
 					}

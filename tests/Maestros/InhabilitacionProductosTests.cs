@@ -31,5 +31,25 @@ namespace Galnelin.Bodega.Tests.Maestros
 				Assert.Equal(codigo, desde.Text);
 			}
 		}
+
+		// Ejecutar with no option chosen leaves a disabled product disabled (issue 130).
+		[Fact]
+		public void NoOptionChangesNothing()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs())
+			{
+				string codigo = Filas.Producto(cn, "01", 1, 10);
+				Db.Scalar(cn, "update producto set inhabilitado = true where codigoproducto = :p0", codigo);
+				main.Show();
+				Ui.Menu(main, "mMaestrosG_Inhabilitar");
+				var form = main.MdiChildren.OfType<frmInhabilitacionProductos>().Single();
+				Ui.Type(form, "txtCodigoInferior", codigo);
+				Ui.Click(form, "cmdInhabilitar");
+				Assert.Empty(dialogs.Said);
+				Assert.True((bool)Db.Scalar(cn, "select inhabilitado from producto where codigoproducto = :p0", codigo));
+			}
+		}
 	}
 }
