@@ -415,7 +415,7 @@ namespace Galnelin.Bodega
             appearance9.ImageHAlign = Infragistics.Win.HAlign.Center;
             appearance9.ImageVAlign = Infragistics.Win.VAlign.Top;
             this.cmdBorrar.Appearance = appearance9;
-            this.cmdBorrar.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(2)));
+            this.cmdBorrar.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cmdBorrar.Location = new System.Drawing.Point(164, 448);
             this.cmdBorrar.Name = "cmdBorrar";
             this.cmdBorrar.Size = new System.Drawing.Size(92, 40);
@@ -772,6 +772,8 @@ namespace Galnelin.Bodega
                         consulta.Parameters.Add("codigocategoria", PgSqlType.Char).Value = txtCodigoFamilia.Text.Trim();
                         consulta.Parameters.Add("codigofamilia", PgSqlType.Char).Value = txtcodigocategoria.Text.Trim();
                         PgSqlDataReader dr = consulta.ExecuteReader();
+                        try
+                        {
                         // The keys identify a single row. If more rows came back, the last one
                         // read would win.
                         while (dr.Read())
@@ -782,12 +784,16 @@ namespace Galnelin.Bodega
                             txtdfc.Value = dr.GetDecimal(3);
                             txtdm.Value = dr.GetDecimal(4);
                             txtdmc.Value = dr.GetDecimal(5);
-                            cmbfechainicio.Value = dr.GetDateTime(6);
-                            cmbfechafinal.Value = dr.GetDateTime(7);
+                            cmbfechainicio.Value = dr.IsDBNull(6) ? null : (object)dr.GetDateTime(6);
+                            cmbfechafinal.Value = dr.IsDBNull(7) ? null : (object)dr.GetDateTime(7);
                             
                         }
+                        }
+                        finally
+                        {
                         // The reader is closed before the connection is used for anything else.
                         dr.Close();
+                        }
                         cCategoria.ModificarRegistro();
                         cmdBorrar.Enabled = true;
                         cmdSalvar.Enabled = true;
