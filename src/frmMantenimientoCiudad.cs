@@ -318,6 +318,7 @@ namespace Galnelin.Bodega {
                     }
                 } catch (FormatException e1) {
                     System.Console.Write(e1);
+                    AlertasSistema.Error("El código de la ciudad debe ser numérico.");
                 }
 
             }
@@ -369,7 +370,9 @@ namespace Galnelin.Bodega {
         private void frmMantenimientoCiudad_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) {
             switch (e.KeyCode) {
                 case Keys.F9:
-                    this.cmdSalvar_Click(sender, EventArgs.Empty);
+                    if (this.cmdSalvar.Enabled) {
+                        this.cmdSalvar_Click(sender, EventArgs.Empty);
+                    }
                     break;
                 case Keys.F8:
                     this.cmdNuevo_Click(sender, EventArgs.Empty);
