@@ -62,6 +62,7 @@ namespace Galnelin.Bodega
             cpPool = ConnectionPool.InstanceOf(sConnectionString);
             pscConnection = cpPool.Open();
             usandoPool = true;
+            boCodigo = new Categoria(pscConnection);
         }
 
         /// <summary>
@@ -72,6 +73,7 @@ namespace Galnelin.Bodega
             InitializeComponent();
             pscConnection = pConnection;
             usandoPool = false;
+            boCodigo = new Categoria(pscConnection);
         }
 
 		/// <summary>
