@@ -396,22 +396,26 @@ namespace Galnelin.Bodega
         private void InsertarCodigoBarra(UltraGridRow row)
         {
             PgSqlCommand cmd1 = new PgSqlCommand(@"insert into public.productos_codigobarra(										
+																	codigoproducto,
 																	codigobarraoriginal,			
 																	codigobarragenerado,			
 																	cantidaditems,					
 																	marca							
 																  )	values						
-																  (:codigobarraoriginal, 						
+																  (:codigoproducto,
+																   :codigobarraoriginal, 						
 																   :codigobarragenerado, 						
 																   :cantidaditems,			
-																   :marca)				 ", psConnection);
+																   :marca)
+																  returning codigobarraid", psConnection);
             // The barcodes and item count are sent as integers and the brand as text, taken
             // straight from the grid cells.
+            cmd1.Parameters.Add("codigoproducto", PgSqlType.VarChar).Value = txtCodigoProducto.Text.Trim();
             cmd1.Parameters.Add("codigobarraoriginal", PgSqlType.Int).Value = row.Cells["codigobarraoriginal"].Value;
             cmd1.Parameters.Add("codigobarragenerado", PgSqlType.Int).Value = row.Cells["codigobarragenerado"].Value;
             cmd1.Parameters.Add("cantidaditems", PgSqlType.Int).Value = row.Cells["cantidaditems"].Value;
             cmd1.Parameters.Add("marca", PgSqlType.VarChar).Value = row.Cells["marca"].Value;
-            cmd1.ExecuteNonQuery();
+            row.Cells["codigobarraid"].Value = cmd1.ExecuteScalar();
         }
 
         private void ActualizarCodigoBarra(UltraGridRow row)

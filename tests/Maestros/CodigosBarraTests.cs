@@ -62,6 +62,36 @@ namespace Galnelin.Bodega.Tests.Maestros
 			}
 		}
 
+		// A barcode added in the add row is stored under the product, and a change to it made afterwards is stored in that row.
+		[Fact]
+		public void ABarcodeAddedBelongsToTheProductAndTakesLaterChanges()
+		{
+			string codigo = "CB" + Guid.NewGuid().ToString("N").Substring(0, 8);
+			int original = new Random().Next(100000, 999999999);
+			using (var cn = Db.Open())
+			using (var form = new frmMantenimientoCodigosBarra(cn))
+			using (var dialogs = new Dialogs())
+			{
+				Db.Scalar(cn, "insert into productos_codigobarra (codigoproducto, codigobarraoriginal, codigobarragenerado, cantidaditems, marca) values (:p0, 7501, 1001, 1, 'ACME')", codigo);
+				form.Show();
+				Ui.Type(form, "txtCodigoProducto", codigo);
+				Ui.Click(form, "cmdCargarDatos");
+				var grid = Ui.Get<UltraGrid>(form, "grdDetalle");
+				Teclado.Click(grid, 0, "codigobarraoriginal");
+				Teclado.Type(grid, original.ToString(), Keys.Tab);
+				Teclado.Type(grid, "1002", Keys.Tab);
+				Teclado.Type(grid, "3", Keys.Tab);
+				Teclado.Type(grid, "ZETA", Keys.Return);
+				Ui.Exit(form, "grdDetalle");
+				Assert.Equal(codigo, Db.Scalar(cn, "select codigoproducto from productos_codigobarra where codigobarraoriginal = :p0", original));
+				grid.ActiveCell = grid.Rows.Single(r => Convert.ToInt32(r.Cells["codigobarraoriginal"].Value) == original).Cells["cantidaditems"];
+				grid.ActiveCell.Value = 8;
+				Ui.Exit(form, "grdDetalle");
+				Assert.Equal(new[] { "Codigo de Barra Insertado Satisfactoriamente!!!", "Codigo de Barra Actualizado Satisfactoriamente!!!" }, dialogs.Said);
+				Assert.Equal(8, Convert.ToInt32(Db.Scalar(cn, "select cantidaditems from productos_codigobarra where codigobarraoriginal = :p0", original)));
+			}
+		}
+
 		// A line changed while the focus is in the product code box; a press on another line makes the screen commit it
 		// ("Codigo de Barra Actualizado...", the box takes the release); then a click on Nueva Consulta clears the screen and the
 		// typing goes to the code box: line 1's barcode stays (issue 46, item 2).
