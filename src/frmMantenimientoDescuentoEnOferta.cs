@@ -83,6 +83,7 @@ namespace Galnelin.Bodega
                 }
                 catch (Exception ex)
                 {
+                    pPsTransaction.Rollback();
                     CajaDialogo.Error("No se pudo realizar la actualización de las ofertas" + ex.Message);
                 }
             }
