@@ -255,7 +255,7 @@ namespace Galnelin.Bodega
             appearance9.ImageHAlign = Infragistics.Win.HAlign.Center;
             appearance9.ImageVAlign = Infragistics.Win.VAlign.Top;
             this.cmdBorrar.Appearance = appearance9;
-            this.cmdBorrar.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(2)));
+            this.cmdBorrar.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cmdBorrar.ImageList = this.ilImages;
             this.cmdBorrar.Location = new System.Drawing.Point(92, 264);
             this.cmdBorrar.Name = "cmdBorrar";
