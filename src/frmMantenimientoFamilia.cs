@@ -163,7 +163,7 @@ namespace Galnelin.Bodega
 
         /// <summary>
         /// KeyPreview is on, so these shortcuts reach the form even while an editor has focus. They
-        /// call the handlers directly, so F9 and F7 act even when their buttons are disabled.
+        /// call the handlers directly, and F9 and F7 act only while their buttons are enabled.
         /// </summary>
         private void frmMantenimientoFamilia_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
@@ -174,12 +174,14 @@ namespace Galnelin.Bodega
             }
             else if( e.KeyCode == Keys.F9 )
             {
-                cmdSalvar_Click( sender, System.EventArgs.Empty );
+                if( cmdSalvar.Enabled )
+                    cmdSalvar_Click( sender, System.EventArgs.Empty );
                 e.Handled = true;
             }
             else if( e.KeyCode == Keys.F7 )
             {
-                cmdBorrar_Click( sender, EventArgs.Empty );
+                if( cmdBorrar.Enabled )
+                    cmdBorrar_Click( sender, EventArgs.Empty );
                 e.Handled = true;
             }
             else if( e.KeyCode == Keys.F12 )
@@ -241,10 +243,9 @@ namespace Galnelin.Bodega
         {
             if( txtCodigoFamilia.Text != "" )
             {
-                // This fires on every keystroke, so with the two-character code a lookup can run
-                // after the first character; a match on one character locks the code box before
-                // the second is typed.
-                if( fFamilia.RecuperarRegistro( txtCodigoFamilia.Text ) )
+                // This fires on every keystroke, so with the two-character code the lookup waits
+                // for the second character; shorter codes are looked up by the Validated handler.
+                if( txtCodigoFamilia.Text.Length >= 2 && fFamilia.RecuperarRegistro( txtCodigoFamilia.Text ) )
                 {
                     txtCodigoFamilia.Enabled = false;
                     txtDescripcion.Text = fFamilia.Descripcion;

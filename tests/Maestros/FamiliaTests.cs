@@ -41,5 +41,27 @@ namespace Galnelin.Bodega.Tests.Maestros
 				Assert.Equal(1L, Db.Scalar(cn, "select count(*) from familia where codigofamilia = :p0", codigo));
 			}
 		}
+
+		// A two-character code typed key by key where its first character is another family's code: the box stays open after the first key and the family typed is loaded.
+		[Fact]
+		public void TypingACodeLoadsTheFamilyTyped()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs())
+			{
+				Db.Scalar(cn, "insert into familia (codigofamilia, descripcion) values ('q', 'Una letra'), ('qz', 'Dos letras') on conflict do nothing");
+				main.Show();
+				Ui.Menu(main, "mmMaestros_Familia");
+				var form = main.MdiChildren.OfType<frmMantenimientoFamilia>().Single();
+				Control caja = Ui.Get<Control>(form, "txtCodigoFamilia");
+				Teclado.Click(caja.Controls[0], new System.Drawing.Point(5, 5));
+				Ui.Write("q");
+				Assert.True(caja.Enabled);
+				Ui.Write("z");
+				Assert.Equal("qz", caja.Text);
+				Assert.Equal("Dos letras", Ui.Get<Control>(form, "txtDescripcion").Text);
+			}
+		}
 	}
 }
