@@ -89,7 +89,7 @@ namespace Galnelin.Bodega
 		}
 
 		/// <summary>
-		/// Entering the grid starts editing the first cell. An empty grid falls back to the add
+		/// Entering the grid starts editing the rate cell of the first row. An empty grid falls back to the add
 		/// row.
 		/// </summary>
 		private void grdDetalle_Enter(object sender, System.EventArgs e)
@@ -99,7 +99,7 @@ namespace Galnelin.Bodega
 				if(this.grdDetalle.Rows.Count > 0)
 				{
 					this.grdDetalle.ActiveRow = this.grdDetalle.Rows[0];
-					this.grdDetalle.ActiveCell = this.grdDetalle.ActiveRow.Cells["codigomonedaoriginal"];
+					this.grdDetalle.ActiveCell = this.grdDetalle.ActiveRow.Cells["tasacambio"];
 					this.grdDetalle.PerformAction(UltraGridAction.EnterEditMode);
 				}
 				else
@@ -111,7 +111,7 @@ namespace Galnelin.Bodega
 			}
 			else
 			{
-				this.grdDetalle.ActiveCell = this.grdDetalle.ActiveRow.Cells["codigomonedaoriginal"];
+				this.grdDetalle.ActiveCell = this.grdDetalle.ActiveRow.Cells[this.grdDetalle.ActiveRow.IsAddRow ? "codigomonedaoriginal" : "tasacambio"];
 				this.grdDetalle.PerformAction(UltraGridAction.EnterEditMode);
 			}
 		}
@@ -274,6 +274,10 @@ namespace Galnelin.Bodega
 				AlertasSistema.Saved();
 				this.cmdRefrescar_Click_1(sender,e);
 			}
+			else
+			{
+				e.Cancel = true;
+			}
 		}
 
 		private void cmdAnterior_Click(object sender, System.EventArgs e)
@@ -313,7 +317,7 @@ namespace Galnelin.Bodega
 				}
 				else
 				{
-					this.grdDetalle.ActiveCell = this.grdDetalle.ActiveRow.Cells["codigomonedaoriginal"];
+					this.grdDetalle.ActiveCell = this.grdDetalle.ActiveRow.Cells["tasacambio"];
 				}
 				this.grdDetalle.PerformAction(UltraGridAction.EnterEditMode);
 			}
