@@ -890,11 +890,10 @@ namespace Galnelin.Bodega
                         PgSqlCommand updatefamiliasucursal = new PgSqlCommand("select * from funciones.sp_update_familia(:sucursal,:familia,:f_inicio_descuento,:f_final_descuento,:impuesto,:utilidad_detalle,:utilidad_flota,:utilidad_mayorista,:descuento_detalle_contado,:descuento_flota_contado,:descuento_mayorista_contado,:descuento_detalle_credito,:descuento_flota_credito,:descuento_mayorista_credito)", psConnection);
                         updatefamiliasucursal.Parameters.Add("sucursal", PgSqlType.VarChar).Value = sSucursal;
                         updatefamiliasucursal.Parameters.Add("familia", PgSqlType.VarChar).Value = txtfamilia.Text.Trim();
-                        // Only the "(ninguna)" text is treated as no date here; an empty text
-                        // still goes through Convert.ToDateTime, unlike the insert path which
-                        // checks both.
-                        updatefamiliasucursal.Parameters.Add("f_inicio_descuento", PgSqlType.TimeStamp).Value = cmbfechainiciodescuento.Text != "(ninguna)" ? Convert.ToDateTime(cmbfechainiciodescuento.Value) : System.Convert.DBNull;
-                        updatefamiliasucursal.Parameters.Add("f_final_descuento", PgSqlType.TimeStamp).Value = cmbfechafinaldescuento.Text != "(ninguna)" ? Convert.ToDateTime(cmbfechafinaldescuento.Value) : System.Convert.DBNull;
+                        // A blank or "(ninguna)" text is treated as no date here, as in the
+                        // insert path.
+                        updatefamiliasucursal.Parameters.Add("f_inicio_descuento", PgSqlType.TimeStamp).Value = cmbfechainiciodescuento.Text != "(ninguna)" && cmbfechainiciodescuento.Text != "" ? Convert.ToDateTime(cmbfechainiciodescuento.Value) : System.Convert.DBNull;
+                        updatefamiliasucursal.Parameters.Add("f_final_descuento", PgSqlType.TimeStamp).Value = cmbfechafinaldescuento.Text != "(ninguna)" && cmbfechafinaldescuento.Text != "" ? Convert.ToDateTime(cmbfechafinaldescuento.Value) : System.Convert.DBNull;
                         updatefamiliasucursal.Parameters.Add("impuesto", PgSqlType.Numeric).Value = Convert.ToDecimal(txtimpuesto.Value);
                         updatefamiliasucursal.Parameters.Add("utilidad_detalle", PgSqlType.Numeric).Value = Convert.ToDecimal(txtutilidaddetalle.Value);
                         updatefamiliasucursal.Parameters.Add("utilidad_flota", PgSqlType.Numeric).Value = Convert.ToDecimal(txtutilidadflota.Value);
