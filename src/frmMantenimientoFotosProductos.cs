@@ -295,7 +295,7 @@ namespace Galnelin.Bodega
                         // and ".jpg". For code "AB12" and counter 37 this gives "AB12_37.jpg". The
                         // directory text is joined with no separator, so the configured folder
                         // must end with one.
-                        string destino = this.txtDirectorioFoto.Text + this.txtCodigoProducto.Text.Trim() + "_" + ultimaFoto + ".jpg";
+                        string destino = this.txtDirectorioFoto.Text.Trim() + this.txtCodigoProducto.Text.Trim() + "_" + ultimaFoto + ".jpg";
                         File.Copy(origen, destino, true);
 
                         // Insertar registro en la base de datos
@@ -366,22 +366,27 @@ namespace Galnelin.Bodega
                 {
                     // Inicio la transaccion
                     PgSqlTransaction tn = psConnection.BeginTransaction();
+                    bool bConfirmado = false;
 
                     try
                     {
-                        // For each selected row, the photo file is deleted first and then its
-                        // record. All records are removed under one transaction.
+                        // For each selected row, its record is removed under one transaction.
+                        // The photo files are deleted only after the commit succeeds.
                         foreach (UltraGridRow row in grdDetalle.Selected.Rows)
                         {
-                            // Borrar imagen localmente
-                            File.Delete(txtDirectorioFoto.Text.Trim() + row.Cells["filename"].Value);
-
                             // Eliminar registro de la base de datos
                             BorrarRegistro(row.Cells["filename"].Value.ToString());
                         }
                        
                         // Commit de la transaccion
                         tn.Commit();
+                        bConfirmado = true;
+
+                        foreach (UltraGridRow row in grdDetalle.Selected.Rows)
+                        {
+                            // Borrar imagen localmente
+                            File.Delete(txtDirectorioFoto.Text.Trim() + row.Cells["filename"].Value);
+                        }
 
                         // Muestro el mensaje
                         MessageBox.Show("Imagen(es) eliminada(s) con exito!", "GALNELIN", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -392,7 +397,8 @@ namespace Galnelin.Bodega
                     catch (Exception ex)
                     {
                         // Rollback de la transaccion
-                        tn.Rollback();
+                        if (!bConfirmado)
+                            tn.Rollback();
 
                         // Muestro el mensaje
                         MessageBox.Show("Ocurrio un error en la operacion!\n" + ex.Message + "\n" + ex.Source + "\n" + ex.StackTrace, "GALNELIN", MessageBoxButtons.OK, MessageBoxIcon.Error);
