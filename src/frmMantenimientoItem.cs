@@ -251,12 +251,17 @@ namespace Galnelin.Bodega
                 commandv.Parameters.Add("dfc", PgSqlType.Decimal).Value = txtdfc.Value;
                 commandv.Parameters.Add("dm", PgSqlType.Decimal).Value = txtdm.Value;
                 commandv.Parameters.Add("dmc", PgSqlType.Decimal).Value = txtdmc.Value;
+                PgSqlTransaction transaction = null;
                 try
                 {
+                    transaction = pscConnection.BeginTransaction();
+                    command.Transaction = transaction;
+                    commandv.Transaction = transaction;
                     // The order is fixed: the discount call runs only after update_producto_v2
                     // succeeds.
                     command.ExecuteScalar();
                     commandv.ExecuteNonQuery();
+                    transaction.Commit();
                     AlertasSistema.Saved();
                     // After a successful save the form is cleared for the next code. After a
                     // failure the entered values stay so they can be fixed.
@@ -264,6 +269,10 @@ namespace Galnelin.Bodega
                 }
                 catch (PgSqlException xcp)
                 {
+                    if (transaction != null)
+                    {
+                        transaction.Rollback();
+                    }
                     AlertasSistema.Error(xcp.Message);
                 }
         }
@@ -302,9 +311,9 @@ namespace Galnelin.Bodega
                     }
 
 
-                    cmdBorrar.Enabled = true;
-                    cmdSalvar.Enabled = true;
-                    txtDescripcion.Focus();
+                    cmdBorrar.Enabled = !txtCodigoProducto.Enabled;
+                    cmdSalvar.Enabled = txtCodigoProducto.Text != "";
+                    if (txtCodigoProducto.Text != "") txtDescripcion.Focus();
                 }
                 else
                 {
