@@ -41,6 +41,7 @@ namespace Galnelin.Bodega
         private Infragistics.Win.UltraWinSchedule.UltraCalendarCombo cmbfechafinaldescuento;
         private Infragistics.Win.UltraWinEditors.UltraTextEditor txtdescripcion;
         private string sSucursal;
+        private string sCodigoCargado;
 		/// <summary>
 		/// Variable del diseador requerida.
 		/// </summary>
@@ -738,6 +739,8 @@ namespace Galnelin.Bodega
             if (e.KeyCode == Keys.F12) this.Close();
             if (e.KeyCode == Keys.F8) cmdnuevo_Click(sender, e);
             // Checking Enabled keeps F5 from saving before a product has been loaded.
+            // A code typed since the last lookup is looked up first, so the save uses its own values.
+            if (e.KeyCode == Keys.F5 && cmdmodificar.Enabled && txtcodigoproducto.Text.Trim() != sCodigoCargado) txtfamilia_Leave(sender, e);
             if (e.KeyCode == Keys.F5 && cmdmodificar.Enabled) cmdmodificar_Click(sender, e);            
         }
 
@@ -957,6 +960,7 @@ namespace Galnelin.Bodega
                     // Saving is enabled only after a matching inventory row has been read for this
                     // branch.
                     cmdmodificar.Enabled = true;
+                    sCodigoCargado = txtcodigoproducto.Text.Trim();
                 }
                 // The reader is closed before anything else runs on the same connection, including
                 // the cmdnuevo_Click path and later commands.
