@@ -357,8 +357,11 @@ namespace Galnelin.Bodega
 				{
 					mDetalle.ModificarRegistro();
 				}
-				// An edit that clears the cell leaves a null value, and this cast then throws.
-				mDetalle.TasaCambio = (decimal)e.Cell.Value;
+				// An edit that clears the cell leaves a null value, which is not stored.
+				if(e.Cell.Value != null && e.Cell.Value != DBNull.Value)
+				{
+					mDetalle.TasaCambio = (decimal)e.Cell.Value;
+				}
 			}
 		}
 
@@ -479,9 +482,20 @@ namespace Galnelin.Bodega
 				if(cbxCodigo.Value == null || (mMoneda.RecuperarRegistro((int)cbxCodigo.Value) == false))
 				{
 					int iContador;
-					// The new code is the current count plus one, e.g. 4 currencies loaded gives
-					// code 5; this assumes codes run 1..n with no gaps.
-					iContador = mdcMonedas.Count + 1;
+					// The new code is one above the highest loaded code, so gaps left by deleted
+					// currencies are never reused.
+					iContador = 0;
+					Iterator yIterator = mdcMonedas.Iterator();
+					Moneda mIndice = (Moneda) yIterator.First();
+					while(mIndice != null)
+					{
+						if(mIndice.CodigoMoneda > iContador)
+						{
+							iContador = mIndice.CodigoMoneda;
+						}
+						mIndice = (Moneda) yIterator.Next();
+					}
+					iContador = iContador + 1;
 					mMoneda.AgregarRegistro(iContador);
 					mMoneda.Descripcion = cbxCodigo.Text;
 					bNuevo = true;

@@ -50,6 +50,26 @@ namespace Galnelin.Bodega.Tests.Maestros
 			}
 		}
 
+		// A new currency after a gap in the codes (one left by a deleted currency): it gets the code after the highest and is saved.
+		[Fact]
+		public void ANewCurrencyAfterAGapInTheCodesIsSaved()
+		{
+			string nombre = "Yen " + Guid.NewGuid().ToString("N").Substring(0, 6);
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs(DialogResult.Yes))
+			{
+				Db.Scalar(cn, "insert into monedas (codigomoneda, descripcion) select count(*) + 2, :p0 from monedas on conflict do nothing", "Hueco " + nombre);
+				main.Show();
+				Ui.Menu(main, "mmMaestros_Monedas");
+				var form = main.MdiChildren.OfType<frmMantenimientoMonedas>().Single();
+				Ui.Type(form, "cbxCodigo", nombre);
+				Ui.Leave(form, "cbxCodigo");
+				Assert.Equal(new[] { "La moneda: " + nombre + ", no se ha encontrado, Desea agregar una nueva moneda?", "Se han salvado los cambios en moneda." }, dialogs.Said);
+				Assert.Equal(1L, Db.Scalar(cn, "select count(*) from monedas where descripcion = :p0", nombre));
+			}
+		}
+
 		// A new currency's name typed in Moneda and Tab: its question, No; the question is shown once and the typing goes into
 		// Moneda, where the screen put the focus after the box (issue 45, item 1), in place of its text, selected as it gets the focus.
 		[Fact]
