@@ -248,6 +248,10 @@ namespace Galnelin.Bodega
                 AlertasSistema.Saved();
                 cmdRefrescar_Click(sender, e);
             }
+            else
+            {
+                e.Cancel = true;
+            }
         }
 
         private void cmdAnterior_Click(object sender, EventArgs e)
