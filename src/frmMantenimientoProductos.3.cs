@@ -286,11 +286,12 @@ namespace Galnelin.Bodega
                                                                                               )", pscConnection);
 
             lcmdObtenerOemCatalogo.Parameters.Add("p_codigoproducto", PgSqlType.VarChar).Value = pCodigoProducto;
+            PgSqlDataReader lPgSqlReader = null;
             try
             {
-                // Any exception here is swallowed, so the text box keeps its earlier state; the
-                // reader is not closed on that path.
-                PgSqlDataReader lPgSqlReader = lcmdObtenerOemCatalogo.ExecuteReader();
+                // On any exception the reader is closed, the field is cleared and locked, and the
+                // error is shown.
+                lPgSqlReader = lcmdObtenerOemCatalogo.ExecuteReader();
 
                 if (lPgSqlReader.Read())
                 {
@@ -307,6 +308,10 @@ namespace Galnelin.Bodega
             }
             catch (Exception e)
             {
+                if (lPgSqlReader != null) lPgSqlReader.Close();
+                txtOemCatalogo.Text = "";
+                txtOemCatalogo.ReadOnly = true;
+                CajaDialogo.Error("Algo salió mal en el momento de obtener el OEM de catálogo. " + e.Message);
             }
         }
 
@@ -340,7 +345,8 @@ namespace Galnelin.Bodega
                     " ya está vinculada al producto " + lPgSqlReader.GetString("codigoproducto"),
                     CajaDialogo.BotonesDialogo.OK);
 
-                    // Returns before Close, so the reader stays open on this path.
+                    // The reader is closed before returning on this path.
+                    lPgSqlReader.Close();
                     return true;
                 }
                 else
@@ -384,15 +390,15 @@ namespace Galnelin.Bodega
         }
 
         /// <summary>
-        /// The reorder controls appear only when column 0 of the first row is true. Column 1 can
-        /// only switch the option on; it never hides the controls or resets the value, so
-        /// cmdNuevo_Click has to clear them.
+        /// The reorder controls appear only when column 0 of the first row is true. They are
+        /// hidden first; when shown, the option takes column 1.
         /// </summary>
         private void muestra_concidicion_pedidos(string codigoProductos)
         {
             PgSqlCommand lcmdMuestraPedidosEspeciales =
                 new PgSqlCommand(@"SELECT * FROM funciones.ft_proveedor_nacional (    :p_codigoproducto);", this.pscConnection);
             lcmdMuestraPedidosEspeciales.Parameters.Add("p_codigoproducto", PgSqlType.VarChar).Value = codigoProductos;
+            opc_GeneraPedidosLocales.Visible = lbPedidosLocales.Visible = false;
 
             try
             {
@@ -404,10 +410,10 @@ namespace Galnelin.Bodega
                     if (lPgSqlReader.GetBoolean(0))
                     {
                         opc_GeneraPedidosLocales.Visible = lbPedidosLocales.Visible = true;
-                        if (lPgSqlReader.GetBoolean(1))
-                            opc_GeneraPedidosLocales.Value = true;
+                        opc_GeneraPedidosLocales.Value = lPgSqlReader.GetBoolean(1);
                     }
                 }//end if read
+                lPgSqlReader.Close();
             }
             catch (Exception e)
             {
@@ -482,12 +488,13 @@ namespace Galnelin.Bodega
             PgSqlDataAdapter lda = new PgSqlDataAdapter(lcmdProductosCombos);
             try
             {
-                // A failed fill is ignored and leaves the grid empty, because the table was
-                // cleared first.
+                // A failed fill leaves the grid empty, because the table was cleared first; the
+                // error is shown to the user.
                 lda.Fill(dsProducto1.t_producto_producto1);
             }
             catch (Exception e)
             {
+                CajaDialogo.Error("Algo salió mal en el momento de cargar los productos equivalentes. " + e.Message);
             }
 
             // The grid is read right after the fill, so its rows already reflect the new data.

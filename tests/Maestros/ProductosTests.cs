@@ -400,6 +400,30 @@ namespace Galnelin.Bodega.Tests.Maestros
 			}
 		}
 
+		// A product of a national supplier that takes part in the local orders opens with that option on, and opening it keeps it stored.
+		[Fact]
+		public void OpeningAProductKeepsItsLocalOrders()
+		{
+			string familia = "F" + Guid.NewGuid().ToString("N").Substring(0, 5);
+			string codigo = familia + "-C1K1S1-1234";
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs())
+			{
+				Db.Scalar(cn, "insert into familia (codigofamilia, descripcion, impuesto, porcentajedetalle) values (:p0, 'Filtros', 15, 30)", familia);
+				Db.Scalar(cn, "insert into proveedores (codigoproveedor, nombre, tipoproveedor) values (:p0, 'Nacional', 1)", familia);
+				Db.Scalar(cn, "insert into producto (codigoproducto, codigofamilia, codigocategoria, codigoclase, codigosubclase, descripcion, oem, codigoproveedor, genera_pedidos_locales) values (:p0, :p1, 'C1', 'K1', 'S1', 'Filtro de aceite', 'PH3614', :p1, true)", codigo, familia);
+				Db.Scalar(cn, "insert into inventario (codigoproducto, sucursal, cantidad, costo) values (:p0, '00', 3, 10)", codigo);
+				main.Show();
+				Ui.Menu(main, "mMaestros_Producto");
+				var form = main.MdiChildren.OfType<frmMantenimientoProductos>().Single();
+				Cargar(form, familia, "1234");
+				Assert.Equal(true, Ui.Get<Infragistics.Win.UltraWinEditors.UltraOptionSet>(form, "opc_GeneraPedidosLocales").Value);
+				Assert.Equal(true, Db.Scalar(cn, "select genera_pedidos_locales from producto where codigoproducto = :p0", codigo));
+				Assert.Empty(dialogs.Said);
+			}
+		}
+
 		// The product's family, category, class, sub-class and id typed, then Return loads it (or starts a new one).
 		private static void Cargar(Form form, string familia, string id)
 		{
