@@ -64,6 +64,8 @@ namespace Galnelin.Bodega
                 psCommand.Parameters.Add("oemsecid", PgSqlType.Integer).Value = pOemSecundarioID;
                 PgSqlDataReader psReader;
                 psReader = psCommand.ExecuteReader();
+                try
+                {
                 // Reset before reading so a missing ID reports false. Fields filled by an earlier
                 // successful read keep their old values.
                 Recuperado = false;
@@ -80,9 +82,12 @@ namespace Galnelin.Bodega
                     CodigoProducto_Origen = psReader.GetString(6);
                     Recuperado = true;
                 }
-                // The reader is closed only on this path; an exception while reading leaves it
-                // open on the shared connection.
-                psReader.Close();
+                }
+                finally
+                {
+                    // The reader is closed on every path, so the shared connection stays usable.
+                    psReader.Close();
+                }
 
                 return Recuperado;
             }
