@@ -73,6 +73,10 @@ namespace Galnelin.Bodega
             // The search form is built once per instance, for sales, with the branch number of
             // record "00".
             frm = new frmConsultaProducto(this.pscConnection, sucural.NumSucursal, TipoFacturacion.Venta, sUser, 0);
+
+            cFotografiasProducto1.sSucursal = "00";
+            cFotografiasProducto1.psConnection = this.pscConnection;
+            cProductoAplicacionesCatalogo1.psConnection = this.pscConnection;
         }
 
         /// <summary>
