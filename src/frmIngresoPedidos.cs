@@ -956,6 +956,7 @@ namespace Galnelin.Bodega
                         // The dialog result is written back even when the search is closed without
                         // a choice, whatever p.Oem holds at that point.
                         this.grdDetalle.ActiveRow.Cells["oem"].Value = p.Oem;
+                        p.Dispose();
                     }
                 }
             }
@@ -1134,7 +1135,7 @@ namespace Galnelin.Bodega
                 //Quitamos del objeto la ultima fila
                 pPedido.Detalle.DeleteRow(this.grdDetalle.Rows.Count - 1);
                 //Recogemos la penultima fila en el objeto creado
-                ugrFila = this.grdDetalle.Rows[this.grdDetalle.Rows.Count - 2];
+                ugrFila = this.grdDetalle.Rows.Count > 1 ? this.grdDetalle.Rows[this.grdDetalle.Rows.Count - 2] : null;
                 //Eliminamos la ultima fila del datasource
                 ((DataTable)this.grdDetalle.DataSource).Rows.RemoveAt(this.grdDetalle.Rows.Count - 1);
             }
@@ -1179,10 +1180,13 @@ namespace Galnelin.Bodega
             //Establecemos el foco de vuelta en el grid
             this.grdDetalle.Focus();
             //Y ponemos de vuelta la ultima fila
-            this.grdDetalle.ActiveRow = ugrFila;
-            this.grdDetalle.ActiveRow.Cells["oem"].Activate();
-            //Entramos en modo de edicion de celda
-            this.grdDetalle.PerformAction(Infragistics.Win.UltraWinGrid.UltraGridAction.EnterEditMode);
+            if (ugrFila != null)
+            {
+                this.grdDetalle.ActiveRow = ugrFila;
+                this.grdDetalle.ActiveRow.Cells["oem"].Activate();
+                //Entramos en modo de edicion de celda
+                this.grdDetalle.PerformAction(Infragistics.Win.UltraWinGrid.UltraGridAction.EnterEditMode);
+            }
 		}
 
 		private void cmdNuevo_Click(object sender, System.EventArgs e)
@@ -1267,6 +1271,10 @@ namespace Galnelin.Bodega
                 int iContador = 0;
                 foreach (DataRow rwExel in dtExcel.Rows)
                 {
+                    if (Convert.IsDBNull(rwExel["precio"]) || Convert.IsDBNull(rwExel["cantidad"]))
+                    {
+                        continue;
+                    }
                     iContador = 0;
                     // The counter is used as a row index into the grid and into pPedido.Detalle at
                     // once, so this loop relies on dtTable, the grid rows and the detail list
@@ -1622,6 +1630,9 @@ namespace Galnelin.Bodega
                 case "p":
                     this.lblEstado.Text = "PEDIDO AL PROVEEDOR";
                     this.cmdConfirmar.Text = "Conf. Prov. (F4)";
+                    this.cmdConfirmar.Visible = true;
+                    this.txtTotal.Visible = true;
+                    this.lblTotal.Visible = true;
                     // Import is offered only while waiting for the supplier confirmation, which is
                     // when the pre-invoice arrives.
                     this.cmdImportar.Visible = true;
@@ -1633,6 +1644,8 @@ namespace Galnelin.Bodega
                 case "c":
                     this.lblEstado.Text = "CONFIRMADO POR EL PROVEEDOR";
                     this.cmdConfirmar.Visible = false;
+                    this.txtTotal.Visible = true;
+                    this.lblTotal.Visible = true;
                     this.cmdImportar.Visible = false;
                     this.lblCotiz.Visible = true;
                     this.txtNumeroFactura.Visible = true;
@@ -1642,6 +1655,8 @@ namespace Galnelin.Bodega
                 case "i":
                     this.lblEstado.Text = "INGRESADO A INVENTARIO";
                     this.cmdConfirmar.Visible = false;
+                    this.txtTotal.Visible = true;
+                    this.lblTotal.Visible = true;
                     this.cmdImportar.Visible = false;
                     // A received order ("i") is read-only, so Save is turned off.
                     this.cmdSalvar.Enabled = false;
@@ -1663,8 +1678,10 @@ namespace Galnelin.Bodega
         {
             // The report takes the keys from the text boxes, so it prints the stored order as last
             // saved, not any unsaved edits.
-            frmRptPedido pReporte = new frmRptPedido(this.pscConnection, this.txtNumeroPedido.Text, this.txtCodigoProveedor.Text);
-            pReporte.ShowDialog();
+            using (frmRptPedido pReporte = new frmRptPedido(this.pscConnection, this.txtNumeroPedido.Text, this.txtCodigoProveedor.Text))
+            {
+                pReporte.ShowDialog();
+            }
         }
 
         private void txtNumeroFactura_KeyDown(object sender, KeyEventArgs e)

@@ -204,6 +204,24 @@ namespace Galnelin.Bodega.Tests.Compras
 			}
 		}
 
+		// Borrar on an order without lines, whose grid holds only the empty line added on load: the order is deleted.
+		[Fact]
+		public void BorrarDeletesAnOrderWithoutLines()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs(DialogResult.Yes))
+			{
+				string proveedor = Datos.Proveedor(cn), pedido = Datos.Pedido(cn, proveedor, "e");
+				main.Show();
+				Ui.Menu(main, "mCompras_IngresoPedidos");
+				var form = main.MdiChildren.OfType<frmIngresoPedidos>().Single();
+				Cargar(form, proveedor, pedido);
+				Ui.Click(form, "cmdBorrar");
+				Assert.Equal(0L, Db.Scalar(cn, "select count(*) from pedidos where numeropedido = :p0", pedido));
+			}
+		}
+
 		private static void Cargar(Form form, string proveedor, string pedido)
 		{
 			form.Show();
