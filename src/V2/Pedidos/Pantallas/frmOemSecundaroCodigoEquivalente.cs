@@ -301,10 +301,10 @@ namespace Galnelin.Bodega.V2.Pedidos.Pantallas
                         // needs the old value.
                         string codigo_temporal = this.codigo_producto.ToString().Trim();
                         AsociarProductoEquivalente(this.codigo_producto.ToString().Trim(), nuevoCodigoProding.Trim());
-                        // Both grids are reloaded while codigo_producto still holds the temporary
-                        // code, so they show that product's rows, including the new link.
-                        this.CargarProductosCombosEquivalentes(this.codigo_producto.ToString().Trim());
-                        this.CargarOEMSecundarios(this.codigo_producto.ToString().Trim());
+                        // Both grids are reloaded for the found product, which the form switches
+                        // to on the next line.
+                        this.CargarProductosCombosEquivalentes(nuevoCodigoProding.Trim());
+                        this.CargarOEMSecundarios(nuevoCodigoProding.Trim());
                         this.codigo_producto = nuevoCodigoProding.Trim();
 
                         p = new Producto(this.pscConnection);
@@ -548,8 +548,8 @@ namespace Galnelin.Bodega.V2.Pedidos.Pantallas
         }
 
         /// <summary>
-        /// The table is cleared before Fill, and Fill errors are swallowed, so a failed query
-        /// leaves the grid empty.
+        /// The table is cleared before Fill, so a failed query leaves the grid empty and a
+        /// message is shown.
         /// </summary>
         private void CargarProductosCombosEquivalentes(string pCodigoProducto)
         {
@@ -574,9 +574,9 @@ namespace Galnelin.Bodega.V2.Pedidos.Pantallas
             {
                 adaptadorProductosCombosEquivalentes.Fill(dsProducto1.t_producto_producto1);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                MessageBox.Show("Error al cargar productos relacionados." + ex.Message);
             }
 
         }
