@@ -1474,7 +1474,7 @@ namespace Galnelin.Bodega.V2.Compra.Componentes
             switch (e.Cell.Column.Key)
             {
                 case "oem":
-                    cdDetalle.Oem = (string)e.Cell.Value;
+                    cdDetalle.Oem = System.Convert.ToString(e.Cell.Value);
 
                     e.Cell.Row.Cells["descripcion_oem"].Value = e.Cell.Value;
 
@@ -1952,7 +1952,8 @@ namespace Galnelin.Bodega.V2.Compra.Componentes
             sqlCmd.Parameters.Add("codigoproducto", PgSqlType.Char).Value = sCodigo; 
 			try
             {
-                uRow.Cells["inventario"].Value = System.Convert.ToInt32(sqlCmd.ExecuteScalar());
+                object oInventario = sqlCmd.ExecuteScalar();
+                uRow.Cells["inventario"].Value = (oInventario == null || oInventario is System.DBNull) ? 0 : System.Convert.ToInt32(oInventario);
             }
             catch (PgSqlException e)
             {
