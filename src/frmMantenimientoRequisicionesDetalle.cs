@@ -479,6 +479,10 @@ namespace Galnelin.Bodega
                 // Colours are recomputed from the database after the deletes.
                 PintarFilas();
             }
+            else
+            {
+                e.Cancel = true;
+            }
         }
 
         private void BorrarFila(object value)
