@@ -684,12 +684,16 @@ namespace Galnelin.Bodega.V2.Catalogo.Formas
 
         /// <summary>
         /// Marca is cleared along with the rest. Its list is reloaded when the Focus call below
-        /// fires cbxMarca_Enter.
+        /// fires cbxMarca_Enter, or directly when Marca already has focus.
         /// </summary>
         private void cmdLimpiar_Click(object sender, EventArgs e)
         {
             LimpiarCombos(true, true, true, true, true, true, true);
             txtSeleccion.Text = "";
+            if (cbxMarca.ContainsFocus)
+            {
+                LlenarComboMarca();
+            }
             cbxMarca.Focus();
         }
 
@@ -1106,7 +1110,7 @@ namespace Galnelin.Bodega.V2.Catalogo.Formas
         private void LlenarComboEspecificacion()
         {
             // With no model selected, the user gets a warning and the list is left unchanged.
-            if (cbxModelo.Value != null)
+            if (cbxModelo.Value is int)
             {
                 PgSqlCommand command = new PgSqlCommand("SELECT * FROM taller.tools_catalogo_busqueda_modelomotor(:modeloid)", psConnection);
                 command.Parameters.Add("modeloid", PgSqlType.Integer).Value = (int)cbxModelo.Value;
@@ -1357,30 +1361,47 @@ namespace Galnelin.Bodega.V2.Catalogo.Formas
 
             PgSqlDataReader sdr = command.ExecuteReader();
 
-            if (sdr.Read())
+            bool bEncontrado = false;
+            string marca = null;
+            int marcaid = 0, anio = 0, modeloid = 0, espef = 0;
+            try
             {
-                // Column 0 is especificacionid. The combo further down is set from column 1,
-                // modelomotorid.
-                iEspecificacionesVehiculo = sdr.GetInt32(0);
+                if (sdr.Read())
+                {
+                    bEncontrado = true;
+                    // Column 0 is especificacionid. The combo further down is set from column 1,
+                    // modelomotorid.
+                    iEspecificacionesVehiculo = sdr.GetInt32(0);
+                    marca = sdr.GetString(5);
+                    marcaid = sdr.GetInt32(4);
+                    anio = sdr.GetInt32(8);
+                    modeloid = sdr.GetInt32(3);
+                    espef = sdr.GetInt32(1);
+                }
+            }
+            finally
+            {
+                sdr.Close();
+            }
+
+            if (bEncontrado)
+            {
                 cbxMarca_Enter(this, EventArgs.Empty);    
                 // Marca is matched by text, because its items hold brand names rather than ids.
-                cbxMarca.Text = sdr.GetString(5);
+                cbxMarca.Text = marca;
 
                 cbxVersion_Enter(this, EventArgs.Empty);
-                cbxVersion.Value = sdr.GetInt32(4);
+                cbxVersion.Value = marcaid;
 
                 cbxAnio_Enter(this, EventArgs.Empty);
-                cbxAnio.Value = sdr.GetInt16(8);
+                cbxAnio.Value = anio;
 
                 cbxModelo_Enter(this, EventArgs.Empty);
-                cbxModelo.Value = sdr.GetString(3);
+                cbxModelo.Value = modeloid;
 
                 cbxEspecificacion_Enter(this, EventArgs.Empty);
-                string estilo = sdr.GetString(10);
-                int espef = sdr.GetInt32(1);
                 cbxEspecificacion.Value = espef;
             }
-            sdr.Close();
            
         }
 
