@@ -1253,12 +1253,11 @@ namespace Galnelin.Bodega
                 ((DataTable)this.grdDetalle.DataSource).Rows.RemoveAt(this.grdDetalle.Rows.Count - 1);
             }
             //Mostramos el dialog de buscar archivo, si no encontramos el archivo nos retornara una cadena vacia
-            ofdDialog.ShowDialog();
+            if (ofdDialog.ShowDialog() != DialogResult.OK)
+                return;
             //Recogemos la ruta del archivo en un variable de tipo string
             try
             {
-                // If the dialog is cancelled, FileName stays as it was; an empty path makes the
-                // OLE DB open fail, and that failure surfaces as an OleDbException below.
                 string sPath = ofdDialog.FileName;
                 // The Jet 4.0 provider with Excel 8.0 reads only the .xls format, which is why
                 // ofdDialog filters on *.xls. HDR=YES makes the first sheet row the column names,
