@@ -35,6 +35,8 @@ namespace Infragistics.Win.UltraWinGrid
 		public CellsCollection Cells { get { return cells ?? (cells = new CellsCollection(this)); } }
 		internal CellsCollection CellsOrNull { get { return cells; } }
 		public int Index { get { return ParentCollection == null ? -1 : ParentCollection.List.IndexOf(this); } }
+		// The row's position in the bound list, which sorting the grid does not change.
+		public int ListIndex { get { return ParentCollection == null || ParentCollection.SourceList == null || ListObject == null ? -1 : ParentCollection.SourceList.IndexOf(ListObject); } }
 		public Appearance Appearance { get { return appearance ?? (appearance = NewAppearance()); } }
 		public Appearance CellAppearance { get { return cellAppearance ?? (cellAppearance = NewAppearance()); } }
 		public Appearance RowSelectorAppearance { get { return rowSelectorAppearance ?? (rowSelectorAppearance = NewAppearance()); } }
