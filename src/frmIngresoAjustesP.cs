@@ -723,8 +723,9 @@ namespace Galnelin.Bodega {
         /// </summary>
         private void grdDetalle_AfterRowInsert(object sender, Infragistics.Win.UltraWinGrid.RowEventArgs e) {
             // Every grid row carries the header's number and branch. The matching detail object is
-            // added at the same position, so grid row index N and aAjuste.Detalle[N] always refer
-            // to the same line. The other handlers rely on that.
+            // added at the same position, so the row at position N of the bound table (ListIndex,
+            // which a sort of the grid does not change) and aAjuste.Detalle[N] always refer to the
+            // same line. The other handlers rely on that.
             e.Row.Cells["numeroajuste"].Value = txtNumeroAjuste.Text;
             e.Row.Cells["sucursal"].Value = sSucursal;
             aAjuste.Detalle.NewDetalle(txtNumeroAjuste.Text, sSucursal);
@@ -749,7 +750,7 @@ namespace Galnelin.Bodega {
             // adjustment is blocked until the next save.
             cmdAjuste.Enabled = false;
             if (e.Cell.Column.Key == "codigoproducto") {
-                AjustesPDetalle afDetalle = ((AjustesPDetalle)aAjuste.Detalle[e.Cell.Row.Index]);
+                AjustesPDetalle afDetalle = ((AjustesPDetalle)aAjuste.Detalle[e.Cell.Row.ListIndex]);
 
                 // The product must exist and also have an inventory record in this branch. If
                 // either lookup fails, the row's description, cost and stock are blanked, so the
@@ -782,7 +783,7 @@ namespace Galnelin.Bodega {
                 
             }// fin if codigo producto.
             else if(e.Cell.Column.Key == "cantidad"){
-                    AjustesPDetalle afDetalle = ((AjustesPDetalle)aAjuste.Detalle[e.Cell.Row.Index]);
+                    AjustesPDetalle afDetalle = ((AjustesPDetalle)aAjuste.Detalle[e.Cell.Row.ListIndex]);
 
                     try {
                         // The unboxing cast assumes the cell holds an int. A GalnelinException
@@ -793,10 +794,12 @@ namespace Galnelin.Bodega {
                     catch (GalnelinException err) {
                         AlertasSistema.Error(err.Message);                        
                     }
+                    catch (InvalidCastException) {
+                    }
 
             }// fin else if si es cantidad.
             else if (e.Cell.Column.Key == "tipoajuste") { 
-                AjustesPDetalle afDetalle = ((AjustesPDetalle)aAjuste.Detalle[e.Cell.Row.Index]);
+                AjustesPDetalle afDetalle = ((AjustesPDetalle)aAjuste.Detalle[e.Cell.Row.ListIndex]);
                 // Changing the type flips the line between surplus and shortage. The line total
                 // and the new stock are recalculated and copied back to the grid.
                 afDetalle.TipoAjuste = (bool)e.Cell.Value;
@@ -805,11 +808,11 @@ namespace Galnelin.Bodega {
                 grdDetalle.Rows[e.Cell.Row.Index].Cells["newinventario"].Value = afDetalle.InventarioNuevo;
             }// fin if tipo ajuste.
             else if (e.Cell.Column.Key == "observacion") {
-                AjustesPDetalle afDetalle = ((AjustesPDetalle)aAjuste.Detalle[e.Cell.Row.Index]);
+                AjustesPDetalle afDetalle = ((AjustesPDetalle)aAjuste.Detalle[e.Cell.Row.ListIndex]);
                 afDetalle.Observaciones = e.Cell.Text;
             }// fin if observaciones.
             else if (e.Cell.Column.Key == "borrar") {
-                AjustesPDetalle afDetalle = ((AjustesPDetalle)aAjuste.Detalle[e.Cell.Row.Index]);
+                AjustesPDetalle afDetalle = ((AjustesPDetalle)aAjuste.Detalle[e.Cell.Row.ListIndex]);
                 // Ticking borrar marks the detail for deletion when saved. Unticking it marks the
                 // detail for update again.
                 if ((bool)e.Cell.Value) {
@@ -870,7 +873,7 @@ namespace Galnelin.Bodega {
                 else if (grdDetalle.ActiveCell.Column.Key == "tipoajuste") {
                     // The line and the footer totals are refreshed when leaving the type cell,
                     // because the drop-down value may only be committed at that point.
-                    AjustesPDetalle afDetalle = ((AjustesPDetalle)aAjuste.Detalle[grdDetalle.ActiveRow.Index]);
+                    AjustesPDetalle afDetalle = ((AjustesPDetalle)aAjuste.Detalle[grdDetalle.ActiveRow.ListIndex]);
                     afDetalle.CalcularTotal();
                     grdDetalle.Rows[grdDetalle.ActiveRow.Index].Cells["subtotal"].Value = decimal.Round(afDetalle.Total, 2);
                     grdDetalle.Rows[grdDetalle.ActiveRow.Index].Cells["newinventario"].Value = afDetalle.InventarioNuevo;
@@ -1050,6 +1053,7 @@ namespace Galnelin.Bodega {
             while (pgsReader.Read()) {
                 grdDetalle.DisplayLayout.ValueLists["observaciones"].ValueListItems.Add(pgsReader.GetString(0));
             }
+            pgsReader.Close();
         } // fin 
 
         /// <summary>

@@ -204,5 +204,35 @@ namespace Galnelin.Bodega.Tests.Inventario
 				Assert.Equal(2, Convert.ToInt32(Ui.Get<Infragistics.Win.UltraWinEditors.UltraNumericEditor>(form, "txtTotalArticulosFaltante").Value));
 			}
 		}
+
+		// Inventario > Ajustes > Ajustes Pro Forma: a loaded adjustment of two lines sorted by Cantidad (header clicked), the quantity of
+		// the line shown first changed and saved: that line keeps the new quantity, the other its own (issue 130).
+		[Fact]
+		public void ProFormaSortedSavesTheQuantityOnTheLineShown()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs(DialogResult.No))
+			{
+				string uno = Filas.Producto(cn, "01", 13, 8), dos = Filas.Producto(cn, "01", 20, 5);
+				string numero = "AP" + Filas.Clave();
+				Db.Scalar(cn, "insert into ajustes_p (numeroajuste, sucursal, fecha, observaciones) values (:p0, '01', current_date, '')", numero);
+				Db.Scalar(cn, "insert into ajustesdetalle_p (numeroajuste, sucursal, codigoproducto, cantidad, costo, tipoajuste, total, observacion) values (:p0, '01', :p1, 3, 8, 1, 24, '')", numero, uno);
+				Db.Scalar(cn, "insert into ajustesdetalle_p (numeroajuste, sucursal, codigoproducto, cantidad, costo, tipoajuste, total, observacion) values (:p0, '01', :p1, 2, 5, 1, 10, '')", numero, dos);
+				main.Show();
+				Ui.Menu(main, "mInventario_AjustesP");
+				var form = main.MdiChildren.OfType<frmIngresoAjustesP>().Single();
+				Ui.Type(form, "txtNumeroAjuste", numero);
+				Ui.Key(form, "txtNumeroAjuste", Keys.Return);
+				var grid = Ui.Get<UltraGrid>(form, "grdDetalle");
+				Assert.Equal(uno, grid.Rows[0].Cells["codigoproducto"].Value.ToString().Trim());
+				Teclado.Click(grid, -1, "cantidad");
+				Assert.Equal(dos, grid.Rows[0].Cells["codigoproducto"].Value.ToString().Trim());
+				grid.Rows[0].Cells["cantidad"].Value = 7;
+				Ui.Click(form, "cmdGuardar");
+
+				Assert.Equal(uno + "|3," + dos + "|7", Db.Scalar(cn, "select string_agg(trim(codigoproducto) || '|' || cantidad, ',' order by cantidad) from ajustesdetalle_p where numeroajuste = :p0 and sucursal = '01'", numero));
+			}
+		}
 	}
 }
