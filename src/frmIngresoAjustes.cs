@@ -747,6 +747,7 @@ namespace Galnelin.Bodega
                     this.grdDetalle.Rows[e.Cell.Row.Index].Cells["descripcion"].Value = "";
                     this.grdDetalle.Rows[e.Cell.Row.Index].Cells["preciocosto"].Value = 0;
                     this.grdDetalle.Rows[e.Cell.Row.Index].Cells["inventario"].Value = 0;
+                    return;
                 }
 
                 ajustesDetalle.Costo = mcCambio.CambioBaseLocal(ajustesDetalle.Producto.Costo);
@@ -765,6 +766,9 @@ namespace Galnelin.Bodega
                 catch (Galnelin.Core.GalnelinException ex)
                 {
                     AlertasSistema.Error(ex.Message);
+                }
+                catch (System.InvalidCastException)
+                {
                 }
             }
 
@@ -803,6 +807,7 @@ namespace Galnelin.Bodega
                 if (e.KeyCode == Keys.Return)
                 {
                     this.txtObservaciones.Focus();
+                    if (this.grdDetalle.Rows.Count > 0)
                     try
                     {
                         if (this.grdDetalle.Rows[this.grdDetalle.Rows.Count - 1].Cells["codigoproducto"].Value.ToString().Trim() == "" ||
@@ -830,7 +835,7 @@ namespace Galnelin.Bodega
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    if (this.grdDetalle.ActiveCell.Column.Key == "observacion" && this.grdDetalle.ActiveRow.Index == this.grdDetalle.Rows.Count - 1)
+                    if (this.grdDetalle.ActiveCell != null && this.grdDetalle.ActiveCell.Column.Key == "observacion" && this.grdDetalle.ActiveRow.Index == this.grdDetalle.Rows.Count - 1)
                     {
                         // Si el registro del grid está completo y el enter es presionado en el último registro de la última columna...
                         // ... salva la informacion del articulo y crea una línea nueva en la tabla
@@ -849,11 +854,12 @@ namespace Galnelin.Bodega
                     e.Handled = true;
                 }
 
-                if (e.KeyCode == Keys.F2 && this.grdDetalle.ActiveCell.Column.Key == "codigoproducto")
+                if (e.KeyCode == Keys.F2 && this.grdDetalle.ActiveCell != null && this.grdDetalle.ActiveCell.Column.Key == "codigoproducto")
                 {
 					frmConsultaProducto consulta = new frmConsultaProducto(pscConnection, sSucursal, Tools.TipoFacturacion.Contado, pscConnection.UserId, 0);
                     consulta.ShowDialog();
                     this.grdDetalle.Rows[this.grdDetalle.ActiveCell.Row.Index].Cells["codigoproducto"].Value = consulta.CodigoProducto;
+                    consulta.Dispose();
                     e.Handled = true;
                 }
             }		
@@ -973,7 +979,7 @@ namespace Galnelin.Bodega
 
 		private void frmIngresoAjustes_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
-			if(e.KeyCode == Keys.F9)
+			if(e.KeyCode == Keys.F9 && this.cmdGuardar.Enabled)
 			{
 				this.cmdGuardar_Click(sender, EventArgs.Empty);
 				e.Handled = true;
@@ -1017,6 +1023,7 @@ namespace Galnelin.Bodega
             this.txtNumeroAjuste.Text = "";
             this.txtObservaciones.Text = "";
             this.txtTotalValoresFaltante.Value = 0;
+            this.txtTotal.Value = 0;
             this.txtTotalValoresSobrante.Value = 0;
             this.txtTotalArticulosFaltante.Value = 0;
             this.txtTotalArticulosSobrante.Value = 0;            
@@ -1084,6 +1091,7 @@ namespace Galnelin.Bodega
 		{                        
             frmReporteador reporteador = new frmReporteador(new Reportes.frpIngresoAjustes(this.aAjuste.Connection, this.txtNumeroAjuste.Text, this.sSucursal));
             reporteador.ShowDialog();           
+            reporteador.Dispose();
 		}
 
 		private void cmdCerrar_Click(object sender, System.EventArgs e)
@@ -1101,6 +1109,7 @@ namespace Galnelin.Bodega
             {
                 grdDetalle.DisplayLayout.ValueLists["observaciones"].ValueListItems.Add(reader.GetString(0));
             }
+            reader.Close();
         }
 
         private void grdDetalle_AfterCellActivate(object sender, EventArgs e)
