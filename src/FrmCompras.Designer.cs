@@ -303,7 +303,7 @@ namespace Galnelin.Bodega {
             this.groupBox1.Controls.Add(this.txtCodigoProducto);
             this.groupBox1.Controls.Add(this.cbxProducto);
             this.groupBox1.Controls.Add(this.groupBox4);
-            this.groupBox1.Font = new System.Drawing.Font("SansSerif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(2)));
+            this.groupBox1.Font = new System.Drawing.Font("SansSerif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.groupBox1.Location = new System.Drawing.Point(0, 4);
             this.groupBox1.Name = "groupBox1";
             this.groupBox1.Size = new System.Drawing.Size(996, 208);
@@ -639,7 +639,7 @@ namespace Galnelin.Bodega {
             // 
             this.groupBox4.Controls.Add(this.grdFaltantes);
             this.groupBox4.Controls.Add(this.grdPromedios);
-            this.groupBox4.Font = new System.Drawing.Font("SansSerif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(2)));
+            this.groupBox4.Font = new System.Drawing.Font("SansSerif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.groupBox4.Location = new System.Drawing.Point(788, 20);
             this.groupBox4.Name = "groupBox4";
             this.groupBox4.Size = new System.Drawing.Size(200, 20);
@@ -695,7 +695,7 @@ namespace Galnelin.Bodega {
             this.groupBox2.Controls.Add(this.grdTransito);
             this.groupBox2.Controls.Add(this.ultraLabel15);
             this.groupBox2.Controls.Add(this.txtPromedioMeses);
-            this.groupBox2.Font = new System.Drawing.Font("SansSerif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(2)));
+            this.groupBox2.Font = new System.Drawing.Font("SansSerif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.groupBox2.Location = new System.Drawing.Point(4, 216);
             this.groupBox2.Name = "groupBox2";
             this.groupBox2.Size = new System.Drawing.Size(684, 232);
@@ -736,7 +736,7 @@ namespace Galnelin.Bodega {
             // 
             this.groupBox3.Controls.Add(this.grdListaPrecios);
             this.groupBox3.Controls.Add(this.grdProveedores);
-            this.groupBox3.Font = new System.Drawing.Font("SansSerif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(2)));
+            this.groupBox3.Font = new System.Drawing.Font("SansSerif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.groupBox3.Location = new System.Drawing.Point(8, 452);
             this.groupBox3.Name = "groupBox3";
             this.groupBox3.Size = new System.Drawing.Size(988, 204);
@@ -787,7 +787,7 @@ namespace Galnelin.Bodega {
             this.groupBox6.Controls.Add(this.ultraLabel16);
             this.groupBox6.Controls.Add(this.txtVPMeses);
             this.groupBox6.Controls.Add(this.grdVentasPerdidas);
-            this.groupBox6.Font = new System.Drawing.Font("SansSerif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(2)));
+            this.groupBox6.Font = new System.Drawing.Font("SansSerif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.groupBox6.Location = new System.Drawing.Point(692, 216);
             this.groupBox6.Name = "groupBox6";
             this.groupBox6.Size = new System.Drawing.Size(304, 232);
@@ -844,7 +844,7 @@ namespace Galnelin.Bodega {
             this.groupBox7.Controls.Add(this.cbxPedido);
             this.groupBox7.Controls.Add(this.ultraLabel19);
             this.groupBox7.Controls.Add(this.cmdPedido);
-            this.groupBox7.Font = new System.Drawing.Font("SansSerif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(2)));
+            this.groupBox7.Font = new System.Drawing.Font("SansSerif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.groupBox7.Location = new System.Drawing.Point(4, 656);
             this.groupBox7.Name = "groupBox7";
             this.groupBox7.Size = new System.Drawing.Size(992, 48);

@@ -170,7 +170,7 @@ namespace Galnelin.Bodega
             // grdPedidos
             // 
             this.grdPedidos.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.grdPedidos.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(2)));
+            this.grdPedidos.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.grdPedidos.Location = new System.Drawing.Point(0, 0);
             this.grdPedidos.Name = "grdPedidos";
             this.grdPedidos.Size = new System.Drawing.Size(362, 159);
@@ -257,7 +257,7 @@ namespace Galnelin.Bodega
             appearance3.ImageHAlign = Infragistics.Win.HAlign.Center;
             appearance3.ImageVAlign = Infragistics.Win.VAlign.Top;
             this.cmdConfirmar.Appearance = appearance3;
-            this.cmdConfirmar.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(2)));
+            this.cmdConfirmar.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cmdConfirmar.ImageList = this.ilImages;
             this.cmdConfirmar.Location = new System.Drawing.Point(65, 141);
             this.cmdConfirmar.Name = "cmdConfirmar";

@@ -300,7 +300,7 @@ namespace Galnelin.Bodega
             this.groupBox1.Controls.Add(this.ultraLabel1);
             this.groupBox1.Controls.Add(this.ultraButton1);
             this.groupBox1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.groupBox1.Font = new System.Drawing.Font("SansSerif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(2)));
+            this.groupBox1.Font = new System.Drawing.Font("SansSerif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.groupBox1.Location = new System.Drawing.Point(0, 0);
             this.groupBox1.Name = "groupBox1";
             this.groupBox1.Size = new System.Drawing.Size(708, 739);
@@ -470,7 +470,7 @@ namespace Galnelin.Bodega
             appearance4.ImageHAlign = Infragistics.Win.HAlign.Center;
             appearance4.ImageVAlign = Infragistics.Win.VAlign.Top;
             this.cmdImportar.Appearance = appearance4;
-            this.cmdImportar.Font = new System.Drawing.Font("SansSerif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(2)));
+            this.cmdImportar.Font = new System.Drawing.Font("SansSerif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cmdImportar.ImageList = this.ilImages;
             this.cmdImportar.Location = new System.Drawing.Point(8, 676);
             this.cmdImportar.Name = "cmdImportar";
@@ -521,7 +521,7 @@ namespace Galnelin.Bodega
             // 
             // lblEstado
             // 
-            this.lblEstado.Font = new System.Drawing.Font("SansSerif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(2)));
+            this.lblEstado.Font = new System.Drawing.Font("SansSerif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.lblEstado.Location = new System.Drawing.Point(112, 76);
             this.lblEstado.Name = "lblEstado";
             this.lblEstado.Size = new System.Drawing.Size(276, 23);
@@ -533,7 +533,7 @@ namespace Galnelin.Bodega
             appearance5.ImageHAlign = Infragistics.Win.HAlign.Center;
             appearance5.ImageVAlign = Infragistics.Win.VAlign.Top;
             this.cmdConfirmar.Appearance = appearance5;
-            this.cmdConfirmar.Font = new System.Drawing.Font("SansSerif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(2)));
+            this.cmdConfirmar.Font = new System.Drawing.Font("SansSerif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cmdConfirmar.ImageList = this.ilImages;
             this.cmdConfirmar.Location = new System.Drawing.Point(88, 684);
             this.cmdConfirmar.Name = "cmdConfirmar";
@@ -570,7 +570,7 @@ namespace Galnelin.Bodega
             appearance10.ImageHAlign = Infragistics.Win.HAlign.Center;
             appearance10.ImageVAlign = Infragistics.Win.VAlign.Top;
             this.cmdBorrar.Appearance = appearance10;
-            this.cmdBorrar.Font = new System.Drawing.Font("SansSerif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(2)));
+            this.cmdBorrar.Font = new System.Drawing.Font("SansSerif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cmdBorrar.ImageList = this.ilImages;
             this.cmdBorrar.Location = new System.Drawing.Point(216, 684);
             this.cmdBorrar.Name = "cmdBorrar";

@@ -691,7 +691,7 @@ namespace Galnelin.Bodega
             appearance8.ImageHAlign = Infragistics.Win.HAlign.Center;
             appearance8.ImageVAlign = Infragistics.Win.VAlign.Top;
             this.cmdBorrar.Appearance = appearance8;
-            this.cmdBorrar.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(2)));
+            this.cmdBorrar.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cmdBorrar.Location = new System.Drawing.Point(176, 428);
             this.cmdBorrar.Name = "cmdBorrar";
             this.cmdBorrar.Size = new System.Drawing.Size(92, 40);

@@ -170,7 +170,7 @@ namespace Galnelin.Bodega
             appearance1.FontData.Underline = Infragistics.Win.DefaultableBoolean.False;
             this.txtNumeroCompra.Appearance = appearance1;
             this.txtNumeroCompra.DisplayStyle = Infragistics.Win.EmbeddableElementDisplayStyle.Office2007;
-            this.txtNumeroCompra.Font = new System.Drawing.Font("SansSerif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(2)));
+            this.txtNumeroCompra.Font = new System.Drawing.Font("SansSerif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtNumeroCompra.Location = new System.Drawing.Point(72, 20);
             this.txtNumeroCompra.Name = "txtNumeroCompra";
             this.txtNumeroCompra.Size = new System.Drawing.Size(172, 22);

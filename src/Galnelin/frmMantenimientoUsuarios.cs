@@ -364,7 +364,7 @@ namespace Galnelin
             appearance1.FontData.Bold = Infragistics.Win.DefaultableBoolean.False;
             appearance1.FontData.Name = "Tahoma";
             this.chkGerencia.Appearance = appearance1;
-            this.chkGerencia.Font = new System.Drawing.Font("SansSerif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(2)));
+            this.chkGerencia.Font = new System.Drawing.Font("SansSerif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.chkGerencia.Location = new System.Drawing.Point(8, 56);
             this.chkGerencia.Name = "chkGerencia";
             this.chkGerencia.Size = new System.Drawing.Size(136, 20);
@@ -376,7 +376,7 @@ namespace Galnelin
             appearance2.FontData.Bold = Infragistics.Win.DefaultableBoolean.False;
             appearance2.FontData.Name = "Tahoma";
             this.chkCompras.Appearance = appearance2;
-            this.chkCompras.Font = new System.Drawing.Font("SansSerif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(2)));
+            this.chkCompras.Font = new System.Drawing.Font("SansSerif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.chkCompras.Location = new System.Drawing.Point(8, 112);
             this.chkCompras.Name = "chkCompras";
             this.chkCompras.Size = new System.Drawing.Size(136, 20);
@@ -388,7 +388,7 @@ namespace Galnelin
             appearance3.FontData.Bold = Infragistics.Win.DefaultableBoolean.False;
             appearance3.FontData.Name = "Tahoma";
             this.chkFacturacion.Appearance = appearance3;
-            this.chkFacturacion.Font = new System.Drawing.Font("SansSerif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(2)));
+            this.chkFacturacion.Font = new System.Drawing.Font("SansSerif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.chkFacturacion.Location = new System.Drawing.Point(8, 168);
             this.chkFacturacion.Name = "chkFacturacion";
             this.chkFacturacion.Size = new System.Drawing.Size(136, 20);
@@ -400,7 +400,7 @@ namespace Galnelin
             appearance4.FontData.Bold = Infragistics.Win.DefaultableBoolean.False;
             appearance4.FontData.Name = "Tahoma";
             this.chkDigitacion.Appearance = appearance4;
-            this.chkDigitacion.Font = new System.Drawing.Font("SansSerif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(2)));
+            this.chkDigitacion.Font = new System.Drawing.Font("SansSerif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.chkDigitacion.Location = new System.Drawing.Point(8, 140);
             this.chkDigitacion.Name = "chkDigitacion";
             this.chkDigitacion.Size = new System.Drawing.Size(136, 20);
@@ -412,7 +412,7 @@ namespace Galnelin
             appearance5.FontData.Bold = Infragistics.Win.DefaultableBoolean.False;
             appearance5.FontData.Name = "Tahoma";
             this.chkAdmin.Appearance = appearance5;
-            this.chkAdmin.Font = new System.Drawing.Font("SansSerif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(2)));
+            this.chkAdmin.Font = new System.Drawing.Font("SansSerif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.chkAdmin.Location = new System.Drawing.Point(8, 84);
             this.chkAdmin.Name = "chkAdmin";
             this.chkAdmin.Size = new System.Drawing.Size(136, 20);
@@ -424,7 +424,7 @@ namespace Galnelin
             appearance6.FontData.Bold = Infragistics.Win.DefaultableBoolean.False;
             appearance6.FontData.Name = "Tahoma";
             this.chkSuper.Appearance = appearance6;
-            this.chkSuper.Font = new System.Drawing.Font("SansSerif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(2)));
+            this.chkSuper.Font = new System.Drawing.Font("SansSerif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.chkSuper.Location = new System.Drawing.Point(8, 28);
             this.chkSuper.Name = "chkSuper";
             this.chkSuper.Size = new System.Drawing.Size(136, 20);
@@ -612,7 +612,7 @@ namespace Galnelin
             appearance12.FontData.Bold = Infragistics.Win.DefaultableBoolean.False;
             appearance12.FontData.Name = "Tahoma";
             this.chkEntregas.Appearance = appearance12;
-            this.chkEntregas.Font = new System.Drawing.Font("SansSerif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(2)));
+            this.chkEntregas.Font = new System.Drawing.Font("SansSerif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.chkEntregas.Location = new System.Drawing.Point(8, 196);
             this.chkEntregas.Name = "chkEntregas";
             this.chkEntregas.Size = new System.Drawing.Size(136, 20);
@@ -624,7 +624,7 @@ namespace Galnelin
             appearance13.FontData.Bold = Infragistics.Win.DefaultableBoolean.False;
             appearance13.FontData.Name = "Tahoma";
             this.chkTaller.Appearance = appearance13;
-            this.chkTaller.Font = new System.Drawing.Font("SansSerif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(2)));
+            this.chkTaller.Font = new System.Drawing.Font("SansSerif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.chkTaller.Location = new System.Drawing.Point(8, 224);
             this.chkTaller.Name = "chkTaller";
             this.chkTaller.Size = new System.Drawing.Size(136, 20);

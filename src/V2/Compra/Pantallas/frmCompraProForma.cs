@@ -616,7 +616,7 @@ namespace Galnelin.Bodega.V2.Compra.Pantallas
             this.txtNombreProveedor.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.dsCompraProForma1, "proveedores.nombre", true));
             this.txtNombreProveedor.DisplayStyle = Infragistics.Win.EmbeddableElementDisplayStyle.Flat;
             this.txtNombreProveedor.Enabled = false;
-            this.txtNombreProveedor.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(2)));
+            this.txtNombreProveedor.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtNombreProveedor.Location = new System.Drawing.Point(140, 37);
             this.txtNombreProveedor.Name = "txtNombreProveedor";
             this.txtNombreProveedor.ReadOnly = true;

@@ -211,7 +211,7 @@ namespace Galnelin.Bodega.V2.Pedidos.Pantallas
             appearance2.ImageVAlign = Infragistics.Win.VAlign.Middle;
             this.cmdConfirmar.Appearance = appearance2;
             this.cmdConfirmar.ButtonStyle = Infragistics.Win.UIElementButtonStyle.OfficeXPToolbar;
-            this.cmdConfirmar.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(2)));
+            this.cmdConfirmar.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cmdConfirmar.ImageList = this.ilImages;
             this.cmdConfirmar.Location = new System.Drawing.Point(108, 4);
             this.cmdConfirmar.Name = "cmdConfirmar";
@@ -352,7 +352,7 @@ namespace Galnelin.Bodega.V2.Pedidos.Pantallas
             appearance9.ImageVAlign = Infragistics.Win.VAlign.Middle;
             this.btnGenerarOC.Appearance = appearance9;
             this.btnGenerarOC.ButtonStyle = Infragistics.Win.UIElementButtonStyle.OfficeXPToolbar;
-            this.btnGenerarOC.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(2)));
+            this.btnGenerarOC.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnGenerarOC.ImageList = this.ilImages;
             this.btnGenerarOC.Location = new System.Drawing.Point(218, 3);
             this.btnGenerarOC.Name = "btnGenerarOC";
