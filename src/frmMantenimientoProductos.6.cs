@@ -180,6 +180,7 @@ namespace Galnelin.Bodega
         {
             frmMantenimientoProductosMarcas frm = new frmMantenimientoProductosMarcas(pscConnection);
             frm.ShowDialog();
+            frm.Dispose();
 
             // The selected brand value is saved before CargarMarcas reloads the list, then
             // restored so the selection survives the refresh.
@@ -499,6 +500,10 @@ namespace Galnelin.Bodega
                     e.Cancel = true;
                 }
             }
+            // A cancelled deletion keeps every row in the grid, also those already deleted in the
+            // database, so the grid is reloaded once the event is over.
+            if (e.Cancel)
+                this.BeginInvoke(new MethodInvoker(() => CargarOEMSecundarios(pProducto.CodigoProducto)));
         }
 
         private void grdOemSecundarios_AfterRowsDeleted(object sender, EventArgs e)
@@ -614,9 +619,9 @@ namespace Galnelin.Bodega
                     e.Cancel = true;
                 }
             }
-            // The grid is reloaded from the database after the deletes so it shows what was
-            // actually removed.
-            this.CargarProductosCombosEquivalentes(pProducto.CodigoProducto);
+            // The grid is reloaded from the database once the grid has deleted its rows, so it
+            // shows what was actually removed.
+            this.BeginInvoke(new MethodInvoker(() => this.CargarProductosCombosEquivalentes(pProducto.CodigoProducto)));
         }
 
         private void grdEquivalencias_InitializeLayout(object sender, InitializeLayoutEventArgs e)
