@@ -42,6 +42,7 @@ namespace Galnelin.Bodega
         private Infragistics.Win.UltraWinSchedule.UltraCalendarCombo cmbfechafinaldescuento;
         private Infragistics.Win.UltraWinEditors.UltraTextEditor txtdescripcion;
         private string sSucursal;
+        private string sFamiliaCargada;
         
 		private System.ComponentModel.Container components = null;
 		private PgSqlConnection psConnection = null;
@@ -720,6 +721,8 @@ namespace Galnelin.Bodega
             if (e.KeyCode == Keys.F12) { this.Close(); }
             if (e.KeyCode == Keys.F8) { cmdnuevo_Click(sender, e); }
             if (e.KeyCode == Keys.F2 && cmdguardar.Enabled) { cmdguardar_Click(sender, e); }
+            // A code typed since the last lookup is looked up first, so the save uses its own values.
+            if (e.KeyCode == Keys.F5 && cmdmodificar.Enabled && txtfamilia.Text.Trim() != sFamiliaCargada) { txtfamilia_Leave(sender, e); }
             if (e.KeyCode == Keys.F5 && cmdmodificar.Enabled) { cmdmodificar_Click(sender, e); }
         }
         private void txtimpuesto_KeyDown(object sender, KeyEventArgs e)
@@ -983,6 +986,7 @@ namespace Galnelin.Bodega
                     txtdescuentomayoristacredito.Value = lector.GetDecimal(14);
                     cmdguardar.Enabled = false;
                     cmdmodificar.Enabled = true;
+                    sFamiliaCargada = txtfamilia.Text.Trim();
                 }
                 lector.Close();
                 // No row for this branch and family means the record is new, so only Guardar
