@@ -48,6 +48,7 @@ namespace Galnelin.Bodega
 		private Infragistics.Win.UltraWinSchedule.UltraCalendarCombo cmbfechafinaldescuento;
 		private Infragistics.Win.UltraWinEditors.UltraTextEditor txtdescripcion;
 		private string sSucursal;
+		private string sClaseCargada;
 
 		/// <summary>
 		/// Required designer variable.
@@ -1085,6 +1086,13 @@ namespace Galnelin.Bodega
         /// </summary>
         private void cmdmodificar_Click(object sender, System.EventArgs e)
 		{
+			// A code typed since the last lookup is looked up first, so the save uses its own values.
+			if (txtfamilia.Text.Trim() + "/" + txtcategoria.Text.Trim() + "/" + txtclase.Text.Trim() != sClaseCargada)
+			{
+				txtclase_Leave(sender, e);
+				if (!cmdmodificar.Enabled)
+					return;
+			}
 			string msg = "Esta a punto de modificar los datos!!!\n";
 			msg = msg + "Esta seguro de haber ingresado correctamente los datos?";
 			switch (MessageBox.Show(msg, "GALNELIN", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2))
@@ -1216,6 +1224,7 @@ namespace Galnelin.Bodega
 					txtdescuentomayoristacredito.Value = psCommReader.GetDecimal(15);
 					cmdguardar.Enabled = false;
 					cmdmodificar.Enabled = true;					
+					sClaseCargada = txtfamilia.Text.Trim() + "/" + txtcategoria.Text.Trim() + "/" + txtclase.Text.Trim();
 				}
 				// The reader is closed before the next command runs on the same connection.
 				psCommReader.Close();
