@@ -48,6 +48,7 @@ namespace Galnelin.Bodega
 		private Infragistics.Win.UltraWinSchedule.UltraCalendarCombo cmbfechafinaldescuento;
 		private Infragistics.Win.UltraWinEditors.UltraTextEditor txtdescripcion;
 		private string sSucursal;
+		private string sSubClaseCargada;
 		/// <summary> 
 		/// Variable del diseñador requerida.
 		/// </summary>
@@ -1270,6 +1271,7 @@ namespace Galnelin.Bodega
 					this.txtdescuentomayoristacredito.Value = dr.GetDecimal(16);
 					this.cmdguardar.Enabled = false;
 					this.cmdmodificar.Enabled = true;
+					this.sSubClaseCargada = this.txtfamilia.Text.Trim() + "/" + this.txtcategoria.Text.Trim() + "/" + this.txtclase.Text.Trim() + "/" + this.txtsubclase.Text.Trim();
 				}
 				// The reader must be closed before the connection can run another command, such as
 				// the later insert or update on the same psConnection.
@@ -1347,6 +1349,13 @@ namespace Galnelin.Bodega
 
 		private void cmdmodificar_Click(object sender, System.EventArgs e)
 		{
+			// A code typed since the last lookup is looked up first, so the save uses its own values.
+			if (txtfamilia.Text.Trim() + "/" + txtcategoria.Text.Trim() + "/" + txtclase.Text.Trim() + "/" + txtsubclase.Text.Trim() != sSubClaseCargada)
+			{
+				txtsubclase_Leave(sender, e);
+				if (!cmdmodificar.Enabled)
+					return;
+			}
 			DialogResult result;
 			// As with saving, No is the default answer, so Enter cancels the update.
 			result = MessageBox.Show("Esta a punto de modificar los datos!!!\nEsta seguro de haber ingresado correctamente los datos?","GALNELIN",MessageBoxButtons.YesNo,MessageBoxIcon.Question,MessageBoxDefaultButton.Button2);
