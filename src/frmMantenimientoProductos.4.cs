@@ -174,7 +174,7 @@ namespace Galnelin.Bodega
         {
             PgSqlCommand com = new PgSqlCommand("SELECT monedaref FROM monedasconfig;", this.pscConnection);
             PgSqlDataReader lector = com.ExecuteReader();
-            // If monedasconfig has no rows, the method returns without closing the reader, and the
+            // If monedasconfig has no rows, the method closes the reader and returns, and the
             // currency description is never loaded.
             if (lector.Read())
             {
@@ -182,6 +182,7 @@ namespace Galnelin.Bodega
             }
             else
             {
+                lector.Close();
                 AlertasSistema.Error("No se pudieron recuperar los datos de monedas.");
                 return;
             }
@@ -195,6 +196,7 @@ namespace Galnelin.Bodega
             {
                 sMoneda = lector.GetString(0);
             }
+            lector.Close();
         }
 
         private void cmdSalvar_Click(object sender, EventArgs e)
