@@ -54,8 +54,9 @@ namespace Galnelin.Bodega
             {
                 localPgSqlDataAdapter.Fill((DataTable)dsMarcasProducto1.marcas);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                AlertasSistema.Error("No se pudieron cargar las marcas.\n" + ex.Message);
             }
         }
         private void CargarClasificaciones()
@@ -131,12 +132,14 @@ namespace Galnelin.Bodega
             else
             {
                 PgSqlTransaction pgSqlTransaction = psConnection.BeginTransaction();
+                bool confirmado = false;
                 try
                 {
                     PgSqlCommand pgSqlCommand = new PgSqlCommand("delete from public.producto_marcas where marcaid = :marcaid", psConnection);
                     pgSqlCommand.Parameters.Add("marcaid", PgSqlType.Int).Value = e.Cell.Row.Cells["marcaid"].Value;
                     pgSqlCommand.ExecuteNonQuery();
                     pgSqlTransaction.Commit();
+                    confirmado = true;
                     AlertasSistema.Saved();
                     // The reload clears the whole dataset, so any other unsaved edits in the grid
                     // are dropped after a delete.
@@ -144,6 +147,11 @@ namespace Galnelin.Bodega
                 }
                 catch(Exception ex)
                 {
+                    if (confirmado)
+                    {
+                        AlertasSistema.Error("No se pudieron recargar los datos.\n" + ex.Message);
+                        return;
+                    }
                     pgSqlTransaction.Rollback();
                     AlertasSistema.Error("No se pudo borrar la marca.\nPosibles Causas:\n1.La marca a eliminar esta relacionada con uno ó varios productos.\n" + ex.Message);
                 }
@@ -154,6 +162,7 @@ namespace Galnelin.Bodega
             if (AlertasSistema.Question("¿Desea guardar los cambios realizados a las marcas?") != DialogResult.Yes)
                 return;
             PgSqlTransaction pgSqlTransaction = psConnection.BeginTransaction();
+            bool confirmado = false;
             try
             {
                 // Every row is written, changed or not, inside one transaction, so a single
@@ -201,6 +210,7 @@ namespace Galnelin.Bodega
                     pgSqlCommand.ExecuteNonQuery();
                 }
                 pgSqlTransaction.Commit();
+                confirmado = true;
                 AlertasSistema.Saved();
                 // Every row without a positive marcaid is inserted on each save, so the reload is
                 // what gives newly inserted rows their database ids; a second save without it
@@ -209,6 +219,11 @@ namespace Galnelin.Bodega
             }
             catch (Exception ex)
             {
+                if (confirmado)
+                {
+                    AlertasSistema.Error("No se pudieron recargar los datos.\n" + ex.Message);
+                    return;
+                }
                 pgSqlTransaction.Rollback();
                 AlertasSistema.Error("No se pudo borrar la marca.\n\n" + ex.Message);
             }
@@ -232,7 +247,8 @@ namespace Galnelin.Bodega
                     ((UltraGrid)sender).PerformAction(UltraGridAction.LastRowFirstCell, false, false);
                     break;
                 case Keys.Escape:
-                    ((UltraGrid)sender).ActiveRow.CancelUpdate();
+                    if (((UltraGrid)sender).ActiveRow != null)
+                        ((UltraGrid)sender).ActiveRow.CancelUpdate();
                     break;
                 case Keys.Tab:
                     // Plain Tab falls through with no action; only Shift+Tab moves to the first
