@@ -272,6 +272,10 @@ namespace Galnelin.Bodega
 
         private void btnAgregarCAI_Click(object sender, EventArgs e)
         {
+            if (cbxCodigo.Value == null)
+            {
+                return;
+            }
             frmIngresoCaiProveedores pventana = new frmIngresoCaiProveedores(pscConnection, cbxCodigo.Value.ToString(), tipo_ingreso.NUEVO);
             pventana.ShowDialog();
             dsProveedores2.cai_proveedores.Clear();
@@ -295,6 +299,10 @@ namespace Galnelin.Bodega
                 case 1:
                      pcaiClase = new caiProveedores(pscConnection);
                     dsProveedores2.cai_proveedores.Clear();
+                    if (cbxCodigo.Value == null)
+                    {
+                        break;
+                    }
                     pcaiClase = new caiProveedores(pscConnection);
                     pcaiClase.recuperarListaCaiProveedor(cbxCodigo.Value.ToString()).Fill(dsProveedores2.cai_proveedores);
                     break;
