@@ -30,10 +30,20 @@ namespace Galnelin.Bodega
             usandoPool = true;
             // The connection must be assigned before this point, because Proveedor, the contact
             // collection and CargarCombos all query through pscConnection.
-            pProveedor = new Proveedor(pscConnection);
-            cpcContactos = new ContactoProveedorCollection(pscConnection);
-            CargarCombos();
-            LlenarDropDown();
+            try
+            {
+                pProveedor = new Proveedor(pscConnection);
+                cpcContactos = new ContactoProveedorCollection(pscConnection);
+                CargarCombos();
+                LlenarDropDown();
+            }
+            catch
+            {
+                usandoPool = false;
+                cpPool.Close(pscConnection);
+                pscConnection = null;
+                throw;
+            }
 
         }
         //metodo usado cuando se pasa un Devart.Data.PostgreSql.PgSqlConnection
