@@ -772,6 +772,7 @@ namespace Galnelin.Bodega
 						}
 						PgSqlCommand prbConsulta = new PgSqlCommand( " select descripcion  from producto where codigoproducto = :codigoproducto", pscConnection );
 						prbConsulta.Parameters.Add( "codigoproducto", PgSqlType.VarChar ).Value = this.grdDetalle.ActiveCell.Text;
+						this.result2 = null;
 						try
 						{
 							// ExecuteScalar returns null when no product has that code. That null
@@ -879,6 +880,9 @@ namespace Galnelin.Bodega
 			// then each grid row is inserted again. A row marked Borrar is removed simply by not
 			// being reinserted. For example, with three lines and one of them marked, two rows
 			// remain afterwards.
+			PgSqlTransaction trans = pscConnection.BeginTransaction();
+			try
+			{
 			BorrarDetalleRequisicion( );
 
 			string sComandoSQL = "select * from funciones.ingreso_requisicion_sp(:codigoproducto, :descripcion, :cantidad, :numerorequisicion);";
@@ -922,13 +926,21 @@ namespace Galnelin.Bodega
 							{
 								dbCommandoGuardado.ExecuteScalar( );
 							}
-							catch (Exception ex )
+							catch (Exception)
 							{
-								AlertasSistema.Error( "Error: " + ex.Message );
+								throw;
 							}
 						}
 					}
 				}
+			}
+				trans.Commit();
+			}
+			catch (Exception ex)
+			{
+				trans.Rollback();
+				AlertasSistema.Error( "Error: " + ex.Message );
+				return;
 			}
 			// Se limpia el grid del detalle y la caja de texto de la clave de la requisición, se ubica el cursor
 			// en ella y se deshabilitan los controles y el grid del detalle de la requisición (grdDetalle).
@@ -1187,9 +1199,16 @@ namespace Galnelin.Bodega
  
 			if (result == DialogResult.Yes)
 			{
+				// A state that is not a number (none chosen, or text typed) is reported and not saved.
+				int iEstado;
+				if( !int.TryParse( Convert.ToString( this.cmbEstado.Value ), out iEstado ) )
+				{
+					AlertasSistema.Error( "Seleccione un estado válido" );
+					return;
+				}
 				// State 3 ("Entregado") may only be saved after the pending detail has been filled
 				// in.
-				if((int)this.cmbEstado.Value == 3)
+				if(iEstado == 3)
 				{
 					
 					// The check runs twice. If lines are pending, the detail form opens as a modal
@@ -1209,7 +1228,7 @@ namespace Galnelin.Bodega
 				}
 				PgSqlCommand dbCommandoGuardarEstado = new PgSqlCommand("update public.requisiciones set estado = :estado where numerorequisicion = :num",pscConnection);
 
-				dbCommandoGuardarEstado.Parameters.Add("estado",PgSqlType.Int).Value = Convert.ToInt32(this.cmbEstado.Value);
+				dbCommandoGuardarEstado.Parameters.Add("estado",PgSqlType.Int).Value = iEstado;
 				dbCommandoGuardarEstado.Parameters.Add("num",PgSqlType.Int).Value = Convert.ToInt32(this.txtClave.Value);
 				try
 				{
@@ -1290,9 +1309,15 @@ namespace Galnelin.Bodega
 						PgSqlCommand Consulta = new PgSqlCommand("SELECT * FROM public.transferencia_requisicion(:codigoproducto,:numerorequisicion, :meses);",this.pscConnection);
 						Consulta.Parameters.Add("codigoproducto", PgSqlType.Char).Value= pCodigoProducto;
 						Consulta.Parameters.Add("numerorequisicion", PgSqlType.Int).Value= Convert.ToInt32(this.txtClave.Value);
-						// A non-numeric month count makes Convert throw here, outside the try
-						// block below.
-						Consulta.Parameters.Add("meses", PgSqlType.Int).Value= Convert.ToInt32(this.textBox2.Text);
+						// A non-numeric month count is reported and the branch grid is left
+						// empty.
+						int iMeses;
+						if( !int.TryParse( this.textBox2.Text, out iMeses ) )
+						{
+							AlertasSistema.Error( "Ingrese una cantidad de meses válida" );
+							return;
+						}
+						Consulta.Parameters.Add("meses", PgSqlType.Int).Value= iMeses;
                         
                         
 						try{
