@@ -83,6 +83,8 @@ namespace Galnelin.Bodega
             psCommand.Parameters.Add("numerorequisicion", PgSqlType.Int).Value = requisicion;
 
             PgSqlDataReader prd = psCommand.ExecuteReader();
+            try
+            {
             if (prd.Read())
             {
                 this.txtNumeroRequisicion.Value = prd.GetInt32(0);
@@ -92,8 +94,12 @@ namespace Galnelin.Bodega
                 this.txtSucursalSolicitante.Value = prd.GetString(4);
 
             }
+            }
+            finally
+            {
             // The reader is closed before the detail query reuses the same connection.
             prd.Close();
+            }
 
             CargarDetalleRequisicion(requisicion);
         }
@@ -360,7 +366,7 @@ namespace Galnelin.Bodega
             row.Cells["transaccionid"].Value = O;
 
             this.grdObservaciones.EventManager.SetEnabled(GridEventIds.AfterRowInsert, true);
-            this.grdObservaciones.EventManager.SetEnabled(GridEventIds.AfterRowInsert, true);
+            this.grdObservaciones.EventManager.SetEnabled(GridEventIds.BeforeRowInsert, true);
 
 
         }
@@ -384,7 +390,7 @@ namespace Galnelin.Bodega
                     bool bExiste = false;
                     foreach (UltraGridRow col in cmbCodigosEstadisticos.Rows)
                     {
-                        if (col.Cells["codigoobservacion"].Value == e.NewValue)
+                        if (Object.Equals(col.Cells["codigoobservacion"].Value, e.NewValue))
                         {
                             bExiste = true;
                         }
