@@ -817,7 +817,7 @@ namespace Galnelin.Bodega
 
             try
             {
-                PgSqlDataReader dr = cm.ExecuteReader();
+                using (PgSqlDataReader dr = cm.ExecuteReader())
                 if (dr.Read())
                 {
                     sDescripcion = dr.GetString(0);
@@ -1020,6 +1020,7 @@ namespace Galnelin.Bodega
                         {
                             this.txtCodigoFamilia.Text = "";
                             this.txtCodigoFamilia.Focus();
+                            return;
                         }
                     }
                     this.cmdBorrar.Enabled = true;
