@@ -1254,11 +1254,13 @@ namespace Galnelin.Bodega
 				bool sw = false;
 				// If several rows match, each overwrites the controls and the last one read wins;
 				// the button state is the same for every row.
+				try
+				{
 				while (dr.Read())
 				{
 					sw = true;
-					this.cmbfechainiciodescuento.Value = dr.GetDateTime(5);
-					this.cmbfechafinaldescuento.Value = dr.GetDateTime(6);
+					this.cmbfechainiciodescuento.Value = dr.IsDBNull(5) ? null : (object)dr.GetDateTime(5);
+					this.cmbfechafinaldescuento.Value = dr.IsDBNull(6) ? null : (object)dr.GetDateTime(6);
 					this.txtimpuesto.Value = dr.GetDecimal(7);
 					this.txtutilidaddetalle.Value = dr.GetDecimal(8);
 					this.txtutilidadflota.Value = dr.GetDecimal(9);
@@ -1273,9 +1275,13 @@ namespace Galnelin.Bodega
 					this.cmdmodificar.Enabled = true;
 					this.sSubClaseCargada = this.txtfamilia.Text.Trim() + "/" + this.txtcategoria.Text.Trim() + "/" + this.txtclase.Text.Trim() + "/" + this.txtsubclase.Text.Trim();
 				}
+				}
+				finally
+				{
 				// The reader must be closed before the connection can run another command, such as
 				// the later insert or update on the same psConnection.
 				dr.Close();
+				}
 				// No settings row exists yet for this branch, so only saving as new is allowed.
 				if (sw == false)
 				{
@@ -1373,12 +1379,12 @@ namespace Galnelin.Bodega
 					comando.Parameters.Add("categoria", PgSqlType.VarChar).Value = this.txtcategoria.Text.Trim();
 					comando.Parameters.Add("clase", PgSqlType.VarChar).Value = this.txtclase.Text.Trim();
 					comando.Parameters.Add("subclase", PgSqlType.VarChar).Value = this.txtsubclase.Text.Trim();
-					// Unlike the insert path, only the "(ninguna)" label is treated as no date
-					// here; an empty text goes to Convert.ToDateTime with the combo's Value.
-					comando.Parameters.Add("f_inicio_descuento", PgSqlType.TimeStamp).Value = this.cmbfechainiciodescuento.Text != "(ninguna)" ?Convert.ToDateTime(this.cmbfechainiciodescuento.Value):Convert.DBNull;
-					// Same check as the start date on this path, comparing only against the
-					// "(ninguna)" label.
-					comando.Parameters.Add("f_final_descuento", PgSqlType.TimeStamp).Value = this.cmbfechafinaldescuento.Text != "(ninguna)" ?Convert.ToDateTime(this.cmbfechafinaldescuento.Value):Convert.DBNull;
+					// As in the insert path, the "(ninguna)" label or an empty text is treated as
+					// no date and stored as NULL.
+					comando.Parameters.Add("f_inicio_descuento", PgSqlType.TimeStamp).Value = (this.cmbfechainiciodescuento.Text != "(ninguna)" && this.cmbfechainiciodescuento.Text != "") ?Convert.ToDateTime(this.cmbfechainiciodescuento.Value):Convert.DBNull;
+					// Same check as the start date on this path, for the "(ninguna)" label and
+					// empty text.
+					comando.Parameters.Add("f_final_descuento", PgSqlType.TimeStamp).Value = (this.cmbfechafinaldescuento.Text != "(ninguna)" && this.cmbfechafinaldescuento.Text != "") ?Convert.ToDateTime(this.cmbfechafinaldescuento.Value):Convert.DBNull;
 					comando.Parameters.Add("impuesto", PgSqlType.Numeric).Value = Convert.ToDecimal(this.txtimpuesto.Value);
 					comando.Parameters.Add("utilidad_detalle", PgSqlType.Numeric).Value = Convert.ToDecimal(this.txtutilidaddetalle.Value);
 					comando.Parameters.Add("utilidad_flota", PgSqlType.Numeric).Value = Convert.ToDecimal(this.txtutilidadflota.Value);
