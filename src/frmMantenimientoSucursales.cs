@@ -122,11 +122,13 @@ namespace Galnelin.Bodega
 
             // The country list holds each distinct value from localidades, so any country already
             // stored for a locality can be chosen.
+            cbxPais.Items.Clear();
             using (var readerPais = new Devart.Data.PostgreSql.PgSqlCommand("SELECT DISTINCT pais FROM localidades;", pscConnection).ExecuteReader())
                 while (readerPais.Read()) cbxPais.Items.Add(readerPais.GetString(0));
 
             // Branch type values are the codes "T" and "B"; the grid and Sucursal store the code,
             // not the caption.
+            this.cbxTipo.Items.Clear();
             this.cbxTipo.Items.Add("T", "Tienda");
 			this.cbxTipo.Items.Add("B", "Bodega");
 
@@ -1077,8 +1079,11 @@ namespace Galnelin.Bodega
 			loadFile.Filter = "Image Files (*.bmp, *.jpg, *.png)|*.bmp;*.jpg; *.png";
 			loadFile.FilterIndex = 1;
 			if (loadFile.ShowDialog() == DialogResult.Cancel) return;
-			// Image.FromFile keeps the file locked for as long as the image lives.
-			this.pictureBox1.Image = System.Drawing.Image.FromFile(loadFile.FileName);
+			// Image.FromFile keeps the file locked for as long as the image lives, so the picture is
+			// read from the file's bytes (keeping its format for the save) and the previous one released.
+			Image anterior = this.pictureBox1.Image;
+			this.pictureBox1.Image = ToImage(File.ReadAllBytes(loadFile.FileName));
+			if (anterior != null) anterior.Dispose();
 		}
 		
 		public static byte[] ImageToByte(Image img)
