@@ -66,7 +66,7 @@ namespace Galnelin.Bodega
             PgSqlCommand pscCommand = new PgSqlCommand("SELECT numerotomainventario, sucursal, fecha, codigoproducto, codigoproducto_f FROM tomainventario WHERE numerotomainventario = :numerotoma AND sucursal = :sucursal;", pscConnection);
             pscCommand.Parameters.Add("numerotoma", PgSqlType.VarChar).Value = pNumeroToma;
             pscCommand.Parameters.Add("sucursal", PgSqlType.Char).Value = pSucursal;
-            PgSqlDataReader pdrReader;
+            PgSqlDataReader pdrReader = null;
 
             try
             {
@@ -94,6 +94,10 @@ namespace Galnelin.Bodega
             {
                 AlertasSistema.Error(" Error al tratar de leer de la base de datos.\n" + vException.Message);
                 Inferior = false;
+            }
+            finally
+            {
+                if (pdrReader != null) pdrReader.Close();
             }
             return Inferior;
         }
@@ -1065,9 +1069,8 @@ namespace Galnelin.Bodega
                     pgCommand.Parameters.Add("sucursal", PgSqlType.Char).Value = tiInventario.Sucursal;
                     pgCommand.ExecuteNonQuery();                    
 
-                    // The function call below runs under the transaction opened here, and the
+                    // The function call below runs under the transaction opened above, and the
                     // commit that follows applies to this transaction.
-                    pgTransaction = pscConnection.BeginTransaction();
                     // The draft adjustment reuses the count number as its adjustment number, and
                     // the adjustment entry form opened afterwards gets the same number.
                     string sSQL2 = "SELECT * FROM sp_tomainventario_crear_ajuste(:numeroajuste, :sucursal);";
