@@ -606,7 +606,10 @@ namespace Galnelin.Bodega
             }
             if (e.KeyCode == Keys.F9)
             {
-                cmdSalvar_Click(sender, new EventArgs());
+                if (cmdSalvar.Enabled)
+                {
+                    cmdSalvar_Click(sender, new EventArgs());
+                }
                 e.Handled = true;
                 return;
             }
