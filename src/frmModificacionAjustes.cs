@@ -531,24 +531,46 @@ namespace Galnelin.Bodega
         /// </summary>
         private void cmdModificar_Click(object sender, System.EventArgs e)
         {
+            if (cbxTipoAjuste.Value == null)
+            {
+                AlertasSistema.Warning("No se ha seleccionado el tipo de ajuste.");
+                return;
+            }
             PgSqlTransaction tTransaction = pscConnection.BeginTransaction();
+            bool bGuardado;
+            try
+            {
+                // ModificarRegistro is called before the new values are assigned to the record.
+                adAjuste.ModificarRegistro();
+                adAjuste.NumeroAjuste = txtNumeroAjuste.Text;
+                adAjuste.TipoAjuste = (bool)cbxTipoAjuste.Value;
+                // The numeric editor's value is cast straight to Int32, so the quantity is expected to
+                // be a whole number.
+                adAjuste.Cantidad = (Int32)txtCantidad.Value;
+                // Product cost is converted to the branch's local currency before the total is worked
+                // out. For example, a cost of 2.00 at a rate of 7.50 gives 15.00 per unit.
+                adAjuste.Costo = mcCambio.CambioBaseLocal(adAjuste.Producto.Costo);
 
-            // ModificarRegistro is called before the new values are assigned to the record.
-            adAjuste.ModificarRegistro();
-            adAjuste.NumeroAjuste = txtNumeroAjuste.Text;
-            adAjuste.TipoAjuste = (bool)cbxTipoAjuste.Value;
-            // The numeric editor's value is cast straight to Int32, so the quantity is expected to
-            // be a whole number.
-            adAjuste.Cantidad = (Int32)txtCantidad.Value;
-            // Product cost is converted to the branch's local currency before the total is worked
-            // out. For example, a cost of 2.00 at a rate of 7.50 gives 15.00 per unit.
-            adAjuste.Costo = mcCambio.CambioBaseLocal(adAjuste.Producto.Costo);
-
-            // The total must be computed after both Cantidad and Costo are set. With a quantity of
-            // 4 and the 15.00 cost above, the total would be 60.00.
-            adAjuste.CalcularTotal();
-            adAjuste.SalvarBaseDatos();
-            tTransaction.Commit();
+                // The total must be computed after both Cantidad and Costo are set. With a quantity of
+                // 4 and the 15.00 cost above, the total would be 60.00.
+                adAjuste.CalcularTotal();
+                bGuardado = adAjuste.SalvarBaseDatos();
+            }
+            catch
+            {
+                tTransaction.Rollback();
+                throw;
+            }
+            if (bGuardado)
+            {
+                tTransaction.Commit();
+            }
+            else
+            {
+                tTransaction.Rollback();
+                AlertasSistema.Error("No se pudo guardar el Ajuste en la base de datos.\n" + adAjuste.Message);
+                return;
+            }
             // Stock is read again only after the commit, so "Inv. Nuevo" shows the stock level the
             // save produced.
             iInventario.RecuperarRegistro(adAjuste.Producto.CodigoProducto, sSucursal);
@@ -587,10 +609,16 @@ namespace Galnelin.Bodega
             if (e.KeyCode == Keys.Return || e.KeyCode == Keys.Tab)
             {
 
-                // An empty number gives a warning. Non-numeric text makes Convert.ToInt32 throw.
+                // An empty number gives a warning. Non-numeric text also gives a warning.
                 if (txtNumeroTransaccion.Text != "")
                 {
-                    if (adAjuste.RecuperarRegistro(Convert.ToInt32(txtNumeroTransaccion.Text), sSucursal))
+                    int iNumeroTransaccion;
+                    if (!Int32.TryParse(txtNumeroTransaccion.Text, out iNumeroTransaccion))
+                    {
+                        AlertasSistema.Warning("El numero de transferencia no es valido.");
+                        return;
+                    }
+                    if (adAjuste.RecuperarRegistro(iNumeroTransaccion, sSucursal))
                     {
                         // A record that belongs to another branch is not loaded into the form.
                         if (adAjuste.Sucursal == sSucursal)
