@@ -360,7 +360,11 @@ namespace Galnelin.Bodega
 				if (sdSalida.SalvarBaseDatos())
 					tran.Commit();
 				else 
+				{
 					tran.Rollback();
+					sdSalida.Rollback();
+					AlertasSistema.Error(sdSalida.Message);
+				}
 				
 			}
 		}
@@ -369,6 +373,9 @@ namespace Galnelin.Bodega
 		{
 			//Empesamos la transaccion
 			PgSqlTransaction tran = pscConnection.BeginTransaction();
+			SalidasDetalle sdAnterior = sdSalida;
+			try
+			{
 
 			// When the product code changed, the edit is done as a delete of the old row followed
 			// by an insert of a new one, both inside the same database transaction, so a failure
@@ -410,6 +417,8 @@ namespace Galnelin.Bodega
 						// with the database after a failed save.
 						sdSalida.Rollback();
 						AlertasSistema.Error("Se produjo un error al modificar la salida.\n" + sdSalida.Message);
+						sdSalida = sdAnterior;
+						sdSalida.Rollback();
 					}	
 				}
 				else
@@ -446,6 +455,17 @@ namespace Galnelin.Bodega
 
 
 			}
+			}
+			catch(Exception err)
+			{
+				if (tran.Connection != null)
+				{
+					tran.Rollback();
+					sdSalida = sdAnterior;
+					sdSalida.Rollback();
+				}
+				AlertasSistema.Error(err.Message);
+			}
 		}
 
 		private void cmdNuevo_Click(object sender, System.EventArgs e)
@@ -468,6 +488,7 @@ namespace Galnelin.Bodega
 				frm.RecuperarDatos("SELECT codigoproducto, descripcion from producto;",pscConnection);
 				frm.ShowDialog();
 				txtCodigoProducto.Text = frm.CodigoSeleccionado;
+				frm.Dispose();
 			}
 
 			// Return or Tab loads the product to show its description before moving to quantity.
