@@ -421,6 +421,7 @@ namespace Galnelin.Bodega
                 Galnelin.Bodega.V2.Busqueda.frmConsultaProducto consulta = new Galnelin.Bodega.V2.Busqueda.frmConsultaProducto(this.pscConnection, this.sSucursal, Galnelin.Core.Tools.TipoFacturacion.Inventario, this.pscConnection.UserId, 0);
                 consulta.ShowDialog();
                 this.txtCodigoProducto.Text = consulta.CodigoProducto;
+                consulta.Dispose();
             }
 
             if (e.KeyCode == Keys.Return || e.KeyCode == Keys.Tab)
@@ -445,7 +446,7 @@ namespace Galnelin.Bodega
 
         /// <summary>
         /// KeyPreview is on, so these function keys reach the form before the focused control. F9
-        /// and F7 call the handlers directly and skip the Enabled state of the buttons.
+        /// and F7 call the handlers only while the matching buttons are enabled.
         /// </summary>
         private void frmModificacionTransferencias_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
@@ -455,10 +456,12 @@ namespace Galnelin.Bodega
                     this.cmdNuevo_Click(sender, new EventArgs());
                     return;
                 case Keys.F9:
-                    this.cmdModificar_Click(sender, new EventArgs());
+                    if (this.cmdModificar.Enabled)
+                        this.cmdModificar_Click(sender, new EventArgs());
                     return;
                 case Keys.F7:
-                    this.cmdBorrar_Click(sender, new EventArgs());
+                    if (this.cmdBorrar.Enabled)
+                        this.cmdBorrar_Click(sender, new EventArgs());
                     return;
                 case Keys.F12:
                     this.cmdCancelar_Click(sender, new EventArgs());
@@ -502,9 +505,14 @@ namespace Galnelin.Bodega
             {
                 if (this.txtNumeroTransaccion.Text != "")
                 {
-                    // Convert.ToInt32 throws on non-numeric or out-of-range text, so typing
-                    // letters here raises an exception instead of showing an alert.
-                    if (this.tdTransferencia.RecuperarRegistro(Convert.ToInt32(this.txtNumeroTransaccion.Text), this.sSucursal))
+                    // Non-numeric or out-of-range text is reported with an alert.
+                    int iNumeroTransaccion;
+                    if (!int.TryParse(this.txtNumeroTransaccion.Text, out iNumeroTransaccion))
+                    {
+                        AlertasSistema.Error("El numero de transaccion no es valido.");
+                        return;
+                    }
+                    if (this.tdTransferencia.RecuperarRegistro(iNumeroTransaccion, this.sSucursal))
                     {
                         // Only type 2 rows are edited here; any other type is reported as fatal
                         // and the form stays locked.
