@@ -102,8 +102,9 @@ namespace Galnelin.Bodega
             {
                 if (txtNumeroTransaccionS.Text != "")
                 {
-                    // Convert.ToInt32 throws on non-numeric text, and nothing here catches it.
-                    if (tdTransferencia.RecuperarRegistro(Convert.ToInt32(txtNumeroTransaccionS.Text), sSucursal))
+                    // Non-numeric text is reported the same way as a record that cannot be found.
+                    int iNumeroTransaccion;
+                    if (int.TryParse(txtNumeroTransaccionS.Text, out iNumeroTransaccion) && tdTransferencia.RecuperarRegistro(iNumeroTransaccion, sSucursal))
                     {
                         // Only outgoing records (type 2) may be edited from this screen. Type 1 is
                         // the incoming side.
@@ -578,9 +579,11 @@ namespace Galnelin.Bodega
         {
             string query = "select sucursal, codigoproducto, cantidad from transferenciasdetalle where " +
                 "numerotransaccion = :numtransaccion and numerotransferencia = :numtransf";
-            // The flag is reset on every key press, not only on Return. Any keystroke in this box
-            // re-allows the Modificar path until Return runs the check again.
-            permitido = true;
+            // The flag and both buttons are cleared on every key press. Only a Return that passes
+            // the check below allows the Modificar and Borrar paths again.
+            permitido = false;
+            cmdBorrar.Enabled = false;
+            cmdModificar.Enabled = false;
             if (e.KeyCode == Keys.Return)
             {
                 PgSqlCommand comando = new PgSqlCommand(query, pscConnection);
@@ -615,6 +618,7 @@ namespace Galnelin.Bodega
                         txtCodigoProducto.Focus();
                         cmdBorrar.Enabled = true;
                         cmdModificar.Enabled = true;
+                        permitido = true;
                     }
                 }
                 catch
