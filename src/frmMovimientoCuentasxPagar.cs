@@ -109,7 +109,7 @@ namespace Galnelin.Bodega
 
               //*************CARGAR MONEDAS*****************
             CargarMonedas();
-            cmbMoneda.Value = 1;
+            cmbMoneda.Value = pCodigoMoneda;
             CambioPxe(pCodigoMoneda);
 
         }
@@ -146,7 +146,7 @@ namespace Galnelin.Bodega
 
             //*************CARGAR MONEDAS*****************
             CargarMonedas();
-            cmbMoneda.Value = 1;
+            cmbMoneda.Value = pCodigoMoneda;
             CambioPxe(pCodigoMoneda);
             txtNumeroDocumento.Text = pNumeroDocumento;
             cPartida_Detalle1.PgConnection = psConnection;
@@ -1350,7 +1350,7 @@ namespace Galnelin.Bodega
         private void cmdGenerarPartida_Click(object sender, System.EventArgs e)
         {
             // Detail lines take the branch, so nothing is generated until one is chosen.
-            if (cmbSucursal.Value == System.DBNull.Value)
+            if (cmbSucursal.Value == null || cmbSucursal.Value == System.DBNull.Value)
                 return;
             cPartida_Detalle1.Limpiar();
             decimal[] arrCalculoMontos = new decimal[4];
@@ -1552,7 +1552,8 @@ namespace Galnelin.Bodega
             psCommand.Parameters.Add("codigoproveedor", PgSqlType.VarChar).Value = codigoproveedor; ;
             psCommand.Parameters.Add("numerodocumento", PgSqlType.VarChar).Value = numerodocumento;
 
-            PgSqlDataReader psReader = psCommand.ExecuteReader();
+            using (PgSqlDataReader psReader = psCommand.ExecuteReader())
+            {
 
             // When no row matches, the fields keep their current values.
             if (psReader.Read())
@@ -1565,7 +1566,7 @@ namespace Galnelin.Bodega
                 //Guardar Total en el TextBox
                 txtTotalFactura.Value = totalfactura;
                 cmbTipoDocumento.Value = psReader.GetString(4);
-                txtNumeroOrdenCompra.Value = psReader.GetString(5);
+                txtNumeroOrdenCompra.Value = psReader.IsDBNull(5) ? (object)System.DBNull.Value : psReader.GetString(5);
                 int iNumeroPartida = psReader.GetInt32(6);
                 txtNumeroPartida.Value = iNumeroPartida;
                 cmbFechaPartida.Value = psReader.GetDateTime(7);
@@ -1582,6 +1583,7 @@ namespace Galnelin.Bodega
 
             }
             psReader.Close();
+            }
         }
 
         private void EstadoCXP(bool auditada)
