@@ -802,6 +802,7 @@ namespace Galnelin.Bodega
                 {
                     ListaPisosActual.Add(dr.GetInt32(0));
                 }
+                dr.Close();
             }
             catch (Exception Ex)
             {
@@ -978,8 +979,8 @@ namespace Galnelin.Bodega
 
 		private void cbxSolicitante_ValueChanged(object sender, System.EventArgs e)
 		{
-		    this.txtClave.Text="";
-			this.txtClave.Enabled=false;
+		    this.txtClaveSolicitante.Text="";
+			this.txtClaveSolicitante.Enabled=false;
 		}
 
 		private void cbxJefe_ValueChanged(object sender, System.EventArgs e)
@@ -1063,6 +1064,7 @@ namespace Galnelin.Bodega
                     }
                     else
                     {
+                        this.Cursor = Cursors.Arrow;
                         if (NumeroRequisicionEnBodega > 0 && NumeroRequisicionEnMayoreo > 0)
                             MessageBox.Show("Se han generado las 2 requisiciones de resurtido pero ocurrio al enviarlas por correo, La requisición No." + NumeroRequisicionEnBodega.ToString() + " ( Bodega Principal )" + "  y la No. " + NumeroRequisicionEnMayoreo.ToString() + " ( Bodega Mayoreo )", "GALNELIN", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         else if (NumeroRequisicionEnBodega > 0)
@@ -1221,6 +1223,11 @@ namespace Galnelin.Bodega
                 }
             }
 
+            if (ListaRequisiciones00.Count > 0)
+                pNumeroRequisicionBodega = Convert.ToInt32(((Galnelin.Core.Requisicion.RequisicionPiso)ListaRequisiciones00[0]).NumeroRequisicion);
+            if (ListaRequisiciones80.Count > 0)
+                pNumeroRequisicionMayoreo = Convert.ToInt32(((Galnelin.Core.Requisicion.RequisicionPiso)ListaRequisiciones80[0]).NumeroRequisicion);
+
             // Aqui recorremos una vez mas el detalle pero ahora, insertando....
 
 
@@ -1335,7 +1342,7 @@ namespace Galnelin.Bodega
 
 		private void grdDetalleResurtido_BeforeCellUpdate(object sender, Infragistics.Win.UltraWinGrid.BeforeCellUpdateEventArgs e)
 		{
-			if(e.Cell.Value.ToString()=="")
+			if(Convert.ToString(e.NewValue)=="")
 				e.Cancel=true;
 		}
 

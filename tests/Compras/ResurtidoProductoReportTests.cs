@@ -76,7 +76,8 @@ namespace Galnelin.Bodega.Tests.Compras
 				si.Start();
 				Teclado.Press(Teclado.View(grid).EditingControl, Keys.F5);
 				Assert.Equal(DialogResult.Yes, pregunta.DialogResult);
-				Assert.Equal(0, otras);
+				// one: the requisition's own (written, not mailed: the seed's branch 00 has no address)
+				Assert.Equal(1, otras);
 				Assert.Equal(1, Convert.ToInt32(Db.Scalar(cn, "select count(*) from requisicionesdetalle where codigoproducto = :p0", producto)));
 				Assert.Equal(0, grid.Rows.Count);
 				Ui.Press(Keys.F12);
