@@ -123,7 +123,14 @@ namespace Galnelin.Bodega
 
         private void cmd_aceptar_Click(object sender, EventArgs e)
         {
-            GrapeCity.ActiveReports.SectionReport document = new rptAnalisis_min_max(this.pscConnection, this.sSucursal, Convert.ToInt32(this.txt_meses.Text), this.txt_codigo.Text);
+            int meses;
+            if (!int.TryParse(this.txt_meses.Text, out meses))
+            {
+                MessageBox.Show("Ingrese un numero de meses valido.", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                this.txt_meses.Focus();
+                return;
+            }
+            GrapeCity.ActiveReports.SectionReport document = new rptAnalisis_min_max(this.pscConnection, this.sSucursal, meses, this.txt_codigo.Text);
             frmReporteador frmReporteador = new frmReporteador(document);
             frmReporteador.MdiParent = this.MdiParent;
             frmReporteador.Show();
