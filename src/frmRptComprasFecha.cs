@@ -40,6 +40,8 @@ namespace Galnelin.Bodega
         public frmRptComprasFecha(string sConnectionString, string sSucursal)
 		{
 			InitializeComponent();
+            this.sSucursal = sSucursal;
+            txtSucursal.Text = sSucursal;
             cpPool = Galnelin.Core.ConnectionPool.InstanceOf(sConnectionString);
             // The pooled connection is taken at construction and held until the form is disposed.
             pscConnection = cpPool.Open();
@@ -54,8 +56,9 @@ namespace Galnelin.Bodega
         public frmRptComprasFecha(Devart.Data.PostgreSql.PgSqlConnection pConnection, string sSucursal)
 		{
 			InitializeComponent();
-			// The branch argument is not copied into the text box here, so the user must type the
-			// branch before printing.
+			// The branch argument is copied into the text box here.
+			this.sSucursal = sSucursal;
+			txtSucursal.Text = sSucursal;
 			pscConnection = pConnection;
             this.usingPool = false;
         }
@@ -225,6 +228,7 @@ namespace Galnelin.Bodega
             this.Controls.Add(this.groupBox1);
             this.Name = "frmRptComprasFecha";
             this.Text = "Reporte Compras";
+            this.KeyPreview = true;
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmRptComprasFecha_KeyDown);
             this.groupBox1.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.cbxFecha1)).EndInit();
@@ -238,8 +242,13 @@ namespace Galnelin.Bodega
         #region Private Methods
         private void cmdImprimir_Click(object sender, System.EventArgs e)
 		{
-            // The casts throw if either date editor is empty, because Value is then null; there is
+            // Both date editors must hold a date; there is
             // no check that the start date is on or before the end date.
+            if (!(cbxFecha.Value is DateTime) || !(cbxFecha1.Value is DateTime))
+            {
+                MessageBox.Show("Ingrese ambas fechas.");
+                return;
+            }
             rptEntradas rpt = new rptEntradas(pscConnection, txtSucursal.Text, (DateTime)cbxFecha.Value, (DateTime)cbxFecha1.Value);
 			// The report is run before the viewer opens, so query errors surface here rather than
 			// inside the viewer.
