@@ -386,6 +386,7 @@ namespace Galnelin.Bodega
             // This prints whenever the preview is closed, including when it is dismissed without
             // printing.
             GrapeCity.ActiveReports.PrintExtension.Print(obj.Document, true, false, true);
+            frmRep.Dispose();
 
             this.cmdCerrar.Focus();
         }
