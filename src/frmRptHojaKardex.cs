@@ -301,6 +301,11 @@ namespace Galnelin.Bodega
                 // cbxFecha1 is the "Hasta" field. Only its date part is kept, pushed to 23:59:59,
                 // so movements during that last day are included (a value of 10:30 on some day
                 // becomes 23:59:59 of the same day).
+                if (cbxFecha1.Value == null || cbxFecha.Value == null)
+                {
+                    global::Core.Clases.CajaDialogo.CajaDialogo.Error("Debe ingresar las fechas Desde y Hasta.");
+                    return;
+                }
                 DateTime dFechaInicio = (DateTime)cbxFecha1.Value;
                 DateTime dFechaFin = new DateTime(dFechaInicio.Year, dFechaInicio.Month, dFechaInicio.Day, 23, 59, 59);
                 // cbxFecha ("Desde") is passed with its time as entered.
@@ -400,6 +405,11 @@ namespace Galnelin.Bodega
             // made to both.
             if (lPermiso)
             {
+                if (cbxFecha1.Value == null || cbxFecha.Value == null)
+                {
+                    global::Core.Clases.CajaDialogo.CajaDialogo.Error("Debe ingresar las fechas Desde y Hasta.");
+                    return;
+                }
                 DateTime dFechaInicio = (DateTime)cbxFecha1.Value;
                 DateTime dFechaFin = new DateTime(dFechaInicio.Year, dFechaInicio.Month, dFechaInicio.Day, 23, 59, 59);
                 var rptHojaKardex = new rptHojaKardex(pscConnection, txtCodigoProducto.Text, txtSucursal.Text, (DateTime)cbxFecha.Value, dFechaFin);
