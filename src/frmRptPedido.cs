@@ -429,7 +429,7 @@ namespace Galnelin.Bodega
             // 
             // sfDialog
             // 
-            this.sfDialog.Filter = "Excel Files|*.xls|Text|*.txt|PDF|*.pdf|Imagen|*.tiff";
+            this.sfDialog.Filter = "Excel Files|*.xls|Text|*.rtf|PDF|*.pdf|Imagen|*.tiff";
             // 
             // xlsExport1
             // 
@@ -573,11 +573,11 @@ namespace Galnelin.Bodega
             catch (System.Exception eExcel)
             {
                 AlertasSistema.Error("Error al crear el archivo adjunto: " + eExcel.Message + eExcel.Source + eExcel.StackTrace);
+                return;
             }
               
-            // This block runs even when the export above failed and was only reported. In that
-            // case the attachment may name a missing file or an older file under the same name,
-            // and any exception from that lands in the catch below.
+            // This block runs only when the export above succeeded. Any exception while sending
+            // lands in the catch below.
             try
             {
                 System.Web.Mail.MailMessage message = new System.Web.Mail.MailMessage();
@@ -704,8 +704,9 @@ namespace Galnelin.Bodega
             sbPedido.Append(txtPedido.Text);
 
             sfDialog.FileName = sbPedido.ToString();
+            sfDialog.FilterIndex = osOption.CheckedIndex + 1;
             // DefaultExt only applies when the typed name has no extension. The dialog filter's
-            // index is never set from this choice, so the filter may not match the chosen format.
+            // index is set from this choice, so the filter matches the chosen format.
             if (osOption.CheckedIndex == 0)
             {                
                 sfDialog.DefaultExt = ".xls";
