@@ -201,6 +201,7 @@ namespace Galnelin.Bodega
 			this.Controls.Add(this.groupBox1);
 			this.Name = "frmRptProductosOferta";
 			this.Text = "Productos Oferta";
+			this.KeyPreview = true;
 			this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmRptProductosOferta_KeyDown);
 			this.groupBox1.ResumeLayout(false);
 			((System.ComponentModel.ISupportInitialize)(this.txtSucursal)).EndInit();
