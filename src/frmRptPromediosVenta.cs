@@ -202,6 +202,7 @@ namespace Galnelin.Bodega
 			this.Font = new System.Drawing.Font("Tahoma", 8.25F);
 			this.Name = "frmRptPromediosVenta";
 			this.Text = "Reportes Ventas";
+			this.KeyPreview = true;
 			this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmRptPromediosVenta_KeyDown);
 			this.groupBox1.ResumeLayout(false);
 			((System.ComponentModel.ISupportInitialize)(this.txtSucursal)).EndInit();
