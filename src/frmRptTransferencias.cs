@@ -228,13 +228,17 @@ namespace Galnelin.Bodega
         {
             // The existence check is scoped to this form's branch, so a number that belongs to
             // another branch counts as missing.
-            PgSqlCommand pscValidaTransferencias = new PgSqlCommand("SELECT COUNT(*) FROM transferencias WHERE numerotransferencia = :numerotransferencia AND sucursal = :sucursal;", pscConnection);
-            pscValidaTransferencias.Parameters.Add("numerotransferencia", PgSqlType.VarChar).Value = txtNumeroTransferencia.Text;
-            pscValidaTransferencias.Parameters.Add("sucursal", PgSqlType.Char).Value = sSucursal;
+            int iCantidad;
+            using (PgSqlCommand pscValidaTransferencias = new PgSqlCommand("SELECT COUNT(*) FROM transferencias WHERE numerotransferencia = :numerotransferencia AND sucursal = :sucursal;", pscConnection))
+            {
+                pscValidaTransferencias.Parameters.Add("numerotransferencia", PgSqlType.VarChar).Value = txtNumeroTransferencia.Text;
+                pscValidaTransferencias.Parameters.Add("sucursal", PgSqlType.Char).Value = sSucursal;
+                iCantidad = Convert.ToInt32(pscValidaTransferencias.ExecuteScalar());
+            }
 
             // A count of zero shows an error; one or more opens the viewer in the same MDI parent.
             // The option value (1, 2 or 3) is cast straight to TipoImpresion.
-            if (Convert.ToInt32(pscValidaTransferencias.ExecuteScalar()) >= 1)
+            if (iCantidad >= 1)
             {
                 (new frmReporteador(new rptTransferencias(pscConnection, txtNumeroTransferencia.Text, sSucursal, (rptTransferencias.TipoImpresion)opTipoImpresion.Value)) { MdiParent = this.MdiParent }).Show();
             }
