@@ -169,6 +169,8 @@ namespace Galnelin.Bodega
             this.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.Name = "frmRptTransferenciasProForma";
             this.Text = "Transferencias Pro Forma";
+            this.KeyPreview = true;
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmRptTransferencias_KeyDown);
             this.groupBox1.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.txtNumeroTransferencia)).EndInit();
             this.ResumeLayout(false);
