@@ -556,18 +556,24 @@ namespace Galnelin.Bodega {
                 return;
             }
 
+            if (!(cbxFechaInicioDescuento.Value is DateTime) || !(cbxFecha.Value is DateTime)) {
+                AlertasSistema.Error("El campo de fecha de inicio o fin de descuento esta vacio.");
+                return;
+            }
+
             string strQuery = "UPDATE inventario SET utilidad = :utilidad, oferta = :oferta, f_inicio_oferta = :iniciooferta, finpreciooferta = :finoferta WHERE codigoproducto = :codigoproducto AND sucursal = :sucursal;";
 
             // All the UPDATEs share this one transaction, so the changes become visible only at
-            // Commit. If ExecuteNonQuery throws, the exception leaves this method before Commit is
-            // reached.
+            // Commit. If ExecuteNonQuery throws, the transaction is rolled back and the exception
+            // leaves this method.
             PgSqlTransaction objTransaccion = pscConnection.BeginTransaction();
             PgSqlCommand objComando = new PgSqlCommand(strQuery, pscConnection, objTransaccion);
+            try {
 
             objComando.Parameters.Add("utilidad", PgSqlType.Numeric).Value = decUtilidad;
             objComando.Parameters.Add("oferta", PgSqlType.Numeric).Value = decDescuento;
-            // The casts assume both date editors hold a DateTime. If either is left empty, the
-            // cast throws here, after the transaction has already begun.
+            // The casts assume both date editors hold a DateTime, which is checked above before
+            // the transaction begins.
             objComando.Parameters.Add("iniciooferta", PgSqlType.TimeStamp).Value = (DateTime)cbxFechaInicioDescuento.Value;
             objComando.Parameters.Add("finoferta", PgSqlType.TimeStamp).Value = (DateTime)cbxFecha.Value;
             // Product code and branch are declared once with no value and are filled on each pass
@@ -587,6 +593,14 @@ namespace Galnelin.Bodega {
                 }
             }
             objTransaccion.Commit();
+            }
+            catch {
+                objTransaccion.Rollback();
+                throw;
+            }
+            finally {
+                objComando.Dispose();
+            }
             AlertasSistema.Exclamation("Se han actualizado los inventarios.");
             // After a successful apply the form is reset the same way as the Nuevo button, which
             // empties both lists. This stops the same batch from being applied twice by accident.
