@@ -375,7 +375,7 @@ namespace Galnelin.Bodega
 		        cmdReader.Parameters.Add("login", PgSqlType.VarChar).Value = this.txtUsuario.Text;
 		        cmdReader.Parameters.Add("password", PgSqlType.ByteA).Value = Galnelin.Core.ValidacionFormulario.Password(txtPassword.Text);
 
-		        PgSqlDataReader dr = cmdReader.ExecuteReader();
+		        using (PgSqlDataReader dr = cmdReader.ExecuteReader())
 		        if (dr.Read())
 		        {
 		            sTipo = dr.GetString(0);
