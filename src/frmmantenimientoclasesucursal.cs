@@ -1103,8 +1103,8 @@ namespace Galnelin.Bodega
 					psCommand.Parameters.Add("familia", PgSqlType.VarChar).Value = txtfamilia.Text.Trim();
 					psCommand.Parameters.Add("categoria", PgSqlType.VarChar).Value = txtcategoria.Text.Trim();
 					psCommand.Parameters.Add("clase", PgSqlType.VarChar).Value = txtclase.Text.Trim();
-					psCommand.Parameters.Add("f_inicio_descuento", PgSqlType.TimeStamp).Value = cmbfechainiciodescuento.Text != "(ninguna)" ? Convert.ToDateTime(cmbfechainiciodescuento.Value) : Convert.DBNull;
-					psCommand.Parameters.Add("f_final_descuento", PgSqlType.TimeStamp).Value = cmbfechafinaldescuento.Text != "(ninguna)" ? Convert.ToDateTime(cmbfechafinaldescuento.Value) : Convert.DBNull;
+					psCommand.Parameters.Add("f_inicio_descuento", PgSqlType.TimeStamp).Value = cmbfechainiciodescuento.Text != "(ninguna)" && cmbfechainiciodescuento.Text != "" ? Convert.ToDateTime(cmbfechainiciodescuento.Value) : Convert.DBNull;
+					psCommand.Parameters.Add("f_final_descuento", PgSqlType.TimeStamp).Value = cmbfechafinaldescuento.Text != "(ninguna)" && cmbfechafinaldescuento.Text != "" ? Convert.ToDateTime(cmbfechafinaldescuento.Value) : Convert.DBNull;
 					psCommand.Parameters.Add("impuesto", PgSqlType.Numeric).Value = Convert.ToDecimal(txtimpuesto.Value);
 					psCommand.Parameters.Add("utilidad_detalle", PgSqlType.Numeric).Value = Convert.ToDecimal(txtutilidaddetalle.Value);
 					psCommand.Parameters.Add("utilidad_flota", PgSqlType.Numeric).Value = Convert.ToDecimal(txtutilidadflota.Value);
@@ -1186,6 +1186,8 @@ namespace Galnelin.Bodega
 		/// </summary>
 		private void txtclase_Leave(object sender, System.EventArgs e)
 		{			
+			if (txtclase.Text.Trim() == "" && !cmdguardar.Enabled && !cmdmodificar.Enabled)
+				return;
 			PgSqlCommand psCommD = new PgSqlCommand("select descripcion from public.clase where codigofamilia = :familia and codigocategoria = :categoria  and codigoclase = :clase ", psConnection);
 			psCommD.Parameters.Add("clase", PgSqlType.Char).Value = txtclase.Text.Trim();
 			psCommD.Parameters.Add("categoria", PgSqlType.Char).Value = txtcategoria.Text.Trim();
@@ -1205,13 +1207,15 @@ namespace Galnelin.Bodega
 				psComm.Parameters.Add("familia", PgSqlType.Char).Value = txtfamilia.Text.Trim();
 				PgSqlDataReader psCommReader = psComm.ExecuteReader();
 				bool bSubClaseSucursalFound = false;
+				try
+				{
 				// The lookup is by the full branch/family/category/class key. When a row exists,
 				// its values fill the form and only Modify is enabled.
 				while (psCommReader.Read())
 				{
 					bSubClaseSucursalFound = true;
-					cmbfechainiciodescuento.Value = psCommReader.GetDateTime(4);
-					cmbfechafinaldescuento.Value = psCommReader.GetDateTime(5);
+					cmbfechainiciodescuento.Value = psCommReader.IsDBNull(4) ? null : (object)psCommReader.GetDateTime(4);
+					cmbfechafinaldescuento.Value = psCommReader.IsDBNull(5) ? null : (object)psCommReader.GetDateTime(5);
 					txtimpuesto.Value = psCommReader.GetDecimal(6);
 					txtutilidaddetalle.Value = psCommReader.GetDecimal(7);
 					txtutilidadflota.Value = psCommReader.GetDecimal(8);
@@ -1226,8 +1230,12 @@ namespace Galnelin.Bodega
 					cmdmodificar.Enabled = true;					
 					sClaseCargada = txtfamilia.Text.Trim() + "/" + txtcategoria.Text.Trim() + "/" + txtclase.Text.Trim();
 				}
+				}
+				finally
+				{
 				// The reader is closed before the next command runs on the same connection.
 				psCommReader.Close();
+				}
 				// The class exists but has no row for this branch. Only Save is enabled, and the
 				// fields keep whatever they showed, which is zero after a reset.
 				if (!bSubClaseSucursalFound)
