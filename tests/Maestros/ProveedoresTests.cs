@@ -1,7 +1,7 @@
 // Maestros > Generales > Proveedores: the RTN typed into its box after a click in it; the RTN's check and Ciudad's drop-down;
 // Alt+Down in Ciudad; a click after the new supplier's question; a new supplier given another's RTN, Yes or No; an unknown code; País picked
 // with Return in its open list, then the postal code; Ciudad picked with a click, then F4, Down and Return in its list, and F9;
-// a new supplier with two contacts and a DET classification, refused once, stored, reloaded, a contact removed and F9.
+// a new supplier with two contacts and a DET classification, refused once, stored, reloaded, a contact removed and F9; no code, the CAI tab.
 using System;
 using System.Linq;
 using System.Reflection;
@@ -149,6 +149,25 @@ namespace Galnelin.Bodega.Tests.Maestros
 				Assert.Contains(dialogs.Said, s => s.StartsWith("El RTN que usted ingreso pertenece al proveedor "));
 				Ui.Write("08011999123456");
 				Assert.Equal("08011999123456", rtn.Text);
+			}
+		}
+
+		// No code yet: the CAI tab opens with an empty list, and Agregar CAI does nothing.
+		[Fact]
+		public void WithNoCodeTheCaiTabAndAgregarCaiDoNothing()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs())
+			{
+				main.Show();
+				Ui.Menu(main, "mMaestrosG_Proveedores");
+				var form = main.MdiChildren.OfType<frmMantenimientoProveedor>().Single();
+				var tabs = Ui.Get<Infragistics.Win.UltraWinTabControl.UltraTabControl>(form, "ultraTabControl1");
+				tabs.SelectedTab = tabs.Tabs[1];
+				Ui.Click(form, "btnAgregarCAI");
+				Application.DoEvents();
+				Assert.Empty(dialogs.Said);
 			}
 		}
 
