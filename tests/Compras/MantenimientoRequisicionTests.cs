@@ -72,5 +72,27 @@ namespace Galnelin.Bodega.Tests.Compras
 			}
 		}
 
+		// Salvar on a delivered requisition: the lines it deletes before inserting them again are refused, and it keeps them.
+		[Fact]
+		public void SavingADeliveredRequisitionKeepsItsLines()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs())
+			{
+				string producto = Filas.Producto(cn, "01", 0, 5);
+				int numero = Convert.ToInt32(Db.Scalar(cn, "insert into requisiciones (sucursalsolicitante, sucursalsolicitada, estado, fechasolicitada) values ('01', '02', 3, current_date) returning numerorequisicion"));
+				Db.Scalar(cn, "insert into requisicionesdetalle (numerorequisicion, codigoproducto, descripcion, cantidad, pendiente) values (:p0, :p1, 'x', 3, 0)", numero, producto);
+				main.Show();
+				Ui.Menu(main, "mRequisiciones_Mantenimiento");
+				var form = main.MdiChildren.OfType<frmMantenimientoRequisicion>().Single();
+				Ui.Type(form, "txtClave", numero.ToString());
+				Ui.Key(form, "txtClave", Keys.Enter);
+				Ui.Get<Control>(form, "cmdSalvar").Focus();
+				Ui.Click(form, "cmdSalvar");
+				Assert.Equal(producto + "|3", Db.Scalar(cn, "select string_agg(codigoproducto || '|' || cantidad, ',') from requisicionesdetalle where numerorequisicion = :p0", numero));
+			}
+		}
+
 	}
 }
