@@ -67,5 +67,26 @@ namespace Galnelin.Bodega.Tests.Maestros
 				Assert.Equal(DateTime.Today, Convert.ToDateTime(Db.Scalar(cn, "select f_inicio_descuento from clasesucursal where sucursal = '01' and familia = :p0 and categoria = 'C1' and clase = 'K1'", familia)));
 			}
 		}
+
+		// A branch's class stored without discount dates (NULL) opens, and Modificar is offered.
+		[Fact]
+		public void OpensABranchClassStoredWithoutDates()
+		{
+			string familia = "F" + Guid.NewGuid().ToString("N").Substring(0, 5);
+			using (var cn = Db.Open())
+			using (var form = new frmMantenimientoClaseSucursal(cn, "01"))
+			using (var dialogs = new Dialogs())
+			{
+				Db.Scalar(cn, "insert into clase (codigofamilia, codigocategoria, codigoclase, descripcion) values (:p0, 'C1', 'K1', 'Frenos')", familia);
+				Db.Scalar(cn, "insert into clasesucursal (sucursal, familia, categoria, clase, utilidad) values ('01', :p0, 'C1', 'K1', 28)", familia);
+				form.Show();
+				Ui.Type(form, "txtfamilia", familia);
+				Ui.Type(form, "txtcategoria", "C1");
+				Ui.Type(form, "txtclase", "K1");
+				Ui.Exit(form, "txtclase");
+				Assert.Equal(28m, Convert.ToDecimal(Ui.Get<UltraNumericEditor>(form, "txtutilidaddetalle").Value));
+				Assert.True(Ui.Get<Control>(form, "cmdmodificar").Enabled);
+			}
+		}
 	}
 }
