@@ -93,5 +93,21 @@ namespace Galnelin.Bodega.Tests.Maestros
 				}
 			}
 		}
+
+		// F9 before any product is loaded (Salvar off) saves nothing.
+		[Fact]
+		public void F9WithNothingLoadedSavesNothing()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs())
+			{
+				main.Show();
+				Ui.Menu(main, "mMaestros_ModificarUbicacion");
+				var form = main.MdiChildren.OfType<frmMantenimientoUbicacion>().Single();
+				typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { new KeyEventArgs(Keys.F9) });
+				Assert.Empty(dialogs.Said);
+			}
+		}
 	}
 }
