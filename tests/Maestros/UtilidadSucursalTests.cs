@@ -78,5 +78,20 @@ namespace Galnelin.Bodega.Tests.Maestros
 				Assert.Equal(codigo, grid.Rows[0].Cells["codigoproducto"].Value);
 			}
 		}
+
+		// Aplicar with the offer's end date left empty gives a message, as an empty margin does.
+		[Fact]
+		public void AnEmptyOfferDateIsRefusedWithAMessage()
+		{
+			using (var cn = Db.Open())
+			using (var form = new frmUtilidadSucursal(cn))
+			using (var dialogs = new Dialogs())
+			{
+				form.Show();
+				Ui.Get<UltraDateTimeEditor>(form, "cbxFecha").Value = null;
+				Ui.Click(form, "cmdAplicar");
+				Assert.Equal(new[] { "El campo de fecha de inicio o fin de descuento esta vacio." }, dialogs.Said);
+			}
+		}
 	}
 }
