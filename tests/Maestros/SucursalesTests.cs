@@ -74,5 +74,20 @@ namespace Galnelin.Bodega.Tests.Maestros
 				Assert.False(form.IsDisposed);
 			}
 		}
+
+		// The lists filled again (as after each save) hold each type once.
+		[Fact]
+		public void TheListsFilledAgainHoldEachTypeOnce()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			{
+				main.Show();
+				Ui.Menu(main, "mMaestrosG_Sucursales");
+				var form = main.MdiChildren.OfType<frmMantenimientoSucursales>().Single();
+				form.CargarCombos();
+				Assert.Equal(2, Ui.Get<UltraComboEditor>(form, "cbxTipo").Items.Count);
+			}
+		}
 	}
 }
