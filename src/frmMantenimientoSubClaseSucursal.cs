@@ -1226,6 +1226,9 @@ namespace Galnelin.Bodega
 		/// </summary>
 		private void txtsubclase_Leave(object sender, System.EventArgs e)
 		{
+			// Nothing is looked up for an empty code after a reset, such as F8 pressed in this box.
+			if (this.txtsubclase.Text.Trim() == "" && !this.cmdguardar.Enabled && !this.cmdmodificar.Enabled)
+				return;
 			PgSqlCommand comando = new PgSqlCommand("select descripcion from public.subclase where codigosubclase = :subclase and codigofamilia = :familia and codigocategoria = :categoria  and codigoclase = :clase ",psConnection);
 			comando.Parameters.Add("subclase", PgSqlType.Char).Value = this.txtsubclase.Text.Trim();
 			comando.Parameters.Add("clase", PgSqlType.Char).Value = this.txtclase.Text.Trim();
