@@ -942,7 +942,8 @@ namespace Galnelin.Bodega
 		{
 			switch (e.KeyCode){
 				case Keys.F9:
-					this.cmdSalvar_Click(sender, EventArgs.Empty);
+					if (this.cmdSalvar.Enabled)
+						this.cmdSalvar_Click(sender, EventArgs.Empty);
 					break;
 				case Keys.F10:
 					this.cmdNuevo_Click(sender, EventArgs.Empty);
