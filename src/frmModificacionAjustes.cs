@@ -496,6 +496,7 @@ namespace Galnelin.Bodega
                 frmBuscador.RecuperarDatos("SELECT codigoproducto, descripcion from producto;", pscConnection);
                 frmBuscador.ShowDialog();
                 txtCodigoProducto.Text = frmBuscador.CodigoSeleccionado;
+                frmBuscador.Dispose();
             }
             if (e.KeyCode == Keys.Return)
             {
@@ -595,6 +596,7 @@ namespace Galnelin.Bodega
                 else
                 {
                     tTransaction.Rollback();
+                    AlertasSistema.Error(adAjuste.Message);
                 }
             }
         }
