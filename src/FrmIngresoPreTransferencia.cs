@@ -487,6 +487,7 @@ namespace Galnelin.Bodega {
 				frmAuxiliar.RecuperarDatos("SELECT sucursal, descripcion from localidades;", tTransfer.Connection);
 				frmAuxiliar.ShowDialog();
 				txtOrigen.Text = frmAuxiliar.CodigoSeleccionado;
+				frmAuxiliar.Dispose();
 			}//if
 			else if ( e.KeyCode == Keys.Return ) 
 				txtDestino.Focus();
@@ -506,6 +507,7 @@ namespace Galnelin.Bodega {
 				frmAuxiliar.RecuperarDatos("SELECT sucursal, descripcion from localidades;", tTransfer.Connection);
 				frmAuxiliar.ShowDialog();
 				txtDestino.Text = frmAuxiliar.CodigoSeleccionado;
+				frmAuxiliar.Dispose();
 			}
 			else if ( e.KeyCode == Keys.Return ) 
 				if ( txtDestino.Text != "" ) {
