@@ -55,5 +55,35 @@ namespace Galnelin.Bodega.Tests.Inventario
 				Assert.Empty(dialogs.Said);
 			}
 		}
+
+		[Fact]
+		public void ReportsWhatItCannotSave()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs())
+			{
+				string producto = Filas.Producto(cn, "01", 13, 8);
+				string numero = "A" + Filas.Clave();
+				Db.Scalar(cn, "insert into ajustes (numeroajuste, sucursal, fecha, cantidadfaltante, cantidadsobrante, totalfaltante, totalsobrante) values (:p0, '01', current_date, 0, 3, 0, 24)", numero);
+				int transaccion = Convert.ToInt32(Db.Scalar(cn, "insert into ajustesdetalle (numeroajuste, sucursal, codigoproducto, cantidad, costo, tipoajuste, total, inventario, inventarioactual, inventarionuevo) " +
+					"values (:p0, '01', :p1, 3, 8, 1, 24, 10, 10, 13) returning numerotransaccion", numero, producto));
+				main.Show();
+				Ui.Menu(main, "mInventario_ModificarAjustes");
+				var form = main.MdiChildren.OfType<frmModificacionAjustes>().Single();
+
+				// nothing loaded yet: no type of adjustment to save
+				Ui.Click(form, "cmdModificar");
+				Assert.Equal("No se ha seleccionado el tipo de ajuste.", Assert.Single(dialogs.Said));
+
+				Ui.Type(form, "txtNumeroTransaccion", transaccion.ToString());
+				Ui.Key(form, "txtNumeroTransaccion", Keys.Return);
+				Ui.Get<UltraNumericEditor>(form, "txtCantidad").Value = 0;
+				Ui.Click(form, "cmdModificar");
+				Assert.Equal(2, dialogs.Said.Count);
+				Assert.Contains("debe ser mayor que cero", dialogs.Said[1]);
+				Assert.Equal("1|3", Db.Scalar(cn, "select tipoajuste || '|' || cantidad from ajustesdetalle where numerotransaccion = :p0", transaccion));
+			}
+		}
 	}
 }
