@@ -48,8 +48,53 @@ namespace Galnelin.Bodega.Tests.Transferencias
 			}
 		}
 
-		// A transfer of 5 units from 01 (15 left there) to a new branch (5 entered there), its outgoing and incoming lines typed into the screen.
-		private static Form Abrir(Devart.Data.PostgreSql.PgSqlConnection cn, Form main, out string producto, out string numero)
+		// Modificación de transferencias: a line whose transfer the destination has entered is refused; F7 (Borrar disabled) then deletes nothing.
+		[Fact]
+		public void ModificacionDeletesNothingOnF7AfterRefusing()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs(DialogResult.OK, DialogResult.Yes))
+			{
+				string producto, numero;
+				int salida = Insertar(cn, out producto, out numero);
+				main.Show();
+				Ui.Menu(main, "mTransferencias_Modificacion");
+				var form = main.MdiChildren.OfType<frmModificacionTransferencias>().Single();
+				Ui.Type(form, "txtNumeroTransaccion", salida.ToString());
+				Ui.Key(form, "txtNumeroTransaccion", Keys.Return);
+				Teclado.Press(Ui.Get<Control>(form, "txtNumeroTransaccion").Controls[0], Keys.F7);
+
+				Assert.StartsWith("No es posible modificar", Assert.Single(dialogs.Said));
+				Assert.Equal(2L, Db.Scalar(cn, "select count(*) from transferenciasdetalle where numerotransferencia = :p0", numero));
+			}
+		}
+
+		// A second line (2 units of another product) in the transfer: after the first pair is checked, the incoming number typed over with
+		// the second line's no longer lets Modificar rewrite that line.
+		[Fact]
+		public void AnIncomingNumberTypedAfterTheCheckIsNotModified()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs())
+			{
+				string producto, numero;
+				var form = Abrir(cn, main, out producto, out numero);
+				string otro = Filas.Producto(cn, "01", 10, 10);
+				Db.Scalar(cn, "insert into transferenciasdetalle (numerotransaccion, numerotransferencia, sucursal, tipotransferencia, codigoproducto, cantidad, costo, total) " +
+					"select 'X' || :p0, :p0, sucursal, 1, :p1, 2, 10, 20 from transferencias where numerotransferencia = :p0 and tipo = 1", numero, otro);
+				Ui.Type(form, "txtNumeroTransaccionE", "X" + numero);
+				Ui.Key(form, "txtNumeroTransaccionE", Keys.X);
+				Ui.Click(form, "cmdModificar");
+
+				Assert.Empty(dialogs.Said);
+				Assert.Equal(otro, Db.Scalar(cn, "select codigoproducto from transferenciasdetalle where numerotransaccion = 'X' || :p0", numero));
+			}
+		}
+
+		// A transfer of 5 units from 01 (15 left there) to a new branch (5 entered there); the number of its outgoing line.
+		private static int Insertar(Devart.Data.PostgreSql.PgSqlConnection cn, out string producto, out string numero)
 		{
 			string destino = Filas.Sucursal(cn);
 			producto = Filas.Producto(cn, "01", 15, 10);
@@ -60,6 +105,13 @@ namespace Galnelin.Bodega.Tests.Transferencias
 				"values (:p0, '01', '01', :p1, current_date, 2, 5, 50), (:p0, :p1, '01', :p1, current_date, 1, 5, 50)", numero, destino);
 			Db.Scalar(cn, "insert into transferenciasdetalle (numerotransaccion, numerotransferencia, sucursal, tipotransferencia, codigoproducto, cantidad, costo, total) " +
 				"values (:p0, :p2, '01', 2, :p3, 5, 10, 50), (:p1, :p2, :p4, 1, :p3, 5, 10, 50)", salida.ToString(), entrada.ToString(), numero, producto, destino);
+			return salida;
+		}
+
+		// The transfer above, its outgoing and incoming lines typed into the screen.
+		private static Form Abrir(Devart.Data.PostgreSql.PgSqlConnection cn, Form main, out string producto, out string numero)
+		{
+			int salida = Insertar(cn, out producto, out numero), entrada = salida + 1;
 			main.Show();
 			Ui.Menu(main, "mTransferencias_Modificar");
 			var form = main.MdiChildren.OfType<frmModificarTransferencia>().Single();
