@@ -2,6 +2,7 @@
 // a purchase order shown and sent to its printer, and the products on offer.
 using System;
 using System.Linq;
+using System.Windows.Forms;
 using Galnelin.Reportes;
 using Xunit;
 
@@ -76,6 +77,26 @@ namespace Galnelin.Bodega.Tests.Reportes
 				Assert.Contains(compra, textos);
 				Assert.DoesNotContain(nula, textos);
 				Assert.Contains("Registros:\n1\n5\n" + 60m.ToString("N2"), textos);
+			}
+		}
+
+		// Compras > Reportes > Compras por Fecha: the screen opens on the session's branch, and F11 prints.
+		[Fact]
+		public void ComprasPorFechaF11PrintsTheSessionBranch()
+		{
+			string compra = Visor.Nuevo("CO");
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			{
+				Db.Scalar(cn, "insert into compras (numerocompra, sucursal, codigoproveedor, numerodocumento, fecha) values (:p0, '01', 'PR', :p0, current_date)", compra);
+				main.Show();
+				Ui.Menu(main, "mCompras_RptComprasFecha");
+				var form = main.MdiChildren.OfType<frmRptComprasFecha>().Single();
+				Ui.Get<Infragistics.Win.UltraWinEditors.UltraDateTimeEditor>(form, "cbxFecha").Value = DateTime.Today;
+				Ui.Get<Infragistics.Win.UltraWinEditors.UltraDateTimeEditor>(form, "cbxFecha1").Value = DateTime.Today;
+				Ui.Press(Keys.F11);
+				Application.DoEvents();
+				Assert.Contains(compra, Visor.Textos(main));
 			}
 		}
 
