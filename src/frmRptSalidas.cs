@@ -328,6 +328,11 @@ namespace Galnelin.Bodega
             System.DateTime dtValue2;
             // Both date editors must hold a value, because unboxing an empty value to DateTime
             // throws.
+            if (!(cbxFecha.Value is DateTime) || !(cbxFecha1.Value is DateTime))
+            {
+                MessageBox.Show("Ingrese ambas fechas.");
+                return;
+            }
             dtValue = (DateTime)cbxFecha1.Value;
             // Extends the end date to 23:59:59 so the whole last day falls in the range. For
             // example, 15/03/2024 becomes 15/03/2024 23:59:59. The start date goes through as
