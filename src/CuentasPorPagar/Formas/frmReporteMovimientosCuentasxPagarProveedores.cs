@@ -273,6 +273,11 @@ namespace Galnelin.Bodega.CuentasPorPagar.Formas
 		{
 			// Both date editors must hold a value, because the DateTime casts throw on an empty
 			// one. The report window opens as a non-modal child of this form's MDI parent.
+			if (!(this.cbxFechaInicio.Value is DateTime) || !(this.cbxFechaFinal.Value is DateTime))
+			{
+				MessageBox.Show("Ingrese ambas fechas.");
+				return;
+			}
 			frmReporteador frm = new frmReporteador(new rptMovimientosCuentaCliente(this.pscConnection,this.sSucursal.NumSucursal,(DateTime)this.cbxFechaInicio.Value,(DateTime)this.cbxFechaFinal.Value,this.txtCuentaCredito.Text.Trim()));
 			frm.MdiParent = this.MdiParent;
 			frm.Show();
