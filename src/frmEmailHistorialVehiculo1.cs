@@ -321,6 +321,7 @@ namespace Galnelin.Bodega
         ar3Reporte.Run();
         frmReporteador forma = new frmReporteador(ar3Reporte);
         forma.ShowDialog();
+        forma.Dispose();
       }
 		}
 
