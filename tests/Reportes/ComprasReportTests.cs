@@ -1,9 +1,12 @@
 // Compras > Reportes: a purchase found by supplier document, its verification against its order, the day's purchases of a branch without an annulled one,
-// a purchase order shown and sent to its printer, and the products on offer.
+// a purchase order shown, sent to its printer and exported, and the products on offer.
 using System;
+using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Galnelin.Reportes;
+using Infragistics.Win.UltraWinEditors;
 using Xunit;
 
 namespace Galnelin.Bodega.Tests.Reportes
@@ -153,6 +156,39 @@ namespace Galnelin.Bodega.Tests.Reportes
 				var visor = main.MdiChildren.OfType<frmReporteador>().Single();
 				Ui.Click(visor, "cmdImprimir");
 				Assert.True(Visor.Impreso(inicio));
+			}
+		}
+
+		// Exportar with PDF chosen and the suggested name kept (no extension typed): the dialog's file type follows the choice, so the file is a .pdf.
+		[Fact]
+		public void PedidoExportedAsPdfGetsThePdfExtension()
+		{
+			string pedido = Visor.Nuevo("PE"), proveedor = Visor.Nuevo("PR"), carpeta = Path.Combine(Path.GetTempPath(), pedido);
+			Directory.CreateDirectory(carpeta);
+			using (var cn = Db.Open())
+			using (var main = Visor.Principal())
+			using (var dialogs = new Dialogs())
+			{
+				Db.Scalar(cn, "insert into pedidos (numeropedido, codigoproveedor, fecha) values (:p0, :p1, current_date)", pedido, proveedor);
+				var form = Visor.Abrir(main, new frmRptPedido(cn));
+				Ui.Type(form, "txtPedido", pedido);
+				Ui.Type(form, "txtCodigoProveedor", proveedor);
+				Ui.Get<UltraOptionSet>(form, "osOption").CheckedIndex = 2;
+				var guardar = Ui.Get<SaveFileDialog>(form, "sfDialog");
+				guardar.InitialDirectory = carpeta;
+				var aceptar = new Timer { Interval = 50 };
+				aceptar.Tick += delegate
+				{
+					var ventana = (Form)typeof(CommonDialog).GetField("form", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(guardar);
+					if (ventana == null || !ventana.Visible) return;
+					aceptar.Stop();
+					((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(guardar)).PerformClick();
+				};
+				aceptar.Start();
+				Ui.Click(form, "cmdExportar");
+				aceptar.Dispose();
+				Assert.Equal("El archivo ha sido exportado.", dialogs.Said.Single());
+				Assert.Equal(new[] { "Pedido_" + proveedor + "-" + pedido + ".pdf" }, Directory.GetFiles(carpeta).Select(Path.GetFileName));
 			}
 		}
 			[Fact]
