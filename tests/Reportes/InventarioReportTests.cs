@@ -1,4 +1,4 @@
-// Inventario > Reportes: an adjustment, the stock issues of a date range, a product's kardex (refused for a branch without authorisation) and the consolidated pro-forma adjustments, from the rows inserted.
+// Inventario > Reportes: an adjustment, the stock issues of a date range, a product's kardex (refused for a branch without authorisation, asked for its dates when one is empty) and the consolidated pro-forma adjustments, from the rows inserted.
 using System;
 using System.Linq;
 using Galnelin.Reportes;
@@ -125,6 +125,24 @@ namespace Galnelin.Bodega.Tests.Reportes
 				Ui.Type(form, "txtSucursal", "01");
 				Ui.Click(form, "cmdImprimir");
 				Assert.Contains("Saldo inicial:\n15\n", Visor.Textos(main));
+			}
+		}
+
+		// Hasta left empty: the preview (F11) and the print (F7) both ask for the dates, and no report is made.
+		[Fact]
+		public void KardexWithoutAnEndDateAsksForTheDates()
+		{
+			using (var cn = Db.Open())
+			using (var main = Visor.Principal())
+			using (var dialogs = new Dialogs())
+			{
+				var form = Visor.Abrir(main, new frmRptHojaKardex(cn, Visor.Admin(cn)));
+				Ui.Get<UltraDateTimeEditor>(form, "cbxFecha").Value = DateTime.Today;
+				Ui.Get<UltraDateTimeEditor>(form, "cbxFecha1").Value = null;
+				Ui.Click(form, "cmdImprimir");
+				Ui.Click(form, "cmdPrint");
+				Assert.Equal(new[] { "Debe ingresar las fechas Desde y Hasta.", "Debe ingresar las fechas Desde y Hasta." }, dialogs.Said);
+				Assert.Empty(main.MdiChildren.OfType<frmReporteador>());
 			}
 		}
 			[Fact]
