@@ -970,12 +970,12 @@ namespace Galnelin.Bodega
                             // category and class codes keep their values.
                             this.txtCodigoFamilia.Text="";
                             this.txtCodigoFamilia.Focus();
+                            return;
                         }
                         
                     }
-                    // These lines run on every branch, including after the user declines to create
-                    // the class. So Save and Delete end up enabled, and focus moves to the
-                    // description box, whatever the result of the lookup.
+                    // These lines run when the class was found or is to be created: Save and
+                    // Delete are enabled and focus moves to the description box.
                     cmdBorrar.Enabled = true;
                     cmdSalvar.Enabled = true;
                     this.txtDescripcion.Focus();
