@@ -1,5 +1,5 @@
 // Galnelin.Core.ReporteFacturaDev.frmRecibosMasiva: the mass receipt-printing window of the core library. src only imports its
-// static members (using static in ctlDetalleDocumentos.4.cs) and uses none, so nothing beyond the form itself is needed.
+// static members (using static in ctlDetalleDocumentos.EventosYLealtad.cs) and uses none, so nothing beyond the form itself is needed.
 using System.Windows.Forms;
 
 namespace Galnelin.Core.ReporteFacturaDev
