@@ -1,4 +1,4 @@
-// Product search control (Galnelin.Bodega.Busquedas.ctlBusquedaProductosP): src only imports its static members (ctl_EntregaTaller.3.cs, `using static`) and calls none, so it carries no members.
+// Product search control (Galnelin.Bodega.Busquedas.ctlBusquedaProductosP): src only imports its static members (ctl_EntregaTaller.Eventos.cs, `using static`) and calls none, so it carries no members.
 using System.Windows.Forms;
 
 namespace Galnelin.Bodega.Busquedas
