@@ -165,5 +165,5 @@ namespace Galnelin.Bodega.V2.OrdenCompra.DataSet {
     }
 }
 
-// Imported by src/ with `using` (frmordencompraproforma.6.cs); no TableAdapter is used.
+// Imported by src/ with `using` (frmOrdenCompraProForma.CorreosCCYAutorizacion.cs); no TableAdapter is used.
 namespace Galnelin.Bodega.V2.OrdenCompra.DataSet.dsPreciosProveedorTableAdapters { }
