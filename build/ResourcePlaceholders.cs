@@ -1,4 +1,4 @@
-// Build step: writes the blank placeholder resources that src/ reads (issue 20). The first commit
+// Build step: writes the blank placeholder resources that src/ reads. The first commit
 // has no .resx files; this scans each form's resources.GetObject("...") calls and
 // Properties/Resources.Designer.cs, and writes one .resources file per class with a blank value of
 // the type each key is cast to (blank bitmaps, ImageList streams, silent WAV streams).

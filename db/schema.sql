@@ -1,4 +1,4 @@
--- PostgreSQL 15 schema of Galnelin.Bodega: the 22 schemas and the tables the code reads and writes (see ../shared/gaps/database.md).
+-- PostgreSQL 15 schema of Galnelin.Bodega: the 22 schemas and the tables the code reads and writes.
 -- Loaded by db/load.sh into a UTF8 database with the default DateStyle (ISO, MDY). Functions live in db/functions/.
 
 create schema accounts;

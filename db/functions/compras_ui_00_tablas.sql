@@ -1,4 +1,4 @@
--- Tables of the purchasing and payables controls written for issue 13 (accounting-entry lines of payables, supplier e-mail list, order moves).
+-- Tables of the purchasing and payables controls (accounting-entry lines of payables, supplier e-mail list, order moves).
 
 -- chart of accounts the entry lines are checked against (cPartida_Detalle)
 create table if not exists contabilidad.catalogocuentas (

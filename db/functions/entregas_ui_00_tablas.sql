@@ -1,4 +1,4 @@
--- Tables of the delivery-module controls written for issue 12 (reminders, purchase reception at the counter, home-delivery courier handover).
+-- Tables of the delivery-module controls (reminders, purchase reception at the counter, home-delivery courier handover).
 create schema if not exists entregas;
 
 -- delivery reminders: a document of one delivery type (ctlEncabezadoFusibles.FILTROS_ENTREGA_REPUESTOS number) to be attended after fecha_recordar
