@@ -1,4 +1,4 @@
-// Stand-in for the Infragistics.Win.Layout and Infragistics.Win.SupportDialogs namespaces (commercial, not available here): src only imports them (vendors.md §1), so each holds one marker type.
+// Stand-in for the Infragistics.Win.Layout and Infragistics.Win.SupportDialogs namespaces (commercial, not available here): src only imports them, so each holds one marker type.
 namespace Infragistics.Win.Layout
 {
     public static class LayoutNamespaceMarker
