@@ -149,9 +149,9 @@ namespace Infragistics.Win.UltraWinGrid
 			SortIndicator = sortIndicator;
 		}
 		// The designer's (key, index, valueList, groupId, originX, originY): the column belongs to the band's group of that id.
-		public UltraGridColumn(string key, int visiblePosition, object valueList, int a, int b, int c) : this(key) { groupId = a; }
-		public UltraGridColumn(string key, int visiblePosition, string valueList, int a, int b, int c) : this(key) { groupId = a; }
-		public UltraGridColumn(string key, int visiblePosition, object valueList, int a, int b, int c, int d, SortIndicator sortIndicator, bool hiddenWhenGroupBy) : this(key)
+		public UltraGridColumn(string key, int visiblePosition, object valueList, int groupId, int originX, int originY) : this(key) { this.groupId = groupId; }
+		public UltraGridColumn(string key, int visiblePosition, string valueList, int groupId, int originX, int originY) : this(key) { this.groupId = groupId; }
+		public UltraGridColumn(string key, int visiblePosition, object valueList, int groupId, int originX, int originY, int sortIndex, SortIndicator sortIndicator, bool hiddenWhenGroupBy) : this(key)
 		{
 			SortIndicator = sortIndicator;
 		}
