@@ -236,7 +236,7 @@ namespace Infragistics.Win.UltraWinGrid
 		{
 			bool drop = wantDropDown;
 			wantEdit = false; wantDropDown = false;
-			if (view.CurrentCell == null || view.IsCurrentCellInEditMode) { if (drop && view.EditingControl is ComboBox c0) c0.DroppedDown = true; return; }
+			if (view.CurrentCell == null || view.IsCurrentCellInEditMode) { if (drop && view.EditingControl is ComboBox combo) combo.DroppedDown = true; return; }
 			string kind = colKinds.Count > view.CurrentCell.ColumnIndex ? colKinds[view.CurrentCell.ColumnIndex] : "txt";
 			if (kind == "btn" || kind == "img") return;
 			bool selectAll = ClickAction() != CellClickAction.Edit;
@@ -1249,7 +1249,7 @@ namespace Infragistics.Win.UltraWinGrid
 				UltraGridCell cellBefore = ActiveCell;
 				UltraGridRow rowBefore = ActiveRow;
 				int countBefore = Rows.Count, errorsBefore = dataErrors;
-				bool editBefore = view.IsCurrentCellInEditMode, listBefore = editBefore && view.EditingControl is ComboBox list0 && list0.DroppedDown;
+				bool editBefore = view.IsCurrentCellInEditMode, listBefore = editBefore && view.EditingControl is ComboBox combo && combo.DroppedDown;
 				KeyEventArgs ke = new KeyEventArgs(keyData);
 				OnKeyDown(ke);
 				if (ke.SuppressKeyPress || IsDisposed) return true;
