@@ -198,8 +198,7 @@ namespace Infragistics.Win.UltraWinGrid
 		{
 			get
 			{
-				object v = (Row.ConvertedTo ?? Row).GetCellValue(Column);
-				return v;
+				return (Row.ConvertedTo ?? Row).GetCellValue(Column);
 			}
 			set { Row.Grid.SetCellValue(Row.ConvertedTo == null ? this : Row.ConvertedTo.Cells[Column], value, false); }
 		}

@@ -1215,8 +1215,7 @@ namespace Infragistics.Win.UltraWinGrid
 
 		internal override UIElement CreateLayoutElement()
 		{
-			GridElement root = new GridElement(this);
-			return root;
+			return new GridElement(this);
 		}
 
 		private void OnDataError(object sender, DataGridViewDataErrorEventArgs e) { e.ThrowException = false; }
