@@ -59,7 +59,7 @@ namespace Galnelin.Bodega.Tests.Aportaciones
 		}
 
 		// A second search under another category whose part dialog is cancelled keeps the first search's codes with its part,
-		// so the contribution is not classified under the new category with the old part (issue 128).
+		// so the contribution is not classified under the new category with the old part.
 		[Fact]
 		public void CancellingASecondPartSearchKeepsTheFirstClassification()
 		{

@@ -30,7 +30,7 @@ namespace Galnelin.Bodega.Tests.Compras
 				Ui.Type(comparador, "txtNumeroCotizacion", cotizacion.ToString());
 				Ui.Trabajar(comparador, "cmdCargarCotizaciones", "Trabajador");
 				// The matched row's Producto Relacionado cell opens the product's equivalents on Alt+Down (keys through a running
-				// message loop); the one picked is stored by Abrir Mega Ventana (issue 78, item 3).
+				// message loop); the one picked is stored by Abrir Mega Ventana.
 				string equivalente = Filas.Producto(cn, "01", 1, 5);
 				Db.Scalar(cn, "insert into t_producto_producto (codigoproducto_b, codigoproducto_r, tipo) values (:p0, :p1, 'E')", producto, equivalente);
 				Action<Keys> press = key =>
@@ -71,7 +71,7 @@ namespace Galnelin.Bodega.Tests.Compras
 		}
 
 		// Aport. por Sucursal ticked, a product with contributions in two branches: the panel sums its count columns, AP Total
-		// the sum of its rows (issue 117).
+		// the sum of its rows.
 		[Fact]
 		public void TheAportacionesPorSucursalPanelSumsAProductsContributions()
 		{

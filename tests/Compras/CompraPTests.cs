@@ -32,7 +32,7 @@ namespace Galnelin.Bodega.Tests.Compras
 			}
 		}
 
-		// The header's Proveedor and Moneda lists offer the suppliers and currencies to pick (issue 130).
+		// The header's Proveedor and Moneda lists offer the suppliers and currencies to pick.
 		[Fact]
 		public void TheHeaderListsOfferSuppliersAndCurrencies()
 		{

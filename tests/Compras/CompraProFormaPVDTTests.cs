@@ -54,7 +54,7 @@ namespace Galnelin.Bodega.Tests.Compras
 		}
 
 		// A line of 8.00 with no tariff of its own, of an origin whose tariff is 15 %: the screen shows F = 15, and Generar
-		// costs the line with it, 8.00 × 1.15 = 9.20 (the cost took only the line's own tariff; issue 88, item 1).
+		// costs the line with it, 8.00 × 1.15 = 9.20 (the cost took only the line's own tariff).
 		[Fact]
 		public void GenerarCostsTheTariffOfTheLinesOrigin()
 		{
@@ -79,9 +79,9 @@ namespace Galnelin.Bodega.Tests.Compras
 		}
 
 		// A line typed in the new-line row: every character raises the screen's CellChange, which reads the row's profit cells;
-		// the OEM confirmed with Return fills the code, then the quantity and price are typed and the line left is stored (issue 24).
-		// A margin typed into UD Calculada stays and gives the line's PVDT from cost, freight factor and margin, stored with it (issue 70, item 3).
-		// A country picked in País is stored with the line and shown by name when the lines are loaded again (issue 78, item 1).
+		// the OEM confirmed with Return fills the code, then the quantity and price are typed and the line left is stored.
+		// A margin typed into UD Calculada stays and gives the line's PVDT from cost, freight factor and margin, stored with it.
+		// A country picked in País is stored with the line and shown by name when the lines are loaded again.
 		[Fact]
 		public void TakesALineTypedInTheNewLineRow()
 		{
@@ -104,7 +104,7 @@ namespace Galnelin.Bodega.Tests.Compras
 				Teclado.Type(grid, "7", Keys.Return);
 				Teclado.Click(grid, 0, "utilidad_detalle_calculada");
 				Teclado.Type(grid, "30", Keys.Return);
-				// País: the first country of the list picked by Alt+Down, Down and Return, each key through a running message loop (issue 78, item 1)
+				// País: the first country of the list picked by Alt+Down, Down and Return, each key through a running message loop
 				Teclado.Click(grid, 0, "paisorigenid");
 				Teclado.PressRunning(Keys.Alt | Keys.Down, Keys.Down, Keys.Return);
 				Teclado.Click(grid, 1, "oem");
@@ -123,7 +123,7 @@ namespace Galnelin.Bodega.Tests.Compras
 		}
 
 		// An order loaded, an unknown code typed into the new line's Código and Return: the box once; the refused line stays the
-		// line being added, the first Escape ends its edit and the second takes the line out, and F9 saves the order's line (issue 50, item 2).
+		// line being added, the first Escape ends its edit and the second takes the line out, and F9 saves the order's line.
 		// Or a click on the order's line instead: the refused line, stamped as a new line when it was inserted, saves too.
 		[Theory]
 		[InlineData(true)]
@@ -207,7 +207,7 @@ namespace Galnelin.Bodega.Tests.Compras
 		}
 
 		// A saved pro forma made from an order, loaded again by typing its No. Doc and supplier and Tab: the supplier's check loads it
-		// and disables No. Pedido, so the focus goes on past it; No. Pedido's check does not run and F12 closes the screen (issue 45, item 4).
+		// and disables No. Pedido, so the focus goes on past it; No. Pedido's check does not run and F12 closes the screen.
 		[Fact]
 		public void F12ClosesAProFormaOfAnOrderLoadedAgain()
 		{

@@ -60,7 +60,7 @@ namespace Galnelin.Bodega.Tests.Compras
 		}
 
 		// The purchase generated and saved in Ingreso de Compras with "Transferir Compra" to another branch: the transfer keeps the
-		// number it draws and its range in the columns Transferencia - Salida stores them in (issue 95, item 2).
+		// number it draws and its range in the columns Transferencia - Salida stores them in.
 		[Fact]
 		public void TransfersThePurchaseWithItsFiscalNumber()
 		{
@@ -92,7 +92,7 @@ namespace Galnelin.Bodega.Tests.Compras
 		}
 
 		// Generar, then Cerrar (F12) in Ingreso de Compras, which closes the connection it was handed: the pro forma had one of its own,
-		// so the main window's stays open and Anular Compra then opens from the menu (issue 107).
+		// so the main window's stays open and Anular Compra then opens from the menu.
 		[Fact]
 		public void CerrarAfterGenerarLeavesTheMainConnectionOpen()
 		{
@@ -118,7 +118,7 @@ namespace Galnelin.Bodega.Tests.Compras
 		}
 
 		// Generar, then Salvar in Ingreso de Compras with its reports, which closes it: the connection the menu opened for the pro forma
-		// is closed with it, and the main window's stays open (issue 112).
+		// is closed with it, and the main window's stays open.
 		[Fact]
 		public void SalvarAfterGenerarClosesTheProFormaConnection()
 		{
@@ -148,8 +148,8 @@ namespace Galnelin.Bodega.Tests.Compras
 		}
 
 		// A code typed in the new-line row and confirmed with Return fills the line (the boxes the screen then shows for its zero
-		// quantity and cost are answered), the price and quantity typed, the line saved as it is left, and the pro forma saved (issue 24, items 2 and 7).
-		// The click into the detail saved the new header first (issue 78, item 2).
+		// quantity and cost are answered), the price and quantity typed, the line saved as it is left, and the pro forma saved.
+		// The click into the detail saved the new header first.
 		[Fact]
 		public void SavesALineTypedInTheNewLineRow()
 		{
@@ -164,7 +164,7 @@ namespace Galnelin.Bodega.Tests.Compras
 				var grid = Ui.Get<UltraGrid>(Ui.Get<Control>(form, "cCompra_Detalle1"), "grdDetalle");
 
 				Teclado.Click(grid, 0, "codigoproducto");
-				// Entering the detail saved the new header once and filled the Marca list (issue 78, item 2).
+				// Entering the detail saved the new header once and filled the Marca list.
 				Assert.Equal(1L, Db.Scalar(cn, "select count(*) from compras_p where numerodocumento = :p0", documento));
 				Assert.True(Ui.Get<Control>(form, "cmdImprimir").Enabled);
 				Assert.Contains(Ui.Get<UltraCombo>(Ui.Get<Control>(form, "cCompra_Detalle1"), "cmbMarca").Rows, r => r.Cells["marca"].Value.ToString() == "M" + documento);
@@ -184,7 +184,7 @@ namespace Galnelin.Bodega.Tests.Compras
 			}
 		}
 
-		// A code of a product with no stock row in any branch typed in the new-line row: the line shows stock 0 (issue 130).
+		// A code of a product with no stock row in any branch typed in the new-line row: the line shows stock 0.
 		[Fact]
 		public void ALineOfAProductWithNoStockShowsStockZero()
 		{
@@ -203,9 +203,9 @@ namespace Galnelin.Bodega.Tests.Compras
 			}
 		}
 
-		// A line whose own brand is of the colour Bajó (the product's brand is not): Apl. Incremento with Bajó ticked stores the margin on it
-		// (issue 82, item 2); the Margen dialog opens on the line of a pro forma not generated yet and stores the margin typed there
-		// (item 3); a price changed then and saved from the grid keeps that margin and the line's PVDT (item 1).
+		// A line whose own brand is of the colour Bajó (the product's brand is not): Apl. Incremento with Bajó ticked stores the margin on it;
+		// the Margen dialog opens on the line of a pro forma not generated yet and stores the margin typed there;
+		// a price changed then and saved from the grid keeps that margin and the line's PVDT.
 		[Fact]
 		public void MarginsAppliedToALineAreStoredAndKept()
 		{
@@ -254,8 +254,8 @@ namespace Galnelin.Bodega.Tests.Compras
 		}
 
 		// A line's Ar. cell opens its list of origins' tariffs by Alt+Down (keys through a running message loop); the line's own tariff,
-		// which is an origin's, is listed once per origin that has it (issue 81, item 5). Down, Return picks the next: another country's
-		// origin, which the line keeps with its tariff when the row is left (issue 88, item 2).
+		// which is an origin's, is listed once per origin that has it. Down, Return picks the next: another country's
+		// origin, which the line keeps with its tariff when the row is left.
 		[Fact]
 		public void TheArCellListsEachOriginOnce()
 		{
@@ -308,7 +308,7 @@ namespace Galnelin.Bodega.Tests.Compras
 		}
 
 		// Código Proveedor empty, a click on No. Doc: the supplier's check refuses the move with its box, shown once, and the keys
-		// then go on into Código Proveedor (issue 41, item 2).
+		// then go on into Código Proveedor.
 		[Fact]
 		public void TheSupplierBoxOfAClickOnNoDocIsShownOnce()
 		{
@@ -331,7 +331,7 @@ namespace Galnelin.Bodega.Tests.Compras
 		}
 
 		// Nuevo (F8) and then a stored pro forma's No. Doc and supplier: its lines and totals load as in a freshly opened screen, in both
-		// pro forma screens; the detail grid, bound again by Nuevo, makes its add row active as at its first bind (issue 104).
+		// pro forma screens; the detail grid, bound again by Nuevo, makes its add row active as at its first bind.
 		[Theory]
 		[InlineData("mCompras_CompraProForma", "cCompra_Detalle1")]
 		[InlineData("mCompras_CompraProFormaPVDT", "cCompra_DetallePVDT1")]

@@ -64,12 +64,12 @@ namespace Galnelin.Bodega.Tests.Compras
 				si.Start();
 				Ui.Click(panel, "cmdPedido");
 				Assert.Equal(oem, Db.Scalar(cn, "select oem from pedidosdetalle where numeropedido = :p0 and codigoproducto = :p1", pedido, producto));
-				// the picked country is stored as its id (issue 83, item 7)
+				// the picked country is stored as its id
 				Assert.Equal(paisId, Db.Scalar(cn, "select paisorigenid from pedidosdetalle where numeropedido = :p0 and codigoproducto = :p1", pedido, producto));
 			}
 		}
 
-		// An order verifier orders with Verificado not ticked in the confirmation: the line is stored not verified (issue 130).
+		// An order verifier orders with Verificado not ticked in the confirmation: the line is stored not verified.
 		[Fact]
 		public void AnOrderNotMarkedVerifiedIsStoredNotVerified()
 		{

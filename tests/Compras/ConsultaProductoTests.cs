@@ -13,7 +13,7 @@ namespace Galnelin.Bodega.Tests.Compras
 	public class ConsultaProductoTests
 	{
 		// A product searched by its code is listed. A click on a row puts its cell in edit mode; the first click on Código then
-		// takes the focus there, so the code typed replaces the old one and F4 lists the new code's row (issue 67, item 3).
+		// takes the focus there, so the code typed replaces the old one and F4 lists the new code's row.
 		[Fact]
 		public void SearchesACodeTypedAfterAClickOnARowAndOneClickOnCodigo()
 		{
@@ -42,7 +42,7 @@ namespace Galnelin.Bodega.Tests.Compras
 			}
 		}
 
-		// The menu gives the screen a connection of its own; closing the screen closes that connection, not the main window's (issue 128).
+		// The menu gives the screen a connection of its own; closing the screen closes that connection, not the main window's.
 		[Fact]
 		public void ClosingTheScreenClosesItsOwnConnection()
 		{
@@ -62,7 +62,7 @@ namespace Galnelin.Bodega.Tests.Compras
 			}
 		}
 
-		// Tab Propiedades de Producto: a property added to the search (Diametro 80 mm) and F4 list the product that has it (issue 83, item 4).
+		// Tab Propiedades de Producto: a property added to the search (Diametro 80 mm) and F4 list the product that has it.
 		[Fact]
 		public void PropertySearchListsTheProductWithTheProperty()
 		{
@@ -92,8 +92,7 @@ namespace Galnelin.Bodega.Tests.Compras
 			}
 		}
 
-		// Otras opciones de venta and [F2] Total show a product's price as the search lists it, though its family has a dollar rate
-		// (issue 83, item 5).
+		// Otras opciones de venta and [F2] Total show a product's price as the search lists it, though its family has a dollar rate.
 		[Fact]
 		public void ShowsTheSearchedPriceInOtherSaleOptionsAndTotal()
 		{
@@ -144,7 +143,7 @@ namespace Galnelin.Bodega.Tests.Compras
 		}
 
 		// Por Aplicación: a vehicle, a group and a subgroup chosen in the catalogue dialog list the product catalogued for the vehicle's
-		// engine (the dialog's especificación is the engine's id, issue 85, item 2).
+		// engine (the dialog's especificación is the engine's id).
 		[Fact]
 		public void ListsTheProductsCataloguedForTheChosenVehicle()
 		{
@@ -189,7 +188,7 @@ namespace Galnelin.Bodega.Tests.Compras
 		}
 
 		// [F5] Precio sin oferta: a price typed above the product's price is taken without a word, a price below it is refused with
-		// "No puede bajar el precio" (the check compared the price with the window's bottom edge, issue 128).
+		// "No puede bajar el precio" (the check compared the price with the window's bottom edge).
 		[Fact]
 		public void PriceWithoutOfferRefusesOnlyALowerPrice()
 		{

@@ -23,7 +23,7 @@ namespace Galnelin.Bodega.Tests.Compras
 				Ui.Type(form, "txtCodigoProveedor", proveedor);
 				Ui.Key(form, "txtCodigoProveedor", Keys.Return);
 				Assert.Equal("Proveedor " + proveedor, Ui.Get<Control>(form, "txtNombreProveedor").Text);
-				// the orders being made and waiting for confirmation are listed (issue 84, item 1)
+				// the orders being made and waiting for confirmation are listed
 				Assert.Equal(pedidos.OrderBy(n => n), Ui.Get<UltraGrid>(form, "grdPedidos").Rows.Select(r => r.Cells["numeropedido"].Text.Trim()).OrderBy(n => n));
 				Ui.Type(form, "txtNumeroPedido", pedido);
 				Ui.Key(form, "txtNumeroPedido", Keys.Return);

@@ -32,7 +32,7 @@ namespace Galnelin.Bodega.Tests.Compras
 		}
 
 		// In the add row an existing code and Return, Cantidad 3, Tipo Equivalencia, a click on the add row: the line
-		// is stored with its code, quantities, type and discount, with no box, and shown again after the reload (issue 125, item 1).
+		// is stored with its code, quantities, type and discount, with no box, and shown again after the reload.
 		[Fact]
 		public void StoresACombosEquivalentesLine()
 		{
@@ -58,7 +58,7 @@ namespace Galnelin.Bodega.Tests.Compras
 			}
 		}
 
-		// a code typed into the add row and Return, then 2 and Return in Cantidad: Tipo is active with its list open (issue 125, item 2)
+		// a code typed into the add row and Return, then 2 and Return in Cantidad: Tipo is active with its list open
 		[Fact]
 		public void ReturnOnCantidadGoesToTipo()
 		{

@@ -10,7 +10,7 @@ namespace Galnelin.Bodega.Tests.Compras
 {
 	public class IngresoFacturaTests
 	{
-		// A cash purchase of one line typed into the screen the menu opens (no pro forma behind it) is saved (issue 130).
+		// A cash purchase of one line typed into the screen the menu opens (no pro forma behind it) is saved.
 		[Fact]
 		public void SavesAPurchaseTypedIntoTheMenusScreen()
 		{

@@ -30,7 +30,7 @@ namespace Galnelin.Bodega.Tests.Compras
 				Assert.Contains("Se ha salvado la lista de precios con exito.", dialogs.Said);
 				Assert.Equal(41.5m, Convert.ToDecimal(Db.Scalar(cn, "select precio from listapreciosproveedor where codigoproveedor = :p0 and codigoproducto = :p1", proveedor, producto)));
 
-				// a second F9 after a saved row deleted, a saved price changed and a row added stores the grid as it stands (issue 82, item 4)
+				// a second F9 after a saved row deleted, a saved price changed and a row added stores the grid as it stands
 				var grid = Ui.Get<UltraGrid>(form, "grdDetalle");
 				string clave = Filas.Clave();
 				foreach (string oem in new[] { "B-" + clave, "C-" + clave })
@@ -46,14 +46,14 @@ namespace Galnelin.Bodega.Tests.Compras
 				Ui.Click(form, "cmdSalvar");
 				Assert.Equal("C-" + clave + " 120.00,D-" + clave + " 5.00", Db.Scalar(cn, "select string_agg(oem || ' ' || to_char(precio, 'FM990.00'), ',' order by oem) from listapreciosproveedor where codigoproveedor = :p0 and oem like :p1", proveedor, "%-" + clave));
 
-				// a saved row whose OEM is changed replaces its stored row (issue 88, item 4)
+				// a saved row whose OEM is changed replaces its stored row
 				grid.Rows[1].Cells["oem"].Value = "E-" + clave;
 				Ui.Click(form, "cmdSalvar");
 				Assert.Equal("D-" + clave + " 5.00,E-" + clave + " 120.00", Db.Scalar(cn, "select string_agg(oem || ' ' || to_char(precio, 'FM990.00'), ',' order by oem) from listapreciosproveedor where codigoproveedor = :p0 and oem like :p1", proveedor, "%-" + clave));
 			}
 		}
 
-		// a saved row's OEM changed in a save refused for another row's negative price, then saved again: the row replaces its stored one (issue 92, item 1)
+		// a saved row's OEM changed in a save refused for another row's negative price, then saved again: the row replaces its stored one
 		[Fact]
 		public void AChangedOemAfterARefusedSaveReplacesItsStoredRow()
 		{
@@ -81,7 +81,7 @@ namespace Galnelin.Bodega.Tests.Compras
 			}
 		}
 
-		// a workbook of two lines, the second without a price, imported; a second Importar cancelled imports nothing (issue 130)
+		// a workbook of two lines, the second without a price, imported; a second Importar cancelled imports nothing
 		[Fact]
 		public void ImportsAWorkbookAndACancelledImportAddsNothing()
 		{

@@ -54,7 +54,7 @@ namespace Galnelin.Bodega.Tests.Compras
 		}
 
 		// An unknown code in Prov. and the window's X: once the screen is gone its Prov. is never checked again, so neither the close
-		// nor the next screen's opening shows "El codigo de proveedor ingresado no existe!" (issue 45, item 3).
+		// nor the next screen's opening shows "El codigo de proveedor ingresado no existe!".
 		[Fact]
 		public void AfterClosingWithAnUnknownSupplierTheNextScreenOpensWithoutTheBox()
 		{

@@ -113,7 +113,7 @@ namespace Galnelin.Bodega.Tests.Compras
 		}
 
 		// A line ticked Borrar and saved is deleted while the grid keeps its row: a change on the row below it is stored on that row's line,
-		// and the second save does not write the deleted line again (issue 78, item 4).
+		// and the second save does not write the deleted line again.
 		[Fact]
 		public void AChangeAfterALineIsDeletedIsStoredOnItsRowsLine()
 		{
@@ -142,7 +142,7 @@ namespace Galnelin.Bodega.Tests.Compras
 		}
 
 		// Imprimir opens the modal "Imprimir Pedido" dialog; its Imprimir shows the order in a viewer of its own (the dialog is no
-		// MDI child). After the viewer's Cerrar the keys go back to the dialog: F12 closes it (issue 45, item 5).
+		// MDI child). After the viewer's Cerrar the keys go back to the dialog: F12 closes it.
 		[Fact]
 		public void F12ClosesThePrintDialogAfterItsViewer()
 		{

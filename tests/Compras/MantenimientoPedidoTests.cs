@@ -76,7 +76,7 @@ namespace Galnelin.Bodega.Tests.Compras
 		}
 
 		// With the first line active, a click on the second line's row selector and Delete remove the second line, on the screen
-		// and in the database (issue 85, item 1).
+		// and in the database.
 		[Fact]
 		public void DeleteRemovesTheLineChosenByItsRowSelector()
 		{
@@ -100,7 +100,7 @@ namespace Galnelin.Bodega.Tests.Compras
 		}
 
 		// Origen: a line's country picked by Alt+Down, Down and Return (the list's first), Salvar, the order loaded again: the line stores the
-		// country's id and shows its name (issue 88, item 5).
+		// country's id and shows its name.
 		[Fact]
 		public void StoresAPickedCountryAndShowsItByName()
 		{
@@ -134,7 +134,7 @@ namespace Galnelin.Bodega.Tests.Compras
 		}
 
 		// A line typed in the add row (its OEM fills the product, 3 ordered) and Salvar clicked without leaving the row: the line is stored once,
-		// and a second Salvar keeps it once (issue 92, item 3).
+		// and a second Salvar keeps it once.
 		[Fact]
 		public void SalvarStoresALineTypedInTheAddRowOnce()
 		{
@@ -163,7 +163,7 @@ namespace Galnelin.Bodega.Tests.Compras
 		}
 
 		// A stored line's confirmed quantity typed as -2, Salvar: refused with the message, nothing stored; the line activated again and corrected
-		// to 5, Salvar stores it in place, once (issue 95, item 1).
+		// to 5, Salvar stores it in place, once.
 		[Fact]
 		public void ANegativeQuantityIsRefusedBySalvarAndCanBeCorrected()
 		{
@@ -195,7 +195,7 @@ namespace Galnelin.Bodega.Tests.Compras
 		}
 
 		// Importar Factura on an order being created, a workbook with an OEM of the order (9 @ 46.5) and a new one (4 @ 33): the existing line is
-		// updated, the new one added, and a Salvar after it stores (issue 83, item 1).
+		// updated, the new one added, and a Salvar after it stores.
 		[Fact]
 		public void ImportsAnInvoiceWorkbookIntoTheOrder()
 		{
@@ -243,7 +243,7 @@ namespace Galnelin.Bodega.Tests.Compras
 			}
 		}
 
-		// Mover: an order's line ticked and moved to a new order of the supplier; that order, which Mover creates, opens with the line (issue 83, item 2).
+		// Mover: an order's line ticked and moved to a new order of the supplier; that order, which Mover creates, opens with the line.
 		[Fact]
 		public void OpensTheOrderMoverCreates()
 		{

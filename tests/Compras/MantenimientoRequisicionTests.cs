@@ -32,7 +32,7 @@ namespace Galnelin.Bodega.Tests.Compras
 				Ui.Click(form, "cmdTransferir");
 				Assert.Contains("Transferencia Realizada satisfactoriamente!!!", dialogs.Said);
 				Assert.Equal(0, Convert.ToInt32(Db.Scalar(cn, "select pendiente from requisicionesdetalle where numerorequisicion = :p0", origen)));
-				// the target, which had the product, holds one line with the summed quantity and pending (issue 82, item 10)
+				// the target, which had the product, holds one line with the summed quantity and pending
 				Assert.Equal("11/10", Db.Scalar(cn, "select string_agg(cantidad || '/' || pendiente, ',') from requisicionesdetalle where numerorequisicion = :p0 and codigoproducto = :p1", destino, producto));
 			}
 		}

@@ -139,7 +139,7 @@ namespace Galnelin.Bodega.Tests.Compras
 		}
 
 		// A line's quantity changed, the footer sums the changed line; Nuevo, which Guardar runs after storing, clears the grid and the footer's
-		// sum with it (issue 108).
+		// sum with it.
 		[Fact]
 		public void NuevoClearsTheFooterSumOfAChangedOrder()
 		{
@@ -175,7 +175,7 @@ namespace Galnelin.Bodega.Tests.Compras
 		}
 
 		// A stored order of three lines loaded, the line of 1 x 100 chosen by its row selector, Delete and Yes to "Eliminar las Filas
-		// Seleccionadas?": the footer sums the two lines left, not the three (issue 116, item 4).
+		// Seleccionadas?": the footer sums the two lines left, not the three.
 		[Fact]
 		public void DeletingALineLeavesTheFooterSumOfTheLinesLeft()
 		{
@@ -208,7 +208,7 @@ namespace Galnelin.Bodega.Tests.Compras
 		}
 
 		// Two orders stored, the second authorised and generated first: each one's printout shows its own supplier and total (the first's,
-		// not generated yet, from its own lines), and the first can still be generated, as the final order of its number (issue 111).
+		// not generated yet, from its own lines), and the first can still be generated, as the final order of its number.
 		[Fact]
 		public void OrdersGeneratedOutOfTurnPrintTheirOwnAndTheFirstCanBeGenerated()
 		{
@@ -250,7 +250,7 @@ namespace Galnelin.Bodega.Tests.Compras
 		}
 
 		// Contacts uno and dos take mail by default, tres not: a new order saved with uno unticked and tres ticked loads again with those
-		// ticks, and saved again keeps one row per address and kind (issue 95, item 4).
+		// ticks, and saved again keeps one row per address and kind.
 		[Fact]
 		public void UntickedRecipientStaysUntickedAndIsStoredOnce()
 		{
@@ -302,7 +302,7 @@ namespace Galnelin.Bodega.Tests.Compras
 			}
 		}
 
-		// A final order's line of 20 x 28.00 with a discount of 2.80 a unit: the printout's line, ISV and total are the screen's (issue 88, item 3).
+		// A final order's line of 20 x 28.00 with a discount of 2.80 a unit: the printout's line, ISV and total are the screen's.
 		[Fact]
 		public void FinalOrderPrintoutTakesTheDiscountPerUnitAsTheScreen()
 		{
@@ -319,8 +319,8 @@ namespace Galnelin.Bodega.Tests.Compras
 		}
 
 		// An authorised pro forma with its order generated (same number), a line of 20 x 28.00 with a discount of 2.80 a unit: loaded, the line's
-		// Sub total and ISV take the discount off each unit (issue 78, item 5); Anular OC, Yes, Yes and the password window: loaded again,
-		// the order shows as annulled, with no action offered (issue 84, item 2).
+		// Sub total and ISV take the discount off each unit; Anular OC, Yes, Yes and the password window: loaded again,
+		// the order shows as annulled, with no action offered.
 		[Fact]
 		public void AnAnnulledOrderLoadsAsAnnulledAndItsDiscountCountsPerUnit()
 		{
@@ -401,7 +401,7 @@ namespace Galnelin.Bodega.Tests.Compras
 		}
 
 		// A new order: a click in the add row's Código, F2, the code searched (F4) and taken with Return: the line shows the product's OEM
-		// and description, as a typed code does; its quantity and price typed and the line left, the add row is empty (issue 116).
+		// and description, as a typed code does; its quantity and price typed and the line left, the add row is empty.
 		[Fact]
 		public void ACodeTakenByF2IntoTheAddRowFillsItsLineAndLeavesTheAddRowEmpty()
 		{
@@ -449,7 +449,7 @@ namespace Galnelin.Bodega.Tests.Compras
 			}
 		}
 
-		// An order from a pedido: an OEM typed into the add row's OEM fills the line with the product's code and description (issue 121, item 1).
+		// An order from a pedido: an OEM typed into the add row's OEM fills the line with the product's code and description.
 		[Fact]
 		public void AnOemTypedIntoTheAddRowFillsItsLineWithTheProductsCode()
 		{

@@ -33,7 +33,7 @@ namespace Galnelin.Bodega.Tests.Compras
 				var filas = Ui.Get<UltraGrid>(form, "grProductos").Rows;
 				Assert.Equal(codigo, filas.Single(f => f.Cells["oem"].Text == oem).Cells["codigoproducto"].Text.Trim());
 
-				// Busqueda Rápida: RADIA keeps the RADIADOR line (no secondary OEM, no brand) and hides the other (issue 78, item 6)
+				// Busqueda Rápida: RADIA keeps the RADIADOR line (no secondary OEM, no brand) and hides the other
 				Ui.Type(form, "txtFiltros", "RADIA");
 				Assert.Equal(new[] { "OEM-R" }, filas.Where(f => !f.IsFilteredOut).Select(f => f.Cells["oem"].Text));
 			}
@@ -61,7 +61,7 @@ namespace Galnelin.Bodega.Tests.Compras
 		}
 
 		// Lista de Empaque of an order: a line's quantity changed and a row typed in box 2 with a product code; the footer counts every row
-		// as typed, and Guardar stores the typed row with its product's OEM and description (issue 83, item 9).
+		// as typed, and Guardar stores the typed row with its product's OEM and description.
 		[Fact]
 		public void PackingListCountsAndStoresATypedRow()
 		{

@@ -35,7 +35,7 @@ namespace Galnelin.Bodega.Tests.Compras
 				Assert.Equal(8, Convert.ToInt32(Db.Scalar(cn, "select cantidadpedido from pedidosdetalle where numeropedido = :p0", pedido)));
 
 				// the Transito panel's input box (a double-click on Cantidad) used after a refused value, then collected: the program goes on
-				// and the box is used again (issue 84, item 3)
+				// and the box is used again
 				var transito = Ui.Get<UltraGrid>(Ui.Get<Control>(form, "cConsulta_Transito1"), "grDetalle");
 				int veces = 0;
 				using (var timer = new Timer { Interval = 50 })
@@ -68,7 +68,7 @@ namespace Galnelin.Bodega.Tests.Compras
 		}
 
 		// The Transito panel lists another product's order line of the same OEM: a double-click on its Cantidad stores the quantity
-		// typed on that line, not on the shown product's (issue 130).
+		// typed on that line, not on the shown product's.
 		[Fact]
 		public void TheTransitQuantityIsStoredOnTheClickedLinesProduct()
 		{

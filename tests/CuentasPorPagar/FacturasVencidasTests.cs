@@ -92,7 +92,7 @@ namespace Galnelin.Bodega.Tests.CuentasPorPagar
 			}
 		}
 
-		// More than the invoice's 300 typed in its Monto: the amount is refused with a message and the cell keeps 300 (issue 128).
+		// More than the invoice's 300 typed in its Monto: the amount is refused with a message and the cell keeps 300.
 		[Fact]
 		public void RefusesAMontoAboveTheInvoice()
 		{

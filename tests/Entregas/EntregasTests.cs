@@ -42,7 +42,7 @@ namespace Galnelin.Bodega.Tests.Entregas
 			}
 		}
 
-		// An invoice the commercial head pre-voided: its parts read, Liberar documento leaves it undelivered (issue 128).
+		// An invoice the commercial head pre-voided: its parts read, Liberar documento leaves it undelivered.
 		[Fact]
 		public void KeepsAnInvoicePreVoidedByTheCommercialHeadUndelivered()
 		{

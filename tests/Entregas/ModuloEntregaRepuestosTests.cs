@@ -48,7 +48,7 @@ namespace Galnelin.Bodega.Tests.Entregas
 		}
 
 		// A credit invoice not yet released at the cash desk, its part read, is refused; the Guía de transporte then made on the screen is
-		// seen by others (issue 128).
+		// seen by others.
 		[Fact]
 		public void AGuideMadeAfterAnInvoiceNotReleasedAtTheCashDeskWasRefusedIsStored()
 		{
@@ -143,7 +143,7 @@ namespace Galnelin.Bodega.Tests.Entregas
 				Ui.Click(guia, "btnCrearGuia");
 				Assert.Equal("1|Rutero guia", Db.Scalar(cn, "select total_cajas || '|' || nombre_recibio from seguimiento_requisiciones.guias_maestras_entregas_domicilio where id_direccion = :p0", direccion));
 
-				// the box read again opens no second guide (issue 128)
+				// the box read again opens no second guide
 				Escanear(lecturas, "CAJA$$" + caja);
 				Assert.False(Ui.Get<Control>(guia, "panelIdentificacionRecibe").Visible);
 				Ui.Click(guia, "btnCrearGuia");
@@ -258,7 +258,7 @@ namespace Galnelin.Bodega.Tests.Entregas
 			}
 		}
 
-		// A return read whole and released: its line stores the quantity returned (issue 128).
+		// A return read whole and released: its line stores the quantity returned.
 		[Fact]
 		public void ReleasingAReturnStoresTheQuantityReturned()
 		{

@@ -46,7 +46,7 @@ namespace Galnelin.Bodega.Tests.Entregas
 			}
 		}
 
-		// A trolley of another branch scanned is refused; Guardar then has no trolley to close (issue 128).
+		// A trolley of another branch scanned is refused; Guardar then has no trolley to close.
 		[Fact]
 		public void GuardarDoesNotCloseARefusedTrolley()
 		{

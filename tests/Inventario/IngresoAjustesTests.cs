@@ -38,7 +38,7 @@ namespace Galnelin.Bodega.Tests.Inventario
 		}
 
 		// Inventario > Ajustes > Ajustes, F2 in a line's code opens the product look-up: the code searched with F4 and Return take the
-		// first product found into the line (issue 64, item 1).
+		// first product found into the line.
 		[Fact]
 		public void F4AndReturnInTheProductLookUpTakeTheFirstProductFound()
 		{
@@ -81,7 +81,7 @@ namespace Galnelin.Bodega.Tests.Inventario
 		}
 
 		// Inventario > Ajustes > Ajustes, two lines typed: F4 in the first line's Tipo Ajuste opens its list, Down and Return pick the
-		// list's next item there (the list closes, the line stays), and the adjustment is saved with it (issue 50, item 3).
+		// list's next item there (the list closes, the line stays), and the adjustment is saved with it.
 		[Fact]
 		public void DownAndReturnInTheOpenListOfTipoAjustePickTheNextItem()
 		{
@@ -123,7 +123,7 @@ namespace Galnelin.Bodega.Tests.Inventario
 			}
 		}
 
-		// Inventario > Ajustes > Ajustes, three lines typed, the first two selected and deleted at once: only the third line is saved (issue 128).
+		// Inventario > Ajustes > Ajustes, three lines typed, the first two selected and deleted at once: only the third line is saved.
 		[Fact]
 		public void TwoLinesDeletedAtOnceAreNotSaved()
 		{
@@ -159,7 +159,7 @@ namespace Galnelin.Bodega.Tests.Inventario
 
 		// Inventario > Ajustes > Ajustes Pro Forma: a code typed in the only line and confirmed with Return (no row below) is stored, the line filled and saved.
 		// Loaded again with a second line, the first line's type changed and the second deleted with Borrar, saved and loaded again: the lines
-		// and the header's totals are those shown (issue 75, item 2).
+		// and the header's totals are those shown.
 		[Fact]
 		public void ProFormaSavesALineWhoseCodeWasTypedAndConfirmedWithReturn()
 		{
@@ -206,7 +206,7 @@ namespace Galnelin.Bodega.Tests.Inventario
 		}
 
 		// Inventario > Ajustes > Ajustes Pro Forma: a loaded adjustment of two lines sorted by Cantidad (header clicked), the quantity of
-		// the line shown first changed and saved: that line keeps the new quantity, the other its own (issue 130).
+		// the line shown first changed and saved: that line keeps the new quantity, the other its own.
 		[Fact]
 		public void ProFormaSortedSavesTheQuantityOnTheLineShown()
 		{

@@ -34,14 +34,14 @@ namespace Galnelin.Bodega.Tests.Inventario
 				Assert.Equal(DateTime.Today, Convert.ToDateTime(Db.Scalar(cn, "select fecha from salidas where numerosalida = :p0 and sucursal = '01'", numero)));
 				Assert.Equal(producto + "|4|32", Db.Scalar(cn, "select codigoproducto || '|' || cantidad || '|' || round(total) from salidasdetalle where numerosalida = :p0 and sucursal = '01'", numero));
 				Assert.Equal(6, Convert.ToInt32(Db.Scalar(cn, "select cantidad from inventario where codigoproducto = :p0 and sucursal = '01'", producto)));
-				// The screen disabled Guardar (and the fields) before its box; after the box the keys reach the screen: F12 closes it (issue 41, item 2).
+				// The screen disabled Guardar (and the fields) before its box; after the box the keys reach the screen: F12 closes it.
 				Ui.Press(Keys.F12);
 				Application.DoEvents();
 				Assert.True(form.IsDisposed);
 			}
 		}
 
-		// A line's quantity cleared counts as none: the line's subtotal goes to 0 with no error (issue 130).
+		// A line's quantity cleared counts as none: the line's subtotal goes to 0 with no error.
 		[Fact]
 		public void AClearedQuantityCountsAsZero()
 		{
@@ -66,7 +66,7 @@ namespace Galnelin.Bodega.Tests.Inventario
 		}
 
 		// F9 while a line's quantity is still in edit: the save is refused with the screen's box, and the screen rebinds its grid
-		// (the cell editor that had the focus is gone); after OK the keys go on to the grid: F12 there closes the screen (issue 45, item 2).
+		// (the cell editor that had the focus is gone); after OK the keys go on to the grid: F12 there closes the screen.
 		[Fact]
 		public void AfterTheRefusedSaveF12Closes()
 		{
@@ -97,8 +97,8 @@ namespace Galnelin.Bodega.Tests.Inventario
 			}
 		}
 
-		// A new line taken out with Escape twice leaves a cell active in its column, the line above's, with the keyboard in the grid
-		// (issue 54, item 3): a code typed and Return go on to Cantidad with no error, and Return there starts the next line.
+		// A new line taken out with Escape twice leaves a cell active in its column, the line above's, with the keyboard in the grid:
+		// a code typed and Return go on to Cantidad with no error, and Return there starts the next line.
 		[Fact]
 		public void AfterANewLineIsTakenOutACodeAndReturnGoOn()
 		{

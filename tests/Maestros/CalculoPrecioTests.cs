@@ -42,7 +42,7 @@ namespace Galnelin.Bodega.Tests.Maestros
 				Assert.Equal(2575m, Convert.ToDecimal(Ui.Get<UltraNumericEditor>(form, "txtCostoLempiras").Value));
 				Assert.Equal(3605m, Convert.ToDecimal(Ui.Get<UltraNumericEditor>(form, "txtPrecioVentaDetalle").Value));
 
-				// The code typed away leaves the box without a lookup or an alert (issue 130).
+				// The code typed away leaves the box without a lookup or an alert.
 				Ui.Type(form, "txtCodigoProducto", "");
 				Assert.False(Ui.Validate(form, "txtCodigoProducto"));
 				Assert.Equal(new[] { "Este producto no existe" }, dialogs.Said);

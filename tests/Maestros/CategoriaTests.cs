@@ -45,7 +45,7 @@ namespace Galnelin.Bodega.Tests.Maestros
 			}
 		}
 
-		// A category made by Código (alta rápida) opens here with no discounts and today's dates (issue 37 item 2).
+		// A category made by Código (alta rápida) opens here with no discounts and today's dates.
 		[Fact]
 		public void OpensACategoryMadeByCodigo()
 		{

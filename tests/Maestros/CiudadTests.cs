@@ -28,7 +28,7 @@ namespace Galnelin.Bodega.Tests.Maestros
 				Assert.Contains("La ciudad se ha guardado con exito.", dialogs.Said);
 				Assert.Equal("Ciudad " + codigo + "|15", Db.Scalar(cn, "select btrim(nombre) || '|' || impuesto::float8 from ciudades where codigociudad = :p0", codigo));
 
-				// the city loaded again (the focus moving on from its code), Nuevo and F9: the stored city stays as it is (issue 82, item 11)
+				// the city loaded again (the focus moving on from its code), Nuevo and F9: the stored city stays as it is
 				Ui.Type(form, "txtCodigo", codigo.ToString());
 				Ui.Get<Control>(form, "txtNombre").Focus();
 				Assert.Equal("Ciudad " + codigo, Ui.Get<Control>(form, "txtNombre").Text);

@@ -94,7 +94,7 @@ namespace Galnelin.Bodega.Tests.Maestros
 
 		// A line changed while the focus is in the product code box; a press on another line makes the screen commit it
 		// ("Codigo de Barra Actualizado...", the box takes the release); then a click on Nueva Consulta clears the screen and the
-		// typing goes to the code box: line 1's barcode stays (issue 46, item 2).
+		// typing goes to the code box: line 1's barcode stays.
 		[Fact]
 		public void NuevaConsultaAfterTheUpdateBoxClearsTheScreen()
 		{

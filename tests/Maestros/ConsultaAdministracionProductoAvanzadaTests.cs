@@ -40,7 +40,7 @@ namespace Galnelin.Bodega.Tests.Maestros
 				Assert.Equal(DBNull.Value, filas["RA" + s + "1"].Cells["estado_inhabilitacion"].Value);
 				Assert.Equal("INHABILITADO", filas["RA" + s + "2"].Cells["estado_inhabilitacion"].Value);
 
-				// a brand search after it finds the brand's products outside the range too, by a part of the brand (issue 82, item 5)
+				// a brand search after it finds the brand's products outside the range too, by a part of the brand
 				Ui.Get<Infragistics.Win.Misc.UltraExpandableGroupBox>(form, "ExpandableBoxMain").Expanded = true;
 				tabs.SelectedTab = tabs.Tabs["Marca del Producto"];
 				Ui.Type(form, "txtMarcaProducto", s.Substring(1, 5).ToUpper());
@@ -52,13 +52,13 @@ namespace Galnelin.Bodega.Tests.Maestros
 					Ui.Get<UltraGrid>(form, "grdDetalle").Rows.Cast<UltraGridRow>().Select(r => (string)r.Cells["codigoproducto"].Value).OrderBy(k => k));
 
 				// The search folded the options (Return in Marca had taken the focus to the search button); opened again by their
-				// header, one click into Marca takes the keys (issue 81, item 5).
+				// header, one click into Marca takes the keys.
 				Teclado.Click(Ui.Get<Control>(form, "ExpandableBoxMain"), new System.Drawing.Point(50, 5));
 				Teclado.Click(campo, new System.Drawing.Point(5, 5));
 				Application.DoEvents();
 				Ui.Write("X");
 				Assert.Contains("X", Ui.Get<Control>(form, "txtMarcaProducto").Text);
-				// a supplier's purchases with no branch picked: those of every branch (issue 82, item 5)
+				// a supplier's purchases with no branch picked: those of every branch
 				Db.Scalar(cn, "insert into compras (numerocompra, sucursal, codigoproveedor, fecha) values (:p0, '01', :p0, current_date), (:p0, '80', :p0, current_date);" +
 					"insert into comprasdetalle (numerocompra, sucursal, codigoproducto, cantidad) values (:p0, '01', :p1, 2), (:p0, '80', :p2, 3)", "PA" + s, "RA" + s + "0", "RA" + s + "3");
 				Ui.Get<Infragistics.Win.Misc.UltraExpandableGroupBox>(form, "ExpandableBoxMain").Expanded = true;
@@ -91,7 +91,7 @@ namespace Galnelin.Bodega.Tests.Maestros
 		}
 
 		// The requested-products panel: a list opened by Abrir (01 to 80, two products), origin 00 expanded: its destinations stand indented
-		// under it, so they are not taken for the origins that follow (issue 81, item 7).
+		// under it, so they are not taken for the origins that follow.
 		[Fact]
 		public void OpensAListWithItsDestinationsUnderTheirOrigin()
 		{

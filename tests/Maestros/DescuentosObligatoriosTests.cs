@@ -29,7 +29,7 @@ namespace Galnelin.Bodega.Tests.Maestros
 				Ui.Get<UltraCheckEditor>(form, "chkObligatorioContado").Checked = true;
 				Ui.Click(form, "cmdAgregarexpresion");
 				Assert.Equal(1, Ui.Get<UltraGrid>(form, "grdDetalle").Rows.Count);
-				// A click on the Obli box of the grid, which allows no updates, leaves it ticked on the screen (issue 81, item 2).
+				// A click on the Obli box of the grid, which allows no updates, leaves it ticked on the screen.
 				var grid = Ui.Get<UltraGrid>(form, "grdDetalle");
 				Teclado.Click(grid, 0, "obligatoriocontado");
 				var box = (System.Windows.Forms.DataGridViewCheckBoxCell)Teclado.View(grid).Rows[0].Cells["obligatoriocontado"];

@@ -34,7 +34,7 @@ namespace Galnelin.Bodega.Tests.Maestros
 				Ui.Leave(form, "txtCodigoFamilia");
 				Assert.Equal("Frenos " + codigo, Ui.Get<Control>(form, "txtDescripcion").Text);
 
-				// Borrar, Yes, on the family with a product: refused, with the reason (issue 82, item 9)
+				// Borrar, Yes, on the family with a product: refused, with the reason
 				Db.Scalar(cn, "insert into producto (codigoproducto, codigofamilia, descripcion) values (:p0 || '-C1K1S1-0001', :p0, 'Disco')", codigo);
 				Ui.Click(form, "cmdBorrar");
 				Assert.Contains("La familia " + codigo + " tiene productos; no se puede borrar.", dialogs.Said);

@@ -32,7 +32,7 @@ namespace Galnelin.Bodega.Tests.Maestros
 			}
 		}
 
-		// Ejecutar with no option chosen leaves a disabled product disabled (issue 130).
+		// Ejecutar with no option chosen leaves a disabled product disabled.
 		[Fact]
 		public void NoOptionChangesNothing()
 		{

@@ -71,7 +71,7 @@ namespace Galnelin.Bodega.Tests.Maestros
 		}
 
 		// A new currency's name typed in Moneda and Tab: its question, No; the question is shown once and the typing goes into
-		// Moneda, where the screen put the focus after the box (issue 45, item 1), in place of its text, selected as it gets the focus.
+		// Moneda, where the screen put the focus after the box, in place of its text, selected as it gets the focus.
 		[Fact]
 		public void NoToTheNewCurrencyQuestionKeepsMoneda()
 		{
@@ -95,7 +95,7 @@ namespace Galnelin.Bodega.Tests.Maestros
 			}
 		}
 
-		// "abc" typed as the rate of the last line and Tab: the data error is shown once, the cell stays in edit and no line is added (issue 58, item 2).
+		// "abc" typed as the rate of the last line and Tab: the data error is shown once, the cell stays in edit and no line is added.
 		[Fact]
 		public void TextInTheLastRateShowsTheDataErrorOnce()
 		{

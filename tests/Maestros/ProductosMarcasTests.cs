@@ -21,7 +21,7 @@ namespace Galnelin.Bodega.Tests.Maestros
 					form.Show();
 					var grid = Ui.Get<UltraGrid>(form, "grdDetalle");
 					grid.DisplayLayout.Bands[0].AddNew();
-					// The name typed key by key, its space too, though the screen's KeyDown marks every key handled (issue 80, item 4).
+					// The name typed key by key, its space too, though the screen's KeyDown marks every key handled.
 					grid.ActiveCell = grid.ActiveRow.Cells["marca"];
 					var view = Teclado.View(grid);
 					grid.PerformAction(UltraGridAction.EnterEditMode);

@@ -15,7 +15,7 @@ namespace Galnelin.Bodega.Tests.Maestros
 	public class ProductosTests
 	{
 		// The refused product, typed after Nuevo left a product with a property, is stored by the next F9 with another OEM and without
-		// that property (issue 89, item 2).
+		// that property.
 		[Fact]
 		public void ANewProductOpensAgainHereAndInItem()
 		{
@@ -67,8 +67,8 @@ namespace Galnelin.Bodega.Tests.Maestros
 			}
 		}
 
-		// Two secondary OEMs typed into the OEM Secundarios grid, each stored when Tab leaves its line; one removed again with Delete (issue 47).
-		// The first one's brand is picked from Marca's list opened by Alt+Down (issue 74, item 1).
+		// Two secondary OEMs typed into the OEM Secundarios grid, each stored when Tab leaves its line; one removed again with Delete.
+		// The first one's brand is picked from Marca's list opened by Alt+Down.
 		[Fact]
 		public void StoresAndRemovesSecondaryOems()
 		{
@@ -92,8 +92,7 @@ namespace Galnelin.Bodega.Tests.Maestros
 				Teclado.Click(grid, 0, "oem");
 				Teclado.Type(grid, "PF2232X", Keys.Tab);
 				// Marca entered by Tab, then keys through a running message loop (ended by a timer, also when a message box took
-				// an earlier end): Alt+Down opens its list on the same row, Down and Return pick the first brand and Tab stores the line
-				// (issue 74, item 1).
+				// an earlier end): Alt+Down opens its list on the same row, Down and Return pick the first brand and Tab stores the line.
 				Action<Keys> press = key =>
 				{
 					Ui.Press(key);
@@ -126,7 +125,7 @@ namespace Galnelin.Bodega.Tests.Maestros
 		}
 
 		// A new Equivalencias line (another product's code and Tab, a quantity, a type, a discount, then a click on the next line) is stored
-		// and shown again when the product is opened anew (issue 64, item 3). Tipo before Descuento: Tab from Cantidad goes to Tipo, which the
+		// and shown again when the product is opened anew. Tipo before Descuento: Tab from Cantidad goes to Tipo, which the
 		// screen doesn't let go of while empty.
 		[Fact]
 		public void StoresANewEquivalenciasLine()
@@ -166,8 +165,8 @@ namespace Galnelin.Bodega.Tests.Maestros
 			}
 		}
 
-		// An OEM typed and committed with Tab, then Escape with Marca in edit: only Marca's edit is undone, the OEM stays (issue 54,
-		// item 2); one click on Marca's arrow then puts it in edit and drops its list (issue 58, item 3), and the brand typed is stored.
+		// An OEM typed and committed with Tab, then Escape with Marca in edit: only Marca's edit is undone, the OEM stays;
+		// one click on Marca's arrow then puts it in edit and drops its list, and the brand typed is stored.
 		[Fact]
 		public void EscapeOnMarcaKeepsTheOem()
 		{
@@ -205,7 +204,7 @@ namespace Galnelin.Bodega.Tests.Maestros
 			}
 		}
 
-		// A product with two photos loaded: the Imagen tab shows the first one without Siguiente (issue 61, item 1).
+		// A product with two photos loaded: the Imagen tab shows the first one without Siguiente.
 		[Fact]
 		public void ImagenShowsTheFirstPhotoWhenTheProductLoads()
 		{
@@ -244,7 +243,7 @@ namespace Galnelin.Bodega.Tests.Maestros
 		}
 
 		// A product with a stored property opens whole; a property added (a second Altura refused) is stored by Salvar with the stored
-		// one and shown again (issue 80, item 1); Es Mayoreable ticked stores the day, and the label shows it (issue 80, item 3).
+		// one and shown again; Es Mayoreable ticked stores the day, and the label shows it.
 		[Fact]
 		public void PropertiesAndTheMayoreableDateAreStoredAndShownAgain()
 		{
@@ -298,8 +297,8 @@ namespace Galnelin.Bodega.Tests.Maestros
 		}
 
 		// Cambiar Código (F3): the new code typed and F9; the product is found under it with its stock and the catalogue part a brand chosen in
-		// OEM Secundarios and F9 linked, and not under the old one (issue 80, item 2; issue 121, item 2). Borrar then leaves no rows that name
-		// it: stock, secondary OEMs, bar codes, catalogue rows, its part (issue 82, item 9; issue 89, item 1).
+		// OEM Secundarios and F9 linked, and not under the old one. Borrar then leaves no rows that name
+		// it: stock, secondary OEMs, bar codes, catalogue rows, its part.
 		[Fact]
 		public void CambiarCodigoMovesTheProductAndBorrarLeavesNoRows()
 		{
@@ -349,7 +348,7 @@ namespace Galnelin.Bodega.Tests.Maestros
 			}
 		}
 
-		// Aplicaciones: one of two links of the same engine with other suspensions deleted from the grid; the other stays stored (issue 128).
+		// Aplicaciones: one of two links of the same engine with other suspensions deleted from the grid; the other stays stored.
 		[Fact]
 		public void DeletingAnApplicationKeepsTheOtherSuspension()
 		{
@@ -384,7 +383,7 @@ namespace Galnelin.Bodega.Tests.Maestros
 			}
 		}
 
-		// Nuevo resets "genera pedidos locales" for a product not yet saved, with nothing to say (issue 37 item 3).
+		// Nuevo resets "genera pedidos locales" for a product not yet saved, with nothing to say.
 		[Fact]
 		public void NuevoSaysNothing()
 		{

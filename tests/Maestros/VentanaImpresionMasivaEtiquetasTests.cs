@@ -29,7 +29,7 @@ namespace Galnelin.Bodega.Tests.Maestros
 				form.Show();
 				var fila = Ui.Get<UltraGrid>(form, "grdDetalleEtiquetas").Rows.Cast<UltraGridRow>().Single(r => (string)r.Cells["codigoproducto"].Value == codigo);
 				Assert.Equal(7, Convert.ToInt32(fila.Cells["cantidad"].Value));
-				// a quantity edited, then Recargar Datos: each row once, with its stored figures (issue 82, item 12)
+				// a quantity edited, then Recargar Datos: each row once, with its stored figures
 				fila.Cells["cantidad"].Value = 9;
 				Ui.Click(form, "cmdRecargarDatos");
 				fila = Ui.Get<UltraGrid>(form, "grdDetalleEtiquetas").Rows.Cast<UltraGridRow>().Single(r => (string)r.Cells["codigoproducto"].Value == codigo);

@@ -43,7 +43,7 @@ namespace Galnelin.Bodega.Tests.Reportes
 		}
 
 		// A transfer printed as the issuer's copy and as the receiver's: each shows the document number, CAI, deadline and authorised range
-		// stored with its own side, the receiving branch's own note on the receiver's copy (issue 95, item 2).
+		// stored with its own side, the receiving branch's own note on the receiver's copy.
 		[Fact]
 		public void EachCopyShowsTheFiscalDataOfItsSide()
 		{
@@ -70,7 +70,7 @@ namespace Galnelin.Bodega.Tests.Reportes
 		}
 
 		// The three copies Ingreso de Compras' transfer print opens at once: each one's page can be seen when it comes to the front,
-		// after Cerrar on the one above (issue 98).
+		// after Cerrar on the one above.
 		[Fact]
 		public void ViewersOpenedTogetherEachShowTheirPageOnTop()
 		{

@@ -82,7 +82,7 @@ namespace Galnelin.Bodega.Tests.Requisiciones
 		}
 
 		// Statistics dialog of a marked requisition with a pending line: a quantity typed in the add row with no observation and
-		// Ctrl+Enter stores nothing; the focus goes to the lines and the observation stored before stays (issue 120 item 2).
+		// Ctrl+Enter stores nothing; the focus goes to the lines and the observation stored before stays.
 		[Fact]
 		public void StoresNothingForAnObservationWithoutItsCodeOnCtrlEnter()
 		{

@@ -49,7 +49,7 @@ namespace Galnelin.Bodega.Tests.Requisiciones
 			}
 		}
 
-		// Tab in a new line's Cantidad, which is 0: the screen refuses the move with its box, once (issue 50, item 1). After OK the
+		// Tab in a new line's Cantidad, which is 0: the screen refuses the move with its box, once. After OK the
 		// cell is still Cantidad: a digit typed as the keyboard sends it (its key, then its character) goes into Cantidad, and UV
 		// keeps its value.
 		[Fact]
@@ -104,7 +104,7 @@ namespace Galnelin.Bodega.Tests.Requisiciones
 		}
 
 		// A saved line's Cantidad 6, 4 typed and Escape (the screen's own CancelUpdate): the 6 comes back and the keys still act in
-		// the grid (issue 54, item 4): Down goes to the add row, where a digit typed goes into Cantidad.
+		// the grid: Down goes to the add row, where a digit typed goes into Cantidad.
 		[Fact]
 		public void AfterEscapeInCantidadTheKeysActInTheGrid()
 		{
@@ -140,7 +140,7 @@ namespace Galnelin.Bodega.Tests.Requisiciones
 
 		// A line typed, Down and Home to the add row's Código, F2, the code searched (F4) and taken with Return: the add row becomes one
 		// line with the product's code, OEM and description, no box shows and the add row is empty; so again from the add row's Código
-		// being typed in (issue 120, item 1), with the quantity the search holds (given in its F2 box in an earlier opening, issue 124).
+		// being typed in, with the quantity the search holds (given in its F2 box in an earlier opening).
 		[Fact]
 		public void AProductTakenByF2InTheAddRowMakesOneLineWithItsDescription()
 		{
@@ -254,7 +254,7 @@ namespace Galnelin.Bodega.Tests.Requisiciones
 		}
 
 		// Two requisitions in one opening, each Ctrl+Return from its line to Solicitante, an employee's code typed and Return: the
-		// code typed replaces the "Elija Un Empleado" that Nuevo put there after the first was saved (issue 58, item 1).
+		// code typed replaces the "Elija Un Empleado" that Nuevo put there after the first was saved.
 		[Fact]
 		public void TheSecondRequisitionTakesTheEmployeeTypedAfterCtrlReturn()
 		{

@@ -27,7 +27,7 @@ namespace Galnelin.Bodega.Tests.Requisiciones
 				Ui.Type(panel, "ultraTextEditor1", pedido);
 				var cantidad = Ui.Get<Infragistics.Win.UltraWinEditors.UltraNumericEditor>(panel, "txtCantidad");
 				cantidad.Value = 3;
-				// the quantity box is in sight beside the button, within its panel (issue 83, item 8)
+				// the quantity box is in sight beside the button, within its panel
 				var boton = Ui.Get<Control>(form, "ultraButton1");
 				Assert.True(boton.Visible && cantidad.Visible);
 				Assert.False(boton.RectangleToScreen(boton.ClientRectangle).IntersectsWith(cantidad.RectangleToScreen(cantidad.ClientRectangle)));

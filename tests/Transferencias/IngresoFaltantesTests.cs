@@ -68,7 +68,7 @@ namespace Galnelin.Bodega.Tests.Transferencias
 		}
 
 		// Through the menu in a warehouse branch: quantity and destination typed first, then the code, and F9 at once from the code
-		// box: the code is looked up and the shortage saved with it (issue 130).
+		// box: the code is looked up and the shortage saved with it.
 		[Fact]
 		public void F9FromTheCodeBoxSaves()
 		{

@@ -53,7 +53,7 @@ namespace Galnelin.Bodega.Tests.Transferencias
 		}
 
 		// A save refused for a line of quantity 0, the quantity corrected and saved, then a second transfer from 01: each keeps a
-		// fiscal number of its own, and the book counts both (issue 92, item 2).
+		// fiscal number of its own, and the book counts both.
 		[Fact]
 		public void ARefusedSaveLeavesItsFiscalNumberToTheCorrectedOneOnly()
 		{
@@ -88,7 +88,7 @@ namespace Galnelin.Bodega.Tests.Transferencias
 		}
 
 		// Transferencia - salida opened and F9 at once, before a number (Guardar is off): nothing is saved and the branch's book
-		// gives no fiscal number (issue 130).
+		// gives no fiscal number.
 		[Fact]
 		public void F9BeforeANumberDrawsNoFiscalNumber()
 		{
@@ -141,8 +141,7 @@ namespace Galnelin.Bodega.Tests.Transferencias
 			}
 		}
 
-		// Transferencia pro forma: "5" typed into the new line's code and Escape: the keys still reach the screen, F9 saves the line
-		// (issue 46, item 1).
+		// Transferencia pro forma: "5" typed into the new line's code and Escape: the keys still reach the screen, F9 saves the line.
 		[Fact]
 		public void F9AfterEscapeInTheNewLineSaves()
 		{
@@ -172,7 +171,7 @@ namespace Galnelin.Bodega.Tests.Transferencias
 		}
 
 		// Transferencia pro forma: a loaded line's Cantidad 2 changed to 7, a click on its Descripción, Escape twice and F9: every line
-		// is saved with the value the grid shows (issue 54, item 1).
+		// is saved with the value the grid shows.
 		[Fact]
 		public void EscapeOnAChangedLoadedLineKeepsItAndF9SavesIt()
 		{
@@ -207,8 +206,7 @@ namespace Galnelin.Bodega.Tests.Transferencias
 			}
 		}
 
-		// Transferencia pro forma: two of a loaded transfer's three lines selected and deleted (Yes), F9: only the third line stays
-		// (issue 128).
+		// Transferencia pro forma: two of a loaded transfer's three lines selected and deleted (Yes), F9: only the third line stays.
 		[Fact]
 		public void DeletingTwoSelectedLinesSavesTheRest()
 		{
@@ -239,7 +237,7 @@ namespace Galnelin.Bodega.Tests.Transferencias
 		}
 
 		// Transferencia pro forma: Guardar, Yes (print) and the report viewer closed with its Cerrar: the screen, reset for a new
-		// transfer, gets the keys back in No. Transferencia without its "Debe ingresar..." box (issue 41, item 2).
+		// transfer, gets the keys back in No. Transferencia without its "Debe ingresar..." box.
 		[Fact]
 		public void ClosingThePrintedProFormaShowsNoNumberBox()
 		{
