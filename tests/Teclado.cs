@@ -40,9 +40,9 @@ namespace Galnelin.Bodega.Tests
 		public static void Click(Control control, System.Drawing.Point p)
 		{
 			IntPtr at = (IntPtr)((p.Y << 16) | (p.X & 0xFFFF));
-			foreach (int m in new[] { 0x201, 0x202 })
+			foreach (int mensaje in new[] { 0x201, 0x202 })
 			{
-				object[] args = { Message.Create(control.Handle, m, (IntPtr)(m == 0x201 ? 1 : 0), at) };
+				object[] args = { Message.Create(control.Handle, mensaje, (IntPtr)(mensaje == 0x201 ? 1 : 0), at) };
 				typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, args);
 			}
 			Application.DoEvents();

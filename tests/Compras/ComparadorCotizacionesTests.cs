@@ -101,11 +101,11 @@ namespace Galnelin.Bodega.Tests.Compras
 				Assert.Equal(new[] { "00|2", "01|3" }, grid.Rows.Where(r => Convert.ToInt32(r.Cells["aportaciones_total"].Value) > 0)
 					.Select(r => r.Cells["sucursal"].Text.Trim() + "|" + r.Cells["aportaciones_total"].Value));
 				// the footer's sum under AP Total: the value its summary last computed, or computes as the footer draws it
-				var f = BindingFlags.Instance | BindingFlags.NonPublic;
+				var flags = BindingFlags.Instance | BindingFlags.NonPublic;
 				var summaries = grid.DisplayLayout.Bands[0].Summaries;
-				object summary = ((System.Collections.IList)summaries.GetType().GetField("List", f).GetValue(summaries)).Cast<object>()
-					.Single(s => ((UltraGridColumn)s.GetType().GetField("SourceColumn", f).GetValue(s)).Key == "aportaciones_total");
-				object suma = summary.GetType().GetField("LastValue", f).GetValue(summary) ?? summary.GetType().GetMethod("Compute", f).Invoke(summary, new object[] { grid.Rows.ToList() });
+				object summary = ((System.Collections.IList)summaries.GetType().GetField("List", flags).GetValue(summaries)).Cast<object>()
+					.Single(s => ((UltraGridColumn)s.GetType().GetField("SourceColumn", flags).GetValue(s)).Key == "aportaciones_total");
+				object suma = summary.GetType().GetField("LastValue", flags).GetValue(summary) ?? summary.GetType().GetMethod("Compute", flags).Invoke(summary, new object[] { grid.Rows.ToList() });
 				Assert.Equal(grid.Rows.Sum(r => Convert.ToDecimal(r.Cells["aportaciones_total"].Value)), Convert.ToDecimal(suma));
 			}
 		}

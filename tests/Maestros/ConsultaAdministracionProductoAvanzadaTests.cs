@@ -126,7 +126,7 @@ namespace Galnelin.Bodega.Tests.Maestros
 				var sangria = new System.Collections.Generic.Dictionary<int, int>();
 				view.CellFormatting += (o, e) => { if (e.ColumnIndex == 0) sangria[e.RowIndex] = e.CellStyle.Padding.Left; };
 				Teclado.Click(grid, 0, null);
-				var mostradas = Enumerable.Range(0, view.RowCount).Select(r => { object t = view[0, r].FormattedValue; return (sangria[r] > 0 ? "> " : "") + t; });
+				var mostradas = Enumerable.Range(0, view.RowCount).Select(r => { object valor = view[0, r].FormattedValue; return (sangria[r] > 0 ? "> " : "") + valor; });
 				var origenes = lista.dsConsultaProductoCAAP1.tablaOrigen.Rows.Cast<System.Data.DataRow>().Select(o => (string)o["sucursalorigen"]).ToList();
 				var destinos = lista.dsConsultaProductoCAAP1.tablaDestino.Rows.Cast<System.Data.DataRow>().Where(d => (string)d["sucursalorigen"] == "00").Select(d => "> " + d["sucursaldestino"]);
 				Assert.Equal(new[] { "00", "> Suc. Destino" }.Concat(destinos).Concat(origenes.Skip(1)), mostradas);

@@ -14,18 +14,18 @@ namespace Galnelin.Bodega.Tests.Maestros
 		[Fact]
 		public void AppliesMarginAndOfferToListedProducts()
 		{
-			string s = Guid.NewGuid().ToString("N").Substring(0, 8), a = "UA" + s, b = "UB" + s;
+			string s = Guid.NewGuid().ToString("N").Substring(0, 8), primero = "UA" + s, segundo = "UB" + s;
 			using (var cn = Db.Open())
 			using (var form = new frmUtilidadSucursal(cn))
 			using (var dialogs = new Dialogs())
 			{
-				foreach (string codigo in new[] { a, b })
+				foreach (string codigo in new[] { primero, segundo })
 				{
 					Db.Scalar(cn, "insert into producto (codigoproducto, descripcion) values (:p0, 'Faro')", codigo);
 					Db.Scalar(cn, "insert into inventario (codigoproducto, sucursal, utilidad) values (:p0, '01', 30)", codigo);
 				}
 				form.Show();
-				foreach (string codigo in new[] { a, b })
+				foreach (string codigo in new[] { primero, segundo })
 				{
 					Ui.Type(form, "txtProducto", codigo);
 					Ui.Key(form, "txtProducto", Keys.Return);
@@ -38,7 +38,7 @@ namespace Galnelin.Bodega.Tests.Maestros
 				Ui.Get<UltraDateTimeEditor>(form, "cbxFecha").Value = new DateTime(2026, 5, 15);
 				Ui.Click(form, "cmdAplicar");
 				Assert.Equal(new[] { "Se han actualizado los inventarios." }, dialogs.Said);
-				foreach (string codigo in new[] { a, b })
+				foreach (string codigo in new[] { primero, segundo })
 				{
 					Assert.Equal(45m, Convert.ToDecimal(Db.Scalar(cn, "select utilidad from inventario where sucursal = '01' and codigoproducto = :p0", codigo)));
 					Assert.Equal(10m, Convert.ToDecimal(Db.Scalar(cn, "select oferta from inventario where sucursal = '01' and codigoproducto = :p0", codigo)));

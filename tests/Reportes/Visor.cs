@@ -60,8 +60,8 @@ namespace Galnelin.Bodega.Tests.Reportes
 					string contenido;
 					try
 					{
-						using (var z = new DeflateStream(new MemoryStream(pdf, m.Index + m.Length + 2, int.Parse(m.Groups[1].Value) - 2), CompressionMode.Decompress))
-						using (var lector = new StreamReader(z, latin1))
+						using (var flujo = new DeflateStream(new MemoryStream(pdf, m.Index + m.Length + 2, int.Parse(m.Groups[1].Value) - 2), CompressionMode.Decompress))
+						using (var lector = new StreamReader(flujo, latin1))
 							contenido = lector.ReadToEnd();
 					}
 					catch (InvalidDataException) { continue; }

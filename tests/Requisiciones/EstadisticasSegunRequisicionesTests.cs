@@ -36,15 +36,15 @@ namespace Galnelin.Bodega.Tests.Requisiciones
 				var grafico = Ui.Get<Control>(form, "ucGraficoBarra");
 				Func<long> dibujo = () =>
 				{
-					long h = 0;
-					using (var b = new Bitmap(grafico.Width, grafico.Height))
+					long huella = 0;
+					using (var imagen = new Bitmap(grafico.Width, grafico.Height))
 					{
-						grafico.DrawToBitmap(b, new Rectangle(Point.Empty, grafico.Size));
-						for (int y = 0; y < b.Height; y++)
-							for (int x = 0; x < b.Width; x++)
-								h = h * 31 + b.GetPixel(x, y).ToArgb();
+						grafico.DrawToBitmap(imagen, new Rectangle(Point.Empty, grafico.Size));
+						for (int y = 0; y < imagen.Height; y++)
+							for (int x = 0; x < imagen.Width; x++)
+								huella = huella * 31 + imagen.GetPixel(x, y).ToArgb();
 					}
-					return h;
+					return huella;
 				};
 				long vacio = dibujo();
 				foreach (object sucursal in new object[] { "01", DBNull.Value })
