@@ -161,7 +161,7 @@ namespace Galnelin.Bodega.Tests
 		}
 
 		// What leaving a control raises.
-		public static void Leave(object owner, string field)
+		public static void Validated(object owner, string field)
 		{
 			typeof(Control).GetMethod("OnValidated", Flags).Invoke(Get<Control>(owner, field), new object[] { EventArgs.Empty });
 		}

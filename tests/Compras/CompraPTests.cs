@@ -21,7 +21,7 @@ namespace Galnelin.Bodega.Tests.Compras
 					form.Show();
 					Ui.Type(form, "txtNoDoc", documento);
 					Ui.Get<UltraCombo>(form, "cbxProveedor").Value = proveedor;
-					Ui.Leave(form, "cbxProveedor");
+					Ui.Validated(form, "cbxProveedor");
 					Ui.Get<UltraCombo>(form, "cbxPedido").Value = pedido;
 					Ui.Exit(form, "cbxPedido");
 					Assert.Single(dialogs.Said);

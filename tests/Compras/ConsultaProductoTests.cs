@@ -218,10 +218,10 @@ namespace Galnelin.Bodega.Tests.Compras
 					var caja = Ui.Get<Infragistics.Win.UltraWinEditors.UltraNumericEditor>(ventana, "txtPrecio");
 					precio = Convert.ToDecimal(caja.Value);
 					caja.Value = precio + 10;
-					Ui.Leave(ventana, "txtPrecio");
+					Ui.Validated(ventana, "txtPrecio");
 					dichoAlSubir = dialogs.Said.Count;
 					caja.Value = precio - 1;
-					Ui.Leave(ventana, "txtPrecio");
+					Ui.Validated(ventana, "txtPrecio");
 					dichoAlBajar = dialogs.Said.Count;
 					ventana.Close();
 				};

@@ -31,7 +31,7 @@ namespace Galnelin.Bodega.Tests.Entregas
 					foreach (string lectura in new[] { mecanico, producto, producto })
 					{
 						Ui.Type(form, "txtCommando", lectura);
-						Ui.Leave(form, "txtCommando");
+						Ui.Validated(form, "txtCommando");
 					}
 					Ui.Click(form, "cmdGuardar");
 					Assert.Contains("Carretilla Autorizada con exito!", dialogs.Said);
@@ -58,12 +58,12 @@ namespace Galnelin.Bodega.Tests.Entregas
 				using (var dialogs = new Dialogs())
 				{
 					Ui.Type(form, "txtCommando", mecanico);
-					Ui.Leave(form, "txtCommando");
+					Ui.Validated(form, "txtCommando");
 					Assert.EndsWith("Carretila Pendiente = " + anterior, Assert.Single(dialogs.Said));
 
 					Db.Scalar(cn, "select taller.ft_autorizar_liberar_carrettilla_cerrar(:p0, 'admin')", anterior);
 					Ui.Type(form, "txtCommando", mecanico);
-					Ui.Leave(form, "txtCommando");
+					Ui.Validated(form, "txtCommando");
 					Assert.Single(dialogs.Said);
 					Assert.Equal("Mecanico " + mecanico, Ui.Get<Control>(form, "lblresponsable").Text);
 				}

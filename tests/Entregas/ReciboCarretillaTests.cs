@@ -29,15 +29,15 @@ namespace Galnelin.Bodega.Tests.Entregas
 				using (var dialogs = new Dialogs())
 				{
 					Ui.Type(form, "txtCommando", "CART$$" + carretilla);
-					Ui.Leave(form, "txtCommando");
+					Ui.Validated(form, "txtCommando");
 					Ui.Get<UltraOptionSet>(form, "opOperacion").CheckedIndex = 0;  // Sumar
 					Ui.Type(form, "txtCommando", producto);
-					Ui.Leave(form, "txtCommando");
+					Ui.Validated(form, "txtCommando");
 					Ui.Click(form, "cmdGuardar");
 					Assert.Equal(new[] { "Hay lectura pendientes!" }, dialogs.Said);
 
 					Ui.Type(form, "txtCommando", producto);
-					Ui.Leave(form, "txtCommando");
+					Ui.Validated(form, "txtCommando");
 					Ui.Click(form, "cmdGuardar");
 					Assert.Contains("Carretilla Recibida con exito!", dialogs.Said);
 				}
@@ -63,7 +63,7 @@ namespace Galnelin.Bodega.Tests.Entregas
 				using (var dialogs = new Dialogs())
 				{
 					Ui.Type(form, "txtCommando", "CART$$" + carretilla);
-					Ui.Leave(form, "txtCommando");
+					Ui.Validated(form, "txtCommando");
 					Assert.StartsWith("No esta permitido recibir esta carretilla", Assert.Single(dialogs.Said));
 					Ui.Click(form, "cmdGuardar");
 					Assert.Equal("¡No hay ninguna carretilla cargada actualmente!", dialogs.Said[1]);

@@ -25,7 +25,7 @@ namespace Galnelin.Bodega.Tests.Inventario
 				Ui.Menu(main, "mInventario_Toma");
 				var form = main.MdiChildren.OfType<frmMantenimientoTomaInventario>().Single();
 				Ui.Type(form, "txtNumeroAjuste", numero);
-				Ui.Leave(form, "txtNumeroAjuste");
+				Ui.Validated(form, "txtNumeroAjuste");
 				Ui.Click(form, "cmdCrear");
 
 				Assert.Equal("Esto creara el ajuste pro forma para esta toma de inventario. Desea Continuar?", Assert.Single(dialogs.Said));

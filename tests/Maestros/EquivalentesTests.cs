@@ -32,7 +32,7 @@ namespace Galnelin.Bodega.Tests.Maestros
 				dialogs.Said.Clear();
 				Ui.Type(form, "txtCodigo", kit);
 				Assert.False(Ui.Validate(form, "txtCodigo"));
-				Ui.Leave(form, "txtCodigo");
+				Ui.Validated(form, "txtCodigo");
 				Ui.Exit(form, "txtCodigo");
 				Ui.Key(form, "txtCodigo", Keys.Return);
 				var grid = Ui.Get<UltraGrid>(form, "grdDetalle");
@@ -67,7 +67,7 @@ namespace Galnelin.Bodega.Tests.Maestros
 				Ui.Click(form, "cmdNuevo");
 				Ui.Type(form, "txtCodigo", kit);
 				Assert.False(Ui.Validate(form, "txtCodigo"));
-				Ui.Leave(form, "txtCodigo");
+				Ui.Validated(form, "txtCodigo");
 				Ui.Exit(form, "txtCodigo");
 				Ui.Key(form, "txtCodigo", Keys.Return);
 				var grid = Ui.Get<UltraGrid>(form, "grdDetalle");

@@ -21,7 +21,7 @@ namespace Galnelin.Bodega.Tests.Maestros
 				Ui.Menu(main, "mmMaestros_Familia");
 				var form = main.MdiChildren.OfType<frmMantenimientoFamilia>().Single();
 				Ui.Type(form, "txtCodigoFamilia", codigo);
-				Ui.Leave(form, "txtCodigoFamilia");
+				Ui.Validated(form, "txtCodigoFamilia");
 				Ui.Type(form, "txtDescripcion", "Frenos " + codigo);
 				Ui.Get<UltraNumericEditor>(form, "txtImpuesto").Value = 15;
 				Ui.Get<UltraNumericEditor>(form, "txtDetalle").Value = 40;
@@ -31,7 +31,7 @@ namespace Galnelin.Bodega.Tests.Maestros
 				Assert.Equal(40m, Convert.ToDecimal(Db.Scalar(cn, "select porcentajedetalle from familia where codigofamilia = :p0", codigo)));
 
 				Ui.Type(form, "txtCodigoFamilia", codigo);
-				Ui.Leave(form, "txtCodigoFamilia");
+				Ui.Validated(form, "txtCodigoFamilia");
 				Assert.Equal("Frenos " + codigo, Ui.Get<Control>(form, "txtDescripcion").Text);
 
 				// Borrar, Yes, on the family with a product: refused, with the reason

@@ -24,7 +24,7 @@ namespace Galnelin.Bodega.Tests.Maestros
 				using (var dialogs = new Dialogs(DialogResult.Yes))
 				{
 					Ui.Type(form, "cbxCodigo", nombre);
-					Ui.Leave(form, "cbxCodigo");
+					Ui.Validated(form, "cbxCodigo");
 					Assert.Contains("Se han salvado los cambios en moneda.", dialogs.Said);
 				}
 				int codigo = Convert.ToInt32(Db.Scalar(cn, "select codigomoneda from monedas where descripcion = :p0", nombre));
@@ -33,7 +33,7 @@ namespace Galnelin.Bodega.Tests.Maestros
 				{
 					var combo = Ui.Get<UltraCombo>(form, "cbxCodigo");
 					combo.Value = codigo;
-					Ui.Leave(form, "cbxCodigo");
+					Ui.Validated(form, "cbxCodigo");
 					var grid = Ui.Get<UltraGrid>(form, "grdDetalle");
 					Teclear(grid, grid.Rows.TemplateAddRow.Cells["codigomonedacambio"], Convert.ToString(Db.Scalar(cn, "select descripcion from monedas where codigomoneda = 1")));
 					Teclear(grid, grid.Rows[0].Cells["tasacambio"], "24.5");
@@ -41,7 +41,7 @@ namespace Galnelin.Bodega.Tests.Maestros
 					Assert.Equal(24.5m, Convert.ToDecimal(Db.Scalar(cn, "select tasacambio from monedascambio where codigomonedaoriginal = :p0 and codigomonedacambio = 1", codigo)));
 
 					combo.Value = codigo;
-					Ui.Leave(form, "cbxCodigo");
+					Ui.Validated(form, "cbxCodigo");
 					grid.Rows[0].Cells["tasacambio"].Value = 25.75m;
 					Ui.Click(form, "cmdGuardar");
 					Assert.Equal(25.75m, Convert.ToDecimal(Db.Scalar(cn, "select tasacambio from monedascambio where codigomonedaoriginal = :p0 and codigomonedacambio = 1", codigo)));
@@ -64,7 +64,7 @@ namespace Galnelin.Bodega.Tests.Maestros
 				Ui.Menu(main, "mmMaestros_Monedas");
 				var form = main.MdiChildren.OfType<frmMantenimientoMonedas>().Single();
 				Ui.Type(form, "cbxCodigo", nombre);
-				Ui.Leave(form, "cbxCodigo");
+				Ui.Validated(form, "cbxCodigo");
 				Assert.Equal(new[] { "La moneda: " + nombre + ", no se ha encontrado, Desea agregar una nueva moneda?", "Se han salvado los cambios en moneda." }, dialogs.Said);
 				Assert.Equal(1L, Db.Scalar(cn, "select count(*) from monedas where descripcion = :p0", nombre));
 			}
@@ -109,12 +109,12 @@ namespace Galnelin.Bodega.Tests.Maestros
 				using (var dialogs = new Dialogs(DialogResult.Yes))
 				{
 					Ui.Type(form, "cbxCodigo", nombre);
-					Ui.Leave(form, "cbxCodigo");
+					Ui.Validated(form, "cbxCodigo");
 				}
 				using (var dialogs = new Dialogs())
 				{
 					Ui.Get<UltraCombo>(form, "cbxCodigo").Value = Convert.ToInt32(Db.Scalar(cn, "select codigomoneda from monedas where descripcion = :p0", nombre));
-					Ui.Leave(form, "cbxCodigo");
+					Ui.Validated(form, "cbxCodigo");
 					var grid = Ui.Get<UltraGrid>(form, "grdDetalle");
 					Teclear(grid, grid.Rows.TemplateAddRow.Cells["codigomonedacambio"], "Lempira");
 					grid.ActiveCell = grid.Rows[0].Cells["tasacambio"];

@@ -25,7 +25,7 @@ namespace Galnelin.Bodega.Tests.Maestros
 				Ui.Menu(main, "mMaestros_ModificarUbicacion");
 				var form = main.MdiChildren.OfType<frmMantenimientoUbicacion>().Single();
 				Ui.Type(form, "txtCodigoProducto", codigo);
-				Ui.Leave(form, "txtCodigoProducto");
+				Ui.Validated(form, "txtCodigoProducto");
 				Assert.Equal("E1", Ui.Get<Control>(form, "txtEstante").Text);
 				Ui.Type(form, "txtBodega", "B7");
 				Ui.Type(form, "txtEstante", "E12");
@@ -82,7 +82,7 @@ namespace Galnelin.Bodega.Tests.Maestros
 					Ui.Menu(main, "mMaestros_ModificarUbicacion");
 					var form = main.MdiChildren.OfType<frmMantenimientoUbicacion>().Single();
 					Ui.Type(form, "txtCodigoProducto", codigo);
-					Ui.Leave(form, "txtCodigoProducto");
+					Ui.Validated(form, "txtCodigoProducto");
 					Assert.False(Ui.Get<Control>(form, "txtUtilidad").Enabled);
 					Assert.False(Ui.Get<Control>(form, "txtDescuento").Enabled);
 					Ui.Type(form, "txtEstante", "E3");

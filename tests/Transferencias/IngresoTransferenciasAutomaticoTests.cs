@@ -28,7 +28,7 @@ namespace Galnelin.Bodega.Tests.Transferencias
 				Ui.Type(form, "txtNumeroTransferencia", numero);
 				Ui.Key(form, "txtNumeroTransferencia", Keys.Return);
 				Ui.Type(form, "txtOrigen", origen);
-				Ui.Leave(form, "txtOrigen");
+				Ui.Validated(form, "txtOrigen");
 				Ui.Get<Control>(form, "cmdGuardar").Focus();
 				Ui.Click(form, "cmdGuardar");
 
