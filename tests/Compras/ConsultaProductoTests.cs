@@ -175,7 +175,7 @@ namespace Galnelin.Bodega.Tests.Compras
 					{
 						var caja = Ui.Get<Infragistics.Win.UltraWinEditors.UltraComboEditor>(dialogo, combo);
 						dialogo.GetType().GetMethod(combo + "_Enter", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(dialogo, new object[] { caja, EventArgs.Empty });
-						var items = caja.Items.Cast<Infragistics.Win.ValueListItem>();
+						var items = caja.Items;
 						caja.Value = (combo == "cbxMarca" ? items.Single(i => i.DisplayText == "TOYOTA " + clave) : combo == "cbxGrupo" ? items.Last(i => i.DisplayText == "FRENOS") : items.Single()).DataValue;
 					}
 					Ui.Click(dialogo, "cmdAceptar");

@@ -34,7 +34,7 @@ namespace Galnelin.Bodega.Tests.Maestros
 				Ui.Type(form, "txtCodigoProductoHasta", "RA" + s + "2");
 				Ui.Click(form, "cmdRealizarBusqueda");
 				Assert.Empty(dialogs.Said);
-				var filas = Ui.Get<UltraGrid>(form, "grdDetalle").Rows.Cast<UltraGridRow>().ToDictionary(r => (string)r.Cells["codigoproducto"].Value);
+				var filas = Ui.Get<UltraGrid>(form, "grdDetalle").Rows.ToDictionary(r => (string)r.Cells["codigoproducto"].Value);
 				Assert.Equal(new[] { "RA" + s + "1", "RA" + s + "2" }, filas.Keys.OrderBy(k => k));
 				Assert.Equal(6, Convert.ToInt32(filas["RA" + s + "1"].Cells["cantidad"].Value));
 				Assert.Equal(DBNull.Value, filas["RA" + s + "1"].Cells["estado_inhabilitacion"].Value);
@@ -49,7 +49,7 @@ namespace Galnelin.Bodega.Tests.Maestros
 				Ui.Click(form, "cmdRealizarBusqueda");
 				Assert.Empty(dialogs.Said);
 				Assert.Equal(new[] { "RA" + s + "0", "RA" + s + "1", "RA" + s + "2", "RA" + s + "3" },
-					Ui.Get<UltraGrid>(form, "grdDetalle").Rows.Cast<UltraGridRow>().Select(r => (string)r.Cells["codigoproducto"].Value).OrderBy(k => k));
+					Ui.Get<UltraGrid>(form, "grdDetalle").Rows.Select(r => (string)r.Cells["codigoproducto"].Value).OrderBy(k => k));
 
 				// The search folded the options (Return in Marca had taken the focus to the search button); opened again by their
 				// header, one click into Marca takes the keys.
@@ -68,7 +68,7 @@ namespace Galnelin.Bodega.Tests.Maestros
 				Ui.Click(form, "cmdRealizarBusqueda");
 				Assert.Empty(dialogs.Said);
 				Assert.Equal(new[] { "RA" + s + "0", "RA" + s + "3" },
-					Ui.Get<UltraGrid>(form, "grdDetalle").Rows.Cast<UltraGridRow>().Select(r => (string)r.Cells["codigoproducto"].Value).OrderBy(k => k));
+					Ui.Get<UltraGrid>(form, "grdDetalle").Rows.Select(r => (string)r.Cells["codigoproducto"].Value).OrderBy(k => k));
 				// two adjustments listed in the Ajustes tab (the grid bound to the screen's UltraDataSource by its band), a repeat refused;
 				// the search lists the adjustments' products
 				Db.Scalar(cn, "insert into ajustes (numeroajuste, sucursal, fecha) values (:p0, '01', current_date), (:p1, '01', current_date)", "AJ" + s + "1", "AJ" + s + "2");
@@ -86,7 +86,7 @@ namespace Galnelin.Bodega.Tests.Maestros
 				Assert.Equal(2, Ui.Get<UltraGrid>(form, "grdListadoAjustes").Rows.Count);
 				Ui.Click(form, "cmdRealizarBusqueda");
 				Assert.Equal(new[] { "RA" + s + "1", "RA" + s + "3" },
-					Ui.Get<UltraGrid>(form, "grdDetalle").Rows.Cast<UltraGridRow>().Select(r => (string)r.Cells["codigoproducto"].Value).OrderBy(k => k));
+					Ui.Get<UltraGrid>(form, "grdDetalle").Rows.Select(r => (string)r.Cells["codigoproducto"].Value).OrderBy(k => k));
 			}
 		}
 

@@ -27,12 +27,12 @@ namespace Galnelin.Bodega.Tests.Maestros
 				Db.Scalar(cn, "insert into compras (numerocompra, sucursal, fecha) values (:p0, '01', current_date)", compra);
 				Db.Scalar(cn, "insert into comprasdetalle (numerocompra, sucursal, codigoproducto, cantidad) values (:p0, '01', :p1, 3), (:p0, '01', :p1, 4)", compra, codigo);
 				form.Show();
-				var fila = Ui.Get<UltraGrid>(form, "grdDetalleEtiquetas").Rows.Cast<UltraGridRow>().Single(r => (string)r.Cells["codigoproducto"].Value == codigo);
+				var fila = Ui.Get<UltraGrid>(form, "grdDetalleEtiquetas").Rows.Single(r => (string)r.Cells["codigoproducto"].Value == codigo);
 				Assert.Equal(7, Convert.ToInt32(fila.Cells["cantidad"].Value));
 				// a quantity edited, then Recargar Datos: each row once, with its stored figures
 				fila.Cells["cantidad"].Value = 9;
 				Ui.Click(form, "cmdRecargarDatos");
-				fila = Ui.Get<UltraGrid>(form, "grdDetalleEtiquetas").Rows.Cast<UltraGridRow>().Single(r => (string)r.Cells["codigoproducto"].Value == codigo);
+				fila = Ui.Get<UltraGrid>(form, "grdDetalleEtiquetas").Rows.Single(r => (string)r.Cells["codigoproducto"].Value == codigo);
 				Assert.Equal(7, Convert.ToInt32(fila.Cells["cantidad"].Value));
 				Ui.Click(form, "cmdImprimir");
 				Assert.Empty(dialogs.Said);
