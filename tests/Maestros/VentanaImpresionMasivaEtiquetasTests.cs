@@ -17,10 +17,10 @@ namespace Galnelin.Bodega.Tests.Maestros
 		{
 			string s = Guid.NewGuid().ToString("N").Substring(0, 8), codigo = "ET" + s, compra = "C" + s;
 			var cn = Db.Open();
-			var ul = new UsersLogin(ref cn);
-			ul.BuscarPass("admin");
+			var usuario = new UsersLogin(ref cn);
+			usuario.BuscarPass("admin");
 			using (cn)
-			using (var form = new frmVentanaImpresionMasivaEtiquetas(cn, "01", ul))
+			using (var form = new frmVentanaImpresionMasivaEtiquetas(cn, "01", usuario))
 			using (var dialogs = new Dialogs())
 			{
 				Db.Scalar(cn, "insert into producto (codigoproducto, descripcion, oem, marca) values (:p0, 'Filtro de aire', 'FA-9', 'ACME')", codigo);
