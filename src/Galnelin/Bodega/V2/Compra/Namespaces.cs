@@ -1,4 +1,4 @@
-// Namespaces that the purchasing, order and purchase-order screens import with `using` but take no type from (own-classes.md); declared so the imports resolve.
+// Namespaces that the purchasing, order and purchase-order screens import with `using` but take no type from; declared so the imports resolve.
 namespace Galnelin.Bodega.V2.Inventario.DataSets { }
 namespace Galnelin.Bodega.V2.Renglon.ObservacionRenglon { }
 namespace Galnelin.Bodega.V2.Compra.Frms { }
