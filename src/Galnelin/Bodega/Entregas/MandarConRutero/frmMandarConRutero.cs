@@ -53,7 +53,7 @@ namespace Galnelin.Bodega.Entregas.MandarConRutero
                 return;
             }
             if (v_conexion.State != ConnectionState.Open) v_conexion.Open();
-            PgSqlTransaction t = v_conexion.BeginTransaction();
+            PgSqlTransaction transaccion = v_conexion.BeginTransaction();
             try
             {
                 PgSqlCommand cmd = new PgSqlCommand(@"select entregas.ft_proc_envio_a_domicilio(:p_sucursal, :p_codigo_empleado, :p_persona_que_recibe,
@@ -71,13 +71,13 @@ namespace Galnelin.Bodega.Entregas.MandarConRutero
                 rutero.Parameters.Add("p_rutero", PgSqlType.VarChar).Value = cbxRutero.Text;
                 rutero.Parameters.Add("p_id", PgSqlType.Int).Value = idEnvio;
                 rutero.ExecuteNonQuery();
-                t.Commit();
+                transaccion.Commit();
                 DialogResult = DialogResult.OK;
                 Close();
             }
             catch (Exception ex)
             {
-                t.Rollback();
+                transaccion.Rollback();
                 lblMensaje.Text = "No se pudo registrar el envío: " + ex.Message;
             }
         }

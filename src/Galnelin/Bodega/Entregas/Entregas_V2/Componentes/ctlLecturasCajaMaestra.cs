@@ -104,7 +104,7 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
                 return;
             }
             if (Pro_Conexion.State != System.Data.ConnectionState.Open) Pro_Conexion.Open();
-            PgSqlTransaction t = Pro_Conexion.BeginTransaction();
+            PgSqlTransaction transaccion = Pro_Conexion.BeginTransaction();
             try
             {
                 PgSqlCommand cmd = new PgSqlCommand(@"insert into pocketpc.cajas_entregas (numerodocumento, sucursal, numero_caja, codigoempleado, terminada, es_maestra, fecha_hora_sellada)
@@ -125,7 +125,7 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
                     upd.Parameters.Add("p_caja_id", PgSqlType.Int).Value = (int)r.Tag;
                     if (upd.ExecuteNonQuery() != 1) throw new Exception("La caja " + r.Cells[0].Value + " ya fue agrupada por otro usuario.");
                 }
-                t.Commit();
+                transaccion.Commit();
                 OnMostrarNotificacion?.Invoke("SE CREO LA CAJA MAESTRA " + Pro_Numero_Caja + " (CAJA$$" + Pro_Id_Caja + ") CON " + gridCajas.Rows.Count + " CAJAS. ", ctlLecturas_Notificaciones.TipoNotificacion.INFORMACION);
                 gridCajas.Rows.Clear();
                 Pro_Numero_Factura = null;
@@ -133,7 +133,7 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
             }
             catch (Exception ex)
             {
-                t.Rollback();
+                transaccion.Rollback();
                 Pro_Id_Caja = 0;
                 Pro_Numero_Caja = 0;
                 OnMostrarNotificacion?.Invoke("No se pudo crear la caja maestra. " + ex.Message, ctlLecturas_Notificaciones.TipoNotificacion.ERROR);

@@ -113,7 +113,7 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
                                              MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
                 return;
 
-            PgSqlTransaction t = Pro_pgsConnection.BeginTransaction();
+            PgSqlTransaction transaccion = Pro_pgsConnection.BeginTransaction();
             try
             {
                 PgSqlCommand enc = new PgSqlCommand(@"insert into entregas.recepciones_compras_taller (numerocompra, sucursal, codigo_empleado, completa)
@@ -134,7 +134,7 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
                     det.Parameters.Add("p_recibida", PgSqlType.Int).Value = r.Cells[colLeida.Index].Value;
                     det.ExecuteNonQuery();
                 }
-                t.Commit();
+                transaccion.Commit();
                 OnMostrarNotificacion?.Invoke("Compra " + Pro_NumeroCompra + " recibida" + (completa ? "." : " con diferencias."), ctlLecturas_Notificaciones.TipoNotificacion.INFORMACION);
                 Pro_NumeroCompra = 0;
                 gridProductos.Rows.Clear();
@@ -143,7 +143,7 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
             }
             catch (Exception ex)
             {
-                t.Rollback();
+                transaccion.Rollback();
                 OnMostrarNotificacion?.Invoke("No se pudo registrar la recepción de la compra. " + ex.Message, ctlLecturas_Notificaciones.TipoNotificacion.ERROR);
             }
         }
