@@ -48,17 +48,17 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
         public ctlEncabezadoFusibles()
         {
             InitializeComponent();
-            foreach (FILTROS_ENTREGA_REPUESTOS f in Enum.GetValues(typeof(FILTROS_ENTREGA_REPUESTOS)))
+            foreach (FILTROS_ENTREGA_REPUESTOS filtro in Enum.GetValues(typeof(FILTROS_ENTREGA_REPUESTOS)))
             {
-                if (f == FILTROS_ENTREGA_REPUESTOS.DEFAULT) continue;
-                Button b = new Button();
-                b.Tag = f;
-                b.Size = new Size(112, 48);
-                b.FlatStyle = FlatStyle.Flat;
-                b.Font = new Font("Segoe UI", 7.5F, FontStyle.Bold);
-                b.Text = f.ToString().Replace('_', ' ');
-                b.Click += Fusible_Click;
-                flowFusibles.Controls.Add(b);
+                if (filtro == FILTROS_ENTREGA_REPUESTOS.DEFAULT) continue;
+                Button boton = new Button();
+                boton.Tag = filtro;
+                boton.Size = new Size(112, 48);
+                boton.FlatStyle = FlatStyle.Flat;
+                boton.Font = new Font("Segoe UI", 7.5F, FontStyle.Bold);
+                boton.Text = filtro.ToString().Replace('_', ' ');
+                boton.Click += Fusible_Click;
+                flowFusibles.Controls.Add(boton);
             }
             MarcarFusible();
         }
@@ -86,8 +86,8 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
                 PgSqlDataReader dr = cmd.ExecuteReader();
                 while (dr.Read())
                 {
-                    int f = Convert.ToInt32(dr.GetValue(0));
-                    if (f >= 0 && f < conteos.Length) conteos[f] = Convert.ToInt32(dr.GetValue(1));
+                    int filtro = Convert.ToInt32(dr.GetValue(0));
+                    if (filtro >= 0 && filtro < conteos.Length) conteos[filtro] = Convert.ToInt32(dr.GetValue(1));
                 }
                 dr.Close();
             }
@@ -98,20 +98,20 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
             }
             int total = 0;
             foreach (int c in conteos) total += c;
-            foreach (Button b in flowFusibles.Controls)
+            foreach (Button boton in flowFusibles.Controls)
             {
-                var f = (FILTROS_ENTREGA_REPUESTOS)b.Tag;
-                b.Text = f.ToString().Replace('_', ' ') + "\n" + (f == FILTROS_ENTREGA_REPUESTOS.TODO ? total : conteos[(int)f]);
+                var filtro = (FILTROS_ENTREGA_REPUESTOS)boton.Tag;
+                boton.Text = filtro.ToString().Replace('_', ' ') + "\n" + (filtro == FILTROS_ENTREGA_REPUESTOS.TODO ? total : conteos[(int)filtro]);
             }
         }
 
         private void MarcarFusible()
         {
-            foreach (Button b in flowFusibles.Controls)
+            foreach (Button boton in flowFusibles.Controls)
             {
-                bool activo = (FILTROS_ENTREGA_REPUESTOS)b.Tag == v_filtro;
-                b.BackColor = activo ? Color.FromArgb(0, 122, 204) : Color.WhiteSmoke;
-                b.ForeColor = activo ? Color.White : Color.Black;
+                bool activo = (FILTROS_ENTREGA_REPUESTOS)boton.Tag == v_filtro;
+                boton.BackColor = activo ? Color.FromArgb(0, 122, 204) : Color.WhiteSmoke;
+                boton.ForeColor = activo ? Color.White : Color.Black;
             }
         }
 

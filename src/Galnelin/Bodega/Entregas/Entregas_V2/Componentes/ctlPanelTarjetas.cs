@@ -47,10 +47,10 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
             };
             if (pFiltro == FILTROS_ENTREGA_REPUESTOS.TODO || pFiltro == FILTROS_ENTREGA_REPUESTOS.DEFAULT)
                 return string.Join(" union all ", partes);
-            foreach (string p in partes)
+            foreach (string parte in partes)
             {
-                if (p.StartsWith("select " + (int)pFiltro + " ") || p.StartsWith("select " + (int)pFiltro + ","))
-                    return p;
+                if (parte.StartsWith("select " + (int)pFiltro + " ") || parte.StartsWith("select " + (int)pFiltro + ","))
+                    return parte;
             }
             return partes[0];
         }
@@ -75,12 +75,12 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
                 PgSqlDataReader dr = cmd.ExecuteReader();
                 while (dr.Read())
                 {
-                    ctlTarjeta t = new ctlTarjeta((FILTROS_ENTREGA_REPUESTOS)Convert.ToInt32(dr.GetValue(0)),
+                    ctlTarjeta tarjeta = new ctlTarjeta((FILTROS_ENTREGA_REPUESTOS)Convert.ToInt32(dr.GetValue(0)),
                                                   Convert.ToString(dr.GetValue(1)).Trim(),
                                                   Convert.ToString(dr.GetValue(2)),
                                                   dr.IsDBNull(3) ? (DateTime?)null : Convert.ToDateTime(dr.GetValue(3)));
-                    t.OnClickTarjeta += Tarjeta_Click;
-                    TileTarjetas.Controls.Add(t);
+                    tarjeta.OnClickTarjeta += Tarjeta_Click;
+                    TileTarjetas.Controls.Add(tarjeta);
                 }
                 dr.Close();
                 if (TileTarjetas.Controls.Count == 0)
@@ -95,12 +95,12 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
 
         private void Tarjeta_Click(object sender, EventArgs e)
         {
-            ctlTarjeta t = (ctlTarjeta)sender;
+            ctlTarjeta tarjeta = (ctlTarjeta)sender;
             // A transfer card goes to the host as its number (sender's string form).
-            if (t.Pro_Filtro == FILTROS_ENTREGA_REPUESTOS.RECIBIR_TRANSFERENCIA)
-                OnClickTarjetitaTransferencia?.Invoke(t.Pro_NumeroDocumentoUnico, e);
+            if (tarjeta.Pro_Filtro == FILTROS_ENTREGA_REPUESTOS.RECIBIR_TRANSFERENCIA)
+                OnClickTarjetitaTransferencia?.Invoke(tarjeta.Pro_NumeroDocumentoUnico, e);
             else
-                OnSeleccionTarjetita?.Invoke(t, e);
+                OnSeleccionTarjetita?.Invoke(tarjeta, e);
             OnQuitarFocustarjetas?.Invoke(this, e);
         }
     }

@@ -79,10 +79,10 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
                     fila.id_tipo_entrega = dr.GetInt32(1);
                     dsRecordatorio1.alarma.AddalarmaRow(fila);
                     DateTime fecha = Convert.ToDateTime(dr.GetValue(2));
-                    int r = gridRecordatorios.Rows.Add(fila.numero_documento, ((tipo_recordatorio)fila.id_tipo_entrega).ToString().Replace('_', ' '),
+                    int indiceFila = gridRecordatorios.Rows.Add(fila.numero_documento, ((tipo_recordatorio)fila.id_tipo_entrega).ToString().Replace('_', ' '),
                                                         fecha.ToString("dd/MM/yyyy HH:mm"), dr.IsDBNull(3) ? "" : dr.GetString(3), dr.IsDBNull(4) ? "" : dr.GetString(4));
-                    gridRecordatorios.Rows[r].Tag = fila;
-                    if (fecha <= DateTime.Now) gridRecordatorios.Rows[r].DefaultCellStyle.BackColor = System.Drawing.Color.FromArgb(236, 112, 99);
+                    gridRecordatorios.Rows[indiceFila].Tag = fila;
+                    if (fecha <= DateTime.Now) gridRecordatorios.Rows[indiceFila].DefaultCellStyle.BackColor = System.Drawing.Color.FromArgb(236, 112, 99);
                 }
                 dr.Close();
             }
