@@ -1,4 +1,4 @@
-// Namespaces outside Galnelin that src/ imports with `using` but takes no type from (own-classes.md); declared so the imports resolve.
+// Namespaces outside Galnelin that src/ imports with `using` but takes no type from; declared so the imports resolve.
 namespace AccesoDatos { }
 namespace AlertasSistemaNetSpanish { }
 namespace dbGalnelin.DataSets { }

@@ -1,4 +1,4 @@
-// Namespaces of the Core library that src/ imports with `using` but takes no type from (own-classes.md); declared so the imports resolve.
+// Namespaces of the Core library that src/ imports with `using` but takes no type from; declared so the imports resolve.
 namespace Core.BarcodeReader.ImpresionOrdenes { }
 namespace Core.Base { }
 namespace Core.Clases.Ayuda { }

@@ -1,4 +1,4 @@
-// Namespaces of the program that src/ imports with `using` but takes no type from (own-classes.md); declared so the imports resolve.
+// Namespaces of the program that src/ imports with `using` but takes no type from; declared so the imports resolve.
 // Galnelin.Bodega.Reportes, Galnelin.Bodega.Entregas.Entregas_V2.Core and Galnelin.Tools.Clases are not declared: they would
 // capture `Reportes.X`, `Core.X` and `Tools.X` written inside namespace Galnelin.*; their unused imports were dropped instead.
 namespace Galnelin.AccesoDatos { }

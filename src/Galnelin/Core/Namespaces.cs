@@ -1,4 +1,4 @@
-// Namespaces of the core library that src/ imports with `using` but takes no type from (own-classes.md); declared so the imports resolve.
+// Namespaces of the core library that src/ imports with `using` but takes no type from; declared so the imports resolve.
 // Galnelin.Core.Clases captures `Core.Clases.X` written inside namespace Galnelin.*: those uses are written global::Core.Clases.
 namespace Galnelin.Core.Clases { }
 namespace Galnelin.Core.Clases.Funciones { }
