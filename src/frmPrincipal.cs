@@ -94,19 +94,19 @@ namespace Galnelin.Bodega
 			{
 				MethodInvoker returnFocus = delegate
 				{
-					Form f = ActiveMdiChild;
-					Control c = focusBeforeBox;
-					if (f == null || Application.OpenForms.Cast<Form>().Any(o => o.ContainsFocus))
+					Form screen = ActiveMdiChild;
+					Control target = focusBeforeBox;
+					if (screen == null || Application.OpenForms.Cast<Form>().Any(form => form.ContainsFocus))
 						return;
-					if (c == null || !f.Contains(c))
-						c = f.Contains(parentBeforeBox) ? parentBeforeBox : f.ActiveControl;
-					if (c != null && !c.CanFocus && f.SelectNextControl(c, true, true, true, true))
-						c = f.ActiveControl;
-					Control a = f.ActiveControl;
-					if (c != null && a != null && a != c && !a.Contains(c))
-						SetFocus.Invoke(null, new object[] { c.Handle });
-					else if (c != null)
-						c.Focus();
+					if (target == null || !screen.Contains(target))
+						target = screen.Contains(parentBeforeBox) ? parentBeforeBox : screen.ActiveControl;
+					if (target != null && !target.CanFocus && screen.SelectNextControl(target, true, true, true, true))
+						target = screen.ActiveControl;
+					Control active = screen.ActiveControl;
+					if (target != null && active != null && active != target && !active.Contains(target))
+						SetFocus.Invoke(null, new object[] { target.Handle });
+					else if (target != null)
+						target.Focus();
 				};
 				box.HandleDestroyed += delegate
 				{
@@ -116,11 +116,11 @@ namespace Galnelin.Bodega
 			}
 		}
 
-		private static Control FindFocused(Control c)
+		private static Control FindFocused(Control control)
 		{
-			if (c.Focused)
-				return c;
-			foreach (Control child in c.Controls)
+			if (control.Focused)
+				return control;
+			foreach (Control child in control.Controls)
 			{
 				Control found = FindFocused(child);
 				if (found != null)
