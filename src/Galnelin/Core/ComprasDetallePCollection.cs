@@ -44,23 +44,23 @@ namespace Galnelin.Core
         public ComprasDetalleCollection GenerarCompra(string numeroCompra, MonedaCambio cambioBase, MonedaCambio cambioLocal)
         {
             ComprasDetalleCollection compra = null;
-            foreach (ComprasDetalleP p in detalles)
+            foreach (ComprasDetalleP detalleP in detalles)
             {
                 if (compra == null)
-                    compra = new ComprasDetalleCollection(pscConnection, p.sSucursal);
-                ComprasDetalle d = compra.NewDetalle(numeroCompra);
-                d.Sucursal = p.sSucursal;
-                d.CodigoProducto = p.sCodigoProducto;
-                d.Oem = p.sOem;
-                d.Cantidad = p.iCantidad;
-                d.CostoProveedor = p.dPrecioCosto;
-                d.CostoProveedor_Local = cambioLocal.CambioLocalBase(cambioBase.CambioBaseLocal(p.dPrecioCosto));
-                d.CostoProducto = decimal.Round(cambioBase.CambioLocalBase(p.dPrecioCosto), 2);
-                d.iCantidadPedido = p.iCantidadPedido;
-                d.dPrecioPedido = p.dCostoPedido;
-                object existencia = Datos.Escalar(pscConnection, "SELECT sum(cantidad) FROM public.inventario WHERE codigoproducto = :codigo", "codigo", p.sCodigoProducto);
-                d.iInventario = existencia == null ? 0 : System.Convert.ToInt32(existencia);
-                d.CalcularTotal();
+                    compra = new ComprasDetalleCollection(pscConnection, detalleP.sSucursal);
+                ComprasDetalle detalle = compra.NewDetalle(numeroCompra);
+                detalle.Sucursal = detalleP.sSucursal;
+                detalle.CodigoProducto = detalleP.sCodigoProducto;
+                detalle.Oem = detalleP.sOem;
+                detalle.Cantidad = detalleP.iCantidad;
+                detalle.CostoProveedor = detalleP.dPrecioCosto;
+                detalle.CostoProveedor_Local = cambioLocal.CambioLocalBase(cambioBase.CambioBaseLocal(detalleP.dPrecioCosto));
+                detalle.CostoProducto = decimal.Round(cambioBase.CambioLocalBase(detalleP.dPrecioCosto), 2);
+                detalle.iCantidadPedido = detalleP.iCantidadPedido;
+                detalle.dPrecioPedido = detalleP.dCostoPedido;
+                object existencia = Datos.Escalar(pscConnection, "SELECT sum(cantidad) FROM public.inventario WHERE codigoproducto = :codigo", "codigo", detalleP.sCodigoProducto);
+                detalle.iInventario = existencia == null ? 0 : System.Convert.ToInt32(existencia);
+                detalle.CalcularTotal();
             }
             return compra ?? new ComprasDetalleCollection(pscConnection, "");
         }

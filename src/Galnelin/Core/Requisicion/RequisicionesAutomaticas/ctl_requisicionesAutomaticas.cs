@@ -110,7 +110,7 @@ namespace Galnelin.Core.Requisicion.RequisicionesAutomaticas
                 return;
             }
             string empleado = Pro_EmpleadoLogin == null ? "" : Pro_EmpleadoLogin.CodigoEmpleado;
-            PgSqlTransaction t = Pro_pgsConnection.BeginTransaction();
+            PgSqlTransaction transaccion = Pro_pgsConnection.BeginTransaction();
             try
             {
                 PgSqlCommand enc = new PgSqlCommand(@"select funciones.header_requisicion_sp_v4(:p_empleado, :p_empleado, :p_empleado, now(), current_date, null::date,
@@ -143,13 +143,13 @@ namespace Galnelin.Core.Requisicion.RequisicionesAutomaticas
                 factura.Parameters.Add("p_factura", PgSqlType.VarChar).Value = Pro_NumeroFactura;
                 factura.Parameters.Add("p_sucursal", PgSqlType.VarChar).Value = Pro_Sucursal;
                 factura.ExecuteNonQuery();
-                t.Commit();
+                transaccion.Commit();
                 MessageBox.Show("Se generó la requisición " + requisicion + " a " + cbxSucursal.Text + ".", "Requisiciones", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 OnSalir?.Invoke(requisicion, e);
             }
             catch (Exception ex)
             {
-                t.Rollback();
+                transaccion.Rollback();
                 MessageBox.Show("No se pudo generar la requisición: " + ex.Message, "Requisiciones", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
