@@ -85,18 +85,18 @@ namespace Galnelin.Core
                     throw new GalnelinException("El ajuste no tiene lineas de detalle.");
                 adcDetalle.Escribir(sNumeroAjuste);
                 CalcularTotal();
-                object[] p = { "numero", sNumeroAjuste, "sucursal", sSucursal, "fecha", dtFecha.Date, "observaciones", sObservaciones,
+                object[] parametros = { "numero", sNumeroAjuste, "sucursal", sSucursal, "fecha", dtFecha.Date, "observaciones", sObservaciones,
                     "cf", iCantidadFaltante, "cs", iCantidadSobrante, "tf", dTotalFaltante, "ts", dTotalSobrante };
                 if (estado == EstadoRegistro.Nuevo)
                 {
-                    if (Datos.Escalar(pscConnection, "SELECT 1 FROM public.ajustes WHERE numeroajuste = :numero AND sucursal = :sucursal", p) != null)
+                    if (Datos.Escalar(pscConnection, "SELECT 1 FROM public.ajustes WHERE numeroajuste = :numero AND sucursal = :sucursal", parametros) != null)
                         throw new GalnelinException("El ajuste " + sNumeroAjuste + " ya existe en la sucursal " + sSucursal + ".");
                     Datos.Ejecutar(pscConnection, "INSERT INTO public.ajustes (numeroajuste, sucursal, fecha, observaciones, cantidadfaltante, cantidadsobrante, " +
-                        "totalfaltante, totalsobrante) VALUES (:numero, :sucursal, :fecha, :observaciones, :cf, :cs, :tf, :ts)", p);
+                        "totalfaltante, totalsobrante) VALUES (:numero, :sucursal, :fecha, :observaciones, :cf, :cs, :tf, :ts)", parametros);
                 }
                 else if (estado == EstadoRegistro.Recuperado || estado == EstadoRegistro.Modificado)
                     Datos.Ejecutar(pscConnection, "UPDATE public.ajustes SET fecha = :fecha, observaciones = :observaciones, cantidadfaltante = :cf, " +
-                        "cantidadsobrante = :cs, totalfaltante = :tf, totalsobrante = :ts WHERE numeroajuste = :numero AND sucursal = :sucursal", p);
+                        "cantidadsobrante = :cs, totalfaltante = :tf, totalsobrante = :ts WHERE numeroajuste = :numero AND sucursal = :sucursal", parametros);
                 else
                     throw new GalnelinException("No hay un ajuste cargado para guardar.");
             });

@@ -154,17 +154,17 @@ namespace Galnelin.Core
                 iInventarioActual = actual == null ? 0 : System.Convert.ToInt32(actual);
                 iInventarioNuevo = iInventarioActual + Movimiento;
                 dTotal = iCantidad * dCosto;
-                object[] p = { "numero", iNumeroTransaccion, "ajuste", sNumeroAjuste, "sucursal", sSucursal, "codigo", pProducto.CodigoProducto,
+                object[] parametros = { "numero", iNumeroTransaccion, "ajuste", sNumeroAjuste, "sucursal", sSucursal, "codigo", pProducto.CodigoProducto,
                     "cantidad", iCantidad, "costo", dCosto, "inventario", iInventarioActual, "actual", iInventarioActual, "nuevo", iInventarioNuevo,
                     "tipo", bTipoAjuste ? 1 : 0, "total", dTotal, "observacion", sObservaciones };
                 if (estado == EstadoRegistro.Nuevo)
                     iNumeroTransaccion = System.Convert.ToInt32(Datos.Escalar(pscConnection, "INSERT INTO " + Tabla + " (numeroajuste, sucursal, codigoproducto, " +
                         "cantidad, costo, inventario, inventarioactual, inventarionuevo, tipoajuste, total, observacion) VALUES (:ajuste, :sucursal, :codigo, :cantidad, " +
-                        ":costo, :inventario, :actual, :nuevo, :tipo, :total, :observacion) RETURNING numerotransaccion", p));
+                        ":costo, :inventario, :actual, :nuevo, :tipo, :total, :observacion) RETURNING numerotransaccion", parametros));
                 else
                     Datos.Ejecutar(pscConnection, "UPDATE " + Tabla + " SET numeroajuste = :ajuste, codigoproducto = :codigo, cantidad = :cantidad, costo = :costo, " +
                         "inventario = :inventario, inventarioactual = :actual, inventarionuevo = :nuevo, tipoajuste = :tipo, total = :total, observacion = :observacion " +
-                        "WHERE numerotransaccion = :numero AND sucursal = :sucursal", p);
+                        "WHERE numerotransaccion = :numero AND sucursal = :sucursal", parametros);
                 if (MueveInventario)
                     Datos.MoverInventario(pscConnection, pProducto.CodigoProducto, sSucursal, Movimiento);
                 iInventario.RecuperarRegistro(pProducto.CodigoProducto, sSucursal);

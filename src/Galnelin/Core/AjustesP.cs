@@ -89,14 +89,14 @@ namespace Galnelin.Core
             {
                 adcDetalle.Escribir(sNumeroAjuste);
                 CalcularTotal();
-                object[] p = { "numero", sNumeroAjuste, "sucursal", sSucursal, "fecha", dtFecha.Date, "observaciones", sObservaciones,
+                object[] parametros = { "numero", sNumeroAjuste, "sucursal", sSucursal, "fecha", dtFecha.Date, "observaciones", sObservaciones,
                     "cf", iCantidadFaltante, "cs", iCantidadSobrante, "tf", dTotalFaltante, "ts", dTotalSobrante };
                 if (estado == EstadoRegistro.Nuevo)
                     Datos.Ejecutar(pscConnection, "INSERT INTO public.ajustes_p (numeroajuste, sucursal, fecha, observaciones, cantidadfaltante, cantidadsobrante, " +
-                        "totalfaltante, totalsobrante) VALUES (:numero, :sucursal, :fecha, :observaciones, :cf, :cs, :tf, :ts)", p);
+                        "totalfaltante, totalsobrante) VALUES (:numero, :sucursal, :fecha, :observaciones, :cf, :cs, :tf, :ts)", parametros);
                 else if (estado == EstadoRegistro.Recuperado || estado == EstadoRegistro.Modificado)
                     Datos.Ejecutar(pscConnection, "UPDATE public.ajustes_p SET fecha = :fecha, observaciones = :observaciones, cantidadfaltante = :cf, " +
-                        "cantidadsobrante = :cs, totalfaltante = :tf, totalsobrante = :ts WHERE numeroajuste = :numero AND sucursal = :sucursal", p);
+                        "cantidadsobrante = :cs, totalfaltante = :tf, totalsobrante = :ts WHERE numeroajuste = :numero AND sucursal = :sucursal", parametros);
                 else
                     throw new GalnelinException("No hay un ajuste proforma cargado para guardar.");
             });

@@ -43,13 +43,13 @@ namespace Galnelin.Core
         {
             return Salvar(delegate
             {
-                object[] p = { "codigo", iCodigoCiudad, "nombre", sNombre, "impuesto", dImpuesto };
+                object[] parametros = { "codigo", iCodigoCiudad, "nombre", sNombre, "impuesto", dImpuesto };
                 if (estado == EstadoRegistro.Nuevo)
-                    Datos.Ejecutar(pscConnection, "INSERT INTO public.ciudades (codigociudad, nombre, impuesto) VALUES (:codigo, :nombre, :impuesto)", p);
+                    Datos.Ejecutar(pscConnection, "INSERT INTO public.ciudades (codigociudad, nombre, impuesto) VALUES (:codigo, :nombre, :impuesto)", parametros);
                 else if (estado == EstadoRegistro.Modificado)
-                    Datos.Ejecutar(pscConnection, "UPDATE public.ciudades SET nombre = :nombre, impuesto = :impuesto WHERE codigociudad = :codigo", p);
+                    Datos.Ejecutar(pscConnection, "UPDATE public.ciudades SET nombre = :nombre, impuesto = :impuesto WHERE codigociudad = :codigo", parametros);
                 else if (estado == EstadoRegistro.Borrado)
-                    Datos.Ejecutar(pscConnection, "DELETE FROM public.ciudades WHERE codigociudad = :codigo", p);
+                    Datos.Ejecutar(pscConnection, "DELETE FROM public.ciudades WHERE codigociudad = :codigo", parametros);
                 else
                     throw new GalnelinException("No hay una ciudad cargada para guardar.");
             });

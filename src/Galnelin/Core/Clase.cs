@@ -45,17 +45,17 @@ namespace Galnelin.Core
         {
             return Salvar(delegate
             {
-                object[] p = { "familia", sCodigoFamilia, "categoria", sCodigoCategoria, "clase", sCodigoClase, "descripcion", sDescripcion };
+                object[] parametros = { "familia", sCodigoFamilia, "categoria", sCodigoCategoria, "clase", sCodigoClase, "descripcion", sDescripcion };
                 if (estado == EstadoRegistro.Nuevo)
                 {
-                    if (Datos.Escalar(pscConnection, "SELECT 1 FROM public.categoria WHERE codigofamilia = :familia AND codigocategoria = :categoria", p) == null)
+                    if (Datos.Escalar(pscConnection, "SELECT 1 FROM public.categoria WHERE codigofamilia = :familia AND codigocategoria = :categoria", parametros) == null)
                         throw new GalnelinException("La categoria " + sCodigoCategoria + " de la familia " + sCodigoFamilia + " no existe.");
-                    Datos.Ejecutar(pscConnection, "INSERT INTO public.clase (codigofamilia, codigocategoria, codigoclase, descripcion) VALUES (:familia, :categoria, :clase, :descripcion)", p);
+                    Datos.Ejecutar(pscConnection, "INSERT INTO public.clase (codigofamilia, codigocategoria, codigoclase, descripcion) VALUES (:familia, :categoria, :clase, :descripcion)", parametros);
                 }
                 else if (estado == EstadoRegistro.Modificado)
-                    Datos.Ejecutar(pscConnection, "UPDATE public.clase SET descripcion = :descripcion WHERE codigofamilia = :familia AND codigocategoria = :categoria AND codigoclase = :clase", p);
+                    Datos.Ejecutar(pscConnection, "UPDATE public.clase SET descripcion = :descripcion WHERE codigofamilia = :familia AND codigocategoria = :categoria AND codigoclase = :clase", parametros);
                 else if (estado == EstadoRegistro.Borrado)
-                    Datos.Ejecutar(pscConnection, "DELETE FROM public.clase WHERE codigofamilia = :familia AND codigocategoria = :categoria AND codigoclase = :clase", p);
+                    Datos.Ejecutar(pscConnection, "DELETE FROM public.clase WHERE codigofamilia = :familia AND codigocategoria = :categoria AND codigoclase = :clase", parametros);
                 else
                     throw new GalnelinException("No hay una clase cargada para guardar.");
             });

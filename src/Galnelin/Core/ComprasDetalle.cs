@@ -74,7 +74,7 @@ namespace Galnelin.Core
                 if (iCantidad <= 0)
                     throw new GalnelinException("La cantidad del producto " + pProducto.CodigoProducto + " debe ser mayor que cero.");
             }
-            object[] p = { "numero", sNumeroTransaccion, "compra", sNumeroCompra, "sucursal", sSucursal, "codigo", pProducto.CodigoProducto,
+            object[] parametros = { "numero", sNumeroTransaccion, "compra", sNumeroCompra, "sucursal", sSucursal, "codigo", pProducto.CodigoProducto,
                 "oem", sOem, "descripcion", pProducto.Descripcion, "marca", pProducto.Marca, "cantidad", iCantidad,
                 "costoproducto", dCostoProducto, "preciocosto", dCostoProveedor, "costoviejo", pProducto.Costo };
             switch (estado)
@@ -82,12 +82,12 @@ namespace Galnelin.Core
                 case EstadoRegistro.Nuevo:
                     sNumeroTransaccion = Convert.ToString(Datos.Escalar(pscConnection, "INSERT INTO public.comprasdetalle (numerotransaccion, numerocompra, sucursal, " +
                         "codigoproducto, oem, descripcion, marca, cantidad, costoproducto, preciocosto, costoviejo) VALUES (nextval('public.core_numerotransaccion_seq')::varchar, " +
-                        ":compra, :sucursal, :codigo, :oem, :descripcion, :marca, :cantidad, :costoproducto, :preciocosto, :costoviejo) RETURNING numerotransaccion", p));
+                        ":compra, :sucursal, :codigo, :oem, :descripcion, :marca, :cantidad, :costoproducto, :preciocosto, :costoviejo) RETURNING numerotransaccion", parametros));
                     Datos.MoverInventario(pscConnection, pProducto.CodigoProducto, sSucursal, iCantidad);
                     break;
                 case EstadoRegistro.Modificado:
                     Datos.Ejecutar(pscConnection, "UPDATE public.comprasdetalle SET codigoproducto = :codigo, oem = :oem, cantidad = :cantidad, " +
-                        "costoproducto = :costoproducto, preciocosto = :preciocosto WHERE numerotransaccion = :numero AND sucursal = :sucursal", p);
+                        "costoproducto = :costoproducto, preciocosto = :preciocosto WHERE numerotransaccion = :numero AND sucursal = :sucursal", parametros);
                     break;
             }
         }

@@ -157,7 +157,7 @@ namespace Galnelin.Core
                     "WHERE d.numerotransaccion = :numero UNION SELECT p.origenproductoid FROM public.producto p WHERE p.codigoproducto = :codigo) DESC NULLS LAST, o.origenproductoid LIMIT 1",
                     "pais", Convert.ToString(pais), "numero", iNumeroTransaccion.ToString(), "codigo", sCodigoProducto);
             object fecha = Valor(oFechaContable);
-            object[] p = { "numero", iNumeroTransaccion.ToString(), "documento", sNumeroDocumento, "proveedor", sCodigoProveedor, "sucursal", sSucursal,
+            object[] parametros = { "numero", iNumeroTransaccion.ToString(), "documento", sNumeroDocumento, "proveedor", sCodigoProveedor, "sucursal", sSucursal,
                 "codigo", sCodigoProducto == "" ? null : sCodigoProducto, "oem", sOem, "marca", sMarca, "descripcion", pProducto.Descripcion,
                 "cantidad", iCantidad, "cantidadpedido", iCantidadPedido, "cantidadt", iCantidadT, "costopedido", dCostoPedido, "costoproducto", dCostoProducto,
                 "costoviejo", dCostoViejo, "preciocosto", dPrecioCosto, "subtotal", iCantidad * dPrecioCosto, "tasapc", dTasaCambioPrecioCompra,
@@ -183,15 +183,15 @@ namespace Galnelin.Core
                     iNumeroTransaccion = Convert.ToInt32(Datos.Escalar(pscConnection, "INSERT INTO public.comprasdetalle_p (numerotransaccion, cantidad_t, " +
                         "tasa_cambio_precio_compra, costo_promedio_configurado, utilidad_adicional, pvdt, operado) " +
                         "VALUES (nextval('public.core_numerotransaccion_seq')::varchar, 0, 1, 0, 0, 0, false) RETURNING numerotransaccion"));
-                    p[1] = iNumeroTransaccion.ToString();
-                    Datos.Ejecutar(pscConnection, "UPDATE public.comprasdetalle_p SET " + columnas + " WHERE numerotransaccion = :numero", p);
+                    parametros[1] = iNumeroTransaccion.ToString();
+                    Datos.Ejecutar(pscConnection, "UPDATE public.comprasdetalle_p SET " + columnas + " WHERE numerotransaccion = :numero", parametros);
                     break;
                 case EstadoRegistro.Modificado:
-                    if (Datos.Ejecutar(pscConnection, "UPDATE public.comprasdetalle_p SET " + columnas + " WHERE numerotransaccion = :numero", p) == 0)
+                    if (Datos.Ejecutar(pscConnection, "UPDATE public.comprasdetalle_p SET " + columnas + " WHERE numerotransaccion = :numero", parametros) == 0)
                         throw new GalnelinException("No existe la linea " + iNumeroTransaccion + " de la compra.");
                     break;
                 case EstadoRegistro.Borrado:
-                    Datos.Ejecutar(pscConnection, "DELETE FROM public.comprasdetalle_p WHERE numerotransaccion = :numero", p);
+                    Datos.Ejecutar(pscConnection, "DELETE FROM public.comprasdetalle_p WHERE numerotransaccion = :numero", parametros);
                     break;
             }
         }

@@ -79,7 +79,7 @@ namespace Galnelin.Core
         {
             return Salvar(delegate
             {
-                object[] p = { "documento", sNumeroDocumento, "proveedor", sCodigoProveedor, "sucursal", sSucursal, "pedido", sNumeroPedido,
+                object[] parametros = { "documento", sNumeroDocumento, "proveedor", sCodigoProveedor, "sucursal", sSucursal, "pedido", sNumeroPedido,
                     "moneda", iCodigoMoneda, "monedasucursal", iMonedaSucursal.ToString(), "dias", iDiasPlazo, "tipo", iTipoCompra, "costo", dCostoActual,
                     "tasa", dTasaCambio, "fecha", dtFecha.Date, "fechacontable", dtFechaContable.Date,
                     "usuario", ulUsuario == null ? null : ulUsuario.CodigoEmpleado };
@@ -88,23 +88,23 @@ namespace Galnelin.Core
                     case EstadoRegistro.Nuevo:
                         if (sNumeroDocumento == "" || sCodigoProveedor == "")
                             throw new GalnelinException("Falta el numero de documento o el proveedor de la compra.");
-                        if (Datos.Escalar(pscConnection, "SELECT 1 FROM public.proveedores WHERE btrim(codigoproveedor) = :proveedor", p) == null)
+                        if (Datos.Escalar(pscConnection, "SELECT 1 FROM public.proveedores WHERE btrim(codigoproveedor) = :proveedor", parametros) == null)
                             throw new GalnelinException("El proveedor " + sCodigoProveedor + " no existe.");
-                        if (Datos.Escalar(pscConnection, "SELECT 1 FROM public.compras_p WHERE btrim(numerodocumento) = :documento AND btrim(codigoproveedor) = :proveedor", p) != null)
+                        if (Datos.Escalar(pscConnection, "SELECT 1 FROM public.compras_p WHERE btrim(numerodocumento) = :documento AND btrim(codigoproveedor) = :proveedor", parametros) != null)
                             throw new GalnelinException("Ya existe la compra " + sNumeroDocumento + " del proveedor " + sCodigoProveedor + ".");
                         Datos.Ejecutar(pscConnection, "INSERT INTO public.compras_p (numerodocumento, codigoproveedor, sucursal, numeropedido, codigomoneda, moneda_sucursal, " +
                             "diasplazo, tipocompra, costo_actual, tasa_cambio, fecha, fecha_contable, usuario) VALUES (:documento, :proveedor, :sucursal, :pedido, :moneda, " +
-                            ":monedasucursal, :dias, :tipo, :costo, :tasa, :fecha, :fechacontable, :usuario)", p);
+                            ":monedasucursal, :dias, :tipo, :costo, :tasa, :fecha, :fechacontable, :usuario)", parametros);
                         break;
                     case EstadoRegistro.Recuperado:
                     case EstadoRegistro.Modificado:
                         Datos.Ejecutar(pscConnection, "UPDATE public.compras_p SET sucursal = :sucursal, numeropedido = :pedido, codigomoneda = :moneda, " +
                             "moneda_sucursal = :monedasucursal, diasplazo = :dias, tipocompra = :tipo, costo_actual = :costo, tasa_cambio = :tasa, fecha = :fecha, " +
-                            "fecha_contable = :fechacontable WHERE btrim(numerodocumento) = :documento AND btrim(codigoproveedor) = :proveedor", p);
+                            "fecha_contable = :fechacontable WHERE btrim(numerodocumento) = :documento AND btrim(codigoproveedor) = :proveedor", parametros);
                         break;
                     case EstadoRegistro.Borrado:
-                        Datos.Ejecutar(pscConnection, "DELETE FROM public.comprasdetalle_p WHERE btrim(numerodocumento) = :documento AND btrim(codigoproveedor) = :proveedor", p);
-                        Datos.Ejecutar(pscConnection, "DELETE FROM public.compras_p WHERE btrim(numerodocumento) = :documento AND btrim(codigoproveedor) = :proveedor", p);
+                        Datos.Ejecutar(pscConnection, "DELETE FROM public.comprasdetalle_p WHERE btrim(numerodocumento) = :documento AND btrim(codigoproveedor) = :proveedor", parametros);
+                        Datos.Ejecutar(pscConnection, "DELETE FROM public.compras_p WHERE btrim(numerodocumento) = :documento AND btrim(codigoproveedor) = :proveedor", parametros);
                         return;
                     default:
                         throw new GalnelinException("No hay una compra cargada para guardar.");

@@ -48,13 +48,13 @@ namespace Galnelin.Core
         {
             return Salvar(delegate
             {
-                object[] p = { "codigo", sCodigoFamilia, "descripcion", sDescripcion, "impuesto", dImpuesto, "detalle", dDetalle, "flota", dFlota, "mayorista", dMayorista };
+                object[] parametros = { "codigo", sCodigoFamilia, "descripcion", sDescripcion, "impuesto", dImpuesto, "detalle", dDetalle, "flota", dFlota, "mayorista", dMayorista };
                 if (estado == EstadoRegistro.Nuevo)
                     Datos.Ejecutar(pscConnection, "INSERT INTO public.familia (codigofamilia, descripcion, impuesto, porcentajedetalle, porcentajeflota, porcentajemayorista) " +
-                        "VALUES (:codigo, :descripcion, :impuesto, :detalle, :flota, :mayorista)", p);
+                        "VALUES (:codigo, :descripcion, :impuesto, :detalle, :flota, :mayorista)", parametros);
                 else if (estado == EstadoRegistro.Modificado)
                     Datos.Ejecutar(pscConnection, "UPDATE public.familia SET descripcion = :descripcion, impuesto = :impuesto, porcentajedetalle = :detalle, " +
-                        "porcentajeflota = :flota, porcentajemayorista = :mayorista WHERE codigofamilia = :codigo", p);
+                        "porcentajeflota = :flota, porcentajemayorista = :mayorista WHERE codigofamilia = :codigo", parametros);
                 else if (estado == EstadoRegistro.Borrado)
                 {
                     // a family with products stays (as Clases' borrar_clase refuses one with products); the screen's own box says no more

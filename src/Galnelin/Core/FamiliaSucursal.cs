@@ -37,24 +37,24 @@ namespace Galnelin.Core
 
         internal void Escribir()
         {
-            object[] p = { "sucursal", sSucursal, "familia", sCodigoFamilia, "guardada", sFamiliaGuardada, "utilidad", dUtilidad, "descuento", dDescuento,
+            object[] parametros = { "sucursal", sSucursal, "familia", sCodigoFamilia, "guardada", sFamiliaGuardada, "utilidad", dUtilidad, "descuento", dDescuento,
                 "fin", Datos.FechaONulo(dtFinDescuento.Date) };
             switch (estado)
             {
                 case EstadoRegistro.Nuevo:
                     if (sCodigoFamilia == "")
                         return;
-                    if (Datos.Escalar(pscConnection, "SELECT 1 FROM public.familia WHERE codigofamilia = :familia", p) == null)
+                    if (Datos.Escalar(pscConnection, "SELECT 1 FROM public.familia WHERE codigofamilia = :familia", parametros) == null)
                         throw new GalnelinException("La familia " + sCodigoFamilia + " no existe.");
                     Datos.Ejecutar(pscConnection, "INSERT INTO public.familiasucursal (sucursal, familia, utilidad, descuento, f_inicio_descuento, f_final_descuento) " +
-                        "VALUES (:sucursal, :familia, :utilidad, :descuento, current_date, :fin)", p);
+                        "VALUES (:sucursal, :familia, :utilidad, :descuento, current_date, :fin)", parametros);
                     break;
                 case EstadoRegistro.Modificado:
                     Datos.Ejecutar(pscConnection, "UPDATE public.familiasucursal SET familia = :familia, utilidad = :utilidad, descuento = :descuento, " +
-                        "f_final_descuento = :fin WHERE sucursal = :sucursal AND familia = :guardada", p);
+                        "f_final_descuento = :fin WHERE sucursal = :sucursal AND familia = :guardada", parametros);
                     break;
                 case EstadoRegistro.Borrado:
-                    Datos.Ejecutar(pscConnection, "DELETE FROM public.familiasucursal WHERE sucursal = :sucursal AND familia = :guardada", p);
+                    Datos.Ejecutar(pscConnection, "DELETE FROM public.familiasucursal WHERE sucursal = :sucursal AND familia = :guardada", parametros);
                     break;
             }
             sFamiliaGuardada = sCodigoFamilia;

@@ -79,17 +79,17 @@ namespace Galnelin.Core
         {
             return Salvar(delegate
             {
-                object[] p = { "codigo", sCodigoProducto, "sucursal", sSucursal, "bodega", sBodega, "estante", sEstante, "cantidad", iCantidad,
+                object[] parametros = { "codigo", sCodigoProducto, "sucursal", sSucursal, "bodega", sBodega, "estante", sEstante, "cantidad", iCantidad,
                     "costo", dCosto, "utilidad", dUtilidad, "oferta", dOferta, "fin", Datos.FechaONulo(dtFinPrecioOferta.Date), "descuento", bPermitirDescuento };
                 if (estado == EstadoRegistro.Nuevo)
                     Datos.Ejecutar(pscConnection, "INSERT INTO public.inventario (codigoproducto, sucursal, bodega, estante, cantidad, costo, utilidad, oferta, " +
-                        "finpreciooferta, permitirdescuento) VALUES (:codigo, :sucursal, :bodega, :estante, :cantidad, :costo, :utilidad, :oferta, :fin, :descuento)", p);
+                        "finpreciooferta, permitirdescuento) VALUES (:codigo, :sucursal, :bodega, :estante, :cantidad, :costo, :utilidad, :oferta, :fin, :descuento)", parametros);
                 else if (estado == EstadoRegistro.Modificado)
                     Datos.Ejecutar(pscConnection, "UPDATE public.inventario SET bodega = :bodega, estante = :estante, cantidad = :cantidad, costo = :costo, " +
                         "utilidad = :utilidad, oferta = :oferta, finpreciooferta = :fin, permitirdescuento = :descuento " +
-                        "WHERE codigoproducto = :codigo AND sucursal = :sucursal", p);
+                        "WHERE codigoproducto = :codigo AND sucursal = :sucursal", parametros);
                 else if (estado == EstadoRegistro.Borrado)
-                    Datos.Ejecutar(pscConnection, "DELETE FROM public.inventario WHERE codigoproducto = :codigo AND sucursal = :sucursal", p);
+                    Datos.Ejecutar(pscConnection, "DELETE FROM public.inventario WHERE codigoproducto = :codigo AND sucursal = :sucursal", parametros);
                 else
                     throw new GalnelinException("No hay un inventario cargado para guardar.");
             });

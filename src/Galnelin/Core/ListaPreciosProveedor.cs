@@ -32,14 +32,14 @@ namespace Galnelin.Core
                 return;
             if (dPrecio < 0)
                 throw new GalnelinException("El precio del OEM " + sOem + " no puede ser negativo.");
-            object[] p = { "proveedor", sCodigoProveedor, "codigo", sCodigoProducto, "oem", sOem, "descripcion", sDescripcion, "precio", dPrecio, "fecha", dtFecha.Date,
+            object[] parametros = { "proveedor", sCodigoProveedor, "codigo", sCodigoProducto, "oem", sOem, "descripcion", sDescripcion, "precio", dPrecio, "fecha", dtFecha.Date,
                 "oemguardado", sOemGuardado ?? sOem, "codigoguardado", sCodigoGuardado ?? sCodigoProducto };
             Datos.Ejecutar(pscConnection, "DELETE FROM public.listapreciosproveedor WHERE btrim(codigoproveedor) = :proveedor AND (coalesce(btrim(oem), ''), " +
-                "coalesce(btrim(codigoproducto), '')) IN ((:oem, :codigo), (:oemguardado, :codigoguardado))", p);
+                "coalesce(btrim(codigoproducto), '')) IN ((:oem, :codigo), (:oemguardado, :codigoguardado))", parametros);
             if (estado == EstadoRegistro.Borrado)
                 return;
             Datos.Ejecutar(pscConnection, "INSERT INTO public.listapreciosproveedor (codigoproveedor, codigoproducto, oem, descripcion, marca, precio, fecha) " +
-                "SELECT :proveedor, nullif(:codigo, ''), :oem, :descripcion, (SELECT marca FROM public.producto WHERE codigoproducto = :codigo), :precio, :fecha", p);
+                "SELECT :proveedor, nullif(:codigo, ''), :oem, :descripcion, (SELECT marca FROM public.producto WHERE codigoproducto = :codigo), :precio, :fecha", parametros);
         }
 
         internal bool Salvar()

@@ -88,7 +88,7 @@ namespace Galnelin.Core
         {
             return Salvar(delegate
             {
-                object[] p = { "numero", sNumeroPedido, "proveedor", sCodigoProveedor, "estado", sEstado, "prefactura", sPreFactura,
+                object[] parametros = { "numero", sNumeroPedido, "proveedor", sCodigoProveedor, "estado", sEstado, "prefactura", sPreFactura,
                     "fecha", Datos.FechaONulo(dtFecha.Date), "fpedido", Datos.FechaONulo(dtFechaPedido.Date), "fconfirmado", Datos.FechaONulo(dtFechaConfirmado.Date),
                     "fingresado", Datos.FechaONulo(dtFechaIngresado.Date), "pfecha", Datos.FechaONulo(dtPFechaIngreso.Date) };
                 switch (estado)
@@ -96,23 +96,23 @@ namespace Galnelin.Core
                     case EstadoRegistro.Nuevo:
                         if (sNumeroPedido == "" || sCodigoProveedor == "")
                             throw new GalnelinException("Falta el proveedor o el numero del pedido.");
-                        if (Datos.Escalar(pscConnection, "SELECT 1 FROM public.proveedores WHERE btrim(codigoproveedor) = :proveedor", p) == null)
+                        if (Datos.Escalar(pscConnection, "SELECT 1 FROM public.proveedores WHERE btrim(codigoproveedor) = :proveedor", parametros) == null)
                             throw new GalnelinException("El proveedor " + sCodigoProveedor + " no existe.");
                         if (IsValid(sCodigoProveedor, sNumeroPedido))
                             throw new GalnelinException("El pedido " + sNumeroPedido + " ya existe para el proveedor " + sCodigoProveedor + ".");
                         Datos.Ejecutar(pscConnection, "INSERT INTO public.pedidos (numeropedido, codigoproveedor, estado, prefactura, fecha, fechapedido, fechaconfirmado, " +
                             "fechaingresado, pfechaingreso, conseguido) VALUES (:numero, :proveedor, :estado, :prefactura, :fecha, :fpedido, :fconfirmado, :fingresado, " +
-                            ":pfecha, false)", p);
+                            ":pfecha, false)", parametros);
                         break;
                     case EstadoRegistro.Recuperado:
                     case EstadoRegistro.Modificado:
                         Datos.Ejecutar(pscConnection, "UPDATE public.pedidos SET estado = :estado, prefactura = :prefactura, fecha = :fecha, fechapedido = :fpedido, " +
                             "fechaconfirmado = :fconfirmado, fechaingresado = :fingresado, pfechaingreso = :pfecha " +
-                            "WHERE btrim(numeropedido) = :numero AND btrim(codigoproveedor) = :proveedor", p);
+                            "WHERE btrim(numeropedido) = :numero AND btrim(codigoproveedor) = :proveedor", parametros);
                         break;
                     case EstadoRegistro.Borrado:
-                        Datos.Ejecutar(pscConnection, "DELETE FROM public.pedidosdetalle WHERE btrim(numeropedido) = :numero AND btrim(codigoproveedor) = :proveedor", p);
-                        Datos.Ejecutar(pscConnection, "DELETE FROM public.pedidos WHERE btrim(numeropedido) = :numero AND btrim(codigoproveedor) = :proveedor", p);
+                        Datos.Ejecutar(pscConnection, "DELETE FROM public.pedidosdetalle WHERE btrim(numeropedido) = :numero AND btrim(codigoproveedor) = :proveedor", parametros);
+                        Datos.Ejecutar(pscConnection, "DELETE FROM public.pedidos WHERE btrim(numeropedido) = :numero AND btrim(codigoproveedor) = :proveedor", parametros);
                         return;
                     default:
                         throw new GalnelinException("No hay un pedido cargado para guardar.");

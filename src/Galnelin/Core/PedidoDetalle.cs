@@ -131,7 +131,7 @@ namespace Galnelin.Core
             int id;
             if (pais != null && !int.TryParse(Convert.ToString(pais).Trim(), out id))
                 pais = Datos.Escalar(pscConnection, "SELECT origenid FROM public.productopaisorigen WHERE btrim(descripcion) = btrim(:pais) ORDER BY origenid LIMIT 1", "pais", Convert.ToString(pais));
-            object[] p = { "id", iDetalleId, "numero", sNumeroPedido, "proveedor", sCodigoProveedor, "codigo", sCodigoProducto == "" ? null : sCodigoProducto,
+            object[] parametros = { "id", iDetalleId, "numero", sNumeroPedido, "proveedor", sCodigoProveedor, "codigo", sCodigoProducto == "" ? null : sCodigoProducto,
                 "oem", sOem, "descripcion", sDescripcion, "marca", sMarca, "cantidad", iCantidad, "cantidadpedido", iCantidadPedido, "precio", dPrecio,
                 "preciopedido", dPrecioPedido, "reemplazo", bEsReemplazo, "pais", pais == null ? null : (object)Convert.ToInt32(pais),
                 "oemanterior", pdBackup != null && pdBackup.sOem != "" ? pdBackup.sOem : sOem };
@@ -142,16 +142,16 @@ namespace Galnelin.Core
                 case EstadoRegistro.Nuevo:
                     iDetalleId = Convert.ToInt32(Datos.Escalar(pscConnection, "INSERT INTO public.pedidosdetalle (numeropedido, codigoproveedor, codigoproducto, oem, " +
                         "descripcion, marca, cantidad, cantidadpedido, precio, preciopedido, es_reemplazo, paisorigenid) VALUES (:numero, :proveedor, :codigo, :oem, " +
-                        ":descripcion, :marca, :cantidad, :cantidadpedido, :precio, :preciopedido, :reemplazo, :pais) RETURNING detalleid", p));
+                        ":descripcion, :marca, :cantidad, :cantidadpedido, :precio, :preciopedido, :reemplazo, :pais) RETURNING detalleid", parametros));
                     break;
                 case EstadoRegistro.Modificado:
                     if (Datos.Ejecutar(pscConnection, "UPDATE public.pedidosdetalle SET codigoproducto = :codigo, oem = :oem, descripcion = :descripcion, marca = :marca, " +
                         "cantidad = :cantidad, cantidadpedido = :cantidadpedido, precio = :precio, preciopedido = :preciopedido, es_reemplazo = :reemplazo, " +
-                        "paisorigenid = :pais" + llave, p) == 0)
+                        "paisorigenid = :pais" + llave, parametros) == 0)
                         goto case EstadoRegistro.Nuevo; // not stored yet (a line typed in the add row and saved as an update): it is added
                     break;
                 case EstadoRegistro.Borrado:
-                    Datos.Ejecutar(pscConnection, "DELETE FROM public.pedidosdetalle" + llave, p);
+                    Datos.Ejecutar(pscConnection, "DELETE FROM public.pedidosdetalle" + llave, parametros);
                     break;
             }
             if (pdBackup != null)

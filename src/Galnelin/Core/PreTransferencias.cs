@@ -63,7 +63,7 @@ namespace Galnelin.Core
         {
             return Salvar(delegate
             {
-                object[] p = { "numero", sNumeroTransferencia, "origen", sOrigen, "destino", sDestino, "fecha", dtFecha.Date };
+                object[] parametros = { "numero", sNumeroTransferencia, "origen", sOrigen, "destino", sDestino, "fecha", dtFecha.Date };
                 switch (estado)
                 {
                     case EstadoRegistro.Nuevo:
@@ -72,14 +72,14 @@ namespace Galnelin.Core
                         if (sDestino == "" || sDestino == sOrigen)
                             throw new GalnelinException("El destino debe ser una sucursal distinta del origen.");
                         if (estado == EstadoRegistro.Nuevo)
-                            Datos.Ejecutar(pscConnection, "INSERT INTO public.transferencias_p (numerotransferencia, origen, destino, fecha) VALUES (:numero, :origen, :destino, :fecha)", p);
+                            Datos.Ejecutar(pscConnection, "INSERT INTO public.transferencias_p (numerotransferencia, origen, destino, fecha) VALUES (:numero, :origen, :destino, :fecha)", parametros);
                         else
-                            Datos.Ejecutar(pscConnection, "UPDATE public.transferencias_p SET origen = :origen, destino = :destino, fecha = :fecha WHERE numerotransferencia = :numero", p);
+                            Datos.Ejecutar(pscConnection, "UPDATE public.transferencias_p SET origen = :origen, destino = :destino, fecha = :fecha WHERE numerotransferencia = :numero", parametros);
                         pdcDetalle.Escribir(sNumeroTransferencia);
                         break;
                     case EstadoRegistro.Borrado:
-                        Datos.Ejecutar(pscConnection, "DELETE FROM public.transferenciasdetalle_p WHERE numerotransferencia = :numero", p);
-                        Datos.Ejecutar(pscConnection, "DELETE FROM public.transferencias_p WHERE numerotransferencia = :numero", p);
+                        Datos.Ejecutar(pscConnection, "DELETE FROM public.transferenciasdetalle_p WHERE numerotransferencia = :numero", parametros);
+                        Datos.Ejecutar(pscConnection, "DELETE FROM public.transferencias_p WHERE numerotransferencia = :numero", parametros);
                         break;
                     default:
                         // nothing loaded (e.g. a transfer typed without a pre-transfer): nothing to write

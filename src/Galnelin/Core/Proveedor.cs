@@ -98,7 +98,7 @@ namespace Galnelin.Core
                     else if (IsValid(sCodigo))
                         throw new GalnelinException("El proveedor " + sCodigo + " ya existe.");
                 }
-                object[] p = { "codigo", sCodigo, "nombre", sNombreEmpresa, "direccion", sDireccion, "telefono", sTelefono, "fax", sFax, "pais", sPais,
+                object[] parametros = { "codigo", sCodigo, "nombre", sNombreEmpresa, "direccion", sDireccion, "telefono", sTelefono, "fax", sFax, "pais", sPais,
                     "rtn", sRtn, "clasificacion", sClasificacion, "moneda", iMoneda, "tipo", iTipoProveedor, "dias", iDiasPlazo,
                     "ciudad", iIdCiudad == 0 ? null : (object)iIdCiudad, "credito", bNosDaCredito, "activo", bActivo, "isr", bRetenerIsr,
                     "correo", bTieneCorreo, "vence", dtVencimientoRetencion.Date };
@@ -106,19 +106,19 @@ namespace Galnelin.Core
                     Datos.Ejecutar(pscConnection, "INSERT INTO public.proveedores (codigoproveedor, nombre, nombreempresa, direccion, telefono, fax, pais, rtn, " +
                         "clasificacion_proveedor, moneda, tipoproveedor, diasplazo, idciudad, nosdacredito, activo, retenerisr, tiene_correo, fechavencimientoretencion) " +
                         "VALUES (:codigo, :nombre, :nombre, :direccion, :telefono, :fax, :pais, :rtn, :clasificacion, :moneda, :tipo, :dias, :ciudad, :credito, " +
-                        ":activo, :isr, :correo, :vence)", p);
+                        ":activo, :isr, :correo, :vence)", parametros);
                 else if (estado == EstadoRegistro.Modificado || estado == EstadoRegistro.Recuperado)
                     Datos.Ejecutar(pscConnection, "UPDATE public.proveedores SET nombre = :nombre, nombreempresa = :nombre, direccion = :direccion, telefono = :telefono, " +
                         "fax = :fax, pais = :pais, rtn = :rtn, clasificacion_proveedor = :clasificacion, tipoproveedor = :tipo, diasplazo = :dias, idciudad = :ciudad, " +
                         "nosdacredito = :credito, activo = :activo, retenerisr = :isr, tiene_correo = :correo, fechavencimientoretencion = :vence " +
-                        "WHERE btrim(codigoproveedor) = :codigo", p);
+                        "WHERE btrim(codigoproveedor) = :codigo", parametros);
                 else if (estado == EstadoRegistro.Borrado)
                 {
                     if (Datos.Escalar(pscConnection, "SELECT 1 FROM public.pedidos WHERE btrim(codigoproveedor) = :codigo UNION ALL " +
-                        "SELECT 1 FROM public.movimientocxp WHERE btrim(codigoproveedor) = :codigo LIMIT 1", p) != null)
+                        "SELECT 1 FROM public.movimientocxp WHERE btrim(codigoproveedor) = :codigo LIMIT 1", parametros) != null)
                         throw new GalnelinException("El proveedor " + sCodigo + " tiene pedidos o movimientos y no se puede borrar.");
-                    Datos.Ejecutar(pscConnection, "DELETE FROM public.contactosproveedores WHERE btrim(codigoproveedor) = :codigo", p);
-                    Datos.Ejecutar(pscConnection, "DELETE FROM public.proveedores WHERE btrim(codigoproveedor) = :codigo", p);
+                    Datos.Ejecutar(pscConnection, "DELETE FROM public.contactosproveedores WHERE btrim(codigoproveedor) = :codigo", parametros);
+                    Datos.Ejecutar(pscConnection, "DELETE FROM public.proveedores WHERE btrim(codigoproveedor) = :codigo", parametros);
                 }
                 else
                     throw new GalnelinException("No hay un proveedor cargado para guardar.");

@@ -128,21 +128,21 @@ namespace Galnelin.Core
             if (sdBackup != null && (estado == EstadoRegistro.Modificado || estado == EstadoRegistro.Borrado))
                 Datos.MoverInventario(pscConnection, sdBackup.pProducto.CodigoProducto, sSucursal, sdBackup.iCantidad);
             CalcularTotal();
-            object[] p = { "numero", iNumeroTransaccion.ToString(), "salida", sNumeroSalida, "sucursal", sSucursal, "codigo", pProducto.CodigoProducto,
+            object[] parametros = { "numero", iNumeroTransaccion.ToString(), "salida", sNumeroSalida, "sucursal", sSucursal, "codigo", pProducto.CodigoProducto,
                 "cantidad", iCantidad, "costo", dCosto, "total", dTotal };
             switch (estado)
             {
                 case EstadoRegistro.Nuevo:
                     iNumeroTransaccion = Convert.ToInt32(Datos.Escalar(pscConnection, "INSERT INTO public.salidasdetalle (numerotransaccion, numerosalida, sucursal, " +
                         "codigoproducto, cantidad, costo, total) VALUES (nextval('public.core_numerotransaccion_seq')::varchar, :salida, :sucursal, :codigo, :cantidad, " +
-                        ":costo, :total) RETURNING numerotransaccion", p));
+                        ":costo, :total) RETURNING numerotransaccion", parametros));
                     break;
                 case EstadoRegistro.Modificado:
                     Datos.Ejecutar(pscConnection, "UPDATE public.salidasdetalle SET numerosalida = :salida, codigoproducto = :codigo, cantidad = :cantidad, " +
-                        "costo = :costo, total = :total WHERE numerotransaccion = :numero AND sucursal = :sucursal", p);
+                        "costo = :costo, total = :total WHERE numerotransaccion = :numero AND sucursal = :sucursal", parametros);
                     break;
                 case EstadoRegistro.Borrado:
-                    Datos.Ejecutar(pscConnection, "DELETE FROM public.salidasdetalle WHERE numerotransaccion = :numero AND sucursal = :sucursal", p);
+                    Datos.Ejecutar(pscConnection, "DELETE FROM public.salidasdetalle WHERE numerotransaccion = :numero AND sucursal = :sucursal", parametros);
                     return;
                 default:
                     return;

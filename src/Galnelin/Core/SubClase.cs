@@ -49,19 +49,19 @@ namespace Galnelin.Core
         {
             return Salvar(delegate
             {
-                object[] p = { "familia", sCodigoFamilia, "categoria", sCodigoCategoria, "clase", sCodigoClase, "subclase", sCodigoSubClase, "descripcion", sDescripcion };
+                object[] parametros = { "familia", sCodigoFamilia, "categoria", sCodigoCategoria, "clase", sCodigoClase, "subclase", sCodigoSubClase, "descripcion", sDescripcion };
                 const string llave = " WHERE codigofamilia = :familia AND codigocategoria = :categoria AND codigoclase = :clase AND codigosubclase = :subclase";
                 if (estado == EstadoRegistro.Nuevo)
                 {
-                    if (Datos.Escalar(pscConnection, "SELECT 1 FROM public.clase WHERE codigofamilia = :familia AND codigocategoria = :categoria AND codigoclase = :clase", p) == null)
+                    if (Datos.Escalar(pscConnection, "SELECT 1 FROM public.clase WHERE codigofamilia = :familia AND codigocategoria = :categoria AND codigoclase = :clase", parametros) == null)
                         throw new GalnelinException("La clase " + sCodigoClase + " no existe.");
                     Datos.Ejecutar(pscConnection, "INSERT INTO public.subclase (codigofamilia, codigocategoria, codigoclase, codigosubclase, descripcion) " +
-                        "VALUES (:familia, :categoria, :clase, :subclase, :descripcion)", p);
+                        "VALUES (:familia, :categoria, :clase, :subclase, :descripcion)", parametros);
                 }
                 else if (estado == EstadoRegistro.Modificado)
-                    Datos.Ejecutar(pscConnection, "UPDATE public.subclase SET descripcion = :descripcion" + llave, p);
+                    Datos.Ejecutar(pscConnection, "UPDATE public.subclase SET descripcion = :descripcion" + llave, parametros);
                 else if (estado == EstadoRegistro.Borrado)
-                    Datos.Ejecutar(pscConnection, "DELETE FROM public.subclase" + llave, p);
+                    Datos.Ejecutar(pscConnection, "DELETE FROM public.subclase" + llave, parametros);
                 else
                     throw new GalnelinException("No hay una subclase cargada para guardar.");
             });

@@ -89,19 +89,19 @@ namespace Galnelin.Core
             {
                 if (cCiudad.Recuperado)
                     sCiudad = cCiudad.Nombre;
-                object[] p = { "sucursal", sNumSucursal, "descripcion", sDescripcion, "direccion", sDireccion, "telefono", sTelefono, "fax", sFax,
+                object[] parametros = { "sucursal", sNumSucursal, "descripcion", sDescripcion, "direccion", sDireccion, "telefono", sTelefono, "fax", sFax,
                     "email", sEmail, "pais", sPais, "tipo", sTipo, "rtn", sRtn, "moneda", iMoneda, "impuesto", dImpuesto, "isr", dRetencionIsr,
                     "imagen", bImagen, "ciudad", sCiudad, "codigociudad", cCiudad.Recuperado ? (object)cCiudad.CodigoCiudad : null };
                 if (estado == EstadoRegistro.Nuevo)
                     Datos.Ejecutar(pscConnection, "INSERT INTO public.localidades (sucursal, descripcion, nombrecorto, direccion, telefono, fax, email, pais, tipo, rtn, " +
                         "moneda, impuesto, porcentaje_retencion_isr_proveedores, imagen_sucursal, ciudad, codigociudad) VALUES (:sucursal, :descripcion, :sucursal, " +
-                        ":direccion, :telefono, :fax, :email, :pais, :tipo, :rtn, :moneda, :impuesto, :isr, :imagen, :ciudad, :codigociudad)", p);
+                        ":direccion, :telefono, :fax, :email, :pais, :tipo, :rtn, :moneda, :impuesto, :isr, :imagen, :ciudad, :codigociudad)", parametros);
                 else if (estado == EstadoRegistro.Modificado)
                     Datos.Ejecutar(pscConnection, "UPDATE public.localidades SET descripcion = :descripcion, direccion = :direccion, telefono = :telefono, fax = :fax, " +
                         "email = :email, pais = :pais, tipo = :tipo, rtn = :rtn, moneda = :moneda, impuesto = :impuesto, porcentaje_retencion_isr_proveedores = :isr, " +
-                        "imagen_sucursal = :imagen, ciudad = :ciudad, codigociudad = :codigociudad WHERE sucursal = :sucursal", p);
+                        "imagen_sucursal = :imagen, ciudad = :ciudad, codigociudad = :codigociudad WHERE sucursal = :sucursal", parametros);
                 else if (estado == EstadoRegistro.Borrado)
-                    Datos.Ejecutar(pscConnection, "DELETE FROM public.localidades WHERE sucursal = :sucursal", p);
+                    Datos.Ejecutar(pscConnection, "DELETE FROM public.localidades WHERE sucursal = :sucursal", parametros);
                 else
                     throw new GalnelinException("No hay una sucursal cargada para guardar.");
             });

@@ -130,18 +130,18 @@ namespace Galnelin.Core
                     throw new GalnelinException("No hay una transferencia cargada para guardar.");
                 tdcDetalle.Escribir(sNumeroTransferencia);
                 CalcularTotal();
-                object[] p = { "numero", sNumeroTransferencia, "sucursal", sSucursal, "origen", sOrigen, "destino", sDestino, "fecha", dtFecha.Date,
+                object[] parametros = { "numero", sNumeroTransferencia, "sucursal", sSucursal, "origen", sOrigen, "destino", sDestino, "fecha", dtFecha.Date,
                     "tipo", iTipo, "piso", sPiso, "cantidad", iCantidadTotal, "total", dTotal, "cai", sCai, "limite", dtFechaLimite,
                     "inicio", iRangoInicio, "fin", iRangoFin, "documento", sNumeroDocumento, "usuario", sUsuario };
                 if (estado == EstadoRegistro.Nuevo)
                     Datos.Ejecutar(pscConnection, "INSERT INTO public.transferencias (numerotransferencia, sucursal, origen, destino, fecha, tipo, piso, " +
                         "cantidadtotal, total, cai, fecha_limite_autorizacion, rango_autorizado_inicio, rango_autorizado_fin, numero_documento, usuario) VALUES " +
-                        "(:numero, :sucursal, :origen, :destino, :fecha, :tipo, :piso, :cantidad, :total, :cai, :limite, :inicio, :fin, :documento, :usuario)", p);
+                        "(:numero, :sucursal, :origen, :destino, :fecha, :tipo, :piso, :cantidad, :total, :cai, :limite, :inicio, :fin, :documento, :usuario)", parametros);
                 else if (estado == EstadoRegistro.Borrado)
-                    Datos.Ejecutar(pscConnection, "DELETE FROM public.transferencias WHERE numerotransferencia = :numero AND sucursal = :sucursal", p);
+                    Datos.Ejecutar(pscConnection, "DELETE FROM public.transferencias WHERE numerotransferencia = :numero AND sucursal = :sucursal", parametros);
                 else
                     Datos.Ejecutar(pscConnection, "UPDATE public.transferencias SET origen = :origen, destino = :destino, fecha = :fecha, cantidadtotal = :cantidad, " +
-                        "total = :total, cai = coalesce(nullif(:cai, ''), cai) WHERE numerotransferencia = :numero AND sucursal = :sucursal", p);
+                        "total = :total, cai = coalesce(nullif(:cai, ''), cai) WHERE numerotransferencia = :numero AND sucursal = :sucursal", parametros);
             });
             if (!salvado)
                 throw new GalnelinException(sMessage);

@@ -114,21 +114,21 @@ namespace Galnelin.Core
             if (estado == EstadoRegistro.Modificado || estado == EstadoRegistro.Borrado)
                 Datos.MoverInventario(pscConnection, sCodigoGuardado, sSucursal, -Signo * iCantidadGuardada);
             CalcularTotal();
-            object[] p = { "numero", iNumeroTransaccion.ToString(), "transferencia", sNumeroTransferencia, "sucursal", sSucursal, "tipo", iTipoTransferencia,
+            object[] parametros = { "numero", iNumeroTransaccion.ToString(), "transferencia", sNumeroTransferencia, "sucursal", sSucursal, "tipo", iTipoTransferencia,
                 "codigo", pProducto.CodigoProducto, "cantidad", iCantidad, "costo", dCosto, "total", dTotal };
             switch (estado)
             {
                 case EstadoRegistro.Nuevo:
                     iNumeroTransaccion = Convert.ToInt32(Datos.Escalar(pscConnection, "INSERT INTO public.transferenciasdetalle (numerotransaccion, numerotransferencia, " +
                         "sucursal, tipotransferencia, codigoproducto, cantidad, costo, total) VALUES (nextval('public.core_numerotransaccion_seq')::varchar, " +
-                        ":transferencia, :sucursal, :tipo, :codigo, :cantidad, :costo, :total) RETURNING numerotransaccion", p));
+                        ":transferencia, :sucursal, :tipo, :codigo, :cantidad, :costo, :total) RETURNING numerotransaccion", parametros));
                     break;
                 case EstadoRegistro.Modificado:
                     Datos.Ejecutar(pscConnection, "UPDATE public.transferenciasdetalle SET numerotransferencia = :transferencia, codigoproducto = :codigo, " +
-                        "cantidad = :cantidad, costo = :costo, total = :total WHERE numerotransaccion = :numero AND sucursal = :sucursal", p);
+                        "cantidad = :cantidad, costo = :costo, total = :total WHERE numerotransaccion = :numero AND sucursal = :sucursal", parametros);
                     break;
                 case EstadoRegistro.Borrado:
-                    Datos.Ejecutar(pscConnection, "DELETE FROM public.transferenciasdetalle WHERE numerotransaccion = :numero AND sucursal = :sucursal", p);
+                    Datos.Ejecutar(pscConnection, "DELETE FROM public.transferenciasdetalle WHERE numerotransaccion = :numero AND sucursal = :sucursal", parametros);
                     return;
                 default:
                     return;

@@ -86,7 +86,7 @@ namespace Galnelin.Core.Bodega.Base
             if (sCodigoProveedor == "" || Datos.Escalar(pscConnection, "SELECT 1 FROM public.proveedores WHERE btrim(codigoproveedor) = :proveedor",
                 "proveedor", sCodigoProveedor) == null)
                 throw new GalnelinException("El proveedor " + sCodigoProveedor + " no existe.");
-            object[] p = { "id", iOrdenCompraId, "proveedor", sCodigoProveedor, "pedido", sNumeroPedido, "condicion", iCondicionPago, "dias", iDiasPlazo,
+            object[] parametros = { "id", iOrdenCompraId, "proveedor", sCodigoProveedor, "pedido", sNumeroPedido, "condicion", iCondicionPago, "dias", iDiasPlazo,
                 "moneda", iMoneda, "fecha", dtFechaElaboracion.Date, "lugar", sLugarEntrega, "sucursal", sSucursal, "observaciones", sObservaciones,
                 "isv", dImpuesto, "tasa", dTasaCambio, "motivo", sObservacionMotivo, "motivocompra", sMotivoCompra, "empleado", sCodigoEmpleado,
                 "lista", bListaParaAutorizar };
@@ -94,13 +94,13 @@ namespace Galnelin.Core.Bodega.Base
                 iOrdenCompraId = Convert.ToInt32(Datos.Escalar(pscConnection, "INSERT INTO public.ordencompra_p (codigoproveedor, numeropedido, condicionpago, " +
                     "diasplazo, moneda, fecha, fechaelaboracion, lugarentrega, sucursal, observaciones, impuestosobreventas, monedatasacambio, observacionmotivo, " +
                     "motivocompra, codigoempleado, usuario_creo, lista_para_enviar_autorizacion) VALUES (:proveedor, :pedido, :condicion, :dias, :moneda, current_date, :fecha, " +
-                    ":lugar, :sucursal, :observaciones, :isv, :tasa, :motivo, :motivocompra, :empleado, :empleado, :lista) RETURNING ordencompraid", p));
+                    ":lugar, :sucursal, :observaciones, :isv, :tasa, :motivo, :motivocompra, :empleado, :empleado, :lista) RETURNING ordencompraid", parametros));
             else if (estado == EstadoRegistro.Modificado)
             {
                 if (Datos.Ejecutar(pscConnection, "UPDATE public.ordencompra_p SET codigoproveedor = :proveedor, numeropedido = :pedido, condicionpago = :condicion, " +
                     "diasplazo = :dias, moneda = :moneda, fechaelaboracion = :fecha, lugarentrega = :lugar, sucursal = :sucursal, observaciones = :observaciones, " +
                     "impuestosobreventas = :isv, monedatasacambio = :tasa, observacionmotivo = :motivo, motivocompra = :motivocompra, " +
-                    "lista_para_enviar_autorizacion = :lista WHERE ordencompraid = :id AND NOT nula", p) == 0)
+                    "lista_para_enviar_autorizacion = :lista WHERE ordencompraid = :id AND NOT nula", parametros) == 0)
                     throw new GalnelinException("La orden de compra " + iOrdenCompraId + " no existe o esta anulada.");
             }
             else
