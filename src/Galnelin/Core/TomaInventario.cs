@@ -49,7 +49,7 @@ namespace Galnelin.Core
             sCodigoProducto = Datos.Texto(f, "codigoproducto");
             sCodigoProductoFin = Datos.Texto(f, "codigoproducto_f");
             dtFecha = Datos.Fecha(f, "fecha");
-            oOrigen = Datos.Entero(f, "origendatos") == 2 ? OrigenTomaInventario.Ubicaciones : OrigenTomaInventario.Productos;
+            oOrigen = Datos.Entero(f, "origendatos") == (int)OrigenTomaInventario.Ubicaciones ? OrigenTomaInventario.Ubicaciones : OrigenTomaInventario.Productos;
             detalle.Clear();
             foreach (DataRow fila in Datos.Tabla(pscConnection, "SELECT * FROM public.tomainventariodetalle WHERE numerotomainventario = :numero AND sucursal = :sucursal " +
                 "ORDER BY codigoproducto", "numero", sNumeroTomaInventario, "sucursal", sSucursal).Rows)
