@@ -710,8 +710,7 @@ namespace Galnelin.Bodega
 				tomaInventario.CodigoProducto = "";
 				// Empty start and end product codes are passed as they are.
 				tomaInventario.CodigoProductoFin = "";
-				PgSqlTransaction pgSqlTransaction = trans;
-				if (!tomaInventario.SalvarBaseDatos(pgSqlTransaction, ""))
+				if (!tomaInventario.SalvarBaseDatos(trans, ""))
 				{
 					throw new Exception("Error no se pudo guardar!");
 				}
