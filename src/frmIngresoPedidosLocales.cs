@@ -480,26 +480,26 @@ namespace Galnelin.Bodega
 						}
 						if (this.uOpcion.Value.ToString() == "Update" && MessageBox.Show("Esta seguro de Modificar los Pedidos?", "GALNELIN", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 						{
-							PgSqlTransaction pgSqlTransaction2 = this.psConnection.BeginTransaction();
+							PgSqlTransaction pgSqlTransaction = this.psConnection.BeginTransaction();
 							try
 							{
 								// An update deletes the existing total and branch orders and then
 								// re-creates them from the grid, all in one transaction. A failure
 								// at either step rolls back to the previous orders.
-								this.BorrarPedidos(pgSqlTransaction2, arrayList);
-								this.GuardarPedidos(pgSqlTransaction2, arrayList);
-								pgSqlTransaction2.Commit();
+								this.BorrarPedidos(pgSqlTransaction, arrayList);
+								this.GuardarPedidos(pgSqlTransaction, arrayList);
+								pgSqlTransaction.Commit();
 								MessageBox.Show("Pedidos Modificados Satisfactoriamente!!!", "GALNELIN", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 								this.cmdNuevo_Click(this, EventArgs.Empty);
 							}
-							catch (Exception exception2)
+							catch (Exception exception)
 							{
-								pgSqlTransaction2.Rollback();
+								pgSqlTransaction.Rollback();
 								MessageBox.Show(string.Concat(new string[]
 								{
-									exception2.Message,
-									exception2.Source,
-									exception2.StackTrace
+									exception.Message,
+									exception.Source,
+									exception.StackTrace
 								}));
 							}
 						}
@@ -537,7 +537,7 @@ namespace Galnelin.Bodega
 
 		private void BorrarPedidos(PgSqlTransaction trans, ArrayList arreglo_)
 		{
-			string text = "";
+			string codigoSucursal = "";
 			foreach (UltraGridColumn ultraGridColumn in arreglo_)
 			{
 				Pedido pedido = new Pedido(this.psConnection);
@@ -550,11 +550,11 @@ namespace Galnelin.Bodega
 					// The branch code is whatever follows the 'p' in the column key, so "p04"
 					// gives "04" and order "123" is looked up as "123-04". "pedido_total" also
 					// contains a 'p', which is why it takes its own branch above.
-					text = ultraGridColumn.Key.Split(new char[]
+					codigoSucursal = ultraGridColumn.Key.Split(new char[]
 					{
 						'p'
 					})[1];
-					pedido.RecuperarRegistro(this.txtCodigoProveedor.Value.ToString(), this.txtNumeroPedido.Value.ToString() + "-" + text);
+					pedido.RecuperarRegistro(this.txtCodigoProveedor.Value.ToString(), this.txtNumeroPedido.Value.ToString() + "-" + codigoSucursal);
 				}
 				if (pedido.Recuperado)
 				{
@@ -569,7 +569,7 @@ namespace Galnelin.Bodega
 
 		private void GuardarPedidos(PgSqlTransaction trans, ArrayList arreglo_)
 		{
-			string text = "";
+			string codigoSucursal = "";
 			foreach (UltraGridColumn ultraGridColumn in arreglo_)
 			{
 				Pedido pedido = new Pedido(this.psConnection);
@@ -582,11 +582,11 @@ namespace Galnelin.Bodega
 				{
 					// Each branch order is saved as "<order number>-<branch code>". For example,
 					// order "123" in column p05 becomes "123-05", next to the total order "123".
-					text = ultraGridColumn.Key.Split(new char[]
+					codigoSucursal = ultraGridColumn.Key.Split(new char[]
 					{
 						'p'
 					})[1];
-					pedido.AgregarRegistro(this.txtCodigoProveedor.Value.ToString(), this.txtNumeroPedido.Value.ToString() + "-" + text);
+					pedido.AgregarRegistro(this.txtCodigoProveedor.Value.ToString(), this.txtNumeroPedido.Value.ToString() + "-" + codigoSucursal);
 				}
 				// The date comes through the database connection, not from the local clock.
 				pedido.Fecha = Tools.Now(this.psConnection);
@@ -604,7 +604,7 @@ namespace Galnelin.Bodega
 						}
 						else
 						{
-							pedidoDetalle.AgregarRegistro(this.txtCodigoProveedor.Value.ToString(), this.txtNumeroPedido.Value.ToString() + "-" + text);
+							pedidoDetalle.AgregarRegistro(this.txtCodigoProveedor.Value.ToString(), this.txtNumeroPedido.Value.ToString() + "-" + codigoSucursal);
 						}
 						pedidoDetalle.OperacionSql = Tools.OperacionSql.Insert;
 						pedidoDetalle.CodigoProducto = ultraGridRow.Cells["codigoproducto"].Value.ToString();
