@@ -41,11 +41,11 @@ namespace Galnelin.Bodega.Entregas
                     // Runs once per listed cone, fed the order id from column 2 of the listing.
                     // Column 0 is the client name joined from four parts, 1 the vehicle
                     // description and 2 the salesperson name in upper case.
-                    string str2 = "select p.nombre1 ||' '  || p.nombre2 || ' ' || p.apellido1 || ' ' || p.apellido2,                                                    \r\n                                                    (area_servicio.ft_mant_devuelve_descripcion_especificacion (q.vehiculoid))::VARCHAR,\r\n                                                    upper(l.nombre) \r\n                                             from taller.ordentrabajo o, \r\n                                                  taller.vehiculo q,\r\n                                                  taller.cliente p, \r\n                                                  public.vendedores l \r\n                                             where o.ordentrabajoid = :otid and \r\n                                                   o.vehiculoid = q.vehiculoid and                                                    \r\n                                                   p.clienteid = o.clienteid and \r\n                                                   l.codigovendedor = o.vendedorid";
+                    string cmdTextDetalle = "select p.nombre1 ||' '  || p.nombre2 || ' ' || p.apellido1 || ' ' || p.apellido2,                                                    \r\n                                                    (area_servicio.ft_mant_devuelve_descripcion_especificacion (q.vehiculoid))::VARCHAR,\r\n                                                    upper(l.nombre) \r\n                                             from taller.ordentrabajo o, \r\n                                                  taller.vehiculo q,\r\n                                                  taller.cliente p, \r\n                                                  public.vendedores l \r\n                                             where o.ordentrabajoid = :otid and \r\n                                                   o.vehiculoid = q.vehiculoid and                                                    \r\n                                                   p.clienteid = o.clienteid and \r\n                                                   l.codigovendedor = o.vendedorid";
                     PgSqlCommand command = new PgSqlCommand(cmdText, this.psConnection);
                     command.Parameters.Add("suc", PgSqlType.VarChar).Value = this.sSucursal;
                     PgSqlDataReader reader = null;
-                    PgSqlDataReader reader2 = null;
+                    PgSqlDataReader readerDetalle = null;
                     try
                     {
                         reader = command.ExecuteReader();
@@ -55,27 +55,27 @@ namespace Galnelin.Bodega.Entregas
                             // The status column is read as text. A value that is not an integer
                             // throws FormatException, which the PgSqlException handler below does
                             // not catch.
-                            int num = Convert.ToInt32(reader.GetString(1));
+                            int estado = Convert.ToInt32(reader.GetString(1));
                             // The status code picks the legend icon in Groups[1]: 1 to Items[0], 2
                             // to Items[1], 3 to Items[2], 5 to Items[3], 6 to Items[4], 8 to
                             // Items[5]. A cone with status 5 therefore shows the "Pro" icon.
                             // Items[6] is never used here.
-                            switch (num)
+                            switch (estado)
                             {
                                 case 1:
                                     item = new Infragistics.Win.UltraWinExplorerBar.UltraExplorerBarItem();
                                     item.Settings.AppearancesSmall.Appearance.Image = this.ExplorerTaller.Groups[1].Items[0].Settings.AppearancesSmall.Appearance.Image;
-                                    PgSqlCommand command2 = new PgSqlCommand(str2, this.psConnection);
+                                    PgSqlCommand command2 = new PgSqlCommand(cmdTextDetalle, this.psConnection);
                                     command2.Parameters.Add("otid", PgSqlType.VarChar).Value = reader.GetString(2);
                                     // The outer reader stays open while this one runs, and this
                                     // one is closed before the next outer Read.
-                                    reader2 = command2.ExecuteReader();
+                                    readerDetalle = command2.ExecuteReader();
                                     // The tooltip reads below use the row from the detail query, if any.
                                     // The tables are inner-joined, so a row comes back only when
                                     // the order, its vehicle, client and salesperson all match.
-                                    reader2.Read();
-                                    item.ToolTipText = string.Concat(new object[] { "O/T: ", reader.GetString(2), "\nCliente: ", TextoDetalle(reader2, 0), "\nVehiculo: ", TextoDetalle(reader2, 1), "\nVendedor: ", TextoDetalle(reader2, 2) });
-                                    reader2.Close();
+                                    readerDetalle.Read();
+                                    item.ToolTipText = string.Concat(new object[] { "O/T: ", reader.GetString(2), "\nCliente: ", TextoDetalle(readerDetalle, 0), "\nVehiculo: ", TextoDetalle(readerDetalle, 1), "\nVendedor: ", TextoDetalle(readerDetalle, 2) });
+                                    readerDetalle.Close();
                                     // Key carries the job order id, which the host gets back
                                     // through OnConoPinchado. Text is the cone label from column
                                     // 0.
@@ -88,12 +88,12 @@ namespace Galnelin.Bodega.Entregas
                                 {
                                     Infragistics.Win.UltraWinExplorerBar.UltraExplorerBarItem item2 = new Infragistics.Win.UltraWinExplorerBar.UltraExplorerBarItem();
                                     item2.Settings.AppearancesSmall.Appearance.Image = this.ExplorerTaller.Groups[1].Items[1].Settings.AppearancesSmall.Appearance.Image;
-                                    PgSqlCommand command3 = new PgSqlCommand(str2, this.psConnection);
+                                    PgSqlCommand command3 = new PgSqlCommand(cmdTextDetalle, this.psConnection);
                                     command3.Parameters.Add("otid", PgSqlType.VarChar).Value = reader.GetString(2);
-                                    reader2 = command3.ExecuteReader();
-                                    reader2.Read();
-                                    item2.ToolTipText = string.Concat(new object[] { "O/T: ", reader.GetString(2), "\nCliente: ", TextoDetalle(reader2, 0), "\nVehiculo: ", TextoDetalle(reader2, 1), "\nVendedor: ", TextoDetalle(reader2, 2) });
-                                    reader2.Close();
+                                    readerDetalle = command3.ExecuteReader();
+                                    readerDetalle.Read();
+                                    item2.ToolTipText = string.Concat(new object[] { "O/T: ", reader.GetString(2), "\nCliente: ", TextoDetalle(readerDetalle, 0), "\nVehiculo: ", TextoDetalle(readerDetalle, 1), "\nVendedor: ", TextoDetalle(readerDetalle, 2) });
+                                    readerDetalle.Close();
                                     item2.Key = reader.GetString(2);
                                     item2.Text = reader.GetString(0);
                                     this.ExplorerTaller.Groups[0].Items.Add(item2);
@@ -103,12 +103,12 @@ namespace Galnelin.Bodega.Entregas
                                 {
                                     Infragistics.Win.UltraWinExplorerBar.UltraExplorerBarItem item3 = new Infragistics.Win.UltraWinExplorerBar.UltraExplorerBarItem();
                                     item3.Settings.AppearancesSmall.Appearance.Image = this.ExplorerTaller.Groups[1].Items[2].Settings.AppearancesSmall.Appearance.Image;
-                                    PgSqlCommand command4 = new PgSqlCommand(str2, this.psConnection);
+                                    PgSqlCommand command4 = new PgSqlCommand(cmdTextDetalle, this.psConnection);
                                     command4.Parameters.Add("otid", PgSqlType.VarChar).Value = reader.GetString(2);
-                                    reader2 = command4.ExecuteReader();
-                                    reader2.Read();
-                                    item3.ToolTipText = string.Concat(new object[] { "O/T: ", reader.GetString(2), "\nCliente: ", TextoDetalle(reader2, 0), "\nVehiculo: ", TextoDetalle(reader2, 1), "\nVendedor: ", TextoDetalle(reader2, 2) });
-                                    reader2.Close();
+                                    readerDetalle = command4.ExecuteReader();
+                                    readerDetalle.Read();
+                                    item3.ToolTipText = string.Concat(new object[] { "O/T: ", reader.GetString(2), "\nCliente: ", TextoDetalle(readerDetalle, 0), "\nVehiculo: ", TextoDetalle(readerDetalle, 1), "\nVendedor: ", TextoDetalle(readerDetalle, 2) });
+                                    readerDetalle.Close();
                                     item3.Key = reader.GetString(2);
                                     item3.Text = reader.GetString(0);
                                     this.ExplorerTaller.Groups[0].Items.Add(item3);
@@ -124,12 +124,12 @@ namespace Galnelin.Bodega.Entregas
                                 {
                                     Infragistics.Win.UltraWinExplorerBar.UltraExplorerBarItem item4 = new Infragistics.Win.UltraWinExplorerBar.UltraExplorerBarItem();
                                     item4.Settings.AppearancesSmall.Appearance.Image = this.ExplorerTaller.Groups[1].Items[3].Settings.AppearancesSmall.Appearance.Image;
-                                    PgSqlCommand command5 = new PgSqlCommand(str2, this.psConnection);
+                                    PgSqlCommand command5 = new PgSqlCommand(cmdTextDetalle, this.psConnection);
                                     command5.Parameters.Add("otid", PgSqlType.VarChar).Value = reader.GetString(2);
-                                    reader2 = command5.ExecuteReader();
-                                    reader2.Read();
-                                    item4.ToolTipText = string.Concat(new object[] { "O/T: ", reader.GetString(2), "\nCliente: ", TextoDetalle(reader2, 0), "\nVehiculo: ", TextoDetalle(reader2, 1), "\nVendedor: ", TextoDetalle(reader2, 2) });
-                                    reader2.Close();
+                                    readerDetalle = command5.ExecuteReader();
+                                    readerDetalle.Read();
+                                    item4.ToolTipText = string.Concat(new object[] { "O/T: ", reader.GetString(2), "\nCliente: ", TextoDetalle(readerDetalle, 0), "\nVehiculo: ", TextoDetalle(readerDetalle, 1), "\nVendedor: ", TextoDetalle(readerDetalle, 2) });
+                                    readerDetalle.Close();
                                     item4.Key = reader.GetString(2);
                                     item4.Text = reader.GetString(0);
                                     this.ExplorerTaller.Groups[0].Items.Add(item4);
@@ -139,12 +139,12 @@ namespace Galnelin.Bodega.Entregas
                                 {
                                     Infragistics.Win.UltraWinExplorerBar.UltraExplorerBarItem item5 = new Infragistics.Win.UltraWinExplorerBar.UltraExplorerBarItem();
                                     item5.Settings.AppearancesSmall.Appearance.Image = this.ExplorerTaller.Groups[1].Items[4].Settings.AppearancesSmall.Appearance.Image;
-                                    PgSqlCommand command6 = new PgSqlCommand(str2, this.psConnection);
+                                    PgSqlCommand command6 = new PgSqlCommand(cmdTextDetalle, this.psConnection);
                                     command6.Parameters.Add("otid", PgSqlType.VarChar).Value = reader.GetString(2);
-                                    reader2 = command6.ExecuteReader();
-                                    reader2.Read();
-                                    item5.ToolTipText = string.Concat(new object[] { "O/T: ", reader.GetString(2), "\nCliente: ", TextoDetalle(reader2, 0), "\nVehiculo: ", TextoDetalle(reader2, 1), "\nVendedor: ", TextoDetalle(reader2, 2) });
-                                    reader2.Close();
+                                    readerDetalle = command6.ExecuteReader();
+                                    readerDetalle.Read();
+                                    item5.ToolTipText = string.Concat(new object[] { "O/T: ", reader.GetString(2), "\nCliente: ", TextoDetalle(readerDetalle, 0), "\nVehiculo: ", TextoDetalle(readerDetalle, 1), "\nVendedor: ", TextoDetalle(readerDetalle, 2) });
+                                    readerDetalle.Close();
                                     item5.Key = reader.GetString(2);
                                     item5.Text = reader.GetString(0);
                                     this.ExplorerTaller.Groups[0].Items.Add(item5);
@@ -154,12 +154,12 @@ namespace Galnelin.Bodega.Entregas
                                 {
                                     Infragistics.Win.UltraWinExplorerBar.UltraExplorerBarItem item6 = new Infragistics.Win.UltraWinExplorerBar.UltraExplorerBarItem();
                                     item6.Settings.AppearancesSmall.Appearance.Image = this.ExplorerTaller.Groups[1].Items[5].Settings.AppearancesSmall.Appearance.Image;
-                                    PgSqlCommand command7 = new PgSqlCommand(str2, this.psConnection);
+                                    PgSqlCommand command7 = new PgSqlCommand(cmdTextDetalle, this.psConnection);
                                     command7.Parameters.Add("otid", PgSqlType.VarChar).Value = reader.GetString(2);
-                                    reader2 = command7.ExecuteReader();
-                                    reader2.Read();
-                                    item6.ToolTipText = string.Concat(new object[] { "O/T: ", reader.GetString(2), "\nCliente: ", TextoDetalle(reader2, 0), "\nVehiculo: ", TextoDetalle(reader2, 1), "\nVendedor: ", TextoDetalle(reader2, 2) });
-                                    reader2.Close();
+                                    readerDetalle = command7.ExecuteReader();
+                                    readerDetalle.Read();
+                                    item6.ToolTipText = string.Concat(new object[] { "O/T: ", reader.GetString(2), "\nCliente: ", TextoDetalle(readerDetalle, 0), "\nVehiculo: ", TextoDetalle(readerDetalle, 1), "\nVendedor: ", TextoDetalle(readerDetalle, 2) });
+                                    readerDetalle.Close();
                                     item6.Key = reader.GetString(2);
                                     item6.Text = reader.GetString(0);
                                     this.ExplorerTaller.Groups[0].Items.Add(item6);
@@ -177,7 +177,7 @@ namespace Galnelin.Bodega.Entregas
                     }
                     finally
                     {
-                        if (reader2 != null) reader2.Close();
+                        if (readerDetalle != null) readerDetalle.Close();
                         if (reader != null) reader.Close();
                     }
                 }
