@@ -19,7 +19,7 @@ namespace Galnelin.Bodega
 		private System.ComponentModel.Container components = null;
 		private string sSucursal;
 		private string result;
-		private string result2;
+		private string sDescripcionProducto;
 		private Infragistics.Win.Misc.UltraLabel ultraLabel2;
 		private PgSqlConnection pscConnection;
 		private Galnelin.Core.ConnectionPool cpPool;
@@ -772,18 +772,18 @@ namespace Galnelin.Bodega
 						}
 						PgSqlCommand prbConsulta = new PgSqlCommand( " select descripcion  from producto where codigoproducto = :codigoproducto", pscConnection );
 						prbConsulta.Parameters.Add( "codigoproducto", PgSqlType.VarChar ).Value = this.grdDetalle.ActiveCell.Text;
-						this.result2 = null;
+						this.sDescripcionProducto = null;
 						try
 						{
 							// ExecuteScalar returns null when no product has that code. That null
 							// is what the check below treats as "not found".
-							this.result2 = (string)prbConsulta.ExecuteScalar();
+							this.sDescripcionProducto = (string)prbConsulta.ExecuteScalar();
 						}
 						catch (PgSqlException ex)
 						{
 							AlertasSistema.Error(ex.Message);
 						}
-						if( this.result2 == null )
+						if( this.sDescripcionProducto == null )
 						{
 							MessageBox.Show( "Ingrese un Producto Existente" );
 							break;
@@ -795,7 +795,7 @@ namespace Galnelin.Bodega
 						e.Handled = true;
 						// foco a proxima celda
 						this.grdDetalle.PerformAction( UltraGridAction.NextCellByTab, false, false );
-						this.grdDetalle.ActiveCell.Value = this.result2;
+						this.grdDetalle.ActiveCell.Value = this.sDescripcionProducto;
 						// foco a proxima celda
 						this.grdDetalle.PerformAction( UltraGridAction.NextCellByTab, false, false );
 						break;
@@ -911,10 +911,10 @@ namespace Galnelin.Bodega
 							prbConsulta.Parameters.Add("codigoproducto",PgSqlType.VarChar).Value = dr.Cells["CodigoProducto"].Value;
 							// The description is read again from producto, so any text edited in
 							// the grid's Descripcion cell is not what gets stored.
-							result2=(string)prbConsulta.ExecuteScalar();
+							sDescripcionProducto=(string)prbConsulta.ExecuteScalar();
 							// agregar los parametros
 							dbCommandoGuardado.Parameters.Add("codigoproducto",PgSqlType.Char).Value = Convert.ToString(dr.Cells["CodigoProducto"].Value);
-							dbCommandoGuardado.Parameters.Add("descripcion",PgSqlType.VarChar).Value = result2;
+							dbCommandoGuardado.Parameters.Add("descripcion",PgSqlType.VarChar).Value = sDescripcionProducto;
 							dbCommandoGuardado.Parameters.Add("cantidad",PgSqlType.Int).Value = Convert.ToInt32(dr.Cells["Cantidad"].Value);
 							// The number is sent as text to match the Char parameter of the insert
 							// function.
