@@ -679,7 +679,7 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
                     // button.
                     if (this.Pro_lecturaRutero == FILTROS_LECTURA_CAJAS.CODIGORUTERO)
                     {
-                        onLeerCodigoRutero.Invoke(txtCodigoBarra.Text.ToString().ToString(), new EventArgs());
+                        onLeerCodigoRutero.Invoke(txtCodigoBarra.Text.ToString(), new EventArgs());
                     }
                     else
                     {                 
@@ -687,15 +687,15 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
                         // Box labels are matched before any other $$ prefix. Pro_TipoLectura, set
                         // by the caja maestra and guía buttons, picks the event. Any value other
                         // than CAJAGIAMAESTRA, including the default NINGUNA, raises OnLeerCaja.
-                        if (this.txtCodigoBarra.Text.ToString().ToString().Contains("CAJA$$"))
+                        if (this.txtCodigoBarra.Text.ToString().Contains("CAJA$$"))
                         {
                             if (this.Pro_TipoLectura == ctlLecturas_Notificaciones.FILTROS_LECTURA_CAJAS.CAJAGIAMAESTRA)
                             {
-                                OnLeerCajaGuiaMaestra.Invoke(txtCodigoBarra.Text.ToString().ToString(), new EventArgs());
+                                OnLeerCajaGuiaMaestra.Invoke(txtCodigoBarra.Text.ToString(), new EventArgs());
                             }
                             else
                             {
-                                OnLeerCaja.Invoke(txtCodigoBarra.Text.ToString().ToString(), new EventArgs());
+                                OnLeerCaja.Invoke(txtCodigoBarra.Text.ToString(), new EventArgs());
                             }
                         }
                         else
@@ -709,7 +709,7 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
                                 OnCambioTipoEntrega.Invoke(Pro_TipoEntrega, e);
                                 OnEnvioDocumentoParaValidar.Invoke(txtCodigoBarra.Text.ToUpper().Trim().ToString(),ctlEncabezadoFusibles.FILTROS_ENTREGA_REPUESTOS.TALLER);
                             }
-                            else if (this.txtCodigoBarra.Text.ToString().ToString().Contains("CART$$"))
+                            else if (this.txtCodigoBarra.Text.ToString().Contains("CART$$"))
                             {
                                 // CART$$ only switches the screen to TALLER; no document is sent.
                                 this.Pro_TipoEntrega = ctlEncabezadoFusibles.FILTROS_ENTREGA_REPUESTOS.TALLER;
@@ -721,9 +721,9 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
                                 // and the box is cleared. Only CX7777 (add mode), CX8888 (subtract
                                 // mode) and CX9999 (release document) act; other CX text is
                                 // dropped without a notice.
-                                if (this.txtCodigoBarra.Text.ToString().ToString().Contains("CX"))
+                                if (this.txtCodigoBarra.Text.ToString().Contains("CX"))
                                 {
-                                    switch (this.txtCodigoBarra.Text.ToString().ToString())
+                                    switch (this.txtCodigoBarra.Text.ToString())
                                     {
                                         case "CX7777":
                                             Pro_ModoSuma = true;
@@ -742,7 +742,7 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
                                 }
                                 else
                                 {
-                                    if (this.txtCodigoBarra.Text.ToString().ToString().Contains("$$"))
+                                    if (this.txtCodigoBarra.Text.ToString().Contains("$$"))
                                     {
                                         // These three flags steer the tail of this handler.
                                         // v_EmpezarBusqueda sends v_numeroDocumento through the
@@ -763,12 +763,12 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
                                         string v_NumeroConfirmado;
                                         Canje v_canjeCenc;
 
-                                        if (this.txtCodigoBarra.Text.ToString().ToString().Contains("FA$$"))
+                                        if (this.txtCodigoBarra.Text.ToString().Contains("FA$$"))
                                         {
                                             // Remove(0, 4) drops the first four characters, so the
                                             // prefix has to lead the text: FA$$001234 gives
                                             // 001234.
-                                            v_numeroDocumento = txtCodigoBarra.Text.ToString().ToString().Remove(0, 4);
+                                            v_numeroDocumento = txtCodigoBarra.Text.ToString().Remove(0, 4);
 
                                             v_fact = new Factura(ref v_conexion);
                                             if (v_fact.RecuperarRegistro(v_numeroDocumento))
@@ -962,7 +962,7 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
                                                 v_EmpezarBusqueda = false;
                                             }
                                         }
-                                        else if (this.txtCodigoBarra.Text.ToString().ToString().Contains("OT$$"))
+                                        else if (this.txtCodigoBarra.Text.ToString().Contains("OT$$"))
                                         {
                                             // No document event is raised here. With
                                             // v_buscarPorTransferencia true the dispatch below is
@@ -976,7 +976,7 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
                                             v_EmpezarBusqueda = true;
                                             e.Cancel = false;
                                         }
-                                        else if (this.txtCodigoBarra.Text.ToString().ToString().Contains("CD$$"))
+                                        else if (this.txtCodigoBarra.Text.ToString().Contains("CD$$"))
                                         {
                                             if (this.Pro_TipoEntrega != ctlEncabezadoFusibles.FILTROS_ENTREGA_REPUESTOS.DEVOLUCIONES)
                                             {
@@ -999,7 +999,7 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
                                             v_EmpezarBusqueda = true;
                                             e.Cancel = false;
                                         }
-                                        else if (this.txtCodigoBarra.Text.ToString().ToString().Contains("CP$$"))
+                                        else if (this.txtCodigoBarra.Text.ToString().Contains("CP$$"))
                                         {
                                             if (this.Pro_TipoEntrega != ctlEncabezadoFusibles.FILTROS_ENTREGA_REPUESTOS.CANJE_PREMIO)
                                             {
@@ -1014,7 +1014,7 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
                                                     // redemption id: CP$$1024 looks up 1024. A
                                                     // non-numeric tail makes Convert.ToInt32 throw a
                                                     // FormatException.
-                                                    v_NumeroConfirmado = txtCodigoBarra.Text.ToString().ToString().Remove(0, 4);
+                                                    v_NumeroConfirmado = txtCodigoBarra.Text.ToString().Remove(0, 4);
                                                     v_canjeCenc = new Canje(Pro_pgsConnection);
                                                     // A redemption that exists and is marked Nulo stops
                                                     // here with a notice and is not sent.
@@ -1035,7 +1035,7 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
                                                 }
                                                 else
                                                 {
-                                                    v_numeroDocumento = txtCodigoBarra.Text.ToString().ToString().Remove(0, 4);
+                                                    v_numeroDocumento = txtCodigoBarra.Text.ToString().Remove(0, 4);
                                                     v_EmpezarBusqueda = true;
                                                     e.Cancel = false;
                                                 }
@@ -1046,7 +1046,7 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
                                                 // sent directly. v_EmpezarBusqueda stays false, so
                                                 // the transfer lookup below still runs on the full
                                                 // text.
-                                                v_numero = this.txtCodigoBarra.Text.ToString().ToString().Remove(0, 4);
+                                                v_numero = this.txtCodigoBarra.Text.ToString().Remove(0, 4);
                                                 this.Pro_TipoEntrega = ctlEncabezadoFusibles.FILTROS_ENTREGA_REPUESTOS.CANJE_PREMIO;
                                                 OnCambioTipoEntrega?.Invoke(Pro_TipoEntrega, e);
                                                 v_canje = new Canje(Pro_pgsConnection);
@@ -1062,7 +1062,7 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
                                                 }
                                             }
                                         }
-                                        else if (this.txtCodigoBarra.Text.ToString().ToString().Contains("AC$$"))
+                                        else if (this.txtCodigoBarra.Text.ToString().Contains("AC$$"))
                                         {
                                             // AC$$ carries an action word, not a document:
                                             // AC$$ENTREGAR-PRODUCTO gives ENTREGAR-PRODUCTO.
@@ -1070,7 +1070,7 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
                                             // first passes the transfer lookup below. That lookup
                                             // clears the box when no transfer matches, and then
                                             // the action switch at the end runs.
-                                            v_numeroDocumento = txtCodigoBarra.Text.ToString().ToString().Remove(0, 4);
+                                            v_numeroDocumento = txtCodigoBarra.Text.ToString().Remove(0, 4);
                                             v_validado = true;
                                             e.Cancel = false;
                                         }
@@ -1081,7 +1081,7 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
                                             // branches differ only in whether the screen is
                                             // switched first.
                                             string v_numeroLeido;
-                                            v_numeroLeido = this.txtCodigoBarra.Text.ToString().ToString();
+                                            v_numeroLeido = this.txtCodigoBarra.Text.ToString();
                                             Transferencias transEncontrada = new Transferencias(Pro_pgsConnection, 1, Pro_Sucursal);
 
                                             if (!transEncontrada.RecuperarRegistro(v_numeroLeido, Pro_Sucursal))
@@ -1124,7 +1124,7 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
 
                                             if (this.txtCodigoBarra.Text.ToString() != null)
                                             {
-                                                v_Codigo = this.txtCodigoBarra.Text.ToString().ToString();
+                                                v_Codigo = this.txtCodigoBarra.Text.ToString();
                                             }
 
                                             Transferencias transEncontrada = new Transferencias(Pro_pgsConnection, 1, Pro_Sucursal);
@@ -1267,11 +1267,11 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
                                         // Text without $$ is tried as an employee badge before the
                                         // product and fiscal-document lookups.
                                         Empleado v_empleado = new Empleado(Pro_pgsConnection);
-                                        if (v_empleado.Es_CodigoEmpleado(this.txtCodigoBarra.Text.ToString().ToString().Trim()))
+                                        if (v_empleado.Es_CodigoEmpleado(this.txtCodigoBarra.Text.ToString().Trim()))
                                         {
                                             UsersLogin v_usuario;
                                             v_usuario = new UsersLogin(ref v_conexion);
-                                            v_usuario.BuscarPass(this.txtCodigoBarra.Text.ToString().ToString());
+                                            v_usuario.BuscarPass(this.txtCodigoBarra.Text.ToString());
                                             if (!string.IsNullOrEmpty(v_usuario.CodigoEmpleado))
                                             {
                                                 // Quick login. The scanned employee replaces
@@ -1297,11 +1297,11 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
                                                 // user. A notice is shown when that employee can't
                                                 // be loaded or is disabled.
                                                 Empleado vEmpleadoT = new Empleado(Pro_pgsConnection);
-                                                vEmpleadoT.CargarDatosEmpleado(this.txtCodigoBarra.Text.ToString().ToString().Trim());
+                                                vEmpleadoT.CargarDatosEmpleado(this.txtCodigoBarra.Text.ToString().Trim());
                                                 if (vEmpleadoT.Recuperado && !vEmpleadoT.Inhabilitado)
                                                 {
                                                     vEmpleadoT = new Empleado(Pro_pgsConnection);
-                                                    vEmpleadoT.CargarDatosEmpleado(this.txtCodigoBarra.Text.ToString().ToString().Trim());
+                                                    vEmpleadoT.CargarDatosEmpleado(this.txtCodigoBarra.Text.ToString().Trim());
                                                     if (!vEmpleadoT.Recuperado || vEmpleadoT.Inhabilitado)
                                                     {
                                                         CargarNotificacion(TipoNotificacion.PRECAUCION, "No pudo recuperarse la información de empleado ó "
