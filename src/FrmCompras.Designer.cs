@@ -1621,7 +1621,7 @@ namespace Galnelin.Bodega {
                     System.Data.DataSet ds = new System.Data.DataSet();
 
                     PgSqlDataAdapter da = new PgSqlDataAdapter(cmdtext, pscConnection);
-                    da.SelectCommand.Parameters.Add("codigoproveedor", PgSqlType.VarChar).Value = (string)cbxProveedor.Value.ToString();
+                    da.SelectCommand.Parameters.Add("codigoproveedor", PgSqlType.VarChar).Value = cbxProveedor.Value.ToString();
                     da.Fill(ds);
 
                     cbxPedido.DataSource = ds.Tables[0];

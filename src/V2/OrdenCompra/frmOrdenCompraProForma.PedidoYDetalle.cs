@@ -343,7 +343,7 @@ namespace Galnelin.Bodega.V2.OrdenCompra
             // Any payment condition other than 1 unlocks the credit days. Condition 1, or an empty
             // one, forces 0 days and locks the field.
             if (cmbCondicionPago.Value != DBNull.Value && cmbCondicionPago.Value != null &&
-                (int)cmbCondicionPago.Value != (int)1)
+                (int)cmbCondicionPago.Value != 1)
             {
                 txtDiasPlazo.ReadOnly = false;
             }

@@ -265,7 +265,7 @@ namespace Galnelin.Bodega.V2.Pedidos_comparador_cotizaciones
             {
                 if (ooFila.Cells["codigoproducto"].Value.ToString() == "N/D" ||
                     ooFila.Cells["codigoproducto"].Value.ToString() == "" ||
-                    ooFila.Cells["codigoproducto"].Value == (object)DBNull.Value
+                    ooFila.Cells["codigoproducto"].Value == DBNull.Value
                     )
                 {
                     return true;
@@ -466,7 +466,7 @@ namespace Galnelin.Bodega.V2.Pedidos_comparador_cotizaciones
                     return;
                 }
 
-                if (e.Cell.Value != (object)DBNull.Value && e.Cell.Value != null && e.Cell.Value.ToString() != "N/D")
+                if (e.Cell.Value != DBNull.Value && e.Cell.Value != null && e.Cell.Value.ToString() != "N/D")
                 {
                     e.Cell.Style = Infragistics.Win.UltraWinGrid.ColumnStyle.DropDown; //si esta seleccionado un codigo de producto.. se ponen positivos
                     string sCodigoProducto = e.Cell.Value.ToString();

@@ -457,7 +457,7 @@ namespace Galnelin.Bodega.V2.Compra.Componentes
                     item.Cells["Imprimir"].Activation = Activation.AllowEdit;
                     item.Cells["Cant."].Activation = Activation.AllowEdit;
                 }
-                String sDescripColor = ((Object)item.Cells["color"].Value).ToString();
+                String sDescripColor = item.Cells["color"].Value.ToString();
                 switch (sDescripColor)
                 {
                     case "Green": item.Cells["oportunidad"].Value = "Subió";

@@ -1519,7 +1519,7 @@ namespace Galnelin.Bodega.V2.Compra.Componentes
 
                     // This call refills dsCompraP_Oem1, which the else-if branch reads. With
                     // several OEMs the user picks one; with one it is filled in.
-                    if (ProductoCantidadOem((object)e.Cell.Value) > 1)
+                    if (ProductoCantidadOem(e.Cell.Value) > 1)
                     {
                         e.Cell.Row.Cells["oem"].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.DropDown;
                         e.Cell.Row.Cells["oem"].ValueList = ddOem;

@@ -161,7 +161,7 @@ namespace Galnelin.Bodega.V2.Pedidos.Pantallas
                     {
                         //Verificar si el codigo asignado esta en la tabla productos
                         PgSqlCommand cmdVerificaCodigo = new PgSqlCommand("select * from public.sp_verifica_codigo(:p_codigo_asignado2)", pscConnection);
-                        string sCodigoAsignado = Convert.ToString(row.Cells["codigoasignado"].Text);
+                        string sCodigoAsignado = row.Cells["codigoasignado"].Text;
                         if (sCodigoAsignado != null && sCodigoAsignado != "")
                         {
                             cmdVerificaCodigo.Parameters.Add("p_codigo_asignado2", PgSqlType.VarChar).Value = sCodigoAsignado;
@@ -182,7 +182,7 @@ namespace Galnelin.Bodega.V2.Pedidos.Pantallas
                         }                        
 
                         //Ajustar la activacion de columnas si el codigoproducto es un codigo temporal
-                        sCodigoProducto = Convert.ToString(row.Cells["codigoproducto"].Text);
+                        sCodigoProducto = row.Cells["codigoproducto"].Text;
                         // Rows whose product code starts with the temporary prefix, or that have
                         // no product code, open every cell for editing. The exception is oem,
                         // which can be focused but not changed. Other rows keep the designer's
@@ -451,7 +451,7 @@ namespace Galnelin.Bodega.V2.Pedidos.Pantallas
 
                     foreach (UltraGridRow row in grProductos.Rows)
                     {
-                        scodigotipo = Convert.ToString(row.Cells["codigoasignado"].Text);
+                        scodigotipo = row.Cells["codigoasignado"].Text;
                         if (scodigotipo == "")
                         {
                             blnCodigoVacio++;
@@ -699,7 +699,7 @@ namespace Galnelin.Bodega.V2.Pedidos.Pantallas
         /// </summary>
         private int validar_chars(string cadena)
         {
-            string s = string.Concat("@|°#$%&/()=?¡'¿+´~}`{[].:,;<>_");
+            string s = "@|°#$%&/()=?¡'¿+´~}`{[].:,;<>_";
             int indice = -1;
             for (int i = 0; i < s.Length; i++)
             {
@@ -1012,7 +1012,7 @@ namespace Galnelin.Bodega.V2.Pedidos.Pantallas
                         cmdActualizar.Parameters.Add("p_max", PgSqlType.Int).Value = Convert.ToInt32(row.Cells["max"].Value);
                         cmdActualizar.Parameters.Add("p_cant_x_vehiculo", PgSqlType.Int).Value = Convert.ToInt32(row.Cells["cantidadproductoporvehiculo"].Value);
                         cmdActualizar.Parameters.Add("p_costo", PgSqlType.Numeric).Value = Convert.ToDecimal(row.Cells["costo"].Value);
-                        cmdActualizar.Parameters.Add("p_codigoproveedor", PgSqlType.VarChar).Value = Convert.ToString(txtproveedor.Text).Trim();
+                        cmdActualizar.Parameters.Add("p_codigoproveedor", PgSqlType.VarChar).Value = txtproveedor.Text.Trim();
                         bool bEs_Mayoreable = false;
                         // A null check box counts as false.
                         if (row.Cells["esmayoriable"].Value != DBNull.Value) bEs_Mayoreable= Convert.ToBoolean(row.Cells["esmayoriable"].Value); else bEs_Mayoreable = false;
