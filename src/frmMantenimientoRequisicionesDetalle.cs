@@ -62,8 +62,7 @@ namespace Galnelin.Bodega
 
             psCommand.Parameters.Add("req_det_id", PgSqlType.Int).Value = iRequisicionDetalleID;
 
-            int iSuma = Convert.ToInt32 (psCommand.ExecuteScalar());
-            return iSuma;
+            return Convert.ToInt32 (psCommand.ExecuteScalar());
         }
 
         private void CargarRequisicion(int requisicion)

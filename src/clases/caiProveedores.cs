@@ -143,8 +143,7 @@ namespace Galnelin.Bodega.clases
       {
         // Creating the adapter does not run the query. Database errors come up when the caller
         // fills from it, outside this catch.
-        var vg_data = new PgSqlDataAdapter(comando);
-        return vg_data;
+        return new PgSqlDataAdapter(comando);
       }
       catch (Exception ex)
       {
@@ -167,8 +166,7 @@ namespace Galnelin.Bodega.clases
 
       try
       {
-        var vg_data = new PgSqlDataAdapter(comando);
-        return vg_data;
+        return new PgSqlDataAdapter(comando);
       }
       catch (Exception ex)
       {

@@ -424,8 +424,7 @@ namespace Galnelin.Bodega.AdminProductos.Componentes
             //No hay bronca si el pedido y el codigo de entrega quedan con un valor inicial por que de ello se encarga el disparador en la tabla de requisiciones
 
 
-            int _requisicion = Convert.ToInt32(command.ExecuteScalar());
-            return _requisicion;
+            return Convert.ToInt32(command.ExecuteScalar());
         }
 
         /// <summary>
