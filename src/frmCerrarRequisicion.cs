@@ -228,9 +228,9 @@ namespace Galnelin.Bodega
 
         private void cmdCancelarRequisiciones_Click(object sender, EventArgs e)
         {
-            string text = "La siguiente accion removera la requisicion de la barra de Requisiciones.\nEsta usted seguro de realizar esta operacion?";
+            string mensaje = "La siguiente accion removera la requisicion de la barra de Requisiciones.\nEsta usted seguro de realizar esta operacion?";
             // No is the default button, so pressing Enter leaves everything unchanged.
-            if (MessageBox.Show(text, "GALNELIN", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
+            if (MessageBox.Show(mensaje, "GALNELIN", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
             {
                 this.CerrarRequisiciones();
                 // The grid is unbound before the reload, and every reloaded row comes back
@@ -290,8 +290,8 @@ namespace Galnelin.Bodega
                 object iNumeroRequisicion = e.Cell.Row.Cells["numerorequisicion"].Value;
                 if (this.HayDetallePendientesTransferir(iNumeroRequisicion))
                 {
-                    int num = Convert.ToInt32(e.Cell.Row.Cells["numerorequisicion"].Value);
-                    frmMantenimientoRequisicionesDetalle detalle = new frmMantenimientoRequisicionesDetalle(this.psConnection, num);
+                    int numeroRequisicion = Convert.ToInt32(e.Cell.Row.Cells["numerorequisicion"].Value);
+                    frmMantenimientoRequisicionesDetalle detalle = new frmMantenimientoRequisicionesDetalle(this.psConnection, numeroRequisicion);
                     detalle.ShowDialog(this);
                     // The check is repeated after the detail closes. If items are still pending,
                     // the mark is undone so this requisition is not closed.
