@@ -1304,7 +1304,7 @@ namespace Galnelin.Bodega
             Galnelin.Reportes.rptTransaccionesDespuesTomaInventario r = 
                 new Galnelin.Reportes.rptTransaccionesDespuesTomaInventario(pscConnection, this.txtNumeroAjuste.Text.Trim(), this.sSucursal);
                         
-            Galnelin.Reportes.frmReporteador f = new Galnelin.Reportes.frmReporteador((GrapeCity.ActiveReports.SectionReport)r);
+            Galnelin.Reportes.frmReporteador f = new Galnelin.Reportes.frmReporteador(r);
             f.MdiParent = this.MdiParent;
 
             f.Show();

@@ -1084,11 +1084,11 @@ namespace Galnelin.Bodega.CuentasPorPagar
             if (e.Cell.Column.Key == "nombrebanco")
             {
                 UltraGridRow r = e.Cell.Row;
-                if (e.Cell.Text != "" && ((UltraCombo)this.cmbcodigobanco).SelectedRow != null)
+                if (e.Cell.Text != "" && this.cmbcodigobanco.SelectedRow != null)
                 {
                     r.Cells["codigobanco"].Value = this.cmbcodigobanco.Value;
                     grDetalle.EventManager.SetEnabled(GridEventIds.CellChange, false); 
-                    r.Cells["nombrebanco"].Value = ((UltraCombo)this.cmbcodigobanco).SelectedRow.Cells[0].Value;
+                    r.Cells["nombrebanco"].Value = this.cmbcodigobanco.SelectedRow.Cells[0].Value;
                     grDetalle.EventManager.SetEnabled(GridEventIds.CellChange, true);
                     
                     r.Cells["pagar"].Value = true;
