@@ -377,15 +377,15 @@ namespace Galnelin.Bodega
             // Labels go out only for the quantity typed; (int) truncates any fraction, and
             // MinValue 0 lets a zero quantity through. The stored document number and supplier
             // code are passed, not the combined "supplier-document" text shown in txtNumeroCompra.
-            GrapeCity.ActiveReports.SectionReport obj = new  Reportes.rptNuevas_Etiquetas(this.pscConnection,this.sNumeroDocumento,this.sCodigoProveedor,this.txtSucursal.Text,this.txtCodigoProducto.Text,this.txtOem.Text,(int) this.txtCantidad.Value,1,this.ulUserLogin);
-            Reportes.frmReporteador frmRep = new Reportes.frmReporteador(obj);
+            GrapeCity.ActiveReports.SectionReport reporte = new  Reportes.rptNuevas_Etiquetas(this.pscConnection,this.sNumeroDocumento,this.sCodigoProveedor,this.txtSucursal.Text,this.txtCodigoProducto.Text,this.txtOem.Text,(int) this.txtCantidad.Value,1,this.ulUserLogin);
+            Reportes.frmReporteador frmRep = new Reportes.frmReporteador(reporte);
             // The preview is modal, so the printout below waits until the preview window is
             // closed.
             frmRep.ShowDialog();
-            obj.Run();
+            reporte.Run();
             // This prints whenever the preview is closed, including when it is dismissed without
             // printing.
-            GrapeCity.ActiveReports.PrintExtension.Print(obj.Document, true, false, true);
+            GrapeCity.ActiveReports.PrintExtension.Print(reporte.Document, true, false, true);
             frmRep.Dispose();
 
             this.cmdCerrar.Focus();

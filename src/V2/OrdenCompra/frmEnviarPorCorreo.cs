@@ -240,10 +240,10 @@ namespace Galnelin.Bodega.V2.OrdenCompra
             PgSqlDataReader drcc = cmdCargarCorreosCC.ExecuteReader();
             while (drcc.Read())
             {
-                object[] o1 = new object[2];
-                o1[0] = drcc.GetString(0);
-                o1[1] = drcc.GetString(1);
-                dt.Rows.Add(o1);
+                object[] fila = new object[2];
+                fila[0] = drcc.GetString(0);
+                fila[1] = drcc.GetString(1);
+                dt.Rows.Add(fila);
             }
             drcc.Close();
             cmbCorreosCC.DataSource = dt;

@@ -261,9 +261,9 @@ namespace Galnelin.Bodega.V2.OrdenCompra
         private void CargarPedidos(string CodigoProveedor)
         {
             verificarConexion();
-            PgSqlCommand obj = new PgSqlCommand("select numeropedido from pedidos where codigoproveedor = :codigoproveedor", this.psConnection);
-            obj.Parameters.Add("codigoproveedor", PgSqlType.VarChar).Value = CodigoProveedor;
-            PgSqlDataAdapter da = new PgSqlDataAdapter(obj);
+            PgSqlCommand comando = new PgSqlCommand("select numeropedido from pedidos where codigoproveedor = :codigoproveedor", this.psConnection);
+            comando.Parameters.Add("codigoproveedor", PgSqlType.VarChar).Value = CodigoProveedor;
+            PgSqlDataAdapter da = new PgSqlDataAdapter(comando);
             DataTable ds = new DataTable("dt1");
             da.Fill(ds);
             cmbNumeroPedido.DataSource = ds;
@@ -325,10 +325,10 @@ namespace Galnelin.Bodega.V2.OrdenCompra
         private void CargarDetallePedido(string sCodigoProveedor, string sNumeroPedido)
         {
             verificarConexion();
-            PgSqlCommand obj = new PgSqlCommand(" select * from public.sp_devuelve_detalle_pedido_para_orden_compra (:codigoproveedor,:numeropedido)", this.psConnection);
-            obj.Parameters.Add("codigoproveedor", PgSqlType.VarChar).Value = sCodigoProveedor;
-            obj.Parameters.Add("numeropedido", PgSqlType.VarChar).Value = sNumeroPedido;
-            PgSqlDataAdapter da = new PgSqlDataAdapter(obj);
+            PgSqlCommand comando = new PgSqlCommand(" select * from public.sp_devuelve_detalle_pedido_para_orden_compra (:codigoproveedor,:numeropedido)", this.psConnection);
+            comando.Parameters.Add("codigoproveedor", PgSqlType.VarChar).Value = sCodigoProveedor;
+            comando.Parameters.Add("numeropedido", PgSqlType.VarChar).Value = sNumeroPedido;
+            PgSqlDataAdapter da = new PgSqlDataAdapter(comando);
             // The table is cleared first so lines from an earlier pedido are not merged with the
             // new ones. Totals and colours are computed only after the fill.
             dsOrdenesCompra1.detalleordencomprasolo.Clear();

@@ -231,25 +231,25 @@ namespace Galnelin.Bodega.V2.Busqueda.Aportaciones_Manuales
         private void Concatenar_Cadena_Objetos()
         {
             lblDescripcionCompleta.Text = "";
-            String aux1 = "", aux2 = "", aux3 = "";
+            String categoria = "", vehiculo = "", descripcion = "";
 
             if (grdCategorias.ActiveRow != null)
             {
-                aux1 = grdCategorias.ActiveRow.Cells["descripcion"].Value.ToString().Trim();
+                categoria = grdCategorias.ActiveRow.Cells["descripcion"].Value.ToString().Trim();
             }
 
             // A bound combo with no selection can report either null or DBNull, so both are
             // excluded.
             if (cmbMarcarVehiculo.Value != null && cmbMarcarVehiculo.Value != DBNull.Value)
             {
-                aux2 = cmbMarcarVehiculo.Text.Trim();
+                vehiculo = cmbMarcarVehiculo.Text.Trim();
             }
 
             if (txtDescripcion.Text.Trim() != "")
             {
-                aux3 = txtDescripcion.Text.Trim();
+                descripcion = txtDescripcion.Text.Trim();
             }
-            lblDescripcionCompleta.Text = aux1 + "->" + aux2 + "->" + aux3;
+            lblDescripcionCompleta.Text = categoria + "->" + vehiculo + "->" + descripcion;
         }
 
         /// <summary>

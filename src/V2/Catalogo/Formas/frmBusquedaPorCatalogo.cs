@@ -996,9 +996,9 @@ namespace Galnelin.Bodega.V2.Catalogo.Formas
         private void cbxSubGrupo_Enter(object sender, EventArgs e)
         {
             this.Cursor = Cursors.WaitCursor;
-            object obj = cbxSubGrupo.Value;
+            object subGrupoActual = cbxSubGrupo.Value;
             LlenarComboSubgrupo();
-            cbxSubGrupo.Value = obj;
+            cbxSubGrupo.Value = subGrupoActual;
             this.Cursor = Cursors.Arrow;
         }
 
