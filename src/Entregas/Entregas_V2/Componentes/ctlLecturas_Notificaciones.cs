@@ -703,11 +703,11 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
                             // CONO_ is matched anywhere in the upper-cased text. The whole
                             // trimmed, upper-cased text, not a stripped number, is sent as a
                             // TALLER document.
-                            if (this.txtCodigoBarra.Text.ToUpper().ToString().Contains("CONO_"))
+                            if (this.txtCodigoBarra.Text.ToUpper().Contains("CONO_"))
                             {
                                 this.Pro_TipoEntrega = ctlEncabezadoFusibles.FILTROS_ENTREGA_REPUESTOS.TALLER;
                                 OnCambioTipoEntrega.Invoke(Pro_TipoEntrega, e);
-                                OnEnvioDocumentoParaValidar.Invoke(txtCodigoBarra.Text.ToUpper().Trim().ToString(),ctlEncabezadoFusibles.FILTROS_ENTREGA_REPUESTOS.TALLER);
+                                OnEnvioDocumentoParaValidar.Invoke(txtCodigoBarra.Text.ToUpper().Trim(),ctlEncabezadoFusibles.FILTROS_ENTREGA_REPUESTOS.TALLER);
                             }
                             else if (this.txtCodigoBarra.Text.ToString().Contains("CART$$"))
                             {
