@@ -354,7 +354,7 @@ namespace Galnelin.Bodega
             psCommand.Parameters.Add("codigoobservacion", PgSqlType.VarChar).Value = row.Cells["codigoobservacion"].Value;
             psCommand.Parameters.Add("cantidad", PgSqlType.Int).Value = row.Cells["cantidad"].Value;
 
-            Object O = psCommand.ExecuteScalar();
+            Object transaccionId = psCommand.ExecuteScalar();
 
             this.grdObservaciones.EventManager.SetEnabled(GridEventIds.AfterRowInsert, false);
             this.grdObservaciones.EventManager.SetEnabled(GridEventIds.BeforeRowInsert, false);
@@ -362,7 +362,7 @@ namespace Galnelin.Bodega
 
             // The database id is written back to the row, so later edits and deletes of this row
             // find it by transaccionid.
-            row.Cells["transaccionid"].Value = O;
+            row.Cells["transaccionid"].Value = transaccionId;
 
             this.grdObservaciones.EventManager.SetEnabled(GridEventIds.AfterRowInsert, true);
             this.grdObservaciones.EventManager.SetEnabled(GridEventIds.BeforeRowInsert, true);
