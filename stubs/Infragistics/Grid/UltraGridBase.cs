@@ -308,8 +308,7 @@ namespace Infragistics.Win.UltraWinGrid
 					}
 					return a.Value.CompareTo(b.Value);
 				});
-				List<UltraGridRow> sorted = idx.Select(x => x.Key).ToList();
-				data = sorted;
+				data = idx.Select(x => x.Key).ToList();
 			}
 			rc.List.Clear();
 			if (band.SortedColumns.GroupBy.Count == 0 || rc.ParentRow != null)
