@@ -212,7 +212,7 @@ namespace Infragistics.Win.UltraWinGrid
 		private static object RowKey(object item)
 		{
 			DataRowView v = item as DataRowView;
-			return v != null ? (object)v.Row : item;
+			return v != null ? v.Row : item;
 		}
 
 		private void OnListChanged(object sender, ListChangedEventArgs e)
@@ -616,7 +616,7 @@ namespace Infragistics.Win.UltraWinGrid
 		{
 			Type t = c.DataType;
 			if (value == null || value is DBNull)
-				return c.IsBound ? (object)DBNull.Value : null;
+				return c.IsBound ? DBNull.Value : null;
 			Type nt = Nullable.GetUnderlyingType(t) ?? t;
 			if (nt == typeof(object) || nt.IsInstanceOfType(value)) return value;
 			string s = value as string;
@@ -624,7 +624,7 @@ namespace Infragistics.Win.UltraWinGrid
 			{
 				if (nt == typeof(string)) return s;
 				s = s.Trim();
-				if (s.Length == 0) return c.IsBound ? (object)DBNull.Value : null;
+				if (s.Length == 0) return c.IsBound ? DBNull.Value : null;
 				if (nt == typeof(bool))
 				{
 					if (s == "1" || s.Equals("true", StringComparison.OrdinalIgnoreCase)) return true;
