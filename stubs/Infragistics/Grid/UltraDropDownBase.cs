@@ -35,7 +35,7 @@ namespace Infragistics.Win.UltraWinGrid
 		internal virtual void OnMembersChanged() { }
 		internal virtual void OnAppearanceChanged() { }
 
-		// Sets the selected row; user = whether ValueChanged/RowSelected should follow.
+		// Sets the selected row; raise = whether ValueChanged/RowSelected should follow.
 		internal virtual void SelectRow(UltraGridRow row, bool raise)
 		{
 			selectedRow = row;
