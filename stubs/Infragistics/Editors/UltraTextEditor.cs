@@ -34,7 +34,7 @@ namespace Infragistics.Win.UltraWinEditors
         // The assigned object until the text is edited; then the text. DBNull before anything is set, as the screens' checks expect.
         public object Value
         {
-            get { return valueFromText ? (object)Text : value; }
+            get { return valueFromText ? Text : value; }
             set
             {
                 object old = Value;
