@@ -202,8 +202,7 @@ namespace Infragistics.Win.Misc
                     large.Bounds = area;
                     return;
                 }
-                bool left = LargeTilePosition == LargeTilePosition.Left;
-                if (left)
+                if (LargeTilePosition == LargeTilePosition.Left)
                 {
                     int w = area.Width * 3 / 4;
                     large.Bounds = new Rectangle(area.X, area.Y, w - Spacing, area.Height);
