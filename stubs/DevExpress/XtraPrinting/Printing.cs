@@ -141,11 +141,11 @@ namespace DevExpress.XtraPrinting
             g.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
         }
 
-        public RectangleF R(RectangleF r) => new RectangleF(r.X * k, r.Y * k, r.Width * k, r.Height * k);
+        public RectangleF ToPixels(RectangleF r) => new RectangleF(r.X * k, r.Y * k, r.Width * k, r.Height * k);
 
-        public Font F(Font f) => new Font(f.FontFamily, Math.Max(1f, f.SizeInPoints * k * 100f / 72f), f.Style, GraphicsUnit.Pixel);
+        public Font ToPixels(Font f) => new Font(f.FontFamily, Math.Max(1f, f.SizeInPoints * k * 100f / 72f), f.Style, GraphicsUnit.Pixel);
 
-        public void Fill(RectangleF r, Brush b) { G.FillRectangle(b, R(r)); }
+        public void Fill(RectangleF r, Brush b) { G.FillRectangle(b, ToPixels(r)); }
 
         public void Line(float x1, float y1, float x2, float y2, float width)
         {
@@ -155,9 +155,9 @@ namespace DevExpress.XtraPrinting
         public void Text(string text, Font font, RectangleF r, StringAlignment h, StringAlignment v, StringTrimming trimming)
         {
             if (string.IsNullOrEmpty(text)) return;
-            using (Font f = F(font))
+            using (Font f = ToPixels(font))
             using (var fmt = new StringFormat { Alignment = h, LineAlignment = v, Trimming = trimming })
-                G.DrawString(text, f, Brushes.Black, R(r), fmt);
+                G.DrawString(text, f, Brushes.Black, ToPixels(r), fmt);
         }
     }
 

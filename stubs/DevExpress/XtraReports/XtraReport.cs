@@ -219,8 +219,8 @@ namespace DevExpress.XtraReports.UI
             page.Items.Add(c =>
             {
                 Region clip = c.G.Clip;
-                c.G.SetClip(c.R(r));
-                c.G.DrawImage(image, c.R(dest));
+                c.G.SetClip(c.ToPixels(r));
+                c.G.DrawImage(image, c.ToPixels(dest));
                 c.G.Clip = clip;
             });
         }
