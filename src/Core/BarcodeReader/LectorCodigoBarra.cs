@@ -70,12 +70,12 @@ namespace Core.BarcodeReader
 
             if (LeerCantidadManualmente)
             {
-                using (frmInputBoxD cantidad = new frmInputBoxD("Cantidad de " + lectura.CodigoProducto, "Ingrese la cantidad leída", 12, 6))
+                using (frmInputBoxD inputBoxD = new frmInputBoxD("Cantidad de " + lectura.CodigoProducto, "Ingrese la cantidad leída", 12, 6))
                 {
-                    cantidad.ValidarEntero = true;
-                    if (cantidad.ShowDialog() != DialogResult.OK)
+                    inputBoxD.ValidarEntero = true;
+                    if (inputBoxD.ShowDialog() != DialogResult.OK)
                         return false;
-                    int valor = Convert.ToInt32(cantidad.ValorDigitado);
+                    int valor = Convert.ToInt32(inputBoxD.ValorDigitado);
                     if (valor <= 0)
                     {
                         CajasdeMensajes.AvisoPrecaucion("La cantidad debe ser mayor que cero.");
