@@ -89,9 +89,7 @@ namespace Galnelin.Core
 
         internal void Cargar(DataRow f)
         {
-            int numero;
-            int.TryParse(Datos.Texto(f, "numerotransaccion"), out numero);
-            iNumeroTransaccion = numero;
+            int.TryParse(Datos.Texto(f, "numerotransaccion"), out iNumeroTransaccion);
             sNumeroDocumento = Datos.Texto(f, "numerodocumento");
             sCodigoProveedor = Datos.Texto(f, "codigoproveedor");
             sSucursal = Datos.Texto(f, "sucursal");

@@ -58,9 +58,7 @@ namespace Galnelin.Core
 
         private void Cargar(DataRow f)
         {
-            int numero;
-            int.TryParse(Datos.Texto(f, "numerotransaccion"), out numero);
-            iNumeroTransaccion = numero;
+            int.TryParse(Datos.Texto(f, "numerotransaccion"), out iNumeroTransaccion);
             sNumeroTransferencia = Datos.Texto(f, "numerotransferencia");
             sSucursal = Datos.Texto(f, "sucursal");
             iTipoTransferencia = Datos.Entero(f, "tipotransferencia");
