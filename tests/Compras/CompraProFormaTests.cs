@@ -237,7 +237,7 @@ namespace Galnelin.Bodega.Tests.Compras
 					{
 						timer.Stop();
 						margen.txtUtilidadAdicional.Text = "8";
-						((Button)margen.AcceptButton).PerformClick();
+						margen.AcceptButton.PerformClick();
 					}
 				};
 				timer.Start();

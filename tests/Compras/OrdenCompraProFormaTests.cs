@@ -223,7 +223,7 @@ namespace Galnelin.Bodega.Tests.Compras
 					foreach (var clave in Application.OpenForms.OfType<Galnelin.Core.Users_Login.frmValidarNivelAutorizacionConClave>().ToList())
 					{
 						Ui.Type(clave, "txtClave", "admin");
-						((Button)clave.AcceptButton).PerformClick();
+						clave.AcceptButton.PerformClick();
 					}
 					foreach (var correo in Application.OpenForms.OfType<frmEnviarPorCorreo>().ToList())
 						Ui.Click(correo, "cmdCancelar");
@@ -349,7 +349,7 @@ namespace Galnelin.Bodega.Tests.Compras
 					{
 						timer.Stop();
 						Ui.Type(clave, "txtClave", "admin");
-						((Button)clave.AcceptButton).PerformClick();
+						clave.AcceptButton.PerformClick();
 					}
 				};
 				timer.Start();
