@@ -50,23 +50,23 @@ namespace Galnelin.Bodega.Tests.Maestros
 				var form = main.MdiChildren.OfType<frmMantenimientoProveedor>().Single();
 				Control rtn = Ui.Get<Control>(form, "txtRtn"), ciudad = Ui.Get<Control>(form, "cmbCiudad").Controls[0];
 				// Mono's message loop hands the keys to an open drop-down.
-				PropertyInfo lista = typeof(Application).GetProperty("KeyboardCapture", BindingFlags.Static | BindingFlags.NonPublic);
+				PropertyInfo captura = typeof(Application).GetProperty("KeyboardCapture", BindingFlags.Static | BindingFlags.NonPublic);
 				Teclado.Click(rtn.Controls[0], new System.Drawing.Point(5, 5));
 				Ui.Write("0801");
 				Teclado.Click(ciudad, new System.Drawing.Point(5, 5));
-				Assert.Null(lista.GetValue(null));
+				Assert.Null(captura.GetValue(null));
 				string resto = new Random().Next(1000000, 9999999) + "123";
 				Ui.Write(resto);
 				Assert.Equal("0801" + resto, rtn.Text);
 				Teclado.Click(ciudad, new System.Drawing.Point(5, 5));
-				Teclado.Press((Control)lista.GetValue(null), Keys.Escape);
+				Teclado.Press((Control)captura.GetValue(null), Keys.Escape);
 				// Alt+Down through the message loop (which pre-processes it) opens the list again; Escape: the focus is back in Ciudad.
 				Ui.Press(Keys.Alt | Keys.Down);
 				var loop = new ApplicationContext();
 				form.BeginInvoke(new Action(loop.ExitThread));
 				Application.Run(loop);
-				Assert.NotNull(lista.GetValue(null));
-				Teclado.Press((Control)lista.GetValue(null), Keys.Escape);
+				Assert.NotNull(captura.GetValue(null));
+				Teclado.Press((Control)captura.GetValue(null), Keys.Escape);
 				Assert.True(Ui.Get<Control>(form, "cmbCiudad").ContainsFocus);
 				Ui.Press(Keys.F12);
 				Application.DoEvents();
