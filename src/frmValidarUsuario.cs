@@ -354,7 +354,7 @@ namespace Galnelin.Bodega
                 Galnelin.Core.AlertasSistema.Error("Error al leer en la base de datos!!!");
             }
 
-            if (tabla.Trim() != "" && tabla.Trim().ToUpper() == this.txtPassword.Text.Trim().ToUpper())
+            if (tabla.Trim() != "" && tabla.Trim() == this.txtPassword.Text.Trim())
                 return true;
             else
                 return false;

@@ -33,6 +33,26 @@ namespace Galnelin.Bodega.Tests
 			}
 		}
 
+		[Fact]
+		public void ScreenAuthorizationTakesThePasswordInItsOwnCase()
+		{
+			using (var cn = Db.Open())
+			using (var login = new frmValidarUsuario(cn, 1, "01"))
+			using (var dialogs = new Dialogs())
+			{
+				login.Show();
+				Ui.Type(login, "txtUsuario", "admin");
+				Ui.Type(login, "txtPassword", "ADMIN");
+				Ui.Click(login, "cmdValidar");
+				Assert.NotEqual(DialogResult.OK, login.DialogResult);
+				Assert.Contains("no es correcta", dialogs.Said.Single());
+
+				Ui.Type(login, "txtPassword", "admin");
+				Ui.Click(login, "cmdValidar");
+				Assert.Equal(DialogResult.OK, login.DialogResult);
+			}
+		}
+
 		// The screen each menu key opens (null: the item opens nothing). Builders that do not compile
 		// yet are left out of the main window, so only the keys it shows are clicked; a screen whose
 		// class is not in the build yet opens nothing.
