@@ -419,16 +419,12 @@ namespace Galnelin.Bodega
         }
 
         /// <summary>
-        /// Both states clear the detailed box, which keeps the two summary options mutually
-        /// exclusive.
+        /// Checking this box clears the detailed box, which keeps the two summary options
+        /// mutually exclusive.
         /// </summary>
         private void chkResumen_CheckedChanged(object sender, System.EventArgs e)
         {
             if (chkResumen.Checked == true)
-            {
-                chkDetallado.Checked = false;
-            }
-            else
             {
                 chkDetallado.Checked = false;
             }

@@ -64,6 +64,24 @@ namespace Galnelin.Bodega.Tests.Reportes
 			}
 		}
 
+		// Resumen checked, then Resumen Detallado: the detailed one stays checked and the plain one clears; then the other way round.
+		[Fact]
+		public void SalidasSummaryBoxCheckedClearsTheOtherOnly()
+		{
+			using (var cn = Db.Open())
+			using (var main = Visor.Principal())
+			{
+				var form = Visor.Abrir(main, new frmRptSalidas(cn));
+				var resumen = Ui.Get<UltraCheckEditor>(form, "chkResumen");
+				var detallado = Ui.Get<UltraCheckEditor>(form, "chkDetallado");
+				resumen.Checked = true;
+				detallado.Checked = true;
+				Assert.Equal("False|True", resumen.Checked + "|" + detallado.Checked);
+				resumen.Checked = true;
+				Assert.Equal("True|False", resumen.Checked + "|" + detallado.Checked);
+			}
+		}
+
 		[Fact]
 		public void KardexOfTheOwnBranchShowsTheRunningBalanceAndPrintsToThePrinter()
 		{
