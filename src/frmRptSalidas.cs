@@ -431,16 +431,12 @@ namespace Galnelin.Bodega
         }
 
         /// <summary>
-        /// Both states clear the plain summary box, which keeps the two summary options mutually
-        /// exclusive.
+        /// Checking this box clears the plain summary box, which keeps the two summary options
+        /// mutually exclusive.
         /// </summary>
         private void chkDetallado_CheckedChanged(object sender, EventArgs e)
         {
             if (chkDetallado.Checked == true)
-            {
-                chkResumen.Checked = false;
-            }
-            else
             {
                 chkResumen.Checked = false;
             }
