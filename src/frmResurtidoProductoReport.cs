@@ -1307,8 +1307,8 @@ namespace Galnelin.Bodega
             cmdEncabezadoResurtido.Parameters.Add("codsolicitante", PgSqlType.Char).Value = this.cbxSolicitante.Text;
             cmdEncabezadoResurtido.Parameters.Add("codjefe", PgSqlType.Char).Value = this.cbxJefe.Text;
             cmdEncabezadoResurtido.Parameters.Add("codentregado", PgSqlType.Char).Value = "ENTREGADO";
-            cmdEncabezadoResurtido.Parameters.Add("fechasolicitado", PgSqlType.TimeStamp).Value = Convert.ToDateTime(this.cbxFecha.Value);
-            cmdEncabezadoResurtido.Parameters.Add("fechaultimotramite", PgSqlType.Date).Value = Convert.ToDateTime(this.cbxFecha.Value);
+            cmdEncabezadoResurtido.Parameters.Add("fechasolicitado", PgSqlType.TimeStamp).Value = Convert.ToDateTime(this.cmbFecha.Value);
+            cmdEncabezadoResurtido.Parameters.Add("fechaultimotramite", PgSqlType.Date).Value = Convert.ToDateTime(this.cmbFecha.Value);
             cmdEncabezadoResurtido.Parameters.Add("fechaentregado", PgSqlType.Date).Value = Convert.ToDateTime("01/01/1900");
             cmdEncabezadoResurtido.Parameters.Add("sucursalsolicitante", PgSqlType.Char).Value = this.cmbSucursal.Value;
             cmdEncabezadoResurtido.Parameters.Add("sucursalsolicitado", PgSqlType.Char).Value = pSucursalOrigenProducto;

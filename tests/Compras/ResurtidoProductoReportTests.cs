@@ -32,7 +32,7 @@ namespace Galnelin.Bodega.Tests.Compras
 			}
 		}
 
-		// A quantity typed and F5 while its cell is still in edit, Yes: the requisition is written and the list emptied, the edit going
+		// A quantity typed and F5 while its cell is still in edit, Yes: the requisition is written with the chosen date and the list emptied, the edit going
 		// with its row; the keys still reach the screen (F12 closes it).
 		[Fact]
 		public void F5WithAQuantityInEditThenF12Closes()
@@ -79,6 +79,8 @@ namespace Galnelin.Bodega.Tests.Compras
 				// one: the requisition's own (written, not mailed: the seed's branch 00 has no address)
 				Assert.Equal(1, otras);
 				Assert.Equal(1, Convert.ToInt32(Db.Scalar(cn, "select count(*) from requisicionesdetalle where codigoproducto = :p0", producto)));
+				// dated with the restock's date chosen on the screen
+				Assert.Equal(DateTime.Today.AddDays(-1), Convert.ToDateTime(Db.Scalar(cn, "select r.fechasolicitada from requisiciones r join requisicionesdetalle d on d.numerorequisicion = r.numerorequisicion where d.codigoproducto = :p0", producto)));
 				Assert.Equal(0, grid.Rows.Count);
 				Ui.Press(Keys.F12);
 				Application.DoEvents();
