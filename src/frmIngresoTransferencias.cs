@@ -985,15 +985,17 @@ namespace Galnelin.Bodega
 						if (AlertasSistema.Question("La transferencia se ha guardado con exito, Desea imprimir el reporte?") == DialogResult.Yes)
 							cmdImprimir_Click(sender, e);
 						// This makes sure the connection is open before it is handed to the
-						// automatic-entry form opened next.
+						// automatic-entry form opened next. A pooled connection goes back to the
+						// pool when this form closes, so that form then takes one of its own.
 						if (this.pscConnection.State != System.Data.ConnectionState.Open)
 						{
 							this.pscConnection.Open();
 						}
-						new frmIngresoTransferenciasAutomatico(this.pscConnection, this.sSucursal, this.tTransfer.Destino,this.tTransfer.NumeroTransferencia)
-						{
-							MdiParent = this.MdiParent
-						}.Show();
+						frmIngresoTransferenciasAutomatico frmAutomatico = this.usandoPool
+							? new frmIngresoTransferenciasAutomatico(this.pscConnection.ConnectionString, this.sSucursal, this.tTransfer.Destino, this.tTransfer.NumeroTransferencia)
+							: new frmIngresoTransferenciasAutomatico(this.pscConnection, this.sSucursal, this.tTransfer.Destino,this.tTransfer.NumeroTransferencia);
+						frmAutomatico.MdiParent = this.MdiParent;
+						frmAutomatico.Show();
 
 						// The form is reset to a fresh transfer before closing. The handler ends
 						// by closing the form either way.

@@ -269,7 +269,8 @@ namespace Galnelin.Bodega.Tests.Transferencias
 			}
 		}
 
-		// Transferencia pro forma > Transferir (F5): the saved pro forma opens as an outgoing transfer with its number locked.
+		// Transferencia pro forma > Transferir (F5): the saved pro forma opens as an outgoing transfer with its number locked; saved, its
+		// receiving side is entered on a connection of its own.
 		[Fact]
 		public void TransfersASavedProForma()
 		{
@@ -299,6 +300,16 @@ namespace Galnelin.Bodega.Tests.Transferencias
 				Assert.False(Ui.Get<Control>(salida, "txtNumeroTransferencia").Enabled);
 				Assert.Equal(numero, Ui.Get<Control>(salida, "txtNumeroTransferencia").Text);
 				Assert.Equal(producto, Ui.Get<UltraGrid>(salida, "grdDetalle").Rows.Single().Cells["codigoproducto"].Value.ToString().Trim());
+
+				// saved: the receiving side opens on a connection of its own, which the pool does not hand out again once this screen closes
+				Ui.Click(salida, "cmdGuardar");
+				Assert.True(salida.IsDisposed);
+				var entrada = main.MdiChildren.OfType<frmIngresoTransferenciasAutomatico>().Single();
+				var pool = Galnelin.Core.ConnectionPool.InstanceOf(cn.ConnectionString);
+				var libre = pool.Open();
+				Assert.NotSame(Ui.Get<Devart.Data.PostgreSql.PgSqlConnection>(entrada, "pscConnection"), libre);
+				pool.Close(libre);
+				Assert.Empty(errores);
 			}
 			finally
 			{
