@@ -1,5 +1,5 @@
 // Compras > Pedidos > Mantenimiento de pedidos: an order being created is loaded and sent to the supplier (status e -> p); Importar Factura
-// stores a workbook's lines; an order made by Mover opens; a row chosen by its selector is deleted; an order exported to Excel.
+// stores a workbook's lines; an order made by Mover opens; a row chosen by its selector is deleted; an order exported to Excel; confirming all lines.
 using System;
 using System.IO;
 using System.Linq;
@@ -96,6 +96,34 @@ namespace Galnelin.Bodega.Tests.Compras
 				Assert.Equal(new[] { "Desea borrar la fila seleccionada" }, dialogs.Said);
 				Assert.Equal("A100", Db.Scalar(cn, "select string_agg(oem, ',') from pedidosdetalle where numeropedido = :p0", pedido));
 				Assert.Equal("A100", grid.Rows.Single().Cells["oem"].Value);
+			}
+		}
+
+		// The first line active, "Cambiar Todo el Pedido a Confirmado" clicked and the line left: it stores its own ordered quantity and price as
+		// confirmed; the same with "Aplicar Cuadre" and its loaded ones.
+		[Fact]
+		public void ConfirmingAllStoresTheActiveLinesOwnValues()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs())
+			{
+				string proveedor = Datos.Proveedor(cn), pedido = Datos.Pedido(cn, proveedor, "e");
+				Db.Scalar(cn, "insert into pedidosdetalle (numeropedido, codigoproveedor, codigoproducto, oem, descripcion, cantidadpedido, preciopedido, cantidad, precio) " +
+					"values (:p0, :p1, :p2, 'A100', 'A100', 2, 5, 1, 3), (:p0, :p1, :p2, 'A200', 'A200', 7, 9, 6, 8)", pedido, proveedor, Filas.Producto(cn, "01", 0, 10));
+				const string lineas = "select string_agg(oem || '|' || cantidad || '|' || precio::numeric(10,2), ',' order by oem) from pedidosdetalle where numeropedido = :p0";
+				var form = Abrir(main, proveedor, pedido);
+				var detalle = Ui.Get<Control>(form, "cPedido_Detalle1");
+				var grid = Ui.Get<UltraGrid>(detalle, "grdDetalle");
+				Teclado.Click(grid, 1, "descripcion");
+				Ui.Click(detalle, "cmdPedidoConfirmado");
+				Teclado.Click(grid, 2, "descripcion");
+				Assert.Equal("A100|2|5.00,A200|6|8.00", Db.Scalar(cn, lineas, pedido));
+				Teclado.Click(grid, 1, "descripcion");
+				Ui.Click(detalle, "cmdAplicarCuadre");
+				Teclado.Click(grid, 2, "descripcion");
+				Assert.Equal("A100|1|3.00,A200|7|9.00", Db.Scalar(cn, lineas, pedido));
+				Assert.Empty(dialogs.Said);
 			}
 		}
 

@@ -2384,12 +2384,17 @@ namespace Galnelin.Bodega.V2.Pedidos.Componentes
         {
             // This copies ordered quantity and price into the confirmed columns of every row in
             // the grid. Each assignment raises AfterCellUpdate, which colours the row and
-            // recomputes totals. Nothing is written to the database until the rows are saved.
+            // recomputes totals, and copies the value into cdDetalle: the active row's record
+            // for the active row, a scratch record for any other row. Nothing is written to the
+            // database until the rows are saved.
+            PedidoDetalle activo = cdDetalle;
             foreach (UltraGridRow r in grdDetalle.Rows)
             {
+                cdDetalle = r == grdDetalle.ActiveRow ? activo : new PedidoDetalle(pscConnection);
                 r.Cells["cantidad"].Value = r.Cells["cantidadpedido"].Value;
                 r.Cells["precio"].Value = r.Cells["preciopedido"].Value;
             }
+            cdDetalle = activo;
         }
 
         private void grdDetalle_BeforeRowsDeleted(object sender, BeforeRowsDeletedEventArgs e)
@@ -2416,13 +2421,16 @@ namespace Galnelin.Bodega.V2.Pedidos.Componentes
 
         private void ultraButton1_Click(object sender, EventArgs e)
         {
+            PedidoDetalle activo = cdDetalle;
             foreach (UltraGridRow r in grdDetalle.Rows)
             {
                 // This applies the cuadre values to the confirmed columns of every row, in the
                 // same way as confirming the whole order.
+                cdDetalle = r == grdDetalle.ActiveRow ? activo : new PedidoDetalle(pscConnection);
                 r.Cells["cantidad"].Value = r.Cells["cantidadcuadre"].Value;
                 r.Cells["precio"].Value = r.Cells["preciocuadre"].Value;
             }
+            cdDetalle = activo;
         }
 
         private void ultraLabel5_Click(object sender, EventArgs e)
