@@ -20,9 +20,9 @@ namespace Galnelin.Bodega.ModuloAportaciones
 
         public frmRegistroDeAportaciones(PgSqlConnection pConnection, string pSucursalActual, UsersLogin pUserLogin)
         {
-            // Both background workers write to lblArchivosEncontrados and the grids directly from
-            // their own threads (WriteLog hands its text to the UI thread). With this set to false,
-            // WinForms does not throw on those cross-thread calls.
+            // Both background workers read the grids from their own threads; their writes to the
+            // log, lblArchivosEncontrados and the grids are posted to the UI thread. With this set
+            // to false, WinForms does not throw on those cross-thread reads.
             CheckForIllegalCrossThreadCalls = false;
             InitializeComponent();
 
@@ -145,24 +145,27 @@ namespace Galnelin.Bodega.ModuloAportaciones
                                 // listed.
                                 if (archivo.EndsWith(".csv") && File.Exists(archivo))
                                 {
+                                    // The file is listed on the UI thread, which owns the grid and its table.
+                                    BeginInvoke(new Action(() =>
+                                    {
+                                        dsAportaciones.procesamiento_archivos_logRow rowArchivoAportacion = (dsAportaciones.procesamiento_archivos_logRow)dsAportaciones1.procesamiento_archivos_log.NewRow();
 
-                                    dsAportaciones.procesamiento_archivos_logRow rowArchivoAportacion = (dsAportaciones.procesamiento_archivos_logRow)dsAportaciones1.procesamiento_archivos_log.NewRow();
+                                        rowArchivoAportacion.ruta_archivo = archivo;
+                                        // The creation time is kept as text in the current culture.
+                                        // ParsearArchivoCSV parses it back with DateTime.Parse in that
+                                        // same culture.
+                                        rowArchivoAportacion.fecha_archivo = File.GetCreationTime(archivo).ToString();
+                                        rowArchivoAportacion.aportante = configuracionArchivo.Aportante;
+                                        rowArchivoAportacion.sucursal = configuracionArchivo.Sucursal;
+                                        rowArchivoAportacion.procesado = false;
 
-                                    rowArchivoAportacion.ruta_archivo = archivo;
-                                    // The creation time is kept as text in the current culture.
-                                    // ParsearArchivoCSV parses it back with DateTime.Parse in that
-                                    // same culture.
-                                    rowArchivoAportacion.fecha_archivo = File.GetCreationTime(archivo).ToString();
-                                    rowArchivoAportacion.aportante = configuracionArchivo.Aportante;
-                                    rowArchivoAportacion.sucursal = configuracionArchivo.Sucursal;
-                                    rowArchivoAportacion.procesado = false;
+                                        this.dsAportaciones1.procesamiento_archivos_log.Rows.Add(rowArchivoAportacion);
 
-                                    this.dsAportaciones1.procesamiento_archivos_log.Rows.Add(rowArchivoAportacion);
-
-                                    WriteLog("Agregando nuevo archivo a listado de procesamiento: " + archivo);
-                                    // The running count lives only in the label text, which
-                                    // cmdIniciar_Click resets to "0".
-                                    lblArchivosEncontrados.Text = (Convert.ToInt32(lblArchivosEncontrados.Text.Trim()) + 1).ToString();
+                                        WriteLog("Agregando nuevo archivo a listado de procesamiento: " + archivo);
+                                        // The running count lives only in the label text, which
+                                        // cmdIniciar_Click resets to "0".
+                                        lblArchivosEncontrados.Text = (Convert.ToInt32(lblArchivosEncontrados.Text.Trim()) + 1).ToString();
+                                    }));
                                 }
                             }
                         }
@@ -231,11 +234,14 @@ namespace Galnelin.Bodega.ModuloAportaciones
         {
             try
             {
-                errorProvider1.Clear();
-                // Each search starts from an empty list, so ids and processed flags from an
-                // earlier search are dropped.
-                dsAportaciones1.detalle_aportaciones.Clear();
-                dsAportaciones1.procesamiento_archivos_log.Clear();
+                BeginInvoke(new Action(() =>
+                {
+                    errorProvider1.Clear();
+                    // Each search starts from an empty list, so ids and processed flags from an
+                    // earlier search are dropped.
+                    dsAportaciones1.detalle_aportaciones.Clear();
+                    dsAportaciones1.procesamiento_archivos_log.Clear();
+                }));
 
                 foreach (UltraGridRow row in grdDirectorio.Rows)
                 {
@@ -383,19 +389,22 @@ namespace Galnelin.Bodega.ModuloAportaciones
             catch (Exception ex)
             {
                 this.WriteLog("Error al registrar en base de datos el archivo: " + rutaArchivo + " , " + ex.Message);
-                fila.Appearance.BackColor = Color.Red;
+                BeginInvoke(new Action(() => fila.Appearance.BackColor = Color.Red));
                 return;
             }
 
             // The grid's fileid is replaced by the id the database returns. LlenarAportaciones
             // later queries by that value.
             intAportacionArchivoID = intProcedimientoAlmacenado;
-            fila.Cells["fileid"].Value = intProcedimientoAlmacenado;
+            BeginInvoke(new Action(() =>
+            {
+                fila.Cells["fileid"].Value = intProcedimientoAlmacenado;
 
-            fila.Update();
-            fila.Refresh();
+                fila.Update();
+                fila.Refresh();
 
-            this.grdArchivosProcesados.UpdateData();
+                this.grdArchivosProcesados.UpdateData();
+            }));
 
             try
             {
@@ -445,14 +454,14 @@ namespace Galnelin.Bodega.ModuloAportaciones
                     catch (Exception ex)
                     {
                         WriteLog("Error en parseo: " + ex.Message);
-                        fila.Appearance.BackColor = Color.Red;
+                        BeginInvoke(new Action(() => fila.Appearance.BackColor = Color.Red));
                         return;
                     }
                 }
 
                 // The file is marked processed only when the reader finishes without an exception
                 // escaping this block.
-                fila.Cells["procesado"].Value = true;
+                BeginInvoke(new Action(() => fila.Cells["procesado"].Value = true));
             }
             catch (Exception ex)
             {

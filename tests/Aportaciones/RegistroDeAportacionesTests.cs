@@ -35,6 +35,11 @@ namespace Galnelin.Bodega.Tests.Aportaciones
 					// the log is written on the screen's own thread only (a worker writing it hangs Mono's X11 layer while the screen paints it)
 					int pantalla = System.Threading.Thread.CurrentThread.ManagedThreadId, escritoDesdeOtroHilo = 0;
 					Ui.Get<Control>(form, "txtLog").TextChanged += (s, e) => { if (System.Threading.Thread.CurrentThread.ManagedThreadId != pantalla) escritoDesdeOtroHilo++; };
+					// and so are the count of files found and the listed files' grid
+					Ui.Get<Control>(form, "lblArchivosEncontrados").TextChanged += (s, e) => { if (System.Threading.Thread.CurrentThread.ManagedThreadId != pantalla) escritoDesdeOtroHilo++; };
+					var listado = Ui.Get<System.Data.DataSet>(form, "dsAportaciones1").Tables["procesamiento_archivos_log"];
+					listado.RowChanged += (s, e) => { if (System.Threading.Thread.CurrentThread.ManagedThreadId != pantalla) escritoDesdeOtroHilo++; };
+					listado.TableCleared += (s, e) => { if (System.Threading.Thread.CurrentThread.ManagedThreadId != pantalla) escritoDesdeOtroHilo++; };
 					// the folder the user picks in the folder dialog of "Agregar"
 					Ui.Get<UltraGrid>(form, "grdDirectorio").DisplayLayout.Bands[0].AddNew().Cells["directorio_raiz"].Value = carpeta;
 
