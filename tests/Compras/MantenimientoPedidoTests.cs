@@ -1,5 +1,5 @@
 // Compras > Pedidos > Mantenimiento de pedidos: an order being created is loaded and sent to the supplier (status e -> p); Importar Factura
-// stores a workbook's lines; an order made by Mover opens; a row chosen by its selector is deleted; an order exported to Excel; confirming all lines.
+// stores a workbook's lines; an order made by Mover opens; a row chosen by its selector is deleted; an order exported to Excel; confirming all lines; a line edited after Salvar.
 using System;
 using System.IO;
 using System.Linq;
@@ -127,6 +127,33 @@ namespace Galnelin.Bodega.Tests.Compras
 			}
 		}
 
+		// The second line's confirmed quantity typed and Salvar clicked, then typed again and the line left: the line stores the new quantity,
+		// the first line keeps its own.
+		[Fact]
+		public void ALineEditedAgainAfterSalvarStoresItsOwnValue()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs())
+			{
+				string proveedor = Datos.Proveedor(cn), pedido = Datos.Pedido(cn, proveedor, "e");
+				Db.Scalar(cn, "insert into pedidosdetalle (numeropedido, codigoproveedor, codigoproducto, oem, descripcion, cantidadpedido, preciopedido, cantidad, precio) " +
+					"values (:p0, :p1, :p2, 'A100', 'A100', 3, 20, 3, 20), (:p0, :p1, :p2, 'A200', 'A200', 3, 20, 3, 20)", pedido, proveedor, Filas.Producto(cn, "01", 0, 10));
+				const string lineas = "select string_agg(oem || '|' || cantidad, ',' order by oem) from pedidosdetalle where numeropedido = :p0";
+				var form = Abrir(main, proveedor, pedido);
+				var grid = Ui.Get<UltraGrid>(Ui.Get<Control>(form, "cPedido_Detalle1"), "grdDetalle");
+				Teclado.Click(grid, 2, "cantidad");
+				Teclado.Type(grid, "5", Keys.Tab);
+				Ui.Click(form, "cmdSalvar");
+				Assert.Equal("A100|3,A200|5", Db.Scalar(cn, lineas, pedido));
+				Teclado.Click(grid, 2, "cantidad");
+				Teclado.Type(grid, "6", Keys.Tab);
+				Teclado.Click(grid, 1, "descripcion");
+				Assert.Equal("A100|3,A200|6", Db.Scalar(cn, lineas, pedido));
+				Assert.Equal(new[] { "Los cambios se han guardado." }, dialogs.Said);
+			}
+		}
+
 		// Origen: a line's country picked by Alt+Down, Down and Return (the list's first), Salvar, the order loaded again: the line stores the
 		// country's id and shows its name.
 		[Fact]
@@ -223,7 +250,7 @@ namespace Galnelin.Bodega.Tests.Compras
 		}
 
 		// Importar Factura on an order being created, a workbook with an OEM of the order (9 @ 46.5) and a new one (4 @ 33): the existing line is
-		// updated, the new one added, and a Salvar after it stores.
+		// updated, the new one added; the line active before it is edited and left, and a Salvar after it stores.
 		[Fact]
 		public void ImportsAnInvoiceWorkbookIntoTheOrder()
 		{
@@ -261,13 +288,20 @@ namespace Galnelin.Bodega.Tests.Compras
 					((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialogo)).PerformClick();
 				};
 				archivo.Start();
+				var grid = Ui.Get<UltraGrid>(detalle, "grdDetalle");
+				Teclado.Click(grid, 1, "descripcion");
 				Ui.Click(detalle, "cmdImportar");
 				Assert.Empty(dialogs.Said);
 				const string lineas = "select string_agg(oem || '|' || cantidadpedido || '|' || preciopedido::numeric(10,2), ',' order by oem) from pedidosdetalle where numeropedido = :p0";
 				Assert.Equal("A" + clave + "|9|46.50,B" + clave + "|4|33.00", Db.Scalar(cn, lineas, pedido));
+				// the line that was active before the import, its ordered quantity typed and the line left
+				Teclado.Click(grid, 1, "cantidadpedido");
+				Teclado.Type(grid, "7", Keys.Tab);
+				Teclado.Click(grid, 2, "descripcion");
+				Assert.Equal("A" + clave + "|7|46.50,B" + clave + "|4|33.00", Db.Scalar(cn, lineas, pedido));
 				Ui.Click(form, "cmdSalvar");
 				Assert.Equal(new[] { "Los cambios se han guardado." }, dialogs.Said);
-				Assert.Equal("A" + clave + "|9|46.50,B" + clave + "|4|33.00", Db.Scalar(cn, lineas, pedido));
+				Assert.Equal("A" + clave + "|7|46.50,B" + clave + "|4|33.00", Db.Scalar(cn, lineas, pedido));
 			}
 		}
 

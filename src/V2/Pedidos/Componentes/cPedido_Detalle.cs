@@ -2152,6 +2152,12 @@ namespace Galnelin.Bodega.V2.Pedidos.Componentes
             // Totals and colours are computed once, after the whole file.
             CalcularTotal();
             CheckColoring();
+            // cdDetalle describes the active row again, so later edits of that row go to its own
+            // record.
+            if (grdDetalle.ActiveRow != null)
+            {
+                ActivarFila(grdDetalle.ActiveRow);
+            }
         }
 
         /// <summary>
@@ -2192,6 +2198,12 @@ namespace Galnelin.Bodega.V2.Pedidos.Componentes
                     cdDetalle.OperacionSql = OperacionSql.Update;
                     SaveRow();
                 }
+            }
+            // cdDetalle describes the active row again, so later edits of that row go to its own
+            // record.
+            if (grdDetalle.ActiveRow != null)
+            {
+                ActivarFila(grdDetalle.ActiveRow);
             }
         }
 
