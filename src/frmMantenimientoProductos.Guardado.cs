@@ -536,9 +536,8 @@ namespace Galnelin.Bodega
                         com.Parameters.Add("oem", PgSqlType.VarChar).Value = dr.oem;
                         try
                         {
-                            // A null marca in the typed row throws StrongTypingException before
-                            // Add runs, so the "marca" parameter is never created. The lookup in
-                            // the catch then finds no such parameter.
+                            // Add creates the "marca" parameter before a null marca in the typed
+                            // row throws StrongTypingException, so the catch sets it to null.
                             com.Parameters.Add("marca", PgSqlType.VarChar).Value = dr.marca;
                         }
                         catch (StrongTypingException)
