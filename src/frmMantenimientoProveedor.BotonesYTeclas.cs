@@ -286,14 +286,17 @@ namespace Galnelin.Bodega
 
                         }
                     }
+                    else
+                        throw new Exception(pProveedor.Message);
                     trans.Commit();
                 }//try
                 catch (Exception ex)
                 {
-                    // Any exception from the supplier save or a contact call undoes the whole
-                    // transaction.
+                    // A refused supplier save, or any exception from it or a contact call, undoes
+                    // the whole transaction and leaves the screen as it is.
                     trans.Rollback();
                     AlertasSistema.Error("El proveedor no se ha podido guardar.\n" + ex.Message);
+                    return;
                 }
                     CargarCombos();
                     AlertasSistema.Info("Se ha registrado la informacion del Proveedor : " + pProveedor.NombreEmpresa + ", con el Codigo No. " + pProveedor.Codigo);

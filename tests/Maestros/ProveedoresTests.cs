@@ -1,7 +1,8 @@
 // Maestros > Generales > Proveedores: the RTN typed into its box after a click in it; the RTN's check and Ciudad's drop-down;
 // Alt+Down in Ciudad; a click after the new supplier's question; a new supplier given another's RTN, Yes or No; an unknown code; País picked
 // with Return in its open list, then the postal code; Ciudad picked with a click, then F4, Down and Return in its list, and F9;
-// a new supplier with two contacts and a DET classification, refused once, stored, reloaded, a contact removed and F9; no code, the CAI tab.
+// a new supplier with two contacts and a DET classification, refused once, stored, reloaded, a contact removed and F9; no code, the CAI tab;
+// a blank name, then a contact with no Puesto: each failed save keeps the screen.
 using System;
 using System.Linq;
 using System.Reflection;
@@ -368,6 +369,53 @@ namespace Galnelin.Bodega.Tests.Maestros
 				Application.DoEvents();
 				Assert.Equal(2, dialogs.Said.Count(s => s.StartsWith("Se ha registrado la informacion del Proveedor")));
 				Assert.Equal("NOMBRE0|Vendedor", Db.Scalar(cn, "select string_agg(c.nombrecontacto || '|' || t.descripcion, ';') from contactosproveedores c join tipocontacto t using (tipocontacto) where c.codigoproveedor = :p0", proveedor));
+			}
+		}
+
+		// A loaded supplier whose name is only a blank, then given a contact with no Puesto: each Guardar fails, says so and no more,
+		// and keeps what the screen holds; with the name and the Puesto given, Guardar stores the supplier with the contact.
+		[Fact]
+		public void AFailedSaveKeepsTheScreen()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs())
+			{
+				string codigo = "PR" + Filas.Clave();
+				int ciudad = Convert.ToInt32(Db.Scalar(cn, "insert into ciudades (nombre) values (:p0) returning codigociudad", "CIUDAD " + Filas.Clave()));
+				Db.Scalar(cn, "insert into proveedores (codigoproveedor, nombre, nombreempresa, direccion, telefono, moneda, pais, clasificacion_proveedor, activo, fechavencimientoretencion) values (:p0, 'Uno', 'Uno', 'Calle 1', '2222-3333', 1, 'JAPON', 'EXTRANJERO', true, current_date)", codigo);
+				main.Show();
+				Ui.Menu(main, "mMaestrosG_Proveedores");
+				var form = main.MdiChildren.OfType<frmMantenimientoProveedor>().Single();
+				Control caja = Ui.Get<Control>(form, "cbxCodigo").Controls[0];
+				Teclado.Click(caja, new System.Drawing.Point(5, 5));
+				Ui.Write(codigo);
+				Teclado.Press(caja, Keys.Tab);
+				Ui.Type(form, "txtDireccion", "Calle 2");
+				Ui.Type(form, "txtNombre", " ");
+				Ui.Click(form, "cmdSalvar");
+				Application.DoEvents();
+				Assert.Equal(new[] { "El proveedor no se ha podido guardar.\nEl proveedor debe tener un nombre." }, dialogs.Said);
+				Ui.Type(form, "txtNombre", "Uno");
+				var contactos = Ui.Get<Galnelin.Bodega.DataSets.dsProveedores>(form, "dsProveedores1").contactos_proveedores;
+				var contacto = contactos.Newcontactos_proveedoresRow();
+				contacto.nombrecontacto = "NOMBRE";
+				contacto.apellidocontacto = "APELLIDO";
+				contacto.cargo = "JEFE";
+				contacto.codigo_ciudad = ciudad;
+				contactos.Rows.Add(contacto);
+				Ui.Click(form, "cmdSalvar");
+				Application.DoEvents();
+				Assert.Equal(2, dialogs.Said.Count);
+				Assert.StartsWith("El proveedor no se ha podido guardar.", dialogs.Said[1]);
+				Assert.Equal("Calle 2", Ui.Get<Control>(form, "txtDireccion").Text);
+				Assert.Equal("Calle 1", Db.Scalar(cn, "select direccion from proveedores where codigoproveedor = :p0", codigo));
+
+				contacto.tipocontacto = 1;
+				Ui.Click(form, "cmdSalvar");
+				Application.DoEvents();
+				Assert.StartsWith("Se ha registrado la informacion del Proveedor", dialogs.Said.Last());
+				Assert.Equal("Calle 2|NOMBRE", Db.Scalar(cn, "select p.direccion || '|' || c.nombrecontacto from proveedores p join contactosproveedores c using (codigoproveedor) where p.codigoproveedor = :p0", codigo));
 			}
 		}
 	}
