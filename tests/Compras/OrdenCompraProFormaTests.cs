@@ -4,7 +4,8 @@
 // order's line keeps its per-unit discount when loaded; an annulled order loads as annulled; a recipient left unticked stays so, stored once;
 // Nuevo clears the footer's sum of a changed order, and a deleted line leaves the footer's sum of the lines left; two stored orders, the
 // second generated first, each print their own supplier and total and the first can still be generated; a code taken by F2 into the add
-// row fills its line, and the add row is empty once the line is made; an OEM typed into the add row fills its line with the product's code.
+// row fills its line, and the add row is empty once the line is made; an OEM typed into the add row fills its line with the product's code;
+// a save that fails sends no authorisation request.
 using System;
 using System.Linq;
 using System.Reflection;
@@ -482,6 +483,32 @@ namespace Galnelin.Bodega.Tests.Compras
 				Assert.Equal(2, grid.Rows.Count);
 				UltraGridRow linea = grid.Rows[1];
 				Assert.Equal(new object[] { producto, oem, "Producto " + producto }, new[] { linea.Cells["codigoproducto"].Value, linea.Cells["oem"].Value, linea.Cells["descripcion"].Value });
+			}
+		}
+
+		// A stored order loaded, its supplier code changed to one that does not exist, Enviar autorización: the save's error, and no
+		// request is offered for the order as stored.
+		[Fact]
+		public void AFailedSaveSendsNoAuthorisationRequest()
+		{
+			string proveedor = "P" + Filas.Clave();
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			{
+				main.Show();
+				Ui.Menu(main, "mCompras_OrdenCompraProForma");
+				var form = main.MdiChildren.OfType<frmOrdenCompraProForma>().Single();
+				int id;
+				using (new Dialogs(DialogResult.Yes, DialogResult.Yes))
+					id = GuardarProForma(cn, form, proveedor, "Repuestos del Norte", 4, 72);
+				using (var dialogs = new Dialogs())
+				{
+					Ui.Get<UltraNumericEditor>(form, "txtNumeroOrdenCompra").Value = id;
+					Ui.Validate(form, "txtNumeroOrdenCompra");
+					Ui.Type(form, "txtCodigoProveedor", "X" + proveedor);
+					Ui.Click(form, "cmdEnviarAutorizacion");
+					Assert.Equal(new[] { "Error al Guardar La Orden de Compra\nEl proveedor X" + proveedor + " no existe." }, dialogs.Said);
+				}
 			}
 		}
 	}

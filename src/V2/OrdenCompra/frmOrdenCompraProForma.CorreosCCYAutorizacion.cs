@@ -196,8 +196,10 @@ namespace Galnelin.Bodega.V2.OrdenCompra
         private void cmdEnviarAutorizacion_Click(object sender, EventArgs e)
         {
             // The save runs first and refreshes the e-mail counts through ConsultarConteosCorreos,
-            // so the PARA count checked below is the one read after saving.
-            guardarOrdenCompra(sender, e);
+            // so the PARA count checked below is the one read after saving. A failed save sends
+            // nothing.
+            if (!guardarOrdenCompra(sender, e))
+                return;
 
             // At least one PARA address must be selected, and the order must pass
             // listaParaEnviarAutorizacion, before a request is sent. Both failures show the same
@@ -301,11 +303,13 @@ namespace Galnelin.Bodega.V2.OrdenCompra
                 }
             }
         }
-        private void guardarOrdenCompra(object sender, EventArgs e)
+        private bool guardarOrdenCompra(object sender, EventArgs e)
         {
             // The order, its lines and the PARA and CC e-mails are saved inside one transaction.
-            // An exception before the commit rolls all of it back and shows the message.
+            // An exception before the commit rolls all of it back and shows the message. Any
+            // exception returns false.
             PgSqlTransaction tr = this.psConnection.BeginTransaction();
+            bool guardada = false;
             try
             {
                 //Actualiza la orden de compra
@@ -332,6 +336,7 @@ namespace Galnelin.Bodega.V2.OrdenCompra
                 // The commit must come before the Enter handler below, so that the reload reads
                 // the saved order.
                 tr.Commit();
+                guardada = true;
                 // The saved ID is put in the box before the simulated Enter, because the key
                 // handler loads whatever order number the box holds.
                 txtNumeroOrdenCompra.Value = Orden.OrdenCompraID;
@@ -340,11 +345,14 @@ namespace Galnelin.Bodega.V2.OrdenCompra
 
                 //para que nos actualice la cantidad de los correos en el botton Para y DE
                 ConsultarConteosCorreos();
+                return true;
             }
             catch (Exception Ex)
             {
-                tr.Rollback();
+                if (!guardada)
+                    tr.Rollback();
                 MessageBox.Show("Error al Guardar La Orden de Compra\n" + Ex.Message);
+                return false;
             }
         }
 
