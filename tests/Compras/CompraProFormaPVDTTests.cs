@@ -78,6 +78,29 @@ namespace Galnelin.Bodega.Tests.Compras
 			}
 		}
 
+		// Two lines of their own PVDT, the cost check run (Verificador de costos saves every line): each line keeps its own PVDT
+		// (every line was saved with the active line's PVDT, or none when no line was active).
+		[Fact]
+		public void TheCostCheckSavesEachLineWithItsOwnPvdt()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs(DialogResult.OK, DialogResult.Yes))
+			{
+				string proveedor = Datos.Proveedor(cn), uno = Filas.Producto(cn, "01", 10, 5), dos = Filas.Producto(cn, "01", 10, 5), documento = "F" + Filas.Clave();
+				Datos.LineaProForma(cn, documento, proveedor, uno, 10, 7m);
+				Datos.LineaProForma(cn, documento, proveedor, dos, 10, 8m);
+				Db.Scalar(cn, "update comprasdetalle_p set pvdt = case codigoproducto when :p1 then 9 else 20 end where numerodocumento = :p0", documento, uno);
+				var form = Abrir(main, documento, proveedor);
+				Ui.Click(form, "cmdSalvar");
+				Assert.Equal(2, Ui.Get<UltraGrid>(Ui.Get<Control>(form, "cCompra_DetallePVDT1"), "grdDetalle").Rows.Count);
+
+				Ui.Click(form, "cmdEjecutarVerificadorCostos");
+				Assert.Equal(2, dialogs.Said.Count);
+				Assert.Equal(uno + "|9," + dos + "|20", Db.Scalar(cn, "select string_agg(codigoproducto || '|' || pvdt::float, ',' order by pvdt) from comprasdetalle_p where numerodocumento = :p0", documento));
+			}
+		}
+
 		// A line typed in the new-line row: every character raises the screen's CellChange, which reads the row's profit cells;
 		// the OEM confirmed with Return fills the code, then the quantity and price are typed and the line left is stored.
 		// A margin typed into UD Calculada stays and gives the line's PVDT from cost, freight factor and margin, stored with it.

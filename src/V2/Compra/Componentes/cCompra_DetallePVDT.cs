@@ -1727,7 +1727,7 @@ namespace Galnelin.Bodega.V2.Compra.Componentes
 				if (grdDetalle.ActiveRow.IsAddRow)
 					isAddRow = true;
 
-				SaveRow();
+				SaveRow(grdDetalle.ActiveRow);
 
 				// A new row receives the transaction number assigned by the save, replacing the
 				// provisional one.
@@ -1752,11 +1752,11 @@ namespace Galnelin.Bodega.V2.Compra.Componentes
 
 		/// <summary>
 		/// Persists cdDetalle, which must already hold the row built by ActivarFila. The pvdt value
-		/// is read from the active row.
+		/// is read from uRow, the row being saved.
 		/// </summary>
-		private void SaveRow()
+		private void SaveRow(UltraGridRow uRow)
 		{
-            cdDetalle.pro_PVDT = System.Convert.ToDouble(grdDetalle.ActiveRow.Cells["pvdt"].Value);
+            cdDetalle.pro_PVDT = System.Convert.ToDouble(uRow.Cells["pvdt"].Value);
             PgSqlTransaction trans = pscConnection.BeginTransaction();
 
             // Operado marks the line as processed. LoadDetalle paints such rows Lavender and
@@ -1764,7 +1764,7 @@ namespace Galnelin.Bodega.V2.Compra.Componentes
             cdDetalle.Operado = true;
             if (cdDetalle.SalvarBaseDatos())
             {
-                UpdateProductoUtilidad(trans);
+                UpdateProductoUtilidad(trans, uRow);
 
                 trans.Commit();
                 if (grdDetalle.ActiveRow != null)
@@ -2037,7 +2037,7 @@ namespace Galnelin.Bodega.V2.Compra.Componentes
             {
                 ActivarFila(uRow);
                 cdDetalle.OperacionSql = OperacionSql.UPDATE;
-                SaveRow();
+                SaveRow(uRow);
             }
         }
 
@@ -2286,7 +2286,7 @@ namespace Galnelin.Bodega.V2.Compra.Componentes
                     if (System.Convert.ToBoolean(uRow.Cells["borrar"].Text))
                     {
                         cdDetalle.OperacionSql = OperacionSql.DELETE;
-                        SaveRow();
+                        SaveRow(uRow);
                         // The row is saved with DELETE before it is removed from the grid.
                         uRow.Delete(false);
                         break;
@@ -2382,7 +2382,7 @@ namespace Galnelin.Bodega.V2.Compra.Componentes
                         uRow.Cells["costoproducto"].Appearance.BackColor = System.Drawing.Color.LightYellow;                        
 
                         uRow.Update();
-                        SaveRow();
+                        SaveRow(uRow);
                     }
                     else
                     {
@@ -2400,7 +2400,7 @@ namespace Galnelin.Bodega.V2.Compra.Componentes
                             uRow2.Cells["codigoproducto"].Appearance.BackColor = System.Drawing.Color.Red;
                         }
                         uRow2.Update();
-                        SaveRow();
+                        SaveRow(uRow2);
                     }
                 }
             }
@@ -2688,12 +2688,12 @@ namespace Galnelin.Bodega.V2.Compra.Componentes
             
         }
 
-        private void UpdateProductoUtilidad(PgSqlTransaction trans)
+        private void UpdateProductoUtilidad(PgSqlTransaction trans, UltraGridRow uRow)
         {
             //Debe de actualizar la utilidad en la tabla de productos. 
             
-            if (System.Convert.ToInt32(grdDetalle.ActiveRow.Cells["utilidad_detalle_calculada"].Value) == 0 ||
-                System.Convert.ToInt32(grdDetalle.ActiveRow.Cells["pvdt"].Value) == 0)
+            if (System.Convert.ToInt32(uRow.Cells["utilidad_detalle_calculada"].Value) == 0 ||
+                System.Convert.ToInt32(uRow.Cells["pvdt"].Value) == 0)
                 return;
 
             PgSqlCommand csqlCmd2 = new PgSqlCommand
@@ -2703,11 +2703,11 @@ namespace Galnelin.Bodega.V2.Compra.Componentes
                                                                                         :p_pvdt,
                                                                                         :p_numerotrans
                                                                                         );", trans);
-            csqlCmd2.Parameters.Add("p_codigoproducto", PgSqlType.VarChar).Value = grdDetalle.ActiveRow.Cells["codigoproducto"].Value.ToString();
-            csqlCmd2.Parameters.Add("p_utilidad_calculada", PgSqlType.Numeric).Value = System.Convert.ToDouble(grdDetalle.ActiveRow.Cells["utilidad_detalle_calculada"].Value);
+            csqlCmd2.Parameters.Add("p_codigoproducto", PgSqlType.VarChar).Value = uRow.Cells["codigoproducto"].Value.ToString();
+            csqlCmd2.Parameters.Add("p_utilidad_calculada", PgSqlType.Numeric).Value = System.Convert.ToDouble(uRow.Cells["utilidad_detalle_calculada"].Value);
             csqlCmd2.Parameters.Add("p_sucursal", PgSqlType.VarChar).Value = this.Sucursal.NumSucursal;
-            csqlCmd2.Parameters.Add("p_pvdt", PgSqlType.Numeric).Value = System.Convert.ToDouble(grdDetalle.ActiveRow.Cells["pvdt"].Value);
-            csqlCmd2.Parameters.Add("p_numerotrans", PgSqlType.Int).Value = System.Convert.ToInt32(grdDetalle.ActiveRow.Cells["numerotransaccion"].Value);
+            csqlCmd2.Parameters.Add("p_pvdt", PgSqlType.Numeric).Value = System.Convert.ToDouble(uRow.Cells["pvdt"].Value);
+            csqlCmd2.Parameters.Add("p_numerotrans", PgSqlType.Int).Value = System.Convert.ToInt32(uRow.Cells["numerotransaccion"].Value);
 
             csqlCmd2.ExecuteNonQuery();
 
