@@ -1,4 +1,5 @@
-// Compras > Compras > Compra pro forma (anterior): a pro forma created from a confirmed order of the supplier, one line per order line.
+// Compras > Compras > Compra pro forma (anterior): a pro forma created from a confirmed order of the supplier, one line per order line;
+// a price typed in a line costs it.
 using System;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
@@ -25,7 +26,13 @@ namespace Galnelin.Bodega.Tests.Compras
 					Ui.Get<UltraCombo>(form, "cbxPedido").Value = pedido;
 					Ui.Exit(form, "cbxPedido");
 					Assert.Single(dialogs.Said);
-					Assert.Equal(1, Ui.Get<UltraGrid>(form, "grdCompra").Rows.Count);
+					var grid = Ui.Get<UltraGrid>(form, "grdCompra");
+					Assert.Equal(1, grid.Rows.Count);
+					// a price typed in the line before any currency is picked: the cost is the price in the branch's currency
+					Teclado.Click(grid, 0, "preciocosto");
+					Teclado.Type(grid, "12.5", Keys.Return);
+					Assert.Equal(12.5m, Convert.ToDecimal(grid.Rows[0].Cells["costoproducto"].Value));
+					Assert.Single(dialogs.Said);
 				}
 				Assert.Equal(proveedor, Db.Scalar(cn, "select codigoproveedor from compras_p where numerodocumento = :p0", documento));
 				Assert.Equal(6, Convert.ToInt32(Db.Scalar(cn, "select cantidadpedido from comprasdetalle_p where numerodocumento = :p0 and codigoproducto = :p1", documento, producto)));

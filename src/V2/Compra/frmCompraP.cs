@@ -1034,10 +1034,10 @@ namespace Galnelin.Bodega.V2.Compra
 
                 // The new cost is the entered price converted through the rate of the currency
                 // chosen in cbxMoneda. That rate is only set after the currency combo changes, so
-                // a currency has to be picked before prices are typed. The subtotal is filled only
+                // until a currency is picked the branch's own currency is used. The subtotal is filled only
                 // once a quantity exists. For example, 4 units at 12.50 gives 50.00.
                 case "preciocosto":
-                    ((dsCompraProForma.comprasdetalle_pRow)e.Row).costoproducto = mcCambio.CambioLocalBase(Convert.ToDecimal(e.ProposedValue));
+                    ((dsCompraProForma.comprasdetalle_pRow)e.Row).costoproducto = (mcCambio ?? mcCambioLocal).CambioLocalBase(Convert.ToDecimal(e.ProposedValue));
                     if (e.Row["cantidad"] != DBNull.Value)
                     {
                         ((dsCompraProForma.comprasdetalle_pRow)e.Row).subtotal = ((dsCompraProForma.comprasdetalle_pRow)e.Row).cantidad * Convert.ToDecimal(e.ProposedValue);
