@@ -1,5 +1,5 @@
 // Maestros > Productos > Administración avanzada de productos: the products of a code range listed with their branch stock and disabled state, then those of a brand,
-// then those of two adjustments.
+// then those of two adjustments; the requested-products list opened from a file and turned into requisitions that are mailed.
 using System;
 using System.Linq;
 using System.Reflection;
@@ -100,26 +100,13 @@ namespace Galnelin.Bodega.Tests.Maestros
 			using (var cn = Db.Open())
 			using (var main = new frmPrincipal(cn, "admin", "01"))
 			using (var dialogs = new Dialogs())
-			using (var abrir = new Timer { Interval = 50 })
 			{
 				main.Show();
 				Ui.Menu(main, "mMaestrosG_AdministracionAvanzada");
 				var form = main.MdiChildren.OfType<frmConsultaAdministracionProductoAvanzada>().Single();
 				var lista = Ui.Get<Galnelin.Bodega.AdminProductos.Componentes.cListadoProductosSolicitados>(form, "cListadoProductosSolicitados1");
 				var grid = Ui.Get<UltraGrid>(lista, "grdDetalle");
-				var dialogo = Ui.Get<OpenFileDialog>(lista, "openFileDialog1");
-				dialogo.InitialDirectory = System.IO.Path.GetTempPath(); // the folder the user goes to (the dialog would open on the last one it used, which may be gone)
-				abrir.Tick += delegate
-				{
-					var ventana = (Form)typeof(FileDialog).GetField("form", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialogo);
-					if (ventana == null || !ventana.Visible)
-						return;
-					abrir.Stop();
-					((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialogo)).Text = archivo;
-					((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialogo)).PerformClick();
-				};
-				abrir.Start();
-				Ui.Click(lista, "cmdAbrir");
+				Abrir(lista, archivo);
 				Assert.Equal(2, lista.dsConsultaProductoCAAP1.tablaOrigenDestinoDetalleProductos.Count);
 				// the rows as the grid shows them, those it indents marked by "> "
 				var view = Teclado.View(grid);
@@ -133,6 +120,83 @@ namespace Galnelin.Bodega.Tests.Maestros
 				Assert.Empty(dialogs.Said);
 			}
 			System.IO.File.Delete(archivo);
+		}
+
+		// A list of one product asked by a new branch from another, turned into requisitions with the requester and authoriser picked: one
+		// whose product does not exist is rolled back and reported, with no word of sending; one of a real product is mailed from the asking
+		// branch to the supplying one.
+		[Fact]
+		public void GeneratedRequisitionsAreMailedAndARolledBackOneIsNotSaidSent()
+		{
+			string archivo = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".galnelin"), otro = archivo + "2";
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var autorizar = new Timer { Interval = 50 })
+			{
+				string origen = Filas.Sucursal(cn), destino = Filas.Sucursal(cn), producto = Filas.Producto(cn, origen, 5, 10);
+				Db.Scalar(cn, "update localidades set email = lower(sucursal) || '@empresa.example' where sucursal in (:p0, :p1)", origen, destino);
+				Db.Scalar(cn, "insert into pisos_sucursal (sucursal, piso, codigoproducto) values (:p0, '1', :p1)", destino, producto);
+				autorizar.Tick += delegate
+				{
+					foreach (var f in Application.OpenForms.OfType<frmAutorizarRequisicion>().Where(f => f.Visible && f.DialogResult == DialogResult.None).ToList())
+					{
+						f.cmbSolicitante.Value = "admin";
+						Ui.Type(f, "txtClaveSolicitante", "admin");
+						Ui.Validate(f, "txtClaveSolicitante");
+						f.cmdAutorizado.Value = "admin";
+						Ui.Type(f, "txtClaveAutorizado", "admin");
+						Ui.Key(f, "txtClaveAutorizado", Keys.Enter);
+						Ui.Click(f, "cmdAceptar");
+					}
+				};
+				autorizar.Start();
+				main.Show();
+				Ui.Menu(main, "mMaestrosG_AdministracionAvanzada");
+				var lista = Ui.Get<Galnelin.Bodega.AdminProductos.Componentes.cListadoProductosSolicitados>(main.MdiChildren.OfType<frmConsultaAdministracionProductoAvanzada>().Single(), "cListadoProductosSolicitados1");
+				using (var dialogs = new Dialogs())
+				{
+					System.IO.File.WriteAllText(archivo, "#" + origen + "\n\t$" + destino + "\n\t\tNO" + producto + "\t2\n");
+					Abrir(lista, archivo);
+					Ui.Click(lista, "cmdGenerarRequisicion");
+					Assert.Single(dialogs.Said);
+					Assert.StartsWith("Un Error ocurrio al guardar las requisiciones.", dialogs.Said[0]);
+					Assert.Equal(0L, Convert.ToInt64(Db.Scalar(cn, "select count(*) from requisiciones where sucursalsolicitante = :p0", destino)));
+				}
+				using (var dialogs = new Dialogs())
+				{
+					System.IO.File.WriteAllText(otro, "#" + origen + "\n\t$" + destino + "\n\t\t" + producto + "\t2\n");
+					Abrir(lista, otro);
+					Ui.Click(lista, "cmdGenerarRequisicion");
+					Assert.Equal("Se han enviado satisfactoriamente las requisiciones.\nTotal Requisiciones Enviadas 1", dialogs.Said.Last());
+				}
+				string correo = System.IO.Directory.GetFiles("/tmp/bodega_correos", "*.eml").Select(System.IO.File.ReadAllText)
+					.SingleOrDefault(m => m.Contains("con origen de  " + origen + " con destino a " + destino));
+				Assert.NotNull(correo);
+				Assert.Contains("To: <" + origen.ToLower() + "@empresa.example>", correo);
+			}
+			System.IO.File.Delete(archivo);
+			System.IO.File.Delete(otro);
+		}
+
+		// The list's Abrir with the file picked in its dialog.
+		private static void Abrir(Galnelin.Bodega.AdminProductos.Componentes.cListadoProductosSolicitados lista, string archivo)
+		{
+			var dialogo = Ui.Get<OpenFileDialog>(lista, "openFileDialog1");
+			dialogo.InitialDirectory = System.IO.Path.GetTempPath(); // the folder the user goes to (the dialog would open on the last one it used, which may be gone)
+			using (var abrir = new Timer { Interval = 50 })
+			{
+				abrir.Tick += delegate
+				{
+					var ventana = (Form)typeof(FileDialog).GetField("form", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialogo);
+					if (ventana == null || !ventana.Visible)
+						return;
+					abrir.Stop();
+					((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialogo)).Text = archivo;
+					((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialogo)).PerformClick();
+				};
+				abrir.Start();
+				Ui.Click(lista, "cmdAbrir");
+			}
 		}
 
 		// An empty code range is refused before any search.

@@ -714,6 +714,12 @@ namespace Galnelin.Bodega.AdminProductos.Componentes
 
                         //SE GENERARAN JUGANDO CONNEXION.
                         GenerarRequisicionesNoGeneradas(dlgPersonaSolicitanteAutoriza.cmbSolicitante.Value.ToString(), dlgPersonaSolicitanteAutoriza.cmdAutorizado.Value.ToString());
+                        foreach (RequisicionPiso reqPiso in ListaRequisicionesActual)
+                        {
+                            Galnelin.Core.Bodega.Base.Requisicion requisicion = new Galnelin.Core.Bodega.Base.Requisicion(psConnection, reqPiso.SucursalOrigen, reqPiso.SucursalDestino);
+                            requisicion.RecuperarRegistro(reqPiso.NumeroRequisicion);
+                            requisicionGenerada.Add(requisicion);
+                        }
                         transaccionGeneraremosRequiscion.Commit();
                         CajaDialogo.Information("Se han creado satisfactoriamente las requisiciones.\nSe procedera a enviar las requisiciones por correo electronico.");
                     }
@@ -721,6 +727,7 @@ namespace Galnelin.Bodega.AdminProductos.Componentes
                     {
                         transaccionGeneraremosRequiscion.Rollback();
                         CajaDialogo.Exclamation("Un Error ocurrio al guardar las requisiciones. En cListaProductosSolicitados\n"+Excepcion.Message);
+                        return;
                     }
                     try
                     {
