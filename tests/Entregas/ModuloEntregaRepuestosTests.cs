@@ -2,7 +2,8 @@
 // parts are unread, then released as delivered once the two pending are read; a prize redemption delivered and a transfer received the same way;
 // a credit invoice not yet released at the cash desk refused, and a Guía de transporte then made on the screen stored;
 // the DEVOLUCIONES tile lists a pending return as its card, and a return read whole and released stores the quantity returned on its line; the Guía de transporte lists an address's box and makes its guide, and no second one when the box is read again; a popup of the Módulo closes on a click outside it and with the screen, and ENVIO A DOMICILIO's once the address is stored;
-// a loyalty card handed to the invoice's exclusive client credits the invoice's points times its factor (0: the points alone).
+// a loyalty card handed to the invoice's exclusive client credits the invoice's points times its factor (0: the points alone);
+// an open box is sealed from its image, and an empty one deleted from its menu, while their connection is closed.
 using System;
 using System.Linq;
 using System.Reflection;
@@ -305,6 +306,39 @@ namespace Galnelin.Bodega.Tests.Entregas
 				var fila = Ui.Get<Galnelin.Bodega.Entregas.Entregas_V2.DataSet.dsEntregaTaller>(taller, "dsEntregaTaller1").carretilla.Single(f => f.codigoproducto == producto);
 				Assert.Equal(3, fila.cantidad_enviar);
 				form.Close();
+			}
+		}
+
+		// A self-service box with a packed part, its image clicked while the connection it was built with is closed: the box is sealed;
+		// an empty box deleted from its menu the same way is deleted.
+		[Fact]
+		public void AnOpenBoxIsSealedOrDeletedWhileItsConnectionIsClosed()
+		{
+			string factura = "FC" + Filas.Clave();
+			using (var cn = Db.Open())
+			using (var cerrada = Db.Open())
+			using (var caja = new ctlCajaAbierta())
+			using (var vacia = new ctlCajaAbierta())
+			{
+				int id = Convert.ToInt32(Db.Scalar(cn, "insert into pocketpc.cajas_entregas (numerodocumento, sucursal, numero_caja) values (:p0, '01', 1) returning caja_id", factura));
+				int otra = Convert.ToInt32(Db.Scalar(cn, "insert into pocketpc.cajas_entregas (numerodocumento, sucursal, numero_caja) values (:p0, '01', 2) returning caja_id", factura));
+				Db.Scalar(cn, "insert into pocketpc.cajas_entregas_detalle (caja_id, codigoproducto, tipo, cantidad, sucursal) values (:p0, 'CJ1', 'SUMA', 1, '01')", id);
+				var dicho = new System.Collections.Generic.List<string>();
+				caja.construirControl(cerrada, "01", "admin", factura, 1, id, 1, ctlEncabezadoFusibles.FILTROS_ENTREGA_REPUESTOS.AUTOSERVICIO);
+				caja.OnMostrarNotificacionCajaAbierta += (o, e) => dicho.Add((string)o);
+				vacia.construirControl(cerrada, "01", "admin", factura, 2, otra, 0, ctlEncabezadoFusibles.FILTROS_ENTREGA_REPUESTOS.AUTOSERVICIO);
+				vacia.OnMostrarNotificacionCajaAbierta += (o, e) => dicho.Add((string)o);
+				vacia.onActualizarListaCajas += (o, e) => dicho.Add("relistar");
+
+				cerrada.Close();
+				typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Ui.Get<Control>(caja, "pictureBox1"), new object[] { EventArgs.Empty });
+				Assert.Empty(dicho);
+				Assert.True(Convert.ToBoolean(Db.Scalar(cn, "select terminada from pocketpc.cajas_entregas where caja_id = :p0", id)));
+
+				cerrada.Close();
+				Ui.Get<ToolStripMenuItem>(vacia, "contEliminarCaja").PerformClick();
+				Assert.Equal(new[] { "relistar" }, dicho);
+				Assert.Equal(0L, Convert.ToInt64(Db.Scalar(cn, "select count(*) from pocketpc.cajas_entregas where caja_id = :p0", otra)));
 			}
 		}
 

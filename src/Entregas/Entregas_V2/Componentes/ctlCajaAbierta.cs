@@ -51,13 +51,13 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
         /// </summary>
         void SellarCaja()
         {
+            if (Pro_Conexion.State != System.Data.ConnectionState.Open)
+                Pro_Conexion.Open();
+
             // The validator shows its own message for an empty box and for a query failure, so
             // returning quietly here is enough.
             if (!ValidarHayProductosEmpacados())
                 return;
-
-            if (Pro_Conexion.State != System.Data.ConnectionState.Open)
-                Pro_Conexion.Open();
 
             Devart.Data.PostgreSql.PgSqlCommand PgSqlComand = new Devart.Data.PostgreSql.PgSqlCommand("SELECT * FROM pocketpc.ft_proc_sellar_caja_entregas(:p_numeroFactura, :p_idCaja);", Pro_Conexion);
             PgSqlComand.Parameters.Add("p_numeroFactura", Devart.Data.PostgreSql.PgSqlType.VarChar).Value = Pro_Numero_Factura;
@@ -152,6 +152,9 @@ namespace Galnelin.Bodega.Entregas.Entregas_V2.Componentes
 
         private void contEliminarCaja_Click(object sender, EventArgs e)
         {
+            if (Pro_Conexion.State != System.Data.ConnectionState.Open)
+                Pro_Conexion.Open();
+
             Devart.Data.PostgreSql.PgSqlCommand PgSqlComand = new Devart.Data.PostgreSql.PgSqlCommand("SELECT * FROM pocketpc.ft_proc_eliminar_caja_entregas(:p_idCaja);", Pro_Conexion);
             PgSqlComand.Parameters.Add("p_idCaja", Devart.Data.PostgreSql.PgSqlType.Int).Value = Pro_Id_Caja;
             try
