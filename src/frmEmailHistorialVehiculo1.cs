@@ -68,6 +68,7 @@ namespace Galnelin.Bodega
       this.Text = "Envio Requisicion" + requisicion;
       ar3Reporte = rpt;
       sRequicion = requisicion;
+      sSucursal = System.Configuration.ConfigurationManager.AppSettings["sucursal"];
       bRequisicion = true;
     }
 

@@ -1,5 +1,5 @@
 // Jobs that reach outside the database: a spreadsheet read through OLE DB (its stand-in) and a purchase
-// order mailed to the supplier (arrives at the SMTP receiver that .ci/run starts on port 25).
+// order mailed to the supplier and a requisition mailed from this branch (arrive at the SMTP receiver that .ci/run starts on port 25).
 using System;
 using System.IO;
 using System.Linq;
@@ -88,6 +88,25 @@ namespace Galnelin.Bodega.Tests.Servicios
 			}
 			string mail = Directory.GetFiles("/tmp/bodega_correos", "*.eml").Select(File.ReadAllText).Single(m => m.Contains(asunto));
 			Assert.Contains("Pedido_" + proveedor + "-77.pdf", mail);
+		}
+
+		// The requisition mail screen, given a requisition's report, sends it from this branch's address.
+		[Fact]
+		public void RequisitionMailArrivesFromThisBranch()
+		{
+			string asunto = "Requisicion " + Guid.NewGuid().ToString("N").Substring(0, 8);
+			using (var cn = Db.Open())
+			using (var form = new frmEmailHistorialVehiculo1(cn, new Galnelin.Reportes.rptRequisicion(cn, "01", 1), "1"))
+			using (var dialogs = new Dialogs())
+			{
+				form.Show();
+				Ui.Type(form, "txtTO", "bodega80@empresa.example");
+				Ui.Type(form, "txtSUBJECT", asunto);
+				Ui.Click(form, "cmdsend");
+				Assert.Equal(new[] { "El mensaje se ha enviado al destinatario indicado." }, dialogs.Said);
+			}
+			string mail = Directory.GetFiles("/tmp/bodega_correos", "*.eml").Select(File.ReadAllText).Single(m => m.Contains(asunto));
+			Assert.Contains("From: <bodega01@empresa.example>", mail);
 		}
 	}
 }
