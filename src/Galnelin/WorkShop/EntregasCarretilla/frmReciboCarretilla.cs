@@ -243,12 +243,14 @@ namespace Galnelin.WorkShop.EntregasCarretilla {
                
 
                Boolean encontrado = false;
+               UltraGridRow ultimaFila = null;
                foreach(UltraGridRow row in grDetalle.Rows)
                {
                    // encontrado stays true once any row has matched.
                    if(row.Cells["codigoproducto"].Value.ToString().Trim() == lectorCodigoBarra.DetallesLecturaActual.CodigoProducto.Trim())
                    {
                        encontrado = true;
+                       ultimaFila = row;
                         try
                        {
                            this.ScrollRowToMiddle(row);
@@ -269,7 +271,7 @@ namespace Galnelin.WorkShop.EntregasCarretilla {
                        Int32 diferencia = Convert.ToInt32(row.Cells["diferencia"].Value);
 
                        // In Sumar mode a row whose gap is already zero or negative takes nothing, so the read
-                       // falls through to the next row of the same product.
+                       // falls through to the next row of the same product, and what is left after the last one stays on it.
                        if (diferencia > 0 && ((Operacion)opOperacion.Value) == Operacion.Sumar)
                        {
                            if (lectorCodigoBarra.DetallesLecturaActual.CantidadLeida > Math.Abs(diferencia))
@@ -296,6 +298,7 @@ namespace Galnelin.WorkShop.EntregasCarretilla {
                                        row.Cells["cantidad_en_rechequeo"].Value = (Convert.ToInt32(row.Cells["cantidad_en_rechequeo"].Value) - lectorCodigoBarra.DetallesLecturaActual.CantidadLeida);
                                        break;
                                }
+                               ultimaFila = null;
                                break;
                            }
                        }
@@ -320,6 +323,9 @@ namespace Galnelin.WorkShop.EntregasCarretilla {
                        }
                    }
                }
+               // In Sumar mode what no row's gap took stays on the last row of the product, as an over-read.
+               if (ultimaFila != null && ((Operacion)opOperacion.Value) == Operacion.Sumar)
+                   ultimaFila.Cells["cantidad_en_rechequeo"].Value = Convert.ToInt32(ultimaFila.Cells["cantidad_en_rechequeo"].Value) + lectorCodigoBarra.DetallesLecturaActual.CantidadLeida;
                if(!encontrado)
                {
                    errorProvider1.SetError(txtCommando, "Error no se encuentra este producto en la carreta, dejelo pendiente para la siguiente, no puede entregarlo al taller.");
