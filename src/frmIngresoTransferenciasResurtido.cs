@@ -529,7 +529,10 @@ namespace Galnelin.Bodega
 			pdr.Close();
 
 			// For every article this creates one transfer detail and one missing record, at the
-			// same index in both collections. The grid handlers depend on that pairing.
+			// same index in both collections. The grid handlers depend on that pairing. The lines
+			// of an earlier confirmation are dropped first, so the list is the destination's only.
+			this.tTransfer.Detalle.Clear();
+			this.fecFaltante	=	new FaltanteEnviarCollection(pscConnection);
 			for(int i = 0; i < artIds.Count; i++)
 			{
 				PreTransferenciasDetalle ptdtmp = this.tTransfer.Detalle.NewDetalle(this.txtNumeroTransferencia.Text, this.sSucursal);

@@ -269,6 +269,40 @@ namespace Galnelin.Bodega.Tests.Transferencias
 			}
 		}
 
+		// Transferencia pro forma por resurtido: destination 00 confirmed, changed to 80 and confirmed, then confirmed again: the grid
+		// holds 80's restocking list once, with none of 00's lines.
+		[Fact]
+		public void ResurtidoListsOnlyTheLastDestinationOnce()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs())
+			{
+				string viejo = Filas.Producto(cn, "00", 0, 4), nuevo = Filas.Producto(cn, "80", 0, 4);
+				foreach (var venta in new[] { new[] { "00", viejo }, new[] { "80", nuevo } })
+				{
+					string factura = "F" + Filas.Clave();
+					Db.Scalar(cn, "insert into facturas (numerofactura, sucursal, fechaemision, nombrecliente, total, nula, liberadaencaja, entregadocompletamente, entrego_tarjeta_lealtad, puntos_acreditados) values (:p0, :p1, current_date, 'Cliente', 24, false, true, true, false, false)", factura, venta[0]);
+					Db.Scalar(cn, "insert into facturasdetalle (numerofactura, sucursal, codigoproducto, descripcion, cantidad, cantidadentregada) values (:p0, :p1, :p2, 'Venta', 3, 3)", factura, venta[0], venta[1]);
+				}
+				main.Show();
+				Ui.Menu(main, "mTransferencias_Resurtido");
+				var form = main.MdiChildren.OfType<frmIngresoTransferenciasResurtido>().Single();
+				Ui.Type(form, "txtNumeroTransferencia", "TR" + Filas.Clave());
+				Ui.Key(form, "txtNumeroTransferencia", Keys.Return);
+				foreach (string destino in new[] { "00", "80", "80" })
+				{
+					Ui.Type(form, "txtDestino", destino);
+					Ui.Key(form, "txtDestino", Keys.Return);
+				}
+
+				var codigos = Ui.Get<UltraGrid>(form, "grdDetalle").Rows.Select(r => r.Cells["codigoproducto"].Value.ToString().Trim()).ToList();
+				Assert.Equal(1, codigos.Count(c => c == nuevo));
+				Assert.DoesNotContain(viejo, codigos);
+				Assert.Empty(dialogs.Said);
+			}
+		}
+
 		// Transferencia pro forma > Transferir (F5): the saved pro forma opens as an outgoing transfer with its number locked; saved, its
 		// receiving side is entered on a connection of its own.
 		[Fact]
