@@ -60,6 +60,37 @@ namespace Galnelin.Bodega.Tests.Compras
 			}
 		}
 
+		// Procesar of a loaded order stores the line under its assigned code; the progress, the cursor, the message and the reload
+		// are changed on the screen's own thread only, while the worker writes the lines.
+		[Fact]
+		public void ProcessStoresTheLinesAndShowsItOnTheScreensThread()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs(DialogResult.Yes))
+			{
+				string proveedor = Datos.Proveedor(cn), pedido = Datos.Pedido(cn, proveedor, "e"), producto = Filas.Producto(cn, "01", 0, 10);
+				Db.Scalar(cn, "insert into pedidosdetalle (numeropedido, codigoproveedor, codigoproducto, oem, descripcion, cantidad) values (:p0, :p1, :p2, 'OEM-P', 'PIEZA', 1)", pedido, proveedor, producto);
+				main.Show();
+				Ui.Menu(main, "mCompras_PedidoAportaciones");
+				var form = main.MdiChildren.OfType<Galnelin.Bodega.V2.Pedidos.Pantallas.frmMantenimientoPedidoAportaciones>().Single();
+				Ui.Type(form, "txtproveedor", proveedor);
+				Ui.Type(form, "txtpedido", pedido);
+				Ui.Click(form, "btncargar");
+				int pantalla = System.Threading.Thread.CurrentThread.ManagedThreadId, escritoDesdeOtroHilo = 0;
+				EventHandler otroHilo = (s, e) => { if (System.Threading.Thread.CurrentThread.ManagedThreadId != pantalla) escritoDesdeOtroHilo++; };
+				Ui.Get<Control>(form, "lblProcesando").TextChanged += otroHilo;
+				Ui.Get<Control>(form, "btnProcesar").EnabledChanged += otroHilo;
+				form.CursorChanged += otroHilo;
+				Ui.Get<System.Data.DataSet>(form, "dsMantenimientoProductoAportaciones1").Tables["mantenimientoproductosaportaciones"].TableCleared += (s, e) => otroHilo(s, e);
+
+				Ui.Trabajar(form, "btnProcesar", "ProcesoSegundoPlano");
+				Assert.Equal(new[] { "¿Realmente desea ejecutar esta acción?", "Datos actualizados con exito" }, dialogs.Said);
+				Assert.Equal(producto, Db.Scalar(cn, "select codigoasignado from pedidosdetalle where numeropedido = :p0 and codigoproveedor = :p1", pedido, proveedor));
+				Assert.Equal(0, escritoDesdeOtroHilo);
+			}
+		}
+
 		// Lista de Empaque of an order: a line's quantity changed and a row typed in box 2 with a product code; the footer counts every row
 		// as typed, and Guardar stores the typed row with its product's OEM and description.
 		[Fact]

@@ -945,20 +945,27 @@ namespace Galnelin.Bodega.V2.Pedidos.Pantallas
         /// <summary>
         /// Runs on the worker thread. Each row is written in its own transaction on a second
         /// connection, so a failing row rolls back only itself. Rows before it stay committed and
-        /// are left selected in the grid.
+        /// are left selected in the grid. Its changes to the screen (cursor, lock, grid, progress,
+        /// messages and reload) are posted to the UI thread, without waiting for it.
         /// </summary>
         private void ProcesoSegundoPlano_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
-            this.Cursor = System.Windows.Forms.Cursors.WaitCursor;            
-            BloquearRecursos(true);
+            BeginInvoke(new Action(() =>
+            {
+                this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
+                BloquearRecursos(true);
+            }));
             string sProducto = "";
             // Grid events stay off while rows are selected and read, so the grid's handlers and
             // their queries do not run during the loop. They are turned back on after it.
-            grProductos.EventManager.AllEventsEnabled = false;
-            foreach (UltraGridRow row in this.grProductos.Rows)
+            BeginInvoke(new Action(() =>
             {
-                row.Selected = false;
-            }
+                grProductos.EventManager.AllEventsEnabled = false;
+                foreach (UltraGridRow row in this.grProductos.Rows)
+                {
+                    row.Selected = false;
+                }
+            }));
             PgSqlConnection cProceso = null;
             // A separate connection keeps the worker's transactions apart from pscConnection,
             // which the form's own handlers use. The password is copied on its own because a
@@ -1000,7 +1007,7 @@ namespace Galnelin.Bodega.V2.Pedidos.Pantallas
                         iContador++;
                         // Shows progress as a whole percentage. Row 3 of 8 gives 37.5, which
                         // Math.Round on a decimal rounds to the even 38.
-                        lblProcesando.Text = "Procesando " + iContador + " de " + grProductos.Rows.Count + " ( " + Math.Round(100 * (Convert.ToDecimal(iContador) / Convert.ToDecimal(grProductos.Rows.Count)), 0) + " % )";
+                        BeginInvoke(new Action<string>(t => lblProcesando.Text = t), "Procesando " + iContador + " de " + grProductos.Rows.Count + " ( " + Math.Round(100 * (Convert.ToDecimal(iContador) / Convert.ToDecimal(grProductos.Rows.Count)), 0) + " % )");
                         PgSqlCommand cmdActualizar = new PgSqlCommand("select * from public.sp_inserta_codigo_asignado(:p_detalleid, :p_codigoasignado,:p_codigoproducto,:p_oem,:p_descripcion,:p_marca,:p_min,:p_max,:p_cant_x_vehiculo,:p_costo,:p_codigoproveedor,:p_esmayoreable,:p_unidaddeventa)", cProceso);
                         cmdActualizar.Parameters.Add("p_detalleid", PgSqlType.Int).Value = Convert.ToInt32(row.Cells["detalleid"].Value);
                         cmdActualizar.Parameters.Add("p_codigoasignado", PgSqlType.VarChar).Value = Convert.ToString(row.Cells["codigoasignado"].Value);
@@ -1023,34 +1030,46 @@ namespace Galnelin.Bodega.V2.Pedidos.Pantallas
                         sProducto = "Codigo Producto Asignado: " + Convert.ToString(row.Cells["codigoasignado"].Value) + "\nCodigo Producto: " + Convert.ToString(row.Cells["codigoproducto"].Value);
                         cmdActualizar.ExecuteNonQuery();                        
                         tr.Commit();
-                        row.Selected = true;
+                        BeginInvoke(new Action(() => row.Selected = true));
                     }
                     catch (Exception ex)
                     {
                         tr.Rollback();
-                        MessageBox.Show("Error al actualizar! No se completo la transaccion\n" + ex.Message, "GALNELIN", MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
-                        MessageBox.Show("El Error se origino en la fila donde: " + sProducto);
+                        BeginInvoke(new Action(() =>
+                        {
+                            MessageBox.Show("Error al actualizar! No se completo la transaccion\n" + ex.Message, "GALNELIN", MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                            MessageBox.Show("El Error se origino en la fila donde: " + sProducto);
+                        }));
                         bCompleto = false;
                         break;
                     }                    
                 }
                 cProceso.Dispose();                
-                this.Cursor = System.Windows.Forms.Cursors.Arrow;
-                if (bCompleto)
+                BeginInvoke(new Action(() =>
                 {
-                    MessageBox.Show("Datos actualizados con exito");
-                    cargar_data();
-                }
+                    this.Cursor = System.Windows.Forms.Cursors.Arrow;
+                    if (bCompleto)
+                    {
+                        MessageBox.Show("Datos actualizados con exito");
+                        cargar_data();
+                    }
+                }));
             }
             catch (Exception ex)
             {
                 if (cProceso != null) cProceso.Dispose();
-                MessageBox.Show("Error al actualizar! No se completo la transaccion\n" + ex.Message, "GALNELIN", MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
-                MessageBox.Show("El Error se origino en la fila donde: " + sProducto);
+                BeginInvoke(new Action(() =>
+                {
+                    MessageBox.Show("Error al actualizar! No se completo la transaccion\n" + ex.Message, "GALNELIN", MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                    MessageBox.Show("El Error se origino en la fila donde: " + sProducto);
+                }));
             }
 
-            grProductos.EventManager.AllEventsEnabled = true;            
-            this.Cursor = System.Windows.Forms.Cursors.Arrow;
+            BeginInvoke(new Action(() =>
+            {
+                grProductos.EventManager.AllEventsEnabled = true;
+                this.Cursor = System.Windows.Forms.Cursors.Arrow;
+            }));
         }
         /// <summary>
         /// p true disables every input during processing, and false enables it again.
