@@ -104,5 +104,52 @@ namespace Galnelin.Bodega.Tests.Compras
 				Assert.Equal("5|9", Db.Scalar(cn, "select string_agg(cantidad::varchar, '|' order by numeropedido = :p1) from pedidosdetalle where numeropedido in (:p0, :p1)", pedido, otroPedido));
 			}
 		}
+
+		// The analyser waits on the database for an order's line while the user loads another order: the line's result is not
+		// written on the other order's line (which a new analysis then analyses itself), the analysis ends, and the lines are
+		// written on the screen's thread only.
+		[Fact]
+		public void TheAnalysisIsNotWrittenOnTheLineOfAnOrderLoadedMeanwhile()
+		{
+			using (var cn = Db.Open())
+			using (var bloqueo = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs())
+			{
+				string proveedor = Datos.Proveedor(cn), pedido = Datos.Pedido(cn, proveedor, "c"), otroPedido = Datos.Pedido(cn, proveedor, "c");
+				string producto = Filas.Producto(cn, "01", 0, 5), otro = Filas.Producto(cn, "01", 0, 5);
+				Db.Scalar(cn, "update inventario set maximo = case when codigoproducto = :p0 then 10 else 20 end where codigoproducto in (:p0, :p1)", producto, otro);
+				Db.Scalar(cn, "insert into pedidosdetalle (numeropedido, codigoproveedor, codigoproducto, oem, descripcion, cantidadpedido, cantidad, precio) values (:p0, :p1, :p2, 'OEM', 'Filtro', 5, 5, 10), (:p3, :p1, :p4, 'OEM', 'Filtro', 5, 5, 10)", pedido, proveedor, producto, otroPedido, otro);
+				main.Show();
+				Ui.Menu(main, "mCompras_VerificadorPedidos");
+				var form = main.MdiChildren.OfType<Galnelin.Bodega.V2.Compra.Pantallas.frmVerificadorPedidosCompras>().Single();
+				var grid = Ui.Get<UltraGrid>(form, "grDetalle");
+				var analizador = Ui.Get<System.ComponentModel.BackgroundWorker>(form, "bgEjecutaAnalizadordePedido");
+				int pantalla = System.Threading.Thread.CurrentThread.ManagedThreadId, escritoDesdeOtroHilo = 0;
+				Ui.Get<System.Data.DataSet>(form, "dsVerificadorDePedido1").Tables["detalle_pedido"].RowChanged += (s, e) => { if (System.Threading.Thread.CurrentThread.ManagedThreadId != pantalla) escritoDesdeOtroHilo++; };
+				Ui.Type(form, "txtCodigoProveedor", proveedor);
+				Ui.Type(form, "txtPedido", pedido);
+				Ui.Click(form, "cmdCargarDetallePedido");
+				// the sales the analyser reads are locked until the other order is loaded
+				var transaccion = bloqueo.BeginTransaction();
+				Db.Scalar(bloqueo, "lock table facturas in access exclusive mode");
+				Ui.Click(form, "cmdAnalizarPedido");
+				for (DateTime limite = DateTime.Now.AddMinutes(1); Convert.ToInt32(Db.Scalar(cn, "select count(*) from pg_stat_activity where wait_event_type = 'Lock' and datname = current_database()")) == 0 && DateTime.Now < limite; )
+					Application.DoEvents();
+				Ui.Type(form, "txtPedido", otroPedido);
+				Ui.Click(form, "cmdCargarDetallePedido");
+				transaccion.Rollback();
+				for (DateTime limite = DateTime.Now.AddMinutes(1); analizador.IsBusy && DateTime.Now < limite; )
+					Application.DoEvents();
+				Assert.Equal(0, Convert.ToInt32(grid.Rows[0].Cells["cant_sistema"].Value));
+				Assert.True(Ui.Get<Control>(form, "lblAnalisisCompleto").Visible);
+				Ui.Click(form, "cmdAnalizarPedido");
+				for (DateTime limite = DateTime.Now.AddMinutes(1); analizador.IsBusy && DateTime.Now < limite; )
+					Application.DoEvents();
+				Assert.Equal(otro, grid.Rows[0].Cells["codigoproducto"].Value.ToString().Trim());
+				Assert.Equal(20, Convert.ToInt32(grid.Rows[0].Cells["cant_sistema"].Value));
+				Assert.Equal(0, escritoDesdeOtroHilo);
+			}
+		}
 	}
 }

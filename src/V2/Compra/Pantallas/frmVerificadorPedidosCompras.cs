@@ -238,7 +238,7 @@ namespace Galnelin.Bodega.V2.Compra.Pantallas
         {
             if (!bgEjecutaAnalizadordePedido.CancellationPending)
             {
-                lblAnalisisCompleto.Visible = false;
+                this.Invoke(new MyDelegadoBool(MostrarFinishi), false);
 
                 // A separate connection is opened for the analyser queries.
                 PgSqlConnection conn = new PgSqlConnection(psConnection.ConnectionString);
@@ -264,19 +264,25 @@ namespace Galnelin.Bodega.V2.Compra.Pantallas
 
                     for (int x = 0; x < grDetalle.Rows.Count; x++)
                     {
+                        // The line is taken on the UI thread, which reloads the order, and the
+                        // results below are written to that line there, so a reload meanwhile gets
+                        // none of them on its own lines.
+                        UltraGridRow fila = (UltraGridRow)this.Invoke(new Func<UltraGridRow>(() => x < grDetalle.Rows.Count ? grDetalle.Rows[x] : null));
+                        if (fila == null) break;
+
                         // A null flag becomes false so the Convert.ToBoolean test below treats it
                         // as not analysed.
-                        if (grDetalle.Rows[x].Cells["analizado"].Value == DBNull.Value)
+                        if (fila.Cells["analizado"].Value == DBNull.Value)
                         {
-                            grDetalle.Rows[x].Cells["analizado"].Value = false;
+                            this.Invoke(new Action(() => fila.Cells["analizado"].Value = false));
                         }
 
-                        if (!Convert.ToBoolean(grDetalle.Rows[x].Cells["es_reemplazo"].Value) && !Convert.ToBoolean(grDetalle.Rows[x].Cells["analizado"].Value))
+                        if (!Convert.ToBoolean(fila.Cells["es_reemplazo"].Value) && !Convert.ToBoolean(fila.Cells["analizado"].Value))
                         {
                             #region generador_compra
 
                             Producto producto = new Producto(conn);
-                            string codproducto = grDetalle.Rows[x].Cells["codigoproducto"].Value.ToString().Trim();
+                            string codproducto = fila.Cells["codigoproducto"].Value.ToString().Trim();
                             if (producto.RecuperarRegistro(codproducto))
                             {
                                 #region 
@@ -291,7 +297,7 @@ namespace Galnelin.Bodega.V2.Compra.Pantallas
                                     newQuery.Parameters.Add("p_codigoproducto", PgSqlType.VarChar).Value = codproducto;
                                     newQuery.Parameters.Add("p_num_pedido", PgSqlType.VarChar).Value = txtPedido.Value.ToString().Trim();
                                     newQuery.Parameters.Add("p_codigo_proveedor", PgSqlType.VarChar).Value = txtCodigoProveedor.Value.ToString().Trim();
-                                    newQuery.Parameters.Add("p_detalleid", PgSqlType.Int).Value = grDetalle.Rows[x].Cells["detalleid"].Value;
+                                    newQuery.Parameters.Add("p_detalleid", PgSqlType.Int).Value = fila.Cells["detalleid"].Value;
 
                                     PgSqlDataReader reader = newQuery.ExecuteReader();
 
@@ -301,13 +307,14 @@ namespace Galnelin.Bodega.V2.Compra.Pantallas
                                     try
                                     {
                                     if (reader.Read())
+                                    this.Invoke(new Action(() =>
                                     {
-                                        grDetalle.Rows[x].Cells["cant_sistema"].Value = reader.GetInt32(0);
-                                        grDetalle.Rows[x].Cells["tipo_sugerido"].Value = reader.GetChar(1);
-                                        grDetalle.Rows[x].Cells["porcentaje_diferencia"].Value = reader.GetDecimal(2);
-                                        grDetalle.Rows[x].Cells["base_denominador"].Value = reader.GetDecimal(3);
-                                        grDetalle.Rows[x].Cells["analizado"].Value = true;
-                                    }
+                                        fila.Cells["cant_sistema"].Value = reader.GetInt32(0);
+                                        fila.Cells["tipo_sugerido"].Value = reader.GetChar(1);
+                                        fila.Cells["porcentaje_diferencia"].Value = reader.GetDecimal(2);
+                                        fila.Cells["base_denominador"].Value = reader.GetDecimal(3);
+                                        fila.Cells["analizado"].Value = true;
+                                    }));
                                     }
                                     finally
                                     {
@@ -325,7 +332,7 @@ namespace Galnelin.Bodega.V2.Compra.Pantallas
                                     // This classification runs on the analyser's own connection.
                                     PgSqlCommand cmd = new PgSqlCommand(str2,conn);
                                     cmd.Parameters.Add("p_codigoproducto",PgSqlType.VarChar).Value = codproducto;
-                                    cmd.Parameters.Add("p_oem", PgSqlType.VarChar).Value = grDetalle.Rows[x].Cells["oem"].Value.ToString().Trim();
+                                    cmd.Parameters.Add("p_oem", PgSqlType.VarChar).Value = fila.Cells["oem"].Value.ToString().Trim();
                                     cmd.Parameters.Add("p_incluir_cotizaciones", PgSqlType.Boolean).Value = cControlPedidoAportaciones_Core1.Incluir_Cotizaciones_En_Consulta;
                                     cmd.Parameters.Add("p_codigo_proveedor", PgSqlType.VarChar).Value = txtCodigoProveedor.Text.Trim();
                                     cmd.Parameters.Add("p_num_pedido", PgSqlType.VarChar).Value = txtPedido.Text.Trim();
@@ -335,16 +342,17 @@ namespace Galnelin.Bodega.V2.Compra.Pantallas
                                     // Only an "RPI" result is written and tinted; any other result
                                     // leaves the cell as it was.
                                     if (clasificacion == "RPI")
+                                    this.Invoke(new Action(() =>
                                     {
-                                        grDetalle.Rows[x].Cells["clasificacion_r"].Value = clasificacion;
-                                        grDetalle.Rows[x].Cells["clasificacion_r"].Appearance.BackColor = System.Drawing.Color.LightBlue;
-                                    }
+                                        fila.Cells["clasificacion_r"].Value = clasificacion;
+                                        fila.Cells["clasificacion_r"].Appearance.BackColor = System.Drawing.Color.LightBlue;
+                                    }));
 
                                     #region utilidad Adicional
                                     // The product's extra margin for this order line is loaded and
                                     // shown in the UA column.
-                                    producto.CargarConfiguracionUtilidadAdicional(null, Convert.ToInt32(grDetalle.Rows[x].Cells["detalleid"].Value), 4);
-                                    grDetalle.Rows[x].Cells["utilidad_adicional"].Value = producto.UtilidadAdicionalConfigurada;
+                                    producto.CargarConfiguracionUtilidadAdicional(null, Convert.ToInt32(fila.Cells["detalleid"].Value), 4);
+                                    this.Invoke(new Action(() => fila.Cells["utilidad_adicional"].Value = producto.UtilidadAdicionalConfigurada));
                                     #endregion
                                 }
                                 catch (Exception)
@@ -352,8 +360,11 @@ namespace Galnelin.Bodega.V2.Compra.Pantallas
                                     // Any failure in the queries above marks the line analysed
                                     // with a suggestion of 0, so it is not retried. With any
                                     // ordered quantity above 0 it then shows pink.
-                                    grDetalle.Rows[x].Cells["cant_sistema"].Value = 0;
-                                    grDetalle.Rows[x].Cells["analizado"].Value = true;
+                                    this.Invoke(new Action(() =>
+                                    {
+                                        fila.Cells["cant_sistema"].Value = 0;
+                                        fila.Cells["analizado"].Value = true;
+                                    }));
                                 }
 
                                 #endregion
@@ -369,29 +380,35 @@ namespace Galnelin.Bodega.V2.Compra.Pantallas
                             // above suggested is pink, suggested above ordered is light blue.
                             // Example: ordered 10, suggested 6 gives pink; ordered 4, suggested 6
                             // gives light blue.
-                            int cant_pedido = Convert.ToInt32(grDetalle.Rows[x].Cells["cant_pedido"].Value);
-                            int cant_sistema = Convert.ToInt32(grDetalle.Rows[x].Cells["cant_sistema"].Value);
+                            this.Invoke(new Action(() =>
+                            {
+                            // A line a reload took off the grid meanwhile has no quantities left
+                            // to compare; the loop goes on with the reloaded order's lines.
+                            if (fila.Index < 0) return;
+                            int cant_pedido = Convert.ToInt32(fila.Cells["cant_pedido"].Value);
+                            int cant_sistema = Convert.ToInt32(fila.Cells["cant_sistema"].Value);
 
                             if (cant_pedido == cant_sistema) // -> Blanco
                             {
-                                grDetalle.Rows[x].Cells["cant_sistema"].Appearance.BackColor = System.Drawing.Color.White;
-                                grDetalle.Rows[x].Cells["cant_sistema"].Appearance.BackColor2 = System.Drawing.Color.White;
+                                fila.Cells["cant_sistema"].Appearance.BackColor = System.Drawing.Color.White;
+                                fila.Cells["cant_sistema"].Appearance.BackColor2 = System.Drawing.Color.White;
                             }
                             else if (cant_pedido > cant_sistema) // -> Rojo
                             {
-                                grDetalle.Rows[x].Cells["cant_sistema"].Appearance.BackColor = System.Drawing.Color.LightPink;
-                                grDetalle.Rows[x].Cells["cant_sistema"].Appearance.BackColor2 = System.Drawing.Color.LightPink;
+                                fila.Cells["cant_sistema"].Appearance.BackColor = System.Drawing.Color.LightPink;
+                                fila.Cells["cant_sistema"].Appearance.BackColor2 = System.Drawing.Color.LightPink;
                             }
                             else if (cant_sistema > cant_pedido) // -> Celeste
                             {
-                                grDetalle.Rows[x].Cells["cant_sistema"].Appearance.BackColor = System.Drawing.Color.LightSkyBlue;
-                                grDetalle.Rows[x].Cells["cant_sistema"].Appearance.BackColor2 = System.Drawing.Color.LightSkyBlue;
+                                fila.Cells["cant_sistema"].Appearance.BackColor = System.Drawing.Color.LightSkyBlue;
+                                fila.Cells["cant_sistema"].Appearance.BackColor2 = System.Drawing.Color.LightSkyBlue;
                             }
+                            }));
                             #endregion
 
                             // Apply becomes available once at least one line has been analysed in
                             // this run.
-                            cmdAplicar.Enabled = true;
+                            this.Invoke(new Action(() => cmdAplicar.Enabled = true));
 
                             // Counts only lines analysed in this pass.
                             i = i + 1;
