@@ -101,6 +101,26 @@ namespace Galnelin.Bodega.Tests.Compras
 			}
 		}
 
+		// A line of cost 7 with a PVDT of 200,000,000: its margin (over 2,800,000,000 %) overflows the whole number the margin update
+		// reads, so the cost check's save of the line throws; the save is undone and no transaction is left open on the screen's
+		// connection (every later command of the screen ran in it, uncommitted, and was lost when the screen closed).
+		[Fact]
+		public void AFailedSaveOfALineLeavesNoTransactionOpen()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs(DialogResult.OK, DialogResult.Yes))
+			{
+				string proveedor = Datos.Proveedor(cn), producto = Filas.Producto(cn, "01", 10, 5), documento = "F" + Filas.Clave();
+				Datos.LineaProForma(cn, documento, proveedor, producto, 10, 7m);
+				Db.Scalar(cn, "update comprasdetalle_p set pvdt = 200000000 where numerodocumento = :p0", documento);
+				var form = Abrir(main, documento, proveedor);
+				Ui.Click(form, "cmdSalvar");
+				Record.Exception(() => Ui.Click(form, "cmdEjecutarVerificadorCostos"));
+				Assert.Equal(true, Db.Scalar(Ui.Get<Devart.Data.PostgreSql.PgSqlConnection>(form, "pscConnection"), "select txid_current_if_assigned() is null"));
+			}
+		}
+
 		// A line typed in the new-line row: every character raises the screen's CellChange, which reads the row's profit cells;
 		// the OEM confirmed with Return fills the code, then the quantity and price are typed and the line left is stored.
 		// A margin typed into UD Calculada stays and gives the line's PVDT from cost, freight factor and margin, stored with it.

@@ -1757,26 +1757,28 @@ namespace Galnelin.Bodega.V2.Compra.Componentes
 		private void SaveRow(UltraGridRow uRow)
 		{
             cdDetalle.pro_PVDT = System.Convert.ToDouble(uRow.Cells["pvdt"].Value);
-            PgSqlTransaction trans = pscConnection.BeginTransaction();
-
-            // Operado marks the line as processed. LoadDetalle paints such rows Lavender and
-            // enables label printing only for them.
-            cdDetalle.Operado = true;
-            if (cdDetalle.SalvarBaseDatos())
+            // A save that throws is rolled back when the transaction is disposed.
+            using (PgSqlTransaction trans = pscConnection.BeginTransaction())
             {
-                UpdateProductoUtilidad(trans, uRow);
+                // Operado marks the line as processed. LoadDetalle paints such rows Lavender and
+                // enables label printing only for them.
+                cdDetalle.Operado = true;
+                if (cdDetalle.SalvarBaseDatos())
+                {
+                    UpdateProductoUtilidad(trans, uRow);
 
-                trans.Commit();
-                if (grdDetalle.ActiveRow != null)
-                    grdDetalle.ActiveRow.Appearance.BackColor = System.Drawing.Color.Lavender;
+                    trans.Commit();
+                    if (grdDetalle.ActiveRow != null)
+                        grdDetalle.ActiveRow.Appearance.BackColor = System.Drawing.Color.Lavender;
 
-                if (chkEtiquetas.Checked)
-                    ImprimirEtiquetas(grdDetalle.ActiveRow);
-            }
-            else
-            {
-                trans.Rollback();
-                AlertasSistema.Error("No se pudo almacenar la compra.\n" + cdDetalle.Message);
+                    if (chkEtiquetas.Checked)
+                        ImprimirEtiquetas(grdDetalle.ActiveRow);
+                }
+                else
+                {
+                    trans.Rollback();
+                    AlertasSistema.Error("No se pudo almacenar la compra.\n" + cdDetalle.Message);
+                }
             }
             
 		}
