@@ -558,7 +558,7 @@ namespace Galnelin.Bodega
                 }
                 pdrDatos.Close();
             }
-            catch (PgSqlException) { }
+            catch (PgSqlException ex) { AlertasSistema.Error("En este momento no es posible cargar los productos del OEM: " + ex.Message); }
         }
 
         private void grdDetalle_AfterCellUpdate(object sender, Infragistics.Win.UltraWinGrid.CellEventArgs e)
