@@ -1236,8 +1236,8 @@ namespace Galnelin.Bodega {
         /// Evento que permite ejecutar acciones por teclado.
         /// </summary>
         private void frmIngresoAjustesP_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) {
-            // KeyPreview lets these keys reach the form before the focused control. Only F5 checks
-            // whether its button is enabled. F8, F9 and F12 call their handlers directly.
+            // KeyPreview lets these keys reach the form before the focused control. F5 and F9
+            // check whether their button is enabled. F8 and F12 call their handlers directly.
             switch (e.KeyCode) {
                 case Keys.F5: {
                     if (cmdAjuste.Enabled) {
@@ -1250,7 +1250,9 @@ namespace Galnelin.Bodega {
                         break;
                 }
                 case Keys.F9: {
-                        this.cmdGuardar_Click(sender, EventArgs.Empty);
+                        if (cmdGuardar.Enabled) {
+                            this.cmdGuardar_Click(sender, EventArgs.Empty);
+                        }
                         break;
                 }
                 case Keys.F12: {

@@ -205,6 +205,39 @@ namespace Galnelin.Bodega.Tests.Inventario
 			}
 		}
 
+		// Inventario > Ajustes > Ajustes Pro Forma: a line's quantity of 5 emptied again is refused (Guardar goes off); F9 then saves
+		// nothing (not the 5 the grid no longer shows).
+		[Fact]
+		public void ProFormaF9DoesNotSaveWhileGuardarIsOff()
+		{
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs(DialogResult.No))
+			{
+				string producto = Filas.Producto(cn, "01", 13, 8);
+				string numero = "AP" + Filas.Clave();
+				main.Show();
+				Ui.Menu(main, "mInventario_AjustesP");
+				var form = main.MdiChildren.OfType<frmIngresoAjustesP>().Single();
+				Ui.Type(form, "txtNumeroAjuste", numero);
+				Ui.Key(form, "txtNumeroAjuste", Keys.Return);
+				var grid = Ui.Get<UltraGrid>(form, "grdDetalle");
+				Teclado.Type(grid, producto, Keys.Return);
+				grid.Rows[0].Cells["tipoajuste"].Value = true;
+				Teclado.Click(grid, 0, "cantidad");
+				Teclado.Type(grid, "5", Keys.Return);
+				Teclado.PressDelivered(Keys.Tab);
+				Teclado.Click(grid, 0, "cantidad");
+				Teclado.Type(grid, "\b", Keys.Return);
+				Teclado.PressDelivered(Keys.Tab);
+				Assert.False(Ui.Get<Control>(form, "cmdGuardar").Enabled);
+				Teclado.PressDelivered(Keys.F9);
+
+				Assert.Empty(dialogs.Said);
+				Assert.Equal(0, Convert.ToInt32(Db.Scalar(cn, "select count(*) from ajustesdetalle_p where numeroajuste = :p0 and sucursal = '01'", numero)));
+			}
+		}
+
 		// Inventario > Ajustes > Ajustes Pro Forma: a loaded adjustment of two lines sorted by Cantidad (header clicked), the quantity of
 		// the line shown first changed and saved: that line keeps the new quantity, the other its own.
 		[Fact]
