@@ -1,7 +1,9 @@
-// Maestros > Códigos de producto > Subclases: a new sub-class saved with its margin, discount and customs tariff; a sub-class not found, declined.
+// Maestros > Códigos de producto > Subclases: a new sub-class saved with its margin, discount and customs tariff; a sub-class not found, declined; one made by Código opened.
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinTabControl;
 using Xunit;
 
 namespace Galnelin.Bodega.Tests.Maestros
@@ -57,6 +59,43 @@ namespace Galnelin.Bodega.Tests.Maestros
 				Assert.Equal("", Ui.Get<Control>(form, "txtCodigoFamilia").Text);
 				Assert.False(Ui.Get<Control>(form, "cmdSalvar").Enabled);
 				Assert.False(Ui.Get<Control>(form, "cmdBorrar").Enabled);
+			}
+		}
+
+		// A sub-class made in Códigos (codes and description only) opens in Subclases with a margin of 0.
+		[Fact]
+		public void OpensASubClassMadeByCodigo()
+		{
+			string familia = "F" + Guid.NewGuid().ToString("N").Substring(0, 5);
+			using (var cn = Db.Open())
+			using (var main = new frmPrincipal(cn, "admin", "01"))
+			using (var dialogs = new Dialogs())
+			{
+				Db.Scalar(cn, "insert into clase (codigofamilia, codigocategoria, codigoclase, descripcion) values (:p0, 'C1', 'K1', 'Frenos')", familia);
+				main.Show();
+				Ui.Menu(main, "mMaestros_Codigo");
+				var codigo = main.MdiChildren.OfType<frmMantenimientoCodigo>().Single();
+				var tabs = Ui.Get<UltraTabControl>(codigo, "utTab");
+				tabs.SelectedTab = tabs.Tabs["t_subclase"];
+				Ui.Type(codigo, "txtCodigoFamilia", familia);
+				Ui.Type(codigo, "txtCategoria_SubClase", "C1");
+				Ui.Type(codigo, "txtClase_SubClase", "K1");
+				Ui.Type(codigo, "txtCodigoSubClase", "S1");
+				Ui.Exit(codigo, "txtCodigoSubClase");
+				Ui.Type(codigo, "txtDescripcion", "Delanteras");
+				Ui.Click(codigo, "cmdSalvar");
+				Assert.Equal(new[] { "Se ha guardado la subclase con exito." }, dialogs.Said);
+
+				Ui.Menu(main, "mMaestrosG_SubClases");
+				var form = main.MdiChildren.OfType<frmMantenimientoSubClase>().Single();
+				Ui.Type(form, "txtCodigoFamilia", familia);
+				Ui.Type(form, "txtCodigoCategoria", "C1");
+				Ui.Type(form, "txtCodigoClase", "K1");
+				Ui.Type(form, "txtSubClase", "S1");
+				Ui.Key(form, "txtSubClase", Keys.Return);
+				Assert.Single(dialogs.Said);
+				Assert.Equal("Delanteras", Ui.Get<Control>(form, "txtDescripcion").Text);
+				Assert.Equal(0m, Convert.ToDecimal(Ui.Get<UltraNumericEditor>(form, "txtDetalle").Value));
 			}
 		}
 	}
